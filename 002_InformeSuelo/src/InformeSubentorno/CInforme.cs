@@ -1,0 +1,114 @@
+using BaseElementos;
+using DataSetsBase;
+using Microsoft.Reporting.WinForms;
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+
+#nullable disable
+namespace InformeSubentorno;
+
+internal class CInforme : IDisposable
+{
+  private DataSetVerificacion dsLocal;
+  private bool disposedValue;
+
+  public CInforme() => this.dsLocal = new DataSetVerificacion();
+
+  protected virtual void Dispose(bool disposing)
+  {
+    if (!this.disposedValue)
+    {
+      if (disposing)
+        this.dsLocal?.Dispose();
+    }
+    this.disposedValue = true;
+  }
+
+  public void Dispose()
+  {
+    this.Dispose(true);
+    GC.SuppressFinalize((object) this);
+  }
+
+  public void CargarInforme(GEnums.Metodos metodo, LocalReport lrep, DatasetACV origen)
+  {
+    // The sub-report layout must be loaded before the dataset is bound, under the same
+    // "Subentornos" name the main report references.
+    using (Stream manifestResourceStream = Assembly.GetAssembly(typeof (CInforme)).GetManifestResourceStream(InformeSuelo.CInforme.GetLngInforme("Subentornos", "Datos_Calculos.rdlc")))
+    {
+      StreamReader streamReader = new StreamReader(manifestResourceStream);
+      lrep.LoadSubreportDefinition("Subentornos", (TextReader) streamReader);
+      streamReader.Close();
+    }
+    CInforme.CargarDataset(metodo, origen, ref this.dsLocal);
+  }
+
+  public ReportDataSource GetReportDataSource()
+  {
+    return new ReportDataSource("DataSetVerificacion_Subentorno", (DataTable) this.dsLocal.Subentorno);
+  }
+
+  public DataSetVerificacion GetDataset() => this.dsLocal;
+
+  private static void CargarDataset(
+    GEnums.Metodos metodo,
+    DatasetACV origen,
+    ref DataSetVerificacion ds)
+  {
+    // Emits one Subentorno row per top-level sub-environment element; sub-environments aggregated
+    // into another sub-environment are skipped so their impact is not reported twice.
+    foreach (DataSetsBase.ACV.Elemento elemento1 in origen.Elementos)
+    {
+      if (elemento1.Tipo == GEnums.TipoElemento.Subentorno)
+      {
+        bool flag = false;
+        foreach (DataSetsBase.ACV.Elemento elemento2 in origen.Elementos)
+        {
+          if (elemento2.FlujoEcoinventAgregadoFK != null)
+          {
+            foreach (DataSetsBase.ACV.FlujoEcoinventAgregado agregadoFlujoEcoinvent in elemento2.FlujoEcoinventAgregadoFK)
+            {
+              DataSetsBase.ACV.FlujoEcoinventAgregado eco = agregadoFlujoEcoinvent;
+              // The Find re-looks up the aggregated element by the same id as elemento1, so the
+              // type check always matches; a null Find result would throw here.
+              if (eco.IdElementoAgregado == elemento1.Id && origen.Elementos.Find((Predicate<DataSetsBase.ACV.Elemento>) (x => x.Id == eco.IdElementoAgregado)).Tipo == GEnums.TipoElemento.Subentorno)
+              {
+                flag = true;
+                break;
+              }
+            }
+            // The inner break only leaves the flow loop; this one stops scanning the remaining
+            // elements once a parent is found.
+            if (flag)
+              break;
+          }
+        }
+        if (!flag)
+        {
+          DataSetsBase.ACV.Subentorno subentornoFk = elemento1.SubentornoFK;
+          // A sub-environment with no referenced environment produces no row.
+          if (subentornoFk.IdEntornoApuntado.HasValue)
+          {
+            DatasetACV entorno = Globales.Sesion.GCSesion.Entornos.Get(subentornoFk.IdEntornoApuntado.Value);
+            double num1;
+            // The referenced environment's own soil result is computed in a disposable life-cycle
+            // context so its state does not leak into the outer calculation.
+            using (CicloVida.CCicloVida ccicloVida = new CicloVida.CCicloVida())
+            {
+              ccicloVida.AsignarCicloVida(subentornoFk.IdEntornoApuntado.Value);
+              num1 = ccicloVida.CalcularSuelo(metodo);
+            }
+            double num2 = ((CCalculable) new Subentorno.CSubentornoCalculos(origen, elemento1, (object) new CicloVida.CCicloVida(), false)).CalcularSuelo(metodo);
+            // Rows with zero calculated soil impact are omitted from the report.
+            if (num2 != 0.0)
+            {
+              ds.Subentorno.AddSubentornoRow(entorno.Entorno.Nombre, (int) entorno.Entorno.Version, num1, origen.GetValor(subentornoFk.UFEntorno, subentornoFk.IdtUFEntorno), origen.GetValor(subentornoFk.UFSubentorno, subentornoFk.IdtUFSubentorno), origen.GetValor(elemento1.Repeticiones, elemento1.IdtRepeticiones), origen.GetValor(elemento1.Asignacion, elemento1.IdtAsignacion), num2);
+            }
+          }
+        }
+      }
+    }
+  }
+}

@@ -1,0 +1,173 @@
+using System;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Data;
+using BaseElementos;
+using BaseElementos.Elementos;
+using BaseElementos.Totales;
+using DataSetsBase.ACV;
+using BDFuentes;
+using Globales;
+using Globales.FlujosElementales;
+using Traductor;
+using GEnums;
+using ElEcoinvent;
+using BaseFuentes.Factor;
+using InformeTablas.FormatoValores;
+using Globales.Unidades;
+
+namespace InformeTablas.Paso5
+{
+	class CEtapas : CCalculoTabla
+	{
+		private class Modelo: Modelo_DSSeleccion
+		{
+			public string NombreElemento { get; set; }
+		}
+
+		public CEtapas(VInforme wnd) : base(wnd) { }
+
+		public void Iniciar()
+		{
+			LimpiarColumnas();
+			// Adds the "NombreElemento" column only in the per-element mode; the per-stage mode
+			// leaves the grid with its base columns.
+			if (wnd.chk1por1.IsChecked.GetValueOrDefault())
+				Iniciar1a1();
+			else
+				IniciarNormal();
+
+			// Rows are sorted by stage name only, so the "(Undefined)" row lands among the stages
+			// by its translated text, not at the end.
+			dts.Sort(delegate (IModelo_DSSeleccion a, IModelo_DSSeleccion b)
+			{
+				return string.Compare(a?.Nombre, b?.Nombre);
+			});
+
+			wnd.dgSeleccion.DataContext = dts;
+			AplicarFormato();
+		}
+
+		private void IniciarNormal()
+		{
+			// Slot ne, one past the last stage, collects elements with no stage, so every array
+			// here holds ne + 1 entries.
+			ushort ne = (ushort)wnd.ACV.GetDataset().Entorno.EtapaFK.Count;
+			CResultado[] rs = new CResultado[ne + 1];
+			double[] dqrs = new double[ne + 1];
+
+			for (int i = 0; i < ne + 1; i++)
+				rs[i] = new CResultado();
+
+			foreach (CElemento el in wnd.ACV.GetElementos())
+			{
+				// Aggregated elements are skipped here because their impacts reach the report
+				// through the element they are aggregated into.
+				if (!GetElementoSeleccionado(el) || el.EstaAgregado()) continue;
+
+				CResultado res = new CResultado();
+				for (byte m = 0; m < PasoCalculo.NumMetodos; m++)
+				{
+					CResultado resM = new CResultado();
+					el.GetImpactos(ref resM, (Metodos)m);
+					res.Sumar(resM, (Metodos)m);
+				}
+				byte? na = el.GetDatosBase().IdEtapa;
+				if (!na.HasValue)
+				{
+					rs[ne].Sumar(res);
+					double dqr = el.GetDQR();
+					// Running pairwise average that ignores zero DQRs; for 2, then 4, then 0 the
+					// slot holds 2, then 3, then stays 3. Only the undefined-stage slot gets a
+					// DQR, so stage rows carry 0.
+					dqrs[ne] = dqrs[ne] == 0 ? dqr : (dqr == 0 ? dqrs[ne] : (dqrs[ne] + dqr) / 2); //Se ignoran aquellos resultados cuyo DQR sea 0.
+				}
+				else
+				{
+					// Finds the element's stage position by Id; if no stage matches, m ends at ne
+					// and the element is summed into the undefined slot.
+					int m = 0;
+					foreach (Etapa e in wnd.ACV.GetDataset().Entorno.EtapaFK)
+					{
+						if (e.Id == el.GetDatosBase().IdEtapa)
+							break;
+						m++;
+					}
+					rs[m].Sumar(res);
+				}
+			}
+
+			for (int i = 0; i < ne + 1; i++)
+			{
+				string stapa = i == ne ? Traductor.UILocal.Cadena<VInforme>("(Undefined)") : wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Nombre;
+
+				foreach (DSListaImpactos.LISTARow iRow in wnd.Paso4.GetListaImpactos().Rows)
+				{
+					// The undefined-stage row is shown only when its total for that impact is
+					// non-zero; real stages are listed even at zero.
+					if (!iRow.sino || i == ne && rs[i].Get()[iRow.metodo, iRow.impacto] == 0) continue;
+
+					string unidad = GCFactores.GetNombreUnidad((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto) + GCFactores.GetNombreUnidadIndicador((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto);
+					dts.Add(new Modelo_DSSeleccion()
+					{
+						Seleccionado = false,
+						Enabled = true,
+						Nombre = stapa,
+						Metodologia = iRow.nmetodo + ", " + iRow.nimpacto,
+						CantidadBase = wnd.Paso4.GetValorFinal((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto, rs[i].Get()[iRow.metodo, iRow.impacto], ref unidad),
+						IduCantidadBase = GCFactores.GetIdUnidad((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto),
+						Unidad = unidad,
+						DQR = dqrs[i]
+					});
+				}
+			}
+		}
+
+		private void Iniciar1a1()
+		{
+			foreach (DSListaImpactos.LISTARow iRow in wnd.Paso4.GetListaImpactos().Rows)
+			{
+				if (!iRow.sino) continue;
+
+				// Starts at -1 so the undefined stage comes first, with a null stage Id matched
+				// against elements whose IdEtapa is null.
+				for (short i = -1; i < wnd.ACV.GetDataset().Entorno.EtapaFK.Count; i++)
+				{
+					string stapa = i == -1 ? Traductor.UILocal.Cadena<VInforme>("(Undefined)") : wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Nombre;
+					byte? ii = i != -1 ? (byte?)wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Id : null;
+
+					foreach (CElemento el in wnd.ACV.GetElementos())
+					{
+						if (!GetElementoSeleccionado(el) || el.EstaAgregado()) continue;
+
+						if (el.GetDatosBase().IdEtapa == ii)
+						{
+							CResultado res = new CResultado();
+							el.GetImpactos(ref res, (Metodos)iRow.metodo);
+							double dqr = el.GetDQR();
+
+							string unidad = GCFactores.GetNombreUnidad((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto) + GCFactores.GetNombreUnidadIndicador((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto);
+							dts.Add(new Modelo()
+							{
+								Seleccionado = false,
+								Enabled = true,
+								Nombre = stapa,
+								Metodologia = iRow.nmetodo + ", " + iRow.nimpacto,
+								CantidadBase = wnd.Paso4.GetValorFinal((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto, res.Get()[iRow.metodo, iRow.impacto], ref unidad),
+								IduCantidadBase = GCFactores.GetIdUnidad((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto),
+								Unidad = unidad,
+								DQR = dqr == 0 ? null : (double?)dqr,
+								NombreElemento = el.GetDatosBase().Nombre
+							});
+						}
+					}
+				}
+			}
+
+			DataGridTextColumn c1 = new DataGridTextColumn() { Binding = new Binding("NombreElemento"), Header = UILocal.Cadena<VInforme>("sf279") };
+			// Inserted at position 2 so the element name sits right after the first two base
+			// columns.
+			wnd.dgSeleccion.Columns.Insert(2, c1);
+		}
+	}
+}

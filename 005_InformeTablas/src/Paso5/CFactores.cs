@@ -1,0 +1,232 @@
+using System.Collections.Generic;
+using DataSetsBase.ACV;
+using GEnums;
+using BDFuentes;
+using Globales;
+using Globales.FlujosElementales;
+using Globales.Unidades;
+using BaseElementos;
+using ElEcoinvent;
+using BaseElementos.Elementos;
+using BaseElementos.Totales;
+using BaseElementos.Combustibles;
+using BaseElementos.Almacenes;
+using BaseElementos.Consumos_energías;
+using BaseElementos.Vehículos;
+using BaseFuentes.Factor;
+
+namespace InformeTablas.Paso5
+{
+	abstract class CFactores : CContador
+    {
+        protected CFactores(VInforme wnd) : base(wnd) { }
+        /// <summary>
+        /// Adds impacts for a quantity: the quantity is converted to SI, then multiplied by each
+        /// characterization factor of the compound id for that method.
+        /// </summary>
+        protected static void CargarFactor(ref CResultado res, uint id, short idu_cantidad, double cantidad, Metodos metodo)
+        {
+            List<CDSFactor> fs = [];
+            GCFactores.GetFactoresCompuesto(ref fs, id, metodo);
+            double cSI = GCUnidades.ConvertirSI(idu_cantidad, cantidad);
+            foreach (CDSFactor f in fs)
+            {
+                res.Get()[(byte)metodo, (byte)f.Impacto] += cSI * f.Valor;
+            }
+            fs.Clear();
+        }
+
+        /// <summary>
+        /// Scales res, which holds per-flow impacts, into absolute impacts. It returns false only
+        /// when a dataset's factors cannot be loaded, and then leaves res unchanged.
+        /// </summary>
+        private static bool GetCantidad(FlujoDataset r, CResultado res, ICalculable calculable)
+        {
+            double eci = 0, kgs;
+            short cidu = -1;
+            short? cidu2 = null;
+            List<CDSFactor> s = [];
+            // Finds a flow amount by dividing the element's computed impact by the unit factor:
+            // with an impact of 10 and a factor of 2 per kg, the flow is 5 kg. It stops at the
+            // first method and impact giving a non-zero, non-NaN result.
+            for (byte m = 0; m < PasoCalculo.NumMetodos; m++)
+            {
+                CResultado resm = new();
+                calculable.CalcularImpactos(ref resm, (Metodos)m);
+                s.Clear();
+                if (r.IdDataset.HasValue)
+                {
+                    if (!CFactor.Get(ref s, r.IdDataset.Value, false, ref cidu, ref cidu2, (Metodos)m)) return false;
+                }
+                else if (r.IdSytaLia.HasValue)
+                {
+                    CFactor.Get(ref s, r.IdSytaLia.Value, true, ref cidu, ref cidu2, (Metodos)m);
+                }
+                else
+                {
+                    // A flow with neither a dataset nor a SytaLia id keeps res as given.
+                    return true; //Caso del FlujoVacío.
+                }
+                foreach (CDSFactor f in s)
+                {
+                    if (!cidu2.HasValue)
+                        kgs = resm.Get()[m, f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1);
+                    else
+                        kgs = resm.Get()[m, f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1) * GCUnidades.ConvertirSI(cidu2.Value, 1);
+                    
+                    if (kgs != 0 && !double.IsNaN(kgs))
+                    {
+                        eci = kgs;
+                        break;
+                    }
+                }
+                if (eci != 0) break;
+            }
+            // res is in SI units, so it is first brought back to the flow's own unit or units, and
+            // then multiplied by the amount found. If no amount was found, eci stays 0 and
+            // everything is zeroed.
+            res.MultiplicarPor(1 / GCUnidades.ConvertirSI(cidu, 1));
+            if (cidu2.HasValue)
+                res.MultiplicarPor(1 / GCUnidades.ConvertirSI(cidu2.Value, 1));
+            res.MultiplicarPor(eci);
+            return true;
+        }
+        protected static void FactorGeneral(CElemento el, ref CResultado res, FlujoDataset r)
+        {
+            CElementoCalculo ec = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, ec)) return;
+            
+            if (!el.EstaAgregado())
+            {
+                // Asignacion is a percentage, so 50 means a factor of 0.5; then 0.5 × 4
+                // repetitions gives 2.
+                double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                asignacion *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
+            }
+            else
+            {
+                // Aggregated elements take their scaling from the chain of elements they are
+                // aggregated into, not from their own allocation.
+                CFlujoAgregado.CalcularFlujoAgregado(ref res, el);
+            }
+        }
+        protected static void FactorCombustible(CElemento el, ref CResultado res, FlujoDataset r)
+        {
+            CCombustible ec = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, ec)) return;
+            
+            if (!el.EstaAgregado())
+            {
+                double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                asignacion *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
+            }
+            else
+            {
+                CFlujoAgregado.CalcularFlujoAgregado(ref res, el);
+            }
+        }
+        protected static void FactorAlmacen(CElemento el, ref CResultado res, FlujoDataset r)
+        {
+            // The sign flip is done before GetCantidad, so it survives that method's return-false
+            // path.
+            res.MultiplicarPor(-1); //Entradas y salidas de almacén se marcan como negativas para eliminar los flujos internos (eco. circular)
+            CAlmacen ea = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, ea)) return;
+            
+            if (!el.EstaAgregado())
+            {
+                double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                asignacion *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
+            }
+            else
+            {
+                CFlujoAgregado.CalcularFlujoAgregado(ref res, el);
+            }
+        }
+        protected static void FactorVehiculo(CElemento el, ref CResultado res, FlujoDataset r)
+        {
+            CVehiculo ev = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, ev)) return;
+            
+            if (!el.EstaAgregado())
+            {
+                double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                asignacion *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
+            }
+            else
+            {
+                CFlujoAgregado.CalcularFlujoAgregado(ref res, el);
+            }
+        }
+        protected static void FactorEnergia(CElemento el, ref CResultado res, FlujoDataset r)
+        {
+            CConsumoEnergia eu = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, eu)) return;
+            
+            if (!el.EstaAgregado())
+            {
+                double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                asignacion *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
+            }
+            else
+            {
+                CFlujoAgregado.CalcularFlujoAgregado(ref res, el);
+            }
+        }
+        /// <summary>
+        /// Same scaling as GetCantidad, but with ecoinvent factors, whose lookup also returns the
+        /// primary unit. There is no failure path.
+        /// </summary>
+        protected void FactorEcoinvent(CElemento el, ref CResultado res, FlujoEcoinvent r)
+        {
+            CElEcoinvent ee = new(el.GetDataset(), r);
+            double eci = 0;
+            short cidu = -1;
+            short? cidu2 = null;
+
+            for (byte m = 0; m < PasoCalculo.NumMetodos; m++)
+            {
+                CResultado resm = new();
+                ee.CalcularImpactos(ref resm, (Metodos)m);
+                List<CDSFactor> s = [];
+                cidu = Ecoinvent.CFactor.Get(ref s, r.IdEcoinvent, ref cidu2, (Metodos)m);
+                foreach (CDSFactor f in s)
+                {
+                    double kgs;
+                    if (!cidu2.HasValue)
+                        kgs = resm.Get()[m, f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1);
+                    else
+                        kgs = resm.Get()[m, f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1) * GCUnidades.ConvertirSI(cidu2.Value, 1);
+
+                    if (kgs != 0 && !double.IsNaN(kgs))
+                    {
+                        eci = kgs;
+                        break;
+                    }
+                }
+                s.Clear();
+                if (eci != 0) break;
+            }
+            res.MultiplicarPor(1 / GCUnidades.ConvertirSI(cidu, 1));
+            if (cidu2.HasValue )
+                res.MultiplicarPor(1 / GCUnidades.ConvertirSI(cidu2.Value, 1));
+            res.MultiplicarPor(eci);
+            
+            if (!el.EstaAgregado())
+            {
+                double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                asignacion *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
+            }
+            else
+            {
+                CFlujoAgregado.CalcularFlujoAgregado(ref res, el);
+            }
+        }
+    }
+}

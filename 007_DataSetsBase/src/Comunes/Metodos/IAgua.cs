@@ -1,0 +1,62 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using GEnums;
+
+namespace DataSetsBase.Comunes.Metodos
+{
+	public abstract class IAgua : IImpacto
+	{
+		/// <summary>
+		/// |Nombre: |Agua azul consumo
+		///  | ---|---|
+		///  |Descripcion:|----|
+		///  |Unidad de medida: |m3|
+		/// </summary>
+        [Column("agua_azul")]
+		public decimal? AguaAzul { get; set; }
+
+		/// <summary>
+		/// |Nombre: |Agua impacto grey
+		///  | ---|---|
+		///  |Descripcion:|----|
+		///  |Unidad de medida: |m3|
+		/// </summary>
+        [Column("agua_gris")]
+		public decimal? AguaGris { get; set; }
+
+		/// <summary>
+		/// |Nombre: |Agua green
+		///  | ---|---|
+		///  |Descripcion:|----|
+		///  |Unidad de medida: |m3|
+		/// </summary>
+        [Column("agua_verde")]
+		public decimal? AguaVerde { get; set; }
+
+		public void Set(TipoImpacto impacto, decimal? d)
+		{
+			// The impact names differ from the column names: AguaCon is stored as blue,
+			// AguaCalidad as grey and AguaAbastecimiento as green. Any other impact type is
+			// ignored without error, so a rejected Set goes unnoticed.
+			switch (impacto)
+			{
+				case TipoImpacto.AguaCon: AguaAzul = d; break;
+				case TipoImpacto.AguaCalidad: AguaGris = d; break;
+				case TipoImpacto.AguaAbastecimiento: AguaVerde = d; break;
+			}
+		}
+
+		public decimal? Get(TipoImpacto impacto)
+		{
+			// Unlike Set, this throws ArgumentOutOfRangeException for any impact type that is not
+			// a water type.
+			return impacto switch
+			{
+				TipoImpacto.AguaCon => AguaAzul,
+				TipoImpacto.AguaCalidad => AguaGris,
+				TipoImpacto.AguaAbastecimiento => AguaVerde,
+				_ => throw new ArgumentOutOfRangeException(nameof(impacto)),
+			};
+		}
+	}
+}

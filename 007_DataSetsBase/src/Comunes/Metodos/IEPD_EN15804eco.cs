@@ -1,0 +1,118 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using static DataSetsBase.Comunes.GEnums;
+
+namespace DataSetsBase.Comunes.Metodos
+{
+    /// <summary>
+    /// EPD_EN15804eco. EPD + EN15804
+    /// </summary>
+    /// <remarks>EPD_EN15804eco. EPD + EN15804</remarks>
+    public abstract class IEPD_EN15804eco : IImpacto {
+        /// <summary>
+        /// The short columns pere through penrt hold the primary energy indicators, where the first
+        /// three are renewable and the next three non-renewable. Each group splits into energy,
+        /// material and total.
+        /// </summary>
+        [Column("pere")] public decimal? PERE { get; set; }
+        [Column("perm")] public decimal? PERM { get; set; }
+        [Column("pert")] public decimal? PERT { get; set; }
+        [Column("penre")] public decimal? PENRE { get; set; }
+        [Column("penrm")] public decimal? PENRM { get; set; }
+        [Column("penrt")] public decimal? PENRT { get; set; }
+        /// <summary>
+        /// The secondary-input and fresh-water properties have expanded names but keep short column
+        /// names, so queries must use the column strings.
+        /// </summary>
+        [Column("sm")] public decimal? UseSecMaterial { get; set; }
+        [Column("rsf")] public decimal? UseRenewableSecFuels { get; set; }
+        [Column("nrsf")] public decimal? UseNonRenewableSecFuels { get; set; }
+        [Column("fw")] public decimal? UseFreshWater { get; set; }
+        [Column("hazardous_waste")] public decimal? HazardousWaste { get; set; }
+        [Column("nhazardous_waste")] public decimal? NonHazardousWaste { get; set; }
+        [Column("radioactive_waste")] public decimal? RadioactiveWaste { get; set; }
+        [Column("components_reuse")] public decimal? ComponentsReuse { get; set; }
+        [Column("materials_recycling")] public decimal? MaterialsRecycling { get; set; }
+        [Column("materials_energy")] public decimal? MaterialsEnergy { get; set; }
+        [Column("exported_energy_elec")] public decimal? ExportedEnergyElectricity { get; set; }
+        [Column("exported_energy_heat")] public decimal? ExportedEnergyHeat { get; set; }
+        [Column("biogenic_carbon_product")] public decimal? BiogenicCarbonProduct { get; set; }
+        /// <summary>
+        /// The biogenic carbon split between product and packaging is kept as two separate columns.
+        /// </summary>
+        [Column("biogenic_carbon_pack")] public decimal? BiogenicCarbonPackaging { get; set; }
+        
+        /// <summary>
+        /// Rellena el indicador correspondiente
+        /// </summary>
+        /// <param name="impacto"></param>
+        /// <param name="d"></param>
+        public void Set(TipoImpacto impacto, decimal? d)
+        {
+            // Unlisted impact types are ignored without error. Get throws for the same types, so a
+            // value set through an unlisted type is lost without any sign.
+            switch (impacto)
+            {
+                //impactos básicos
+                case TipoImpacto.EnergiaFosilRe: PERE = d; break;
+                // The EnergiaFosil* names also cover the renewable groups. The R or NR part of the
+                // name chooses between PE_R_ and PE_NR_, and the final letter chooses e, m or t.
+                case TipoImpacto.EnergiaFosilRm: PERM = d; break;
+                case TipoImpacto.EnergiaFosilRt: PERT = d; break;
+                case TipoImpacto.EnergiaFosilNRe: PENRE = d; break;
+                case TipoImpacto.EnergiaFosilNRm: PENRM = d; break;
+                case TipoImpacto.EnergiaFosilNRt: PENRT = d; break;
+                case TipoImpacto.UseSecMaterial: UseSecMaterial = d; break;
+                case TipoImpacto.UseRenewableSecFuels: UseRenewableSecFuels = d; break;
+                case TipoImpacto.UseNonRenewableSecFuels: UseNonRenewableSecFuels = d; break;
+                case TipoImpacto.UseFreshWater: UseFreshWater = d; break;
+                case TipoImpacto.HazardousWaste: HazardousWaste = d; break;
+                case TipoImpacto.NonHazardousWaste: NonHazardousWaste = d; break;
+                case TipoImpacto.RadioactiveWaste: RadioactiveWaste = d; break;
+                case TipoImpacto.ComponentsReuse: ComponentsReuse = d; break;
+                case TipoImpacto.MaterialsRecycling: MaterialsRecycling = d; break;
+                case TipoImpacto.MaterialsEnergy: MaterialsEnergy = d; break;
+                case TipoImpacto.ExportedEnergyElectricity: ExportedEnergyElectricity = d; break;
+                case TipoImpacto.ExportedEnergyHeat: ExportedEnergyHeat = d; break;
+                case TipoImpacto.BiogenicCarbonProduct: BiogenicCarbonProduct = d; break;
+                case TipoImpacto.BiogenicCarbonPackaging: BiogenicCarbonPackaging = d; break;
+            }
+        }
+
+        /// <summary>
+        /// Devuelve el valor para el impacto seleccionado
+        /// </summary>
+        /// <param name="impacto"></param>
+        /// <returns></returns>
+        public decimal? Get(TipoImpacto impacto)
+        {
+            // Each arm mirrors a case in Set. Adding an indicator needs a property, a column, a
+            // Set case and an arm here. Without the arm, reading it throws
+            // NotImplementedException.
+            return impacto switch
+            {
+                //impactos básicos
+                TipoImpacto.EnergiaFosilRe => PERE,
+                TipoImpacto.EnergiaFosilRm => PERM,
+                TipoImpacto.EnergiaFosilRt => PERT,
+                TipoImpacto.EnergiaFosilNRe => PENRE,
+                TipoImpacto.EnergiaFosilNRm => PENRM,
+                TipoImpacto.EnergiaFosilNRt => PENRT,
+                TipoImpacto.UseSecMaterial => UseSecMaterial,
+                TipoImpacto.UseRenewableSecFuels => UseRenewableSecFuels,
+                TipoImpacto.UseNonRenewableSecFuels => UseNonRenewableSecFuels,
+                TipoImpacto.UseFreshWater => UseFreshWater,
+                TipoImpacto.HazardousWaste => HazardousWaste,
+                TipoImpacto.NonHazardousWaste => NonHazardousWaste,
+                TipoImpacto.RadioactiveWaste => RadioactiveWaste,
+                TipoImpacto.ComponentsReuse => ComponentsReuse,
+                TipoImpacto.MaterialsRecycling => MaterialsRecycling,
+                TipoImpacto.MaterialsEnergy => MaterialsEnergy,
+                TipoImpacto.ExportedEnergyElectricity => ExportedEnergyElectricity,
+                TipoImpacto.ExportedEnergyHeat => ExportedEnergyHeat,
+                TipoImpacto.BiogenicCarbonProduct => BiogenicCarbonProduct,
+                TipoImpacto.BiogenicCarbonPackaging => BiogenicCarbonPackaging,
+                _ => throw new NotImplementedException()
+            };
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using BaseElementos.Elementos;
+using BaseElementos.Totales;
+using DataSetsBase;
+using DataSetsBase.ACV;
+using GEnums;
+using System.Collections.Generic;
+
+namespace BaseElementos.Consumos_energías
+{
+    public class CConsumoEnergia : CCalculable
+    {
+        public CConsumoEnergia(DatasetACV dsa, FlujoDataset row) : this(dsa, row, null) { }
+
+        public CConsumoEnergia(DatasetACV dsa, FlujoDataset row, CElemento elemento)
+        {
+            this.dsa = dsa;
+
+            sRow = row;
+
+            IniciarAgregado(elemento);
+        }
+
+        /// <summary>
+        /// Impacts are computed first from the flow itself, then aggregated flows are added.
+        /// Electricity is never added here.
+        /// </summary>
+        protected override void ICalcularImpactos(ref CResultado totales, Metodos metodo)
+        {
+            List<CResultadoItem> ltotalesres = [];
+            BaseICalcularImpactos(ltotalesres, metodo);
+
+            // Internal consumption adds transport but no waste handling. Otherwise waste handling
+            // is always added, and transport only when the energy is not external.
+            if (sRow.Interno) CalculosTotalesConAgregados(ref ltotalesres, ref totales, metodo, calcularEl: false, calcularTransporte: true, calcularGestion: false);
+            else CalculosTotalesConAgregados(ref ltotalesres, ref totales, metodo, calcularEl: false, calcularTransporte: !sRow.EnergiaFK.Externo, calcularGestion: true);
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BasesDatos.EF.Aire;
+using DataSetsBase;
+using DataSetsBase.Fuentes;
+using DataSetsBase.Fuentes_Comunes;
+using Microsoft.EntityFrameworkCore;
+namespace BasesDatos.Entorno {
+	public class CBDExternas {
+		private readonly CBaseDatos bd;
+
+		private DatasetsUsuario dsf;
+		internal CBDExternas(CBaseDatos bd) {
+			this.bd = bd;
+		}
+		internal void SetDatasetFuente(DatasetsUsuario dsf) {
+			this.dsf = dsf;
+		}
+		/// <summary>
+		/// Genera una nueva base de datos Ecoinvent. Sobren lo que habia antes
+		/// </summary>
+		public bool ReiniciarBD(uint version) {
+			return bd.Ecoinvent.Iniciar(version);
+		}
+		public void CerrarBD(uint version) {
+			bd.Ecoinvent.CerrarBD(version);
+		}
+		public bool GetIdsVacios(ref List<uint> dt) {
+			bd.WaitLock();
+			try {
+				using DBContext k = bd.Sqlite.GetContext();
+				// Yields each dataset id that has at least one composite entry, once per id.
+				var idsEnCompuestos = k.DatasetsCompuestos.AsNoTracking()
+					.GroupBy(y => y.IdDataset)
+					.Select(g => g.First().IdDataset)
+					.AsEnumerable();
+				// Replaces dt with a new list; it is empty when every dataset has composites.
+				dt = [.. k.Datasets
+						.AsNoTracking()
+						.Where(x => !idsEnCompuestos.Contains(x.Id))
+						.Select(x => x.Id)];
+			}catch(Exception ex) {
+				CSQLite.ExMsj(ex, bd);
+				return false;
+			}
+			bd.ReleaseLock();
+			return true;
+		}
+		/// <summary>
+		/// SetDatasetFuente must have been called first, since dsf is read here.
+		/// </summary>
+		public bool GuardarCompuestos(uint idBase, List<DatasetCompuesto> compuestos) {
+			bd.WaitLock();
+			try {
+				using DBContext k = bd.Sqlite.GetContext();
+				// ExecuteDelete runs against the database at once, outside SaveChanges, so the old
+				// composites of idBase are gone before the new ones are inserted.
+				k.DatasetsCompuestos.Where(x => x.IdDataset == idBase).ExecuteDelete();
+				k.DatasetsCompuestos.AddRange(compuestos);
+				k.SaveChanges();
+				// The in-memory list is only touched after SaveChanges succeeds, so memory follows
+				// what was actually stored.
+				dsf.Flujos.Compuestos.RemoveAll(x => x.IdDataset == idBase);
+				dsf.Flujos.Compuestos.AddRange(compuestos);
+			}catch(Exception ex) {
+				CSQLite.ExMsj(ex, bd);
+				return false;
+			}
+			bd.ReleaseLock();
+			return true;
+		}
+	}
+}

@@ -1,0 +1,141 @@
+using CicloVida;
+using ComplementosInterfaz;
+using System.ComponentModel;
+using System.Windows;
+
+namespace Aire.ConvertirADataset
+{
+    /// <summary>
+    /// Lógica de interacción para VConvertir.xaml
+    /// </summary>
+    internal partial class VConvertir : Ventana
+    {
+        /// <summary>
+        /// Dialog that picks the dataset kind and units and starts CConvertir. It stays open and
+        /// disabled until Cerrar is called.
+        /// </summary>
+        public VConvertir(CCicloVida cva)
+        {
+            InitializeComponent();
+            this.cva = cva;
+            cbUnidadDivisor.Cargar(-2);
+        }
+
+        private readonly CCicloVida cva;
+        /// <summary>
+        /// Starts true so the dialog can be closed before Accept; set false once a conversion is
+        /// running.
+        /// </summary>
+        private new bool terminado = true;
+
+        private GEnums.TipoSeccion tabla = GEnums.TipoSeccion.Materia;
+
+        private void ButtonV_Click(object sender, RoutedEventArgs e)
+        {
+            this.IsEnabled = false;
+            // The duration unit is passed only when its controls are visible and the box is
+            // checked, otherwise null.
+            CConvertir c = new(cva, this, tabla, cbUnidadDivisor.ID, chkDuracion.Visibility == Visibility.Visible && chkDuracion.IsChecked == true ? cbUnidadDuracion.ID : null, chkPasajero.IsChecked == true, chkAereo.IsChecked == true);
+            c.Iniciar();
+            // Set after Iniciar returns, so Closing is refused while the conversion is under way.
+            terminado = false;
+        }
+
+        private void Rb_Checked(object sender, RoutedEventArgs e)
+        {
+            // Checked fires during InitializeComponent for the default option, before the combos
+            // and other controls are ready.
+            if (!IsLoaded)
+                return;
+
+            // Reset every optional control and the extra unit filters first, so each branch shows
+            // only what its kind needs.
+            chkDuracion.Visibility = Visibility.Hidden;
+            cbUnidadDuracion.Visibility = Visibility.Hidden;
+            chkAereo.Visibility = Visibility.Hidden;
+            chkPasajero.Visibility = Visibility.Hidden;
+            cbUnidadDivisor.Fija2 = cbUnidadDivisor.Fija3 = cbUnidadDivisor.Fija4 = cbUnidadDivisor.Fija5 = unchecked((Globales.TipoUnidad)(-5));
+
+            if (rbAlmacen.IsChecked.GetValueOrDefault())
+            {
+                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-6));
+                cbUnidadDivisor.Cargar(-2);
+                chkDuracion.Visibility = Visibility.Visible;
+                cbUnidadDuracion.Visibility = Visibility.Visible;
+                tabla = GEnums.TipoSeccion.Almacén;
+            }
+            else if (rbCombustible.IsChecked.GetValueOrDefault())
+            {
+                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-3));
+                cbUnidadDivisor.Fija2 = 0;
+                cbUnidadDivisor.Fija3 = (Globales.TipoUnidad)1;
+                cbUnidadDivisor.Fija4 = (Globales.TipoUnidad)5;
+                cbUnidadDivisor.Cargar(-10);
+                tabla = GEnums.TipoSeccion.Combustible;
+            }
+            else if (rbEnergia.IsChecked.GetValueOrDefault())
+            {
+                cbUnidadDivisor.Fija1 = (Globales.TipoUnidad)5;
+                cbUnidadDivisor.Cargar(-10);
+                tabla = GEnums.TipoSeccion.Energía;
+            }
+            else if (rbMateriaPrima.IsChecked.GetValueOrDefault())
+            {
+                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-3));
+                cbUnidadDivisor.Fija2 = 0;
+                cbUnidadDivisor.Fija3 = (Globales.TipoUnidad)1;
+                cbUnidadDivisor.Fija4 = (Globales.TipoUnidad)2;
+                cbUnidadDivisor.Fija5 = (Globales.TipoUnidad)3;
+                cbUnidadDivisor.Cargar(-2);
+                tabla = GEnums.TipoSeccion.Materia;
+            }
+            else if (rbResiduos.IsChecked.GetValueOrDefault())
+            {
+                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-6));
+                chkDuracion.Visibility = Visibility.Visible;
+                cbUnidadDuracion.Visibility = Visibility.Visible;
+                cbUnidadDivisor.Cargar(-2);
+                tabla = GEnums.TipoSeccion.Residuo;
+            }
+            else if (rbServicios.IsChecked.GetValueOrDefault())
+            {
+                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-6));
+                chkDuracion.Visibility = Visibility.Visible;
+                cbUnidadDuracion.Visibility = Visibility.Visible;
+                cbUnidadDivisor.Cargar(-2);
+                tabla = GEnums.TipoSeccion.Servicio;
+            }
+            else if (rbUsoTerreno.IsChecked.GetValueOrDefault())
+            {
+                cbUnidadDivisor.Fija1 = (Globales.TipoUnidad)2;
+                cbUnidadDivisor.Fija2 = (Globales.TipoUnidad)1;
+                chkDuracion.Visibility = Visibility.Visible;
+                cbUnidadDuracion.Visibility = Visibility.Visible;
+                cbUnidadDivisor.Cargar(-10);
+                tabla = GEnums.TipoSeccion.TerritorioOEcosistema;
+            }
+            else
+            {
+                cbUnidadDivisor.Fija1 = (Globales.TipoUnidad)3;
+                chkPasajero.Visibility = Visibility.Visible;
+                chkAereo.Visibility = Visibility.Visible;
+                cbUnidadDivisor.Cargar(-10);
+                tabla = GEnums.TipoSeccion.Vehículo;
+            }
+        }
+
+        private void Ventana_Closing(object sender, CancelEventArgs e)
+        {
+            // Blocks the user from closing while a conversion runs; only Cerrar clears the flag.
+            if (!terminado)
+                e.Cancel = true;
+        }
+
+        internal void Cerrar()
+        {
+            // Clear the flag before Close, or Ventana_Closing would cancel the close.
+            terminado = true;
+            Close();
+        }
+    }
+}

@@ -1,0 +1,739 @@
+using API_3_19_0_7.BasesDatos.EF.Aire;
+using DataSetsBase.ACV;
+using Globales;
+using Microsoft.EntityFrameworkCore;
+
+namespace API_3_19_0_7.BasesDatos.ACV
+{
+    /// <summary>
+    /// Clase para trabajar con datasets
+    /// </summary>
+    /// <param name="ctx"></param>
+    internal class CDatasetAire(DBContextCifradoOnline ctx)
+    {
+        private DBContextCifradoOnline gs = ctx;
+
+        /// <summary>
+        /// Indica si un dataset se usa en algún proceso cargado
+        /// </summary>
+        /// <param name="id"></param>
+        public async Task<bool?> DatasetTieneReferencias(uint id)
+        {
+            bool enUso = await gs.FlujosDatasets.AsNoTracking().AnyAsync(x => x.IdDataset == id);
+            return enUso;
+        }
+
+        /// <summary>
+        /// Guarda la información que se envía del entorno
+        /// </summary>
+        /// <param name="etn"></param>
+        /// <returns></returns>
+        public async Task<ICollection<Entorno2Etiqueta>?> GuardarElementoEntorno(Entorno etn)
+        {
+            // All steps of the environment save share one transaction, so a failure part way
+            // leaves no partial environment stored.
+            await gs.Database.BeginTransactionAsync();
+            await GuardarElementoEntornoTrans(gs, etn);
+            await gs.Database.CommitTransactionAsync();
+            // Returns the tag links with their assigned tag ids, or an empty collection when none
+            // were sent.
+            return etn.EntornoACVEtiquetaFK ?? [];
+        }
+
+        internal static async Task GuardarElementoEntornoTrans(DBContextCifradoOnline ctx, Entorno etn)
+        {
+            // The entity is forced to Added so this call always inserts the environment row, then
+            // marks it Unchanged so later saves in the same transaction do not insert or update it
+            // again.
+            ctx.Entornos.Entry(etn).State = EntityState.Added; // Si no guardaban otro usuario y yo luego unidades y cambio el ID cambios equivocado
+            await ctx.SaveChangesAsync();
+            ctx.Entornos.Entry(etn).State = EntityState.Unchanged;
+
+            List<Etiqueta> ee = await ctx.EntornoEtiquetas.AsNoTracking().OrderBy(x => x.Id).ToListAsync();
+            // All tag links of this environment are removed first and then re-added one by one
+            // from the incoming list, so the stored links always match what was sent.
+            await ctx.Entornos2Etiquetas.Where(x => x.IdEntorno == etn.Id).ExecuteDeleteAsync();
+            if (etn.EntornoACVEtiquetaFK != null)
+            {
+                foreach (Entorno2Etiqueta e2e in etn.EntornoACVEtiquetaFK)
+                {
+                    // Tag names are matched with EsIgual against every stored tag, so a tag sent
+                    // with an existing name reuses that id instead of creating a duplicate row.
+                    Etiqueta? bd = ee.FirstOrDefault(x => x.Nombre.EsIgual(e2e.EtiquetaNav.Nombre));
+                    if (bd == null)
+                    {
+                        // Finds the lowest free tag id by walking the id-ordered list: with stored
+                        // ids 1, 2, 4 the loop stops at 4 and gives 3; with 1, 2, 3 it gives 4;
+                        // with no tags it gives 1.
+                        ushort c = 1;
+                        foreach (Etiqueta et in ee)
+                        {
+                            if (et.Id > c)
+                                break;
+                            c++;
+                        }
+                        e2e.IdEtiqueta = c;
+                        e2e.EtiquetaNav.Id = c;
+                        ctx.EntornoEtiquetas.Add(e2e.EtiquetaNav);
+                        // Inserting at position c - 1 keeps the list ordered by id, so the next
+                        // new tag in this loop finds the following gap instead of reusing c.
+                        ee.Insert(c - 1, e2e.EtiquetaNav);
+                        await ctx.SaveChangesAsync();
+                        ctx.EntornoEtiquetas.Entry(e2e.EtiquetaNav).State = EntityState.Unchanged;
+                    }
+                    else
+                    {
+                        e2e.IdEtiqueta = bd.Id;
+                        e2e.EtiquetaNav.Id = bd.Id;
+                    }
+                    // The navigation is cleared before Add so EF does not try to insert the tag
+                    // again through the link row, and restored afterwards so the caller's object
+                    // keeps its tag data.
+                    Etiqueta antigua = e2e.EtiquetaNav;
+                    e2e.EtiquetaNav = null;
+                    ctx.Entornos2Etiquetas.Add(e2e); // Si hago el Update pierdo información de la navegación necesaria para el EF de la anterior prop.
+                    await ctx.SaveChangesAsync();
+                    ctx.Entornos2Etiquetas.Entry(e2e).State = EntityState.Unchanged;
+                    e2e.EtiquetaNav = antigua;
+                }
+            }
+
+            // Borrado antes porque si Añadiras el nuevo y luego borrass según cambiaba el ID al siguiente nodo que se borraba con el mismo ID se borraba.
+            ctx.ChangeTracker.Clear();
+            // Attached documents, user units, unit equivalences, normalisations and weightings are
+            // replaced wholesale: existing rows for the environment are deleted in the database
+            // and the incoming ones are added.
+            await ctx.EntornoDocumentosAdjuntos.Where(x => x.IdEntorno == etn.Id).ExecuteDeleteAsync();
+            if (etn.EntornoDocumentoAdjuntoFK != null)
+                ctx.EntornoDocumentosAdjuntos.AddRange(etn.EntornoDocumentoAdjuntoFK);
+            await ctx.SaveChangesAsync();
+
+            // Los pongo al final para evitar error de restricción, además, el orden debería ser este porque si añadir una unidad incompleta salta error pero si añades un grupo me vale.
+            await ctx.UnidadesUsuario.Where(x => x.IdEntorno == etn.Id).ExecuteDeleteAsync(); // Esto hay que usarlo porque muchos añadidos y borrados pegan error, hay que usar esto!
+            if (etn.UnidadUsuarioFK != null)
+                ctx.UnidadesUsuario.AddRange(etn.UnidadUsuarioFK);
+            await ctx.SaveChangesAsync();
+            await ctx.EquivalenciasUnidades.Where(x => x.IdEntorno == etn.Id).ExecuteDeleteAsync();
+            // The null-forgiving operator means this step expects EquivalenciaUnidadFK to be set;
+            // unlike the other collections here it has no null check.
+            ctx.EquivalenciasUnidades.AddRange(etn.EquivalenciaUnidadFK!);
+
+            await ctx.SaveChangesAsync();
+
+            // Errores de PK si borro todas las etapas y las meto todas porque Pomelo es muy tonto, así actualizo las existentes y añado las que son nuevas.
+            #region Etapas -> Tenía que ir después de Elementos
+            List<byte> etapas = [];
+            if (etn.EtapaFK != null)
+                etapas = etn.EtapaFK.Select(x => x.Id).ToList();
+
+            // Stages are not replaced wholesale: those missing from the incoming list are deleted,
+            // those that still exist are updated, and only ids not in the database are added.
+            await ctx.Etapas.Where(x => x.IdEntorno == etn.Id && !etapas.Contains(x.Id)).ExecuteDeleteAsync();
+            // The surviving ids are read again after the delete, so the split between UpdateRange
+            // and AddRange reflects what is really stored.
+            etapas = await ctx.Etapas.AsNoTracking().Where(x => x.IdEntorno == etn.Id).Select(x => x.Id).ToListAsync();
+            if (etn.EtapaFK != null)
+            {
+                ctx.Etapas.UpdateRange(etn.EtapaFK.Where(x => etapas.Contains(x.Id)));
+                ctx.Etapas.AddRange(etn.EtapaFK.Where(x => !etapas.Contains(x.Id)));
+            }
+            #endregion
+            await ctx.SaveChangesAsync();
+
+            await ctx.Normalizaciones.Where(x => x.IdEntorno == etn.Id).ExecuteDeleteAsync();
+            if (etn.NormalizacionFK != null)
+                ctx.Normalizaciones.AddRange(etn.NormalizacionFK);
+            await ctx.SaveChangesAsync();
+
+            await ctx.Ponderaciones.Where(x => x.IdEntorno == etn.Id).ExecuteDeleteAsync();
+            if (etn.PonderacionFK != null)
+                ctx.Ponderaciones.AddRange(etn.PonderacionFK);
+            await ctx.SaveChangesAsync();
+
+            // After all links are saved, any tag no longer referenced by any environment is
+            // deleted, across all environments, not only this one.
+            List<ushort> ds = await ctx.Entornos2Etiquetas.AsNoTracking().GroupBy(x => x.IdEtiqueta).Select(x => x.Key).ToListAsync();
+            await ctx.EntornoEtiquetas.Where(x => !ds.Contains(x.Id)).ExecuteDeleteAsync(); // Sé que lo intentara hacer aunque algunas ya no se usen
+        }
+
+        /// <summary>
+        /// Guarda los cálculos en nuevos, borrados o actualizados
+        /// </summary>
+        /// <param name="idEntorno"></param>
+        /// <param name="borrados"></param>
+        /// <param name="nuevos"></param>
+        /// <param name="actualizados"></param>
+        public async Task GuardarCalculos(ushort idEntorno, List<ushort> borrados, List<Calculo> nuevos, List<Calculo> actualizados)
+        {
+            await gs.Database.BeginTransactionAsync();
+            // Deletions are restricted to this environment, so ids in borrados that belong to
+            // another environment are left untouched.
+            await gs.Calculos.Where(x => x.IdEntorno == idEntorno && borrados.Contains(x.Id)).ExecuteDeleteAsync();
+            gs.Calculos.AddRange(nuevos);
+            gs.Calculos.UpdateRange(actualizados);
+            await gs.SaveChangesAsync();
+            await gs.Database.CommitTransactionAsync();
+        }
+
+        /// <summary>
+        /// Añade todos los nuevos elementos y cambia la posición del resto
+        /// </summary>
+        /// <param name="el"></param>
+        /// <param name="posiciones"></param>
+        /// <returns></returns>
+        public async Task AñadirElementosYMover(List<Elemento> el, Dictionary<ushort, Point> posiciones)
+        {
+            // Joins a transaction already open on the context, as when called from
+            // GuardarElementoEcoinvent, and only begins and commits its own when there is none.
+            bool transaccionPropia = gs.Database.CurrentTransaction == null;
+            if (transaccionPropia)
+                await gs.Database.BeginTransactionAsync();
+            foreach (Elemento e in el)
+            {
+                gs.Elementos.Add(e);
+                if (e.ProcesoDatos is ProcesoDatos pd)
+                {
+                    // The child rows take the element id before saving, so the element id must
+                    // already be set on the incoming object.
+                    pd.IdElemento = e.Id;
+                    gs.ProcesosDatos.Add(pd);
+                    await gs.SaveChangesAsync();
+                    gs.ProcesosDatos.Entry(pd).State = EntityState.Unchanged;
+                }
+                if (e.FlujoElementalFK is IEnumerable<FlujoElemental> fl)
+                {
+                    foreach (FlujoElemental f in fl)
+                    {
+                        // When only Decimales is given, DecVisibles defaults to the same value; an
+                        // explicit DecVisibles is kept.
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+
+                        f.IdElemento = e.Id;
+                    }
+                    gs.FlujosElementales.AddRange(fl);
+                    await gs.SaveChangesAsync();
+                    foreach (FlujoElemental f in fl)
+                    {
+                        gs.FlujosElementales.Entry(f).State = EntityState.Unchanged;
+                    }
+                }
+                if (e.FlujoEcoinventFK is IEnumerable<FlujoEcoinvent> fc)
+                {
+                    foreach (FlujoEcoinvent f in fc)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+
+                        f.IdElemento = e.Id;
+                    }
+                    gs.FlujosEcoinvent.AddRange(fc);
+                    await gs.SaveChangesAsync();
+                    foreach (FlujoEcoinvent f in fc)
+                    {
+                        gs.FlujosEcoinvent.Entry(f).State = EntityState.Unchanged;
+                    }
+                }
+                if (e.FlujoDatasetFK is IEnumerable<FlujoDataset> fd)
+                {
+                    foreach (FlujoDataset f in fd)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+
+                        f.IdElemento = e.Id;
+                    }
+                    gs.FlujosDatasets.AddRange(fd);
+                    await gs.SaveChangesAsync();
+                    foreach (FlujoDataset f in fd)
+                    {
+                        gs.FlujosDatasets.Entry(f).State = EntityState.Unchanged;
+                    }
+                }
+                gs.Elementos.Entry(e).State = EntityState.Unchanged;
+            }
+
+            // Positions are stored under the environment of the first element, so el must not be
+            // empty and all moved elements are taken to belong to that environment.
+            ushort idEntorno = el.First().IdEntorno;
+            foreach (KeyValuePair<ushort, Point> kvp in posiciones)
+            {
+                // A stub entity with only key and coordinates is attached and just X and Y are
+                // marked modified, so the update writes those two columns and no other field of
+                // the element.
+                Elemento e = new()
+                {
+                    Id = kvp.Key,
+                    X = kvp.Value.X,
+                    Y = kvp.Value.Y,
+                    IdEntorno = idEntorno
+                };
+                gs.Elementos.Attach(e);
+                gs.Entry(e).Property(x => x.X).IsModified = true;
+                gs.Entry(e).Property(x => x.Y).IsModified = true;
+                await gs.SaveChangesAsync();
+                // Detaching after each save lets the same id appear again later without a tracking
+                // conflict.
+                gs.Entry(e).State = EntityState.Detached;
+            }
+
+            if (transaccionPropia)
+                await gs.Database.CommitTransactionAsync();
+        }
+
+        /// <summary>
+        /// Guarda un elemento que habrá sido añadido con su id propio
+        /// </summary>
+        /// <param name="el"></param>
+        /// <returns></returns>
+        public async Task GuardarElemento(Elemento el, string idioma)
+        {
+            await gs.Database.BeginTransactionAsync();
+
+            // An existing element with this id in the environment is updated together with its
+            // data and flows; otherwise everything is inserted as new.
+            if (await gs.Elementos.AsNoTracking().AnyAsync(x => x.IdEntorno == el.IdEntorno && x.Id == el.Id))
+            {
+                gs.Elementos.Update(el);
+                if (el.ProcesoDatos is ProcesoDatos pd)
+                    gs.ProcesosDatos.Update(pd);
+                if (el.FlujoElementalFK is IEnumerable<FlujoElemental> fl)
+                {
+                    foreach (FlujoElemental f in fl)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+                    }
+                    gs.FlujosElementales.UpdateRange(fl);
+                }
+                if (el.FlujoEcoinventFK is IEnumerable<FlujoEcoinvent> fc)
+                {
+                    foreach (FlujoEcoinvent f in fc)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+                    }
+                    gs.FlujosEcoinvent.UpdateRange(fc);
+                }
+                if (el.FlujoDatasetFK is IEnumerable<FlujoDataset> fd)
+                {
+                    foreach (FlujoDataset f in fd)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+                    }
+                    gs.FlujosDatasets.UpdateRange(fd);
+                }
+            }
+            else
+            {
+                gs.Elementos.Add(el);
+                if (el.ProcesoDatos is ProcesoDatos pd)
+                {
+                    pd.IdElemento = el.Id;
+                    gs.ProcesosDatos.Add(pd);
+                }
+                if (el.FlujoElementalFK is IEnumerable<FlujoElemental> fl)
+                {
+                    foreach (FlujoElemental f in fl)
+                    {
+                        // Flow ids are reset to 0 so the database assigns new keys instead of
+                        // reusing ids sent by the caller.
+                        f.Id = 0;
+                        f.IdElemento = el.Id;
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+                    }
+                    gs.FlujosElementales.AddRange(fl);
+                    await gs.SaveChangesAsync();
+                    foreach (FlujoElemental f in fl)
+                    {
+                        gs.FlujosElementales.Entry(f).State = EntityState.Unchanged;
+                    }
+                }
+                if (el.FlujoEcoinventFK is IEnumerable<FlujoEcoinvent> fc)
+                {
+                    foreach (FlujoEcoinvent f in fc)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+                        f.Id = 0;
+                        f.IdElemento = el.Id;
+                    }
+                    gs.FlujosEcoinvent.AddRange(fc);
+                    await gs.SaveChangesAsync();
+                    foreach (FlujoEcoinvent f in fc)
+                    {
+                        gs.FlujosEcoinvent.Entry(f).State = EntityState.Unchanged;
+                    }
+                }
+                if (el.FlujoDatasetFK is IEnumerable<FlujoDataset> fd)
+                {
+                    foreach (FlujoDataset f in fd)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+                        f.Id = 0;
+                        f.IdElemento = el.Id;
+                    }
+                    gs.FlujosDatasets.AddRange(fd);
+                    await gs.SaveChangesAsync();
+
+                    foreach (FlujoDataset f in fd)
+                    {
+                        // For each new dataset flow whose dataset exists, the dataset's category
+                        // rows are copied onto the flow, keyed by the flow id generated in the
+                        // save above.
+                        bool esta = await gs.Datasets.AnyAsync(x => x.Id == f.IdDataset!.Value);
+                        if (esta)
+                        {
+                            await using IAsyncEnumerator<C2Dataset> d = gs.Datasets2Categorias.AsNoTracking().Where(x => x.IdDataset == f.IdDataset!.Value).Select(x => new C2Dataset()
+                            {
+                                Norma = x.Norma.Value,
+                                IdDataset = x.IdDataset.Value,
+                                Pais = x.Pais.Value,
+                                Sector = x.Sector.Value
+                            }).AsAsyncEnumerable().GetAsyncEnumerator();
+                            while (await d.MoveNextAsync())
+                            {
+                                Datasets2Categorium e = new()
+                                {
+                                    IdFlujo = f.Id,
+                                    IdDataset = d.Current.IdDataset,
+                                    Norma = d.Current.Norma,
+                                    Pais = d.Current.Pais,
+                                    Sector = d.Current.Sector
+                                };
+                                gs.Datasets2Categorias.Add(e);
+                                await gs.SaveChangesAsync();
+                                gs.Datasets2Categorias.Entry(e).State = EntityState.Unchanged;
+                            }
+                        }
+                    }
+                }
+
+                gs.Elementos.Entry(el).State = EntityState.Unchanged;
+            }
+            // The drawing is linked to the element and updated or inserted by whether its id
+            // exists in the environment.
+            if (el is { Dibujo: Dibujo dib })
+            {
+                dib.IdElemento = el.Id;
+                if (await gs.Dibujos.AsNoTracking().AnyAsync(x => x.IdEntorno == dib.IdEntorno && x.Id == dib.Id))
+                    gs.Dibujos.Update(dib);
+                else
+                    gs.Dibujos.Add(dib);
+            }
+
+
+            // Every save of an element also stamps the environment's modification time; FirstAsync
+            // throws if the environment does not exist.
+            Entorno etn = await gs.Entornos.FirstAsync(x => x.Id == el.IdEntorno);
+            gs.Entornos.Update(etn);
+            etn.FechaModificacion = DateTime.Now;
+            await gs.SaveChangesAsync();
+
+            await gs.Database.CommitTransactionAsync();
+        }
+
+        /// <summary>
+        /// Borra el elemento y lo desconecta de cualquier relación
+        /// </summary>
+        /// <param name="els"></param>
+        /// <returns></returns>
+        public async Task BorrarElementos(List<Elemento> els)
+        {
+            List<ushort> ids = [.. els.Select(x => x.Id)];
+            await gs.Database.BeginTransactionAsync();
+            // Relations pointing at the deleted elements, their drawings, the elements and their
+            // labels are removed with direct deletes inside one transaction.
+            _ = await gs.RelacionesPatron.Where(x => ids.Contains(x.IdDestino)).ExecuteDeleteAsync();
+
+            List<uint> dibujos = await gs.ProcesosDatosAcv.Where(x => ids.Contains(x.Id))
+                                                          .Where(x => x.Dibujo != null)
+                                                          .Select(x => x.Dibujo!.Id)
+                                                          .ToListAsync();
+            //  Porque sino cuando borro con EF coge todos los dibujos.
+            _ = await gs.Dibujos.Where(x => dibujos.Contains(x.Id)).ExecuteDeleteAsync();
+            // ExecuteDeleteAsync here is not filtered by environment, so the ids are matched in
+            // every environment.
+            _ = await gs.Elementos.Where(x => ids.Contains(x.Id)).ExecuteDeleteAsync();
+            _ = await gs.Etiquetas.Where(x => ids.Contains(x.IdElemento)).ExecuteDeleteAsync();
+
+            await gs.SaveChangesAsync();
+            await gs.Database.CommitTransactionAsync();
+        }
+
+        /// <summary>
+        /// Mueve los elementos a las nuevas posiciones
+        /// </summary>
+        /// <param name="idEntorno"></param>
+        /// <param name="posiciones"></param>
+        /// <returns></returns>
+        public async Task MoverElementos(ushort idEntorno, Dictionary<ushort, Point> posiciones)
+        {
+            await gs.Database.BeginTransactionAsync();
+            foreach (KeyValuePair<ushort, Point> kvp in posiciones)
+            {
+                Elemento e = new()
+                {
+                    Id = kvp.Key,
+                    X = kvp.Value.X,
+                    Y = kvp.Value.Y,
+                    IdEntorno = idEntorno
+                };
+                gs.Elementos.Attach(e);
+                gs.Entry(e).Property(x => x.X).IsModified = true;
+                gs.Entry(e).Property(x => x.Y).IsModified = true;
+                await gs.SaveChangesAsync();
+                gs.Entry(e).State = EntityState.Detached;
+            }
+            await gs.Database.CommitTransactionAsync();
+        }
+
+        /// <summary>
+        /// Lee los flujos ACV ya guardados en la BD
+        /// </summary>
+        public async Task<List<ulong>> LeerUsadosACV()
+        {
+            // Returns each distinct IdEcoinvent used by any stored flow, across all environments.
+            List<ulong> guardados = await gs.FlujosEcoinvent.GroupBy(x => x.IdEcoinvent).Select(x => x.Key).ToListAsync();
+            return guardados;
+        }
+
+        /// <summary>
+        /// Guarda un elemento y todos sus campos incluyendo los flujos ACV del buscador.
+        /// Usado para el inventario
+        /// </summary>
+        /// <returns></returns>
+        public async Task GuardarElementoEcoinvent(Elemento elEco, List<Elemento> el, Dictionary<ushort, Point> posiciones)
+        {
+            await gs.Database.BeginTransactionAsync();
+            if (await gs.Elementos.AsNoTracking().AnyAsync(x => x.IdEntorno == elEco.IdEntorno && x.Id == elEco.Id))
+            {
+                gs.Elementos.Update(elEco);
+                if (elEco.ProcesoDatos is ProcesoDatos pd)
+                    gs.ProcesosDatos.Update(pd);
+                if (elEco.FlujoEcoinventFK is IEnumerable<FlujoEcoinvent> fc)
+                {
+                    foreach (FlujoEcoinvent f in fc)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+                    }
+                    gs.FlujosEcoinvent.UpdateRange(fc);
+                }
+                if (elEco.FlujoDatasetFK is IEnumerable<FlujoDataset> fd)
+                {
+                    foreach (FlujoDataset f in fd)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+                    }
+                    gs.FlujosDatasets.UpdateRange(fd);
+                }
+
+                // On update the flow collections are detached from the element before marking it
+                // Unchanged; FlujoElementalFK is cleared too, although this path never saves it.
+                elEco.FlujoElementalFK = null;
+                elEco.FlujoEcoinventFK = null;
+                elEco.FlujoDatasetFK = null;
+                gs.Elementos.Entry(elEco).State = EntityState.Unchanged;
+            }
+            else
+            {
+                gs.Elementos.Add(elEco);
+
+                if (elEco.ProcesoDatos is ProcesoDatos p)
+                {
+                    p.IdElemento = elEco.Id;
+                    gs.ProcesosDatos.Add(p);
+                    await gs.SaveChangesAsync();
+                    gs.ProcesosDatos.Entry(p).State = EntityState.Unchanged;
+                }
+
+                if (elEco.FlujoEcoinventFK is IEnumerable<FlujoEcoinvent> fc)
+                {
+                    foreach (FlujoEcoinvent f in fc)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+
+                        f.IdElemento = elEco.Id;
+                        // Dependencies are cleared on newly inserted flows, so new inventory flows
+                        // start with no dependency links.
+                        f.DependenciasFP = null;
+                        f.DependenciasFV = null;
+                    }
+                    gs.FlujosEcoinvent.AddRange(fc);
+                    await gs.SaveChangesAsync();
+                    foreach (FlujoEcoinvent f in fc)
+                    {
+                        gs.FlujosEcoinvent.Entry(f).State = EntityState.Unchanged;
+                    }
+                }
+
+                if (elEco.FlujoDatasetFK is IEnumerable<FlujoDataset> fd)
+                {
+                    foreach (FlujoDataset f in fd)
+                    {
+                        if (f.Decimales != null && f.DecVisibles == null)
+                            f.DecVisibles = f.Decimales.Value;
+
+                        f.IdElemento = elEco.Id;
+                        f.DependenciasFP = null;
+                        f.DependenciasFV = null;
+                    }
+                    gs.FlujosDatasets.AddRange(fd);
+                    await gs.SaveChangesAsync();
+                    foreach (FlujoDataset f in fd)
+                    {
+                        gs.FlujosDatasets.Entry(f).State = EntityState.Unchanged;
+                    }
+                }
+
+                gs.Elementos.Entry(elEco).State = EntityState.Unchanged;
+            }
+            // The extra elements and their positions are saved inside this method's transaction,
+            // which AñadirElementosYMover detects and reuses.
+            await AñadirElementosYMover(el, posiciones); // La posición es necesaria para las bajadas.
+            await gs.Database.CommitTransactionAsync();
+
+        }
+
+        /// <summary>
+        /// Guarda los dibujos
+        /// </summary>
+        /// <param name="dib"></param>
+        /// <returns></returns>
+        public async Task GuardarDibujo(Dibujo dib)
+        {
+            await gs.Database.BeginTransactionAsync();
+
+            if (await gs.Dibujos.AsNoTracking().AnyAsync(x => x.IdEntorno == dib.IdEntorno && x.Id == dib.Id))
+                gs.Dibujos.Update(dib);
+            else
+                gs.Dibujos.Add(dib);
+
+            Entorno etn = gs.Entornos.First(x => x.Id == dib.IdEntorno);
+            gs.Entornos.Update(etn);
+            etn.FechaModificacion = DateTime.Now;
+
+            await gs.SaveChangesAsync();
+
+            await gs.Database.CommitTransactionAsync();
+        }
+
+        /// <summary>
+        /// Borrar un dibujo
+        /// </summary>
+        /// <param name="dib"></param>
+        /// <returns></returns>
+        public async Task BorrarDibujo(Dibujo dib)
+        {
+            // Deletes run without a transaction and without updating the environment's
+            // modification time, unlike the save methods.
+            _ = await gs.Dibujos.Where(x => x.IdEntorno == dib.IdEntorno && x.Id == dib.Id).ExecuteDeleteAsync();
+        }
+
+        /// <summary>
+        /// Guarda una relación
+        /// </summary>
+        public async Task GuardarRelacion(Relacion rel)
+        {
+            await gs.Database.BeginTransactionAsync();
+            // A relation is identified by environment, origin and destination; an existing one
+            // only has its name and description changed.
+            Relacion? re = await gs.Relaciones.FirstOrDefaultAsync(x => x.IdEntorno == rel.IdEntorno && x.IdOrigen == rel.IdOrigen && x.IdDestino == rel.IdDestino);
+            if (re != null)
+            {
+                re.Nombre = rel.Nombre;
+                re.Descripcion = rel.Descripcion;
+                gs.Relaciones.Update(re);
+            }
+            else
+            {
+                gs.Relaciones.Add(rel);
+            }
+
+            Entorno bd = await gs.Entornos.FirstAsync(x => x.Id == rel.IdEntorno);
+            gs.Entornos.Update(bd);
+            bd.FechaModificacion = DateTime.Now;
+
+            await gs.SaveChangesAsync();
+            await gs.Database.CommitTransactionAsync();
+        }
+
+        /// <summary>
+        /// Borrar una relación
+        /// </summary>
+        /// <param name="rel"></param>
+        /// <returns></returns>
+        public async Task BorrarRelacion(Relacion rel)
+        {
+            _ = await gs.Relaciones.Where(x => x.IdEntorno == rel.IdEntorno && x.IdOrigen == rel.IdOrigen && x.IdDestino == rel.IdDestino).ExecuteDeleteAsync();
+        }
+
+        /// <summary>
+        /// Guarda un flujo agregado
+        /// </summary>
+        public async Task GuardarFlujoAgregado(FlujoEcoinventAgregado fl)
+        {
+            await gs.Database.BeginTransactionAsync();
+            // An aggregated flow is identified by environment, element and id, and is updated when
+            // present or inserted otherwise.
+            if (await gs.FlujosEcoinventAgregados.AsNoTracking().AnyAsync(x => x.IdEntorno == fl.IdEntorno && x.IdElemento == fl.IdElemento && x.Id == fl.Id))
+                gs.FlujosEcoinventAgregados.Update(fl);
+            else
+                gs.FlujosEcoinventAgregados.Add(fl);
+
+            Entorno bd = await gs.Entornos.FirstAsync(x => x.Id == fl.IdEntorno);
+            gs.Entornos.Update(bd);
+            bd.FechaModificacion = DateTime.Now;
+
+            await gs.SaveChangesAsync();
+            await gs.Database.CommitTransactionAsync();
+        }
+
+        /// <summary>
+        /// Borra un flujo agregado
+        /// </summary>
+        public async Task BorrarFlujoAgregado(FlujoEcoinventAgregado fl)
+        {
+            _ = await gs.FlujosEcoinventAgregados.Where(x => x.IdEntorno == fl.IdEntorno && x.IdElemento == fl.IdElemento && x.Id == fl.Id).ExecuteDeleteAsync();
+        }
+
+        /// <summary>
+        /// Se encarga de cambiar todos los flujos en los Elementos y sus dependencias 
+        /// </summary>
+        public async Task Reemplazar(List<FlujoElemental> cambiosEl, List<FlujoEcoinvent> cambiosEc, List<FlujoDataset> cambiosDa)
+        {
+            await gs.Database.BeginTransactionAsync();
+
+            // Each changed flow is updated with a direct statement that writes only the listed
+            // columns, so other fields of the stored row are kept.
+            foreach (FlujoElemental fe in cambiosEl)
+                await gs.FlujosElementales.Where(x => x.IdElemento == fe.IdElemento && x.Id == fe.Id).ExecuteUpdateAsync(x => x.SetProperty(y => y.Dependencias, fe.Dependencias));
+
+            foreach (FlujoEcoinvent feco in cambiosEc)
+                await gs.FlujosEcoinvent.Where(x => x.IdElemento == feco.IdElemento && x.Id == feco.Id).ExecuteUpdateAsync(x => x
+                                                 .SetProperty(y => y.DependenciasFP, feco.DependenciasFP)
+                                                 .SetProperty(y => y.DependenciasFV, feco.DependenciasFV)
+                                                 .SetProperty(y => y.IdEcoinvent, feco.IdEcoinvent)
+                                                 .SetProperty(y => y.IdLocalizacion, feco.IdLocalizacion)
+                                                 .SetProperty(y => y.IdUnidad, feco.IdUnidad));
+
+
+            foreach (FlujoDataset fl in cambiosDa)
+                await gs.FlujosDatasets.Where(x => x.IdElemento == fl.IdElemento && x.Id == fl.Id).ExecuteUpdateAsync(x => x
+                                                   .SetProperty(y => y.DependenciasFP, fl.DependenciasFP)
+                                                   .SetProperty(y => y.DependenciasFV, fl.DependenciasFV)
+                                                   .SetProperty(y => y.IdDataset, fl.IdDataset));
+
+            // The direct updates do not go through the change tracker, so this save only writes
+            // changes tracked elsewhere on the context.
+            await gs.SaveChangesAsync();
+            await gs.Database.CommitTransactionAsync();
+        }
+    }
+}

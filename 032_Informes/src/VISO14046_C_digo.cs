@@ -1,0 +1,92 @@
+using ComplementosInterfaz;
+using GEnums;
+using Globales.FlujosElementales;
+using Globales.Sesion;
+using Globales.Unidades;
+using System.Collections.Generic;
+
+namespace Informes;
+
+/// <summary>
+/// Rebuilds the category list; called when the window starts and after each selection change.
+/// </summary>
+internal interface IGenerar
+{
+    void GenerarCompleta();
+}
+
+//Interaction logic for VISO14046.xaml
+public partial class VISO14046 : Ventana, IGenerar
+{
+    private readonly CMetodosComunes comunes;
+    private readonly bool soloHC;
+
+    //Constructor
+    public VISO14046(CicloVida.CCicloVida cva, bool borrador) : base()
+    {
+        // Read before the common setup, since Iniciar already calls GenerarCompleta, which uses
+        // it.
+        soloHC = cva.GetDatosEntorno().HuellaDeCarbono;
+        InitializeComponent();
+
+        comunes = new CMetodosComunes(cva, borrador, this);
+        comunes.Iniciar();
+    }
+
+    private void Ventana_Closed(object sender, System.EventArgs e)
+    {
+        comunes.Dispose();
+    }
+
+    private void CheckBox_Checked(object sender, System.Windows.RoutedEventArgs e)
+    {
+        comunes.CheckBox_Checked(sender, e);
+    }
+
+    private void CheckBox_Unchecked(object sender, System.Windows.RoutedEventArgs e)
+    {
+        comunes.CheckBox_Unchecked(sender, e);
+    }
+
+    private void FcbUnidad_Loaded(object sender, System.Windows.RoutedEventArgs e)
+    {
+        comunes.FcbUnidad_Loaded(sender, e);
+    }
+
+    //Generar la lista
+    public void GenerarCompleta()
+    {
+        //Generar la lista
+        comunes.lista.Clear();
+
+        //Ordeno por métodos: 
+        var sdMetodo = new SortedDictionary<string, Metodos>();
+        // Methods are walked in name order; two methods with the same name would make Add throw.
+        for (byte m = 0; m < (byte)Metodos.TM; m++)
+        {
+            sdMetodo.Add(GCFactores.GetNombreMetodo((Metodos)m), (Metodos)m);
+        }
+
+        //Genero sólo con endpoints
+        foreach (var kvp in sdMetodo)
+        {
+            List<TipoImpacto> l = new List<TipoImpacto>();
+            GCFactores.GetImpactosHidricos(ref l, kvp.Value);
+            foreach (TipoImpacto imp in l)
+            {
+                // Only water-related categories available for the session and passing the chosen
+                // normalisation and weighting are listed.
+                if (GCSesion.GetImpactoDisponible(kvp.Value, imp, soloHC))
+                {
+                    if (comunes.GetEndpoint(kvp.Value, imp))
+                    {
+                        // Rows start unchecked with no unit chosen.
+                        comunes.lista.AddLISTARow((byte)kvp.Value, (byte)imp, false, GCFactores.GetRutaImagen(imp).AbsolutePath,
+                            kvp.Key, GCFactores.GetNombreImpacto(kvp.Value, imp), GCUnidades.UNIDADNULA);
+                    }
+                }
+            }
+            l.Clear();
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using ConversionesDatosV3.AireV31200;
+using ConversionesDatosV3.AireV31300;
+using ConversionesDatosV3.BasesDatos.Exportados;
+using System;
+using System.Data;
+using static ConversionesDatosV3.InternalGEnums;
+
+namespace ConversionesDatosV3
+{
+    partial class DS3_12_2_2DS3_13_0_0
+    {
+        /// <summary>
+        /// Replaces a quantity linked to a spreadsheet with that spreadsheet's current total. If no
+        /// sheet has that id, FindByid returns null and reading total throws.
+        /// </summary>
+        static void ConvertirHojaCalculo(AireV31200.DataSetAire dsantiguo, DataRow r)
+        {
+            if (!r.IsNull("idt_cantidad"))
+            {
+                r["cantidad"] = dsantiguo.HOJACALCULOS.FindByid((int)r["idt_cantidad"]).total;
+                // Clearing the link keeps the copied total from being treated as a live
+                // spreadsheet reference in the 3.13 schema.
+                r["idt_cantidad"] = DBNull.Value;
+            }
+        }
+    }
+}

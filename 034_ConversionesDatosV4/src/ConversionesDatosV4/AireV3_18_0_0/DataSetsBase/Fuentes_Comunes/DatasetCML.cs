@@ -1,0 +1,9 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.CML;
+
+namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
+{    [Table("DATASETS_CML")]
+    public class DatasetCML : CML
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.ReCiPe;
+
+namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
+{
+    /// <summary>
+    /// Binds the shared ReCiPe method columns to this table.
+    /// </summary>
+    [Table("DATASETS_RECIPE")]
+    public class DatasetReCiPe : ReCiPe
+    {
+    }
+}

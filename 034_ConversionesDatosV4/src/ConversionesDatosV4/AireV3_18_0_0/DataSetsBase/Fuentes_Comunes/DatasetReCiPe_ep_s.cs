@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.ReCiPe_ep_S;
+
+namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
+{
+    /// <summary>
+    /// Binds the shared ReCiPe_ep_s columns to this table.
+    /// </summary>
+    [Table("DATASETS_RECIPE_EP_S")]
+    public class DatasetReCiPe_ep_s : ReCiPe_ep_s
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.TRACI;
+
+namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
+{
+    /// <summary>
+    /// Binds the shared TRACI method columns to this table.
+    /// </summary>
+    [Table("DATASETS_TRACI")]
+    public class DatasetTRACI : TRACI
+    {
+    }
+}

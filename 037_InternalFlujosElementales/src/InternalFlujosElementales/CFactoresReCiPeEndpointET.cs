@@ -1,0 +1,103 @@
+using Globales.Unidades;
+using GEnums;
+using Traductor;
+
+namespace InternalFlujosElementales
+{
+    //ReCiPe EndPoint (ET)
+    internal class CFactoresReCiPeEndpointET : IFactores
+    {
+        /// <summary>
+        /// Eleven impacts; every array below must keep eleven entries in the same order.
+        /// </summary>
+        public CFactoresReCiPeEndpointET() : base()
+        {
+            NUM_IMPACTOS = 11;
+
+            IDSUNIDADES = new short[]{GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+                                        GCUnidades.UNIDADNULA,
+            };
+            UNIDADES = new string[11];
+
+            // Entries nine and ten, the _MD human-health and _MD ecosystem-quality slots, use
+            // "Species" without "*year". Moving an impact means moving its unit with it.
+            UNIDADES_INDICADOR = new string[]{" " + ResC.Cadena("Species*year"),
+                                               " " + ResC.Cadena("Species*year"),
+                                               " " + ResC.Cadena("Species*year"),
+                                               " " + ResC.Cadena("Species*year"),
+                                               " " + ResC.Cadena("Species*year"),
+                                               " " + ResC.Cadena("Species*year"),
+                                               " " + ResC.Cadena("Species*year"),
+                                               " " + ResC.Cadena("Species*year"),
+                                               " " + ResC.Cadena("Species"),
+                                               " " + ResC.Cadena("Species"),
+                                              " " + ResC.Cadena("Species*year")
+            };
+
+            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.IMPACTO_SALUD_HUMANA,
+                                         (byte)TipoImpacto.IMPACTO_CAMBIO_CLIMATICO,
+                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS,
+                                         (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS,
+                                         (byte)TipoImpacto.IMPACTO_ACIDIFICACION,
+                                         (byte)TipoImpacto.IMPACTO_SALUD_HUMANA_SA,
+                                         (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS_SA,
+                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS_SA,
+                                         (byte)TipoImpacto.IMPACTO_SALUD_HUMANA_MD,
+                                         (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS_MD,
+                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS_MD
+            };
+            // Only one impact counts as water-related in this method. It must also appear in
+            // MAPA_IMPACTOS, since unit lookups search only that array.
+            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS_MD //impacto hidrico
+            };
+            // Filled by Iniciar with one getter per slot; a slot whose column is absent stays null
+            // and gets no factors.
+            MAPA_FACTORES = new object[11];
+        }
+
+        public override bool Iniciar()
+        {
+            return Iniciar<EF.ReCiPe_ep_et>();
+        }
+
+        public override string GetNombreMetodo()
+        {
+            return "ReCiPe, endpoints(EDT)";
+        }
+
+        /// <summary>
+        /// Tags are shared across impacts here. For example, [I] marks both IMPACTO_SALUD_HUMANA
+        /// and its _SA variant. The base names must stay distinct, or CambiarIdioma would add a
+        /// duplicate key.
+        /// </summary>
+        public override string GetNombreImpacto(TipoImpacto impacto)
+        {
+            string prefijo;
+            switch (impacto)
+            {
+                case TipoImpacto.IMPACTO_SALUD_HUMANA:
+                case TipoImpacto.IMPACTO_SALUD_HUMANA_SA:
+                    prefijo = "[I] " + base.GetNombreImpacto(impacto); break;
+                case TipoImpacto.IMPACTO_CAMBIO_CLIMATICO:
+                case TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS_SA:
+                    prefijo = "[H] " + base.GetNombreImpacto(impacto); break;
+                case TipoImpacto.IMPACTO_RET_ECOSISTEMAS_SA:
+                    prefijo = "[E] " + base.GetNombreImpacto(impacto); break;
+                default:
+                    prefijo = base.GetNombreImpacto(impacto);
+                    break;
+            }
+
+            return prefijo;
+        }
+    }
+}
