@@ -7,7 +7,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
 using System.Text.Json.Serialization;
-using static GEnums;
+using GEnums;
 
 namespace DataSetsBase.Fuentes_Comunes;
 

@@ -6,7 +6,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
 using System.Text.Json.Serialization;
-using static GEnums;
+using GEnums;
 using static GEnums.TipoImpacto;
 
 namespace DataSetsBase.Fuentes_Comunes;

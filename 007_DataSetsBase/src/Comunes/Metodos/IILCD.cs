@@ -1,5 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using static DataSetsBase.Comunes.GEnums;
+using GEnums;
 
 namespace DataSetsBase.Comunes.Metodos
 {

@@ -1,7 +1,7 @@
 using DataSetsBase.ACV;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using static GEnums;
+using GEnums;
 
 namespace DataSetsBase.Comunes.Metodos
 {

@@ -1,0 +1,20 @@
+using Microsoft.EntityFrameworkCore;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Text.Json.Serialization;
+
+namespace DataSetsBase.ACV
+{
+	[Table("ENTORNO_DOCUMENTOSADJUNTOS")]
+	[PrimaryKey(nameof(IdEntorno), nameof(Id))]
+	public partial class EntornoDocumentoAdjunto : IDocumentoAdjunto
+	{
+		/// <summary>
+		/// Attached documents are keyed per project and removed with it by cascade.
+		/// </summary>
+		[JsonIgnore]
+		[ForeignKey("IdEntorno")]
+		[DeleteBehavior(DeleteBehavior.Cascade)]
+		[InverseProperty(nameof(Entorno.EntornoDocumentoAdjuntoFK))]
+		public virtual Entorno EntornoNav { get; set; }
+	}
+}
