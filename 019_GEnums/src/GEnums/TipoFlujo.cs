@@ -8,6 +8,8 @@ public enum TipoFlujo : byte
     Elemental,
        DatasetUsuario, 
        SytaLia,
+       Fantasma,
+       FantasmaSinCaracterizar,
     EcoInvent = 9,
     Product = 10,
     Waste = 11

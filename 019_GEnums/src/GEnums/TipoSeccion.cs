@@ -14,5 +14,8 @@ public enum TipoSeccion : byte
     Servicio,
     UsoTerreno,
     Vehiculo,
+    // Ecoinvent follows the eight sections, so a loop from Almacen up to Ecoinvent covers them all.
+    Ecoinvent,
+    FlujoElemental,
     MAXV
 }
