@@ -62,7 +62,7 @@ public class Dibujo
 	/// </summary>
 	[Column("texto", TypeName = "TEXT")]
 	[StringLength(65535)]
-	public string Texto { get; set; }
+	public string? Texto { get; set; }
 	/// <summary>
 	/// Fuente del texto asociado cuyo formato es:
 	/// Fuente, Tamaño

@@ -42,7 +42,7 @@ namespace DataSetsBase.ACV
 		public string Nombre { get; set; }
 
 		[Column("descripcion", TypeName = "TEXT"), StringLength(65535)]
-		public string Descripcion { get; set; }
+		public string? Descripcion { get; set; }
 
 		[Column("color")] [Required]
 		public uint Color { get; set; } = 4291875024;
@@ -55,7 +55,7 @@ namespace DataSetsBase.ACV
 		public byte? IdEtapa { get; set; }
 
 		[Column("notas", TypeName = "TEXT"), StringLength(65535)]
-		public string Notas { get; set; }
+		public string? Notas { get; set; }
 
 		/// <summary>
 		/// Defaults to 100, with Repeticiones defaulting to 1, so a new element starts at full
@@ -91,7 +91,7 @@ namespace DataSetsBase.ACV
 		[ForeignKey("IdEntorno,IdEtapa")]
 		[DeleteBehavior(DeleteBehavior.Restrict)]
 		[InverseProperty(nameof(Etapa.ElementoFK))]
-		public virtual Etapa EtapaNav { get; set; }
+		public virtual Etapa? EtapaNav { get; set; }
 
 		/// <summary>
 		/// Both Calculo links use Restrict, so a Calculo referenced for allocation or repetitions
@@ -101,45 +101,45 @@ namespace DataSetsBase.ACV
 		[ForeignKey("IdEntorno,IdtAsignacion")]
 		[DeleteBehavior(DeleteBehavior.Restrict)]
 		[InverseProperty("ElementoIdtAsignacionFK")]
-		public virtual Calculo CalculoAsignacionNav { get; set; }
+		public virtual Calculo? CalculoAsignacionNav { get; set; }
 
 		[JsonIgnore]
 		[ForeignKey("IdEntorno,IdtRepeticiones")]
 		[DeleteBehavior(DeleteBehavior.Restrict)]
 		[InverseProperty("ElementoIdtRepeticionesFK")]
-		public virtual Calculo CalculoRepeticionesNav { get; set; }
+		public virtual Calculo? CalculoRepeticionesNav { get; set; }
 
 		/// <summary>
 		/// This collection is not JsonIgnored, so attached documents are serialized with the
 		/// element, while relations are excluded.
 		/// </summary>
 		[InverseProperty("ElementoNav")]
-		public virtual ICollection<DocumentoAdjunto> DocumentoAdjuntoFK { get; set; }
+		public virtual ICollection<DocumentoAdjunto>? DocumentoAdjuntoFK { get; set; }
 
 		[JsonIgnore]
 		[InverseProperty("ElementoIdOrigenNav")]
-		public virtual ICollection<Relacion> RelacionIdOrigenFK { get; set; }
+		public virtual ICollection<Relacion>? RelacionIdOrigenFK { get; set; }
 
 		[JsonIgnore]
 		[InverseProperty("ElementoIdDestinoNav")]
-		public virtual ICollection<Relacion> RelacionIdDestinoFK { get; set; }
+		public virtual ICollection<Relacion>? RelacionIdDestinoFK { get; set; }
 
 		[InverseProperty("ElementoNav")]
-		public virtual ICollection<FlujoDataset> FlujoDatasetFK { get; set; }
+		public virtual ICollection<FlujoDataset>? FlujoDatasetFK { get; set; }
 
 		[InverseProperty("ElementoNav")]
-		public virtual ICollection<FlujoElemental> FlujoElementalFK { get; set; }
+		public virtual ICollection<FlujoElemental>? FlujoElementalFK { get; set; }
 
 		[InverseProperty("ElementoNav")]
-		public virtual ICollection<FlujoEcoinvent> FlujoEcoinventFK { get; set; }
+		public virtual ICollection<FlujoEcoinvent>? FlujoEcoinventFK { get; set; }
 
 		[InverseProperty("ElementoNav")]
-		public virtual ICollection<FlujoEcoinventAgregado> FlujoEcoinventAgregadoFK { get; set; }
+		public virtual ICollection<FlujoEcoinventAgregado>? FlujoEcoinventAgregadoFK { get; set; }
 
 		[InverseProperty("ElementoNav")]
-		public virtual Coproducto CoproductoFK { get; set; }
+		public virtual Coproducto? CoproductoFK { get; set; }
 
 		[InverseProperty("ElementoNav")]
-		public virtual Subentorno SubentornoFK { get; set; }
+		public virtual Subentorno? SubentornoFK { get; set; }
 	}
 }

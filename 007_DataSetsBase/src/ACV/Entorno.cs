@@ -34,7 +34,7 @@ namespace DataSetsBase.ACV
 		public string Nombre { get; set; }
 
 		[Column("descripcion", TypeName = "TEXT"), StringLength(65535)]
-		public string Descripcion { get; set; }
+		public string? Descripcion { get; set; }
 
 		[Column("visible")] [Required] public bool Visible { get; set; } = true;
 
@@ -49,13 +49,13 @@ namespace DataSetsBase.ACV
 		public DateTime FechaModificacion { get; set; }
 
 		[Column("autor"), StringLength(255)] 
-		public string Autor { get; set; }
+		public string? Autor { get; set; }
 
 		[Column("unidad_funcional"), StringLength(255)] [Required]
 		public string UnidadFuncional { get; set; }
 
 		[Column("notas", TypeName = "TEXT"), StringLength(65535)]
-		public string Notas { get; set; }
+		public string? Notas { get; set; }
 
 		[Column("version")] [Required]
 		public byte Version { get; set; }
@@ -91,62 +91,62 @@ namespace DataSetsBase.ACV
 		[ForeignKey("IdEntornoBase")]
 		[DeleteBehavior(DeleteBehavior.Restrict)]
 		[InverseProperty("EntornoFK")]
-		public virtual Entorno EntornoPadreNav { get; set; }
+		public virtual Entorno? EntornoPadreNav { get; set; }
 
 		[JsonIgnore]
 		[ForeignKey("IdUsuarioBloqueando")]
 		[DeleteBehavior(DeleteBehavior.Restrict)]
-		public virtual Usuario UsuarioNav { get; set; }
+		public virtual Usuario? UsuarioNav { get; set; }
 
 		/// <summary>
 		/// JsonIgnored to keep a serialized project from pulling in its derived projects.
 		/// </summary>
 		[JsonIgnore]
 		[InverseProperty("EntornoPadreNav")]
-		public virtual ICollection<Entorno> EntornoFK { get; set; }
+		public virtual ICollection<Entorno>? EntornoFK { get; set; }
 
 		[InverseProperty("EntornoNav")]
-		public virtual ICollection<Entorno2Etiqueta> EntornoACVEtiquetaFK { get; set; }
+		public virtual ICollection<Entorno2Etiqueta>? EntornoACVEtiquetaFK { get; set; }
 
 		[InverseProperty("EntornoNav")]
-		public virtual ICollection<EntornoDocumentoAdjunto> EntornoDocumentoAdjuntoFK { get; set; }
+		public virtual ICollection<EntornoDocumentoAdjunto>? EntornoDocumentoAdjuntoFK { get; set; }
 
 		[InverseProperty("EntornoNav")]
-		public virtual ICollection<UnidadUsuario> UnidadUsuarioFK { get; set; }
+		public virtual ICollection<UnidadUsuario>? UnidadUsuarioFK { get; set; }
 
 		[InverseProperty("EntornoNav")]
-		public virtual ICollection<EquivalenciaUnidad> EquivalenciaUnidadFK { get; set; }
-
-		[JsonIgnore]
-		[InverseProperty("EntornoNav")]
-		public virtual ICollection<Dibujo> DibujoFK { get; set; }
-
-		[InverseProperty("EntornoNav")]
-		public virtual ICollection<Etapa> EtapaFK { get; set; }
+		public virtual ICollection<EquivalenciaUnidad>? EquivalenciaUnidadFK { get; set; }
 
 		[JsonIgnore]
 		[InverseProperty("EntornoNav")]
-		public virtual ICollection<Calculo> CalculoFK { get; set; }
+		public virtual ICollection<Dibujo>? DibujoFK { get; set; }
 
 		[InverseProperty("EntornoNav")]
-		public virtual ICollection<Normalizacion> NormalizacionFK { get; set; }
-
-		[InverseProperty("EntornoNav")]
-		public virtual ICollection<Ponderacion> PonderacionFK { get; set; }
+		public virtual ICollection<Etapa>? EtapaFK { get; set; }
 
 		[JsonIgnore]
 		[InverseProperty("EntornoNav")]
-		public virtual ICollection<Elemento> ElementoFK { get; set; }
+		public virtual ICollection<Calculo>? CalculoFK { get; set; }
+
+		[InverseProperty("EntornoNav")]
+		public virtual ICollection<Normalizacion>? NormalizacionFK { get; set; }
+
+		[InverseProperty("EntornoNav")]
+		public virtual ICollection<Ponderacion>? PonderacionFK { get; set; }
 
 		[JsonIgnore]
 		[InverseProperty("EntornoNav")]
-		public virtual ICollection<Relacion> RelacionFK { get; set; }
+		public virtual ICollection<Elemento>? ElementoFK { get; set; }
+
+		[JsonIgnore]
+		[InverseProperty("EntornoNav")]
+		public virtual ICollection<Relacion>? RelacionFK { get; set; }
 
 		/// <summary>
 		/// These are subprojects that point at this project, not the ones it contains.
 		/// </summary>
 		[JsonIgnore]
 		[InverseProperty("EntornoApuntadoNav")]
-		public virtual ICollection<Subentorno> SubentornoFK { get; set; }
+		public virtual ICollection<Subentorno>? SubentornoFK { get; set; }
 	}
 }

@@ -19,7 +19,7 @@ namespace DataSetsBase.ACV
 		public short IduCantidad { get; set; }
 
 		[Column("descripcion"), StringLength(255)]
-		public string Descripcion { get; set; }
+		public string? Descripcion { get; set; }
 
 		/// <summary>
 		/// Both values default to 1, giving a 1:1 ratio; for example 2 functional units per 5 of

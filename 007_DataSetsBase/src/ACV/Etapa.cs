@@ -39,7 +39,7 @@ namespace DataSetsBase.ACV
 		/// </summary>
 		[JsonIgnore]
 		[InverseProperty("EtapaNav")]
-		public virtual ICollection<Elemento> ElementoFK { get; set; }
+		public virtual ICollection<Elemento>? ElementoFK { get; set; }
 
 		#region Interfaces
 		/// <summary>

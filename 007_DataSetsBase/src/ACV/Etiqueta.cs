@@ -31,7 +31,7 @@ namespace DataSetsBase.ACV
 
 		[JsonIgnore]
 		[InverseProperty("EtiquetaNav")]
-		public virtual ICollection<Entorno2Etiqueta> EntornoACVEtiquetaFK { get; set; }
+		public virtual ICollection<Entorno2Etiqueta>? EntornoACVEtiquetaFK { get; set; }
 
 		#region Interfaces
 		/// <summary>

@@ -28,7 +28,7 @@ namespace DataSetsBase.ACV
         [ForeignKey(nameof(IdEntorno) + "," + nameof(IdtCantidad))]
         [InverseProperty(nameof(Calculo.PonderacionFK))]
         [DeleteBehavior(DeleteBehavior.Restrict)]
-        public virtual Calculo CalculoNav { get; set; }
+        public virtual Calculo? CalculoNav { get; set; }
 
         #endregion NAVEGACIÓN
     }

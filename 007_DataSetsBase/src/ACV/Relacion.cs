@@ -35,14 +35,14 @@ namespace DataSetsBase.ACV
         /// <summary>
         /// Ver "nombre"
         /// </summary>
-        [Column("nombre"), MaxLength(50)] public string Nombre { get; set; }
+        [Column("nombre"), MaxLength(50)] public string? Nombre { get; set; }
 
         /// <summary>
         /// Ver "descripcion"
         /// </summary>
         [Column("descripcion", TypeName = "TEXT")]
         [MaxLength(65535)]
-        public string Descripcion { get; set; }
+        public string? Descripcion { get; set; }
 
         #endregion PROPIEDADES
 

@@ -81,7 +81,7 @@ namespace DataSetsBase.ACV
         [ForeignKey(nameof(IdEntornoApuntado))]
         [InverseProperty(nameof(Entorno.SubentornoFK))]
         [DeleteBehavior(DeleteBehavior.Restrict)]
-        public virtual Entorno EntornoApuntadoNav { get; set; }
+        public virtual Entorno? EntornoApuntadoNav { get; set; }
 
         /// <summary>
         /// Calculation links stay within the entry's own environment, since IdEntorno is part of
@@ -92,13 +92,13 @@ namespace DataSetsBase.ACV
         [ForeignKey(nameof(IdEntorno) + "," + nameof(IdtUFEntorno))]
         [InverseProperty(nameof(Calculo.SubentornoIdtUFEntornoFK))]
         [DeleteBehavior(DeleteBehavior.Restrict)]
-        public virtual Calculo CalculoUFEntornoNav { get; set; }
+        public virtual Calculo? CalculoUFEntornoNav { get; set; }
 
         [JsonIgnore]
         [ForeignKey(nameof(IdEntorno) + "," + nameof(IdtUFSubentorno))]
         [InverseProperty(nameof(Calculo.SubentornoIdtUFSubentornoFK))]
         [DeleteBehavior(DeleteBehavior.Restrict)]
-        public virtual Calculo CalculoUFSubentornoNav { get; set; }
+        public virtual Calculo? CalculoUFSubentornoNav { get; set; }
 
         #endregion NAVEGACIÓN
     }
