@@ -44,36 +44,36 @@ namespace DataSetsBase
                 case Metodos.EF31:
                     Factores.EF31s = dictNuevo;
                     break;
-                case Metodos.Agua:
+                case Metodos.HuellaHídrica:
                     Factores.Aguas = dictNuevo;
                     break;
                 // CML2001_ok and CML2002 write to the same CMLs table, so setting one overwrites
                 // the factors seen by the other.
-                case Metodos.CML2001_ok:
+                case Metodos.CML2001_base:
                     Factores.CMLs = dictNuevo;
                     break;
-                case Metodos.CML2002:
+                case Metodos.CML2001_nobase:
                     Factores.CMLs = dictNuevo;
                     break;
-                case Metodos.ReCiPe2008:
+                case Metodos.ReCiPe:
                     Factores.ReCiPes = dictNuevo;
                     break;
-                case Metodos.ReCiPe_ep_s:
+                case Metodos.ReCiPe_Endpoint_Salud:
                     Factores.ReCiPe_ep_ss = dictNuevo;
                     break;
-                case Metodos.ReCiPe_ep_et:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre:
                     Factores.ReCiPe_ep_ets = dictNuevo;
                     break;
-                case Metodos.ReCiPe_ep_ea:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Agua:
                     Factores.ReCiPe_ep_eas = dictNuevo;
                     break;
-                case Metodos.ReCiPe_ep_em:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Mar:
                     Factores.ReCiPe_ep_ems = dictNuevo;
                     break;
-                case Metodos.ReCiPe_ep_r:
+                case Metodos.ReCiPe_Endpoint_Recursos:
                     Factores.ReCiPe_ep_rs = dictNuevo;
                     break;
-                case Metodos.ReCiPe_eps:
+                case Metodos.ReCiPe_Endpoint:
                     Factores.ReCiPe_eps = dictNuevo;
                     break;
                 case Metodos.IPCC2001:
@@ -85,10 +85,10 @@ namespace DataSetsBase
                 case Metodos.IPCC2013:
                     Factores.IPCC2013s = dictNuevo;
                     break;
-                case Metodos.IPCC2013cf:
+                case Metodos.IPCC2013_cf:
                     Factores.IPCC2013cfs = dictNuevo;
                     break;
-                case Metodos.IPCCeco:
+                case Metodos.IPCC_Ecoinvent:
                     Factores.IPCCecos = dictNuevo;
                     break;
                 case Metodos.IPCC2021:
@@ -100,13 +100,13 @@ namespace DataSetsBase
                 case Metodos.EF31_EN15804:
                     Factores.EF31_EN15804s = dictNuevo;
                     break;
-                case Metodos.IPCCoecc:
+                case Metodos.IPCC_OECC:
                     Factores.IPCCoeccs = dictNuevo;
                     break;
                 case Metodos.TRACI:
                     Factores.TRACIs = dictNuevo;
                     break;
-                case Metodos.EPD_EN15804eco:
+                case Metodos.EPD_EN15804_Ecoinvent:
                     Factores.EPD_EN15804ecos = dictNuevo;
                     break;
             }
@@ -126,25 +126,25 @@ namespace DataSetsBase
                     return Factores.ILCD_EN15804s;
                 case Metodos.EF31:
                     return Factores.EF31s;
-                case Metodos.Agua:
+                case Metodos.HuellaHídrica:
                     return Factores.Aguas;
-                case Metodos.CML2001_ok:
+                case Metodos.CML2001_base:
                     return Factores.CMLs;
-                case Metodos.CML2002:
+                case Metodos.CML2001_nobase:
                     return Factores.CMLs;
-                case Metodos.ReCiPe2008:
+                case Metodos.ReCiPe:
                     return Factores.ReCiPes;
-                case Metodos.ReCiPe_ep_s:
+                case Metodos.ReCiPe_Endpoint_Salud:
                     return Factores.ReCiPe_ep_ss;
-                case Metodos.ReCiPe_ep_et:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre:
                     return Factores.ReCiPe_ep_ets;
-                case Metodos.ReCiPe_ep_ea:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Agua:
                     return Factores.ReCiPe_ep_eas;
-                case Metodos.ReCiPe_ep_em:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Mar:
                     return Factores.ReCiPe_ep_ems;
-                case Metodos.ReCiPe_ep_r:
+                case Metodos.ReCiPe_Endpoint_Recursos:
                     return Factores.ReCiPe_ep_rs;
-                case Metodos.ReCiPe_eps:
+                case Metodos.ReCiPe_Endpoint:
                     return Factores.ReCiPe_eps;
                 case Metodos.IPCC2001:
                     return Factores.IPCC2001s;
@@ -152,9 +152,9 @@ namespace DataSetsBase
                     return Factores.IPCC2007s;
                 case Metodos.IPCC2013:
                     return Factores.IPCC2013s;
-                case Metodos.IPCC2013cf:
+                case Metodos.IPCC2013_cf:
                     return Factores.IPCC2013cfs;
-                case Metodos.IPCCeco:
+                case Metodos.IPCC_Ecoinvent:
                     return Factores.IPCCecos;
                 case Metodos.IPCC2021:
                     return Factores.IPCC2021s;
@@ -162,11 +162,11 @@ namespace DataSetsBase
                     return Factores.Costes;
                 case Metodos.EF31_EN15804:
                     return Factores.EF31_EN15804s;
-                case Metodos.IPCCoecc:
+                case Metodos.IPCC_OECC:
                     return Factores.IPCCoeccs;
                 case Metodos.TRACI:
                     return Factores.TRACIs;
-                case Metodos.EPD_EN15804eco:
+                case Metodos.EPD_EN15804_Ecoinvent:
                     return Factores.EPD_EN15804ecos;
                 default:
                     return null;

@@ -33,11 +33,11 @@ namespace DataSetsBase.Base
         [StringLength(255)]
         public string Password { get; set; }
         /// <summary>
-        /// New instances default to TipoUsuario.Usuario unless set otherwise.
+        /// New instances default to TipoUsuario.Normal unless set otherwise.
         /// </summary>
         [Required]
         [Column("tipo")]
-        public TipoUsuario Tipo { get; set; } = TipoUsuario.Usuario;
+        public TipoUsuario Tipo { get; set; } = TipoUsuario.Normal;
         /// <summary>
         /// Optional; null when no language is chosen.
         /// </summary>

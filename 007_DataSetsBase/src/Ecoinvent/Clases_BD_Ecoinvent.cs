@@ -47,8 +47,8 @@ namespace DataSetsBase.Ecoinvent
 		{
 			switch (impacto)
 			{
-				case TipoImpacto.IPCCEcoR: ClimaDirectas = d; break;
-				case TipoImpacto.IPCCEcoD: ClimaIndirectas = d; break;
+				case TipoImpacto.clima_directas: ClimaDirectas = d; break;
+				case TipoImpacto.clima_indirectas: ClimaIndirectas = d; break;
 				default: base.Set(impacto, d); break;
 			}
 		}
@@ -61,8 +61,8 @@ namespace DataSetsBase.Ecoinvent
 		{
 			return impacto switch
 			{
-				TipoImpacto.IPCCEcoR => ClimaDirectas,
-				TipoImpacto.IPCCEcoD => ClimaIndirectas,
+				TipoImpacto.clima_directas => ClimaDirectas,
+				TipoImpacto.clima_indirectas => ClimaIndirectas,
 				_ => base.Get(impacto),
 			};
 		}

@@ -31,10 +31,10 @@ public abstract class IIIPCC2001 : IIPCC2001, IClimaDirectasIndirectas
    {
       switch (impacto)
       {
-         case GEnums.TipoImpacto.Clima_Directo:
+         case GEnums.TipoImpacto.clima_directas:
             ClimaDirectas = d;
             break;
-         case GEnums.TipoImpacto.Clima_Indirecto:
+         case GEnums.TipoImpacto.clima_indirectas:
             ClimaIndirectas = d;
             break;
          default:
@@ -49,8 +49,8 @@ public abstract class IIIPCC2001 : IIPCC2001, IClimaDirectasIndirectas
    {
       return impacto switch
       {
-         GEnums.TipoImpacto.Clima_Directo => ClimaDirectas,
-         GEnums.TipoImpacto.Clima_Indirecto => ClimaIndirectas,
+         GEnums.TipoImpacto.clima_directas => ClimaDirectas,
+         GEnums.TipoImpacto.clima_indirectas => ClimaIndirectas,
          _ => base.Get(impacto),
       };
    }

@@ -38,10 +38,10 @@ public class IPCCeco : IIPCC_ECO, IClimaDirectasIndirectas
    {
       switch (impacto)
       {
-         case GEnums.TipoImpacto.Clima_Directo:
+         case GEnums.TipoImpacto.clima_directas:
             ClimaDirectas = d;
             break;
-         case GEnums.TipoImpacto.Clima_Indirecto:
+         case GEnums.TipoImpacto.clima_indirectas:
             ClimaIndirectas = d;
             break;
          default:
@@ -56,8 +56,8 @@ public class IPCCeco : IIPCC_ECO, IClimaDirectasIndirectas
    {
       return impacto switch
       {
-         GEnums.TipoImpacto.Clima_Directo => ClimaDirectas,
-         GEnums.TipoImpacto.Clima_Indirecto => ClimaIndirectas,
+         GEnums.TipoImpacto.clima_directas => ClimaDirectas,
+         GEnums.TipoImpacto.clima_indirectas => ClimaIndirectas,
          _ => base.Get(impacto),
       };
    }

@@ -38,10 +38,10 @@ public abstract class IPCC2001 : Comunes.Metodos.IIPCC2001, IId,IClimaDirectasIn
 	{
 		switch (impacto)
 		{
-			case C_CLIMATICO_DIRECTO:
+			case clima_directas:
 				ClimaDirectas = d;
 				break;
-			case C_CLIMATICO_INDIRECTO:
+			case clima_indirectas:
 				ClimaIndirectas = d;
 				break;
 			default:
@@ -58,8 +58,8 @@ public abstract class IPCC2001 : Comunes.Metodos.IIPCC2001, IId,IClimaDirectasIn
 	{
 		return impacto switch
 		{
-			C_CLIMATICO_DIRECTO => ClimaDirectas,
-			C_CLIMATICO_INDIRECTO => ClimaIndirectas,
+			clima_directas => ClimaDirectas,
+			clima_indirectas => ClimaIndirectas,
 			_ => base.Get(impacto),
 		};
 	}
@@ -90,10 +90,10 @@ public abstract class IPCC2013 : Comunes.Metodos.IIPCC2013, IId,IClimaDirectasIn
     {
         switch (impacto)
         {
-            case C_CLIMATICO_DIRECTO:
+            case clima_directas:
                 ClimaDirectas = d;
                 break;
-            case C_CLIMATICO_INDIRECTO:
+            case clima_indirectas:
                 ClimaIndirectas = d;
                 break;
             default:
@@ -106,8 +106,8 @@ public abstract class IPCC2013 : Comunes.Metodos.IIPCC2013, IId,IClimaDirectasIn
     {
         return impacto switch
         {
-            C_CLIMATICO_DIRECTO => ClimaDirectas,
-            C_CLIMATICO_INDIRECTO => ClimaIndirectas,
+            clima_directas => ClimaDirectas,
+            clima_indirectas => ClimaIndirectas,
             _ => base.Get(impacto),
         };
     }

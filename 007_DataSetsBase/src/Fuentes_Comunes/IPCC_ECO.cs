@@ -38,10 +38,10 @@ public abstract class IPCCeco : Comunes.Metodos.IIPCC_ECO, IId,IClimaDirectasInd
 	{
 		switch (impacto)
 		{
-			case C_CLIMATICO_DIRECTO:
+			case clima_directas:
 				ClimaDirectas = d;
 				break;
-			case C_CLIMATICO_INDIRECTO:
+			case clima_indirectas:
 				ClimaIndirectas = d;
 				break;
 			default:
@@ -58,8 +58,8 @@ public abstract class IPCCeco : Comunes.Metodos.IIPCC_ECO, IId,IClimaDirectasInd
 	{
 		return impacto switch
 		{
-			C_CLIMATICO_DIRECTO => ClimaDirectas,
-			C_CLIMATICO_INDIRECTO => ClimaIndirectas,
+			clima_directas => ClimaDirectas,
+			clima_indirectas => ClimaIndirectas,
 			_ => base.Get(impacto),
 		};
 	}
@@ -92,10 +92,10 @@ public abstract class IPCCoecc : Comunes.Metodos.IIPCC_OECC, IId,IClimaDirectasI
 	{
 		switch (impacto)
 		{
-			case C_CLIMATICO_DIRECTO:
+			case clima_directas:
 				ClimaDirectas = d;
 				break;
-			case C_CLIMATICO_INDIRECTO:
+			case clima_indirectas:
 				ClimaIndirectas = d;
 				break;
 			default:
@@ -108,8 +108,8 @@ public abstract class IPCCoecc : Comunes.Metodos.IIPCC_OECC, IId,IClimaDirectasI
 	{
 		return impacto switch
 		{
-			C_CLIMATICO_DIRECTO => ClimaDirectas,
-			C_CLIMATICO_INDIRECTO => ClimaIndirectas,
+			clima_directas => ClimaDirectas,
+			clima_indirectas => ClimaIndirectas,
 			_ => base.Get(impacto),
 		};
 	}

@@ -17,13 +17,13 @@ namespace GEnums
         {
             switch (metodo)
             {
-                case Metodos.Agua:
+                case Metodos.HuellaHídrica:
                     return typeof(DatasetAgua);
                 // CML2001_ok and CML2002 both resolve to DatasetCML, matching the single CMLs
                 // table they share in DatasetsUsuario.
-                case Metodos.CML2001_ok:
+                case Metodos.CML2001_base:
                     return typeof(DatasetCML);
-                case Metodos.CML2002:
+                case Metodos.CML2001_nobase:
                     return typeof(DatasetCML);
                 case Metodos.Coste:
                     return typeof(DatasetCoste);
@@ -31,7 +31,7 @@ namespace GEnums
                     return typeof(DatasetEF31);
                 case Metodos.EF31_EN15804:
                     return typeof(DatasetEF31_EN15804);
-                case Metodos.EPD_EN15804eco:
+                case Metodos.EPD_EN15804_Ecoinvent:
                     return typeof(DatasetEPD_EN15804eco);
                 case Metodos.ILCD:
                     return typeof(DatasetILCD);
@@ -43,29 +43,29 @@ namespace GEnums
                     return typeof(DatasetIPCC2007);
                 case Metodos.IPCC2013:
                     return typeof(DatasetIPCC2013);
-                case Metodos.IPCC2013cf:
+                case Metodos.IPCC2013_cf:
                     return typeof(DatasetIPCC2013cf);
                 case Metodos.IPCC2021:
                     return typeof(DatasetIPCC2021);
-                case Metodos.IPCCeco:
+                case Metodos.IPCC_Ecoinvent:
                     return typeof(DatasetIPCCeco);
-                case Metodos.IPCCoecc:
+                case Metodos.IPCC_OECC:
                     return typeof(DatasetIPCCoecc);
                 // ReCiPe2008 maps to the plain DatasetReCiPe, while each ReCiPe_ep variant has its
                 // own dataset type.
-                case Metodos.ReCiPe2008:
+                case Metodos.ReCiPe:
                     return typeof(DatasetReCiPe);
-                case Metodos.ReCiPe_eps:
+                case Metodos.ReCiPe_Endpoint:
                     return typeof(DatasetReCiPe_ep);
-                case Metodos.ReCiPe_ep_ea:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Agua:
                     return typeof(DatasetReCiPe_ep_ea);
-                case Metodos.ReCiPe_ep_em:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Mar:
                     return typeof(DatasetReCiPe_ep_em);
-                case Metodos.ReCiPe_ep_et:
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre:
                     return typeof(DatasetReCiPe_ep_et);
-                case Metodos.ReCiPe_ep_r:
+                case Metodos.ReCiPe_Endpoint_Recursos:
                     return typeof(DatasetReCiPe_ep_r);
-                case Metodos.ReCiPe_ep_s:
+                case Metodos.ReCiPe_Endpoint_Salud:
                     return typeof(DatasetReCiPe_ep_s);
                 case Metodos.TRACI:
                     return typeof(DatasetTRACI);

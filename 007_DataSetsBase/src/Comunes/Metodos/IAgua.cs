@@ -35,14 +35,12 @@ namespace DataSetsBase.Comunes.Metodos
 
 		public void Set(TipoImpacto impacto, decimal? d)
 		{
-			// The impact names differ from the column names: AguaCon is stored as blue,
-			// AguaCalidad as grey and AguaAbastecimiento as green. Any other impact type is
-			// ignored without error, so a rejected Set goes unnoticed.
+			// Any other impact type is ignored without error, so a rejected Set goes unnoticed.
 			switch (impacto)
 			{
-				case TipoImpacto.AguaCon: AguaAzul = d; break;
-				case TipoImpacto.AguaCalidad: AguaGris = d; break;
-				case TipoImpacto.AguaAbastecimiento: AguaVerde = d; break;
+				case TipoImpacto.agua_azul: AguaAzul = d; break;
+				case TipoImpacto.agua_gris: AguaGris = d; break;
+				case TipoImpacto.agua_verde: AguaVerde = d; break;
 			}
 		}
 
@@ -52,9 +50,9 @@ namespace DataSetsBase.Comunes.Metodos
 			// a water type.
 			return impacto switch
 			{
-				TipoImpacto.AguaCon => AguaAzul,
-				TipoImpacto.AguaCalidad => AguaGris,
-				TipoImpacto.AguaAbastecimiento => AguaVerde,
+				TipoImpacto.agua_azul => AguaAzul,
+				TipoImpacto.agua_gris => AguaGris,
+				TipoImpacto.agua_verde => AguaVerde,
 				_ => throw new ArgumentOutOfRangeException(nameof(impacto)),
 			};
 		}

@@ -208,162 +208,162 @@ namespace DataSetsBase.Comunes.Metodos
                 // RecursosReservaFinal, ReservaRecursosCombustibles writes RecursosCombustibles,
                 // ReservaBaseRecursos writes RecursosReservaBase, and ReservaEconomiaFinal writes
                 // RecursosReservaEconomia. Keep each pairing the same in Get.
-                case GEnums.TipoImpacto.ReservaFinal:
+                case GEnums.TipoImpacto.recursos_reserva_final:
                     RecursosReservaFinal = d;
                     break;
-                case GEnums.TipoImpacto.Acidificacion:
+                case GEnums.TipoImpacto.acidificacion:
                     Acidificacion = d;
                     break;
-                case GEnums.TipoImpacto.Clima:
+                case GEnums.TipoImpacto.clima:
                     Clima = d;
                     break;
-                case GEnums.TipoImpacto.Ecotoxicidad:
+                case GEnums.TipoImpacto.ecotoxicidad:
                     Ecotoxicidad = d;
                     break;
-                case GEnums.TipoImpacto.Ozono:
+                case GEnums.TipoImpacto.ozono:
                     Ozono = d;
                     break;
-                case GEnums.TipoImpacto.UsoTerreno:
+                case GEnums.TipoImpacto.uso_terreno:
                     UsoTerreno = d;
                     break;
-                case GEnums.TipoImpacto.AcidificacionEuropa:
+                case GEnums.TipoImpacto.acidificacion_europa:
                     AcidificacionEuropa = d;
                     break;
                 // The enum uses lower-case "max" and "min" (Clima100max), while the properties use
                 // "Max" and "Min".
-                case GEnums.TipoImpacto.Clima100max:
+                case GEnums.TipoImpacto.clima_100max:
                     Clima100Max = d;
                     break;
-                case GEnums.TipoImpacto.Clima100min:
+                case GEnums.TipoImpacto.clima_100min:
                     Clima100Min = d;
                     break;
-                case GEnums.TipoImpacto.Clima20:
+                case GEnums.TipoImpacto.clima_20:
                     Clima20 = d;
                     break;
-                case GEnums.TipoImpacto.Clima500:
+                case GEnums.TipoImpacto.clima_500:
                     Clima500 = d;
                     break;
-                case GEnums.TipoImpacto.Ecotoxicidad20:
+                case GEnums.TipoImpacto.ecotoxicidad_20:
                     Ecotoxicidad20 = d;
                     break;
-                case GEnums.TipoImpacto.Ecotoxicidad100:
+                case GEnums.TipoImpacto.ecotoxicidad_100:
                     Ecotoxicidad100 = d;
                     break;
-                case GEnums.TipoImpacto.Ecotoxicidad500:
+                case GEnums.TipoImpacto.ecotoxicidad_500:
                     Ecotoxicidad500 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadMarina:
+                case GEnums.TipoImpacto.ecotoxicidad_marina:
                     EcotoxicidadMarina = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadMarina20:
+                case GEnums.TipoImpacto.ecotoxicidad_marina_20:
                     EcotoxicidadMarina20 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadMarina100:
+                case GEnums.TipoImpacto.ecotoxicidad_marina_100:
                     EcotoxicidadMarina100 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadMarina500:
+                case GEnums.TipoImpacto.ecotoxicidad_marina_500:
                     EcotoxicidadMarina500 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentos:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos:
                     EcotoxicidadSedimentos = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentos20:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_20:
                     EcotoxicidadSedimentos20 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentos100:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_100:
                     EcotoxicidadSedimentos100 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentos500:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_500:
                     EcotoxicidadSedimentos500 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentosMar:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_mar:
                     EcotoxicidadSedimentosMar = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentosMar20:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_mar_20:
                     EcotoxicidadSedimentosMar20 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentosMar100:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_mar_100:
                     EcotoxicidadSedimentosMar100 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentosMar500:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_mar_500:
                     EcotoxicidadSedimentosMar500 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadTerrestre:
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre:
                     EcotoxicidadTerrestre = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadTerrestre20:
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre_20:
                     EcotoxicidadTerrestre20 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadTerrestre100:
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre_100:
                     EcotoxicidadTerrestre100 = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadTerrestre500:
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre_500:
                     EcotoxicidadTerrestre500 = d;
                     break;
-                case GEnums.TipoImpacto.Eutrofizacion:
+                case GEnums.TipoImpacto.eutrofizacion:
                     Eutrofizacion = d;
                     break;
-                case GEnums.TipoImpacto.EutrofizacionEuropa:
+                case GEnums.TipoImpacto.eutrofizacion_europa:
                     EutrofizacionEuropa = d;
                     break;
-                case GEnums.TipoImpacto.Ozono5:
+                case GEnums.TipoImpacto.ozono_5:
                     Ozono5 = d;
                     break;
-                case GEnums.TipoImpacto.Ozono10:
+                case GEnums.TipoImpacto.ozono_10:
                     Ozono10 = d;
                     break;
-                case GEnums.TipoImpacto.Ozono15:
+                case GEnums.TipoImpacto.ozono_15:
                     Ozono15 = d;
                     break;
-                case GEnums.TipoImpacto.Ozono20:
+                case GEnums.TipoImpacto.ozono_20:
                     Ozono20 = d;
                     break;
-                case GEnums.TipoImpacto.Ozono25:
+                case GEnums.TipoImpacto.ozono_25:
                     Ozono25 = d;
                     break;
-                case GEnums.TipoImpacto.Ozono30:
+                case GEnums.TipoImpacto.ozono_30:
                     Ozono30 = d;
                     break;
-                case GEnums.TipoImpacto.Ozono40:
+                case GEnums.TipoImpacto.ozono_40:
                     Ozono40 = d;
                     break;
-                case GEnums.TipoImpacto.OzonoFotoquimicoAlto:
+                case GEnums.TipoImpacto.ozono_fotoquimico_alto:
                     OzonoFotoquimicoAlto = d;
                     break;
-                case GEnums.TipoImpacto.OzonoFotoquimicoBajo:
+                case GEnums.TipoImpacto.ozono_fotoquimico_bajo:
                     OzonoFotoquimicoBajo = d;
                     break;
-                case GEnums.TipoImpacto.OzonoFotoquimicoMIR:
+                case GEnums.TipoImpacto.ozono_fotoquimico_MIR:
                     OzonoFotoquimicoMIR = d;
                     break;
-                case GEnums.TipoImpacto.OzonoFotoquimicoMOIR:
+                case GEnums.TipoImpacto.ozono_fotoquimico_MOIR:
                     OzonoFotoquimicoMOIR = d;
                     break;
-                case GEnums.TipoImpacto.OzonoFotoquimicoEBIR:
+                case GEnums.TipoImpacto.ozono_fotoquimico_EBIR:
                     OzonoFotoquimicoEBIR = d;
                     break;
-                case GEnums.TipoImpacto.Toxicidad:
+                case GEnums.TipoImpacto.toxicidad:
                     Toxicidad = d;
                     break;
-                case GEnums.TipoImpacto.Toxicidad20:
+                case GEnums.TipoImpacto.toxicidad_20:
                     Toxicidad20 = d;
                     break;
-                case GEnums.TipoImpacto.Toxicidad100:
+                case GEnums.TipoImpacto.toxicidad_100:
                     Toxicidad100 = d;
                     break;
-                case GEnums.TipoImpacto.Toxicidad500:
+                case GEnums.TipoImpacto.toxicidad_500:
                     Toxicidad500 = d;
                     break;
-                case GEnums.TipoImpacto.ReservaRecursosCombustibles:
+                case GEnums.TipoImpacto.recursos_combustibles:
                     RecursosCombustibles = d;
                     break;
-                case GEnums.TipoImpacto.ReservaBaseRecursos:
+                case GEnums.TipoImpacto.recursos_reserva_base:
                     RecursosReservaBase = d;
                     break;
-                case GEnums.TipoImpacto.ReservaEconomiaFinal:
+                case GEnums.TipoImpacto.recursos_reserva_economia:
                     RecursosReservaEconomia = d;
                     break;
-                case GEnums.TipoImpacto.OlorDomestico:
+                case GEnums.TipoImpacto.olor:
                     Olor = d;
                     break;
                 // This silent default is what lets one loop over every TipoImpacto call Set on
@@ -387,109 +387,109 @@ namespace DataSetsBase.Comunes.Metodos
             {
                 // The case list must stay in step with Set. A category that Set accepts but Get
                 // lacks can be written and then never read back.
-                case GEnums.TipoImpacto.ReservaFinal:
+                case GEnums.TipoImpacto.recursos_reserva_final:
                     return RecursosReservaFinal;
-                case GEnums.TipoImpacto.Acidificacion:
+                case GEnums.TipoImpacto.acidificacion:
                     return Acidificacion;
-                case GEnums.TipoImpacto.Clima:
+                case GEnums.TipoImpacto.clima:
                     return Clima;
-                case GEnums.TipoImpacto.Ecotoxicidad:
+                case GEnums.TipoImpacto.ecotoxicidad:
                     return Ecotoxicidad;
-                case GEnums.TipoImpacto.Ozono:
+                case GEnums.TipoImpacto.ozono:
                     return Ozono;
-                case GEnums.TipoImpacto.UsoTerreno:
+                case GEnums.TipoImpacto.uso_terreno:
                     return UsoTerreno;
-                case GEnums.TipoImpacto.AcidificacionEuropa:
+                case GEnums.TipoImpacto.acidificacion_europa:
                     return AcidificacionEuropa;
-                case GEnums.TipoImpacto.Clima100max:
+                case GEnums.TipoImpacto.clima_100max:
                     return Clima100Max;
-                case GEnums.TipoImpacto.Clima100min:
+                case GEnums.TipoImpacto.clima_100min:
                     return Clima100Min;
-                case GEnums.TipoImpacto.Clima20:
+                case GEnums.TipoImpacto.clima_20:
                     return Clima20;
-                case GEnums.TipoImpacto.Clima500:
+                case GEnums.TipoImpacto.clima_500:
                     return Clima500;
-                case GEnums.TipoImpacto.Ecotoxicidad20:
+                case GEnums.TipoImpacto.ecotoxicidad_20:
                     return Ecotoxicidad20;
-                case GEnums.TipoImpacto.Ecotoxicidad100:
+                case GEnums.TipoImpacto.ecotoxicidad_100:
                     return Ecotoxicidad100;
-                case GEnums.TipoImpacto.Ecotoxicidad500:
+                case GEnums.TipoImpacto.ecotoxicidad_500:
                     return Ecotoxicidad500;
-                case GEnums.TipoImpacto.EcotoxicidadMarina:
+                case GEnums.TipoImpacto.ecotoxicidad_marina:
                     return EcotoxicidadMarina;
-                case GEnums.TipoImpacto.EcotoxicidadMarina20:
+                case GEnums.TipoImpacto.ecotoxicidad_marina_20:
                     return EcotoxicidadMarina20;
-                case GEnums.TipoImpacto.EcotoxicidadMarina100:
+                case GEnums.TipoImpacto.ecotoxicidad_marina_100:
                     return EcotoxicidadMarina100;
-                case GEnums.TipoImpacto.EcotoxicidadMarina500:
+                case GEnums.TipoImpacto.ecotoxicidad_marina_500:
                     return EcotoxicidadMarina500;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentos:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos:
                     return EcotoxicidadSedimentos;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentos20:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_20:
                     return EcotoxicidadSedimentos20;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentos100:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_100:
                     return EcotoxicidadSedimentos100;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentos500:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_500:
                     return EcotoxicidadSedimentos500;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentosMar:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_mar:
                     return EcotoxicidadSedimentosMar;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentosMar20:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_mar_20:
                     return EcotoxicidadSedimentosMar20;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentosMar100:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_mar_100:
                     return EcotoxicidadSedimentosMar100;
-                case GEnums.TipoImpacto.EcotoxicidadSedimentosMar500:
+                case GEnums.TipoImpacto.ecotoxicidad_sedimentos_mar_500:
                     return EcotoxicidadSedimentosMar500;
-                case GEnums.TipoImpacto.EcotoxicidadTerrestre:
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre:
                     return EcotoxicidadTerrestre;
-                case GEnums.TipoImpacto.EcotoxicidadTerrestre20:
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre_20:
                     return EcotoxicidadTerrestre20;
-                case GEnums.TipoImpacto.EcotoxicidadTerrestre100:
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre_100:
                     return EcotoxicidadTerrestre100;
-                case GEnums.TipoImpacto.EcotoxicidadTerrestre500:
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre_500:
                     return EcotoxicidadTerrestre500;
-                case GEnums.TipoImpacto.Eutrofizacion:
+                case GEnums.TipoImpacto.eutrofizacion:
                     return Eutrofizacion;
-                case GEnums.TipoImpacto.EutrofizacionEuropa:
+                case GEnums.TipoImpacto.eutrofizacion_europa:
                     return EutrofizacionEuropa;
-                case GEnums.TipoImpacto.Ozono5:
+                case GEnums.TipoImpacto.ozono_5:
                     return Ozono5;
-                case GEnums.TipoImpacto.Ozono10:
+                case GEnums.TipoImpacto.ozono_10:
                     return Ozono10;
-                case GEnums.TipoImpacto.Ozono15:
+                case GEnums.TipoImpacto.ozono_15:
                     return Ozono15;
-                case GEnums.TipoImpacto.Ozono20:
+                case GEnums.TipoImpacto.ozono_20:
                     return Ozono20;
-                case GEnums.TipoImpacto.Ozono25:
+                case GEnums.TipoImpacto.ozono_25:
                     return Ozono25;
-                case GEnums.TipoImpacto.Ozono30:
+                case GEnums.TipoImpacto.ozono_30:
                     return Ozono30;
-                case GEnums.TipoImpacto.Ozono40:
+                case GEnums.TipoImpacto.ozono_40:
                     return Ozono40;
-                case GEnums.TipoImpacto.OzonoFotoquimicoAlto:
+                case GEnums.TipoImpacto.ozono_fotoquimico_alto:
                     return OzonoFotoquimicoAlto;
-                case GEnums.TipoImpacto.OzonoFotoquimicoBajo:
+                case GEnums.TipoImpacto.ozono_fotoquimico_bajo:
                     return OzonoFotoquimicoBajo;
-                case GEnums.TipoImpacto.OzonoFotoquimicoMIR:
+                case GEnums.TipoImpacto.ozono_fotoquimico_MIR:
                     return OzonoFotoquimicoMIR;
-                case GEnums.TipoImpacto.OzonoFotoquimicoMOIR:
+                case GEnums.TipoImpacto.ozono_fotoquimico_MOIR:
                     return OzonoFotoquimicoMOIR;
-                case GEnums.TipoImpacto.OzonoFotoquimicoEBIR:
+                case GEnums.TipoImpacto.ozono_fotoquimico_EBIR:
                     return OzonoFotoquimicoEBIR;
-                case GEnums.TipoImpacto.Toxicidad:
+                case GEnums.TipoImpacto.toxicidad:
                     return Toxicidad;
-                case GEnums.TipoImpacto.Toxicidad20:
+                case GEnums.TipoImpacto.toxicidad_20:
                     return Toxicidad20;
-                case GEnums.TipoImpacto.Toxicidad100:
+                case GEnums.TipoImpacto.toxicidad_100:
                     return Toxicidad100;
-                case GEnums.TipoImpacto.Toxicidad500:
+                case GEnums.TipoImpacto.toxicidad_500:
                     return Toxicidad500;
-                case GEnums.TipoImpacto.ReservaRecursosCombustibles:
+                case GEnums.TipoImpacto.recursos_combustibles:
                     return RecursosCombustibles;
-                case GEnums.TipoImpacto.ReservaBaseRecursos:
+                case GEnums.TipoImpacto.recursos_reserva_base:
                     return RecursosReservaBase;
-                case GEnums.TipoImpacto.ReservaEconomiaFinal:
+                case GEnums.TipoImpacto.recursos_reserva_economia:
                     return RecursosReservaEconomia;
-                case GEnums.TipoImpacto.OlorDomestico:
+                case GEnums.TipoImpacto.olor:
                     return Olor;
                 // Unlike Set, an unknown category is an error here. Callers rely on this to tell
                 // "not measured" (null) apart from "not part of this method" (exception).

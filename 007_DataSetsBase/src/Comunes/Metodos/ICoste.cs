@@ -17,7 +17,7 @@ namespace DataSetsBase.Comunes.Metodos
         /// </summary>
         public void Set(GEnums.TipoImpacto impacto, decimal? d)
         {
-            if (impacto == GEnums.TipoImpacto.GestionAmbientalCoste)
+            if (impacto == GEnums.TipoImpacto.coste)
             {
                 Coste = d;
             }
@@ -28,7 +28,7 @@ namespace DataSetsBase.Comunes.Metodos
         /// </summary>
         public decimal? Get(GEnums.TipoImpacto impacto)
         {
-            if (impacto == GEnums.TipoImpacto.GestionAmbientalCoste)
+            if (impacto == GEnums.TipoImpacto.coste)
                 return Coste;
             else
             {

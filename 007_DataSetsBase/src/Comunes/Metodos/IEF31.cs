@@ -107,81 +107,81 @@ namespace DataSetsBase.Comunes.Metodos
         {
             switch (impacto)
             {
-                case GEnums.TipoImpacto.Acidificacion:
+                case GEnums.TipoImpacto.acidificacion:
                     Acidificacion = d;
                     break;
-                case GEnums.TipoImpacto.RecursosAgua:
+                case GEnums.TipoImpacto.recursos_agua:
                     RecursosAgua = d;
                     break;
-                case GEnums.TipoImpacto.Clima:
+                case GEnums.TipoImpacto.clima:
                     Clima = d;
                     break;
-                case GEnums.TipoImpacto.ClimaBio:
+                case GEnums.TipoImpacto.clima_bio:
                     ClimaBio = d;
                     break;
-                case GEnums.TipoImpacto.ClimaFosil:
+                case GEnums.TipoImpacto.clima_fosil:
                     ClimaFosil = d;
                     break;
-                case GEnums.TipoImpacto.ClimaTerreno:
+                case GEnums.TipoImpacto.clima_terreno:
                     ClimaTerreno = d;
                     break;
-                case GEnums.TipoImpacto.Ecotoxicidad:
+                case GEnums.TipoImpacto.ecotoxicidad:
                     Ecotoxicidad = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadInorg:
+                case GEnums.TipoImpacto.ecotoxicidad_inorg:
                     EcotoxicidadInorg = d;
                     break;
-                case GEnums.TipoImpacto.EcotoxicidadOrg:
+                case GEnums.TipoImpacto.ecotoxicidad_org:
                     EcotoxicidadOrg = d;
                     break;
-                case GEnums.TipoImpacto.EutrofizacionAgua:
+                case GEnums.TipoImpacto.eutrofizacion_agua:
                     EutrofizacionAgua = d;
                     break;
-                case GEnums.TipoImpacto.EutrofizacionMar:
+                case GEnums.TipoImpacto.eutrofizacion_mar:
                     EutrofizacionMar = d;
                     break;
-                case GEnums.TipoImpacto.EutrofizacionTerrestre:
+                case GEnums.TipoImpacto.eutrofizacion_terrestre:
                     EutrofizacionTerrestre = d;
                     break;
-                case GEnums.TipoImpacto.Ozono:
+                case GEnums.TipoImpacto.ozono:
                     Ozono = d;
                     break;
-                case GEnums.TipoImpacto.OzonoFotoquimico:
+                case GEnums.TipoImpacto.ozono_fotoquimico:
                     OzonoFotoquimico = d;
                     break;
-                case GEnums.TipoImpacto.Particulas:
+                case GEnums.TipoImpacto.particulas:
                     Particulas = d;
                     break;
-                case GEnums.TipoImpacto.IonizacionHumana:
+                case GEnums.TipoImpacto.ionizacion_humana:
                     IonizacionHumana = d;
                     break;
                 // The enum names ReservaRecursosCombustibles and ReservaFinal map to
                 // RecursosCombustibles and RecursosReservaFinal, the same pairings used in ICML.
-                case GEnums.TipoImpacto.ReservaRecursosCombustibles:
+                case GEnums.TipoImpacto.recursos_combustibles:
                     RecursosCombustibles = d;
                     break;
-                case GEnums.TipoImpacto.ReservaFinal:
+                case GEnums.TipoImpacto.recursos_reserva_final:
                     RecursosReservaFinal = d;
                     break;
-                case GEnums.TipoImpacto.ToxicidadCancer:
+                case GEnums.TipoImpacto.toxicidad_cancer:
                     ToxicidadCancer = d;
                     break;
-                case GEnums.TipoImpacto.ToxicidadCancerInorg:
+                case GEnums.TipoImpacto.toxicidad_cancer_inorg:
                     ToxicidadCancerInorg = d;
                     break;
-                case GEnums.TipoImpacto.ToxicidadCancerOrg:
+                case GEnums.TipoImpacto.toxicidad_cancer_org:
                     ToxicidadCancerOrg = d;
                     break;
-                case GEnums.TipoImpacto.ToxicidadNoCancer:
+                case GEnums.TipoImpacto.toxicidad_ncancer:
                     ToxicidadNoCancer = d;
                     break;
-                case GEnums.TipoImpacto.ToxicidadNoCancerInorg:
+                case GEnums.TipoImpacto.toxicidad_ncancer_inorg:
                     ToxicidadNoCancerInorg = d;
                     break;
-                case GEnums.TipoImpacto.ToxicidadNoCancerOrg:
+                case GEnums.TipoImpacto.toxicidad_ncancer_org:
                     ToxicidadNoCancerOrg = d;
                     break;
-                case GEnums.TipoImpacto.UsoTerreno:
+                case GEnums.TipoImpacto.uso_terreno:
                     UsoTerreno = d;
                     break;
                 // The silent ignore lets one list of categories be applied to records of every
@@ -200,55 +200,55 @@ namespace DataSetsBase.Comunes.Metodos
         {
             switch (impacto)
             {
-                case GEnums.TipoImpacto.Acidificacion:
+                case GEnums.TipoImpacto.acidificacion:
                     return Acidificacion;
-                case GEnums.TipoImpacto.RecursosAgua:
+                case GEnums.TipoImpacto.recursos_agua:
                     return RecursosAgua;
-                case GEnums.TipoImpacto.Clima:
+                case GEnums.TipoImpacto.clima:
                     return Clima;
-                case GEnums.TipoImpacto.ClimaBio:
+                case GEnums.TipoImpacto.clima_bio:
                     return ClimaBio;
-                case GEnums.TipoImpacto.ClimaFosil:
+                case GEnums.TipoImpacto.clima_fosil:
                     return ClimaFosil;
-                case GEnums.TipoImpacto.ClimaTerreno:
+                case GEnums.TipoImpacto.clima_terreno:
                     return ClimaTerreno;
-                case GEnums.TipoImpacto.Ecotoxicidad:
+                case GEnums.TipoImpacto.ecotoxicidad:
                     return Ecotoxicidad;
-                case GEnums.TipoImpacto.EcotoxicidadInorg:
+                case GEnums.TipoImpacto.ecotoxicidad_inorg:
                     return EcotoxicidadInorg;
-                case GEnums.TipoImpacto.EcotoxicidadOrg:
+                case GEnums.TipoImpacto.ecotoxicidad_org:
                     return EcotoxicidadOrg;
-                case GEnums.TipoImpacto.EutrofizacionAgua:
+                case GEnums.TipoImpacto.eutrofizacion_agua:
                     return EutrofizacionAgua;
-                case GEnums.TipoImpacto.EutrofizacionMar:
+                case GEnums.TipoImpacto.eutrofizacion_mar:
                     return EutrofizacionMar;
-                case GEnums.TipoImpacto.EutrofizacionTerrestre:
+                case GEnums.TipoImpacto.eutrofizacion_terrestre:
                     return EutrofizacionTerrestre;
-                case GEnums.TipoImpacto.Ozono:
+                case GEnums.TipoImpacto.ozono:
                     return Ozono;
-                case GEnums.TipoImpacto.OzonoFotoquimico:
+                case GEnums.TipoImpacto.ozono_fotoquimico:
                     return OzonoFotoquimico;
-                case GEnums.TipoImpacto.Particulas:
+                case GEnums.TipoImpacto.particulas:
                     return Particulas;
-                case GEnums.TipoImpacto.IonizacionHumana:
+                case GEnums.TipoImpacto.ionizacion_humana:
                     return IonizacionHumana;
-                case GEnums.TipoImpacto.ReservaRecursosCombustibles:
+                case GEnums.TipoImpacto.recursos_combustibles:
                     return RecursosCombustibles;
-                case GEnums.TipoImpacto.ReservaFinal:
+                case GEnums.TipoImpacto.recursos_reserva_final:
                     return RecursosReservaFinal;
-                case GEnums.TipoImpacto.ToxicidadCancer:
+                case GEnums.TipoImpacto.toxicidad_cancer:
                     return ToxicidadCancer;
-                case GEnums.TipoImpacto.ToxicidadCancerInorg:
+                case GEnums.TipoImpacto.toxicidad_cancer_inorg:
                     return ToxicidadCancerInorg;
-                case GEnums.TipoImpacto.ToxicidadCancerOrg:
+                case GEnums.TipoImpacto.toxicidad_cancer_org:
                     return ToxicidadCancerOrg;
-                case GEnums.TipoImpacto.ToxicidadNoCancer:
+                case GEnums.TipoImpacto.toxicidad_ncancer:
                     return ToxicidadNoCancer;
-                case GEnums.TipoImpacto.ToxicidadNoCancerInorg:
+                case GEnums.TipoImpacto.toxicidad_ncancer_inorg:
                     return ToxicidadNoCancerInorg;
-                case GEnums.TipoImpacto.ToxicidadNoCancerOrg:
+                case GEnums.TipoImpacto.toxicidad_ncancer_org:
                     return ToxicidadNoCancerOrg;
-                case GEnums.TipoImpacto.UsoTerreno:
+                case GEnums.TipoImpacto.uso_terreno:
                     return UsoTerreno;
                 // The throw tells apart a category that belongs to another method from one that
                 // simply has no value yet.

@@ -53,28 +53,28 @@ namespace DataSetsBase.Comunes.Metodos
             switch (impacto)
             {
                 //impactos básicos
-                case TipoImpacto.EnergiaFosilRe: PERE = d; break;
+                case TipoImpacto.pere: PERE = d; break;
                 // The EnergiaFosil* names also cover the renewable groups. The R or NR part of the
                 // name chooses between PE_R_ and PE_NR_, and the final letter chooses e, m or t.
-                case TipoImpacto.EnergiaFosilRm: PERM = d; break;
-                case TipoImpacto.EnergiaFosilRt: PERT = d; break;
-                case TipoImpacto.EnergiaFosilNRe: PENRE = d; break;
-                case TipoImpacto.EnergiaFosilNRm: PENRM = d; break;
-                case TipoImpacto.EnergiaFosilNRt: PENRT = d; break;
-                case TipoImpacto.UseSecMaterial: UseSecMaterial = d; break;
-                case TipoImpacto.UseRenewableSecFuels: UseRenewableSecFuels = d; break;
-                case TipoImpacto.UseNonRenewableSecFuels: UseNonRenewableSecFuels = d; break;
-                case TipoImpacto.UseFreshWater: UseFreshWater = d; break;
-                case TipoImpacto.HazardousWaste: HazardousWaste = d; break;
-                case TipoImpacto.NonHazardousWaste: NonHazardousWaste = d; break;
-                case TipoImpacto.RadioactiveWaste: RadioactiveWaste = d; break;
-                case TipoImpacto.ComponentsReuse: ComponentsReuse = d; break;
-                case TipoImpacto.MaterialsRecycling: MaterialsRecycling = d; break;
-                case TipoImpacto.MaterialsEnergy: MaterialsEnergy = d; break;
-                case TipoImpacto.ExportedEnergyElectricity: ExportedEnergyElectricity = d; break;
-                case TipoImpacto.ExportedEnergyHeat: ExportedEnergyHeat = d; break;
-                case TipoImpacto.BiogenicCarbonProduct: BiogenicCarbonProduct = d; break;
-                case TipoImpacto.BiogenicCarbonPackaging: BiogenicCarbonPackaging = d; break;
+                case TipoImpacto.perm: PERM = d; break;
+                case TipoImpacto.pert: PERT = d; break;
+                case TipoImpacto.penre: PENRE = d; break;
+                case TipoImpacto.penrm: PENRM = d; break;
+                case TipoImpacto.penrt: PENRT = d; break;
+                case TipoImpacto.sm: UseSecMaterial = d; break;
+                case TipoImpacto.rsf: UseRenewableSecFuels = d; break;
+                case TipoImpacto.nrsf: UseNonRenewableSecFuels = d; break;
+                case TipoImpacto.fw: UseFreshWater = d; break;
+                case TipoImpacto.hazardous_waste: HazardousWaste = d; break;
+                case TipoImpacto.nhazardous_waste: NonHazardousWaste = d; break;
+                case TipoImpacto.radioactive_waste: RadioactiveWaste = d; break;
+                case TipoImpacto.components_reuse: ComponentsReuse = d; break;
+                case TipoImpacto.materials_recycling: MaterialsRecycling = d; break;
+                case TipoImpacto.materials_energy: MaterialsEnergy = d; break;
+                case TipoImpacto.exported_energy_elec: ExportedEnergyElectricity = d; break;
+                case TipoImpacto.exported_energy_heat: ExportedEnergyHeat = d; break;
+                case TipoImpacto.biogenic_carbon_product: BiogenicCarbonProduct = d; break;
+                case TipoImpacto.biogenic_carbon_pack: BiogenicCarbonPackaging = d; break;
             }
         }
 
@@ -91,26 +91,26 @@ namespace DataSetsBase.Comunes.Metodos
             return impacto switch
             {
                 //impactos básicos
-                TipoImpacto.EnergiaFosilRe => PERE,
-                TipoImpacto.EnergiaFosilRm => PERM,
-                TipoImpacto.EnergiaFosilRt => PERT,
-                TipoImpacto.EnergiaFosilNRe => PENRE,
-                TipoImpacto.EnergiaFosilNRm => PENRM,
-                TipoImpacto.EnergiaFosilNRt => PENRT,
-                TipoImpacto.UseSecMaterial => UseSecMaterial,
-                TipoImpacto.UseRenewableSecFuels => UseRenewableSecFuels,
-                TipoImpacto.UseNonRenewableSecFuels => UseNonRenewableSecFuels,
-                TipoImpacto.UseFreshWater => UseFreshWater,
-                TipoImpacto.HazardousWaste => HazardousWaste,
-                TipoImpacto.NonHazardousWaste => NonHazardousWaste,
-                TipoImpacto.RadioactiveWaste => RadioactiveWaste,
-                TipoImpacto.ComponentsReuse => ComponentsReuse,
-                TipoImpacto.MaterialsRecycling => MaterialsRecycling,
-                TipoImpacto.MaterialsEnergy => MaterialsEnergy,
-                TipoImpacto.ExportedEnergyElectricity => ExportedEnergyElectricity,
-                TipoImpacto.ExportedEnergyHeat => ExportedEnergyHeat,
-                TipoImpacto.BiogenicCarbonProduct => BiogenicCarbonProduct,
-                TipoImpacto.BiogenicCarbonPackaging => BiogenicCarbonPackaging,
+                TipoImpacto.pere => PERE,
+                TipoImpacto.perm => PERM,
+                TipoImpacto.pert => PERT,
+                TipoImpacto.penre => PENRE,
+                TipoImpacto.penrm => PENRM,
+                TipoImpacto.penrt => PENRT,
+                TipoImpacto.sm => UseSecMaterial,
+                TipoImpacto.rsf => UseRenewableSecFuels,
+                TipoImpacto.nrsf => UseNonRenewableSecFuels,
+                TipoImpacto.fw => UseFreshWater,
+                TipoImpacto.hazardous_waste => HazardousWaste,
+                TipoImpacto.nhazardous_waste => NonHazardousWaste,
+                TipoImpacto.radioactive_waste => RadioactiveWaste,
+                TipoImpacto.components_reuse => ComponentsReuse,
+                TipoImpacto.materials_recycling => MaterialsRecycling,
+                TipoImpacto.materials_energy => MaterialsEnergy,
+                TipoImpacto.exported_energy_elec => ExportedEnergyElectricity,
+                TipoImpacto.exported_energy_heat => ExportedEnergyHeat,
+                TipoImpacto.biogenic_carbon_product => BiogenicCarbonProduct,
+                TipoImpacto.biogenic_carbon_pack => BiogenicCarbonPackaging,
                 _ => throw new NotImplementedException()
             };
         }

@@ -21,10 +21,6 @@ namespace DataSetsBase.Comunes.Metodos
         [Column("clima_fosil")] public decimal? ClimaFosil { get; set; }
         [Column("ecotoxicidad")] public decimal? Ecotoxicidad { get; set; }
         [Column("ecotoxicidad_org")] public decimal? EcotoxicidadOrg { get; set; }
-        /// <summary>
-        /// The ecotoxicity subtypes are addressed by ToxicidadAgua* impact types in Set and Get,
-        /// not by Ecotoxicidad* names. ToxicidadAgua maps to the inorganic column.
-        /// </summary>
         [Column("ecotoxicidad_inorg")] public decimal? EcotoxicidadInorg { get; set; }
         [Column("ecotoxicidad_metal")] public decimal? EcotoxicidadMetal { get; set; }
         [Column("eutrofizacion_agua")] public decimal? EutrofizacionAgua { get; set; }
@@ -47,11 +43,6 @@ namespace DataSetsBase.Comunes.Metodos
         [Column("toxicidad_ncancer_inorg")] public decimal? ToxicidadNoCancerInorg { get; set; }
         [Column("toxicidad_ncancer_metal")] public decimal? ToxicidadNoCancerMetal { get; set; }
         [Column("uso_terreno")] public decimal? UsoTerreno { get; set; }
-        /// <summary>
-        /// The last three columns have impact-type names that differ from the property names.
-        /// AguaCantidad maps to RecursosAgua, RecursosCombustiblesf to RecursosCombustibles, and
-        /// RecursosCombustiblen to RecursosReservaFinal.
-        /// </summary>
         [Column("recursos_agua")] public decimal? RecursosAgua { get; set; }
         [Column("recursos_combustibles")] public decimal? RecursosCombustibles { get; set; }
         [Column("recursos_reserva_final")] public decimal? RecursosReservaFinal { get; set; }
@@ -67,40 +58,37 @@ namespace DataSetsBase.Comunes.Metodos
             // hide them, not override them. Impact types without a case are ignored silently.
             switch (impacto)
             {
-                case TipoImpacto.Acidificacion: Acidificacion = d; break;
-                case TipoImpacto.Clima: Clima = d; break;
-                case TipoImpacto.ClimaBio: ClimaBio = d; break;
-                case TipoImpacto.ClimaFosil: ClimaFosil = d; break;
-                case TipoImpacto.ClimaTerreno: ClimaTerreno = d; break;
-                case TipoImpacto.Ecotoxicidad: Ecotoxicidad = d; break;
+                case TipoImpacto.acidificacion: Acidificacion = d; break;
+                case TipoImpacto.clima: Clima = d; break;
+                case TipoImpacto.clima_bio: ClimaBio = d; break;
+                case TipoImpacto.clima_fosil: ClimaFosil = d; break;
+                case TipoImpacto.clima_terreno: ClimaTerreno = d; break;
+                case TipoImpacto.ecotoxicidad: Ecotoxicidad = d; break;
                 // Water toxicity is stored in the ecotoxicity columns. Changing one of these
                 // pairings without the matching line in Get would make read and write disagree.
-                case TipoImpacto.ToxicidadAgua: EcotoxicidadInorg = d; break;
-                case TipoImpacto.ToxicidadAguaOrganica: EcotoxicidadOrg = d; break;
-                case TipoImpacto.ToxicidadAguaMetales: EcotoxicidadMetal = d; break;
+                case TipoImpacto.ecotoxicidad_inorg: EcotoxicidadInorg = d; break;
+                case TipoImpacto.ecotoxicidad_org: EcotoxicidadOrg = d; break;
+                case TipoImpacto.ecotoxicidad_metal: EcotoxicidadMetal = d; break;
                 // Eutrofizacion, with no suffix, is the freshwater value.
-                case TipoImpacto.Eutrofizacion: EutrofizacionAgua = d; break;
-                case TipoImpacto.EutrofizacionMar: EutrofizacionMar = d; break;
-                case TipoImpacto.EutrofizacionTierra: EutrofizacionTerrestre = d; break;
-                case TipoImpacto.IonizacionHumana: IonizacionHumana = d; break;
-                case TipoImpacto.Ozono: Ozono = d; break;
-                case TipoImpacto.OzonoFotoquimico: OzonoFotoquimico = d; break;
-                case TipoImpacto.Particulas: Particulas = d; break;
-                case TipoImpacto.ToxicidadCancer: ToxicidadCancer = d; break;
-                case TipoImpacto.ToxicidadCancerOrg: ToxicidadCancerOrg = d; break;
-                case TipoImpacto.ToxicidadCancerInorg: ToxicidadCancerInorg = d; break;
-                case TipoImpacto.ToxicidadCancerMetal: ToxicidadCancerMetal = d; break;
-                case TipoImpacto.ToxicidadNCancer: ToxicidadNoCancer = d; break;
-                case TipoImpacto.ToxicidadNCancerOrg: ToxicidadNoCancerOrg = d; break;
-                case TipoImpacto.ToxicidadNCancerInorg: ToxicidadNoCancerInorg = d; break;
-                case TipoImpacto.ToxicidadNCancerMetal: ToxicidadNoCancerMetal = d; break;
-                // Land use uses the UsoTierra type but the UsoTerreno property and its uso_terreno
-                // column.
-                case TipoImpacto.UsoTierra: UsoTerreno = d; break;
-                case TipoImpacto.AguaCantidad: RecursosAgua = d; break;
-                case TipoImpacto.RecursosCombustiblesf: RecursosCombustibles = d; break;
-                // RecursosCombustiblen is stored in the reserve column, not a fuel column.
-                case TipoImpacto.RecursosCombustiblen: RecursosReservaFinal = d; break;
+                case TipoImpacto.eutrofizacion_agua: EutrofizacionAgua = d; break;
+                case TipoImpacto.eutrofizacion_mar: EutrofizacionMar = d; break;
+                case TipoImpacto.eutrofizacion_terrestre: EutrofizacionTerrestre = d; break;
+                case TipoImpacto.ionizacion_humana: IonizacionHumana = d; break;
+                case TipoImpacto.ozono: Ozono = d; break;
+                case TipoImpacto.ozono_fotoquimico: OzonoFotoquimico = d; break;
+                case TipoImpacto.particulas: Particulas = d; break;
+                case TipoImpacto.toxicidad_cancer: ToxicidadCancer = d; break;
+                case TipoImpacto.toxicidad_cancer_org: ToxicidadCancerOrg = d; break;
+                case TipoImpacto.toxicidad_cancer_inorg: ToxicidadCancerInorg = d; break;
+                case TipoImpacto.toxicidad_cancer_metal: ToxicidadCancerMetal = d; break;
+                case TipoImpacto.toxicidad_ncancer: ToxicidadNoCancer = d; break;
+                case TipoImpacto.toxicidad_ncancer_org: ToxicidadNoCancerOrg = d; break;
+                case TipoImpacto.toxicidad_ncancer_inorg: ToxicidadNoCancerInorg = d; break;
+                case TipoImpacto.toxicidad_ncancer_metal: ToxicidadNoCancerMetal = d; break;
+                case TipoImpacto.uso_terreno: UsoTerreno = d; break;
+                case TipoImpacto.recursos_agua: RecursosAgua = d; break;
+                case TipoImpacto.recursos_combustibles: RecursosCombustibles = d; break;
+                case TipoImpacto.recursos_reserva_final: RecursosReservaFinal = d; break;
             }
         }
 
@@ -116,34 +104,34 @@ namespace DataSetsBase.Comunes.Metodos
             // null, so callers must only ask for indicators this method covers.
             return impacto switch
             {
-                TipoImpacto.Acidificacion => Acidificacion,
-                TipoImpacto.Clima => Clima,
-                TipoImpacto.ClimaBio => ClimaBio,
-                TipoImpacto.ClimaFosil => ClimaFosil,
-                TipoImpacto.ClimaTerreno => ClimaTerreno,
-                TipoImpacto.Ecotoxicidad => Ecotoxicidad,
-                TipoImpacto.ToxicidadAgua => EcotoxicidadInorg,
-                TipoImpacto.ToxicidadAguaOrganica => EcotoxicidadOrg,
-                TipoImpacto.ToxicidadAguaMetales => EcotoxicidadMetal,
-                TipoImpacto.Eutrofizacion => EutrofizacionAgua,
-                TipoImpacto.EutrofizacionMar => EutrofizacionMar,
-                TipoImpacto.EutrofizacionTierra => EutrofizacionTerrestre,
-                TipoImpacto.IonizacionHumana => IonizacionHumana,
-                TipoImpacto.Ozono => Ozono,
-                TipoImpacto.OzonoFotoquimico => OzonoFotoquimico,
-                TipoImpacto.Particulas => Particulas,
-                TipoImpacto.ToxicidadCancer => ToxicidadCancer,
-                TipoImpacto.ToxicidadCancerInorg => ToxicidadCancerInorg,
-                TipoImpacto.ToxicidadCancerOrg => ToxicidadCancerOrg,
-                TipoImpacto.ToxicidadCancerMetal => ToxicidadCancerMetal,
-                TipoImpacto.ToxicidadNCancer => ToxicidadNoCancer,
-                TipoImpacto.ToxicidadNCancerInorg => ToxicidadNoCancerInorg,
-                TipoImpacto.ToxicidadNCancerOrg => ToxicidadNoCancerOrg,
-                TipoImpacto.ToxicidadNCancerMetal => ToxicidadNoCancerMetal,
-                TipoImpacto.UsoTierra => UsoTerreno,
-                TipoImpacto.AguaCantidad => RecursosAgua,
-                TipoImpacto.RecursosCombustiblesf => RecursosCombustibles,
-                TipoImpacto.RecursosCombustiblen => RecursosReservaFinal,
+                TipoImpacto.acidificacion => Acidificacion,
+                TipoImpacto.clima => Clima,
+                TipoImpacto.clima_bio => ClimaBio,
+                TipoImpacto.clima_fosil => ClimaFosil,
+                TipoImpacto.clima_terreno => ClimaTerreno,
+                TipoImpacto.ecotoxicidad => Ecotoxicidad,
+                TipoImpacto.ecotoxicidad_inorg => EcotoxicidadInorg,
+                TipoImpacto.ecotoxicidad_org => EcotoxicidadOrg,
+                TipoImpacto.ecotoxicidad_metal => EcotoxicidadMetal,
+                TipoImpacto.eutrofizacion_agua => EutrofizacionAgua,
+                TipoImpacto.eutrofizacion_mar => EutrofizacionMar,
+                TipoImpacto.eutrofizacion_terrestre => EutrofizacionTerrestre,
+                TipoImpacto.ionizacion_humana => IonizacionHumana,
+                TipoImpacto.ozono => Ozono,
+                TipoImpacto.ozono_fotoquimico => OzonoFotoquimico,
+                TipoImpacto.particulas => Particulas,
+                TipoImpacto.toxicidad_cancer => ToxicidadCancer,
+                TipoImpacto.toxicidad_cancer_inorg => ToxicidadCancerInorg,
+                TipoImpacto.toxicidad_cancer_org => ToxicidadCancerOrg,
+                TipoImpacto.toxicidad_cancer_metal => ToxicidadCancerMetal,
+                TipoImpacto.toxicidad_ncancer => ToxicidadNoCancer,
+                TipoImpacto.toxicidad_ncancer_inorg => ToxicidadNoCancerInorg,
+                TipoImpacto.toxicidad_ncancer_org => ToxicidadNoCancerOrg,
+                TipoImpacto.toxicidad_ncancer_metal => ToxicidadNoCancerMetal,
+                TipoImpacto.uso_terreno => UsoTerreno,
+                TipoImpacto.recursos_agua => RecursosAgua,
+                TipoImpacto.recursos_combustibles => RecursosCombustibles,
+                TipoImpacto.recursos_reserva_final => RecursosReservaFinal,
                 _ => throw new NotImplementedException()
             };
         }

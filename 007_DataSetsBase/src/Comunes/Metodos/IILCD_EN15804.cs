@@ -29,10 +29,10 @@ namespace DataSetsBase.Comunes.Metodos
             // without error.
             switch (impacto)
             {
-                case TipoImpacto.Clima: Clima = d; break;
-                case TipoImpacto.ClimaBio: ClimaBio = d; break;
-                case TipoImpacto.ClimaFosil: ClimaFosil = d; break;
-                case TipoImpacto.ClimaTerreno: ClimaTerreno = d; break;
+                case TipoImpacto.clima: Clima = d; break;
+                case TipoImpacto.clima_bio: ClimaBio = d; break;
+                case TipoImpacto.clima_fosil: ClimaFosil = d; break;
+                case TipoImpacto.clima_terreno: ClimaTerreno = d; break;
             }
         }
 
@@ -47,10 +47,10 @@ namespace DataSetsBase.Comunes.Metodos
             // null arm for RecursosEnergia.
             return impacto switch
             {
-                TipoImpacto.Clima => Clima,
-                TipoImpacto.ClimaBio => ClimaBio,
-                TipoImpacto.ClimaFosil => ClimaFosil,
-                TipoImpacto.ClimaTerreno => ClimaTerreno,
+                TipoImpacto.clima => Clima,
+                TipoImpacto.clima_bio => ClimaBio,
+                TipoImpacto.clima_fosil => ClimaFosil,
+                TipoImpacto.clima_terreno => ClimaTerreno,
                 _ => throw new NotImplementedException()
             };
         }

@@ -45,22 +45,22 @@ namespace DataSetsBase.Comunes.Metodos
         /// </summary>
         public virtual void Set(TipoImpacto impacto, decimal? d) {
             switch (impacto) {
-                case TipoImpacto.Clima:
+                case TipoImpacto.clima:
                     Clima = d;
                     break;
-                case TipoImpacto.ClimaBio:
+                case TipoImpacto.clima_bio:
                     ClimaBio = d;
                     break;
-                case TipoImpacto.ClimaTerreno:
+                case TipoImpacto.clima_terreno:
                     ClimaTerreno = d;
                     break;
-                case TipoImpacto.Clima20:
+                case TipoImpacto.clima_20:
                     Clima20 = d;
                     break;
-                case TipoImpacto.Clima500:
+                case TipoImpacto.clima_500:
                     Clima500 = d;
                     break;
-            case TipoImpacto.ClimaAbsorciones:
+            case TipoImpacto.clima_absorciones:
                     ClimaAbsorciones = d;
                     break;
             }
@@ -77,14 +77,14 @@ namespace DataSetsBase.Comunes.Metodos
             // new property needs a case both here and in Set, or it can be written but never read,
             // or the reverse.
             return impacto switch {
-                TipoImpacto.Clima            => Clima,
-                TipoImpacto.ClimaBio         => ClimaBio,
-                TipoImpacto.ClimaTerreno     => ClimaTerreno,
-                TipoImpacto.Clima20          => Clima20,
-                TipoImpacto.Clima500         => Clima500,
-                TipoImpacto.ClimaAbsorciones => ClimaAbsorciones,
-                TipoImpacto.ClimaFosil       => null,
-                TipoImpacto.RecursosEnergia  => null,
+                TipoImpacto.clima            => Clima,
+                TipoImpacto.clima_bio         => ClimaBio,
+                TipoImpacto.clima_terreno     => ClimaTerreno,
+                TipoImpacto.clima_20          => Clima20,
+                TipoImpacto.clima_500         => Clima500,
+                TipoImpacto.clima_absorciones => ClimaAbsorciones,
+                TipoImpacto.clima_fosil       => null,
+                TipoImpacto.recursos_combustibles  => null,
                 _                            => throw new NotImplementedException()
             };
         }

@@ -39,19 +39,19 @@ namespace DataSetsBase.Comunes.Metodos
         /// </summary>
         public virtual void Set(TipoImpacto impacto, decimal? d) {
             switch (impacto) {
-                case TipoImpacto.Clima:
+                case TipoImpacto.clima:
                     Clima = d;
                     break;
-                case TipoImpacto.ClimaBio:
+                case TipoImpacto.clima_bio:
                     ClimaBio = d;
                     break;
-                case TipoImpacto.ClimaTerreno:
+                case TipoImpacto.clima_terreno:
                     ClimaTerreno = d;
                     break;
-                case TipoImpacto.Clima20:
+                case TipoImpacto.clima_20:
                     Clima20 = d;
                     break;
-                case TipoImpacto.ClimaAbsorciones:
+                case TipoImpacto.clima_absorciones:
                     ClimaAbsorciones = d;
                     break;
             }
@@ -66,13 +66,13 @@ namespace DataSetsBase.Comunes.Metodos
             // Clima500 is missing from this switch, so asking for it throws instead of returning
             // null. ClimaFosil and RecursosEnergia return null.
             return impacto switch {
-                TipoImpacto.Clima           => Clima,
-                TipoImpacto.ClimaBio        => ClimaBio,
-                TipoImpacto.ClimaTerreno    => ClimaTerreno,
-                TipoImpacto.Clima20         => Clima20,
-                TipoImpacto.ClimaAbsorciones => ClimaAbsorciones,
-                TipoImpacto.ClimaFosil      => null,
-                TipoImpacto.RecursosEnergia => null,
+                TipoImpacto.clima           => Clima,
+                TipoImpacto.clima_bio        => ClimaBio,
+                TipoImpacto.clima_terreno    => ClimaTerreno,
+                TipoImpacto.clima_20         => Clima20,
+                TipoImpacto.clima_absorciones => ClimaAbsorciones,
+                TipoImpacto.clima_fosil      => null,
+                TipoImpacto.recursos_combustibles => null,
                 _                           => throw new NotImplementedException()
             };
         }

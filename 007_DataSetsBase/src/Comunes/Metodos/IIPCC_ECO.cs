@@ -29,13 +29,13 @@ namespace DataSetsBase.Comunes.Metodos
         /// </summary>
         public virtual void Set(TipoImpacto impacto, decimal? d) {
             switch (impacto) {
-                case TipoImpacto.Clima:
+                case TipoImpacto.clima:
                     Clima = d;
                     break;
-                case TipoImpacto.Clima500:
+                case TipoImpacto.clima_500:
                     Clima500 = d;
                     break;
-                case TipoImpacto.Clima20:
+                case TipoImpacto.clima_20:
                     Clima20 = d;
                     break;
             }
@@ -50,11 +50,11 @@ namespace DataSetsBase.Comunes.Metodos
             // ClimaFosil and RecursosEnergia read as null, while the biogenic, land-use and
             // removal types throw here even though the 2001 class returns them.
             return impacto switch {
-                TipoImpacto.Clima      => Clima,
-                TipoImpacto.Clima500   => Clima500,
-                TipoImpacto.Clima20    => Clima20,
-                TipoImpacto.ClimaFosil => null,
-                TipoImpacto.RecursosEnergia => null,
+                TipoImpacto.clima      => Clima,
+                TipoImpacto.clima_500   => Clima500,
+                TipoImpacto.clima_20    => Clima20,
+                TipoImpacto.clima_fosil => null,
+                TipoImpacto.recursos_combustibles => null,
                 _                                => throw new NotImplementedException()
             };
         }

@@ -18,7 +18,7 @@ namespace DataSetsBase.Comunes.Metodos
         /// </summary>
         public virtual void Set(TipoImpacto impacto, decimal? d) {
             switch (impacto) {
-                case TipoImpacto.Clima:
+                case TipoImpacto.clima:
                     Clima = d;
                     break;
             }
@@ -33,9 +33,9 @@ namespace DataSetsBase.Comunes.Metodos
             // Reading anything except Clima, ClimaFosil or RecursosEnergia throws
             // NotImplementedException.
             return impacto switch {
-                TipoImpacto.Clima      => Clima,
-                TipoImpacto.ClimaFosil => null,
-                TipoImpacto.RecursosEnergia => null,
+                TipoImpacto.clima      => Clima,
+                TipoImpacto.clima_fosil => null,
+                TipoImpacto.recursos_combustibles => null,
                 _                                => throw new NotImplementedException()
             };
         }

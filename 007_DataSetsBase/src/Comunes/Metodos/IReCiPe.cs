@@ -79,55 +79,55 @@ public abstract class IReCiPe : IImpacto
         // read back by type.
         switch (impacto)
         {
-            case GEnums.TipoImpacto.Clima20: Clima20 = d; break;
-            case GEnums.TipoImpacto.Clima: Clima = d; break;
-            case GEnums.TipoImpacto.ClimaE: ClimaE = d; break;
+            case GEnums.TipoImpacto.clima_20: Clima20 = d; break;
+            case GEnums.TipoImpacto.clima: Clima = d; break;
+            case GEnums.TipoImpacto.clima_e: ClimaE = d; break;
             
-            case GEnums.TipoImpacto.Ozono20: Ozono20 = d; break;
-            case GEnums.TipoImpacto.Ozono: Ozono = d; break;
-            case GEnums.TipoImpacto.OzonoE: OzonoE = d; break;
+            case GEnums.TipoImpacto.ozono_20: Ozono20 = d; break;
+            case GEnums.TipoImpacto.ozono: Ozono = d; break;
+            case GEnums.TipoImpacto.ozono_e: OzonoE = d; break;
             
-            case GEnums.TipoImpacto.Ionizacion20: Ionizacion20 = d; break;
-            case GEnums.TipoImpacto.IonizacionHumana: IonizacionHumana = d; break;
-            case GEnums.TipoImpacto.IonizacionE: IonizacionE = d; break;
+            case GEnums.TipoImpacto.ionizacion_20: Ionizacion20 = d; break;
+            case GEnums.TipoImpacto.ionizacion_humana: IonizacionHumana = d; break;
+            case GEnums.TipoImpacto.ionizacion_e: IonizacionE = d; break;
             
-            case GEnums.TipoImpacto.OzonoFotoquimico: OzonoFotoquimico = d; break;
-            case GEnums.TipoImpacto.ParticulasI: ParticulasI = d; break;
-            case GEnums.TipoImpacto.Particulas: Particulas = d; break;
-            case GEnums.TipoImpacto.OzonoFotoquimicoEco: OzonoFotoquimicoEco = d; break;
+            case GEnums.TipoImpacto.ozono_fotoquimico: OzonoFotoquimico = d; break;
+            case GEnums.TipoImpacto.particulas_i: ParticulasI = d; break;
+            case GEnums.TipoImpacto.particulas: Particulas = d; break;
+            case GEnums.TipoImpacto.ozono_fotoquimico_eco: OzonoFotoquimicoEco = d; break;
             
-            case GEnums.TipoImpacto.Acidificacion: Acidificacion = d; break;
-            case GEnums.TipoImpacto.EutrofizacionAgua: EutrofizacionAgua = d; break;
-            case GEnums.TipoImpacto.EutrofizacionMar: EutrofizacionMar = d; break;
+            case GEnums.TipoImpacto.acidificacion: Acidificacion = d; break;
+            case GEnums.TipoImpacto.eutrofizacion_agua: EutrofizacionAgua = d; break;
+            case GEnums.TipoImpacto.eutrofizacion_mar: EutrofizacionMar = d; break;
             
             // Case order does not matter; each enum value maps to exactly one property.
-            case GEnums.TipoImpacto.EcotoxicidadTerrestre: EcotoxicidadTerrestre = d; break;
-            case GEnums.TipoImpacto.EcotoxicidadTerrestre20: EcotoxicidadTerrestre20 = d; break;
-            case GEnums.TipoImpacto.EcotoxicidadTerrestre100: EcotoxicidadTerrestre100 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_terrestre: EcotoxicidadTerrestre = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_terrestre_20: EcotoxicidadTerrestre20 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_terrestre_100: EcotoxicidadTerrestre100 = d; break;
             
-            case GEnums.TipoImpacto.Ecotoxicidad: Ecotoxicidad = d; break;
-            case GEnums.TipoImpacto.Ecotoxicidad20: Ecotoxicidad20 = d; break;
-            case GEnums.TipoImpacto.Ecotoxicidad100: Ecotoxicidad100 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad: Ecotoxicidad = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_20: Ecotoxicidad20 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_100: Ecotoxicidad100 = d; break;
             
-            case GEnums.TipoImpacto.EcotoxicidadMarina: EcotoxicidadMarina = d; break;
-            case GEnums.TipoImpacto.EcotoxicidadMarina20: EcotoxicidadMarina20 = d; break;
-            case GEnums.TipoImpacto.EcotoxicidadMarina100: EcotoxicidadMarina100 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_marina: EcotoxicidadMarina = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_marina_20: EcotoxicidadMarina20 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_marina_100: EcotoxicidadMarina100 = d; break;
             
-            case GEnums.TipoImpacto.ToxicidadCancerI: ToxicidadCancerI = d; break;
-            case GEnums.TipoImpacto.ToxicidadCancer: ToxicidadCancer = d; break;
-            case GEnums.TipoImpacto.ToxicidadCancerE: ToxicidadCancerE = d; break;
+            case GEnums.TipoImpacto.toxicidad_cancer_i: ToxicidadCancerI = d; break;
+            case GEnums.TipoImpacto.toxicidad_cancer: ToxicidadCancer = d; break;
+            case GEnums.TipoImpacto.toxicidad_cancer_e: ToxicidadCancerE = d; break;
             
-            case GEnums.TipoImpacto.ToxicidadNoCancerI: ToxicidadNoCancerI = d; break;
-            case GEnums.TipoImpacto.ToxicidadNoCancer: ToxicidadNoCancer = d; break;
-            case GEnums.TipoImpacto.ToxicidadNoCancerE: ToxicidadNoCancerE = d; break;
+            case GEnums.TipoImpacto.toxicidad_ncancer_i: ToxicidadNoCancerI = d; break;
+            case GEnums.TipoImpacto.toxicidad_ncancer: ToxicidadNoCancer = d; break;
+            case GEnums.TipoImpacto.toxicidad_ncancer_e: ToxicidadNoCancerE = d; break;
             
-            case GEnums.TipoImpacto.TransformacionTerreno: TransformacionTerreno = d; break;
-            case GEnums.TipoImpacto.OcupacionTerreno: OcupacionTerreno = d; break;
+            case GEnums.TipoImpacto.transformacion_terreno: TransformacionTerreno = d; break;
+            case GEnums.TipoImpacto.ocupacion_terreno: OcupacionTerreno = d; break;
             
-            case GEnums.TipoImpacto.RecursosAgua: RecursosAgua = d; break;
-            case GEnums.TipoImpacto.RecursosMineralI: RecursosMineralI = d; break;
-            case GEnums.TipoImpacto.RecursosMineral: RecursosMineral = d; break;
-            case GEnums.TipoImpacto.RecursosFosil: RecursosFosil = d; break;
+            case GEnums.TipoImpacto.recursos_agua: RecursosAgua = d; break;
+            case GEnums.TipoImpacto.recursos_mineral_i: RecursosMineralI = d; break;
+            case GEnums.TipoImpacto.recursos_mineral: RecursosMineral = d; break;
+            case GEnums.TipoImpacto.recursos_fosil: RecursosFosil = d; break;
         }
     }
 
@@ -141,54 +141,54 @@ public abstract class IReCiPe : IImpacto
         // those another derived type such as IReCiPe_ep stores.
         return impacto switch
         {   
-            GEnums.TipoImpacto.Clima20 => Clima20,
-            GEnums.TipoImpacto.Clima => Clima,
-            GEnums.TipoImpacto.ClimaE => ClimaE,
+            GEnums.TipoImpacto.clima_20 => Clima20,
+            GEnums.TipoImpacto.clima => Clima,
+            GEnums.TipoImpacto.clima_e => ClimaE,
             
-            GEnums.TipoImpacto.Ozono20 => Ozono20,
-            GEnums.TipoImpacto.Ozono => Ozono,
-            GEnums.TipoImpacto.OzonoE => OzonoE,
+            GEnums.TipoImpacto.ozono_20 => Ozono20,
+            GEnums.TipoImpacto.ozono => Ozono,
+            GEnums.TipoImpacto.ozono_e => OzonoE,
             
-            GEnums.TipoImpacto.Ionizacion20 => Ionizacion20,
-            GEnums.TipoImpacto.IonizacionHumana => IonizacionHumana,
-            GEnums.TipoImpacto.IonizacionE => IonizacionE,
+            GEnums.TipoImpacto.ionizacion_20 => Ionizacion20,
+            GEnums.TipoImpacto.ionizacion_humana => IonizacionHumana,
+            GEnums.TipoImpacto.ionizacion_e => IonizacionE,
             
-            GEnums.TipoImpacto.OzonoFotoquimico => OzonoFotoquimico,
-            GEnums.TipoImpacto.ParticulasI => ParticulasI,
-            GEnums.TipoImpacto.Particulas => Particulas,
-            GEnums.TipoImpacto.OzonoFotoquimicoEco => OzonoFotoquimicoEco,
+            GEnums.TipoImpacto.ozono_fotoquimico => OzonoFotoquimico,
+            GEnums.TipoImpacto.particulas_i => ParticulasI,
+            GEnums.TipoImpacto.particulas => Particulas,
+            GEnums.TipoImpacto.ozono_fotoquimico_eco => OzonoFotoquimicoEco,
             
-            GEnums.TipoImpacto.Acidificacion => Acidificacion,
-            GEnums.TipoImpacto.EutrofizacionAgua => EutrofizacionAgua,
-            GEnums.TipoImpacto.EutrofizacionMar => EutrofizacionMar,
+            GEnums.TipoImpacto.acidificacion => Acidificacion,
+            GEnums.TipoImpacto.eutrofizacion_agua => EutrofizacionAgua,
+            GEnums.TipoImpacto.eutrofizacion_mar => EutrofizacionMar,
             
-            GEnums.TipoImpacto.EcotoxicidadTerrestre => EcotoxicidadTerrestre,
-            GEnums.TipoImpacto.EcotoxicidadTerrestre20 => EcotoxicidadTerrestre20,
-            GEnums.TipoImpacto.EcotoxicidadTerrestre100 => EcotoxicidadTerrestre100,
+            GEnums.TipoImpacto.ecotoxicidad_terrestre => EcotoxicidadTerrestre,
+            GEnums.TipoImpacto.ecotoxicidad_terrestre_20 => EcotoxicidadTerrestre20,
+            GEnums.TipoImpacto.ecotoxicidad_terrestre_100 => EcotoxicidadTerrestre100,
             
-            GEnums.TipoImpacto.Ecotoxicidad => Ecotoxicidad,
-            GEnums.TipoImpacto.Ecotoxicidad20 => Ecotoxicidad20,
-            GEnums.TipoImpacto.Ecotoxicidad100 => Ecotoxicidad100,
+            GEnums.TipoImpacto.ecotoxicidad => Ecotoxicidad,
+            GEnums.TipoImpacto.ecotoxicidad_20 => Ecotoxicidad20,
+            GEnums.TipoImpacto.ecotoxicidad_100 => Ecotoxicidad100,
             
-            GEnums.TipoImpacto.EcotoxicidadMarina => EcotoxicidadMarina,
-            GEnums.TipoImpacto.EcotoxicidadMarina20 => EcotoxicidadMarina20,
-            GEnums.TipoImpacto.EcotoxicidadMarina100 => EcotoxicidadMarina100,
+            GEnums.TipoImpacto.ecotoxicidad_marina => EcotoxicidadMarina,
+            GEnums.TipoImpacto.ecotoxicidad_marina_20 => EcotoxicidadMarina20,
+            GEnums.TipoImpacto.ecotoxicidad_marina_100 => EcotoxicidadMarina100,
             
-            GEnums.TipoImpacto.ToxicidadCancerI => ToxicidadCancerI,
-            GEnums.TipoImpacto.ToxicidadCancer => ToxicidadCancer,
-            GEnums.TipoImpacto.ToxicidadCancerE => ToxicidadCancerE,
+            GEnums.TipoImpacto.toxicidad_cancer_i => ToxicidadCancerI,
+            GEnums.TipoImpacto.toxicidad_cancer => ToxicidadCancer,
+            GEnums.TipoImpacto.toxicidad_cancer_e => ToxicidadCancerE,
             
-            GEnums.TipoImpacto.ToxicidadNoCancerI => ToxicidadNoCancerI,
-            GEnums.TipoImpacto.ToxicidadNoCancer => ToxicidadNoCancer,
-            GEnums.TipoImpacto.ToxicidadNoCancerE => ToxicidadNoCancerE,
+            GEnums.TipoImpacto.toxicidad_ncancer_i => ToxicidadNoCancerI,
+            GEnums.TipoImpacto.toxicidad_ncancer => ToxicidadNoCancer,
+            GEnums.TipoImpacto.toxicidad_ncancer_e => ToxicidadNoCancerE,
             
-            GEnums.TipoImpacto.TransformacionTerreno => TransformacionTerreno,
-            GEnums.TipoImpacto.OcupacionTerreno => OcupacionTerreno,
+            GEnums.TipoImpacto.transformacion_terreno => TransformacionTerreno,
+            GEnums.TipoImpacto.ocupacion_terreno => OcupacionTerreno,
             
-            GEnums.TipoImpacto.RecursosAgua => RecursosAgua,
-            GEnums.TipoImpacto.RecursosMineralI => RecursosMineralI,
-            GEnums.TipoImpacto.RecursosMineral => RecursosMineral,
-            GEnums.TipoImpacto.RecursosFosil => RecursosFosil,
+            GEnums.TipoImpacto.recursos_agua => RecursosAgua,
+            GEnums.TipoImpacto.recursos_mineral_i => RecursosMineralI,
+            GEnums.TipoImpacto.recursos_mineral => RecursosMineral,
+            GEnums.TipoImpacto.recursos_fosil => RecursosFosil,
             _ => throw new NotImplementedException()
         };
     }

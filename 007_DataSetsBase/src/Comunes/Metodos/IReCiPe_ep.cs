@@ -34,23 +34,23 @@ public abstract class IReCiPe_ep : IImpacto
     {
         switch (impacto)
         {
-            case GEnums.TipoImpacto.SaludI: SaludI = d; break;
-            case GEnums.TipoImpacto.Salud: Salud = d; break;
-            case GEnums.TipoImpacto.SaludE: SaludE = d; break;
+            case GEnums.TipoImpacto.salud_i: SaludI = d; break;
+            case GEnums.TipoImpacto.salud: Salud = d; break;
+            case GEnums.TipoImpacto.salud_e: SaludE = d; break;
             
-            case GEnums.TipoImpacto.EcosistemaTerrestreI: EcosistemaTerrestreI = d; break;
-            case GEnums.TipoImpacto.EcosistemaTerrestre: EcosistemaTerrestre = d; break;
-            case GEnums.TipoImpacto.EcosistemaTerrestreE: EcosistemaTerrestreE = d; break;
+            case GEnums.TipoImpacto.ecosistema_terrestre_i: EcosistemaTerrestreI = d; break;
+            case GEnums.TipoImpacto.ecosistema_terrestre: EcosistemaTerrestre = d; break;
+            case GEnums.TipoImpacto.ecosistema_terrestre_e: EcosistemaTerrestreE = d; break;
             
-            case GEnums.TipoImpacto.EcosistemaAguaI: EcosistemaAguaI = d; break;
-            case GEnums.TipoImpacto.EcosistemaAgua: EcosistemaAgua = d; break;
-            case GEnums.TipoImpacto.EcosistemaAguaE: EcosistemaAguaE = d; break;
+            case GEnums.TipoImpacto.ecosistema_agua_i: EcosistemaAguaI = d; break;
+            case GEnums.TipoImpacto.ecosistema_agua: EcosistemaAgua = d; break;
+            case GEnums.TipoImpacto.ecosistema_agua_e: EcosistemaAguaE = d; break;
             
-            case GEnums.TipoImpacto.EcosistemaMar: EcosistemaMar = d; break;
+            case GEnums.TipoImpacto.ecosistema_mar: EcosistemaMar = d; break;
             
-            case GEnums.TipoImpacto.RecursosI: RecursosI = d; break;
-            case GEnums.TipoImpacto.Recursos: Recursos = d; break;
-            case GEnums.TipoImpacto.RecursosE: RecursosE = d; break;
+            case GEnums.TipoImpacto.recursos_i: RecursosI = d; break;
+            case GEnums.TipoImpacto.recursos: Recursos = d; break;
+            case GEnums.TipoImpacto.recursos_e: RecursosE = d; break;
         }
     }
 
@@ -62,23 +62,23 @@ public abstract class IReCiPe_ep : IImpacto
     {
         return impacto switch
         {
-            GEnums.TipoImpacto.SaludI => SaludI,
-            GEnums.TipoImpacto.Salud => Salud,
-            GEnums.TipoImpacto.SaludE => SaludE,
+            GEnums.TipoImpacto.salud_i => SaludI,
+            GEnums.TipoImpacto.salud => Salud,
+            GEnums.TipoImpacto.salud_e => SaludE,
             
-            GEnums.TipoImpacto.EcosistemaTerrestreI => EcosistemaTerrestreI,
-            GEnums.TipoImpacto.EcosistemaTerrestre => EcosistemaTerrestre,
-            GEnums.TipoImpacto.EcosistemaTerrestreE => EcosistemaTerrestreE,
+            GEnums.TipoImpacto.ecosistema_terrestre_i => EcosistemaTerrestreI,
+            GEnums.TipoImpacto.ecosistema_terrestre => EcosistemaTerrestre,
+            GEnums.TipoImpacto.ecosistema_terrestre_e => EcosistemaTerrestreE,
             
-            GEnums.TipoImpacto.EcosistemaAguaI => EcosistemaAguaI,
-            GEnums.TipoImpacto.EcosistemaAgua => EcosistemaAgua,
-            GEnums.TipoImpacto.EcosistemaAguaE => EcosistemaAguaE,
+            GEnums.TipoImpacto.ecosistema_agua_i => EcosistemaAguaI,
+            GEnums.TipoImpacto.ecosistema_agua => EcosistemaAgua,
+            GEnums.TipoImpacto.ecosistema_agua_e => EcosistemaAguaE,
             
-            GEnums.TipoImpacto.EcosistemaMar => EcosistemaMar,
+            GEnums.TipoImpacto.ecosistema_mar => EcosistemaMar,
             
-            GEnums.TipoImpacto.RecursosI => RecursosI,
-            GEnums.TipoImpacto.Recursos => Recursos,
-            GEnums.TipoImpacto.RecursosE => RecursosE,
+            GEnums.TipoImpacto.recursos_i => RecursosI,
+            GEnums.TipoImpacto.recursos => Recursos,
+            GEnums.TipoImpacto.recursos_e => RecursosE,
             
             _ => throw new NotImplementedException()
         };

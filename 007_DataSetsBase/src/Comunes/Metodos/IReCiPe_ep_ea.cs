@@ -29,17 +29,17 @@ public abstract class IReCiPe_ep_ea : IImpacto
     {
         switch (impacto)
         {
-            case GEnums.TipoImpacto.Clima20: Clima20 = d; break;
-            case GEnums.TipoImpacto.Clima: Clima = d; break;
-            case GEnums.TipoImpacto.ClimaE: ClimaE = d; break;
+            case GEnums.TipoImpacto.clima_20: Clima20 = d; break;
+            case GEnums.TipoImpacto.clima: Clima = d; break;
+            case GEnums.TipoImpacto.clima_e: ClimaE = d; break;
             
-            case GEnums.TipoImpacto.EutrofizacionAgua: EutrofizacionAgua = d; break;
+            case GEnums.TipoImpacto.eutrofizacion_agua: EutrofizacionAgua = d; break;
             
-            case GEnums.TipoImpacto.Ecotoxicidad: Ecotoxicidad = d; break;
-            case GEnums.TipoImpacto.Ecotoxicidad20: Ecotoxicidad20 = d; break;
-            case GEnums.TipoImpacto.Ecotoxicidad100: Ecotoxicidad100 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad: Ecotoxicidad = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_20: Ecotoxicidad20 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_100: Ecotoxicidad100 = d; break;
             
-            case GEnums.TipoImpacto.RecursosAgua: RecursosAgua = d; break;
+            case GEnums.TipoImpacto.recursos_agua: RecursosAgua = d; break;
         }
     }
 
@@ -51,17 +51,17 @@ public abstract class IReCiPe_ep_ea : IImpacto
     {
         return impacto switch
         {   
-            GEnums.TipoImpacto.Clima20 => Clima20,
-            GEnums.TipoImpacto.Clima => Clima,
-            GEnums.TipoImpacto.ClimaE => ClimaE,
+            GEnums.TipoImpacto.clima_20 => Clima20,
+            GEnums.TipoImpacto.clima => Clima,
+            GEnums.TipoImpacto.clima_e => ClimaE,
             
-            GEnums.TipoImpacto.EutrofizacionAgua => EutrofizacionAgua,
+            GEnums.TipoImpacto.eutrofizacion_agua => EutrofizacionAgua,
             
-            GEnums.TipoImpacto.Ecotoxicidad => Ecotoxicidad,
-            GEnums.TipoImpacto.Ecotoxicidad20 => Ecotoxicidad20,
-            GEnums.TipoImpacto.Ecotoxicidad100 => Ecotoxicidad100,
+            GEnums.TipoImpacto.ecotoxicidad => Ecotoxicidad,
+            GEnums.TipoImpacto.ecotoxicidad_20 => Ecotoxicidad20,
+            GEnums.TipoImpacto.ecotoxicidad_100 => Ecotoxicidad100,
             
-            GEnums.TipoImpacto.RecursosAgua => RecursosAgua,
+            GEnums.TipoImpacto.recursos_agua => RecursosAgua,
             _ => throw new NotImplementedException()
         };
     }

@@ -20,11 +20,11 @@ public abstract class IReCiPe_ep_em : IImpacto
     {
         switch (impacto)
         {
-            case GEnums.TipoImpacto.EutrofizacionMar: EutrofizacionMar = d; break;
+            case GEnums.TipoImpacto.eutrofizacion_mar: EutrofizacionMar = d; break;
             
-            case GEnums.TipoImpacto.EcotoxicidadMarina: EcotoxicidadMarina = d; break;
-            case GEnums.TipoImpacto.EcotoxicidadMarina20: EcotoxicidadMarina20 = d; break;
-            case GEnums.TipoImpacto.EcotoxicidadMarina100: EcotoxicidadMarina100 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_marina: EcotoxicidadMarina = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_marina_20: EcotoxicidadMarina20 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_marina_100: EcotoxicidadMarina100 = d; break;
         }
     }
 
@@ -35,11 +35,11 @@ public abstract class IReCiPe_ep_em : IImpacto
     {
         return impacto switch
         {   
-            GEnums.TipoImpacto.EutrofizacionMar => EutrofizacionMar,
+            GEnums.TipoImpacto.eutrofizacion_mar => EutrofizacionMar,
             
-            GEnums.TipoImpacto.EcotoxicidadMarina => EcotoxicidadMarina,
-            GEnums.TipoImpacto.EcotoxicidadMarina20 => EcotoxicidadMarina20,
-            GEnums.TipoImpacto.EcotoxicidadMarina100 => EcotoxicidadMarina100,
+            GEnums.TipoImpacto.ecotoxicidad_marina => EcotoxicidadMarina,
+            GEnums.TipoImpacto.ecotoxicidad_marina_20 => EcotoxicidadMarina20,
+            GEnums.TipoImpacto.ecotoxicidad_marina_100 => EcotoxicidadMarina100,
             _ => throw new NotImplementedException()
         };
     }

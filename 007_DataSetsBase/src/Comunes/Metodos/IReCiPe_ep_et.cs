@@ -38,22 +38,22 @@ public abstract class IReCiPe_ep_et : IImpacto
     {
         switch (impacto)
         {
-            case GEnums.TipoImpacto.Clima20: Clima20 = d; break;
-            case GEnums.TipoImpacto.Clima: Clima = d; break;
-            case GEnums.TipoImpacto.ClimaE: ClimaE = d; break;
+            case GEnums.TipoImpacto.clima_20: Clima20 = d; break;
+            case GEnums.TipoImpacto.clima: Clima = d; break;
+            case GEnums.TipoImpacto.clima_e: ClimaE = d; break;
             
-            case GEnums.TipoImpacto.OzonoFotoquimicoEco: OzonoFotoquimicoEco = d; break;
+            case GEnums.TipoImpacto.ozono_fotoquimico_eco: OzonoFotoquimicoEco = d; break;
             
-            case GEnums.TipoImpacto.Acidificacion: Acidificacion = d; break;
+            case GEnums.TipoImpacto.acidificacion: Acidificacion = d; break;
             
-            case GEnums.TipoImpacto.EcotoxicidadTerrestre: EcotoxicidadTerrestre = d; break;
-            case GEnums.TipoImpacto.EcotoxicidadTerrestre20: EcotoxicidadTerrestre20 = d; break;
-            case GEnums.TipoImpacto.EcotoxicidadTerrestre100: EcotoxicidadTerrestre100 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_terrestre: EcotoxicidadTerrestre = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_terrestre_20: EcotoxicidadTerrestre20 = d; break;
+            case GEnums.TipoImpacto.ecotoxicidad_terrestre_100: EcotoxicidadTerrestre100 = d; break;
             
-            case GEnums.TipoImpacto.TransformacionTerreno: TransformacionTerreno = d; break;
-            case GEnums.TipoImpacto.OcupacionTerreno: OcupacionTerreno = d; break;
+            case GEnums.TipoImpacto.transformacion_terreno: TransformacionTerreno = d; break;
+            case GEnums.TipoImpacto.ocupacion_terreno: OcupacionTerreno = d; break;
             
-            case GEnums.TipoImpacto.RecursosAgua: RecursosAgua = d; break;
+            case GEnums.TipoImpacto.recursos_agua: RecursosAgua = d; break;
         }
     }
 
@@ -64,22 +64,22 @@ public abstract class IReCiPe_ep_et : IImpacto
     {
         return impacto switch
         {   
-            GEnums.TipoImpacto.Clima20 => Clima20,
-            GEnums.TipoImpacto.Clima => Clima,
-            GEnums.TipoImpacto.ClimaE => ClimaE,
+            GEnums.TipoImpacto.clima_20 => Clima20,
+            GEnums.TipoImpacto.clima => Clima,
+            GEnums.TipoImpacto.clima_e => ClimaE,
             
-            GEnums.TipoImpacto.OzonoFotoquimicoEco => OzonoFotoquimicoEco,
+            GEnums.TipoImpacto.ozono_fotoquimico_eco => OzonoFotoquimicoEco,
             
-            GEnums.TipoImpacto.Acidificacion => Acidificacion,
+            GEnums.TipoImpacto.acidificacion => Acidificacion,
             
-            GEnums.TipoImpacto.EcotoxicidadTerrestre => EcotoxicidadTerrestre,
-            GEnums.TipoImpacto.EcotoxicidadTerrestre20 => EcotoxicidadTerrestre20,
-            GEnums.TipoImpacto.EcotoxicidadTerrestre100 => EcotoxicidadTerrestre100,
+            GEnums.TipoImpacto.ecotoxicidad_terrestre => EcotoxicidadTerrestre,
+            GEnums.TipoImpacto.ecotoxicidad_terrestre_20 => EcotoxicidadTerrestre20,
+            GEnums.TipoImpacto.ecotoxicidad_terrestre_100 => EcotoxicidadTerrestre100,
             
-            GEnums.TipoImpacto.TransformacionTerreno => TransformacionTerreno,
-            GEnums.TipoImpacto.OcupacionTerreno => OcupacionTerreno,
+            GEnums.TipoImpacto.transformacion_terreno => TransformacionTerreno,
+            GEnums.TipoImpacto.ocupacion_terreno => OcupacionTerreno,
             
-            GEnums.TipoImpacto.RecursosAgua => RecursosAgua,
+            GEnums.TipoImpacto.recursos_agua => RecursosAgua,
             
             _ => throw new NotImplementedException()
         };

@@ -20,10 +20,10 @@ public abstract class IReCiPe_ep_r : IImpacto
     {
         switch (impacto)
         {
-            case GEnums.TipoImpacto.RecursosMineralI: RecursosMineralI = d; break;
-            case GEnums.TipoImpacto.RecursosMineral: RecursosMineral = d; break;
-            case GEnums.TipoImpacto.RecursosFosil: RecursosFosil = d; break;
-            case GEnums.TipoImpacto.RecursosFosilE: RecursosFosilE = d; break;
+            case GEnums.TipoImpacto.recursos_mineral_i: RecursosMineralI = d; break;
+            case GEnums.TipoImpacto.recursos_mineral: RecursosMineral = d; break;
+            case GEnums.TipoImpacto.recursos_fosil: RecursosFosil = d; break;
+            case GEnums.TipoImpacto.recursos_fosil_e: RecursosFosilE = d; break;
         }
     }
 
@@ -34,10 +34,10 @@ public abstract class IReCiPe_ep_r : IImpacto
     {
         return impacto switch
         {
-            GEnums.TipoImpacto.RecursosMineralI => RecursosMineralI,
-            GEnums.TipoImpacto.RecursosMineral => RecursosMineral,
-            GEnums.TipoImpacto.RecursosFosil => RecursosFosil,
-            GEnums.TipoImpacto.RecursosFosilE => RecursosFosilE,
+            GEnums.TipoImpacto.recursos_mineral_i => RecursosMineralI,
+            GEnums.TipoImpacto.recursos_mineral => RecursosMineral,
+            GEnums.TipoImpacto.recursos_fosil => RecursosFosil,
+            GEnums.TipoImpacto.recursos_fosil_e => RecursosFosilE,
             _ => throw new NotImplementedException()
         };
     }

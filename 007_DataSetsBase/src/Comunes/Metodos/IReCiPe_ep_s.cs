@@ -94,28 +94,28 @@ namespace DataSetsBase.Comunes.Metodos
             // _E and _I columns that only this class carries.
             switch (impacto)
             {
-                case TipoImpacto.Clima: Clima = d; break;
-                case TipoImpacto.IonizacionHumana: IonizacionHumana = d; break;
-                case TipoImpacto.Ozono: Ozono = d; break;
-                case TipoImpacto.OzonoFotoquimico: OzonoFotoquimico = d; break;
-                case TipoImpacto.Particulas: Particulas = d; break;
-                case TipoImpacto.ToxicidadCancer: ToxicidadCancer = d; break;
-                case TipoImpacto.ToxicidadNoCancer: ToxicidadNoCancer = d; break;
-                case TipoImpacto.RecursosAgua: RecursosAgua = d; break;
+                case TipoImpacto.clima: Clima = d; break;
+                case TipoImpacto.ionizacion_humana: IonizacionHumana = d; break;
+                case TipoImpacto.ozono: Ozono = d; break;
+                case TipoImpacto.ozono_fotoquimico: OzonoFotoquimico = d; break;
+                case TipoImpacto.particulas: Particulas = d; break;
+                case TipoImpacto.toxicidad_cancer: ToxicidadCancer = d; break;
+                case TipoImpacto.toxicidad_ncancer: ToxicidadNoCancer = d; break;
+                case TipoImpacto.recursos_agua: RecursosAgua = d; break;
 
 
-                case TipoImpacto.Clima20: Clima20 = d; break;
-                case TipoImpacto.ClimaE: ClimaE = d; break;
-                case TipoImpacto.Ozono20: Ozono20 = d; break;
-                case TipoImpacto.OzonoE: OzonoE = d; break;
-                case TipoImpacto.Ionizacion20: Ionizacion20 = d; break;
-                case TipoImpacto.IonizacionE: IonizacionE = d; break;
-                case TipoImpacto.ParticulasI: ParticulasI = d; break;
-                case TipoImpacto.ToxicidadCancerI: ToxicidadCancerI = d; break;
-                case TipoImpacto.ToxicidadCancerE: ToxicidadCancerE = d; break;
-                case TipoImpacto.ToxicidadNoCancerI: ToxicidadNoCancerI = d; break;
-                case TipoImpacto.ToxicidadNoCancerE: ToxicidadNoCancerE = d; break;
-                case TipoImpacto.RecursosAguaI: RecursosAguaI = d; break;
+                case TipoImpacto.clima_20: Clima20 = d; break;
+                case TipoImpacto.clima_e: ClimaE = d; break;
+                case TipoImpacto.ozono_20: Ozono20 = d; break;
+                case TipoImpacto.ozono_e: OzonoE = d; break;
+                case TipoImpacto.ionizacion_20: Ionizacion20 = d; break;
+                case TipoImpacto.ionizacion_e: IonizacionE = d; break;
+                case TipoImpacto.particulas_i: ParticulasI = d; break;
+                case TipoImpacto.toxicidad_cancer_i: ToxicidadCancerI = d; break;
+                case TipoImpacto.toxicidad_cancer_e: ToxicidadCancerE = d; break;
+                case TipoImpacto.toxicidad_ncancer_i: ToxicidadNoCancerI = d; break;
+                case TipoImpacto.toxicidad_ncancer_e: ToxicidadNoCancerE = d; break;
+                case TipoImpacto.recursos_agua_i: RecursosAguaI = d; break;
                 default:
                     break;
             }
@@ -131,27 +131,27 @@ namespace DataSetsBase.Comunes.Metodos
         {
             switch (impacto)
             {
-                case TipoImpacto.Clima: return Clima;
-                case TipoImpacto.IonizacionHumana: return IonizacionHumana;
-                case TipoImpacto.Ozono: return Ozono;
-                case TipoImpacto.OzonoFotoquimico: return OzonoFotoquimico;
-                case TipoImpacto.Particulas: return Particulas;
-                case TipoImpacto.ToxicidadCancer: return ToxicidadCancer;
-                case TipoImpacto.ToxicidadNoCancer: return ToxicidadNoCancer;
-                case TipoImpacto.RecursosAgua: return RecursosAgua;
+                case TipoImpacto.clima: return Clima;
+                case TipoImpacto.ionizacion_humana: return IonizacionHumana;
+                case TipoImpacto.ozono: return Ozono;
+                case TipoImpacto.ozono_fotoquimico: return OzonoFotoquimico;
+                case TipoImpacto.particulas: return Particulas;
+                case TipoImpacto.toxicidad_cancer: return ToxicidadCancer;
+                case TipoImpacto.toxicidad_ncancer: return ToxicidadNoCancer;
+                case TipoImpacto.recursos_agua: return RecursosAgua;
 
-                case TipoImpacto.Clima20: return Clima20;
-                case TipoImpacto.ClimaE: return ClimaE;
-                case TipoImpacto.Ozono20: return Ozono20;
-                case TipoImpacto.OzonoE: return OzonoE;
-                case TipoImpacto.Ionizacion20: return Ionizacion20;
-                case TipoImpacto.IonizacionE: return IonizacionE;
-                case TipoImpacto.ParticulasI: return ParticulasI;
-                case TipoImpacto.ToxicidadCancerI: return ToxicidadCancerI;
-                case TipoImpacto.ToxicidadCancerE: return ToxicidadCancerE;
-                case TipoImpacto.ToxicidadNoCancerI: return ToxicidadNoCancerI;
-                case TipoImpacto.ToxicidadNoCancerE: return ToxicidadNoCancerE;
-                case TipoImpacto.RecursosAguaI: return RecursosAguaI;
+                case TipoImpacto.clima_20: return Clima20;
+                case TipoImpacto.clima_e: return ClimaE;
+                case TipoImpacto.ozono_20: return Ozono20;
+                case TipoImpacto.ozono_e: return OzonoE;
+                case TipoImpacto.ionizacion_20: return Ionizacion20;
+                case TipoImpacto.ionizacion_e: return IonizacionE;
+                case TipoImpacto.particulas_i: return ParticulasI;
+                case TipoImpacto.toxicidad_cancer_i: return ToxicidadCancerI;
+                case TipoImpacto.toxicidad_cancer_e: return ToxicidadCancerE;
+                case TipoImpacto.toxicidad_ncancer_i: return ToxicidadNoCancerI;
+                case TipoImpacto.toxicidad_ncancer_e: return ToxicidadNoCancerE;
+                case TipoImpacto.recursos_agua_i: return RecursosAguaI;
 
                 // Asymmetric with Set on purpose as far as the code shows: a read of an unmapped
                 // impact fails loudly, a write is a no-op.

@@ -37,15 +37,15 @@ namespace DataSetsBase.Comunes.Metodos
         {
             switch (impacto)
             {
-                case GEnums.TipoImpacto.Acidificacion: Acidificacion = d; break;
-                case GEnums.TipoImpacto.Clima: Clima = d; break;
-                case GEnums.TipoImpacto.Ecotoxicidad: Ecotoxicidad = d; break;
-                case GEnums.TipoImpacto.Eutrofizacion: Eutrofizacion = d; break;
-                case GEnums.TipoImpacto.Ozono: Ozono = d; break;
-                case GEnums.TipoImpacto.OzonoFotoquimico: OzonoFotoquimico = d; break;
-                case GEnums.TipoImpacto.Particulas: Particulas = d; break;
-                case GEnums.TipoImpacto.ToxicidadCancer: ToxicidadCancer = d; break;
-                case GEnums.TipoImpacto.ToxicidadNoCancer: ToxicidadNoCancer = d; break;
+                case GEnums.TipoImpacto.acidificacion: Acidificacion = d; break;
+                case GEnums.TipoImpacto.clima: Clima = d; break;
+                case GEnums.TipoImpacto.ecotoxicidad: Ecotoxicidad = d; break;
+                case GEnums.TipoImpacto.eutrofizacion: Eutrofizacion = d; break;
+                case GEnums.TipoImpacto.ozono: Ozono = d; break;
+                case GEnums.TipoImpacto.ozono_fotoquimico: OzonoFotoquimico = d; break;
+                case GEnums.TipoImpacto.particulas: Particulas = d; break;
+                case GEnums.TipoImpacto.toxicidad_cancer: ToxicidadCancer = d; break;
+                case GEnums.TipoImpacto.toxicidad_ncancer: ToxicidadNoCancer = d; break;
                 default:
                     break;
             }
@@ -59,15 +59,15 @@ namespace DataSetsBase.Comunes.Metodos
         {
             switch (impacto)
             {
-                case GEnums.TipoImpacto.Acidificacion: return Acidificacion;
-                case GEnums.TipoImpacto.Clima: return Clima;
-                case GEnums.TipoImpacto.Ecotoxicidad: return Ecotoxicidad;
-                case GEnums.TipoImpacto.Eutrofizacion: return Eutrofizacion;
-                case GEnums.TipoImpacto.Ozono: return Ozono;
-                case GEnums.TipoImpacto.OzonoFotoquimico: return OzonoFotoquimico;
-                case GEnums.TipoImpacto.Particulas: return Particulas;
-                case GEnums.TipoImpacto.ToxicidadCancer: return ToxicidadCancer;
-                case GEnums.TipoImpacto.ToxicidadNoCancer: return ToxicidadNoCancer;
+                case GEnums.TipoImpacto.acidificacion: return Acidificacion;
+                case GEnums.TipoImpacto.clima: return Clima;
+                case GEnums.TipoImpacto.ecotoxicidad: return Ecotoxicidad;
+                case GEnums.TipoImpacto.eutrofizacion: return Eutrofizacion;
+                case GEnums.TipoImpacto.ozono: return Ozono;
+                case GEnums.TipoImpacto.ozono_fotoquimico: return OzonoFotoquimico;
+                case GEnums.TipoImpacto.particulas: return Particulas;
+                case GEnums.TipoImpacto.toxicidad_cancer: return ToxicidadCancer;
+                case GEnums.TipoImpacto.toxicidad_ncancer: return ToxicidadNoCancer;
                 default: throw new NotImplementedException();
             }
         }
