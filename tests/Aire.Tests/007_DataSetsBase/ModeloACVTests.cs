@@ -161,6 +161,23 @@ public class ModeloACVTests : IDisposable
     }
 
     [Fact]
+    public void RellenarNavs_RelacionSueltaQuedaSinElemento_YCalculoQueFaltaLanza()
+    {
+        var ds = new DatasetACV
+        {
+            Entorno = new Entorno { Id = 1, NormalizacionFK = [], PonderacionFK = [] },
+            Elementos = [new Elemento { IdEntorno = 1, Id = 1, Nombre = "A" }],
+            Relaciones = [new Relacion { IdEntorno = 1, IdOrigen = 1, IdDestino = 9 }],
+        };
+        ds.RellenarNavs([], [], [], []);
+        Assert.Null(ds.Relaciones[0].ElementoIdDestinoNav);
+        Assert.Equal(3.5, ds.GetValor(3.5, null));
+
+        ds.Elementos[0].IdtAsignacion = 4;
+        Assert.Throws<KeyNotFoundException>(() => ds.RellenarNavs([], [], [], []));
+    }
+
+    [Fact]
     public void DatasetACV_IdaYVueltaEnJSON()
     {
         using (var ctx = NuevaBD()) GuardarEstudio(ctx);
