@@ -2,6 +2,7 @@ using System.Globalization;
 using DataSetsBase;
 using DataSetsBase.ACV;
 using Globales;
+using InternalUnidades;
 
 namespace Aire.Tests.DSUnidadesTests;
 
@@ -13,33 +14,38 @@ public class UnidadesTests
     public UnidadesTests()
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        Assert.True(Unidades.Crear());
+    }
+
+    // The catalogue is process-wide; each test keeps the instance it reads from.
+    private static CUnidades Catalogo()
+    {
+        if (Unidades.GCUnidades == null)
+            Assert.True(Unidades.Crear());
+        return Unidades.GCUnidades;
     }
 
     [Fact]
     public void Crear_CargaLosDosIdiomasDeLosRecursos()
     {
-        try
-        {
-            Assert.True(Unidades.GCUnidades.CambiarIdioma(true));
-            Assert.Equal("año", Unidades.GCUnidades.GetNombreUnidad(AÑO));
-            int unidadesEs = Unidades.GCUnidades.GetTablaUnidades.Count;
+        Assert.True(Unidades.Crear());
+        var u = Unidades.GCUnidades;
+        // A new shared catalogue, so that switching this one's language reaches no other test.
+        Assert.True(Unidades.Crear());
 
-            Assert.True(Unidades.GCUnidades.CambiarIdioma(false));
-            Assert.Equal("year", Unidades.GCUnidades.GetNombreUnidad(AÑO));
-            Assert.Equal(unidadesEs, Unidades.GCUnidades.GetTablaUnidades.Count);
-            Assert.Equal("kg", Unidades.GCUnidades.GetNombreUnidadSI(G));
-        }
-        finally
-        {
-            Unidades.GCUnidades.CambiarIdioma();
-        }
+        Assert.True(u.CambiarIdioma(true));
+        Assert.Equal("año", u.GetNombreUnidad(AÑO));
+        int unidadesEs = u.GetTablaUnidades.Count;
+
+        Assert.True(u.CambiarIdioma(false));
+        Assert.Equal("year", u.GetNombreUnidad(AÑO));
+        Assert.Equal(unidadesEs, u.GetTablaUnidades.Count);
+        Assert.Equal("kg", u.GetNombreUnidadSI(G));
     }
 
     [Fact]
     public void ConvertirSI_ConvierteEntreUnidadesDeUnTipo()
     {
-        var u = Unidades.GCUnidades;
+        var u = Catalogo();
         Assert.Equal(0.5, u.ConvertirSI(G, 500), 9);
         Assert.Equal(2000, u.ConvertirSIaUnidad(KWH, u.ConvertirSI(MWH, 2)), 9);
         Assert.Equal(3000, u.ConvertirSI(TKM, 3), 9);
@@ -52,15 +58,16 @@ public class UnidadesTests
     [Fact]
     public void GetValorNormalizado_PasaALaUnidadSIMasCorta()
     {
+        var u = Catalogo();
         double valor = 5e6;
         short id = G;
-        Unidades.GCUnidades.GetValorNormalizado(ref valor, ref id);
+        u.GetValorNormalizado(ref valor, ref id);
         Assert.Equal(T, id);
         Assert.Equal(5, valor, 9);
 
         valor = 2500;
         id = G;
-        Unidades.GCUnidades.GetValorNormalizado(ref valor, ref id);
+        u.GetValorNormalizado(ref valor, ref id);
         Assert.Equal(KG, id);
         Assert.Equal(2.5, valor, 9);
     }
@@ -68,7 +75,7 @@ public class UnidadesTests
     [Fact]
     public void GetTipoUnidad_DevuelveElTipoDeLaUnidad()
     {
-        var u = Unidades.GCUnidades;
+        var u = Catalogo();
         Assert.Equal(TipoUnidad.Masa, u.GetTipoUnidad(G));
         Assert.Equal(TipoUnidad.Energia, u.GetTipoUnidad(MWH));
         Assert.Equal(TipoUnidad.Distancia, u.GetTipoUnidad(TKM));
@@ -80,8 +87,9 @@ public class UnidadesTests
     [Fact]
     public void UnidadDesconocida_LanzaKeyNotFound()
     {
-        Assert.Throws<KeyNotFoundException>(() => Unidades.GCUnidades.ConvertirSI(98, 1));
-        Assert.Throws<KeyNotFoundException>(() => Unidades.GCUnidades.GetNombreUnidad(98));
+        var u = Catalogo();
+        Assert.Throws<KeyNotFoundException>(() => u.ConvertirSI(98, 1));
+        Assert.Throws<KeyNotFoundException>(() => u.GetNombreUnidad(98));
     }
 
     private static DatasetACV Estudio(short idu, double cantidad, double uf) => new()
@@ -94,17 +102,17 @@ public class UnidadesTests
     {
         // 2 kg against an equivalence of 500 g per functional unit: 1/(2000/500).
         var flujo = new FlujoDataset { IduCantidadUA = KG, CantidadUA = 2 };
-        Assert.Equal(0.25, Unidades.GCUnidades.FactorUAaUF(Estudio(G, 500, 1), flujo), 9);
+        Assert.Equal(0.25, Catalogo().FactorUAaUF(Estudio(G, 500, 1), flujo), 9);
 
         // Id 0 takes the quantity itself as functional units.
         flujo.IduCantidadUA = 0;
-        Assert.Equal(0.5, Unidades.GCUnidades.FactorUAaUF(Estudio(G, 500, 1), flujo), 9);
+        Assert.Equal(0.5, Catalogo().FactorUAaUF(Estudio(G, 500, 1), flujo), 9);
     }
 
     [Fact]
     public void FactorUAaUF_IgnoraEquivalenciasDeOtroTipo()
     {
         var flujo = new FlujoDataset { IduCantidadUA = KG, CantidadUA = 2 };
-        Assert.Equal(1, Unidades.GCUnidades.FactorUAaUF(Estudio(M, 500, 1), flujo));
+        Assert.Equal(1, Catalogo().FactorUAaUF(Estudio(M, 500, 1), flujo));
     }
 }
