@@ -13,9 +13,9 @@ namespace BasesDatos.Sesion
 	internal class CSesion
 	{
 		/// <summary>
-		/// This is never assigned after construction, so GetCierreOK always returns false.
+		/// Whether the previous run closed cleanly, as ComprobarCierreYVersion read it.
 		/// </summary>
-		private readonly bool cierreOK = false;
+		private bool cierreOK = false;
 		public bool FactoresCorregidos { get; set; } = false;
 
 		private readonly CBaseDatos bd;
@@ -67,6 +67,7 @@ namespace BasesDatos.Sesion
 				{
 					var cfg = c.Contadoress.AsNoTracking()
 						.Select(x => new ComprobarCierreYVersion { CierreOK = x.CierreOk, Version = x.Version }).First();
+					cierreOK = cfg.CierreOK;
 					if (cfg.CierreOK) { FactoresCorregidos = true; }
 					// The flag is read first and then cleared. A crash before Cerrar leaves it
 					// false, so the next start sees an unclean close.
@@ -140,6 +141,28 @@ namespace BasesDatos.Sesion
 			}
 			bd.ReleaseLock();
 			return ok;
+		}
+
+		/// <summary>
+		/// Stores the chosen domain in the local configuration, so the next login offers it first.
+		/// </summary>
+		public void GuardarConfiguraciónBD(string baseDatos)
+		{
+			bd.WaitLock();
+			try
+			{
+				using CSQLite cs = new();
+				using DBContext c = cs.GetContext();
+				var conf = c.Configuraciones.First();
+				conf.BaseDatos = baseDatos;
+				c.SaveChanges();
+			}
+			catch (Exception e)
+			{
+				CSQLite.ExMsj(e, bd);
+				return;
+			}
+			bd.ReleaseLock();
 		}
 
 		public bool GuardarConfiguraciónExt(Configuracion conf)

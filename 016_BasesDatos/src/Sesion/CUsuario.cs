@@ -107,6 +107,74 @@ namespace BasesDatos.Sesion
 			}
 			bd.ReleaseLock();
 			return ok;
-		}    
+		}
+
+		/// <summary>
+		/// Stores the language of the connected user: online on the server, offline in the first
+		/// user row, the one LeerIdioma reads.
+		/// </summary>
+		public void GuardarIdioma(byte idioma)
+		{
+			bd.WaitLock();
+			try
+			{
+				if (bd.EsOnline())
+				{
+					bd.Online.Put("CUsuarioGuardarIdioma", [idioma]);
+				}
+				else
+				{
+					using DBContext c = bd.Sqlite.GetContext();
+					var usr = c.Usuarios.First();
+					usr.Idioma = idioma;
+					c.SaveChanges();
+				}
+			}
+			catch (Exception e)
+			{
+				CSQLite.ExMsj(e, bd);
+				return;
+			}
+			bd.ReleaseLock();
+		}
+
+		/// <summary>
+		/// True when login and password match a user, who is then given in idUsuario and
+		/// tipoUsuario. Online, a user already connected elsewhere is refused too.
+		/// </summary>
+		public bool Conectar(string usuario, string pass, ref ushort? idUsuario, ref GEnums.TipoUsuario tipoUsuario)
+		{
+			ConectarUsuario con = null;
+			bd.WaitLock();
+			try
+			{
+				if (bd.EsOnline())
+				{
+					if (!bd.Online.Post("CUsuarioConectar", out con, usuario, pass))
+					{
+						con = null;
+					}
+				}
+				else
+				{
+					using DBContext c = bd.Sqlite.GetContext();
+					con = c.Usuarios.AsNoTracking().Where(x => x.Login == usuario && x.Password == pass)
+						.Select(x => new ConectarUsuario { Id = x.Id, Tipo = x.Tipo, Usuario = x.Login }).FirstOrDefault();
+				}
+			}
+			catch (Exception e)
+			{
+				CSQLite.ExMsj(e, bd);
+				return false;
+			}
+			bd.ReleaseLock();
+			if (con?.Id is null)
+			{
+				return false;
+			}
+			idUsuario = con.Id;
+			tipoUsuario = con.Tipo;
+			return true;
+		}
 	}
 }
