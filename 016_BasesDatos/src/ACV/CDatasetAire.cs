@@ -7,7 +7,7 @@ using Unidades;
 
 namespace BasesDatos.ACV
 {
-    internal class CDatasetAire
+    internal partial class CDatasetAire
     {
         private readonly CBaseDatos bd;
 

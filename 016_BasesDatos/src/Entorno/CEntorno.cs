@@ -12,7 +12,7 @@ namespace BasesDatos.Entorno
 {
     using Entorno = DataSetsBase.ACV.Entorno;
 
-    internal class CEntorno(CBaseDatos bd)
+    internal partial class CEntorno(CBaseDatos bd)
     {
         private readonly CBaseDatos bd = bd;
 

@@ -15,7 +15,7 @@ namespace BasesDatos.Fuentes {
 	/// file under bd's lock, and the shared cache dsf is updated only after the lock is released
 	/// and the write succeeded.
 	/// </summary>
-	internal class CFuentes {
+	internal partial class CFuentes {
 		readonly CBaseDatos bd; DatasetsUsuario dsf;
 		public CFactores Factores { get; private set; }
 		public CFlujos Flujos { get; private set; }
