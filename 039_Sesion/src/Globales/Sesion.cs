@@ -42,7 +42,7 @@ namespace Globales
             private static ushort? idConectado;
             private static TipoUsuario tipoConectado = TipoUsuario.Usuario;
 
-            public static TipoLicencia TipoLicencia { get; internal set; } = TipoLicencia.SinLicencia;
+            public static TipoLicencia TipoLicencia { get; private set; } = TipoLicencia.SinLicencia;
             public static string NumeroLicencia { get; internal set; } = "";
             public static bool LicenciaOnline { get; private set; }
             public static CEntornosAbiertos Entornos { get; } = new();
