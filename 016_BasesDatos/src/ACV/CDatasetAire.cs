@@ -3,10 +3,11 @@ using BasesDatos.EF.Aire;
 using Microsoft.EntityFrameworkCore;
 using System.Linq.Expressions;
 using Globales;
-using Unidades;
 
 namespace BasesDatos.ACV
 {
+    using Entorno = DataSetsBase.ACV.Entorno;
+
     internal partial class CDatasetAire
     {
         private readonly CBaseDatos bd;

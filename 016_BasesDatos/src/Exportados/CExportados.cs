@@ -1,6 +1,4 @@
 using BasesDatos.ACV;
-using BasesDatos.Cambios;
-using BasesDatosBasicas;
 
 namespace BasesDatos.Exportados;
 internal class CExportados : IDisposable

@@ -1,4 +1,3 @@
-using BasesDatos.Traducciones;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -6,8 +5,6 @@ using System.Text.Json;
 using Microsoft.Data.Sqlite;
 using BasesDatos.EF.Aire;
 using DataSetsBase;
-using static GlobalUI.ServerComunicationUI.ConstantesServer;
-using static BasesDatos.Globales.Constantes;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using System.Linq;

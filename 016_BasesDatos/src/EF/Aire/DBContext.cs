@@ -8,7 +8,9 @@ using Microsoft.EntityFrameworkCore.Diagnostics;
 
 namespace BasesDatos.EF.Aire
 {
-    internal class DBContext : TablasDBContext
+    using Entorno = DataSetsBase.ACV.Entorno;
+
+    internal class DBContext : DataSetsBase.Base.TablasDBContext
     {
         readonly string strConn;
 

@@ -1,4 +1,3 @@
-using BasesDatosBasicas;
 using DataSetsBase.Ecoinvent;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;

@@ -89,7 +89,7 @@ namespace BasesDatos.Fuentes._Ecoinvent {
                             // Network and deserialization errors are reported and swallowed, so
                             // execution still reaches the cache insert with whatever dataset holds
                             // at that point.
-                            MsgBox.Ver(e.Message+(e.InnerException!=null ? "\n"+e.InnerException.Message : ""));
+                            MsgBox.Ver(e.Message+(e.InnerException!=null ? "\n"+e.InnerException.Message : ""), "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
                         }
                     }else{
                         // First throws when the local table has no row with this id, and nothing

@@ -1,4 +1,5 @@
 using DataSetsBase.Ecoinvent;
+using GEnums;
 using GMsj;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -46,7 +47,7 @@ namespace BasesDatos.Fuentes._Ecoinvent {
                             c.Compuestos??=compuestos;
                         }
                     }catch(Exception e){
-                        MsgBox.Ver(e.Message+(e.InnerException!=null ? "\n"+e.InnerException.Message : ""));
+                        MsgBox.Ver(e.Message+(e.InnerException!=null ? "\n"+e.InnerException.Message : ""), "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
                     }
                 }else{
                     // Entries are filtered by IdDataset and the query runs only when the list is
@@ -79,7 +80,7 @@ namespace BasesDatos.Fuentes._Ecoinvent {
                             c.UPRs??=Uprs;
                         }
                     }catch(Exception e){
-                        MsgBox.Ver(e.Message+(e.InnerException!=null ? "\n"+e.InnerException.Message : ""));
+                        MsgBox.Ver(e.Message+(e.InnerException!=null ? "\n"+e.InnerException.Message : ""), "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
                     }
                 }else{
                     c.UPRs??=bd.Ecoinvent.Ctx[version].UPR.Where(x=>x.IdDataset==id_dataset).ToList();
