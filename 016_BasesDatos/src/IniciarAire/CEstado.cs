@@ -46,7 +46,7 @@ namespace BasesDatos.IniciarAire
 							if (!string.IsNullOrEmpty(alertas.Mensaje))
 							{
 								bd.ReleaseLock();
-								MsgBox.Ver(s, "Air.e", MessageBoxButton.OK, MessageBoxImage.Information);
+								VerAlerta(s);
 								return false;
 							}
 							ok = true;
@@ -69,6 +69,11 @@ namespace BasesDatos.IniciarAire
 			bd.ReleaseLock();
 			return ok;
 		}
+
+		/// <summary>
+		/// The message box is kept out of Comprobar, so the local check needs no window library.
+		/// </summary>
+		private static void VerAlerta(string s) => MsgBox.Ver(s, "Air.e", MessageBoxButton.OK, MessageBoxImage.Information);
 
 		public void Vacuum()
 		{

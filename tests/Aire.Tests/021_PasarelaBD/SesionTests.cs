@@ -30,15 +30,19 @@ public class SesionTests : BaseDatosLocalTest
         Assert.Equal(0, CSesion.ComprobarCierreYVersion("4.0.0"));
         Assert.False(CSesion.GetCierreOK());
 
-        // The factor check of the login passed, so the close is clean.
+        // Closed before the factor check of the login passed: not clean.
+        CEstado.CerrarDllBaseDatos();
+        Assert.True(CEstado.IniciarDllBaseDatos());
+        Assert.Equal(0, CSesion.ComprobarCierreYVersion("4.0.0"));
+        Assert.False(CSesion.GetCierreOK());
+
         CSesion.SetFactoresCorregidos(true);
         CEstado.CerrarDllBaseDatos();
         Assert.True(CEstado.IniciarDllBaseDatos());
         Assert.Equal(0, CSesion.ComprobarCierreYVersion("4.0.0"));
         Assert.True(CSesion.GetCierreOK());
 
-        // This run ends without a clean close: the next one must see it.
-        CEstado.CerrarDllBaseDatos();
+        // This run stops without closing, as a crash: the next start must see it.
         Assert.True(CEstado.IniciarDllBaseDatos());
         Assert.Equal(0, CSesion.ComprobarCierreYVersion("4.0.0"));
         Assert.False(CSesion.GetCierreOK());

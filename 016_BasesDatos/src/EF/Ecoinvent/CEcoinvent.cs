@@ -155,7 +155,7 @@ internal class CEcoinvent : IDisposable
 					{
 						ctx?.Dispose();
 						ctxC?.Dispose();
-						GMsj.MsgBox.Ver(ex.Message, "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+						Aviso(ex.Message);
 						return false;
 					}
 					// Both contexts are added together, so Ctx and CtxC keep the same keys.
@@ -166,6 +166,12 @@ internal class CEcoinvent : IDisposable
 		}
 		return true;
 	}
+
+	/// <summary>
+	/// The message box is kept out of Iniciar, so starting needs no window library until a
+	/// version fails.
+	/// </summary>
+	private static void Aviso(string msj) => GMsj.MsgBox.Ver(msj, "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
 
 	public void SetDominioLocal()
 	{
