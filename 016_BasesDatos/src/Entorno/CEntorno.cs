@@ -52,8 +52,8 @@ namespace BasesDatos.Entorno
             }
             catch (Exception ex)
             {
-                // When an exception is caught, the method returns without calling ReleaseLock
-                // here. The same pattern appears in every method below.
+                // When an exception is caught, CSQLite.ExMsj releases the lock, not this method.
+                // The same pattern appears in every method below.
                 CSQLite.ExMsj(ex, bd);
                 return false;
             }

@@ -36,8 +36,7 @@ namespace BasesDatos.Fuentes {
 					b = true;
 				}
 			} catch (Exception ex) {
-				// On an exception the method returns without ReleaseLock, so the lock stays held
-				// after a failed load.
+				// On an exception CSQLite.ExMsj releases the lock before the message is shown.
 				CSQLite.ExMsj(ex, bd);
 				return false;
 			}
