@@ -46,11 +46,11 @@ namespace BasesDatos.Fuentes
                         // relies on every cached method lying in that range in enum order. A new
                         // method placed outside it would be skipped here and in BorrarCache and
                         // Guardar.
-                        for (Metodos m = Metodos.H2001; m < Metodos.Ninguno; m++)
+                        for (Metodos m = Metodos.ILCD; m < Metodos.MAXV; m++)
                         {
                             // Personalizado has no factor table, so it is left out of every
                             // per-method loop in this class.
-                            if (m == Metodos.Personalizado) continue;
+                            if (m == Metodos.CML2001_nobase) continue;
                             dsf.SetMetodo(m, ds.GetMetodo(m));
                         }
                         d = true;
@@ -67,29 +67,29 @@ namespace BasesDatos.Fuentes
                         // throws if two rows share an Id, and the catch then returns false. The
                         // table-to-method pairing here must stay the same as in Crear, Guardar and
                         // Duplicar, or entries would be cast to the wrong type.
-                        dsf.SetMetodo(Metodos.ReCiPe, context.DatasetsAguas.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.IPCCoecc, context.DatasetsCostes.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.H2001, context.DatasetsILCDs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.EN15804ILCD, context.DatasetsILCDEN15804s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.EF31_450, context.DatasetsEF31s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.EN15804EF3_1, context.DatasetsEF31EN15804s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.CML, context.DatasetsCMLs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.IPCC2001GWP100, context.DatasetsIPCC2001s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.IPCC2007GWP100, context.DatasetsIPCC2007s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.IPCC2013GWP100, context.DatasetsIPCC2013s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.IPCC2013cGWP100, context.DatasetsIPCC2013cfs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.IPCC2021cGWP100, context.DatasetsIPCC2021s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.IPCC2021GWP100, context.DatasetsIPCCecos.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.IPCCoeccGWP100, context.DatasetsIPCCoeccs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));                        
-                        dsf.SetMetodo(Metodos.ReCiPeEndIndH, context.DatasetsReCiPes.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.REp, context.DatasetsReCiPe_eps.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));                        
-                        dsf.SetMetodo(Metodos.ReAcuaT, context.DatasetsReCiPe_ep_eas.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.ReMarT, context.DatasetsReCiPe_ep_ems.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.ReTerrT, context.DatasetsReCiPe_ep_ets.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.ReAmbRural, context.DatasetsReCiPe_ep_rs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.ReAmbSuburb, context.DatasetsReCiPe_ep_ss.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.REU, context.DatasetsTRACIs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
-                        dsf.SetMetodo(Metodos.PCR_Simapro, context.DatasetsEPDEN15804ecos.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.HuellaHídrica, context.DatasetsAguas.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.Coste, context.DatasetsCostes.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.ILCD, context.DatasetsILCDs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.ILCD_EN15804, context.DatasetsILCDEN15804s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.EF31, context.DatasetsEF31s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.EF31_EN15804, context.DatasetsEF31EN15804s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.CML2001_base, context.DatasetsCMLs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.IPCC2001, context.DatasetsIPCC2001s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.IPCC2007, context.DatasetsIPCC2007s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.IPCC2013, context.DatasetsIPCC2013s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.IPCC2013_cf, context.DatasetsIPCC2013cfs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.IPCC2021, context.DatasetsIPCC2021s.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.IPCC_Ecoinvent, context.DatasetsIPCCecos.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.IPCC_OECC, context.DatasetsIPCCoeccs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));                        
+                        dsf.SetMetodo(Metodos.ReCiPe, context.DatasetsReCiPes.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.ReCiPe_Endpoint, context.DatasetsReCiPe_eps.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));                        
+                        dsf.SetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Agua, context.DatasetsReCiPe_ep_eas.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Mar, context.DatasetsReCiPe_ep_ems.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre, context.DatasetsReCiPe_ep_ets.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.ReCiPe_Endpoint_Recursos, context.DatasetsReCiPe_ep_rs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.ReCiPe_Endpoint_Salud, context.DatasetsReCiPe_ep_ss.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.TRACI, context.DatasetsTRACIs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
+                        dsf.SetMetodo(Metodos.EPD_EN15804_Ecoinvent, context.DatasetsEPDEN15804ecos.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
 
                         d = true;
                     }
@@ -137,30 +137,30 @@ namespace BasesDatos.Fuentes
             {
                 // Cache branch: each method's table gets a new entity of its own type. The entity
                 // type must match what Guardar and Duplicar later cast to for that method.
-                dsf.GetMetodo(Metodos.ReCiPe).Add(idNueva, new DatasetAgua() { Id = idNueva });
-                dsf.GetMetodo(Metodos.IPCCoecc).Add(idNueva, new DatasetCoste() { Id = idNueva });
-                dsf.GetMetodo(Metodos.H2001).Add(idNueva, new DatasetILCD() { Id = idNueva });
-                dsf.GetMetodo(Metodos.EF31_450).Add(idNueva, new DatasetEF31() { Id = idNueva });
-                dsf.GetMetodo(Metodos.EN15804ILCD).Add(idNueva, new DatasetILCD_EN15804() { Id = idNueva });
-                dsf.GetMetodo(Metodos.EN15804EF3_1).Add(idNueva, new DatasetEF31_EN15804() { Id = idNueva });
-                dsf.GetMetodo(Metodos.CML).Add(idNueva, new DatasetCML() { Id = idNueva });
-                dsf.GetMetodo(Metodos.IPCC2001GWP100).Add(idNueva, new DatasetIPCC2001() { Id = idNueva });
-                dsf.GetMetodo(Metodos.IPCC2007GWP100).Add(idNueva, new DatasetIPCC2007() { Id = idNueva });
-                dsf.GetMetodo(Metodos.IPCC2013GWP100).Add(idNueva, new DatasetIPCC2013() { Id = idNueva });                
-                dsf.GetMetodo(Metodos.IPCC2013cGWP100).Add(idNueva, new DatasetIPCC2013cf() { Id = idNueva });
-                dsf.GetMetodo(Metodos.IPCC2021cGWP100).Add(idNueva, new DatasetIPCC2021() { Id = idNueva });
-                dsf.GetMetodo(Metodos.IPCC2021GWP100).Add(idNueva, new DatasetIPCCeco() { Id = idNueva });                
-                dsf.GetMetodo(Metodos.IPCCoeccGWP100).Add(idNueva, new DatasetIPCCoecc() { Id = idNueva });
+                dsf.GetMetodo(Metodos.HuellaHídrica).Add(idNueva, new DatasetAgua() { Id = idNueva });
+                dsf.GetMetodo(Metodos.Coste).Add(idNueva, new DatasetCoste() { Id = idNueva });
+                dsf.GetMetodo(Metodos.ILCD).Add(idNueva, new DatasetILCD() { Id = idNueva });
+                dsf.GetMetodo(Metodos.EF31).Add(idNueva, new DatasetEF31() { Id = idNueva });
+                dsf.GetMetodo(Metodos.ILCD_EN15804).Add(idNueva, new DatasetILCD_EN15804() { Id = idNueva });
+                dsf.GetMetodo(Metodos.EF31_EN15804).Add(idNueva, new DatasetEF31_EN15804() { Id = idNueva });
+                dsf.GetMetodo(Metodos.CML2001_base).Add(idNueva, new DatasetCML() { Id = idNueva });
+                dsf.GetMetodo(Metodos.IPCC2001).Add(idNueva, new DatasetIPCC2001() { Id = idNueva });
+                dsf.GetMetodo(Metodos.IPCC2007).Add(idNueva, new DatasetIPCC2007() { Id = idNueva });
+                dsf.GetMetodo(Metodos.IPCC2013).Add(idNueva, new DatasetIPCC2013() { Id = idNueva });                
+                dsf.GetMetodo(Metodos.IPCC2013_cf).Add(idNueva, new DatasetIPCC2013cf() { Id = idNueva });
+                dsf.GetMetodo(Metodos.IPCC2021).Add(idNueva, new DatasetIPCC2021() { Id = idNueva });
+                dsf.GetMetodo(Metodos.IPCC_Ecoinvent).Add(idNueva, new DatasetIPCCeco() { Id = idNueva });                
+                dsf.GetMetodo(Metodos.IPCC_OECC).Add(idNueva, new DatasetIPCCoecc() { Id = idNueva });
 
-                dsf.GetMetodo(Metodos.ReCiPeEndIndH).Add(idNueva, new DatasetReCiPe() { Id = idNueva });
-                dsf.GetMetodo(Metodos.REp).Add(idNueva, new DatasetReCiPe_ep() { Id = idNueva });                
-                dsf.GetMetodo(Metodos.ReAcuaT).Add(idNueva, new DatasetReCiPe_ep_ea() { Id = idNueva });
-                dsf.GetMetodo(Metodos.ReMarT).Add(idNueva, new DatasetReCiPe_ep_em() { Id = idNueva });
-                dsf.GetMetodo(Metodos.ReTerrT).Add(idNueva, new DatasetReCiPe_ep_et() { Id = idNueva });
-                dsf.GetMetodo(Metodos.ReAmbRural).Add(idNueva, new DatasetReCiPe_ep_r() { Id = idNueva });
-                dsf.GetMetodo(Metodos.ReAmbSuburb).Add(idNueva, new DatasetReCiPe_ep_s() { Id = idNueva });
-                dsf.GetMetodo(Metodos.REU).Add(idNueva, new DatasetTRACI() { Id = idNueva });
-                dsf.GetMetodo(Metodos.PCR_Simapro).Add(idNueva, new DatasetEPD_EN15804eco() { Id = idNueva });
+                dsf.GetMetodo(Metodos.ReCiPe).Add(idNueva, new DatasetReCiPe() { Id = idNueva });
+                dsf.GetMetodo(Metodos.ReCiPe_Endpoint).Add(idNueva, new DatasetReCiPe_ep() { Id = idNueva });                
+                dsf.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Agua).Add(idNueva, new DatasetReCiPe_ep_ea() { Id = idNueva });
+                dsf.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Mar).Add(idNueva, new DatasetReCiPe_ep_em() { Id = idNueva });
+                dsf.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre).Add(idNueva, new DatasetReCiPe_ep_et() { Id = idNueva });
+                dsf.GetMetodo(Metodos.ReCiPe_Endpoint_Recursos).Add(idNueva, new DatasetReCiPe_ep_r() { Id = idNueva });
+                dsf.GetMetodo(Metodos.ReCiPe_Endpoint_Salud).Add(idNueva, new DatasetReCiPe_ep_s() { Id = idNueva });
+                dsf.GetMetodo(Metodos.TRACI).Add(idNueva, new DatasetTRACI() { Id = idNueva });
+                dsf.GetMetodo(Metodos.EPD_EN15804_Ecoinvent).Add(idNueva, new DatasetEPD_EN15804eco() { Id = idNueva });
             }
         }
         /// <summary>
@@ -169,9 +169,9 @@ namespace BasesDatos.Fuentes
         /// </summary>
         internal void BorrarCache(List<uint> ids)
         {
-            for (Metodos m = Metodos.H2001; m < Metodos.Ninguno; m++)
+            for (Metodos m = Metodos.ILCD; m < Metodos.MAXV; m++)
             {
-                if (m == Metodos.Personalizado) continue;
+                if (m == Metodos.CML2001_nobase) continue;
                 foreach (var factorId in ids)
                     dsf.GetMetodo(m).Remove(factorId);
             }
@@ -190,38 +190,38 @@ namespace BasesDatos.Fuentes
                 // fail if a method's table holds an object of another type.
                 if (ctx != null)
                 {
-                    ctx.DatasetsAguas.Update((DatasetAgua)datosNuevos.GetMetodo(Metodos.ReCiPe)[factorId]);
-                    ctx.DatasetsCostes.Update((DatasetCoste)datosNuevos.GetMetodo(Metodos.IPCCoecc)[factorId]);
-                    ctx.DatasetsILCDs.Update((DatasetILCD)datosNuevos.GetMetodo(Metodos.H2001)[factorId]);
-                    ctx.DatasetsEF31s.Update((DatasetEF31)datosNuevos.GetMetodo(Metodos.EF31_450)[factorId]);
-                    ctx.DatasetsILCDEN15804s.Update((DatasetILCD_EN15804)datosNuevos.GetMetodo(Metodos.EN15804ILCD)[factorId]);
-                    ctx.DatasetsEF31EN15804s.Update((DatasetEF31_EN15804)datosNuevos.GetMetodo(Metodos.EN15804EF3_1)[factorId]);
-                    ctx.DatasetsCMLs.Update((DatasetCML)datosNuevos.GetMetodo(Metodos.CML)[factorId]);
-                    ctx.DatasetsIPCC2001s.Update((DatasetIPCC2001)datosNuevos.GetMetodo(Metodos.IPCC2001GWP100)[factorId]);
-                    ctx.DatasetsIPCC2007s.Update((DatasetIPCC2007)datosNuevos.GetMetodo(Metodos.IPCC2007GWP100)[factorId]);
-                    ctx.DatasetsIPCC2013s.Update((DatasetIPCC2013)datosNuevos.GetMetodo(Metodos.IPCC2013GWP100)[factorId]);
-                    ctx.DatasetsIPCC2013cfs.Update((DatasetIPCC2013cf)datosNuevos.GetMetodo(Metodos.IPCC2013cGWP100)[factorId]);
-                    ctx.DatasetsIPCC2021s.Update((DatasetIPCC2021)datosNuevos.GetMetodo(Metodos.IPCC2021cGWP100)[factorId]);
-                    ctx.DatasetsIPCCecos.Update((DatasetIPCCeco)datosNuevos.GetMetodo(Metodos.IPCC2021GWP100)[factorId]);
-                    ctx.DatasetsIPCCoeccs.Update((DatasetIPCCoecc)datosNuevos.GetMetodo(Metodos.IPCCoeccGWP100)[factorId]);
-                    ctx.DatasetsReCiPes.Update((DatasetReCiPe)datosNuevos.GetMetodo(Metodos.ReCiPeEndIndH)[factorId]);
-                    ctx.DatasetsReCiPe_eps.Update((DatasetReCiPe_ep)datosNuevos.GetMetodo(Metodos.REp)[factorId]);
-                    ctx.DatasetsReCiPe_ep_eas.Update((DatasetReCiPe_ep_ea)datosNuevos.GetMetodo(Metodos.ReAcuaT)[factorId]);
-                    ctx.DatasetsReCiPe_ep_ems.Update((DatasetReCiPe_ep_em)datosNuevos.GetMetodo(Metodos.ReMarT)[factorId]);
-                    ctx.DatasetsReCiPe_ep_ets.Update((DatasetReCiPe_ep_et)datosNuevos.GetMetodo(Metodos.ReTerrT)[factorId]);
-                    ctx.DatasetsReCiPe_ep_rs.Update((DatasetReCiPe_ep_r)datosNuevos.GetMetodo(Metodos.ReAmbRural)[factorId]);
-                    ctx.DatasetsReCiPe_ep_ss.Update((DatasetReCiPe_ep_s)datosNuevos.GetMetodo(Metodos.ReAmbSuburb)[factorId]);
-                    ctx.DatasetsTRACIs.Update((DatasetTRACI)datosNuevos.GetMetodo(Metodos.REU)[factorId]);
-                    ctx.DatasetsEPDEN15804ecos.Update((DatasetEPD_EN15804eco)datosNuevos.GetMetodo(Metodos.PCR_Simapro)[factorId]);
+                    ctx.DatasetsAguas.Update((DatasetAgua)datosNuevos.GetMetodo(Metodos.HuellaHídrica)[factorId]);
+                    ctx.DatasetsCostes.Update((DatasetCoste)datosNuevos.GetMetodo(Metodos.Coste)[factorId]);
+                    ctx.DatasetsILCDs.Update((DatasetILCD)datosNuevos.GetMetodo(Metodos.ILCD)[factorId]);
+                    ctx.DatasetsEF31s.Update((DatasetEF31)datosNuevos.GetMetodo(Metodos.EF31)[factorId]);
+                    ctx.DatasetsILCDEN15804s.Update((DatasetILCD_EN15804)datosNuevos.GetMetodo(Metodos.ILCD_EN15804)[factorId]);
+                    ctx.DatasetsEF31EN15804s.Update((DatasetEF31_EN15804)datosNuevos.GetMetodo(Metodos.EF31_EN15804)[factorId]);
+                    ctx.DatasetsCMLs.Update((DatasetCML)datosNuevos.GetMetodo(Metodos.CML2001_base)[factorId]);
+                    ctx.DatasetsIPCC2001s.Update((DatasetIPCC2001)datosNuevos.GetMetodo(Metodos.IPCC2001)[factorId]);
+                    ctx.DatasetsIPCC2007s.Update((DatasetIPCC2007)datosNuevos.GetMetodo(Metodos.IPCC2007)[factorId]);
+                    ctx.DatasetsIPCC2013s.Update((DatasetIPCC2013)datosNuevos.GetMetodo(Metodos.IPCC2013)[factorId]);
+                    ctx.DatasetsIPCC2013cfs.Update((DatasetIPCC2013cf)datosNuevos.GetMetodo(Metodos.IPCC2013_cf)[factorId]);
+                    ctx.DatasetsIPCC2021s.Update((DatasetIPCC2021)datosNuevos.GetMetodo(Metodos.IPCC2021)[factorId]);
+                    ctx.DatasetsIPCCecos.Update((DatasetIPCCeco)datosNuevos.GetMetodo(Metodos.IPCC_Ecoinvent)[factorId]);
+                    ctx.DatasetsIPCCoeccs.Update((DatasetIPCCoecc)datosNuevos.GetMetodo(Metodos.IPCC_OECC)[factorId]);
+                    ctx.DatasetsReCiPes.Update((DatasetReCiPe)datosNuevos.GetMetodo(Metodos.ReCiPe)[factorId]);
+                    ctx.DatasetsReCiPe_eps.Update((DatasetReCiPe_ep)datosNuevos.GetMetodo(Metodos.ReCiPe_Endpoint)[factorId]);
+                    ctx.DatasetsReCiPe_ep_eas.Update((DatasetReCiPe_ep_ea)datosNuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Agua)[factorId]);
+                    ctx.DatasetsReCiPe_ep_ems.Update((DatasetReCiPe_ep_em)datosNuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Mar)[factorId]);
+                    ctx.DatasetsReCiPe_ep_ets.Update((DatasetReCiPe_ep_et)datosNuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre)[factorId]);
+                    ctx.DatasetsReCiPe_ep_rs.Update((DatasetReCiPe_ep_r)datosNuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Recursos)[factorId]);
+                    ctx.DatasetsReCiPe_ep_ss.Update((DatasetReCiPe_ep_s)datosNuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Salud)[factorId]);
+                    ctx.DatasetsTRACIs.Update((DatasetTRACI)datosNuevos.GetMetodo(Metodos.TRACI)[factorId]);
+                    ctx.DatasetsEPDEN15804ecos.Update((DatasetEPD_EN15804eco)datosNuevos.GetMetodo(Metodos.EPD_EN15804_Ecoinvent)[factorId]);
                 }
                 else
                 {
                     // Cache branch: the cache entry is replaced by the very object from
                     // datosNuevos, not a copy. Later edits to that object therefore show up in the
                     // cache as well.
-                    for (Metodos m = Metodos.H2001; m < Metodos.Ninguno; m++)
+                    for (Metodos m = Metodos.ILCD; m < Metodos.MAXV; m++)
                     {
-                        if (m == Metodos.Personalizado) continue;
+                        if (m == Metodos.CML2001_nobase) continue;
                         dsf.GetMetodo(m)[factorId] = datosNuevos.GetMetodo(m)[factorId];
                     }
                 }
@@ -236,29 +236,29 @@ namespace BasesDatos.Fuentes
         /// </summary>
         internal static void Duplicar(DatasetsUsuario nuevos, DBContext ctx)
         {            
-            ctx.DatasetsAguas.AddRange(nuevos.GetMetodo(Metodos.ReCiPe).Select(x => (DatasetAgua)x.Value));
-            ctx.DatasetsCostes.AddRange(nuevos.GetMetodo(Metodos.IPCCoecc).Select(x => (DatasetCoste)x.Value));
-            ctx.DatasetsILCDs.AddRange(nuevos.GetMetodo(Metodos.H2001).Select(x => (DatasetILCD)x.Value));
-            ctx.DatasetsILCDEN15804s.AddRange(nuevos.GetMetodo(Metodos.EN15804ILCD).Select(x => (DatasetILCD_EN15804)x.Value));
-            ctx.DatasetsEF31s.AddRange(nuevos.GetMetodo(Metodos.EF31_450).Select(x => (DatasetEF31)x.Value));
-            ctx.DatasetsEF31EN15804s.AddRange(nuevos.GetMetodo(Metodos.EN15804EF3_1).Select(x => (DatasetEF31_EN15804)x.Value));
-            ctx.DatasetsCMLs.AddRange(nuevos.GetMetodo(Metodos.CML).Select(x => (DatasetCML)x.Value));
-            ctx.DatasetsIPCC2001s.AddRange(nuevos.GetMetodo(Metodos.IPCC2001GWP100).Select(x => (DatasetIPCC2001)x.Value));
-            ctx.DatasetsIPCC2007s.AddRange(nuevos.GetMetodo(Metodos.IPCC2007GWP100).Select(x => (DatasetIPCC2007)x.Value));
-            ctx.DatasetsIPCC2013s.AddRange(nuevos.GetMetodo(Metodos.IPCC2013GWP100).Select(x => (DatasetIPCC2013)x.Value));
-            ctx.DatasetsIPCC2013cfs.AddRange(nuevos.GetMetodo(Metodos.IPCC2013cGWP100).Select(x => (DatasetIPCC2013cf)x.Value));
-            ctx.DatasetsIPCC2021s.AddRange(nuevos.GetMetodo(Metodos.IPCC2021cGWP100).Select(x => (DatasetIPCC2021)x.Value));
-            ctx.DatasetsIPCCecos.AddRange(nuevos.GetMetodo(Metodos.IPCC2021GWP100).Select(x => (DatasetIPCCeco)x.Value));
-            ctx.DatasetsIPCCoeccs.AddRange(nuevos.GetMetodo(Metodos.IPCCoeccGWP100).Select(x => (DatasetIPCCoecc)x.Value));
-            ctx.DatasetsReCiPes.AddRange(nuevos.GetMetodo(Metodos.ReCiPeEndIndH).Select(x => (DatasetReCiPe)x.Value));
-            ctx.DatasetsReCiPe_eps.AddRange(nuevos.GetMetodo(Metodos.REp).Select(x => (DatasetReCiPe_ep)x.Value));
-            ctx.DatasetsReCiPe_ep_eas.AddRange(nuevos.GetMetodo(Metodos.ReAcuaT).Select(x => (DatasetReCiPe_ep_ea)x.Value));
-            ctx.DatasetsReCiPe_ep_ems.AddRange(nuevos.GetMetodo(Metodos.ReMarT).Select(x => (DatasetReCiPe_ep_em)x.Value));
-            ctx.DatasetsReCiPe_ep_ets.AddRange(nuevos.GetMetodo(Metodos.ReTerrT).Select(x => (DatasetReCiPe_ep_et)x.Value));
-            ctx.DatasetsReCiPe_ep_rs.AddRange(nuevos.GetMetodo(Metodos.ReAmbRural).Select(x => (DatasetReCiPe_ep_r)x.Value));
-            ctx.DatasetsReCiPe_ep_ss.AddRange(nuevos.GetMetodo(Metodos.ReAmbSuburb).Select(x => (DatasetReCiPe_ep_s)x.Value));
-            ctx.DatasetsTRACIs.AddRange(nuevos.GetMetodo(Metodos.REU).Select(x => (DatasetTRACI)x.Value));
-            ctx.DatasetsEPDEN15804ecos.AddRange(nuevos.GetMetodo(Metodos.PCR_Simapro).Select(x => (DatasetEPD_EN15804eco)x.Value));
+            ctx.DatasetsAguas.AddRange(nuevos.GetMetodo(Metodos.HuellaHídrica).Select(x => (DatasetAgua)x.Value));
+            ctx.DatasetsCostes.AddRange(nuevos.GetMetodo(Metodos.Coste).Select(x => (DatasetCoste)x.Value));
+            ctx.DatasetsILCDs.AddRange(nuevos.GetMetodo(Metodos.ILCD).Select(x => (DatasetILCD)x.Value));
+            ctx.DatasetsILCDEN15804s.AddRange(nuevos.GetMetodo(Metodos.ILCD_EN15804).Select(x => (DatasetILCD_EN15804)x.Value));
+            ctx.DatasetsEF31s.AddRange(nuevos.GetMetodo(Metodos.EF31).Select(x => (DatasetEF31)x.Value));
+            ctx.DatasetsEF31EN15804s.AddRange(nuevos.GetMetodo(Metodos.EF31_EN15804).Select(x => (DatasetEF31_EN15804)x.Value));
+            ctx.DatasetsCMLs.AddRange(nuevos.GetMetodo(Metodos.CML2001_base).Select(x => (DatasetCML)x.Value));
+            ctx.DatasetsIPCC2001s.AddRange(nuevos.GetMetodo(Metodos.IPCC2001).Select(x => (DatasetIPCC2001)x.Value));
+            ctx.DatasetsIPCC2007s.AddRange(nuevos.GetMetodo(Metodos.IPCC2007).Select(x => (DatasetIPCC2007)x.Value));
+            ctx.DatasetsIPCC2013s.AddRange(nuevos.GetMetodo(Metodos.IPCC2013).Select(x => (DatasetIPCC2013)x.Value));
+            ctx.DatasetsIPCC2013cfs.AddRange(nuevos.GetMetodo(Metodos.IPCC2013_cf).Select(x => (DatasetIPCC2013cf)x.Value));
+            ctx.DatasetsIPCC2021s.AddRange(nuevos.GetMetodo(Metodos.IPCC2021).Select(x => (DatasetIPCC2021)x.Value));
+            ctx.DatasetsIPCCecos.AddRange(nuevos.GetMetodo(Metodos.IPCC_Ecoinvent).Select(x => (DatasetIPCCeco)x.Value));
+            ctx.DatasetsIPCCoeccs.AddRange(nuevos.GetMetodo(Metodos.IPCC_OECC).Select(x => (DatasetIPCCoecc)x.Value));
+            ctx.DatasetsReCiPes.AddRange(nuevos.GetMetodo(Metodos.ReCiPe).Select(x => (DatasetReCiPe)x.Value));
+            ctx.DatasetsReCiPe_eps.AddRange(nuevos.GetMetodo(Metodos.ReCiPe_Endpoint).Select(x => (DatasetReCiPe_ep)x.Value));
+            ctx.DatasetsReCiPe_ep_eas.AddRange(nuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Agua).Select(x => (DatasetReCiPe_ep_ea)x.Value));
+            ctx.DatasetsReCiPe_ep_ems.AddRange(nuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Mar).Select(x => (DatasetReCiPe_ep_em)x.Value));
+            ctx.DatasetsReCiPe_ep_ets.AddRange(nuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre).Select(x => (DatasetReCiPe_ep_et)x.Value));
+            ctx.DatasetsReCiPe_ep_rs.AddRange(nuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Recursos).Select(x => (DatasetReCiPe_ep_r)x.Value));
+            ctx.DatasetsReCiPe_ep_ss.AddRange(nuevos.GetMetodo(Metodos.ReCiPe_Endpoint_Salud).Select(x => (DatasetReCiPe_ep_s)x.Value));
+            ctx.DatasetsTRACIs.AddRange(nuevos.GetMetodo(Metodos.TRACI).Select(x => (DatasetTRACI)x.Value));
+            ctx.DatasetsEPDEN15804ecos.AddRange(nuevos.GetMetodo(Metodos.EPD_EN15804_Ecoinvent).Select(x => (DatasetEPD_EN15804eco)x.Value));
         }
     }
 }

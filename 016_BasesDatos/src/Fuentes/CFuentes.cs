@@ -114,7 +114,7 @@ namespace BasesDatos.Fuentes {
 				if (bd.EsOnline() && bd.Online.Get("CFuentesLeerDatasetsUsuario", out dsBD) && dsBD != null && !dsBD.OnlineCambios.Categorias && dsBD.OnlineCambios.Datasets.Count == 0
 						&& dsBD.OnlineCambios.CompuestosYFactores.Count == 0 && dsBD.OnlineCambios.UPRs.Count == 0) {
 					bd.ReleaseLock();
-					return ResultadoBDOnline.Reciente;
+					return ResultadoBDOnline.OkSinCambios;
 				}
 			} catch (Exception ex) {
 				CSQLite.ExMsj(ex, bd);
@@ -124,9 +124,9 @@ namespace BasesDatos.Fuentes {
 			// With changes pending, the cache is refreshed after the lock is released.
 			if (dsBD != null) {
 				RefrescarCache(dsBD);
-				return ResultadoBDOnline.ActualizadoConNuevo;
+				return ResultadoBDOnline.OkConCambios;
 			} else
-				return ResultadoBDOnline.Reciente;
+				return ResultadoBDOnline.OkSinCambios;
 		}
 		public bool Crear1(TipoSeccion tabla, TipoFuente tipo, string nombre, out Dataset dsNuevo) {
 			dsNuevo = null;
@@ -152,7 +152,7 @@ namespace BasesDatos.Fuentes {
 						dsNuevo = new Dataset() {
 							Id = id, Seccion = tabla, Tipo = tipo, Nombre = nombre, IdUnidadPara = -3,
 							DatasetCategorias_FK = [],
-							Vehiculo_FK = tabla == TipoSeccion.Transporte ? new DatasetVehiculo() { Id = id } : null,
+							Vehiculo_FK = tabla == TipoSeccion.Vehiculo ? new DatasetVehiculo() { Id = id } : null,
 						};
 						c.Datasets.Add(dsNuevo);
 						// Factores.Crear is called twice: with the context to write the new set's
@@ -283,8 +283,8 @@ namespace BasesDatos.Fuentes {
 			if (ok) {
 				dsf.Flujos.Compuestos.AddRange(nuevos.Flujos.Compuestos); dsf.Flujos.UPRs.AddRange(nuevos.Flujos.UPRs);
 				// Indicadores is skipped when copying method tables into the cache.
-				for (Metodos m = 0; m < Metodos.NUM; m++)
-					if (m != Metodos.Indicadores)
+				for (Metodos m = 0; m < Metodos.MAXV; m++)
+					if (m != Metodos.CML2001_nobase)
 						foreach (var x in nuevos.GetMetodo(m))
 							dsf.GetMetodo(m).Add(x.Key, x.Value);
 				foreach (var x in nuevos.Categorias.Select(x => x.Value))
