@@ -42,14 +42,14 @@ namespace BasesDatos.Fuentes
                     // false with the cache as it was.
                     if (bd.Online.Get("CFactoresIniciarCache", out ds))
                     {
-                        // Walks the method enum from H2001 up to, but not including, Ninguno. This
+                        // Walks the method enum from ILCD up to, but not including, MAXV. This
                         // relies on every cached method lying in that range in enum order. A new
                         // method placed outside it would be skipped here and in BorrarCache and
                         // Guardar.
                         for (Metodos m = Metodos.ILCD; m < Metodos.MAXV; m++)
                         {
-                            // Personalizado has no factor table, so it is left out of every
-                            // per-method loop in this class.
+                            // CML2001_nobase has no factor table of its own (it shares CML2001_base's),
+                            // so it is left out of every per-method loop in this class.
                             if (m == Metodos.CML2001_nobase) continue;
                             dsf.SetMetodo(m, ds.GetMetodo(m));
                         }

@@ -282,7 +282,7 @@ namespace BasesDatos.Fuentes {
 			bd.ReleaseLock();
 			if (ok) {
 				dsf.Flujos.Compuestos.AddRange(nuevos.Flujos.Compuestos); dsf.Flujos.UPRs.AddRange(nuevos.Flujos.UPRs);
-				// Indicadores is skipped when copying method tables into the cache.
+				// CML2001_nobase, which shares the CML table, is skipped when copying method tables into the cache.
 				for (Metodos m = 0; m < Metodos.MAXV; m++)
 					if (m != Metodos.CML2001_nobase)
 						foreach (var x in nuevos.GetMetodo(m))
