@@ -142,4 +142,34 @@ public class EntornosTests : BaseDatosLocalTest
         Assert.True(CEntornos.ConvertirAHC(1));
         Assert.True(Lista().Single().HuellaDeCarbono);
     }
+
+    [Fact]
+    public void LosDatosDelEstudioGuardanSusEtiquetasSinRepetirNombres()
+    {
+        NuevoEntorno(1);
+        NuevoEntorno(2);
+        Assert.True(CEntornos.Activar([1, 2]));
+        foreach (ushort id in new ushort[] { 1, 2 })
+        {
+            var etn = Cargar(id).Entorno;
+            etn.Nombre = $"Estudio {id}";
+            etn.EntornoACVEtiquetaFK = [new Entorno2Etiqueta { IdEntorno = id, EtiquetaNav = new Etiqueta { Nombre = id == 1 ? "obra" : "OBRA" } }];
+            Assert.True(CACV.GuardarElementoEntorno(etn));
+        }
+
+        // Names are matched as EsIgual does, so the second study reuses the first one's tag.
+        List<Etiqueta> etiquetas = [];
+        Assert.True(CEntornos.LeerEtiquetas(etiquetas));
+        var obra = Assert.Single(etiquetas);
+        Assert.All(Lista(), x => Assert.Equal(obra.Id, Assert.Single(x.EntornoACVEtiquetaFK).IdEtiqueta));
+        Assert.Equal("Estudio 2", Lista().Single(x => x.Id == 2).Nombre);
+
+        var etn1 = Cargar(1).Entorno;
+        etn1.EntornoACVEtiquetaFK = [new Entorno2Etiqueta { IdEntorno = 1, EtiquetaNav = new Etiqueta { Nombre = "planta" } }];
+        Assert.True(CACV.GuardarElementoEntorno(etn1));
+        etiquetas.Clear();
+        Assert.True(CEntornos.LeerEtiquetas(etiquetas));
+        Assert.False(CEntornos.RenombrarEtiqueta(etiquetas.Single(x => x.Nombre == "planta").Id, "Obra"));
+        Assert.True(CEntornos.RenombrarEtiqueta(etiquetas.Single(x => x.Nombre == "planta").Id, "nave"));
+    }
 }
