@@ -40,7 +40,7 @@ namespace Globales
             private static ushort maxUsuarios;
 
             private static ushort? idConectado;
-            private static TipoUsuario tipoConectado = TipoUsuario.Usuario;
+            private static TipoUsuario tipoConectado = TipoUsuario.Normal;
 
             public static TipoLicencia TipoLicencia { get; private set; } = TipoLicencia.SinLicencia;
             public static string NumeroLicencia { get; internal set; } = "";
@@ -52,7 +52,7 @@ namespace Globales
                 QuitarLicencia();
                 NumeroLicencia = "";
                 idConectado = null;
-                tipoConectado = TipoUsuario.Usuario;
+                tipoConectado = TipoUsuario.Normal;
             }
 
             /// <summary>
@@ -226,7 +226,7 @@ namespace Globales
             public static bool Usuarios_Conectar(string login, string pwd)
             {
                 ushort? id = null;
-                TipoUsuario tipo = TipoUsuario.Usuario;
+                TipoUsuario tipo = TipoUsuario.Normal;
                 string password = Convert.ToHexStringLower(MD5.HashData(Encoding.Default.GetBytes(pwd ?? "")));
 
                 if (!PasarelaBD.CUsuario.Conectar(login, password, ref id, ref tipo) || id == null)

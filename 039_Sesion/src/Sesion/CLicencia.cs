@@ -45,7 +45,7 @@ namespace Sesion
 
         internal static bool ConLicencia()
         {
-            return GCSesion.TipoLicencia is not TipoLicencia.SinLicencia and not TipoLicencia.LicenciaExpirada;
+            return GCSesion.TipoLicencia != TipoLicencia.SinLicencia;
         }
     }
 }
