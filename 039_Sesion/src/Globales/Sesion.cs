@@ -33,8 +33,9 @@ namespace Globales
         {
             private static readonly Lock bloqueo = new();
 
-            // Rights and limits of the licence read by CLicencia. A limit of -1 is unlimited and
-            // 0 allows nothing more; with no licence all of them are 0 and no right is held.
+            // Rights and limits granted by a verified licence. A limit of -1 is unlimited and 0
+            // allows nothing more. CLicencia cannot verify a licence in this tree (the maker's
+            // certificate is not in it), so they stay at 0 and no right is held.
             private static readonly HashSet<TipoLicencia_Impactos> impactos = [];
             private static int limiteEntornos, limiteCuadros, limiteInfGraficos, limiteInfDetalle;
             private static ushort maxUsuarios;
