@@ -15,7 +15,7 @@ namespace BasesDatos.Fuentes {
 	/// file under bd's lock, and the shared cache dsf is updated only after the lock is released
 	/// and the write succeeded.
 	/// </summary>
-	internal class CFuentes {
+	internal partial class CFuentes {
 		readonly CBaseDatos bd; DatasetsUsuario dsf;
 		public CFactores Factores { get; private set; }
 		public CFlujos Flujos { get; private set; }
@@ -114,7 +114,7 @@ namespace BasesDatos.Fuentes {
 				if (bd.EsOnline() && bd.Online.Get("CFuentesLeerDatasetsUsuario", out dsBD) && dsBD != null && !dsBD.OnlineCambios.Categorias && dsBD.OnlineCambios.Datasets.Count == 0
 						&& dsBD.OnlineCambios.CompuestosYFactores.Count == 0 && dsBD.OnlineCambios.UPRs.Count == 0) {
 					bd.ReleaseLock();
-					return ResultadoBDOnline.Reciente;
+					return ResultadoBDOnline.OkSinCambios;
 				}
 			} catch (Exception ex) {
 				CSQLite.ExMsj(ex, bd);
@@ -124,9 +124,9 @@ namespace BasesDatos.Fuentes {
 			// With changes pending, the cache is refreshed after the lock is released.
 			if (dsBD != null) {
 				RefrescarCache(dsBD);
-				return ResultadoBDOnline.ActualizadoConNuevo;
+				return ResultadoBDOnline.OkConCambios;
 			} else
-				return ResultadoBDOnline.Reciente;
+				return ResultadoBDOnline.OkSinCambios;
 		}
 		public bool Crear1(TipoSeccion tabla, TipoFuente tipo, string nombre, out Dataset dsNuevo) {
 			dsNuevo = null;
@@ -152,7 +152,7 @@ namespace BasesDatos.Fuentes {
 						dsNuevo = new Dataset() {
 							Id = id, Seccion = tabla, Tipo = tipo, Nombre = nombre, IdUnidadPara = -3,
 							DatasetCategorias_FK = [],
-							Vehiculo_FK = tabla == TipoSeccion.Transporte ? new DatasetVehiculo() { Id = id } : null,
+							Vehiculo_FK = tabla == TipoSeccion.Vehiculo ? new DatasetVehiculo() { Id = id } : null,
 						};
 						c.Datasets.Add(dsNuevo);
 						// Factores.Crear is called twice: with the context to write the new set's
@@ -282,9 +282,9 @@ namespace BasesDatos.Fuentes {
 			bd.ReleaseLock();
 			if (ok) {
 				dsf.Flujos.Compuestos.AddRange(nuevos.Flujos.Compuestos); dsf.Flujos.UPRs.AddRange(nuevos.Flujos.UPRs);
-				// Indicadores is skipped when copying method tables into the cache.
-				for (Metodos m = 0; m < Metodos.NUM; m++)
-					if (m != Metodos.Indicadores)
+				// CML2001_nobase, which shares the CML table, is skipped when copying method tables into the cache.
+				for (Metodos m = 0; m < Metodos.MAXV; m++)
+					if (m != Metodos.CML2001_nobase)
 						foreach (var x in nuevos.GetMetodo(m))
 							dsf.GetMetodo(m).Add(x.Key, x.Value);
 				foreach (var x in nuevos.Categorias.Select(x => x.Value))
