@@ -8,7 +8,6 @@ using Traductor;
 using System.Data.Common;
 using FlujosElementalesDS;
 using InternalFlujosElementales.BaseDatos;
-using GEnums = Globales.GEnums;
 
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GEnums;
-using Globales.Unidades;
+using static Globales.Unidades;
 using Microsoft.EntityFrameworkCore;
 using InternalFlujosElementales.BaseDatos;
 using InternalFlujosElementales.EF;

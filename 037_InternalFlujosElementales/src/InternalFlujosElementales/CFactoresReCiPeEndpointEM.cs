@@ -1,6 +1,6 @@
 using GEnums;
 using GMsj;
-using Globales.Unidades;
+using static Globales.Unidades;
 using System.Reflection.Metadata;
 using Traductor;
 

@@ -1,4 +1,4 @@
-using Globales.Unidades;
+using static Globales.Unidades;
 using GEnums;
 using Traductor;
 

@@ -1,6 +1,6 @@
 using GEnums;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 using GMsj;
 using System;
 using System.Collections.Generic;
