@@ -825,10 +825,10 @@ namespace InternalFlujosElementales
         {
             switch(impacto)
             {
-                case GEnums.TipoImpacto.FAETPAI:        return base.GetNombreImpacto(impacto) + " [FAETPInf]";
-                case GEnums.TipoImpacto.MAETPAI:        return base.GetNombreImpacto(impacto) + " [MAETPInf]";
-                case GEnums.TipoImpacto.TETPAI:         return base.GetNombreImpacto(impacto) + " [TETPInf]";
-                case GEnums.TipoImpacto.HTPA100AI:      return base.GetNombreImpacto(impacto) + " [HTPInf]";
+                case GEnums.TipoImpacto.ecotoxicidad:        return base.GetNombreImpacto(impacto) + " [FAETPInf]";
+                case GEnums.TipoImpacto.ecotoxicidad_marina:        return base.GetNombreImpacto(impacto) + " [MAETPInf]";
+                case GEnums.TipoImpacto.ecotoxicidad_terrestre:         return base.GetNombreImpacto(impacto) + " [TETPInf]";
+                case GEnums.TipoImpacto.toxicidad:      return base.GetNombreImpacto(impacto) + " [HTPInf]";
                 default:                                return base.GetNombreImpacto(impacto);
             }
         }

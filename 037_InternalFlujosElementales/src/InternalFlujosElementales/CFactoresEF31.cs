@@ -147,7 +147,7 @@ namespace InternalFlujosElementales
             {
                 // The non-cancer human toxicity name gets a "[FETP]" suffix. Every other impact
                 // keeps the base name.
-                case TipoImpacto.HTnc:
+                case TipoImpacto.toxicidad_ncancer:
                     return base.GetNombreImpacto(impacto) + " [FETP]";
                 default:
                     return base.GetNombreImpacto(impacto);

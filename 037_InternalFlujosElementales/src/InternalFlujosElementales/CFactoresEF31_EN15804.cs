@@ -372,7 +372,7 @@ namespace InternalFlujosElementales
             switch (impacto)
             {
                 // Same "[FETP]" suffix on non-cancer human toxicity as in EF 3.1.
-                case TipoImpacto.HTnc:
+                case TipoImpacto.toxicidad_ncancer:
                     return base.GetNombreImpacto(impacto) + " [FETP]";
                 default:
                     return base.GetNombreImpacto(impacto);
@@ -1057,39 +1057,39 @@ namespace InternalFlujosElementales
         {
             switch (impacto)
             {
-                case TipoImpacto.MH3:
+                case TipoImpacto.clima:
                     return "[H] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.HC:
+                case TipoImpacto.clima_20:
                     return "[I] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_1_I:
+                case TipoImpacto.ozono:
                     return "[H] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.USO_FOREST:
+                case TipoImpacto.ecotoxicidad_terrestre_20:
                     return "[I] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_2_N:
+                case TipoImpacto.particulas:
                     return "[H] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.USO_TRANSF:
+                case TipoImpacto.ecotoxicidad_terrestre_100:
                     return "[H,E] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.ECOFOSIL:
+                case TipoImpacto.ecotoxicidad_terrestre:
                     return "[E] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.RadiacionIonizantes:
+                case TipoImpacto.ionizacion_20:
                     return "[I] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.UCORD:
+                case TipoImpacto.ionizacion_humana:
                     return "[H] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.U_FIBRA:
+                case TipoImpacto.ecotoxicidad_20:
                     return "[I] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_5:
+                case TipoImpacto.ecotoxicidad_100:
                     return "[H] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_6_I:
+                case TipoImpacto.ecotoxicidad:
                     return "[E] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_7:
+                case TipoImpacto.ecotoxicidad_marina:
                     return "[E] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_9:
+                case TipoImpacto.ecotoxicidad_marina_100:
                     return "[H] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_8_I:
+                case TipoImpacto.ecotoxicidad_marina_20:
                     return "[I] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_10:
+                case TipoImpacto.toxicidad_cancer:
                     return "[H] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_12_M:
+                case TipoImpacto.toxicidad_ncancer:
                     return "[H] " + base.GetNombreImpacto(impacto);
                 default:
                     return base.GetNombreImpacto(impacto);
@@ -1266,13 +1266,13 @@ namespace InternalFlujosElementales
             // the base name.
             switch (impacto)
             {
-                case TipoImpacto.HC:
-                case TipoImpacto.U_FIBRA:
+                case TipoImpacto.clima_20:
+                case TipoImpacto.ecotoxicidad_20:
                     return "[I] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.MH3:
-                case TipoImpacto.EF_5:
+                case TipoImpacto.clima:
+                case TipoImpacto.ecotoxicidad_100:
                     return "[H] " + base.GetNombreImpacto(impacto);
-                case TipoImpacto.EF_6_I:
+                case TipoImpacto.ecotoxicidad:
                     return "[E] " + base.GetNombreImpacto(impacto);
                 default:
                     return base.GetNombreImpacto(impacto);

@@ -30,16 +30,16 @@ namespace InternalFlujosElementales
                                                " " + ResC.Cadena("Species*year"),
                                               " " + ResC.Cadena("Species*year")
             };
-            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.IMPACTO_RET_HUMANO,
-                                         (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS1,
-                                         (byte)TipoImpacto.IMPACTO_SALUD_HUMANA1,
-                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS1};
+            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.eutrofizacion_mar,
+                                         (byte)TipoImpacto.ecotoxicidad_marina_20,
+                                         (byte)TipoImpacto.ecotoxicidad_marina_100,
+                                         (byte)TipoImpacto.ecotoxicidad_marina};
             // Every water impact also appears in MAPA_IMPACTOS, so the water list reuses that
             // label and unit.
-            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.IMPACTO_RET_HUMANO,
-                                                  (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS1,
-                                                  (byte)TipoImpacto.IMPACTO_SALUD_HUMANA1,
-                                                  (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS1};
+            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.eutrofizacion_mar,
+                                                  (byte)TipoImpacto.ecotoxicidad_marina_20,
+                                                  (byte)TipoImpacto.ecotoxicidad_marina_100,
+                                                  (byte)TipoImpacto.ecotoxicidad_marina};
             // One getter per impact slot, filled by Iniciar; a slot stays null when the table has
             // no matching column.
             MAPA_FACTORES = new object[4];
@@ -64,11 +64,11 @@ namespace InternalFlujosElementales
             string prefijo;
             switch (impacto)
             {
-                case TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS1:
+                case TipoImpacto.ecotoxicidad_marina_20:
                     prefijo = "[I] " + base.GetNombreImpacto(impacto); break;
-                case TipoImpacto.IMPACTO_SALUD_HUMANA1:
+                case TipoImpacto.ecotoxicidad_marina_100:
                     prefijo = "[H] " + base.GetNombreImpacto(impacto); break;
-                case TipoImpacto.IMPACTO_RET_ECOSISTEMAS1:
+                case TipoImpacto.ecotoxicidad_marina:
                     prefijo = "[E] " + base.GetNombreImpacto(impacto); break;
                 default:
                     prefijo = base.GetNombreImpacto(impacto);

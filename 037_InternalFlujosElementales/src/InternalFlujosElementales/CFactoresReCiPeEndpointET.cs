@@ -43,21 +43,21 @@ namespace InternalFlujosElementales
                                               " " + ResC.Cadena("Species*year")
             };
 
-            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.IMPACTO_SALUD_HUMANA,
-                                         (byte)TipoImpacto.IMPACTO_CAMBIO_CLIMATICO,
-                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS,
-                                         (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS,
-                                         (byte)TipoImpacto.IMPACTO_ACIDIFICACION,
-                                         (byte)TipoImpacto.IMPACTO_SALUD_HUMANA_SA,
-                                         (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS_SA,
-                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS_SA,
-                                         (byte)TipoImpacto.IMPACTO_SALUD_HUMANA_MD,
-                                         (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS_MD,
-                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS_MD
+            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.clima_20,
+                                         (byte)TipoImpacto.clima,
+                                         (byte)TipoImpacto.clima_e,
+                                         (byte)TipoImpacto.ozono_fotoquimico_eco,
+                                         (byte)TipoImpacto.acidificacion,
+                                         (byte)TipoImpacto.ecotoxicidad_terrestre_20,
+                                         (byte)TipoImpacto.ecotoxicidad_terrestre_100,
+                                         (byte)TipoImpacto.ecotoxicidad_terrestre,
+                                         (byte)TipoImpacto.transformacion_terreno,
+                                         (byte)TipoImpacto.ocupacion_terreno,
+                                         (byte)TipoImpacto.recursos_agua
             };
             // Only one impact counts as water-related in this method. It must also appear in
             // MAPA_IMPACTOS, since unit lookups search only that array.
-            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS_MD //impacto hidrico
+            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.recursos_agua //impacto hidrico
             };
             // Filled by Iniciar with one getter per slot; a slot whose column is absent stays null
             // and gets no factors.
@@ -75,8 +75,8 @@ namespace InternalFlujosElementales
         }
 
         /// <summary>
-        /// Tags are shared across impacts here. For example, [I] marks both IMPACTO_SALUD_HUMANA
-        /// and its _SA variant. The base names must stay distinct, or CambiarIdioma would add a
+        /// Tags are shared across impacts here. For example, [I] marks both clima_20
+        /// and ecotoxicidad_terrestre_20. The base names must stay distinct, or CambiarIdioma would add a
         /// duplicate key.
         /// </summary>
         public override string GetNombreImpacto(TipoImpacto impacto)
@@ -84,13 +84,13 @@ namespace InternalFlujosElementales
             string prefijo;
             switch (impacto)
             {
-                case TipoImpacto.IMPACTO_SALUD_HUMANA:
-                case TipoImpacto.IMPACTO_SALUD_HUMANA_SA:
+                case TipoImpacto.clima_20:
+                case TipoImpacto.ecotoxicidad_terrestre_20:
                     prefijo = "[I] " + base.GetNombreImpacto(impacto); break;
-                case TipoImpacto.IMPACTO_CAMBIO_CLIMATICO:
-                case TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS_SA:
+                case TipoImpacto.clima:
+                case TipoImpacto.ecotoxicidad_terrestre_100:
                     prefijo = "[H] " + base.GetNombreImpacto(impacto); break;
-                case TipoImpacto.IMPACTO_RET_ECOSISTEMAS_SA:
+                case TipoImpacto.ecotoxicidad_terrestre:
                     prefijo = "[E] " + base.GetNombreImpacto(impacto); break;
                 default:
                     prefijo = base.GetNombreImpacto(impacto);

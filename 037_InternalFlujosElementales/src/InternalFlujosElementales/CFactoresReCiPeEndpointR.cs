@@ -28,10 +28,10 @@ namespace InternalFlujosElementales
                                                " $",
                                               " $"
             };
-            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.IMPACTO_GENERAL_RET_ECOSISTEMAS,
-                                         (byte)TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS_RD,
-                                         (byte)TipoImpacto.IMPACTO_SALUD_HUMANA_RD,
-                                         (byte)TipoImpacto.IMPACTO_VALORACION_MONETARIA
+            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.recursos_mineral_i,
+                                         (byte)TipoImpacto.recursos_mineral,
+                                         (byte)TipoImpacto.recursos_fosil,
+                                         (byte)TipoImpacto.recursos_fosil_e
             };
             MAPA_FACTORES = new object[4];
         }
@@ -48,16 +48,16 @@ namespace InternalFlujosElementales
 
         /// <summary>
         /// Combined tags such as "[H,E]" mark impacts that span two perspectives.
-        /// IMPACTO_GENERAL_RET_ECOSISTEMAS and IMPACTO_VALORACION_MONETARIA keep the plain name.
+        /// recursos_mineral_i and recursos_fosil_e keep the plain name.
         /// </summary>
         public override string GetNombreImpacto(TipoImpacto impacto)
         {
             string prefijo;
             switch (impacto)
             {
-                case TipoImpacto.IMPACTO_CALIDAD_ECOSISTEMAS_RD:
+                case TipoImpacto.recursos_mineral:
                     prefijo = "[H,E] " + base.GetNombreImpacto(impacto); break;
-                case TipoImpacto.IMPACTO_SALUD_HUMANA_RD:
+                case TipoImpacto.recursos_fosil:
                     prefijo = "[I,H] " + base.GetNombreImpacto(impacto); break;
                 default:
                     prefijo = base.GetNombreImpacto(impacto);

@@ -61,31 +61,31 @@ namespace InternalFlujosElementales
                                                " DALY",
                                                " DALY"
             };
-            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.IMPACTO_SALUD_HUMANA,
-                                         (byte)TipoImpacto.IMPACTO_CAMBIO_CLIMATICO,
-                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS,
-                                         (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_TERRESTRE,
-                                         (byte)TipoImpacto.IMPACTO_DEGRADACION_CAP_OZONO,
-                                         (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_ACUATICA_AS,
-                                         (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_ACUATICA_AD,
-                                         (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_TERRESTRE_SA,
-                                         (byte)TipoImpacto.IMPACTO_OCUPACION_TIERRA_SA,
-                                         (byte)TipoImpacto.IMPACTO_SMOG,
-                                         (byte)TipoImpacto.IMPACTO_OCUPACION_RECURSOS,
-                                         (byte)TipoImpacto.IMPACTO_EXTREMO_RESP_INORGANICO,
-                                         (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_ACUATICA_AS_SA,
-                                         (byte)TipoImpacto.IMPACTO_EXTREMO_TOXIC_CANCER,
-                                         (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_ACUATICA_MD_SA,
-                                         (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_ACUATICA_MD,
-                                         (byte)TipoImpacto.IMPACTO_EXTREMO_TOXIC_NO_CANCER,
-                                         (byte)TipoImpacto.IMPACTO_AGOTAMIENTO_CAPA_OZONO_SA,
-                                         (byte)TipoImpacto.IMPACTO_SALUD_HUMANA_RTD,
-                                         (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS_MD
+            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.clima_20,
+                                         (byte)TipoImpacto.clima,
+                                         (byte)TipoImpacto.clima_e,
+                                         (byte)TipoImpacto.ozono_20,
+                                         (byte)TipoImpacto.ozono,
+                                         (byte)TipoImpacto.ozono_e,
+                                         (byte)TipoImpacto.ionizacion_20,
+                                         (byte)TipoImpacto.ionizacion_humana,
+                                         (byte)TipoImpacto.ionizacion_e,
+                                         (byte)TipoImpacto.ozono_fotoquimico,
+                                         (byte)TipoImpacto.particulas_i,
+                                         (byte)TipoImpacto.particulas,
+                                         (byte)TipoImpacto.toxicidad_cancer_i,
+                                         (byte)TipoImpacto.toxicidad_cancer,
+                                         (byte)TipoImpacto.toxicidad_cancer_e,
+                                         (byte)TipoImpacto.toxicidad_ncancer_i,
+                                         (byte)TipoImpacto.toxicidad_ncancer,
+                                         (byte)TipoImpacto.toxicidad_ncancer_e,
+                                         (byte)TipoImpacto.recursos_agua_i,
+                                         (byte)TipoImpacto.recursos_agua
             };
             // Both water impacts also appear in MAPA_IMPACTOS at indices 18 and 19, which is where
             // their units come from.
-            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.IMPACTO_SALUD_HUMANA_RTD,
-                                                (byte)TipoImpacto.IMPACTO_RET_ECOSISTEMAS_MD //impacto hidrico
+            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.recursos_agua_i,
+                                                (byte)TipoImpacto.recursos_agua //impacto hidrico
             };
             // Left unset until Iniciar builds a getter for each of the twenty columns.
             MAPA_FACTORES = new object[20];
@@ -102,26 +102,26 @@ namespace InternalFlujosElementales
         }
 
         /// <summary>
-        /// Each name carries the tag from its case group. Impacts not listed, such as IMPACTO_SMOG
-        /// or IMPACTO_OCUPACION_RECURSOS, get no tag.
+        /// Each name carries the tag from its case group. Impacts not listed, such as ozono_fotoquimico
+        /// or particulas_i, get no tag.
         /// </summary>
         public override string GetNombreImpacto(TipoImpacto impacto)
         {
             string prefijo;
             switch (impacto)
             {
-                case TipoImpacto.IMPACTO_SALUD_HUMANA:
-                case TipoImpacto.IMPACTO_ECOTOXICIDAD_TERRESTRE:
-                case TipoImpacto.IMPACTO_ECOTOXICIDAD_ACUATICA_AD:
+                case TipoImpacto.clima_20:
+                case TipoImpacto.ozono_20:
+                case TipoImpacto.ionizacion_20:
                     prefijo = "[I] " + base.GetNombreImpacto(impacto); break;
-                case TipoImpacto.IMPACTO_CAMBIO_CLIMATICO:
-                case TipoImpacto.IMPACTO_ECOTOXICIDAD_TERRESTRE_SA:
-                case TipoImpacto.IMPACTO_DEGRADACION_CAP_OZONO:
-                case TipoImpacto.IMPACTO_EXTREMO_TOXIC_CANCER:
-                case TipoImpacto.IMPACTO_EXTREMO_TOXIC_NO_CANCER:
+                case TipoImpacto.clima:
+                case TipoImpacto.ionizacion_humana:
+                case TipoImpacto.ozono:
+                case TipoImpacto.toxicidad_cancer:
+                case TipoImpacto.toxicidad_ncancer:
                     prefijo = "[H] " + base.GetNombreImpacto(impacto); break;
-                case TipoImpacto.IMPACTO_EXTREMO_RESP_INORGANICO:
-                case TipoImpacto.IMPACTO_RET_ECOSISTEMAS_MD:
+                case TipoImpacto.particulas:
+                case TipoImpacto.recursos_agua:
                     prefijo = "[H,E] " + base.GetNombreImpacto(impacto); break;
                 default:
                     prefijo = base.GetNombreImpacto(impacto);

@@ -40,21 +40,21 @@ namespace InternalFlujosElementales
                                               " CTUc",
                                               " CTUnc"
             };
-            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.IMPACTO_ACIDIFICACION,
-                                       (byte)TipoImpacto.IMPACTO_CAMBIO_CLIMATICO,
-                                       (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_ACUATICA_PERIODO_INF,
-                                       (byte)TipoImpacto.IMPACTO_EUTROFIZACION,
-                                       (byte)TipoImpacto.IMPACTO_DEGRADACION_CAP_OZONO,
-                                       (byte)TipoImpacto.IMPACTO_SMOG,
-                                       (byte)TipoImpacto.IMPACTO_EXTREMO_RESP_INORGANICO,
-                                       (byte)TipoImpacto.IMPACTO_EXTREMO_TOXIC_CANCER,
-                                       (byte)TipoImpacto.IMPACTO_EXTREMO_TOXIC_NO_CANCER
+            MAPA_IMPACTOS = new byte[]{(byte)TipoImpacto.acidificacion,
+                                       (byte)TipoImpacto.clima,
+                                       (byte)TipoImpacto.ecotoxicidad,
+                                       (byte)TipoImpacto.eutrofizacion,
+                                       (byte)TipoImpacto.ozono,
+                                       (byte)TipoImpacto.ozono_fotoquimico,
+                                       (byte)TipoImpacto.particulas,
+                                       (byte)TipoImpacto.toxicidad_cancer,
+                                       (byte)TipoImpacto.toxicidad_ncancer
             };
             // Acidification, aquatic ecotoxicity and eutrophication are listed as water impacts.
             // They are also in MAPA_IMPACTOS, so their units resolve.
-            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.IMPACTO_ACIDIFICACION,
-                                                (byte)TipoImpacto.IMPACTO_ECOTOXICIDAD_ACUATICA_PERIODO_INF,
-                                                (byte)TipoImpacto.IMPACTO_EUTROFIZACION
+            MAPA_IMPACTOS_HIDRICOS = new byte[]{(byte)TipoImpacto.acidificacion,
+                                                (byte)TipoImpacto.ecotoxicidad,
+                                                (byte)TipoImpacto.eutrofizacion
             };
             MAPA_FACTORES = new object[9];
         }

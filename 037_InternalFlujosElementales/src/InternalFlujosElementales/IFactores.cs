@@ -92,12 +92,12 @@ namespace InternalFlujosElementales
         }
 
         /// <summary>
-        /// RESOLUCION_CARGA uses its own resource key. All other impacts are looked up by their
+        /// coste uses its own resource key. All other impacts are looked up by their
         /// enum name.
         /// </summary>
         public virtual string GetNombreImpacto(TipoImpacto impacto)
         {
-            if (impacto == TipoImpacto.RESOLUCION_CARGA)
+            if (impacto == TipoImpacto.coste)
             {
                 return ResC.CadenaV("sf32");
             }
