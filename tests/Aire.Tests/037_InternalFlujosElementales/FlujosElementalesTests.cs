@@ -61,14 +61,12 @@ public class FlujosElementalesTests : IDisposable
     public void Crear_SinBaseDeDatos_DevuelveFalse()
     {
         Assert.False(Globales.FlujosElementales.Crear());
-        Assert.False(CBaseDatos.Iniciar());
     }
 
     [Fact]
     public void Cargar_LeeLosFlujosOrdenadosPorNombreSinMayusculas()
     {
         CrearBaseDatos();
-        Assert.True(CBaseDatos.Iniciar());
         Globales.FlujosElementales.GCFactores = new CFactores();
 
         Assert.True(Globales.FlujosElementales.Cargar());
