@@ -172,4 +172,29 @@ public class EntornosTests : BaseDatosLocalTest
         Assert.False(CEntornos.RenombrarEtiqueta(etiquetas.Single(x => x.Nombre == "planta").Id, "Obra"));
         Assert.True(CEntornos.RenombrarEtiqueta(etiquetas.Single(x => x.Nombre == "planta").Id, "nave"));
     }
+
+    [Fact]
+    public void GuardarUnElementoGuardadoSustituyeSusFlujos()
+    {
+        NuevoEntorno(1);
+        Assert.True(CEntornos.Activar([1]));
+        DatasetsUsuario dsu = new();
+        Assert.True(CFuentes.IniciarCache(ref dsu));
+        Assert.True(CFuentes.Factores.IniciarCache());
+        Assert.True(CFuentes.Datasets.Crear1(TipoSeccion.MateriaPrima, TipoFuente.HuellaCarbono, "Acero", out var acero));
+
+        var el = Elemento(1, 1, "Materia");
+        el.FlujoDatasetFK = [
+            new FlujoDataset { Id = 1, Nombre = "a", Tipo = TipoSeccion.MateriaPrima, IdDataset = acero.Id, Cantidad = 2 },
+            new FlujoDataset { Id = 2, Nombre = "b", Tipo = TipoSeccion.MateriaPrima, IdDataset = acero.Id, Cantidad = 3 }];
+        Assert.True(CACV.GuardarElemento(el));
+        Assert.Equal(2, Cargar(1).Elementos.Single().FlujoDatasetFK.Count);
+
+        // The program took flow 1 out and changed flow 2.
+        el.FlujoDatasetFK = [new FlujoDataset { IdEntorno = 1, IdElemento = 1, Id = 2, Nombre = "b", Tipo = TipoSeccion.MateriaPrima, IdDataset = acero.Id, Cantidad = 5 }];
+        Assert.True(CACV.GuardarElemento(el));
+        var flujo = Assert.Single(Cargar(1).Elementos.Single().FlujoDatasetFK);
+        Assert.Equal(5, flujo.Cantidad);
+        Assert.True(CFuentes.Datasets.DatasetTieneReferencias(acero.Id));
+    }
 }
