@@ -197,4 +197,18 @@ public class EntornosTests : BaseDatosLocalTest
         Assert.Equal(5, flujo.Cantidad);
         Assert.True(CFuentes.Datasets.DatasetTieneReferencias(acero.Id));
     }
+
+    [Fact]
+    public void LosCalculosSeGuardanYViajanConLaCopia()
+    {
+        NuevoEntorno(1);
+        Estudio();
+        Assert.True(CACV.GuardarCalculos(1, [], [new Calculo { IdEntorno = 1, Id = 1, Formula = "2*3", Total = 6 }, new Calculo { IdEntorno = 1, Id = 2, Formula = "1", Total = 1 }], []));
+        Assert.True(CACV.GuardarCalculos(1, [2], [], [new Calculo { IdEntorno = 1, Id = 1, Formula = "2*4", Total = 8 }]));
+        Assert.Equal(8, Assert.Single(Cargar(1).Calculos).Value.Total);
+
+        NuevoEntorno(2);
+        Assert.True(CEntornos.CrearCopia(1, 2, "Copia"));
+        Assert.Equal("2*4", Assert.Single(Cargar(2).Calculos).Value.Formula);
+    }
 }
