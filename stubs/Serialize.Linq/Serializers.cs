@@ -1,3 +1,5 @@
+// Stand-in for the Serialize.Linq library (not served here), written for Aire: only what 016 calls to send an
+// expression filter to the online server as text.
 using System.Linq.Expressions;
 using System.Text.Json;
 
