@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Text.Json;
 using static ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento2Descripcion;
-using static ConversionesDatosV4.AireV3_18_0_0.GEnums;
+using ConversionesDatosV4.AireV3_18_0_0.GEnums;
 
 namespace V3aV4
 {

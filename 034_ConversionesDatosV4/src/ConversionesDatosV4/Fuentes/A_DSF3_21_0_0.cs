@@ -1,4 +1,3 @@
-using Unidades;
 using DataSetsBase.Fuentes_Comunes;
 
 namespace ConversionesDatosV4.Fuentes

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using DataSetsBase.Fuentes;
-using Global;
-using Unidades;
 using static DataSetsBase.DatasetsUsuario;
 using DataSetsBase.Fuentes_Comunes;
 

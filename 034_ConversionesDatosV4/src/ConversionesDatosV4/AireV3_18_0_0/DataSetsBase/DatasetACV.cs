@@ -1,4 +1,3 @@
-using Calculos;
 using System.Collections.Generic;
 
 namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase

@@ -1,9 +1,6 @@
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.AireV3_18_0_4_0.Base;
 using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes;
 using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes;
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Impactos_Refinados;
 using ConversionesDatosV4.AireV3_18_0_0.GEnums;
-using ConversionesDatosV4.AireV3_18_0_0.Global;
 using System.Collections.Generic;
 using System.Security;
 using System.Security.Principal;

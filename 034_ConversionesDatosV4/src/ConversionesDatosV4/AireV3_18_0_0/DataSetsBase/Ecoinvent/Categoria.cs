@@ -25,7 +25,7 @@ namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Ecoinvent
         /// <summary>
         /// Inverse of EcoinventBase.CategoriaNav; it stays null unless loaded or assigned.
         /// </summary>
-        [InverseProperty(nameof(EcoinventBase.CategoriaNav))]
+        [InverseProperty(nameof(Ecoinvent.CategoriaNav))]
         public virtual ICollection<Ecoinvent> EcoinventFK { get; set; }
     }
 }

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes;
 using ConversionesDatosV4.AireV3_18_0_0.GEnums;
 using Microsoft.EntityFrameworkCore;
-using ConversionesDatosV4.AireV3_18_0_0.Sesion;
 
 namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
 {    [Table("DATASETS_COMPUESTO")]
@@ -38,6 +37,16 @@ namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
 
 
 
+
+        /// <summary>
+        /// Marked as an error so callers must name the dataset type through the generic method;
+        /// calling it anyway throws.
+        /// </summary>
+        [Obsolete("Usar el método genérico", true)]
+        public static void CrearModeloFK(ModelBuilder modelBuilder)
+        {
+            throw new NotImplementedException();
+        }
 
         /// <summary>
         /// Wires both foreign keys for a dataset type supplied by the caller; call it once per

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.EF3_1;
 
 namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
 {

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.IPCC2001;
 
 namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
 {

@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.ReCiPe_ep_E;
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.ReCiPe_ep_ea;
 
 namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
 {

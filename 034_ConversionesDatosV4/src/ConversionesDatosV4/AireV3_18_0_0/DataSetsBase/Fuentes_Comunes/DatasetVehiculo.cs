@@ -44,6 +44,16 @@ namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
         public bool Aereo { get; set; }
 
         /// <summary>
+        /// Marked as an error so callers must name the dataset type through the generic method;
+        /// calling it anyway throws.
+        /// </summary>
+        [Obsolete("Usar el método genérico", true)]
+        public static void CrearModeloFK(ModelBuilder modelBuilder)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
         /// bdSytalia decides which fuel column points at TDataset: false keeps both columns, with
         /// IdCombustible to TDataset and IdCombustibleSF to SytaLiaId; true drops IdCombustible
         /// from the model and links IdCombustibleSF to TDataset instead.

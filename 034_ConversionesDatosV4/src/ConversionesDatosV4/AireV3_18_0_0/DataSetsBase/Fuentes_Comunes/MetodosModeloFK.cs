@@ -10,6 +10,16 @@ namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes
     public class MetodosModeloFK : IModeloForeignKey
     {
         /// <summary>
+        /// Marked as an error so callers must name the dataset type through the generic method;
+        /// calling it anyway throws.
+        /// </summary>
+        [Obsolete("Usar el método genérico", true)]
+        public static void CrearModeloFK(ModelBuilder modelBuilder)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
         /// Each method row shares its primary key with the parent dataset row: the row's Id is also
         /// its foreign key, so a method row can only exist for a dataset with the same Id. Deleting
         /// the dataset cascades to all its method rows.

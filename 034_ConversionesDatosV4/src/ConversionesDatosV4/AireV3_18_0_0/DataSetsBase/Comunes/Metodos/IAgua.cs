@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using static ConversionesDatosV4.AireV3_18_0_0.GEnums;
+using ConversionesDatosV4.AireV3_18_0_0.GEnums;
 
 namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.Metodos
 {

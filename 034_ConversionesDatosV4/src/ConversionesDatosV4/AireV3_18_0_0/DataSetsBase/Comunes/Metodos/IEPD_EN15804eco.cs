@@ -1,6 +1,4 @@
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.Categorias;
 using ConversionesDatosV4.AireV3_18_0_0.GEnums;
-using ConversionesDatosV4.AireV3_18_0_0.GTools;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.Metodos

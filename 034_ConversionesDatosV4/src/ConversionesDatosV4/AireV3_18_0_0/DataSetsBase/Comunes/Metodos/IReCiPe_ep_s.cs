@@ -1,11 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.Factores;
-using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Property;
-using ConversionesDatosV4.AireV3_18_0_0.GConexiones.EntityFrameworkCore;
 using ConversionesDatosV4.AireV3_18_0_0.GEnums;
-using Formulacion;
-using Global._Idiomas;
 
 namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Comunes.Metodos
 {
