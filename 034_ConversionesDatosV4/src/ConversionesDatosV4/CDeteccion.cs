@@ -45,13 +45,13 @@ namespace ConversionesDatosV4
                     ACVs.DS3_18_0_0DS3_19_0_0.ConvertirEntorno((AireV3_18_0_0.DataSetsBase.DatasetACV)entrada);
                     v1 = 0x3_13_00_00;
                 }
-                if (v1 < 0x3_21_00_00)
+                if (v1 < 0x3_15_00_00)
                 {
                     // The data is re-serialized into the current model type, because the next step
                     // expects that type and not the legacy one.
                     entrada = JsonSerializer.Deserialize<DataSetsBase.DatasetACV>(JsonSerializer.Serialize(entrada));
                     ACVs.A_DS3_21_0_0.ConvertirEntorno((DataSetsBase.DatasetACV)entrada);
-                    v1 = 0x3_21_00_00;
+                    v1 = 0x3_15_00_00;
                 }
             }
             // The final round trip always returns a fresh current-model object. This holds whether
@@ -85,11 +85,11 @@ namespace ConversionesDatosV4
                     Fuentes.DSF3_18_0_0DSF3_19_0_0.ConvertirFuentes((AireV3_18_0_0.DataSetsBase.DatasetsUsuario)entrada);
                     v1 = 0x3_13_00_00;
                 }
-                if (v1 < 0x3_21_00_00)
+                if (v1 < 0x3_15_00_00)
                 {
                     entrada = JsonSerializer.Deserialize<DataSetsBase.DatasetsUsuario>(JsonSerializer.Serialize(entrada));
                     Fuentes.A_DSF3_21_0_0.ConvertirFuentes((DataSetsBase.DatasetsUsuario)entrada);
-                    v1 = 0x3_21_00_00;
+                    v1 = 0x3_15_00_00;
                 }
             }
             string s = JsonSerializer.Serialize(entrada);

@@ -111,7 +111,7 @@ namespace ImportarExportar
                 }
                 else
                 {
-                    if (!V2aV3.CActualizar.Importar(datos))
+                    if (!new V2aV3.CImportar().Procesar(datos))
                     {
                         return false;
                     }
