@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Microsoft.Data.Sqlite;
-using ClaseWindowTmp;
-using Global.Complementos;
-using Global.ClasesSesion;
 using Microsoft.Win32;
-using BDFuentes;
 
 namespace ConversionesDatosV3
 {
