@@ -1,4 +1,3 @@
-using GMensajeEspera;
 using GMsj;
 using PasarelaBD;
 using System;
@@ -15,7 +14,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Windows.Threading;
 using Traductor;
-using TreeEditor;
 
 namespace Aire
 {
