@@ -18,7 +18,7 @@ namespace ComplementosInterfaz
         /// </summary>
         ushort? idtCalculado;
         /// <summary>
-        /// Last combo choice other than 3, restored when the selection dialog is cancelled.
+        /// Last combo choice other than 1, restored when the selection dialog is cancelled.
         /// </summary>
         int comboItemSeleccionado;
         /// <summary>
@@ -56,7 +56,7 @@ namespace ComplementosInterfaz
         /// Loads a stored value and sheet id; when the sheet still passes the limits the combo
         /// shows choice 2.
         /// </summary>
-        public void Cargar(double valor, ushort? idtValor)
+        public void Cargar(double valor, ushort? idtValor = null)
         {
             saltarSeleccion = true;
             padre.txtManual.Text = ((decimal)valor).ToString();
@@ -75,7 +75,7 @@ namespace ComplementosInterfaz
         }
 
         /// <summary>
-        /// Combo choices: 0 manual text, 2 value from the linked sheet, 3 opens the sheet picker.
+        /// Combo choices: 0 manual text, 1 opens the sheet picker, 2 value from the linked sheet.
         /// </summary>
         public void CambiarSeleccion()
         {
@@ -83,7 +83,7 @@ namespace ComplementosInterfaz
             {
                 return;
             }
-            if (padre.Combo1.SelectedIndex != 3)
+            if (padre.Combo1.SelectedIndex != 1)
                 comboItemSeleccionado = padre.Combo1.SelectedIndex;
             switch (padre.Combo1.SelectedIndex)
             {
@@ -93,7 +93,7 @@ namespace ComplementosInterfaz
                 case 2:
                     padre.RestablecerTextoCalculado();
                     break;
-                case 3:
+                case 1:
                     VentanaSeleccion(comboItemSeleccionado);
                     break;
             }

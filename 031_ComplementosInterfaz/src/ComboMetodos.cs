@@ -23,31 +23,31 @@ namespace ComplementosInterfaz
             // Order matters: the separator indices below and the range checks in Reiniciar assume
             // exactly this sequence, and m and s must stay the same length and aligned by
             // position.
-            Globales.GEnums.Metodos[] m = [
-                Globales.GEnums.Metodos.EF31,
-                Globales.GEnums.Metodos.EF31EN15804,
-                Globales.GEnums.Metodos.ILCD,
-                Globales.GEnums.Metodos.ILCDEN15804,
-                Globales.GEnums.Metodos.CMLBaseline,
-                Globales.GEnums.Metodos.CMLNonbaseline,
-                Globales.GEnums.Metodos.EPDEN15804e,
-                Globales.GEnums.Metodos.Recipe,
-                Globales.GEnums.Metodos.RecipeH,
-                Globales.GEnums.Metodos.RecipeS,
-                Globales.GEnums.Metodos.RecipeEH,
-                Globales.GEnums.Metodos.RecipeEHA,
-                Globales.GEnums.Metodos.RecipeEM,
-                Globales.GEnums.Metodos.RecipeM,
-                Globales.GEnums.Metodos.IPCCGWP100Unlimited,
-                Globales.GEnums.Metodos.IPCCGWPüber100,
-                Globales.GEnums.Metodos.IPCCGWP100Limited,
-                Globales.GEnums.Metodos.IPCCGWP20,
-                Globales.GEnums.Metodos.OEEC,
-                Globales.GEnums.Metodos.ReCiPe2016Midpoint,
-                Globales.GEnums.Metodos.ReCiPe2016Endpoint,
-                Globales.GEnums.Metodos.TRACI,
-                Globales.GEnums.Metodos.ImpactWorld,
-                Globales.GEnums.Metodos.Ninguno
+            GEnums.Metodos[] m = [
+                GEnums.Metodos.EF31,
+                GEnums.Metodos.EF31EN15804,
+                GEnums.Metodos.ILCD,
+                GEnums.Metodos.ILCDEN15804,
+                GEnums.Metodos.CMLBaseline,
+                GEnums.Metodos.CMLNonbaseline,
+                GEnums.Metodos.EPDEN15804e,
+                GEnums.Metodos.Recipe,
+                GEnums.Metodos.RecipeH,
+                GEnums.Metodos.RecipeS,
+                GEnums.Metodos.RecipeEH,
+                GEnums.Metodos.RecipeEHA,
+                GEnums.Metodos.RecipeEM,
+                GEnums.Metodos.RecipeM,
+                GEnums.Metodos.IPCCGWP100Unlimited,
+                GEnums.Metodos.IPCCGWPüber100,
+                GEnums.Metodos.IPCCGWP100Limited,
+                GEnums.Metodos.IPCCGWP20,
+                GEnums.Metodos.OEEC,
+                GEnums.Metodos.ReCiPe2016Midpoint,
+                GEnums.Metodos.ReCiPe2016Endpoint,
+                GEnums.Metodos.TRACI,
+                GEnums.Metodos.ImpactWorld,
+                GEnums.Metodos.Ninguno
             ];
 
             string[] s =
@@ -83,10 +83,10 @@ namespace ComplementosInterfaz
             // still line up.
             for (byte c = 0; c < m.Length; c = (byte)(c + 1))
             {
-                Globales.GEnums.Metodos metodo = m[c];
+                GEnums.Metodos metodo = m[c];
                 // With SinCoste set, Ninguno is left out, so the list holds 23 methods instead of
                 // 24 and the last separator is not added.
-                if (!SinCoste || metodo != Globales.GEnums.Metodos.Ninguno)
+                if (!SinCoste || metodo != GEnums.Metodos.Ninguno)
                 {
                     AñadirItem(metodo, Globales.FlujosElementales.GCFactores.GetNombreMetodo(metodo));
                     if (s[c] != null)
@@ -134,11 +134,11 @@ namespace ComplementosInterfaz
             {
                 if (((CItem)Items[c]).Valor != null)
                 {
-                    List<Globales.GEnums.TipoImpacto> lista = [];
-                    Globales.GEnums.Metodos metodo = (Globales.GEnums.Metodos)((CItem)Items[c]).Valor;
+                    List<GEnums.TipoImpacto> lista = [];
+                    GEnums.Metodos metodo = (GEnums.Metodos)((CItem)Items[c]).Valor;
                     Globales.FlujosElementales.GCFactores.GetImpactos(ref lista, metodo);
                     bool vis = false;
-                    foreach (Globales.GEnums.TipoImpacto impacto in lista)
+                    foreach (GEnums.TipoImpacto impacto in lista)
                     {
                         if (Globales.Sesion.GCSesion.GetImpactoDisponible(metodo, impacto, SoloHuellaCarbono))
                         {
@@ -246,13 +246,13 @@ namespace ComplementosInterfaz
         /// Leaves the selection unchanged when the method is not in the list, for example Ninguno
         /// with SinCoste.
         /// </summary>
-        public void Seleccionar(Globales.GEnums.Metodos metodo)
+        public void Seleccionar(GEnums.Metodos metodo)
         {
             foreach (CItem it in Items)
             {
                 if (it.Valor != null)
                 {
-                    if ((Globales.GEnums.Metodos)it.Valor == metodo)
+                    if ((GEnums.Metodos)it.Valor == metodo)
                     {
                         SelectedItem = it;
                         return;
@@ -261,10 +261,10 @@ namespace ComplementosInterfaz
             }
         }
 
-        public Globales.GEnums.Metodos GetMetodo()
+        public GEnums.Metodos GetMetodo()
         {
             // Assumes GetByte returns the stored value of the selected item.
-            return (Globales.GEnums.Metodos)GetByte();
+            return (GEnums.Metodos)GetByte();
         }
     }
 }

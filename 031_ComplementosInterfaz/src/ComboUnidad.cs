@@ -7,7 +7,7 @@ using ComplementosInterfaz.Combos;
 using DataSetsBase;
 using DataSetsBase.ACV;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 
 namespace ComplementosInterfaz
 {
