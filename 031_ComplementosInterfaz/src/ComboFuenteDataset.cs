@@ -1,6 +1,5 @@
 using DataSetsBase.Fuentes_Comunes;
 using Globales;
-using GlobalUI;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;

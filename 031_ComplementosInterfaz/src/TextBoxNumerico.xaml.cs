@@ -5,8 +5,6 @@ using System.Windows.Input;
 using DataSetsBase;
 using System.Windows.Media;
 using System.Windows.Threading;
-using GlobalUI;
-using BDPassthrough;
 using System.Reflection;
 using System.Linq.Expressions;
 

@@ -1,7 +1,5 @@
-using BDPassthrough.BDUsuario.Global.Tablas;
 using DataSetsBase;
 using DataSetsBase.Fuentes_Comunes;
-using FuncionesExtendidas;
 using Globales;
 using System.ComponentModel;
 using System.Linq.Expressions;
