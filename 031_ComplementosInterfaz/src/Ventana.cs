@@ -47,6 +47,20 @@ public class Ventana : Window
         get; set;
     }
 
+    public Ventana()
+    {
+    }
+
+    /// <summary>
+    /// Window around a control that its owner keeps and shows again later: the control is the
+    /// content while the window is open and is let go when the window closes.
+    /// </summary>
+    public Ventana(UserControl contenido)
+    {
+        Content = contenido;
+        Closed += (_, _) => Content = null;
+    }
+
     public override void BeginInit()
     {
         base.BeginInit();
