@@ -1,4 +1,4 @@
-using Globales.Sesion;
+using static Globales.Sesion;
 
 namespace ComplementosInterfaz;
 

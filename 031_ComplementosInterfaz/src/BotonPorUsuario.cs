@@ -1,4 +1,4 @@
-using Globales.Sesion;
+using static Globales.Sesion;
 using GEnums;
 
 namespace ComplementosInterfaz;
@@ -22,7 +22,7 @@ public class BotonPorUsuario : Button
 
         // Hidden keeps the button's layout space, so surrounding controls do not move; the check
         // runs only when the template is applied.
-        if (GCSesion.Usuarios_GetTipoConectado() is TipoUsuario.USUARIO)
+        if (GCSesion.Usuarios_GetTipoConectado() is TipoUsuario.Normal)
             base.Visibility = Visibility.Hidden;
     }
 }

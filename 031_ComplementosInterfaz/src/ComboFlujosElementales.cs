@@ -85,7 +85,7 @@ public class ComboFlujosElementales : Combos.ComboBusqueda<uint, FlujosElemental
 		}
 		else
 		{
-			tt = new TTComboFactores(GEnums.Metodos.CUALQUIERA, Impacto, ((KeyValuePair<uint, FlujosElementalesDS.Compuesto>)((ComboBoxItem)e.OriginalSource).DataContext).Value);
+			tt = new TTComboFactores(GEnums.Metodos.MAXV, Impacto, ((KeyValuePair<uint, FlujosElementalesDS.Compuesto>)((ComboBoxItem)e.OriginalSource).DataContext).Value);
 			((StackPanel)tt.Children[6]).Visibility = System.Windows.Visibility.Visible;
 		}
 
@@ -108,7 +108,7 @@ public class ComboFlujosElementales : Combos.ComboBusqueda<uint, FlujosElemental
 			}
 			else
 			{
-				tt = new TTComboFactores(GEnums.Metodos.CUALQUIERA, Impacto, GetValorActual());
+				tt = new TTComboFactores(GEnums.Metodos.MAXV, Impacto, GetValorActual());
 				((StackPanel)tt.Children[6]).Visibility = System.Windows.Visibility.Visible;
 			}
 

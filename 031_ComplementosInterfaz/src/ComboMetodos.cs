@@ -25,29 +25,29 @@ namespace ComplementosInterfaz
             // position.
             GEnums.Metodos[] m = [
                 GEnums.Metodos.EF31,
-                GEnums.Metodos.EF31EN15804,
+                GEnums.Metodos.EF31_EN15804,
                 GEnums.Metodos.ILCD,
-                GEnums.Metodos.ILCDEN15804,
-                GEnums.Metodos.CMLBaseline,
-                GEnums.Metodos.CMLNonbaseline,
-                GEnums.Metodos.EPDEN15804e,
-                GEnums.Metodos.Recipe,
-                GEnums.Metodos.RecipeH,
-                GEnums.Metodos.RecipeS,
-                GEnums.Metodos.RecipeEH,
-                GEnums.Metodos.RecipeEHA,
-                GEnums.Metodos.RecipeEM,
-                GEnums.Metodos.RecipeM,
-                GEnums.Metodos.IPCCGWP100Unlimited,
-                GEnums.Metodos.IPCCGWPüber100,
-                GEnums.Metodos.IPCCGWP100Limited,
-                GEnums.Metodos.IPCCGWP20,
-                GEnums.Metodos.OEEC,
-                GEnums.Metodos.ReCiPe2016Midpoint,
-                GEnums.Metodos.ReCiPe2016Endpoint,
+                GEnums.Metodos.ILCD_EN15804,
+                GEnums.Metodos.CML2001_base,
+                GEnums.Metodos.CML2001_nobase,
+                GEnums.Metodos.EPD_EN15804_Ecoinvent,
+                GEnums.Metodos.ReCiPe,
+                GEnums.Metodos.ReCiPe_Endpoint,
+                GEnums.Metodos.ReCiPe_Endpoint_Salud,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar,
+                GEnums.Metodos.ReCiPe_Endpoint_Recursos,
+                GEnums.Metodos.IPCC2001,
+                GEnums.Metodos.IPCC2007,
+                GEnums.Metodos.IPCC2013,
+                GEnums.Metodos.IPCC2013_cf,
+                GEnums.Metodos.IPCC_OECC,
+                GEnums.Metodos.IPCC_Ecoinvent,
+                GEnums.Metodos.IPCC2021,
                 GEnums.Metodos.TRACI,
-                GEnums.Metodos.ImpactWorld,
-                GEnums.Metodos.Ninguno
+                GEnums.Metodos.HuellaHídrica,
+                GEnums.Metodos.Coste
             ];
 
             string[] s =
@@ -79,14 +79,14 @@ namespace ComplementosInterfaz
             ];
 
             // Tooltips are set by index c, which equals the item index only while no earlier entry
-            // was skipped; the single skipped entry, Ninguno, is the last one, so the indices
+            // was skipped; the single skipped entry, Coste, is the last one, so the indices
             // still line up.
             for (byte c = 0; c < m.Length; c = (byte)(c + 1))
             {
                 GEnums.Metodos metodo = m[c];
-                // With SinCoste set, Ninguno is left out, so the list holds 23 methods instead of
+                // With SinCoste set, Coste is left out, so the list holds 23 methods instead of
                 // 24 and the last separator is not added.
-                if (!SinCoste || metodo != GEnums.Metodos.Ninguno)
+                if (!SinCoste || metodo != GEnums.Metodos.Coste)
                 {
                     AñadirItem(metodo, Globales.FlujosElementales.GCFactores.GetNombreMetodo(metodo));
                     if (s[c] != null)
@@ -113,7 +113,7 @@ namespace ComplementosInterfaz
             ((ComboBoxItem)Items[27]).IsEnabled = false;
             if (!SinCoste)
             {
-                // Only added when Ninguno is present; it sits at 29, just before Ninguno at 30.
+                // Only added when Coste is present; it sits at 29, just before Coste at 30.
                 Items.Insert(29, new CItem(null, "-------------------------"));
                 ((ComboBoxItem)Items[29]).IsEnabled = false;
             }
@@ -243,7 +243,7 @@ namespace ComplementosInterfaz
         }
 
         /// <summary>
-        /// Leaves the selection unchanged when the method is not in the list, for example Ninguno
+        /// Leaves the selection unchanged when the method is not in the list, for example Coste
         /// with SinCoste.
         /// </summary>
         public void Seleccionar(GEnums.Metodos metodo)

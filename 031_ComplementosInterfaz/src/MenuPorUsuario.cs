@@ -13,7 +13,7 @@ namespace ComplementosInterfaz
         {
             base.OnApplyTemplate();
 
-            if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Invitado)
+            if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura)
             {
                 this.IsEnabled = false;
             }
@@ -26,7 +26,7 @@ namespace ComplementosInterfaz
         {
             get
             {
-                if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Invitado)
+                if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura)
                 {
                     return false;
                 }

@@ -38,7 +38,7 @@ namespace ComplementosInterfaz
 
 				// For a specific method, this shows the factor for the requested impact. Factor
 				// and Unidad stay null if the compound has no such factor.
-				if (Metodo != GEnums.Metodos.CUALQUIERA)
+				if (Metodo != GEnums.Metodos.MAXV)
 				{
 					List<Globales.CDSFactor> factores = [];
 
@@ -62,7 +62,7 @@ namespace ComplementosInterfaz
 					return;
 				}
 
-				// For CUALQUIERA only Unidad is filled, from the unit descriptions.
+				// For MAXV (no particular method) only Unidad is filled, from the unit descriptions.
 				Unidad = Globales.Unidades.GCUnidades.GetDescripcion(r.IdUnidad);
 				if (r.IdUnidad2 != null)
 					Unidad += " * " + Globales.Unidades.GCUnidades.GetDescripcion(r.IdUnidad2.Value);

@@ -133,7 +133,7 @@ public partial class VHojaCalculo : Ventana
             if (idNuevo != null)
                 DialogResult = true;
 
-            evActualizar?.Invoke(null, new CEvCicloVidaArgs(EvCicloVida.ECV_EntornoRenombrado));
+            evActualizar?.Invoke(null, new CEvCicloVidaArgs(EvCicloVida.ActualizarCalculos));
             Close();
         }
     }

@@ -22,14 +22,14 @@ namespace ComplementosInterfaz.Combos
                                                        where TItem : class
     {
         public static readonly DependencyProperty MetodoProperty = DependencyProperty.Register(
-            nameof(Metodo), typeof(GEnums.Metodos), typeof(ComboBusqueda<TKey, TItem>), new PropertyMetadata(null));
+            nameof(Metodo), typeof(GEnums.Metodos), typeof(ComboBusqueda<TKey, TItem>), new PropertyMetadata(default(GEnums.Metodos)));
 		public GEnums.Metodos Metodo {
 			get { return (GEnums.Metodos)GetValue(MetodoProperty); }
 			set { SetValue(MetodoProperty, value); }
 		}
 
         public static readonly DependencyProperty ImpactoProperty = DependencyProperty.Register(
-            nameof(Impacto), typeof(GEnums.TipoImpacto), typeof(ComboBusqueda<TKey, TItem>), new PropertyMetadata(null));
+            nameof(Impacto), typeof(GEnums.TipoImpacto), typeof(ComboBusqueda<TKey, TItem>), new PropertyMetadata(default(GEnums.TipoImpacto)));
 		public GEnums.TipoImpacto Impacto {
 			get { return (GEnums.TipoImpacto)GetValue(ImpactoProperty); }
 			set { SetValue(ImpactoProperty, value); }
