@@ -116,12 +116,12 @@ public abstract class ComboFuenteDataset : Combos.ComboFuente<uint, FuenteBase>
 	protected override void AplicarFiltrosInterno(Expression<Func<FuenteBase, bool>> filtro, string sfiltro)
 	{
 		var nf = filtro;
-		// ANDs in a rule excluding EMISIONINDIRECTA sources. PrepararExpression rebinds that
+		// ANDs in a rule excluding HuellaCarbono sources. PrepararExpression rebinds that
 		// rule's parameter to the filter's, so both bodies share one lambda parameter. "$hc-$"
 		// records the extra rule in the string.
 		if (SinHuellaCarbono)
 		{
-			Expression<Func<FuenteBase, bool>> nnf = x => x.Tipo != DataSetsBase.FConstantes.TipoFuente.EMISIONINDIRECTA;
+			Expression<Func<FuenteBase, bool>> nnf = x => x.Tipo != GEnums.TipoFuente.HuellaCarbono;
 			System.Linq.Expressions.Expression nnb = new Globales.PrepararExpression(nnf.Parameters[0], nf.Parameters[0]).Visit(nnf.Body);
 
 			nf = System.Linq.Expressions.Expression.Lambda<Func<FuenteBase, bool>>(System.Linq.Expressions.Expression.AndAlso(nf.Body, nnb), nf.Parameters);

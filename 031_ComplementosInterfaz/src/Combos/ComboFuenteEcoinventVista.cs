@@ -194,9 +194,9 @@ namespace ComplementosInterfaz.Combos
 
                 Expression<Func<Ecoinvent, bool>> clase = versionModelo.Value.Item2 switch
                 {
-                    TipoModelo.Attributional => x => (int)x.Fuente == 1,
-                    TipoModelo.Marginal => x => (int)x.Fuente == 2,
-                    TipoModelo.DollarsPerKg => x => (int)x.Fuente == 3,
+                    TipoModelo.Consequential => x => (int)x.Fuente == 1,
+                    TipoModelo.CutOff => x => (int)x.Fuente == 2,
+                    TipoModelo.EN15804 => x => (int)x.Fuente == 3,
                     _ => x => (int)x.Fuente == 0
                 };
 
