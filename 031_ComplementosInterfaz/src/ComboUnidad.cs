@@ -13,24 +13,29 @@ namespace ComplementosInterfaz
 {
     /// <summary>
     /// Unit drop-down filled from the predefined unit table, limited to up to five accepted kinds
-    /// (Fija1..Fija5), or, when Fija1 is Referencia, to the units the loaded project uses.
+    /// (Fija1..Fija5), or, when Fija1 is PARA, to the units the loaded project uses.
     /// </summary>
     public class ComboUnidad : ComboDatos
     {
         /// <summary>
-        /// Every slot starts as NoAceptada, which matches no case in CargarNormal, so an unset slot
+        /// Every slot starts as NINGUNA, which matches no case in CargarNormal, so an unset slot
         /// adds nothing to the list.
         /// </summary>
-        protected Globales.TipoUnidad unidadFija1 = Globales.TipoUnidad.NoAceptada;
-        protected Globales.TipoUnidad unidadFija2 = Globales.TipoUnidad.NoAceptada;
-        protected Globales.TipoUnidad unidadFija3 = Globales.TipoUnidad.NoAceptada;
-        protected Globales.TipoUnidad unidadFija4 = Globales.TipoUnidad.NoAceptada;
-        protected Globales.TipoUnidad unidadFija5 = Globales.TipoUnidad.NoAceptada;
+        protected Globales.TipoUnidad unidadFija1 = Globales.TipoUnidad.NINGUNA;
+        protected Globales.TipoUnidad unidadFija2 = Globales.TipoUnidad.NINGUNA;
+        protected Globales.TipoUnidad unidadFija3 = Globales.TipoUnidad.NINGUNA;
+        protected Globales.TipoUnidad unidadFija4 = Globales.TipoUnidad.NINGUNA;
+        protected Globales.TipoUnidad unidadFija5 = Globales.TipoUnidad.NINGUNA;
         /// <summary>
         /// Counter rather than flag so nested clears or reloads stay suppressed until the outermost
         /// one finishes; while above zero, selection changes are marked handled.
         /// </summary>
         protected byte mutexCargar = 0;
+        /// <summary>
+        /// Ids of the catalogue's special units: the functional unit, the declared unit of the study,
+        /// passengers or tonnes, and plain units.
+        /// </summary>
+        private const short UNIDADMOL = 0, UNIDADSINUNIDADES = -1, UNIDADMETROCUBOGASIDEAL = -2, UNIDADUNIDADNORMALIZADA = -3;
         private DatasetACV dsAire;
 
         /// <summary>
@@ -128,17 +133,17 @@ namespace ComplementosInterfaz
             }
 
         /// <summary>
-        /// Fixed-kind combos fill themselves once initialised, defaulting to UNIDADNITRODEFECTO.
-        /// Referencia combos are skipped because they need Iniciar to supply the dataset before
+        /// Fixed-kind combos fill themselves once initialised, defaulting to UNIDADNULA.
+        /// PARA combos are skipped because they need Iniciar to supply the dataset before
         /// Cargar can run.
         /// </summary>
         public override void EndInit()
             {
             base.EndInit();
 
-            if (unidadFija1 != TipoUnidad.Referencia)
+            if (unidadFija1 != TipoUnidad.PARA)
                 {
-                Cargar(GCUnidades.UNIDADNITRODEFECTO);
+                Cargar(GCUnidades.UNIDADNULA);
                 }
 
             // Cleared here and rebuilt from the selected item each time the tooltip opens.
@@ -164,7 +169,7 @@ namespace ComplementosInterfaz
             }
 
         /// <summary>
-        /// Must be called before Cargar on a Referencia combo, otherwise Cargar throws.
+        /// Must be called before Cargar on a PARA combo, otherwise Cargar throws.
         /// </summary>
         public void Iniciar(DatasetACV dsAire)
             {
@@ -172,12 +177,12 @@ namespace ComplementosInterfaz
             }
 
         /// <summary>
-        /// Rebuilds the items and selects id where it is listed. Referencia mode lists project
+        /// Rebuilds the items and selects id where it is listed. PARA mode lists project
         /// units; otherwise the list is built from the five fixed kinds.
         /// </summary>
         public virtual void Cargar(short id)
             {
-            if (unidadFija1 == Globales.TipoUnidad.Referencia)
+            if (unidadFija1 == Globales.TipoUnidad.PARA)
                 {
                 if (dsAire == null)
                     {
@@ -209,10 +214,10 @@ namespace ComplementosInterfaz
             Globales.TipoUnidad aux4 = unidadFija4;
             Globales.TipoUnidad aux5 = unidadFija5;
 
-            unidadFija2 = TipoUnidad.NoAceptada;
-            unidadFija3 = TipoUnidad.NoAceptada;
-            unidadFija4 = TipoUnidad.NoAceptada;
-            unidadFija5 = TipoUnidad.NoAceptada;
+            unidadFija2 = TipoUnidad.NINGUNA;
+            unidadFija3 = TipoUnidad.NINGUNA;
+            unidadFija4 = TipoUnidad.NINGUNA;
+            unidadFija5 = TipoUnidad.NINGUNA;
             // Set last, after the other slots are blanked, so the only kind considered is that of
             // id.
             unidadFija1 = GCUnidades.GetTipoUnidad(id);
@@ -251,15 +256,15 @@ namespace ComplementosInterfaz
                 {
                 switch (t)
                     {
-                    case Globales.TipoUnidad.Normalizado:
+                    case Globales.TipoUnidad.Unidad:
                         hNorm = true;
                         break;
 
-                    case Globales.TipoUnidad.Impulso:
+                    case Globales.TipoUnidad.Pasajeros_TM:
                         hImpulso = true;
                         break;
 
-                    case Globales.TipoUnidad.Fraccion:
+                    case Globales.TipoUnidad.Superficie:
                         hFracc = true;
                         break;
 
@@ -267,7 +272,7 @@ namespace ComplementosInterfaz
                         hMasa = true;
                         break;
 
-                    case Globales.TipoUnidad.Molar:
+                    case Globales.TipoUnidad.Distancia:
                         hMolar = true;
                         break;
 
@@ -275,29 +280,29 @@ namespace ComplementosInterfaz
                         hVol = true;
                         break;
 
-                    case Globales.TipoUnidad.CaudalMolar:
+                    case Globales.TipoUnidad.Tiempo:
                         hCaudalM = true;
                         break;
 
-                    case Globales.TipoUnidad.CaudalVolumen:
+                    case Globales.TipoUnidad.Energia:
                         hCaudalV = true;
                         break;
 
-                    case Globales.TipoUnidad.VolumenMolar:
+                    case Globales.TipoUnidad.Potencia:
                         hVolumenMolar = true;
                         break;
 
-                    case Globales.TipoUnidad.Viscosidad:
+                    case Globales.TipoUnidad.Radiactividad:
                         hViscosidad = true;
                         break;
 
-                    case Globales.TipoUnidad.ResistividadTermica:
+                    case Globales.TipoUnidad.Coste:
                         hResistividadTermica = true;
                         break;
 
-                    // Todas turns on every kind except Impulso, which must be requested on its
+                    // TODAS turns on every kind except Pasajeros_TM, which must be requested on its
                     // own.
-                    case Globales.TipoUnidad.Todas:
+                    case Globales.TipoUnidad.TODAS:
                         hNorm = true;
                         hFracc = true;
                         hMasa = true;
@@ -314,15 +319,15 @@ namespace ComplementosInterfaz
             bool bandera = false;
             if (hImpulso)
                 {
-                int index = AñadirItem(GCUnidades.UNIDADMETROCUBOGASIDEAL, GCUnidades.GetNombreUnidad(GCUnidades.UNIDADMETROCUBOGASIDEAL));
+                int index = AñadirItem(UNIDADMETROCUBOGASIDEAL, GCUnidades.GetNombreUnidad(UNIDADMETROCUBOGASIDEAL));
                 ((ComboBoxItem) Items[index]).ToolTip =
-                    GCUnidades.GetDescripcion(GCUnidades.UNIDADMETROCUBOGASIDEAL);
+                    GCUnidades.GetDescripcion(UNIDADMETROCUBOGASIDEAL);
                 }
             if (hNorm)
                 {
-                int index = AñadirItem(GCUnidades.UNIDADUNIDADNORMALIZADA, GCUnidades.GetNombreUnidad(GCUnidades.UNIDADUNIDADNORMALIZADA));
+                int index = AñadirItem(UNIDADUNIDADNORMALIZADA, GCUnidades.GetNombreUnidad(UNIDADUNIDADNORMALIZADA));
                 ((ComboBoxItem) Items[index]).ToolTip =
-                    GCUnidades.GetDescripcion(GCUnidades.UNIDADUNIDADNORMALIZADA);
+                    GCUnidades.GetDescripcion(UNIDADUNIDADNORMALIZADA);
                 }
             // A leading special entry is selected first so the list never ends with no selection,
             // and the first group then starts shaded.
@@ -331,8 +336,8 @@ namespace ComplementosInterfaz
                 SelectedIndex = 0;
                 bandera = true;
                 }
-            // Index order is fixed: 0 fraction, 1 mass, 2 molar, 3 volume, 4 molar flow, 5 volume
-            // flow, 6 molar volume, 7 viscosity, 8 thermal resistivity. The display order follows
+            // Index order is fixed: 0 area, 1 mass, 2 distance, 3 volume, 4 time, 5 energy, 6 power,
+            // 7 radioactivity, 8 cost. The display order follows
             // it.
             List<Grupo>[] grupos =
             {
@@ -342,19 +347,19 @@ namespace ComplementosInterfaz
             };
             
             
-            // Inclusive range over predefined unit ids; ids marked NoAceptada in the table are
+            // Inclusive range over predefined unit ids; ids marked NINGUNA in the table are
             // skipped.
             for (short i = GCUnidades.UNIDADNORMALPRIMERA; i <= GCUnidades.UNIDADESPREDEFINIDAS; i++)
                 {
                 Globales.TipoUnidad tipo = GCUnidades.GetTipoUnidad(i);
 
-                if (tipo == Globales.TipoUnidad.NoAceptada)
+                if (tipo == Globales.TipoUnidad.NINGUNA)
                     {
                     continue;
                     }
 
                 string nombre = GCUnidades.GetNombreUnidad(i);
-                if ((tipo == Globales.TipoUnidad.Fraccion) && hFracc)
+                if ((tipo == Globales.TipoUnidad.Superficie) && hFracc)
                     {
                     grupos[0].Add(new Grupo
                         {
@@ -372,7 +377,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Molar) && hMolar)
+                if ((tipo == Globales.TipoUnidad.Distancia) && hMolar)
                     {
                     grupos[2].Add(new Grupo
                         {
@@ -390,7 +395,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.CaudalMolar) && hCaudalM)
+                if ((tipo == Globales.TipoUnidad.Tiempo) && hCaudalM)
                     {
                     grupos[4].Add(new Grupo
                         {
@@ -399,7 +404,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.CaudalVolumen) && hCaudalV)
+                if ((tipo == Globales.TipoUnidad.Energia) && hCaudalV)
                     {
                     grupos[5].Add(new Grupo
                         {
@@ -408,7 +413,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.VolumenMolar) && hVolumenMolar)
+                if ((tipo == Globales.TipoUnidad.Potencia) && hVolumenMolar)
                     {
                     grupos[6].Add(new Grupo
                         {
@@ -418,7 +423,7 @@ namespace ComplementosInterfaz
                         });
                     }
                 
-                if ((tipo == Globales.TipoUnidad.Viscosidad) && hViscosidad)
+                if ((tipo == Globales.TipoUnidad.Radiactividad) && hViscosidad)
                     {
                     grupos[7].Add(new Grupo
                         {
@@ -427,7 +432,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.ResistividadTermica) && hResistividadTermica)
+                if ((tipo == Globales.TipoUnidad.Coste) && hResistividadTermica)
                     {
                     grupos[8].Add(new Grupo
                         {
@@ -460,7 +465,7 @@ namespace ComplementosInterfaz
                     // selected.
                     if (GCUnidades.EsReferencia(g.Idu))
                         {
-                        if ((id == GCUnidades.UNIDADNITRODEFECTO) || (SelectedIndex == -1))
+                        if ((id == GCUnidades.UNIDADNULA) || (SelectedIndex == -1))
                             {
                             SelectedItem = Items[index];
                             }
@@ -476,7 +481,7 @@ namespace ComplementosInterfaz
             }
 
         /// <summary>
-        /// Lists mol and dimensionless first, then project user units that have at least one
+        /// Lists the functional and declared units first, then project user units that have at least one
         /// equivalence, then the predefined kinds the project's equivalences use. Requires dsAire.
         /// </summary>
         private void CargarPara(short idUa)
@@ -484,10 +489,10 @@ namespace ComplementosInterfaz
             mutexCargar++;
             Items.Clear();
             mutexCargar--;
-            int index = AñadirItem(GCUnidades.UNIDADMOL, GCUnidades.GetNombreUnidad(GCUnidades.UNIDADMOL));
-            int index2 = AñadirItem(GCUnidades.UNIDADSINUNIDADES, GCUnidades.GetNombreUnidad(GCUnidades.UNIDADSINUNIDADES));
+            int index = AñadirItem(UNIDADMOL, GCUnidades.GetNombreUnidad(UNIDADMOL));
+            int index2 = AñadirItem(UNIDADSINUNIDADES, GCUnidades.GetNombreUnidad(UNIDADSINUNIDADES));
             // Preselects one of the two fixed entries; later matches below override this.
-            if (idUa == GCUnidades.UNIDADSINUNIDADES)
+            if (idUa == UNIDADSINUNIDADES)
                 {
                 SelectedIndex = index2;
                 }
@@ -553,7 +558,7 @@ namespace ComplementosInterfaz
                 if ((ew.IduCantidad >= GCUnidades.UNIDADNORMALPRIMERA) && (ew.IduCantidad <= GCUnidades.UNIDADESPREDEFINIDAS) )
                     {
                     TipoUnidad tUnidad = GCUnidades.GetTipoUnidad(ew.IduCantidad);
-                    if (tUnidad == Globales.TipoUnidad.Fraccion)
+                    if (tUnidad == Globales.TipoUnidad.Superficie)
                         {
                         bFraccion = true;
                         }
@@ -561,7 +566,7 @@ namespace ComplementosInterfaz
                         {
                         bVol = true;
                         }
-                    if (tUnidad == Globales.TipoUnidad.Molar)
+                    if (tUnidad == Globales.TipoUnidad.Distancia)
                         {
                         bMolar = true;
                         }
@@ -569,23 +574,23 @@ namespace ComplementosInterfaz
                         {
                         bMasa = true;
                         }
-                    if (tUnidad == Globales.TipoUnidad.CaudalVolumen)
+                    if (tUnidad == Globales.TipoUnidad.Energia)
                         {
                         bCaudalV = true;
                         }
-                    if (tUnidad == Globales.TipoUnidad.CaudalMolar)
+                    if (tUnidad == Globales.TipoUnidad.Tiempo)
                         {
                         bCaudalM = true;
                         }
-                    if (tUnidad == Globales.TipoUnidad.VolumenMolar)
+                    if (tUnidad == Globales.TipoUnidad.Potencia)
                         {
                         bVolMolar = true;
                         }
-                    if (tUnidad == Globales.TipoUnidad.Viscosidad)
+                    if (tUnidad == Globales.TipoUnidad.Radiactividad)
                         {
                         bViscosidad = true;
                         }
-                    if (tUnidad == Globales.TipoUnidad.ResistividadTermica)
+                    if (tUnidad == Globales.TipoUnidad.Coste)
                         {
                         bRT = true;
                         }
@@ -601,13 +606,13 @@ namespace ComplementosInterfaz
                 {
                 Globales.TipoUnidad tipo = GCUnidades.GetTipoUnidad(i);
 
-                if (tipo == Globales.TipoUnidad.NoAceptada)
+                if (tipo == Globales.TipoUnidad.NINGUNA)
                     {
                     continue;
                     }
 
                 string nombre = GCUnidades.GetNombreUnidad(i);
-                if ((tipo == Globales.TipoUnidad.Fraccion) && bFraccion)
+                if ((tipo == Globales.TipoUnidad.Superficie) && bFraccion)
                     {
                     grupos[0].Add(new Grupo
                         {
@@ -625,7 +630,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Molar) && bMolar)
+                if ((tipo == Globales.TipoUnidad.Distancia) && bMolar)
                     {
                     grupos[2].Add(new Grupo
                         {
@@ -643,7 +648,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.CaudalMolar) && bCaudalM)
+                if ((tipo == Globales.TipoUnidad.Tiempo) && bCaudalM)
                     {
                     grupos[4].Add(new Grupo
                         {
@@ -652,7 +657,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.CaudalVolumen) && bCaudalV)
+                if ((tipo == Globales.TipoUnidad.Energia) && bCaudalV)
                     {
                     grupos[5].Add(new Grupo
                         {
@@ -661,7 +666,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.VolumenMolar) && bVolMolar)
+                if ((tipo == Globales.TipoUnidad.Potencia) && bVolMolar)
                     {
                     grupos[6].Add(new Grupo
                         {
@@ -671,7 +676,7 @@ namespace ComplementosInterfaz
                         });
                     }
 
-                if ((tipo == Globales.TipoUnidad.Viscosidad) && bViscosidad)
+                if ((tipo == Globales.TipoUnidad.Radiactividad) && bViscosidad)
                     {
                     grupos[7].Add(new Grupo
                         {
@@ -680,7 +685,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.ResistividadTermica) && bRT)
+                if ((tipo == Globales.TipoUnidad.Coste) && bRT)
                     {
                     grupos[8].Add(new Grupo
                         {
@@ -714,9 +719,9 @@ namespace ComplementosInterfaz
                     }
 
                 }
-            // The default id always ends with the first item, mol, selected, overriding any match
+            // The default id always ends with the first item, the functional unit, selected, overriding any match
             // above.
-            if (idUa == GCUnidades.UNIDADNITRODEFECTO)
+            if (idUa == GCUnidades.UNIDADNULA)
                 {
                 SelectedIndex = 0;
                 }
