@@ -380,6 +380,8 @@ public partial class VHojaCalculo : Ventana
                     Formula = item.cantidad1,
                     Total = double.Parse((string)item.total.Tag)
                 });
+                si.Add(nuevos[^1].Id);
+                si.Sort();
 
                 if (lista.SelectedItem == item)
                     idNuevo = nuevos[^1].Id;
@@ -447,8 +449,7 @@ public partial class VHojaCalculo : Ventana
 
     /// <summary>
     /// Returns the smallest id from 1 up that is not in the sorted list. Example: with {1,2,4} it
-    /// gives 3. The caller never adds the returned id to the list, so several new rows saved
-    /// together all get the same id.
+    /// gives 3.
     /// </summary>
     private static ushort GetIdNueva(List<ushort> usadas)
     {
