@@ -1,5 +1,7 @@
 using System.Collections.Specialized;
 using System.Resources;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using ComplementosInterfaz;
 
 namespace Aire.Tests.ComplementosInterfazTests;
@@ -48,5 +50,40 @@ public class ComplementosInterfazTests
         using var lector = new ResourceReader(flujo);
 
         Assert.Contains(recurso, lector.Cast<System.Collections.DictionaryEntry>().Select(e => (string)e.Key));
+    }
+
+    /// <summary>
+    /// The texts 031's code asks Traductor for (ResC.Cadena / CadenaV), and the texts any part reads
+    /// from 031's own dictionary (UILocal.Cadena&lt;Ventana&gt;, TradUI in XAML), are in both languages.
+    /// </summary>
+    [Fact]
+    public void LosTextosQueSeLeen_EstanEnEspañolYEnIngles()
+    {
+        string raiz = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(raiz, "Aire.sln")))
+            raiz = Path.GetDirectoryName(raiz)!;
+        IEnumerable<string> Fuentes(string carpeta, string patron) =>
+            Directory.EnumerateFiles(carpeta, patron, SearchOption.AllDirectories).Where(f => !f.Contains("/obj/") && !f.Contains("/bin/"));
+
+        List<(string diccionario, string clave)> textos = [];
+        foreach (string f in Fuentes(Path.Combine(raiz, "031_ComplementosInterfaz"), "*.cs"))
+            foreach (Match m in Regex.Matches(File.ReadAllText(f), @"ResC\.Cadena(V?)\(""([^""]+)""\)"))
+                textos.Add((m.Groups[1].Value == "V" ? "023_Traductor/DicVentanas.{0}.xaml" : "023_Traductor/DicCodigo.{0}.xaml", m.Groups[2].Value));
+        foreach (string f in Fuentes(raiz, "*.cs"))
+            foreach (Match m in Regex.Matches(File.ReadAllText(f), @"Cadena<Ventana>\(""([^""]+)""\)"))
+                textos.Add(("031_ComplementosInterfaz/src/Traduccion/{0}.xaml", m.Groups[1].Value));
+        foreach (string f in Fuentes(raiz, "*.xaml"))
+            foreach (Match m in Regex.Matches(File.ReadAllText(f), @"TradUI Texto=(?:'([^']*)'|""([^""]*)""|([^}]*))"))
+                textos.Add(("031_ComplementosInterfaz/src/Traduccion/{0}.xaml", (m.Groups[1].Value + m.Groups[2].Value + m.Groups[3].Value).Trim()));
+        Assert.NotEmpty(textos);
+
+        XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
+        foreach (var (diccionario, clave) in textos.Distinct())
+            foreach (string idioma in new[] { "es", "en" })
+            {
+                string fichero = Path.Combine(raiz, string.Format(diccionario, idioma));
+                var claves = XDocument.Load(fichero).Root!.Elements().Select(e => (string?)e.Attribute(x + "Key"));
+                Assert.True(claves.Contains(clave), $"{clave} ({fichero})");
+            }
     }
 }
