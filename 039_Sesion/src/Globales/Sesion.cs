@@ -33,14 +33,15 @@ namespace Globales
         {
             private static readonly Lock bloqueo = new();
 
-            // Rights and limits of the licence read by CLicencia. A limit of -1 is unlimited and
-            // 0 allows nothing more; with no licence all of them are 0 and no right is held.
+            // Rights and limits granted by a verified licence. A limit of -1 is unlimited and 0
+            // allows nothing more. CLicencia cannot verify a licence in this tree (the maker's
+            // certificate is not in it), so they stay at 0 and no right is held.
             private static readonly HashSet<TipoLicencia_Impactos> impactos = [];
             private static int limiteEntornos, limiteCuadros, limiteInfGraficos, limiteInfDetalle;
             private static ushort maxUsuarios;
 
             private static ushort? idConectado;
-            private static TipoUsuario tipoConectado = TipoUsuario.Usuario;
+            private static TipoUsuario tipoConectado = TipoUsuario.Normal;
 
             public static TipoLicencia TipoLicencia { get; private set; } = TipoLicencia.SinLicencia;
             public static string NumeroLicencia { get; internal set; } = "";
@@ -52,7 +53,7 @@ namespace Globales
                 QuitarLicencia();
                 NumeroLicencia = "";
                 idConectado = null;
-                tipoConectado = TipoUsuario.Usuario;
+                tipoConectado = TipoUsuario.Normal;
             }
 
             /// <summary>
@@ -226,7 +227,7 @@ namespace Globales
             public static bool Usuarios_Conectar(string login, string pwd)
             {
                 ushort? id = null;
-                TipoUsuario tipo = TipoUsuario.Usuario;
+                TipoUsuario tipo = TipoUsuario.Normal;
                 string password = Convert.ToHexStringLower(MD5.HashData(Encoding.Default.GetBytes(pwd ?? "")));
 
                 if (!PasarelaBD.CUsuario.Conectar(login, password, ref id, ref tipo) || id == null)
