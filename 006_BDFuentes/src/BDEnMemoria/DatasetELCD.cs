@@ -5,7 +5,6 @@ using DataSetsBase;
 using DataSetsBase.Comunes.Metodos;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
-using Datos_Comunes;
 using Globales;
 using GEnums;
 using PasarelaBD;
@@ -56,10 +55,10 @@ namespace BDFuentes.BDEnMemoria
 
             //inicializo los datasets de cada factor
 
-            for (Metodos i = 0; i < Metodos.ReCiPe_Residuos; i++)
+            for (Metodos i = 0; i < Metodos.MAXV; i++)
             {//si son iones ya existen
                 // Ions are skipped here because their entries already exist.
-                if (i == Metodos.iones) continue;
+                if (i == Metodos.CML2001_nobase) continue;
                 // Each method gets an empty factor object for the new id, so the accumulation
                 // further down can read and add to it.
                 nuevo.GetMetodo(i).Add(ii, Activator.CreateInstance(i.GetTipo()));
@@ -79,12 +78,12 @@ namespace BDFuentes.BDEnMemoria
             {
                 //Flujos
 
-                if (upr.Tipo == TipoFlujo.material)
+                if (upr.Tipo == TipoFlujo.Elemental)
                 {
                     // Compound ids run from 1 in the order their material flows appear.
                     nuevo.Flujos.Compuestos.Add(new DatasetCompuesto() { Id = k++, IdDataset = ii, IdCompuesto = upr.IdCompuesto.Value, Cantidad=upr.Cantidad, IduCantidad=upr.IduCantidad });
                     //recuperación de los factres del compuesto
-                    for (Metodos i = 0; i < Metodos.iones; i++)
+                    for (Metodos i = 0; i < Metodos.CML2001_nobase; i++)
                     {
                         // The list is rebuilt for each method, so one method's factors never add
                         // into another's.
@@ -118,7 +117,7 @@ namespace BDFuentes.BDEnMemoria
 
                 // Any flow that is not material turns the result into a Personalizado dataset
                 // instead of Material.
-                if (upr.Tipo != TipoFlujo.material) 
+                if (upr.Tipo != TipoFlujo.Elemental) 
                     vehiculo = true;
 
                 // Averages four 3-bit quality fields at bit offsets 0, 3, 6 and 12, and adds the
@@ -134,7 +133,7 @@ namespace BDFuentes.BDEnMemoria
             {
                 Id = ii,
 
-                Tipo = (vehiculo) ? TipoFuente.Personalizado: TipoFuente.Material,
+                Tipo = (vehiculo) ? TipoFuente.ELCD_Editado: TipoFuente.ELCD_SinEditar,
                 Seccion = dsBase.Seccion,
                 Nombre = (dsBase.Nombre.Length>= 255) ? dsBase.Nombre[..254]: dsBase.Nombre, 
                 Descripcion = dsBase.Descripcion,
@@ -155,7 +154,7 @@ namespace BDFuentes.BDEnMemoria
                     }
                 ],
 
-                Vehiculo_FK = (dsBase.Seccion == TipoSeccion.Transporte) ? new()
+                Vehiculo_FK = (dsBase.Seccion == TipoSeccion.Vehiculo) ? new()
                 {
                     Id = ii,
                     PorPasajero = (dsBase.IdUnidadPara == -2),

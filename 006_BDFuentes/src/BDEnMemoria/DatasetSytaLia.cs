@@ -100,32 +100,32 @@ namespace BDFuentes.BDEnMemoria
             {
                 case Metodos.ILCD: Factores.ILCDs = dictNuevo; break;
                 case Metodos.ILCD_EN15804: Factores.ILCD_EN15804s = dictNuevo; break;
-                case Metodos.EF3_1: Factores.EF31s = dictNuevo; break;
-                case Metodos.Aguas: Factores.Aguas = dictNuevo; break;
-                case Metodos.CML_non_baseline: Factores.CMLs = dictNuevo; break;
+                case Metodos.EF31: Factores.EF31s = dictNuevo; break;
+                case Metodos.HuellaHídrica: Factores.Aguas = dictNuevo; break;
+                case Metodos.CML2001_base: Factores.CMLs = dictNuevo; break;
                 // Ions share the CML dictionary, so setting either method replaces the factors of
                 // both.
-                case Metodos.iones: Factores.CMLs = dictNuevo; break;
-                case Metodos.ReCiPe_ep_hierarchist: Factores.ReCiPes = dictNuevo; break;
-                case Metodos.ReCiPe_ep_ss: Factores.ReCiPe_ep_ss = dictNuevo; break;
+                case Metodos.CML2001_nobase: Factores.CMLs = dictNuevo; break;
+                case Metodos.ReCiPe: Factores.ReCiPes = dictNuevo; break;
+                case Metodos.ReCiPe_Endpoint_Salud: Factores.ReCiPe_ep_ss = dictNuevo; break;
                 // The individualist method is stored in the ReCiPe_ep_ets dictionary. GetMetodo
                 // reads it from the same place, so the two methods must stay matched.
-                case Metodos.ReCiPe_ep_individualist: Factores.ReCiPe_ep_ets = dictNuevo; break;
-                case Metodos.ReCiPe_ep_eas: Factores.ReCiPe_ep_eas = dictNuevo; break;
-                case Metodos.ReCiPe_ep_ems: Factores.ReCiPe_ep_ems = dictNuevo; break;
-                case Metodos.ReCiPe_ep_rs: Factores.ReCiPe_ep_rs = dictNuevo; break;
-                case Metodos.ReCiPe_ep_egalitarian: Factores.ReCiPe_eps = dictNuevo; break;
-                case Metodos.IPCC_GWP_100a: Factores.IPCC2001s = dictNuevo; break;
-                case Metodos.IPCC_AR4: Factores.IPCC2007s = dictNuevo; break;
-                case Metodos.IPCC_AR5: Factores.IPCC2013s = dictNuevo; break;
-                case Metodos.IPCC_AR5_CC: Factores.IPCC2013cfs = dictNuevo; break;
-                case Metodos.IPCC_AR5_ecosystem: Factores.IPCCecos = dictNuevo; break;
-                case Metodos.IPCC_AR6: Factores.IPCC2021s = dictNuevo; break;
-                case Metodos.ReCiPe_Costes: Factores.Costes = dictNuevo; break;
-                case Metodos.EF3_1_EN15804: Factores.EF31_EN15804s = dictNuevo; break;
-                case Metodos.IPCC_AR5_ecosystem_cc: Factores.IPCCoeccs = dictNuevo; break;
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre: Factores.ReCiPe_ep_ets = dictNuevo; break;
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Agua: Factores.ReCiPe_ep_eas = dictNuevo; break;
+                case Metodos.ReCiPe_Endpoint_Ecosistema_Mar: Factores.ReCiPe_ep_ems = dictNuevo; break;
+                case Metodos.ReCiPe_Endpoint_Recursos: Factores.ReCiPe_ep_rs = dictNuevo; break;
+                case Metodos.ReCiPe_Endpoint: Factores.ReCiPe_eps = dictNuevo; break;
+                case Metodos.IPCC2001: Factores.IPCC2001s = dictNuevo; break;
+                case Metodos.IPCC2007: Factores.IPCC2007s = dictNuevo; break;
+                case Metodos.IPCC2013: Factores.IPCC2013s = dictNuevo; break;
+                case Metodos.IPCC2013_cf: Factores.IPCC2013cfs = dictNuevo; break;
+                case Metodos.IPCC_Ecoinvent: Factores.IPCCecos = dictNuevo; break;
+                case Metodos.IPCC2021: Factores.IPCC2021s = dictNuevo; break;
+                case Metodos.Coste: Factores.Costes = dictNuevo; break;
+                case Metodos.EF31_EN15804: Factores.EF31_EN15804s = dictNuevo; break;
+                case Metodos.IPCC_OECC: Factores.IPCCoeccs = dictNuevo; break;
                 case Metodos.TRACI: Factores.TRACIs = dictNuevo; break;
-                case Metodos.EPD_ecosystem_quality: Factores.EPD_EN15804ecos = dictNuevo; break;
+                case Metodos.EPD_EN15804_Ecoinvent: Factores.EPD_EN15804ecos = dictNuevo; break;
             }
         }
 
@@ -140,28 +140,28 @@ namespace BDFuentes.BDEnMemoria
             {
                 Metodos.ILCD => Factores.ILCDs,
                 Metodos.ILCD_EN15804 => Factores.ILCD_EN15804s,
-                Metodos.EF3_1 => Factores.EF31s,
-                Metodos.Aguas => Factores.Aguas,
-                Metodos.CML_non_baseline => Factores.CMLs,
-                Metodos.iones => Factores.CMLs,
-                Metodos.ReCiPe_ep_hierarchist => Factores.ReCiPes,
-                Metodos.ReCiPe_ep_ss => Factores.ReCiPe_ep_ss,
-                Metodos.ReCiPe_ep_individualist => Factores.ReCiPe_ep_ets,
-                Metodos.ReCiPe_ep_eas => Factores.ReCiPe_ep_eas,
-                Metodos.ReCiPe_ep_ems => Factores.ReCiPe_ep_ems,
-                Metodos.ReCiPe_ep_rs => Factores.ReCiPe_ep_rs,
-                Metodos.ReCiPe_ep_egalitarian => Factores.ReCiPe_eps,
-                Metodos.IPCC_GWP_100a => Factores.IPCC2001s,
-                Metodos.IPCC_AR4 => Factores.IPCC2007s,
-                Metodos.IPCC_AR5 => Factores.IPCC2013s,
-                Metodos.IPCC_AR5_CC => Factores.IPCC2013cfs,
-                Metodos.IPCC_AR5_ecosystem => Factores.IPCCecos,
-                Metodos.IPCC_AR6 => Factores.IPCC2021s,
-                Metodos.ReCiPe_Costes => Factores.Costes,
-                Metodos.EF3_1_EN15804 => Factores.EF31_EN15804s,
-                Metodos.IPCC_AR5_ecosystem_cc => Factores.IPCCoeccs,
+                Metodos.EF31 => Factores.EF31s,
+                Metodos.HuellaHídrica => Factores.Aguas,
+                Metodos.CML2001_base => Factores.CMLs,
+                Metodos.CML2001_nobase => Factores.CMLs,
+                Metodos.ReCiPe => Factores.ReCiPes,
+                Metodos.ReCiPe_Endpoint_Salud => Factores.ReCiPe_ep_ss,
+                Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre => Factores.ReCiPe_ep_ets,
+                Metodos.ReCiPe_Endpoint_Ecosistema_Agua => Factores.ReCiPe_ep_eas,
+                Metodos.ReCiPe_Endpoint_Ecosistema_Mar => Factores.ReCiPe_ep_ems,
+                Metodos.ReCiPe_Endpoint_Recursos => Factores.ReCiPe_ep_rs,
+                Metodos.ReCiPe_Endpoint => Factores.ReCiPe_eps,
+                Metodos.IPCC2001 => Factores.IPCC2001s,
+                Metodos.IPCC2007 => Factores.IPCC2007s,
+                Metodos.IPCC2013 => Factores.IPCC2013s,
+                Metodos.IPCC2013_cf => Factores.IPCC2013cfs,
+                Metodos.IPCC_Ecoinvent => Factores.IPCCecos,
+                Metodos.IPCC2021 => Factores.IPCC2021s,
+                Metodos.Coste => Factores.Costes,
+                Metodos.EF31_EN15804 => Factores.EF31_EN15804s,
+                Metodos.IPCC_OECC => Factores.IPCCoeccs,
                 Metodos.TRACI => Factores.TRACIs,
-                Metodos.EPD_ecosystem_quality => Factores.EPD_EN15804ecos,
+                Metodos.EPD_EN15804_Ecoinvent => Factores.EPD_EN15804ecos,
 
                 _ => null,
             };

@@ -16,7 +16,7 @@ using static Globales.Unidades;
 
 namespace BDFuentes.Bucles {
 	public class CBucles {
-		List<UPR> listaCo;
+		List<DataSetsBase.Fuentes_Comunes.UPR> listaCo;
 		FuenteBase fBase;
 		List<List<Elemental>> tablasEl;
 		List<uint> tablasBase;
@@ -62,10 +62,10 @@ namespace BDFuentes.Bucles {
 			// be set, otherwise Value throws.
 			long GetIdFromUPR(DatasetUPR upr) {
 				return upr.Tipo switch {
-					GEnums.TipoFlujo.Compuesto => upr.IdCompuesto.Value,
+					GEnums.TipoFlujo.Elemental => upr.IdCompuesto.Value,
 					GEnums.TipoFlujo.SytaLia => upr.IdSytaLia.Value,
-					GEnums.TipoFlujo.Ecoinvent => (long)upr.IdEcoinvent.Value,
-					GEnums.TipoFlujo.SobranteMarca or GEnums.TipoFlujo.Estanca => upr.IdFantasma.Value,
+					GEnums.TipoFlujo.EcoInvent => (long)upr.IdEcoinvent.Value,
+					GEnums.TipoFlujo.Fantasma or GEnums.TipoFlujo.FantasmaSinCaracterizar => upr.IdFantasma.Value,
 					_ => upr.IdDataset.Value,
 				};
 			}
@@ -75,12 +75,12 @@ namespace BDFuentes.Bucles {
 			// skip the next one.
 			for (int i = dsCalculos.UPRs.Count - 1; i >= 0; ) {
 				DatasetUPR upr = dsCalculos.UPRs[i--];
-				if (upr.Tipo != GEnums.TipoFlujo.Dataset) {
+				if (upr.Tipo != GEnums.TipoFlujo.DatasetUsuario) {
 					continue;
 				}
 				if (upr.IdPadre == upr.IdDataset.Value) {
 					short? idUnidadPara2 = null;
-					short idUnidad = GetUnidad(dsu, new DatasetUPR { Tipo = GEnums.TipoFlujo.Dataset, IdDataset = upr.IdPadre }, ref idUnidadPara2);
+					short idUnidad = GetUnidad(dsu, new DatasetUPR { Tipo = GEnums.TipoFlujo.DatasetUsuario, IdDataset = upr.IdPadre }, ref idUnidadPara2);
 					double cantidadPara = GCUnidades.ConvertirSI(upr.IduCantidad, 1d), cantidadPara2 = !upr.IduCantidad2.HasValue ? 1d : GCUnidades.ConvertirSI(upr.IduCantidad2.Value, 1d);
 					cantidadPara = GCUnidades.ConvertirSIaUnidad(idUnidad, cantidadPara);
 					cantidadPara2 = !upr.IduCantidad2.HasValue ? 1d : GCUnidades.ConvertirSIaUnidad(idUnidadPara2.Value, cantidadPara2);
@@ -118,7 +118,7 @@ namespace BDFuentes.Bucles {
 				}
 				return GCFuentes.SytaLia.GetDS.Datasets[upr.IdSytaLia.Value].IdUnidadPara;
 			}
-			case GEnums.TipoFlujo.Ecoinvent: {
+			case GEnums.TipoFlujo.EcoInvent: {
 				CEcoinvent ice = GCFuentes.Ecoinvent;
 
 				// The Ecoinvent data must be loaded before GetDatos can return its units.
@@ -154,7 +154,7 @@ namespace BDFuentes.Bucles {
 			DSCalculosLCI.Base bp = dsCalculos.Bases.Find(x => x.Id == calculos[0].IdPadre);
 			for (int i = calculos.Count - 1; i >= 0; i--) {
 				DatasetUPR upr = calculos[i];
-				if (upr.Tipo == GEnums.TipoFlujo.Compuesto) {
+				if (upr.Tipo == GEnums.TipoFlujo.Elemental) {
 					double aux = upr.Cantidad;
 					short idu = upr.IduCantidad;
 					GCUnidades.GetValorNormalizado(ref aux, ref idu);
@@ -259,14 +259,14 @@ namespace BDFuentes.Bucles {
 			}
 		}
 
-		public CBucles(DatasetsUsuario dsu, DatasetsUsuario ndsu, List<UPR> listaCo, List<Elemental> listaEl, FuenteBase fBase) {
+		public CBucles(DatasetsUsuario dsu, DatasetsUsuario ndsu, List<DataSetsBase.Fuentes_Comunes.UPR> listaCo, List<Elemental> listaEl, FuenteBase fBase) {
 			this.dsu = dsu;
 			this.ndsu = ndsu;
 			this.listaCo = listaCo;
 			this.fBase = fBase;
 			tablasEl = new List<List<Elemental>>(1) { listaEl };
 		}
-		public CBucles(DatasetsUsuario dsu, DatasetsUsuario ndsu, List<UPR> listaCo, ref List<List<Elemental>> tablasEl, ref List<uint> tablasBase, FuenteBase fBase) {
+		public CBucles(DatasetsUsuario dsu, DatasetsUsuario ndsu, List<DataSetsBase.Fuentes_Comunes.UPR> listaCo, ref List<List<Elemental>> tablasEl, ref List<uint> tablasBase, FuenteBase fBase) {
 			this.dsu = dsu;
 			this.ndsu = ndsu;
 			this.listaCo = listaCo;
@@ -289,16 +289,16 @@ namespace BDFuentes.Bucles {
 				SoloElemental = true
 			});
 			uint id = 1;
-			foreach (UPR upr in listaCo) {
+			foreach (DataSetsBase.Fuentes_Comunes.UPR upr in listaCo) {
 				double cantidad = upr.Cantidad;
 				if (upr.IdDataset.HasValue) {
 					// Output flows are stored as negative quantities so they subtract from the
 					// inventory.
-					if (dsu.Datasets[upr.IdDataset.Value].Seccion == GEnums.TipoSeccion.Salida) {
+					if (dsu.Datasets[upr.IdDataset.Value].Seccion == GEnums.TipoSeccion.Almacen) {
 						cantidad = -cantidad;
 					}
 				} else if (upr.IdSytaLia.HasValue) {
-					if (GCFuentes.SytaLia.GetDS.Datasets[upr.IdSytaLia.Value].Seccion == GEnums.TipoSeccion.Salida) {
+					if (GCFuentes.SytaLia.GetDS.Datasets[upr.IdSytaLia.Value].Seccion == GEnums.TipoSeccion.Almacen) {
 						cantidad = -cantidad;
 					}
 				}
@@ -410,19 +410,19 @@ namespace BDFuentes.Bucles {
 					GCFuentes.SytaLia.GetDS.Compuestos.Where(x => x.IdDataset == ur.IdSytaLia.Value).ToList();
 				break;
 			}
-			case GEnums.TipoFlujo.Ecoinvent: {
+			case GEnums.TipoFlujo.EcoInvent: {
 				List<Compuesto> resultado = new List<Compuesto>();
 				if (!GCFuentes.Ecoinvent.Flujos.GetCompuestos(ur.IdEcoinvent.Value, ref resultado)) {
 					return false;
 				}
 				compuestos = resultado.Select(x => new DatasetCompuesto {
 					IdCompuesto = x.IdCompuesto,
-					Cantidad = x.Cantidad,
+					Cantidad = (double)x.Cantidad,
 					IduCantidad = x.IdU_Cantidad
 				}).ToList();
 				break;
 			}
-			case GEnums.TipoFlujo.Dataset: {
+			case GEnums.TipoFlujo.DatasetUsuario: {
 				// The dataset being edited is looked up in ndsu, every other dataset in dsu.
 				compuestos = ur.IdDataset == ndsu.Datasets.First().Value.Id
 					? ndsu.Flujos.Compuestos.Where(x => x.IdDataset == ur.IdDataset).ToList()
@@ -452,7 +452,7 @@ namespace BDFuentes.Bucles {
 					lista.RemoveLast();
 					if (idExplorado.Id == idBase) {
 						foreach (DatasetUPR upr in dsCalculos.UPRs) {
-							if (upr.Tipo == GEnums.TipoFlujo.Dataset) {
+							if (upr.Tipo == GEnums.TipoFlujo.DatasetUsuario) {
 								if (upr.IdDataset != idBase) {
 									short? para2 = null;
 									short upru = CBucles.GetUnidad(dsu, upr, ref para2);
@@ -484,7 +484,7 @@ namespace BDFuentes.Bucles {
 						}
 
 						foreach (DatasetUPR upr in iuprDataset) {
-							if (upr.Tipo == GEnums.TipoFlujo.Dataset) {
+							if (upr.Tipo == GEnums.TipoFlujo.DatasetUsuario) {
 								if (upr.IdDataset != idExplorado.Id) {
 									short? idu_para2 = null;
 									short unidad = CBucles.GetUnidad(dsu, upr, ref idu_para2);
@@ -568,7 +568,7 @@ namespace BDFuentes.Bucles {
 							}
 						}
 
-						if (upr.Tipo == GEnums.TipoFlujo.Dataset && comparador.SoloElemental) {
+						if (upr.Tipo == GEnums.TipoFlujo.DatasetUsuario && comparador.SoloElemental) {
 							//miramos si es de los que nos interesan
 							if (!editados.Any(x => upr.IdDataset == x.Id)) {
 								comparador.SoloElemental = false;
@@ -588,7 +588,7 @@ namespace BDFuentes.Bucles {
 				for (int j = 0; j < editados.Count; j++) {
 					foreach (DatasetUPR upr in dsCalculos.UPRs) {
 						if (upr.IdPadre != editados[j].Id) {
-							if (upr.Tipo == GEnums.TipoFlujo.Dataset) {
+							if (upr.Tipo == GEnums.TipoFlujo.DatasetUsuario) {
 								if (upr.IdDataset == editados[j].Id) {
 									if (!editados.Any(x => x.Id == upr.IdPadre)) {
 										editados.Add(dsCalculos.Bases.Find(x => x.Id == upr.IdPadre));
@@ -710,7 +710,7 @@ namespace BDFuentes.Bucles {
 							return false;
 						}
 					}
-					if (ur.Tipo != GEnums.TipoFlujo.Dataset) {
+					if (ur.Tipo != GEnums.TipoFlujo.DatasetUsuario) {
 						auxUPR.Add(ur);
 					} else {
 						// Links to datasets that are still bases are loop links and are left for

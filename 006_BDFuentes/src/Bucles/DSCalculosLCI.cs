@@ -1,10 +1,7 @@
-using BasesDatos.SelectABD;
 using BDFuentes.BDEnMemoria;
-using DataSetsBase.Asignaciones;
 using DataSetsBase.Comunes.Metodos;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
-using Datos_Comunes;
 using Globales;
 using System.Collections.Generic;
 

@@ -1,18 +1,14 @@
-using BDFuentes.PasarelaBD;
-using Datos.ExtensionesCS;
-using Datos.ExtensionesCS.Clases;
 using DataSetsBase;
 using DataSetsBase.Comunes.Metodos;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using GEnums;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using GMsj;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Traductor;
-using static DataSetsBase.Consultas;
 
 namespace BDFuentes.ClasesInternas
 {
@@ -215,9 +211,9 @@ namespace BDFuentes.ClasesInternas
 
                     // Impact factors are copied for every method except IPCCb, which gets no entry
                     // for the copy.
-                    for (Metodos t = 0; t < Metodos.Fin; t++)
+                    for (Metodos t = 0; t < Metodos.MAXV; t++)
                     {
-                        if (t == Metodos.IPCCb)
+                        if (t == Metodos.CML2001_nobase)
                         {
                             continue;
                         }

@@ -85,13 +85,13 @@ namespace BDFuentes.ClasesInternas {
 			if (!Flujos.GetCompuestos(dsBase.Id, ref compuestos))
 				return null;
 
-			List<UPR> uprs = [];
+			List<DataSetsBase.Ecoinvent.UPR> uprs = [];
 			if (!soloLCI && !Flujos.GetUPRs(dsBase.Id, ref uprs))
 				return null;
 
 
 			//Se comprueba si está disponible para usar una id (con la configuración actual)
-			if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out var _dsu) == GEnums.ResultadoBDOnline.SinConexion)
+			if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out var _dsu) == GEnums.ResultadoBDOnline.Error)
 				return null;
 
 
@@ -136,7 +136,7 @@ namespace BDFuentes.ClasesInternas {
 				DatasetCategorias_FK = [new() {
 				IdDataset = id, IdCategoria = GenerarCategoria(_dsu, nuevo, dsBase.CategoriaNav!.Nombre)
 				}],
-				Vehiculo_FK = tabla == GEnums.TipoSeccion.Carretera ? new() { Id=id, PorPasajero= dsBase.IdUnidadPara2 == -2} : null
+				Vehiculo_FK = tabla == GEnums.TipoSeccion.Vehiculo ? new() { Id=id, PorPasajero= dsBase.IdUnidadPara2 == -2} : null
 			});
 
 
@@ -167,7 +167,7 @@ namespace BDFuentes.ClasesInternas {
 					nuevo.Flujos.UPRs.Add(new DatasetUPR() {
 						Id = idUPR++,
 						IdPadre = id,
-						Tipo = GEnums.TipoFlujo.Cutoff,
+						Tipo = GEnums.TipoFlujo.Elemental,
 						IdCompuesto = compostf.IdCompuesto,
 						Cantidad = (double)compostf.Cantidad,
 						IduCantidad = compostf.IdU_Cantidad,
@@ -193,7 +193,7 @@ namespace BDFuentes.ClasesInternas {
 
 			//Factores de impacto
 			for (int metodo = 0; metodo < 24; metodo++) {
-				if (metodo == (int)GEnums.Metodos.Flujos) continue;
+				if (metodo == (int)GEnums.Metodos.CML2001_nobase) continue;
 
 				List<CDSFactor> factores = [];
 				if (!Factores.Get(ref factores, (GEnums.Metodos)metodo, dsBase.Id))

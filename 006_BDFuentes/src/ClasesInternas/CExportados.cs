@@ -242,7 +242,7 @@ namespace BDFuentes.ClasesInternas {
 					timeoutDSU.Restart();
 					dsu = cache;//En el tiempo de carga en bloque obtiene los últimos datos de su cache (sin leer de BBDD)
 
-					return GEnums.ResultadoBDOnline.Online_BBDD;
+					return GEnums.ResultadoBDOnline.OkSinCambios;
 				} else {
 					// The window expired, so this call reads again but does not start a new burst;
 					// the following call does.
@@ -262,7 +262,7 @@ namespace BDFuentes.ClasesInternas {
 			timeoutBloque = (int)(DateTime.Now - res).TotalMilliseconds * 3;
 			// With no connection the caller gets null, otherwise the shared cache that the read
 			// just filled.
-			dsu = r == GEnums.ResultadoBDOnline.SinConexion ? null! : cache;
+			dsu = r == GEnums.ResultadoBDOnline.Error ? null! : cache;
 			return r;
 		}
 

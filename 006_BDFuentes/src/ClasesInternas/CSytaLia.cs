@@ -4,10 +4,9 @@ using BDFuentes.BDEnMemoria.SytaLia.Modelo;
 using BDFuentes.ClasesInternas.Factores;
 using DataSetsBase;
 using DataSetsBase.Fuentes;
-using Datos.ExtensionesCS;
 using GEnums;
-using Globales.FlujosElementales;
-using Globales.Fuentes;
+using static Globales.FlujosElementales;
+using static Globales.Fuentes;
 using GMsj;
 using System;
 using System.Collections.Generic;
@@ -215,9 +214,9 @@ namespace BDFuentes.ClasesInternas
 
                 // Same rule as for user datasets: every method except IPCCb gets a new row
                 // carrying the source values.
-                for (Metodos t = 0; t < Metodos.Fin; t++)
+                for (Metodos t = 0; t < Metodos.MAXV; t++)
                 {
-                    if (t == Metodos.IPCCb)
+                    if (t == Metodos.CML2001_nobase)
                     {
                         continue;
                     }

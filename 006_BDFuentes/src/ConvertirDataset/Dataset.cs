@@ -1,5 +1,4 @@
 using BasesDatos;
-using BDPassthrough;
 using DataSetsBase;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
@@ -51,7 +50,7 @@ namespace BDFuentes.ConvertirDataset
                     // Quantity and unit are normalised together in the tuple before storing.
                     Globales.Unidades.GCUnidades.GetValorNormalizado(ref valores.cantidad, ref valores.unidad1);
 
-                    fs.Add(new() { Id = pasoId++, IdPadre = idcat, Tipo = GEnums.TipoFlujo.Decidir, IdCompuesto = flujo.id, Cantidad = valores.cantidad, IduCantidad = valores.unidad1, Calidad = calidad });
+                    fs.Add(new() { Id = pasoId++, IdPadre = idcat, Tipo = GEnums.TipoFlujo.Elemental, IdCompuesto = flujo.id, Cantidad = valores.cantidad, IduCantidad = valores.unidad1, Calidad = calidad });
                 }
 
             }
@@ -68,7 +67,7 @@ namespace BDFuentes.ConvertirDataset
         {
             id = 0;
 
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario datasets) == GEnums.ResultadoBDOnline.ErrorSQL)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario datasets) == GEnums.ResultadoBDOnline.Error)
                 return false;
 
             bool existe = false;
@@ -80,13 +79,13 @@ namespace BDFuentes.ConvertirDataset
             }
             if (!existe)
             {
-                if (!Globales.Fuentes.GCFuentes.Usuario.Datasets.Crear(tabla, hcarbono ? GEnums.TipoFuente.Hcarbono : GEnums.TipoFuente.Imact, nombreACV, out uint idcat))
+                if (!Globales.Fuentes.GCFuentes.Usuario.Datasets.Crear(tabla, hcarbono ? GEnums.TipoFuente.HuellaCarbono : GEnums.TipoFuente.HuellaAmbiental, nombreACV, out uint idcat))
                     return false;
                 else
                     id = idcat;
             }
 
-            if (tabla == GEnums.TipoSeccion.Desplazamiento)
+            if (tabla == GEnums.TipoSeccion.Vehiculo)
             {
                 if (!Globales.Fuentes.GCFuentes.Usuario.Datasets.Guardar(id, nombreACV, descripcionACV, null, null, [], null, null, idUnidad1, null, null, null, null, por_pasajero, aereo))
                 {

@@ -59,28 +59,28 @@ namespace BDFuentes.ModelosFlujos
                 string tipof = "";
                 switch (Seccion)
                 {
-                    case GEnums.TipoSeccion.Proceso:
+                    case GEnums.TipoSeccion.Almacen:
                         tipof = Traductor.ResC.CadenaV("sf82");
                         break;
-                    case GEnums.TipoSeccion.MateriaPrima:
+                    case GEnums.TipoSeccion.Combustible:
                         tipof = Traductor.ResC.CadenaV("sf64");
                         break;
                     case GEnums.TipoSeccion.Energia:
                         tipof = Traductor.ResC.CadenaV("sf65");
                         break;
-                    case GEnums.TipoSeccion.Transporte:
+                    case GEnums.TipoSeccion.MateriaPrima:
                         tipof = Traductor.ResC.CadenaV("sf52");
                         break;
-                    case GEnums.TipoSeccion.GestionFinal:
+                    case GEnums.TipoSeccion.Residuo:
                         tipof = Traductor.ResC.CadenaV("sf66");
                         break;
-                    case GEnums.TipoSeccion.Equipamiento:
+                    case GEnums.TipoSeccion.Servicio:
                         tipof = Traductor.ResC.CadenaV("sf68");
                         break;
-                    case GEnums.TipoSeccion.Uso:
+                    case GEnums.TipoSeccion.UsoTerreno:
                         tipof = Traductor.ResC.CadenaV("sf72");
                         break;
-                    case GEnums.TipoSeccion.Desplazamiento:
+                    case GEnums.TipoSeccion.Vehiculo:
                         tipof = Traductor.ResC.CadenaV("sf74");
                         break;
                     case null:
@@ -92,12 +92,12 @@ namespace BDFuentes.ModelosFlujos
 
                 return Tipo switch
                 {
-                    GEnums.TipoFlujo.Producto => tipof,
-                    GEnums.TipoFlujo.Subproducto => tipof,
-                    GEnums.TipoFlujo.Ecoinvent => "Ecoinvent",
-                    GEnums.TipoFlujo.SytaLia => Traductor.ResC.CadenaV("sf326"),
-                    GEnums.TipoFlujo.Zenvinia => Traductor.ResC.CadenaV("sf327"),
-                    GEnums.TipoFlujo.Decidir => Traductor.ResC.CadenaV("sf81"),
+                    GEnums.TipoFlujo.DatasetUsuario => tipof,
+                    GEnums.TipoFlujo.SytaLia => tipof,
+                    GEnums.TipoFlujo.EcoInvent => "Ecoinvent",
+                    GEnums.TipoFlujo.Fantasma => Traductor.ResC.CadenaV("sf326"),
+                    GEnums.TipoFlujo.FantasmaSinCaracterizar => Traductor.ResC.CadenaV("sf327"),
+                    GEnums.TipoFlujo.Elemental => Traductor.ResC.CadenaV("sf81"),
                     _ => "",
                 };
             }

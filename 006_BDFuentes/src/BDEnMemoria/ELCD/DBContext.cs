@@ -5,8 +5,6 @@ using BDFuentes.BDEnMemoria.ELCD.Modelo;
 using DataSetsBase.Comunes;
 using DataSetsBase.Fuentes_Comunes;
 
-using GBDs.Comunes;
-using GBDs.SqliteMem;
 
 using GEnums;
 
@@ -56,7 +54,7 @@ namespace BDFuentes.BDEnMemoria.ELCD
 			optionsBuilder
 				.UseQueryTrackingBehavior(QueryTrackingBehavior.NoTracking)
 				.EnableThreadSafetyChecks(false)
-				.AddInterceptors(new DbConnInterceptorFijos(esAsync: false))
+				.AddInterceptors(new DbConnInterceptorFijos(cifrado: false))
 				.UseSqlite(strConn);
 		}
 

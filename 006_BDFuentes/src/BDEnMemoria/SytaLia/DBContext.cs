@@ -1,17 +1,15 @@
 namespace BDFuentes.BDEnMemoria.SytaLia
 {
-    using BDFuentes.DataSetsBase;
     using DataSetsBase.Fuentes_Comunes;
     using Microsoft.Data.Sqlite;
     using Microsoft.EntityFrameworkCore;
     using System.Linq;
-    using Unidades;
 
     /// <summary>
     /// Reads each table of sytalia.db once and copies it into a DatasetSytaLia. Nothing is
     /// ever written back.
     /// </summary>
-    internal class DBContext : TablasDBContext<DatasetSytaLia>
+    internal class DBContext : TablasDBContext
     {
         private readonly string strConn;
 
@@ -24,7 +22,7 @@ namespace BDFuentes.BDEnMemoria.SytaLia
             base.Dispose();
         }
 
-        public DBContext() : base(true, GEnums.Ficheros.SytaLia)
+        public DBContext()
         {
             // The relative path is resolved against the process working directory, not the
             // assembly folder. ReadOnly mode makes opening fail if the file is missing, instead of
@@ -67,10 +65,10 @@ namespace BDFuentes.BDEnMemoria.SytaLia
             // Each method table is keyed by Id through ToDictionary, so two rows with the same Id
             // make the load throw ArgumentException. Values are stored as object so every method
             // type fits one SetMetodo signature.
-            ds.SetMetodo(GEnums.Metodos.Agua, DatasetsAguas.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.HuellaHídrica, DatasetsAguas.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.CML, DatasetsCMLs.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.CML2001_base, DatasetsCMLs.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
             ds.SetMetodo(GEnums.Metodos.Coste, DatasetsCostes.AsNoTracking()
@@ -82,7 +80,7 @@ namespace BDFuentes.BDEnMemoria.SytaLia
             ds.SetMetodo(GEnums.Metodos.EF31_EN15804, DatasetsEF31EN15804s.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.EPD_EN15804eco, DatasetsEPDEN15804ecos.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.EPD_EN15804_Ecoinvent, DatasetsEPDEN15804ecos.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
             ds.SetMetodo(GEnums.Metodos.ILCD, DatasetsILCDs.AsNoTracking()
@@ -100,37 +98,37 @@ namespace BDFuentes.BDEnMemoria.SytaLia
             ds.SetMetodo(GEnums.Metodos.IPCC2013, DatasetsIPCC2013s.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.IPCC2013cf, DatasetsIPCC2013cfs.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.IPCC2013_cf, DatasetsIPCC2013cfs.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
             ds.SetMetodo(GEnums.Metodos.IPCC2021, DatasetsIPCC2021s.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.IPCCeco, DatasetsIPCCecos.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.IPCC_Ecoinvent, DatasetsIPCCecos.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.IPCCoecc, DatasetsIPCCoeccs.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.IPCC_OECC, DatasetsIPCCoeccs.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
             ds.SetMetodo(GEnums.Metodos.ReCiPe, DatasetsReCiPes.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.ReCiPe_ep, DatasetsReCiPe_eps.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.ReCiPe_Endpoint, DatasetsReCiPe_eps.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.ReCiPe_ep_ea, DatasetsReCiPe_ep_eas.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua, DatasetsReCiPe_ep_eas.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.ReCiPe_ep_em, DatasetsReCiPe_ep_ems.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar, DatasetsReCiPe_ep_ems.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.ReCiPe_ep_et, DatasetsReCiPe_ep_ets.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre, DatasetsReCiPe_ep_ets.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.ReCiPe_ep_r, DatasetsReCiPe_ep_rs.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Recursos, DatasetsReCiPe_ep_rs.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
-            ds.SetMetodo(GEnums.Metodos.ReCiPe_ep_s, DatasetsReCiPe_ep_ss.AsNoTracking()
+            ds.SetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Salud, DatasetsReCiPe_ep_ss.AsNoTracking()
                 .ToDictionary(x => x.Id, y => y as object));
 
             ds.SetMetodo(GEnums.Metodos.TRACI, DatasetsTRACIs.AsNoTracking()

@@ -30,7 +30,7 @@ namespace BDFuentes.BDEnMemoria.SytaLia
 			DatasetCategoria.CrearModeloFK(modelBuilder);
 
 			// The vehicle relation is keyed by UUID as well as by id for this dataset type.
-			DatasetVehiculo.CrearModeloFK<Dataset>(modelBuilder, incluir_UUID: true);
+			DatasetVehiculo.CrearModeloFK<Dataset>(modelBuilder, bdSytalia: true);
 
 			base.OnModelCreating(modelBuilder);
 		}

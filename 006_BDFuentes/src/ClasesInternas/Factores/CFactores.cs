@@ -1,12 +1,11 @@
-using BDFuentes.ClasesInternas.Listas;
 using DataSetsBase;
 using DataSetsBase.Comunes;
 using DataSetsBase.Comunes.Metodos;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 
 namespace BDFuentes.ClasesInternas.Factores
 {
@@ -39,33 +38,33 @@ namespace BDFuentes.ClasesInternas.Factores
                     uprsCoger = new List<DatasetUPR>(dsu.Flujos.UPRs.AsParallel().Where(x => x.IdPadre == id));
                 }
 
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.ACUMULATIVA1).Add(id, new DatasetAgua() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.COSTE).Add(id, new DatasetCoste() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.HuellaHídrica).Add(id, new DatasetAgua() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.Coste).Add(id, new DatasetCoste() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.ILCD).Add(id, new DatasetILCD() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.ILCD_EN15804).Add(id, new DatasetILCD_EN15804() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.EF31).Add(id, new DatasetEF31() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.EF31_EN15804).Add(id, new DatasetEF31_EN15804() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.CML2).Add(id, new DatasetCML() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.CML2001_base).Add(id, new DatasetCML() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCC2001).Add(id, new DatasetIPCC2001() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCC2007).Add(id, new DatasetIPCC2007() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCC2013).Add(id, new DatasetIPCC2013() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCC2013cf).Add(id, new DatasetIPCC2013cf() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCC2013_cf).Add(id, new DatasetIPCC2013cf() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCC2021).Add(id, new DatasetIPCC2021() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCCeco).Add(id, new DatasetIPCCeco() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCCoecc).Add(id, new DatasetIPCCoecc() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCC_Ecoinvent).Add(id, new DatasetIPCCeco() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.IPCC_OECC).Add(id, new DatasetIPCCoecc() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe).Add(id, new DatasetReCiPe() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_ep).Add(id, new DatasetReCiPe_ep() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_ep_ea).Add(id, new DatasetReCiPe_ep_ea() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_ep_em).Add(id, new DatasetReCiPe_ep_em() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_ep_et).Add(id, new DatasetReCiPe_ep_et() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_ep_r).Add(id, new DatasetReCiPe_ep_r() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_ep_s).Add(id, new DatasetReCiPe_ep_s() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint).Add(id, new DatasetReCiPe_ep() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua).Add(id, new DatasetReCiPe_ep_ea() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar).Add(id, new DatasetReCiPe_ep_em() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre).Add(id, new DatasetReCiPe_ep_et() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Recursos).Add(id, new DatasetReCiPe_ep_r() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Salud).Add(id, new DatasetReCiPe_ep_s() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.TRACI).Add(id, new DatasetTRACI() { Id = id });
-                dsuParaGuardar.GetMetodo(GEnums.Metodos.EPDEN15804eco).Add(id, new DatasetEPD_EN15804eco() { Id = id });
+                dsuParaGuardar.GetMetodo(GEnums.Metodos.EPD_EN15804_Ecoinvent).Add(id, new DatasetEPD_EN15804eco() { Id = id });
 
                 // Methods are visited in enum order from ILCD up to MAX. The ACUMULATIVA1 and
                 // COSTE entries created above are only filled if they fall inside this range.
-                for (GEnums.Metodos met = GEnums.Metodos.ILCD; met < GEnums.Metodos.MAX; met++)
+                for (GEnums.Metodos met = GEnums.Metodos.ILCD; met < GEnums.Metodos.MAXV; met++)
                 {
                     // The arrays are indexed by the byte value of TipoImpacto, so every impact
                     // value must be below 130 or the index throws.
@@ -97,12 +96,12 @@ namespace BDFuentes.ClasesInternas.Factores
                             if (met == GEnums.Metodos.IPCC2001 ||
                                 met == GEnums.Metodos.IPCC2007 ||
                                 met == GEnums.Metodos.IPCC2013 ||
-                                met == GEnums.Metodos.IPCC2013cf ||
+                                met == GEnums.Metodos.IPCC2013_cf ||
                                 met == GEnums.Metodos.IPCC2021)
                             {
                                 foreach (var factor in facts)
                                 {
-                                    if (factor.Impacto == GEnums.TipoImpacto.DemandaOxigenoPositiva)
+                                    if (factor.Impacto == GEnums.TipoImpacto.clima_absorciones)
                                     {
                                         // This changes the list held in factores, so a later
                                         // compound with the same IdCompuesto in the same method
@@ -114,9 +113,9 @@ namespace BDFuentes.ClasesInternas.Factores
 
                                 foreach (var factor in facts)
                                 {
-                                    if (factor.Impacto == GEnums.TipoImpacto.CalentamientoGlobal)
+                                    if (factor.Impacto == GEnums.TipoImpacto.clima)
                                     {
-                                        facts.Add(new CDSFactor(GEnums.TipoImpacto.DemandaOxigenoPositiva, factor.Valor, factor.IdUnidad));
+                                        facts.Add(new CDSFactor(GEnums.TipoImpacto.clima_absorciones, factor.Valor, factor.IdUnidad));
                                         break;
                                     }
                                 }
@@ -138,17 +137,17 @@ namespace BDFuentes.ClasesInternas.Factores
                     if (met == GEnums.Metodos.IPCC2001 ||
                         met == GEnums.Metodos.IPCC2007 ||
                         met == GEnums.Metodos.IPCC2013 ||
-                        met == GEnums.Metodos.IPCC2013cf ||
+                        met == GEnums.Metodos.IPCC2013_cf ||
                         met == GEnums.Metodos.IPCC2021 ||
-                        met == GEnums.Metodos.IPCCeco ||
-                        met == GEnums.Metodos.IPCCoecc)
+                        met == GEnums.Metodos.IPCC_Ecoinvent ||
+                        met == GEnums.Metodos.IPCC_OECC)
                     {
                         Dictionary<uint, List<CDSFactor>> factoresBiogenicos = [];
 
                         //Obtener factores del carbono biogénico
                         foreach (var upr in uprsCoger)
                         {
-                            if (upr.Tipo == GEnums.TipoFlujo.Producto)
+                            if (upr.Tipo == GEnums.TipoFlujo.Elemental)
                             {
                                 // IdCompuesto is nullable, and .Value throws for a product flow
                                 // that has no compound.
@@ -164,27 +163,27 @@ namespace BDFuentes.ClasesInternas.Factores
                         //Obtener el carbono biogénico
                         foreach (var upr in uprsCoger)
                         {
-                            if (upr.Tipo == GEnums.TipoFlujo.Producto)
+                            if (upr.Tipo == GEnums.TipoFlujo.Elemental)
                             {
                                 var fact = factoresBiogenicos[upr.IdCompuesto.Value];
                                 double valorSI = GCUnidades.ConvertirSI(upr.IduCantidad, upr.Cantidad);
 
                                 foreach (var factor in fact)
                                 {
-                                    if (factor.Impacto == GEnums.TipoImpacto.CalentamientoGlobal)
+                                    if (factor.Impacto == GEnums.TipoImpacto.clima)
                                     {
-                                        impactosAcumular[(byte)GEnums.TipoImpacto.CarbonoBiogenico] += valorSI * factor.Valor;
-                                        hayImpactos[(byte)GEnums.TipoImpacto.CarbonoBiogenico] = true;
+                                        impactosAcumular[(byte)GEnums.TipoImpacto.clima_bio] += valorSI * factor.Valor;
+                                        hayImpactos[(byte)GEnums.TipoImpacto.clima_bio] = true;
                                     }
                                 }
                             }
                         }
 
                         //Calcular GWP fosil
-                        if (hayImpactos[(byte)GEnums.TipoImpacto.CalentamientoGlobal])
+                        if (hayImpactos[(byte)GEnums.TipoImpacto.clima])
                         {
-                            impactosAcumular[(byte)GEnums.TipoImpacto.CalentamientoFosil] = impactosAcumular[(byte)GEnums.TipoImpacto.CalentamientoGlobal] - impactosAcumular[(byte)GEnums.TipoImpacto.CarbonoBiogenico];
-                            hayImpactos[(byte)GEnums.TipoImpacto.CalentamientoFosil] = true;
+                            impactosAcumular[(byte)GEnums.TipoImpacto.clima_fosil] = impactosAcumular[(byte)GEnums.TipoImpacto.clima] - impactosAcumular[(byte)GEnums.TipoImpacto.clima_bio];
+                            hayImpactos[(byte)GEnums.TipoImpacto.clima_fosil] = true;
                         }
                     }
 
@@ -194,15 +193,15 @@ namespace BDFuentes.ClasesInternas.Factores
                         {
                             // An input-section dataset stores every impact with its sign reversed:
                             // an accumulated value of 5 is saved as -5.
-                            if (dsu.Datasets[id].Seccion == GEnums.TipoSeccion.Entrada)
+                            if (dsu.Datasets[id].Seccion == GEnums.TipoSeccion.Almacen)
                             {
                                 // The double to decimal cast throws OverflowException for NaN,
                                 // infinity, or values beyond the decimal range.
-                                dsuParaGuardar.GetMetodo(met)[id].Set((GEnums.TipoImpacto)i, (decimal)(-impactosAcumular[i]));
+                                (dsuParaGuardar.GetMetodo(met)[id] as IImpacto).Set((GEnums.TipoImpacto)i, (decimal)(-impactosAcumular[i]));
                             }
                             else
                             {
-                                dsuParaGuardar.GetMetodo(met)[id].Set((GEnums.TipoImpacto)i, (decimal)impactosAcumular[i]);
+                                (dsuParaGuardar.GetMetodo(met)[id] as IImpacto).Set((GEnums.TipoImpacto)i, (decimal)impactosAcumular[i]);
                             }
                         }
                     }
@@ -229,7 +228,7 @@ namespace BDFuentes.ClasesInternas.Factores
 
                 // The lookup happens only when the dataset-user result is not Local. Otherwise the
                 // method returns false with UNIDADNULA.
-                if (Base.GetDatasetsUsuario(out dsuLocalOnline) != GEnums.ResultadoBDOnline.Local && dsuLocalOnline.GetMetodo(metodo).ContainsKey(id))
+                if (Base.GetDatasetsUsuario(out dsuLocalOnline) != GEnums.ResultadoBDOnline.Error && dsuLocalOnline.GetMetodo(metodo).ContainsKey(id))
                 {
                     List<GEnums.TipoImpacto> lista = [];
 
@@ -237,7 +236,7 @@ namespace BDFuentes.ClasesInternas.Factores
 
                     foreach (GEnums.TipoImpacto tipo in lista)
                     {
-                        decimal? valor = dsuLocalOnline.GetMetodo(metodo)[id].Get(tipo);
+                        decimal? valor = (dsuLocalOnline.GetMetodo(metodo)[id] as IImpacto).Get(tipo);
 
                         if (valor.HasValue)
                         {
@@ -278,7 +277,7 @@ namespace BDFuentes.ClasesInternas.Factores
         {
             lock (this)
             {
-                if (Base.GetDatasetsUsuario(out DatasetsUsuario dsuLocalOnline) != GEnums.ResultadoBDOnline.Local)
+                if (Base.GetDatasetsUsuario(out DatasetsUsuario dsuLocalOnline) != GEnums.ResultadoBDOnline.Error)
                 {
                     // This is deferred and parallel, and it is evaluated once for each foreach
                     // that follows.

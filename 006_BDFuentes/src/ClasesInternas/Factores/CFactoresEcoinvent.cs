@@ -2,8 +2,8 @@ using DataSetsBase.Comunes;
 using DataSetsBase.Comunes.Metodos;
 using DataSetsBase.Ecoinvent;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using PasarelaBD;
 
 namespace BDFuentes.ClasesInternas.Factores
@@ -42,7 +42,7 @@ namespace BDFuentes.ClasesInternas.Factores
                 // value are skipped instead of being added as zero.
                 foreach (GEnums.TipoImpacto tipo in lista)
                 {
-                    decimal? valor = Base.GetCache().GetMetodo(metodo)[id].Get(tipo);
+                    decimal? valor = (Base.GetCache().GetMetodo(metodo)[id] as IImpacto).Get(tipo);
 
                     if (valor.HasValue)
                     {

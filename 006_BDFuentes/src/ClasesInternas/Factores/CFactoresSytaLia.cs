@@ -1,8 +1,8 @@
 using DataSetsBase.Comunes;
 using DataSetsBase.Comunes.Metodos;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using PasarelaBD;
 
 namespace BDFuentes.ClasesInternas.Factores

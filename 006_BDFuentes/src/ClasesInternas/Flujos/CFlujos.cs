@@ -8,9 +8,9 @@ using DataSetsBase.Comunes.Metodos;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using GEnums;
-using Globales.FlujosElementales;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using PasarelaBD;
 using UPR = DataSetsBase.Fuentes_Comunes.UPR;
 
@@ -28,14 +28,14 @@ namespace BDFuentes.ClasesInternas.Flujos
         public ResultadoBDOnline GetUPR(out List<DatasetUPR> flujos)
         {
             ResultadoBDOnline r = PasarelaBD.CFuentes.LeerDatasetsUsuario();
-            flujos = r == ResultadoBDOnline.VacíaONoEncontrada ? null : Base.GetCache().Flujos.UPRs;
+            flujos = r == ResultadoBDOnline.Error ? null : Base.GetCache().Flujos.UPRs;
             return r;
         }
 
         public ResultadoBDOnline GetCompuestos(out List<DatasetCompuesto> flujos)
         {
             ResultadoBDOnline r = PasarelaBD.CFuentes.LeerDatasetsUsuario();
-            flujos = r == ResultadoBDOnline.VacíaONoEncontrada ? null : Base.GetCache().Flujos.Compuestos;
+            flujos = r == ResultadoBDOnline.Error ? null : Base.GetCache().Flujos.Compuestos;
             return r;
         }
 
@@ -49,7 +49,7 @@ namespace BDFuentes.ClasesInternas.Flujos
             List<uint> nodosEnCascada = null;
             DatasetsUsuario add = new DatasetsUsuario();
             add.OnlineCambios.UPRs.Add(idBase);
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == ResultadoBDOnline.VacíaONoEncontrada)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == ResultadoBDOnline.Error)
                 return false;
 
             List<UPR> lista = new List<UPR>();
@@ -125,7 +125,7 @@ namespace BDFuentes.ClasesInternas.Flujos
                         Calidad = item.Calidad
                     });
 
-                    if (item.Tipo == TipoFlujo.ProductoReferencia || item.Tipo == TipoFlujo.SubProductoReferencia)
+                    if (item.Tipo == TipoFlujo.DatasetUsuario || item.Tipo == TipoFlujo.SytaLia)
                         esComposiciónRapida = true;
                     iteradorId++;
                     // Each field of Calidad is 3 bits (0–7), taken at bit offsets 0, 3, 6 and 12;
@@ -163,12 +163,12 @@ namespace BDFuentes.ClasesInternas.Flujos
 
                 if (!esComposiciónRapida)
                 {
-                    if (ndsu.Datasets[idBase].Tipo == TipoFuente.CompuestoUsuario || ndsu.Datasets[idBase].Tipo == TipoFuente.CompuestoUsuarioRefecia)
+                    if (ndsu.Datasets[idBase].Tipo == TipoFuente.CompuestoUsuario || ndsu.Datasets[idBase].Tipo == TipoFuente.CompuestoUsuarioReferencia)
                         ndsu.Datasets[idBase].Tipo = default;
                 }
                 else
                 {
-                    ndsu.Datasets[idBase].Tipo = TipoFuente.CompuestoUsuarioRefecia;
+                    ndsu.Datasets[idBase].Tipo = TipoFuente.CompuestoUsuarioReferencia;
                 }
             }
 
@@ -347,10 +347,10 @@ namespace BDFuentes.ClasesInternas.Flujos
 
                 // Empty factor entries are made for every method so that the Set calls below find
                 // a target. TryAdd keeps any entry that already exists.
-                ndsu.GetMetodo(Metodos.HuellaHidrica)
+                ndsu.GetMetodo(Metodos.HuellaHídrica)
                     .TryAdd(dv.Id, new DatasetAgua() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.CO2_Sytalia)
+                ndsu.GetMetodo(Metodos.Coste)
                     .TryAdd(dv.Id, new DatasetCoste() { Id = dv.Id });
 
                 ndsu.GetMetodo(Metodos.ILCD)
@@ -365,55 +365,55 @@ namespace BDFuentes.ClasesInternas.Flujos
                 ndsu.GetMetodo(Metodos.EF31_EN15804)
                     .TryAdd(dv.Id, new DatasetEF31_EN15804() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.ReCiPe_2008_m_Hierachist)
+                ndsu.GetMetodo(Metodos.CML2001_base)
                     .TryAdd(dv.Id, new DatasetCML() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.IPCC_2001)
+                ndsu.GetMetodo(Metodos.IPCC2001)
                     .TryAdd(dv.Id, new DatasetIPCC2001() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.IPCC_2007)
+                ndsu.GetMetodo(Metodos.IPCC2007)
                     .TryAdd(dv.Id, new DatasetIPCC2007() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.IPCC_2013)
+                ndsu.GetMetodo(Metodos.IPCC2013)
                     .TryAdd(dv.Id, new DatasetIPCC2013() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.IPCC_2013CarbonFeedback)
+                ndsu.GetMetodo(Metodos.IPCC2013_cf)
                     .TryAdd(dv.Id, new DatasetIPCC2013cf() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.IPCC_2021)
+                ndsu.GetMetodo(Metodos.IPCC2021)
                     .TryAdd(dv.Id, new DatasetIPCC2021() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.IPCC_eco)
+                ndsu.GetMetodo(Metodos.IPCC_Ecoinvent)
                     .TryAdd(dv.Id, new DatasetIPCCeco() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.IPCC_eco_cc)
+                ndsu.GetMetodo(Metodos.IPCC_OECC)
                     .TryAdd(dv.Id, new DatasetIPCCoecc() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.ReCiPe_2008)
+                ndsu.GetMetodo(Metodos.ReCiPe)
                     .TryAdd(dv.Id, new DatasetReCiPe() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.ReCiPe_2008_ep)
+                ndsu.GetMetodo(Metodos.ReCiPe_Endpoint)
                     .TryAdd(dv.Id, new DatasetReCiPe_ep() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.ReCiPe_2008_ep_ea)
+                ndsu.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Agua)
                     .TryAdd(dv.Id, new DatasetReCiPe_ep_ea() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.ReCiPe_2008_ep_em)
+                ndsu.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Mar)
                     .TryAdd(dv.Id, new DatasetReCiPe_ep_em() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.ReCiPe_2008_ep_et)
+                ndsu.GetMetodo(Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre)
                     .TryAdd(dv.Id, new DatasetReCiPe_ep_et() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.ReCiPe_2008_ep_r)
+                ndsu.GetMetodo(Metodos.ReCiPe_Endpoint_Recursos)
                     .TryAdd(dv.Id, new DatasetReCiPe_ep_r() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.ReCiPe_2008_ep_s)
+                ndsu.GetMetodo(Metodos.ReCiPe_Endpoint_Salud)
                     .TryAdd(dv.Id, new DatasetReCiPe_ep_s() { Id = dv.Id });
 
                 ndsu.GetMetodo(Metodos.TRACI)
                     .TryAdd(dv.Id, new DatasetTRACI() { Id = dv.Id });
 
-                ndsu.GetMetodo(Metodos.EPD)
+                ndsu.GetMetodo(Metodos.EPD_EN15804_Ecoinvent)
                     .TryAdd(dv.Id, new DatasetEPD_EN15804eco() { Id = dv.Id });
 
                 // Every method in the enum is indexed by the fuel id, so each must already have an
@@ -446,7 +446,7 @@ namespace BDFuentes.ClasesInternas.Flujos
             DatasetsUsuario add = new DatasetsUsuario();
             add.OnlineCambios.UPRs.Add(idBase);
             add.OnlineCambios.CompuestosYFactores.Add(idBase);
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == ResultadoBDOnline.VacíaONoEncontrada)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == ResultadoBDOnline.Error)
                 return false;
 
             double multiplicador;

@@ -1,5 +1,4 @@
-using BDFuentes.PasarelaBD;
-using Datos.ExtensionesCS;
+using PasarelaBD;
 using DataSetsBase;
 using DataSetsBase.Ecoinvent;
 using GMsj;

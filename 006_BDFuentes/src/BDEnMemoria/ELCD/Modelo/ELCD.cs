@@ -1,8 +1,6 @@
-using BDFuentes.BDEnMemoria.ELCD.XML;
 
 using DataSetsBase.Fuentes_Comunes;
 
-using GBDs.Comunes;
 
 using GEnums;
 

@@ -1,6 +1,5 @@
 using DataSetsBase.Fuentes_Comunes;
 
-using GBDs.Comunes;
 
 using Microsoft.EntityFrameworkCore;
 

@@ -143,14 +143,14 @@ namespace BDFuentes.BDEnMemoria.SytaLia.Modelo
 		{
 			modelBuilder
 			.Entity<DatasetCategoria>()
-			.HasOne((Dataset?)null)
+			.HasOne<Dataset>()
 			.WithMany(dc => dc.DatasetCategorias_FK)
 			.HasForeignKey(x => x.IdDataset)
 			.IsRequired()
 			.OnDelete(DeleteBehavior.Cascade);
 
 			modelBuilder.Entity<DatasetCategoria>()
-				 .HasOne((Categoria?)null)
+				 .HasOne<Categoria>()
 				 .WithMany()
 				 .HasForeignKey(x => x.IdCategoria)
 				 .IsRequired()
@@ -192,7 +192,7 @@ namespace BDFuentes.BDEnMemoria.SytaLia.Modelo
 		public static void CrearModeloFK(ModelBuilder modelBuilder)
 		{
 			modelBuilder.Entity<DatasetTraduccion>()
-			  .HasOne((Dataset?)null)
+			  .HasOne<Dataset>()
 			  .WithOne(x => x.Traduccion_FK)
 			  .HasForeignKey<DatasetTraduccion>(x => x.Id)
 			  .IsRequired()
