@@ -99,7 +99,7 @@ namespace ComplementosInterfaz.Combos
 
         void CargarIdsEcoinvent(uint version, Expression<Func<Ecoinvent, bool>> filtros)
         {
-            idsEcoinvent = Globales.Fuentes.GCFuentes.Ecoinvent.FiltrarYOrdenarPor(version, filtros);
+            idsEcoinvent = Globales.Fuentes.GCFuentes.Ecoinvent.FiltrarYOrdenarPor<bool>(version, filtros, null);
             idsLock.Release();
         }
         #endregion
