@@ -6,7 +6,7 @@ using DataSetsBase.ACV;
 using DataSetsBase.Ecoinvent;
 using DataSetsBase.Fuentes;
 using Globales;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using GEnums;
 using Traductor;
 using BDFuentes.ClasesInternas;
@@ -51,11 +51,11 @@ internal static class CExportarFuentes{
         {
             foreach (Elemento elemento in aux.Elementos)
             {
-                if (!ecoinvent15804 && elemento.Tipo == GEnums.TipoElemento.Fuente)
+                if (!ecoinvent15804 && elemento.Tipo == GEnums.TipoElemento.Ecoinvent)
                 {
                     foreach (FlujoEcoinvent datoEI in elemento.FlujoEcoinventFK)
                     {
-                        if (GCFuentes.Ecoinvent.GetDatos(datoEI.IdEcoinvent).Fuente == TipoModelo.Ecoinvent15804)
+                        if (GCFuentes.Ecoinvent.GetDatos(datoEI.IdEcoinvent).Fuente == TipoModelo.EN15804)
                         {
                             ecoinvent15804 = true;
                             // This break leaves only the current flow loop; the aggregated flows
@@ -68,7 +68,7 @@ internal static class CExportarFuentes{
                     {
 						if(! datoEI.IdEcoinventBase.HasValue) { continue; }
 
-						if (GCFuentes.Ecoinvent.GetDatos(datoEI.IdEcoinventBase.Value).Fuente == TipoModelo.Ecoinvent15804)
+						if (GCFuentes.Ecoinvent.GetDatos(datoEI.IdEcoinventBase.Value).Fuente == TipoModelo.EN15804)
 						{
 							ecoinvent15804 = true;
 							break;
@@ -122,10 +122,10 @@ internal static class CExportarFuentes{
 		Dataset dataset = default;
 		// Walks backwards, so ids appended during the loop are not visited again.
 		for(int i = listaIds.Count -1; i >= 0; i--) {
-            if(! datos.Datasets.TryCogerValor(listaIds[i], ref dataset)){ 
+            if(! datos.Datasets.TryCogerValor(listaIds[i], out dataset)){ 
 				return false;
 			} 
-			if(dataset.Seccion == TipoSeccion.Transporte)
+			if(dataset.Seccion == TipoSeccion.Vehiculo)
 			{
 				if(dataset.Vehiculo_FK.IdCombustible.HasValue){
 					if(!listaIds.Contains(dataset.Vehiculo_FK.IdCombustible.Value)){
@@ -153,25 +153,25 @@ internal static class CExportarFuentes{
 		for(int idIndex = 0; idIndex < ids.Count;idIndex++){
 			foreach(DatasetUPR upr in datos.Flujos.UPRs.Where(x => x.IdPadre == ids[idIndex])){
                 // Skips children that are already listed, which stops cycles from looping forever.
-                if(upr.Tipo == TipoFlujo.Dataset && upr.IdDataset.HasValue && ids.Contains(upr.IdDataset.Value)){
+                if(upr.Tipo == TipoFlujo.DatasetUsuario && upr.IdDataset.HasValue && ids.Contains(upr.IdDataset.Value)){
                     continue;
                 }
 
-                if(upr.Tipo == TipoFlujo.Ecoinvent && upr.IdEcoinvent.HasValue){
+                if(upr.Tipo == TipoFlujo.EcoInvent && upr.IdEcoinvent.HasValue){
                     if(!GCFuentes.Ecoinvent.TieneEcoinvent(GEnums.VersionEcoinvent.GetVersion(upr.IdEcoinvent.Value)))
                     {
                         GMsj.MsgBox.Ver(Traductor.ResC.Cadena("Cannot export, Ecoinvent must be installed") + " (v." + GEnums.VersionEcoinvent.GetTxtVersion(upr.IdEcoinvent.Value) + "):" + "\n\n" + datos.Datasets[upr.IdPadre].Nombre, "Air.e", MessageBoxButton.OK, MessageBoxImage.Warning);
                         return false;
                     }
 
-                    if(GCFuentes.Ecoinvent.GetDatos(upr.IdEcoinvent.Value).Fuente == TipoModelo.Ecoinvent15804)
+                    if(GCFuentes.Ecoinvent.GetDatos(upr.IdEcoinvent.Value).Fuente == TipoModelo.EN15804)
                     {
                         ecoinvent15804 = true;
                     }
 
                 } else {
                     //CARGAR EN LISTA
-                    if (upr.Tipo == TipoFlujo.Dataset && upr.IdDataset.HasValue)
+                    if (upr.Tipo == TipoFlujo.DatasetUsuario && upr.IdDataset.HasValue)
                     {
                         ids.Add(upr.IdDataset.Value);
                     }
@@ -192,7 +192,7 @@ internal static class CExportarFuentes{
 
 		while(ids.Count > 0){
 			Dataset d = default;
-			if(!datos.Datasets.TryCogerValor(ids[0], ref d)){
+			if(!datos.Datasets.TryCogerValor(ids[0], out d)){
 				return false;
 			}
             
@@ -201,8 +201,8 @@ internal static class CExportarFuentes{
 			foreach(DatasetCategoria datasetCategorias in d.DatasetCategorias_FK){
 				// A category shared by several datasets is copied only once.
 				if(! exportado.Categorias.ExisteId(datasetCategorias.IdCategoria)){		
-					Categoria categoria = default;
-					if(!datos.Categorias.TryCogerValor(datasetCategorias.IdCategoria, ref categoria)){
+					DataSetsBase.Fuentes.Categoria categoria = default;
+					if(!datos.Categorias.TryCogerValor(datasetCategorias.IdCategoria, out categoria)){
 						return false;
 					}
 					exportado.Categorias.Añadir(categoria.Id, categoria);

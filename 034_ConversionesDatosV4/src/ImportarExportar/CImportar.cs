@@ -408,7 +408,7 @@ namespace ImportarExportar
             bool aux2 = false;
             foreach (uint idAux in idEco)
             {
-                if (!Globales.Fuentes.GCFuentes.Ecoinvent.TieneEcoinvent(idAux, ref aux2))
+                if (!Globales.Fuentes.GCFuentes.Ecoinvent.TieneEcoinvent(idAux, out aux2))
                 {
                     inalAux = false;
                     break;
@@ -434,7 +434,7 @@ namespace ImportarExportar
             string aux1 = "";
             foreach (var ee in idEco)
             {
-                if (!Globales.Fuentes.GCFuentes.Ecoinvent.TieneEcoinvent(ee, ref aux2))
+                if (!Globales.Fuentes.GCFuentes.Ecoinvent.TieneEcoinvent(ee, out aux2))
                 {
                     // GetTxtVersion expects a full id, so one is built from the version with that
                     // version in the upper 32 bits and 1 in the lower.

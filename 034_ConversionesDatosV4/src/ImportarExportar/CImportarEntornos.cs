@@ -1,7 +1,7 @@
 using DataSetsBase;
 using DataSetsBase.ACV;
 using Globales;
-using Globales.Sesion;
+using static Globales.Sesion;
 using PasarelaBD;
 using System.Collections.Generic;
 using System.Windows;

@@ -3,7 +3,6 @@ using DataSetsBase;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using Globales;
-using GlobalUI;
 using Microsoft.EntityFrameworkCore;
 using Sesion;
 using System;
@@ -12,7 +11,6 @@ using System.IO.Packaging;
 using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
-using Unidades;
 
 namespace ImportarExportar
 {
@@ -49,7 +47,7 @@ namespace ImportarExportar
         private static bool LeerFuente(Window wnd, ref TipoAccion? accionATodos, DatasetsUsuario datos, List<(UInt32 original, UInt32 nuevo, TipoAccion accion)> mapa, bool combustible)
         {
             DatasetsUsuario datosUsuarioProcesar;
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datosUsuarioProcesar) == GEnums.ResultadoBDOnline.ERROR)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datosUsuarioProcesar) == GEnums.ResultadoBDOnline.Error)
                 return false;
             List<UInt32?> nuevoIds = new List<uint?>();
             List<TipoAccion> acciones = new List<TipoAccion>();
@@ -57,8 +55,8 @@ namespace ImportarExportar
             // acciones and nuevoIds stay index-aligned with the datasets this call does not skip.
             foreach (var x in datos.Datasets.Select(x => x.Value))
             {
-                if ((combustible && x.Seccion != GEnums.TipoSeccion.COMBUSTIBLE) ||
-                    (combustible == false && x.Seccion == GEnums.TipoSeccion.COMBUSTIBLE))
+                if ((combustible && x.Seccion != GEnums.TipoSeccion.Combustible) ||
+                    (combustible == false && x.Seccion == GEnums.TipoSeccion.Combustible))
                     continue;
                 // Names are matched against the user's datasets as read at the start of this call,
                 // not against datasets created later in the same call.
@@ -96,8 +94,8 @@ namespace ImportarExportar
             // at another dataset's decision.
             foreach (var x in datos.Datasets.Select(x => x.Value))
             {
-                if ((combustible && x.Seccion != GEnums.TipoSeccion.COMBUSTIBLE) ||
-                    (combustible == false && x.Seccion == GEnums.TipoSeccion.COMBUSTIBLE))
+                if ((combustible && x.Seccion != GEnums.TipoSeccion.Combustible) ||
+                    (combustible == false && x.Seccion == GEnums.TipoSeccion.Combustible))
                     continue;
                 var accion = acciones[i];
                 var nuevoId = nuevoIds[i];
@@ -130,7 +128,7 @@ namespace ImportarExportar
                     default:
                         {
                             UInt32 lastId = 0;
-                            if (Globales.Fuentes.GCFuentes.Usuario.Datasets.Crear(x.Seccion, x.Tipo, x.Nombre, ref lastId) == false)
+                            if (Globales.Fuentes.GCFuentes.Usuario.Datasets.Crear(x.Seccion, x.Tipo, x.Nombre, out lastId) == false)
                             {
                                 BorrarNuevasBD(mapa);
                                 return false;
@@ -151,7 +149,7 @@ namespace ImportarExportar
         /// </summary>
         private static bool ComprobarUnidades(Dataset importada, Dataset destino)
         {
-            if (destino.Seccion == GEnums.TipoSeccion.TRANSPORTES &&
+            if (destino.Seccion == GEnums.TipoSeccion.Vehiculo &&
                importada.Vehiculo_FK!.PorPasajero != destino.Vehiculo_FK!.PorPasajero)
                 return false; //No pueden convertirse vehículos de tonelada/Km a pasajero/Km.
             var impU = Globales.Unidades.GCUnidades.GetIdUnidadSI(importada.IdUnidadPara);
@@ -175,7 +173,7 @@ namespace ImportarExportar
             {
                 foreach (var x in mapa)
                 {
-                    if (ds.Value.Seccion == GEnums.TipoSeccion.TRANSPORTES && 
+                    if (ds.Value.Seccion == GEnums.TipoSeccion.Vehiculo && 
                         ds.Value.Vehiculo_FK!.IdCombustible != null && 
                         ds.Value.Vehiculo_FK.IdCombustible == x.original)
                     {
@@ -194,7 +192,7 @@ namespace ImportarExportar
         {
             foreach (var x in datos.Flujos.UPRs)
             {
-                if (x.Tipo == GEnums.TipoFlujo.CONSUMO &&
+                if (x.Tipo == GEnums.TipoFlujo.DatasetUsuario &&
                     x.IdDataset != null)
                 {
                     foreach (var y in mapa)
@@ -235,7 +233,7 @@ namespace ImportarExportar
         private static bool GuardarBD(DatasetsUsuario datos, List<(UInt32 original, UInt32 nuevo, TipoAccion accion)> mapaFuentes)
         {
             DatasetsUsuario datosUsuarioProcesar;
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datosUsuarioProcesar) == GEnums.ResultadoBDOnline.ERROR)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datosUsuarioProcesar) == GEnums.ResultadoBDOnline.Error)
             {
                 BorrarNuevasBD(mapaFuentes);
                 return false;
@@ -258,7 +256,7 @@ namespace ImportarExportar
                             categorias.Add(datos.Categorias[cat.IdCategoria].Nombre);
                     }
                 }
-                if (ds.Seccion == GEnums.TipoSeccion.TRANSPORTES)
+                if (ds.Seccion == GEnums.TipoSeccion.Vehiculo)
                 {
                     if (Globales.Fuentes.GCFuentes.Usuario.Datasets.Guardar(tupla.nuevo, ds.Nombre, ds.Descripcion, ds.Fuente, ds.Ubicacion, categorias, ds.FechaInicio, ds.FechaFin, ds.IdUnidadPara, ds.Vehiculo_FK.IdCombustible, ds.Vehiculo_FK.IdCombustibleSF, ds.Vehiculo_FK.Consumo, ds.Vehiculo_FK.IduConsumo, ds.Vehiculo_FK.PorPasajero, ds.Vehiculo_FK.Aereo) == false)
                     {

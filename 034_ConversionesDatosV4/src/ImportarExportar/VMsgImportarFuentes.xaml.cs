@@ -1,4 +1,4 @@
-using CImportarFuentes;
+using static ImportarExportar.CImportarFuentes;
 using Traductor;
 
 namespace ImportarExportar
