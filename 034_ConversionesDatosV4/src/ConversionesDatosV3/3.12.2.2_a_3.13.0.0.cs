@@ -3,7 +3,7 @@ using ConversionesDatosV3.AireV31300;
 using ConversionesDatosV3.BasesDatos.Exportados;
 using System;
 using System.Data;
-using static ConversionesDatosV3.InternalGEnums;
+using ConversionesDatosV3.InternalGEnums;
 
 namespace ConversionesDatosV3
 {

@@ -1,5 +1,4 @@
 using ConversionesDatosV3.AireV31300;
-using ConversionesDatosV3.AireV31400;
 using ConversionesDatosV3.BasesDatos.Exportados;
 
 namespace ConversionesDatosV3

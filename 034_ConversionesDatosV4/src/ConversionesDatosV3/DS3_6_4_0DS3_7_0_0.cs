@@ -1,4 +1,3 @@
-using DatosAire;
 
 namespace ConversionesDatosV3
 {

@@ -12,7 +12,6 @@ namespace V3aV4
     internal partial class CModificarBD
     {
         private readonly List<DataSetAire> entornos;
-        private enum Tablas : byte { ALMACEN = 0, ALMPRODUCTOS = 1, ENERGIA = 2, MATERIAPRIMA = 3, RESIDUO = 4, SERVICIO = 5, USOTERRENO = 6, VEHICULO = 7, COMBUSTIBLE = 8 }
         readonly string[] tablas = new string[] { "ALMACEN", "ENERGIA", "MATERIAPRIMA", "RESIDUO", "SERVICIO", "USOTERRENO", "VEHICULO", "COMBUSTIBLE" };
         List<ModeloConv> conv = new List<ModeloConv>();
         List<ModeloConv> convFijos = new List<ModeloConv>();

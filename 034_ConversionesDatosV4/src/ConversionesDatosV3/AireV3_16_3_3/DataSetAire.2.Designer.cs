@@ -4,12 +4,6 @@ namespace ConversionesDatosV3.AireV3_16_3_3;
 /// <summary>
 ///Represents a strongly typed in-memory cache of data.
 ///</summary>
-[global::System.Serializable()]
-[global::System.ComponentModel.DesignerCategoryAttribute("code")]
-[global::System.ComponentModel.ToolboxItem(true)]
-[global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-[global::System.Xml.Serialization.XmlRootAttribute("DataSetAire")]
-[global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
 public partial class DataSetAire : global::System.Data.DataSet {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
