@@ -10,6 +10,22 @@ namespace ConversionesDatosV3
     partial class DS3_12_2_2DS3_13_0_0
     {
         /// <summary>
+        /// Every quantity still linked to a spreadsheet takes the sheet's total and loses the link,
+        /// in each table with an idt_cantidad column.
+        /// </summary>
+        public static void ConvertirEntorno(ref AireV31200.DataSetAire dsantiguo)
+        {
+            foreach (DataTable t in dsantiguo.Tables)
+            {
+                if (t.TableName == "HOJACALCULOS" || t.Columns.IndexOf("idt_cantidad") == -1)
+                    continue;
+                foreach (DataRow r in t.Rows)
+                    ConvertirHojaCalculo(dsantiguo, r);
+            }
+            dsantiguo.VERSION.Rows[0][0] = "3.13.0.0";
+        }
+
+        /// <summary>
         /// Replaces a quantity linked to a spreadsheet with that spreadsheet's current total. If no
         /// sheet has that id, FindByid returns null and reading total throws.
         /// </summary>
