@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using GLOBAL;
 
 namespace V2aV3
 {

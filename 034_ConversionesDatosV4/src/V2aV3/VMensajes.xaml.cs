@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows;
-using Global;
 
 namespace V2aV3
 {

@@ -1,4 +1,3 @@
-using Global;
 
 namespace V3aV4
 {
