@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DataSetsBase;
-using DataSetsBase.DatasetsUsuario;
+using static DataSetsBase.DatasetsUsuario;
 
 namespace API_3_19_0_7.Sync;
 

@@ -1,4 +1,4 @@
-using DataSetsBase.DatasetsUsuario;
+using static DataSetsBase.DatasetsUsuario;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,4 +1,5 @@
 namespace API_3_19_0_7.BasesDatos.Entorno;
+using DataSetsBase.ACV;
 internal partial class CEntorno {
 	/// <summary>
 	/// Rows are only updated, never inserted, so each flow must already exist. Everything is

@@ -3,8 +3,6 @@ using DataSetsBase;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using Microsoft.EntityFrameworkCore;
-using Unidades;
-using Unidades.Converters.SI;
 
 namespace API_3_19_0_7.BasesDatos.Fuentes
 {
@@ -30,14 +28,14 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             // and Duplicar look each method up by the same member and cast the value to that
             // table's entity type, so a mismatch there shows up as an InvalidCastException.
             dsf.SetMetodo(
-                GEnums.Metodos.Factores,
+                GEnums.Metodos.HuellaHídrica,
                 await gp.DatasetsAguas
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.Costes,
+                GEnums.Metodos.Coste,
                 await gp.DatasetsCostes
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
@@ -72,7 +70,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.CML,
+                GEnums.Metodos.CML2001_base,
                 await gp.DatasetsCMLs
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
@@ -100,7 +98,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.IPCC2013cf,
+                GEnums.Metodos.IPCC2013_cf,
                 await gp.DatasetsIPCC2013cfs
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
@@ -114,14 +112,14 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.IPCCeco,
+                GEnums.Metodos.IPCC_Ecoinvent,
                 await gp.DatasetsIPCCecos
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.IPCCoecc,
+                GEnums.Metodos.IPCC_OECC,
                 await gp.DatasetsIPCCoeccs
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
@@ -135,42 +133,42 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep,
+                GEnums.Metodos.ReCiPe_Endpoint,
                 await gp.DatasetsReCiPe_eps
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_ea,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua,
                 await gp.DatasetsReCiPe_ep_eas
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_em,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar,
                 await gp.DatasetsReCiPe_ep_ems
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_et,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre,
                 await gp.DatasetsReCiPe_ep_ets
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_r,
+                GEnums.Metodos.ReCiPe_Endpoint_Recursos,
                 await gp.DatasetsReCiPe_ep_rs
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_s,
+                GEnums.Metodos.ReCiPe_Endpoint_Salud,
                 await gp.DatasetsReCiPe_ep_ss
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
@@ -184,7 +182,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.EPD_EN15804eco,
+                GEnums.Metodos.EPD_EN15804_Ecoinvent,
                 await gp.DatasetsEPDEN15804ecos
                     .AsNoTracking()
                     .ToDictionaryAsync(x => x.Id, x => (object)x)
@@ -202,7 +200,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
         public async Task<DatasetsUsuario> GetPorIds(List<uint> ids, DatasetsUsuario dsf)
         {
             dsf.SetMetodo(
-                GEnums.Metodos.Factores,
+                GEnums.Metodos.HuellaHídrica,
                 await gp.DatasetsAguas
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -210,7 +208,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.Costes,
+                GEnums.Metodos.Coste,
                 await gp.DatasetsCostes
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -250,7 +248,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.CML,
+                GEnums.Metodos.CML2001_base,
                 await gp.DatasetsCMLs
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -282,7 +280,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.IPCC2013cf,
+                GEnums.Metodos.IPCC2013_cf,
                 await gp.DatasetsIPCC2013cfs
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -298,7 +296,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.IPCCeco,
+                GEnums.Metodos.IPCC_Ecoinvent,
                 await gp.DatasetsIPCCecos
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -306,7 +304,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.IPCCoecc,
+                GEnums.Metodos.IPCC_OECC,
                 await gp.DatasetsIPCCoeccs
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -322,7 +320,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep,
+                GEnums.Metodos.ReCiPe_Endpoint,
                 await gp.DatasetsReCiPe_eps
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -330,7 +328,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_ea,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua,
                 await gp.DatasetsReCiPe_ep_eas
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -338,7 +336,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_em,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar,
                 await gp.DatasetsReCiPe_ep_ems
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -346,7 +344,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_et,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre,
                 await gp.DatasetsReCiPe_ep_ets
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -354,7 +352,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_r,
+                GEnums.Metodos.ReCiPe_Endpoint_Recursos,
                 await gp.DatasetsReCiPe_ep_rs
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -362,7 +360,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.ReCiPe_ep_s,
+                GEnums.Metodos.ReCiPe_Endpoint_Salud,
                 await gp.DatasetsReCiPe_ep_ss
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -378,7 +376,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             );
 
             dsf.SetMetodo(
-                GEnums.Metodos.EPD_EN15804eco,
+                GEnums.Metodos.EPD_EN15804_Ecoinvent,
                 await gp.DatasetsEPDEN15804ecos
                     .AsNoTracking()
                     .Where(x => ids.Contains(x.Id))
@@ -440,29 +438,29 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                 // works because the cache was loaded with AsNoTracking, so no other instance with
                 // the same key is tracked yet. If a row with the same key is already attached to
                 // gp, for example after Crear in the same context, Update throws.
-                gp.DatasetsAguas.Update((DatasetAgua)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.Factores))[id]);
-                gp.DatasetsCostes.Update((DatasetCoste)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.Costes))[id]);
+                gp.DatasetsAguas.Update((DatasetAgua)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.HuellaHídrica))[id]);
+                gp.DatasetsCostes.Update((DatasetCoste)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.Coste))[id]);
                 gp.DatasetsILCDs.Update((DatasetILCD)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ILCD))[id]);
                 gp.DatasetsILCDEN15804s.Update((DatasetILCD_EN15804)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ILCD_EN15804))[id]);
                 gp.DatasetsEF31s.Update((DatasetEF31)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.EF31))[id]);
                 gp.DatasetsEF31EN15804s.Update((DatasetEF31_EN15804)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.EF31_EN15804))[id]);
-                gp.DatasetsCMLs.Update((DatasetCML)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.CML))[id]);
+                gp.DatasetsCMLs.Update((DatasetCML)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.CML2001_base))[id]);
                 gp.DatasetsIPCC2001s.Update((DatasetIPCC2001)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCC2001))[id]);
                 gp.DatasetsIPCC2007s.Update((DatasetIPCC2007)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCC2007))[id]);
                 gp.DatasetsIPCC2013s.Update((DatasetIPCC2013)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCC2013))[id]);
-                gp.DatasetsIPCC2013cfs.Update((DatasetIPCC2013cf)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCC2013cf))[id]);
+                gp.DatasetsIPCC2013cfs.Update((DatasetIPCC2013cf)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCC2013_cf))[id]);
                 gp.DatasetsIPCC2021s.Update((DatasetIPCC2021)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCC2021))[id]);
-                gp.DatasetsIPCCecos.Update((DatasetIPCCeco)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCCeco))[id]);
-                gp.DatasetsIPCCoeccs.Update((DatasetIPCCoecc)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCCoecc))[id]);
+                gp.DatasetsIPCCecos.Update((DatasetIPCCeco)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCC_Ecoinvent))[id]);
+                gp.DatasetsIPCCoeccs.Update((DatasetIPCCoecc)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.IPCC_OECC))[id]);
                 gp.DatasetsReCiPes.Update((DatasetReCiPe)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe))[id]);
-                gp.DatasetsReCiPe_eps.Update((DatasetReCiPe_ep)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep))[id]);
-                gp.DatasetsReCiPe_ep_eas.Update((DatasetReCiPe_ep_ea)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_ea))[id]);
-                gp.DatasetsReCiPe_ep_ems.Update((DatasetReCiPe_ep_em)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_em))[id]);
-                gp.DatasetsReCiPe_ep_ets.Update((DatasetReCiPe_ep_et)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_et))[id]);
-                gp.DatasetsReCiPe_ep_rs.Update((DatasetReCiPe_ep_r)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_r))[id]);
-                gp.DatasetsReCiPe_ep_ss.Update((DatasetReCiPe_ep_s)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_s))[id]);
+                gp.DatasetsReCiPe_eps.Update((DatasetReCiPe_ep)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint))[id]);
+                gp.DatasetsReCiPe_ep_eas.Update((DatasetReCiPe_ep_ea)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua))[id]);
+                gp.DatasetsReCiPe_ep_ems.Update((DatasetReCiPe_ep_em)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar))[id]);
+                gp.DatasetsReCiPe_ep_ets.Update((DatasetReCiPe_ep_et)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre))[id]);
+                gp.DatasetsReCiPe_ep_rs.Update((DatasetReCiPe_ep_r)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Recursos))[id]);
+                gp.DatasetsReCiPe_ep_ss.Update((DatasetReCiPe_ep_s)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Salud))[id]);
                 gp.DatasetsTRACIs.Update((DatasetTRACI)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.TRACI))[id]);
-                gp.DatasetsEPDEN15804ecos.Update((DatasetEPD_EN15804eco)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.EPD_EN15804eco))[id]);
+                gp.DatasetsEPDEN15804ecos.Update((DatasetEPD_EN15804eco)((Dictionary<uint, object>)datosNuevos.GetMetodo(GEnums.Metodos.EPD_EN15804_Ecoinvent))[id]);
             }
         }
 
@@ -476,9 +474,9 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
         internal static async Task Duplicar(DatasetsUsuario nuevos, DBContextCifradoOnline ctx)
         {
             await ctx.DatasetsAguas.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.Factores)).Select(x => (DatasetAgua)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.HuellaHídrica)).Select(x => (DatasetAgua)x.Value));
             await ctx.DatasetsCostes.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.Costes)).Select(x => (DatasetCoste)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.Coste)).Select(x => (DatasetCoste)x.Value));
             await ctx.DatasetsILCDs.AddRangeAsync(
                 ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ILCD)).Select(x => (DatasetILCD)x.Value));
             await ctx.DatasetsILCDEN15804s.AddRangeAsync(
@@ -488,7 +486,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             await ctx.DatasetsEF31EN15804s.AddRangeAsync(
                 ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.EF31_EN15804)).Select(x => (DatasetEF31_EN15804)x.Value));
             await ctx.DatasetsCMLs.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.CML)).Select(x => (DatasetCML)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.CML2001_base)).Select(x => (DatasetCML)x.Value));
             await ctx.DatasetsIPCC2001s.AddRangeAsync(
                 ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCC2001)).Select(x => (DatasetIPCC2001)x.Value));
             await ctx.DatasetsIPCC2007s.AddRangeAsync(
@@ -496,31 +494,31 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             await ctx.DatasetsIPCC2013s.AddRangeAsync(
                 ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCC2013)).Select(x => (DatasetIPCC2013)x.Value));
             await ctx.DatasetsIPCC2013cfs.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCC2013cf)).Select(x => (DatasetIPCC2013cf)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCC2013_cf)).Select(x => (DatasetIPCC2013cf)x.Value));
             await ctx.DatasetsIPCC2021s.AddRangeAsync(
                 ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCC2021)).Select(x => (DatasetIPCC2021)x.Value));
             await ctx.DatasetsIPCCecos.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCCeco)).Select(x => (DatasetIPCCeco)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCC_Ecoinvent)).Select(x => (DatasetIPCCeco)x.Value));
             await ctx.DatasetsIPCCoeccs.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCCoecc)).Select(x => (DatasetIPCCoecc)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.IPCC_OECC)).Select(x => (DatasetIPCCoecc)x.Value));
             await ctx.DatasetsReCiPes.AddRangeAsync(
                 ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe)).Select(x => (DatasetReCiPe)x.Value));
             await ctx.DatasetsReCiPe_eps.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep)).Select(x => (DatasetReCiPe_ep)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint)).Select(x => (DatasetReCiPe_ep)x.Value));
             await ctx.DatasetsReCiPe_ep_eas.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_ea)).Select(x => (DatasetReCiPe_ep_ea)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua)).Select(x => (DatasetReCiPe_ep_ea)x.Value));
             await ctx.DatasetsReCiPe_ep_ems.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_em)).Select(x => (DatasetReCiPe_ep_em)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar)).Select(x => (DatasetReCiPe_ep_em)x.Value));
             await ctx.DatasetsReCiPe_ep_ets.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_et)).Select(x => (DatasetReCiPe_ep_et)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre)).Select(x => (DatasetReCiPe_ep_et)x.Value));
             await ctx.DatasetsReCiPe_ep_rs.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_r)).Select(x => (DatasetReCiPe_ep_r)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Recursos)).Select(x => (DatasetReCiPe_ep_r)x.Value));
             await ctx.DatasetsReCiPe_ep_ss.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_ep_s)).Select(x => (DatasetReCiPe_ep_s)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.ReCiPe_Endpoint_Salud)).Select(x => (DatasetReCiPe_ep_s)x.Value));
             await ctx.DatasetsTRACIs.AddRangeAsync(
                 ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.TRACI)).Select(x => (DatasetTRACI)x.Value));
             await ctx.DatasetsEPDEN15804ecos.AddRangeAsync(
-                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.EPD_EN15804eco)).Select(x => (DatasetEPD_EN15804eco)x.Value));
+                ((Dictionary<uint, object>)nuevos.GetMetodo(GEnums.Metodos.EPD_EN15804_Ecoinvent)).Select(x => (DatasetEPD_EN15804eco)x.Value));
         }
     }
 }

@@ -28,5 +28,11 @@ namespace API_3_19_0_7.BasesDatos.Sesion
             fila.Datos = datos;
             await gl.SaveChangesAsync();
         }
+        public async Task SetNumeroLicencia(string numLicencia)
+        {
+            var fila = await gl.Contadoress.FirstAsync();
+            fila.NumLicencia = numLicencia;
+            await gl.SaveChangesAsync();
+        }
     }
 }

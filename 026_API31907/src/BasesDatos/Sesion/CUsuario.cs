@@ -38,6 +38,11 @@ namespace API_3_19_0_7.BasesDatos.Sesion
             await gn.SaveChangesAsync();
             await gn.Database.CommitTransactionAsync();
         }
+        public async Task GuardarIdioma(ushort id, byte idioma)
+        {
+            await gn.Usuarios.Where(x => x.Id == id)
+                .ExecuteUpdateAsync(s => s.SetProperty(x => x.Idioma, idioma));
+        }
         public async Task Borrar(ushort idUsuario)
         {
             await gn.Usuarios.Where(x => x.Id == idUsuario)

@@ -26,6 +26,7 @@ internal static class CContadores
             switch (res)
             {
                 case "ActualizarDatos_Set": await new BasesDatos.Sesion.CContadores(_context).ActualizarDatos_Set(entrada[0].GetString()!); return true;
+                case "SetNumeroLicencia": await new BasesDatos.Sesion.CContadores(_context).SetNumeroLicencia(entrada[0].GetString()!); return true;
             }
         }
         return false;

@@ -1,0 +1,263 @@
+using API_3_19_0_7.BasesDatos.EF.Aire;
+using API_3_19_0_7.BasesDatos.ModelosFuentes;
+using API_3_19_0_7.Sync;
+using API_3_19_0_7.Traductor;
+using DataSetsBase;
+using DataSetsBase.ACV;
+using DataSetsBase.Fuentes;
+using DataSetsBase.Fuentes_Comunes;
+using GEnums;
+using static Globales.Unidades;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Query;
+using Microsoft.EntityFrameworkCore.Storage;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace API_3_19_0_7.BasesDatos.Fuentes
+{
+	/// <summary>
+	/// Deleting datasets; kept out of the build until GCUnidades holds EliminarImpuestosObjetos and
+	/// the grouped-delete helpers (CContextCA, DBContextBase) have a home.
+	/// </summary>
+	partial class CFuentes
+	{
+        /// <summary>
+        /// Deletes the given datasets and every row that depends on them. An empty list takes the
+        /// lock and releases it without touching the database.
+        /// </summary>
+        public async Task Borrar(List<uint> ids)
+        {
+            await ctxSesion.GetLockConexionesAsync(dominio);
+
+            if (ids.Count > 0)
+            {
+                try
+                {
+                    await ctx.Database.BeginTransactionAsync();
+
+                    // This is read before any delete: the categories still linked to datasets that
+                    // are not being removed.
+                    var cats = await ctx.DatasetsDSsCategorias.AsNoTracking().Where(x => !ids.Contains(x.IdDataset)).Select(x => x.IdCategoria).Distinct().ToArrayAsync();
+
+                    // Taxes attached to these datasets are removed through the unit globals, keyed
+                    // by the id as a string.
+                    Globales.Unidades.GCUnidades.EliminarImpuestosObjetos(TipoSeccion.Dataset, ids.Select(x => x.ToString()).ToArray(), idioma);
+                    // Each table below follows the same pattern. A single id uses an equality
+                    // filter. Several ids go through ElementosEliminarEnGruposIDSqlite, and an
+                    // empty result from it falls back to a plain Contains filter.
+                    if (ids.Count == 1)
+                    {
+                        // Dependent rows are deleted before the dataset rows (flows, compounds,
+                        // UPRs, category links, then datasets), so no row is left pointing at a
+                        // removed dataset.
+                        await ctx.FlujosDatasets.AsNoTracking().Where(x => x.IdDataset == ids.Single()).ExecuteDeleteAsync();
+                    }
+                    else
+                    {
+                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
+                        if (listaIdsTemporal.Count == 0)
+                        {
+                            await ctx.FlujosDatasets.AsNoTracking().Where(x => ids.Contains(x.IdDataset.Value)).ExecuteDeleteAsync();
+                        }
+                        else
+                        {
+                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
+                                ctx.FlujosDatasets.AsNoTracking().Where(x => ids.Contains(x.IdDataset.Value)),
+                                x => x.IdDataset,
+                                x => x,
+                                [x => x.IdDataset], idsEliminar: listaIdsTemporal, selValida: x => x
+                            );
+                            await ctx.FlujosDatasets.AsNoTracking().Where(x => idsBorrar.Contains(x.IdDataset.Value)).ExecuteDeleteAsync();
+                        }
+                    }
+
+                    if (ids.Count == 1)
+                    {
+                        await ctx.DatasetsCompuestos.Where(x => x.IdDataset == ids.Single()).ExecuteDeleteAsync();
+                    }
+                    else
+                    {
+                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
+                        if (listaIdsTemporal.Count == 0)
+                        {
+                            await ctx.DatasetsCompuestos.Where(x => ids.Contains(x.IdDataset)).ExecuteDeleteAsync();
+                        }
+                        else
+                        {
+                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
+                                ctx.DatasetsCompuestos,
+                                x => x.IdDataset,
+                                x => x,
+                                [x => x.IdDataset], idsEliminar: listaIdsTemporal, selValida: x => x
+                            );
+                            await ctx.DatasetsCompuestos.Where(x => idsBorrar.Contains(x.IdDataset)).ExecuteDeleteAsync();
+                        }
+                    }
+
+                    if (ids.Count == 1)
+                    {
+                        await ctx.DatasetsUPRs.Where(x => x.IdPadre == ids.Single()).ExecuteDeleteAsync();
+                    }
+                    else
+                    {
+                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
+                        if (listaIdsTemporal.Count == 0)
+                        {
+                            await ctx.DatasetsUPRs.Where(x => ids.Contains(x.IdPadre)).ExecuteDeleteAsync();
+                        }
+                        else
+                        {
+                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
+                                ctx.DatasetsUPRs,
+                                x => x.IdPadre,
+                                x => x,
+                                [x => x.IdPadre], idsEliminar: listaIdsTemporal, selValida: x => x
+                            );
+                            await ctx.DatasetsUPRs.Where(x => idsBorrar.Contains(x.IdPadre)).ExecuteDeleteAsync();
+                        }
+                    }
+
+                    if (ids.Count == 1)
+                    {
+                        await ctx.DatasetsDSsCategorias.Where(x => x.IdDataset == ids.Single()).ExecuteDeleteAsync();
+                    }
+                    else
+                    {
+                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
+                        if (listaIdsTemporal.Count == 0)
+                        {
+                            await ctx.DatasetsDSsCategorias.Where(x => ids.Contains(x.IdDataset)).ExecuteDeleteAsync();
+                        }
+                        else
+                        {
+                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
+                                ctx.DatasetsDSsCategorias,
+                                x => x.IdDataset,
+                                x => x,
+                                [x => x.IdDataset], idsEliminar: listaIdsTemporal, selValida: x => x
+                            );
+                            await ctx.DatasetsDSsCategorias.Where(x => idsBorrar.Contains(x.IdDataset)).ExecuteDeleteAsync();
+                        }
+                    }
+
+                    if (ids.Count == 1)
+                    {
+                        await ctx.Datasets.Where(x => x.Id == ids.Single()).ExecuteDeleteAsync();
+                    }
+                    else
+                    {
+                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
+                        if (listaIdsTemporal.Count == 0)
+                        {
+                            await ctx.Datasets.Where(x => ids.Contains(x.Id)).ExecuteDeleteAsync();
+                        }
+                        else
+                        {
+                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
+                                ctx.Datasets,
+                                x => x.Id,
+                                x => x,
+                                [x => x.Id], idsEliminar: listaIdsTemporal, selValida: x => x
+                            );
+                            await ctx.Datasets.Where(x => idsBorrar.Contains(x.Id)).ExecuteDeleteAsync();
+                        }
+                    }
+
+                    var catsBorrar = await ctx.DatasetsDSsCategorias.AsNoTracking().Where(x => cats.Contains(x.IdCategoria)).Select(x => x.IdCategoria).Distinct().ToListAsync();
+                    var catsBorrar2 = catsBorrar.Where(x => !cats.Contains(x)).ToList();
+                    if (catsBorrar2.Count > 0)
+                    {
+                        await ctx.DatasetsCategorias.Where(x => catsBorrar2.Contains(x.Id)).ExecuteDeleteAsync();
+                    }
+
+                    // Nothing is committed until every table has been cleared. A failure at any
+                    // step leaves all of them as they were.
+                    await ctx.Database.CommitTransactionAsync();
+                }
+                catch (Exception ex)
+                {
+                    // On failure, a message is built per id from the first reference found: a UPR
+                    // of another dataset, a vehicle that uses it as fuel, or an LCA flow. The
+                    // "^bd" prefix marks the text for display to the user.
+                    ctxSesion.SoltarLockConexiones(dominio);
+                    string msjError = "";
+                    try
+                    {
+                        foreach (var x in ids)
+                        {
+                            {
+                                var ds = await ctx.Datasets.AsNoTracking().FirstAsync(o => o.Id == x);
+                                msjError += $"{CTraducir.Get(idioma, "Usuarios")} \"{ds.Nombre}\" {CTraducir.Get(idioma, "in use. Delete cancel.")}\n\n";
+                            }
+
+                            {
+                                // IdPadre != x leaves out the dataset's own UPR rows, which do not
+                                // count as outside uses.
+                                var upr = await ctx.DatasetsUPRs.AsNoTracking().FirstOrDefaultAsync(o => o.IdPadre != x && o.IdDataset == x);
+                                if (upr != null)
+                                {
+                                    msjError += $"[UPR] {(await ctx.Datasets.AsNoTracking().FirstAsync(o => o.Id == upr.IdPadre)).Nombre}";
+                                    continue;
+                                }
+                            }
+
+                            {
+                                var ds = await ctx.Datasets.AsNoTracking().FirstOrDefaultAsync(x2 => x2.Vehiculo_FK != null && x2.Vehiculo_FK.IdCombustible == x);
+                                if (ds != null)
+                                {
+                                    msjError += $"[{ds.Nombre}] {ds.Nombre}";
+                                    continue;
+                                }
+                            }
+
+                            {
+                                var rp = await ctx.FlujosDatasets.AsNoTracking().FirstOrDefaultAsync(x2 => x2.IdDataset == x);
+                                if (rp != null)
+                                {
+                                    string ent = CTraducir.Get(idioma, "LCA");
+                                    msjError += $"[{ent}] {(await ctx.Entornos.AsNoTracking().FirstAsync(o => o.Id == rp.IdEntorno)).Nombre}\n - ";
+                                    var enSeccion = CTraducir.Get(idioma, "sf271");
+                                    msjError += $"[{enSeccion}] {(await ctx.Elementos.AsNoTracking().FirstAsync(o => o.Id == rp.IdElemento)).Nombre}";
+                                    continue;
+                                }
+                            }
+                        }
+                    }
+                    catch
+                    {
+                        CSQLite.ExMsj(ex);
+                    }
+                    throw new Exception($"^bd{msjError}");                    
+                }
+                // This is reached only after a commit, because the catch always throws. Other
+                // users get all three flags for each deleted id, so their copies drop it.
+                foreach (var x in ctxSesion.GetUsuariosConectados(dominio))
+                {
+                    if (x.IdUsuario != idUsuario)
+                    {
+                        foreach (var id in ids)
+                        {
+                            if (!x.CambiosDatasets.Datasets.Contains(id))
+                            {
+                                x.CambiosDatasets.Datasets.Add(id);
+                            }
+                            if (!x.CambiosDatasets.CompuestosYFactores.Contains(id))
+                            {
+                                x.CambiosDatasets.CompuestosYFactores.Add(id);
+                            }
+                            if (!x.CambiosDatasets.UPRs.Contains(id))
+                            {
+                                x.CambiosDatasets.UPRs.Add(id);
+                            }
+                        }
+                    }
+                }
+            }
+
+            ctxSesion.SoltarLockConexiones(dominio);
+        }
+	}
+}
