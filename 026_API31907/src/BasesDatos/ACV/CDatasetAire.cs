@@ -42,10 +42,9 @@ namespace API_3_19_0_7.BasesDatos.ACV
 
         internal static async Task GuardarElementoEntornoTrans(DBContextCifradoOnline ctx, DataSetsBase.ACV.Entorno etn)
         {
-            // The entity is forced to Added so this call always inserts the environment row, then
-            // marks it Unchanged so later saves in the same transaction do not insert or update it
-            // again.
-            ctx.Entornos.Entry(etn).State = EntityState.Added; // Si no guardaban otro usuario y yo luego unidades y cambio el ID cambios equivocado
+            // The environment row, made before by SQLNuevo, is updated, then marked Unchanged so
+            // later saves in the same transaction do not update it again.
+            ctx.Entornos.Entry(etn).State = EntityState.Modified;
             await ctx.SaveChangesAsync();
             ctx.Entornos.Entry(etn).State = EntityState.Unchanged;
 
