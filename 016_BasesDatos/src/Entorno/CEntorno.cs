@@ -12,7 +12,7 @@ namespace BasesDatos.Entorno
 {
     using Entorno = DataSetsBase.ACV.Entorno;
 
-    internal class CEntorno(CBaseDatos bd)
+    internal partial class CEntorno(CBaseDatos bd)
     {
         private readonly CBaseDatos bd = bd;
 
@@ -52,8 +52,8 @@ namespace BasesDatos.Entorno
             }
             catch (Exception ex)
             {
-                // When an exception is caught, the method returns without calling ReleaseLock
-                // here. The same pattern appears in every method below.
+                // When an exception is caught, CSQLite.ExMsj releases the lock, not this method.
+                // The same pattern appears in every method below.
                 CSQLite.ExMsj(ex, bd);
                 return false;
             }

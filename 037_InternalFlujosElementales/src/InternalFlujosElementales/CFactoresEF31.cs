@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GEnums;
-using Globales.Unidades;
+using static Globales.Unidades;
 using Microsoft.EntityFrameworkCore;
 using InternalFlujosElementales.BaseDatos;
 using InternalFlujosElementales.EF;
@@ -147,7 +147,7 @@ namespace InternalFlujosElementales
             {
                 // The non-cancer human toxicity name gets a "[FETP]" suffix. Every other impact
                 // keeps the base name.
-                case TipoImpacto.HTnc:
+                case TipoImpacto.toxicidad_ncancer:
                     return base.GetNombreImpacto(impacto) + " [FETP]";
                 default:
                     return base.GetNombreImpacto(impacto);
