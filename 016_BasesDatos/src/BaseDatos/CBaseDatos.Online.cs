@@ -4,37 +4,42 @@ internal partial class CBaseDatos
 {
 	/// <summary>
 	/// Client side of the online mode: each call names the server function ("&lt;Class&gt;&lt;Method&gt;")
-	/// and gets its answer. This build has no server connection yet, so Iniciar refuses every
-	/// server domain and the calls fail with an error that names the function.
+	/// and gets its answer from the server part (API31907), which works on the MySQL database named
+	/// after the domain, on the server set in the local configuration.
 	/// </summary>
 	internal class COnline(CBaseDatos bd)
 	{
 		private readonly CBaseDatos bd = bd;
 
+		private static string Idioma => Traductor.ResC.EnEspañol ? "es" : "en";
+
 		/// <summary>
 		/// Connects to the database of dominio on the server (externo: the one set in the local
 		/// configuration).
 		/// </summary>
-		public bool Iniciar(string dominio, bool externo) => false;
+		public bool Iniciar(string dominio, bool externo)
+		{
+			if (!ServidorExterno.Main.Iniciar(dominio)) return false;
+			ServidorExterno.Main.AsignarUsuario();
+			return true;
+		}
 
 		public bool Get<T>(string funcion, out T resultado, CancellationTokenSource? ts = null)
 		{
-			resultado = default!;
-			throw SinServidor("Get", typeof(T).Name, funcion);
+			resultado = ServidorExterno.Main.Instance.Get<T>(funcion, Idioma);
+			return true;
 		}
 
 		public bool Put(string funcion, params object[] entrada)
 		{
-			throw SinServidor("Put", "", funcion);
+			ServidorExterno.Main.Instance.Put(funcion, Idioma, entrada);
+			return true;
 		}
 
 		public bool Post<T>(string funcion, out T resultado, params object[] entrada)
 		{
-			resultado = default!;
-			throw SinServidor("Post", typeof(T).Name, funcion);
+			resultado = ServidorExterno.Main.Instance.Post<T>(funcion, Idioma, entrada);
+			return true;
 		}
-
-		private static Exception SinServidor(string verbo, string tipo, string funcion)
-			=> new InvalidOperationException($"No server connection\n\nCBaseDatos.Online.cs/{verbo}/{tipo}/{funcion}");
 	}
 }

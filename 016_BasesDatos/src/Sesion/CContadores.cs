@@ -141,7 +141,7 @@ namespace BasesDatos.Sesion
 			{
 				if (bd.EsOnline())
 				{
-					ok = bd.Online.Put("SetNumeroLicencia", [num_licencia]);
+					ok = bd.Online.Put("CContadoresSetNumeroLicencia", [num_licencia]);
 				}
 				else
 				{
