@@ -47,6 +47,20 @@ public class AireOnlineTests : ServidorOnlineTest
     }
 
     [MariaDbFact]
+    public void Estudio_SeCopiaSobreElNuevoSinDuplicarSuEquivalencia()
+    {
+        ushort origen = Servidor.Post<ushort>("CEntornoSQLNuevo", "es", [false]);
+        ushort copia = Servidor.Post<ushort>("CEntornoSQLNuevo", "es", [false]);
+
+        Servidor.Put("CEntornoCrearCopia", "es", [origen, copia, "Copia"]);
+        Servidor.Put("CEntornoActivar", "es", [new List<ushort> { copia }]);
+
+        Entorno listado = Assert.Single(Servidor.Post<List<Entorno>>("CEntornoLeerLista", "es", [true]));
+        Assert.Equal((copia, "Copia", (byte)0), (listado.Id, listado.Nombre, listado.Version));
+        Assert.Single(Servidor.Post<DtoDatasetACVPrueba>("CEntornoSQLCargar", "es", [copia]).ACV.Entorno.EquivalenciaUnidadFK);
+    }
+
+    [MariaDbFact]
     public void Estudio_SeBloqueaParaElUsuarioConectado()
     {
         ushort id = Servidor.Post<ushort>("CEntornoSQLNuevo", "es", [true]);
