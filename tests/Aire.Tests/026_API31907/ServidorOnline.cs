@@ -11,7 +11,7 @@ public class ServidorOnline
 
 /// <summary>
 /// The MySQL server of the online mode (MariaDB here). AIRE_MYSQL_HOST, _PORT, _USER and _PASSWORD
-/// name it (127.0.0.1, 3306, aire, aire when unset); the tests are skipped when it does not answer.
+/// name it (127.0.0.1, 3306, aire, aire when unset); the tests are skipped only when no server answers.
 /// </summary>
 public sealed class MariaDbFactAttribute : FactAttribute
 {
@@ -39,7 +39,8 @@ public sealed class MariaDbFactAttribute : FactAttribute
             con.Open();
             return true;
         }
-        catch (Exception) { return false; }
+        catch (MySqlException e) when (e.ErrorCode == MySqlErrorCode.UnableToConnectToHost) { return false; }
+        catch (MySqlException) { return true; }
     }
 }
 
