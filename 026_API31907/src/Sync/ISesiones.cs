@@ -16,7 +16,7 @@ public interface ISesiones
     /// </summary>
     Task GetLockConexionesAsync(string dominio);
     void SoltarLockConexiones(string dominio);
-    CRefrescoOnline GetCambiosDatasets(string dominio, ushort id);
+    CRefrescoOnline? GetCambiosDatasets(string dominio, ushort id);
     IEnumerable<UsuarioConectado> GetUsuariosConectados(string dominio);
     void ResetCambiosDatasets(string dominio, ushort id);
 }
