@@ -17,5 +17,6 @@ public enum TipoSeccion : byte
     // Ecoinvent follows the eight sections, so a loop from Almacen up to Ecoinvent covers them all.
     Ecoinvent,
     FlujoElemental,
+    indicador,
     MAXV
 }
