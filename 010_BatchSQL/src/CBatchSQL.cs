@@ -95,9 +95,9 @@ namespace BatchSQL
 				if (File.Exists("script.sql"))
 				{
 					// Realizar backup de la BD solo si hay script.sql
-					if (!File.Exists(@".\userdata\aire.old"))
+					if (!File.Exists(@"./userdata/aire.old"))
 					{
-						helper.CopiarArchivo(@".\userdata\aire.db", @".\userdata\aire.old", ref resultado);
+						helper.CopiarArchivo(@"./userdata/aire.db", @"./userdata/aire.old", ref resultado);
 						if (!resultado)
 						{
 							helper.VerMensajeSync(CTraductor.Cadena("error_backup"));
@@ -129,7 +129,7 @@ namespace BatchSQL
 					{
 						// The backup is deleted only after both the script and the factor check
 						// pass.
-						helper.BorrarArchivo(@".\userdata\aire.old", ref resultado);
+						helper.BorrarArchivo(@"./userdata/aire.old", ref resultado);
 					}
 
 				}

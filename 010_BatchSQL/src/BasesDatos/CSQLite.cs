@@ -17,7 +17,7 @@ namespace BatchSQL.BasesDatos
 
             strConn = new SqliteConnectionStringBuilder()
             {
-                DataSource = Directory.GetCurrentDirectory() + @"\userdata\aire.db",
+                DataSource = Directory.GetCurrentDirectory() + @"/userdata/aire.db",
                 Mode = SqliteOpenMode.ReadWrite
             }.ToString();
         }

@@ -76,6 +76,9 @@ namespace BatchSQL.Factores
 
             // Sobreescritura de textos solo si es arreglo
             // ********************************************
+            // Local function: the window types are loaded only when a repair runs.
+            static void Textos()
+            {
             var dicts = new System.Windows.Application()
             {
                 Resources =
@@ -93,6 +96,8 @@ namespace BatchSQL.Factores
             {
                 Source = new System.Uri("pack://application:,,,/Traductor;component/DicVentanas.en.xaml")
             });
+            }
+            Textos();
             // ********************************************
 
             if (!Globales.Unidades.Crear())

@@ -10,7 +10,7 @@ using System.Globalization;
 
 namespace BatchSQL.Factores
 {
-    class DBContextCifrado : TablasDBContext
+    class DBContextCifrado : DataSetsBase.Base.TablasDBContext
     {
         private static readonly CompareInfo cmpInfo = CultureInfo.InvariantCulture.CompareInfo;
 
@@ -24,7 +24,7 @@ namespace BatchSQL.Factores
 
             strConn = new SqliteConnectionStringBuilder
             {
-                DataSource = @".\userdata\aire.db",
+                DataSource = @"./userdata/aire.db",
                 Mode = SqliteOpenMode.ReadWrite
             }.ToString();
 

@@ -3,6 +3,7 @@ using BuscarActualizacion;
 
 namespace Aire.Tests.BuscarActualizacionTests;
 
+[Collection("AireBatchPipe")]
 public class BatchHelperTests
 {
     [Fact]
