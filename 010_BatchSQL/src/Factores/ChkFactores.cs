@@ -245,7 +245,7 @@ namespace BatchSQL.Factores
                         {
                             // The extended CML method is stored in the CML table, so inserting a
                             // CML row also requires recalculating it.
-                            metodos.Add(GEnums.Metodos.eCMLExtendido);
+                            metodos.Add(GEnums.Metodos.CML2001_nobase);
                         }
                     }
                 }
@@ -363,15 +363,15 @@ namespace BatchSQL.Factores
                         // again. The break after Remove and after Add is needed, because changing
                         // a list while a foreach runs over it throws.
                         if (subc.Cantidad < 0 &&
-                           (metodo == GEnums.Metodos.eIPCC2001 ||
-                           metodo == GEnums.Metodos.eIPCC2007 ||
-                           metodo == GEnums.Metodos.eIPCC2013 ||
-                           metodo == GEnums.Metodos.eIPCC2013CF ||
-                           metodo == GEnums.Metodos.eIPCC2021))
+                           (metodo == GEnums.Metodos.IPCC2001 ||
+                           metodo == GEnums.Metodos.IPCC2007 ||
+                           metodo == GEnums.Metodos.IPCC2013 ||
+                           metodo == GEnums.Metodos.IPCC2013_cf ||
+                           metodo == GEnums.Metodos.IPCC2021))
                         {
                             foreach (Globales.CDSFactor f in factores_subs)
                             {
-                                if (f.Impacto == GEnums.TipoImpacto.eBiogenicWP)
+                                if (f.Impacto == GEnums.TipoImpacto.clima_bio)
                                 {
                                     factores_subs.Remove(f);
                                     break;
@@ -380,9 +380,9 @@ namespace BatchSQL.Factores
 
                             foreach (Globales.CDSFactor f in factores_subs)
                             {
-                                if (f.Impacto == GEnums.TipoImpacto.eGWP)
+                                if (f.Impacto == GEnums.TipoImpacto.clima)
                                 {
-                                    factores_subs.Add(new(GEnums.TipoImpacto.eBiogenicWP, f.Valor, f.IdUnidad));
+                                    factores_subs.Add(new(GEnums.TipoImpacto.clima_bio, f.Valor, f.IdUnidad));
                                     break;
                                 }
                             }
@@ -399,13 +399,13 @@ namespace BatchSQL.Factores
                         }
                     }
 
-                    if ((metodo == GEnums.Metodos.eIPCC2001 ||
-                        metodo == GEnums.Metodos.eIPCC2007 ||
-                        metodo == GEnums.Metodos.eIPCC2013 ||
-                        metodo == GEnums.Metodos.eIPCCOECC ||
-                        metodo == GEnums.Metodos.eIPCC2013CF ||
-                        metodo == GEnums.Metodos.eIPCCEco ||
-                        metodo == GEnums.Metodos.eIPCC2021))
+                    if ((metodo == GEnums.Metodos.IPCC2001 ||
+                        metodo == GEnums.Metodos.IPCC2007 ||
+                        metodo == GEnums.Metodos.IPCC2013 ||
+                        metodo == GEnums.Metodos.IPCC_OECC ||
+                        metodo == GEnums.Metodos.IPCC2013_cf ||
+                        metodo == GEnums.Metodos.IPCC_Ecoinvent ||
+                        metodo == GEnums.Metodos.IPCC2021))
                     {
                         // UPRs
                         Dictionary<uint, List<Globales.CDSFactor>> fsUPRs = [];
@@ -413,7 +413,7 @@ namespace BatchSQL.Factores
                         // compounds below cut-off.
                         foreach (DataSetsBase.Fuentes.DatasetUPR upr in filtro_id_uprs)
                         {
-                            if (upr.Tipo == GEnums.TipoFlujo.eProceso)
+                            if (upr.Tipo == GEnums.TipoFlujo.Elemental)
                             {
                                 if (upr.IdCompuesto.HasValue)
                                 {
@@ -433,17 +433,17 @@ namespace BatchSQL.Factores
                         {
                             double kgs = sn_upr[idx_upr++];
 
-                            if (upr.Tipo == GEnums.TipoFlujo.eProceso)
+                            if (upr.Tipo == GEnums.TipoFlujo.Elemental)
                             {
                                 if (upr.IdCompuesto.HasValue)
                                 {
                                     foreach (Globales.CDSFactor f in fsUPRs[(uint)upr.IdCompuesto])
                                     {
-                                        if (f.Impacto == GEnums.TipoImpacto.eGWP)
+                                        if (f.Impacto == GEnums.TipoImpacto.clima)
                                         {
-                                            result_impacto[(int)GEnums.TipoImpacto.eGWPSinCompuestosBajoCorte] +=
+                                            result_impacto[(int)GEnums.TipoImpacto.clima_directas] +=
                                                                         (decimal)(kgs * f.Valor);
-                                            hay_impacto[(int)GEnums.TipoImpacto.eGWPSinCompuestosBajoCorte] = true;
+                                            hay_impacto[(int)GEnums.TipoImpacto.clima_directas] = true;
                                         }
                                     }
                                 }
@@ -452,12 +452,12 @@ namespace BatchSQL.Factores
 
                         // The below-cut-off GWP is total GWP minus the process-input GWP, e.g. 10
                         // − 7 = 3. It is only set when component GWP exists.
-                        if (hay_impacto[(int)GEnums.TipoImpacto.eGWP])
+                        if (hay_impacto[(int)GEnums.TipoImpacto.clima])
                         {
-                            result_impacto[(int)GEnums.TipoImpacto.eGWPCompuestosBajoCorte] =
-                                        result_impacto[(int)GEnums.TipoImpacto.eGWP] -
-                                              result_impacto[(int)GEnums.TipoImpacto.eGWPSinCompuestosBajoCorte];
-                            hay_impacto[(int)GEnums.TipoImpacto.eGWPCompuestosBajoCorte] = true;
+                            result_impacto[(int)GEnums.TipoImpacto.clima_indirectas] =
+                                        result_impacto[(int)GEnums.TipoImpacto.clima] -
+                                              result_impacto[(int)GEnums.TipoImpacto.clima_directas];
+                            hay_impacto[(int)GEnums.TipoImpacto.clima_indirectas] = true;
                         }
                     }
 
