@@ -3,11 +3,12 @@ using BasesDatos.EF.Aire;
 using Microsoft.EntityFrameworkCore;
 using System.Linq.Expressions;
 using Globales;
-using Unidades;
 
 namespace BasesDatos.ACV
 {
-    internal class CDatasetAire
+    using Entorno = DataSetsBase.ACV.Entorno;
+
+    internal partial class CDatasetAire
     {
         private readonly CBaseDatos bd;
 
