@@ -194,7 +194,7 @@ namespace BatchSQL.Factores
         {
             /// <summary>
             /// The index equals the GEnums.Metodos ordinal. "CML" appears at both 4 and 5: slot 5
-            /// is skipped everywhere, and CML at 4 also triggers eCMLExtendido.
+            /// is skipped everywhere, and CML at 4 also triggers CML2001_nobase.
             /// </summary>
             internal static readonly string[] TABLAS_METODOS =
                 ["ILCD", "ILCD_EN15804", "EF31", "AGUA", "CML", "CML", "RECIPE", "RECIPE_EP_S",
