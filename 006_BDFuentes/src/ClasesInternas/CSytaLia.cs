@@ -74,7 +74,7 @@ namespace BDFuentes.ClasesInternas
             // rather than null.
             GetDS = new DatasetSytaLia();
             //Comprobamos que la base de datos existe
-            if (File.Exists(".\\dbdata\\sytalia.db") && File.Exists(".\\dbdata\\solidforestc.db"))
+            if (File.Exists(".\\dbdata\\sytalia.db") && File.Exists(".\\dbdata\\sytaliac.db"))
             {
                 try
                 {
