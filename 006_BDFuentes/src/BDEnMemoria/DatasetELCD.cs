@@ -57,7 +57,7 @@ namespace BDFuentes.BDEnMemoria
 
             for (Metodos i = 0; i < Metodos.MAXV; i++)
             {//si son iones ya existen
-                // Ions are skipped here because their entries already exist.
+                // CML non-baseline shares the CML baseline entry, so it already exists.
                 if (i == Metodos.CML2001_nobase) continue;
                 // Each method gets an empty factor object for the new id, so the accumulation
                 // further down can read and add to it.
@@ -83,7 +83,7 @@ namespace BDFuentes.BDEnMemoria
                     // Compound ids run from 1 in the order their material flows appear.
                     nuevo.Flujos.Compuestos.Add(new DatasetCompuesto() { Id = k++, IdDataset = ii, IdCompuesto = upr.IdCompuesto.Value, Cantidad=upr.Cantidad, IduCantidad=upr.IduCantidad });
                     //recuperación de los factres del compuesto
-                    for (Metodos i = 0; i < Metodos.CML2001_nobase; i++)
+                    for (Metodos i = 0; i < Metodos.MAXV; i++)
                     {
                         // The list is rebuilt for each method, so one method's factors never add
                         // into another's.

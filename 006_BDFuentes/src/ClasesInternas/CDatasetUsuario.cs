@@ -209,7 +209,7 @@ namespace BDFuentes.ClasesInternas
                         });
                     }
 
-                    // Impact factors are copied for every method except IPCCb, which gets no entry
+                    // Impact factors are copied for every method except CML2001_nobase, which gets no entry
                     // for the copy.
                     for (Metodos t = 0; t < Metodos.MAXV; t++)
                     {

@@ -212,7 +212,7 @@ namespace BDFuentes.ClasesInternas
                     });
                 }
 
-                // Same rule as for user datasets: every method except IPCCb gets a new row
+                // Same rule as for user datasets: every method except CML2001_nobase gets a new row
                 // carrying the source values.
                 for (Metodos t = 0; t < Metodos.MAXV; t++)
                 {

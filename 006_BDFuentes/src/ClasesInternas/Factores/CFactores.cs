@@ -62,8 +62,8 @@ namespace BDFuentes.ClasesInternas.Factores
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.TRACI).Add(id, new DatasetTRACI() { Id = id });
                 dsuParaGuardar.GetMetodo(GEnums.Metodos.EPD_EN15804_Ecoinvent).Add(id, new DatasetEPD_EN15804eco() { Id = id });
 
-                // Methods are visited in enum order from ILCD up to MAX. The ACUMULATIVA1 and
-                // COSTE entries created above are only filled if they fall inside this range.
+                // Methods are visited in enum order from ILCD up to MAXV. The HuellaHídrica and
+                // Coste entries created above are only filled if they fall inside this range.
                 for (GEnums.Metodos met = GEnums.Metodos.ILCD; met < GEnums.Metodos.MAXV; met++)
                 {
                     // The arrays are indexed by the byte value of TipoImpacto, so every impact
@@ -88,8 +88,8 @@ namespace BDFuentes.ClasesInternas.Factores
                         double valorSI = GCUnidades.ConvertirSI(compuesto.IduCantidad, compuesto.Cantidad);
 
                         // For a negative quantity under the IPCC methods, the
-                        // DemandaOxigenoPositiva factor is replaced with a copy of the
-                        // CalentamientoGlobal factor. The loop breaks right after Remove or Add,
+                        // clima_absorciones factor is replaced with a copy of the
+                        // clima factor. The loop breaks right after Remove or Add,
                         // so the list is never enumerated after it changes.
                         if (compuesto.Cantidad < 0)
                         {
