@@ -349,7 +349,7 @@ namespace BDFuentes.Bucles {
 			while (dsCalculos.Bases.Count > 1) {
 				dsCalculos.Bases.RemoveAt(1);
 			}
-			foreach (DatasetCompuesto dc in dsCalculos.Compuestos) {
+			foreach (DatasetCompuesto dc in dsCalculos.Compuestos.Where(x => x.IdDataset == fBase.Id)) {
 				CargarFilaListaElementales(tablasEl[0],
 										   dc.IdCompuesto,
 										   dc.Cantidad,
