@@ -23,31 +23,31 @@ namespace ComplementosInterfaz
             // Order matters: the separator indices below and the range checks in Reiniciar assume
             // exactly this sequence, and m and s must stay the same length and aligned by
             // position.
-            Globales.GEnums.Metodos[] m = [
-                Globales.GEnums.Metodos.EF31,
-                Globales.GEnums.Metodos.EF31EN15804,
-                Globales.GEnums.Metodos.ILCD,
-                Globales.GEnums.Metodos.ILCDEN15804,
-                Globales.GEnums.Metodos.CMLBaseline,
-                Globales.GEnums.Metodos.CMLNonbaseline,
-                Globales.GEnums.Metodos.EPDEN15804e,
-                Globales.GEnums.Metodos.Recipe,
-                Globales.GEnums.Metodos.RecipeH,
-                Globales.GEnums.Metodos.RecipeS,
-                Globales.GEnums.Metodos.RecipeEH,
-                Globales.GEnums.Metodos.RecipeEHA,
-                Globales.GEnums.Metodos.RecipeEM,
-                Globales.GEnums.Metodos.RecipeM,
-                Globales.GEnums.Metodos.IPCCGWP100Unlimited,
-                Globales.GEnums.Metodos.IPCCGWPüber100,
-                Globales.GEnums.Metodos.IPCCGWP100Limited,
-                Globales.GEnums.Metodos.IPCCGWP20,
-                Globales.GEnums.Metodos.OEEC,
-                Globales.GEnums.Metodos.ReCiPe2016Midpoint,
-                Globales.GEnums.Metodos.ReCiPe2016Endpoint,
-                Globales.GEnums.Metodos.TRACI,
-                Globales.GEnums.Metodos.ImpactWorld,
-                Globales.GEnums.Metodos.Ninguno
+            GEnums.Metodos[] m = [
+                GEnums.Metodos.EF31,
+                GEnums.Metodos.EF31_EN15804,
+                GEnums.Metodos.ILCD,
+                GEnums.Metodos.ILCD_EN15804,
+                GEnums.Metodos.CML2001_base,
+                GEnums.Metodos.CML2001_nobase,
+                GEnums.Metodos.EPD_EN15804_Ecoinvent,
+                GEnums.Metodos.ReCiPe,
+                GEnums.Metodos.ReCiPe_Endpoint,
+                GEnums.Metodos.ReCiPe_Endpoint_Salud,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua,
+                GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar,
+                GEnums.Metodos.ReCiPe_Endpoint_Recursos,
+                GEnums.Metodos.IPCC2001,
+                GEnums.Metodos.IPCC2007,
+                GEnums.Metodos.IPCC2013,
+                GEnums.Metodos.IPCC2013_cf,
+                GEnums.Metodos.IPCC_OECC,
+                GEnums.Metodos.IPCC_Ecoinvent,
+                GEnums.Metodos.IPCC2021,
+                GEnums.Metodos.TRACI,
+                GEnums.Metodos.HuellaHídrica,
+                GEnums.Metodos.Coste
             ];
 
             string[] s =
@@ -79,14 +79,14 @@ namespace ComplementosInterfaz
             ];
 
             // Tooltips are set by index c, which equals the item index only while no earlier entry
-            // was skipped; the single skipped entry, Ninguno, is the last one, so the indices
+            // was skipped; the single skipped entry, Coste, is the last one, so the indices
             // still line up.
             for (byte c = 0; c < m.Length; c = (byte)(c + 1))
             {
-                Globales.GEnums.Metodos metodo = m[c];
-                // With SinCoste set, Ninguno is left out, so the list holds 23 methods instead of
+                GEnums.Metodos metodo = m[c];
+                // With SinCoste set, Coste is left out, so the list holds 23 methods instead of
                 // 24 and the last separator is not added.
-                if (!SinCoste || metodo != Globales.GEnums.Metodos.Ninguno)
+                if (!SinCoste || metodo != GEnums.Metodos.Coste)
                 {
                     AñadirItem(metodo, Globales.FlujosElementales.GCFactores.GetNombreMetodo(metodo));
                     if (s[c] != null)
@@ -113,7 +113,7 @@ namespace ComplementosInterfaz
             ((ComboBoxItem)Items[27]).IsEnabled = false;
             if (!SinCoste)
             {
-                // Only added when Ninguno is present; it sits at 29, just before Ninguno at 30.
+                // Only added when Coste is present; it sits at 29, just before Coste at 30.
                 Items.Insert(29, new CItem(null, "-------------------------"));
                 ((ComboBoxItem)Items[29]).IsEnabled = false;
             }
@@ -134,11 +134,11 @@ namespace ComplementosInterfaz
             {
                 if (((CItem)Items[c]).Valor != null)
                 {
-                    List<Globales.GEnums.TipoImpacto> lista = [];
-                    Globales.GEnums.Metodos metodo = (Globales.GEnums.Metodos)((CItem)Items[c]).Valor;
+                    List<GEnums.TipoImpacto> lista = [];
+                    GEnums.Metodos metodo = (GEnums.Metodos)((CItem)Items[c]).Valor;
                     Globales.FlujosElementales.GCFactores.GetImpactos(ref lista, metodo);
                     bool vis = false;
-                    foreach (Globales.GEnums.TipoImpacto impacto in lista)
+                    foreach (GEnums.TipoImpacto impacto in lista)
                     {
                         if (Globales.Sesion.GCSesion.GetImpactoDisponible(metodo, impacto, SoloHuellaCarbono))
                         {
@@ -243,16 +243,16 @@ namespace ComplementosInterfaz
         }
 
         /// <summary>
-        /// Leaves the selection unchanged when the method is not in the list, for example Ninguno
+        /// Leaves the selection unchanged when the method is not in the list, for example Coste
         /// with SinCoste.
         /// </summary>
-        public void Seleccionar(Globales.GEnums.Metodos metodo)
+        public void Seleccionar(GEnums.Metodos metodo)
         {
             foreach (CItem it in Items)
             {
                 if (it.Valor != null)
                 {
-                    if ((Globales.GEnums.Metodos)it.Valor == metodo)
+                    if ((GEnums.Metodos)it.Valor == metodo)
                     {
                         SelectedItem = it;
                         return;
@@ -261,10 +261,10 @@ namespace ComplementosInterfaz
             }
         }
 
-        public Globales.GEnums.Metodos GetMetodo()
+        public GEnums.Metodos GetMetodo()
         {
             // Assumes GetByte returns the stored value of the selected item.
-            return (Globales.GEnums.Metodos)GetByte();
+            return (GEnums.Metodos)GetByte();
         }
     }
 }
