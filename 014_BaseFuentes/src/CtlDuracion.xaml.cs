@@ -53,11 +53,11 @@ namespace BaseFuentes
             // must be set before Cargar fills the duration combo.
             switch (seccion)
             { 
-                case GEnums.TipoSeccion.ENERGIA:
+                case GEnums.TipoSeccion.Energia:
                     cbUnidadPara.Fija1 = TipoUnidad.DURACION;
                     cbUnidadDuracion.Fija1 = TipoUnidad.COMPONENTE_BASE_DIAS;
                     break;
-                case GEnums.TipoSeccion.ESPACIAL_Y_DURACION:
+                case GEnums.TipoSeccion.UsoTerreno:
                     cbUnidadPara.Fija1 = TipoUnidad.DISTANCIA;
                     cbUnidadPara.Fija2 = TipoUnidad.SUPERFICIE;
                     cbUnidadDuracion.Fija1 = TipoUnidad.COMPONENTE_BASE_DIAS;
@@ -71,25 +71,25 @@ namespace BaseFuentes
             string titulo = "";
             switch (seccion)
             {
-                case GEnums.TipoSeccion.ALMACEN_O_CAPTURA:
+                case GEnums.TipoSeccion.Almacen:
                     titulo = UILocal.Cadena<Ventana>("New storage/capture");
                     break;
-                case GEnums.TipoSeccion.COMBUSTIBLE:
+                case GEnums.TipoSeccion.Combustible:
                     titulo = UILocal.Cadena<Ventana>("New fuel");
                     break;
-                case GEnums.TipoSeccion.ENERGIA:
+                case GEnums.TipoSeccion.Energia:
                     titulo = UILocal.Cadena<Ventana>("New energy");
                     break;
-                case GEnums.TipoSeccion.MATERIAL:
+                case GEnums.TipoSeccion.MateriaPrima:
                     titulo = UILocal.Cadena<Ventana>("New raw material");
                     break;
-                case GEnums.TipoSeccion.RESIDUO:
+                case GEnums.TipoSeccion.Residuo:
                     titulo = UILocal.Cadena<Ventana>("New waste");
                     break;
-                case GEnums.TipoSeccion.PROCESOS_SERVICIOS:
+                case GEnums.TipoSeccion.Servicio:
                     titulo = UILocal.Cadena<Ventana>("New process/service");
                     break;
-                case GEnums.TipoSeccion.ESPACIAL_Y_DURACION:
+                case GEnums.TipoSeccion.UsoTerreno:
                     titulo = UILocal.Cadena<Ventana>("New land use");
                     break;
             }
@@ -202,12 +202,12 @@ namespace BaseFuentes
         }
         private void FmnNuevaHC_Click(object sender, RoutedEventArgs e)
         {
-            metodos.Nueva(GEnums.TipoFuente.COMBUSTIBLE);
+            metodos.Nueva(GEnums.TipoFuente.HuellaCarbono);
         }
 
         private void FmnNuevaHA_Click(object sender, RoutedEventArgs e)
         {
-            metodos.Nueva(GEnums.TipoFuente.ARTIFICIAL);
+            metodos.Nueva(GEnums.TipoFuente.HuellaAmbiental);
         }
 
         private void FmnDuplicar_Click(object sender, RoutedEventArgs e)

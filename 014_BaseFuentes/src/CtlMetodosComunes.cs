@@ -126,35 +126,35 @@ namespace BaseFuentes
             ResourceDictionary dicImagenes = new ResourceDictionary() { Source = new Uri("pack://application:,,,/ComplementosInterfaz;component/Resources/IconosFuentes.xaml") };
             switch(SECCION)
             {
-                case GEnums.TipoSeccion.Almacenes:
+                case GEnums.TipoSeccion.Almacen:
                     w.Title = UILocal.Cadena<Ventana>("sf82");
                     w.Icon = (ImageSource)dicImagenes["ico_almacenes"];
                     break;
-                case GEnums.TipoSeccion.Combustibles:
+                case GEnums.TipoSeccion.Combustible:
                     w.Title = UILocal.Cadena<Ventana>("sf64");
                     w.Icon = (ImageSource)dicImagenes["ico_combustibles"];
                     break;
-                case GEnums.TipoSeccion.Energias:
+                case GEnums.TipoSeccion.Energia:
                     w.Title = UILocal.Cadena<Ventana>("sf65");
                     w.Icon = (ImageSource)dicImagenes["ico_energias"];
                     break;
-                case GEnums.TipoSeccion.Materias:
+                case GEnums.TipoSeccion.MateriaPrima:
                     w.Title = UILocal.Cadena<Ventana>("sf52");
                     w.Icon = (ImageSource)dicImagenes["ico_materias"];
                     break;
-                case GEnums.TipoSeccion.Residuos:
+                case GEnums.TipoSeccion.Residuo:
                     w.Title = UILocal.Cadena<Ventana>("sf66");
                     w.Icon = (ImageSource)dicImagenes["ico_residuos"];
                     break;
-                case GEnums.TipoSeccion.ProcesosServicios:
+                case GEnums.TipoSeccion.Servicio:
                     w.Title = UILocal.Cadena<Ventana>("sf68");
                     w.Icon = (ImageSource)dicImagenes["ico_procesos_servicios"];
                     break;
-                case GEnums.TipoSeccion.UsosTerreno:
+                case GEnums.TipoSeccion.UsoTerreno:
                     w.Title = UILocal.Cadena<Ventana>("sf72");
                     w.Icon = (ImageSource)dicImagenes["ico_usosterreno"];
                     break;
-                case GEnums.TipoSeccion.Vehiculos:
+                case GEnums.TipoSeccion.Vehiculo:
                     w.Title = UILocal.Cadena<Ventana>("sf74");
                     w.Icon = (ImageSource)dicImagenes["ico_vehiculos"];
                     break;
@@ -296,7 +296,7 @@ namespace BaseFuentes
 
             // If the user store is offline, this returns after the lists were cleared. Only the
             // two fixed entries are left, and Iniciando stays true.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? lDatasetsUsuario) == GEnums.ResultadoBDOnline.NoConectado) return;
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? lDatasetsUsuario) == GEnums.ResultadoBDOnline.Error) return;
             foreach (DataSetsBase.Fuentes_Comunes.FuenteBase fuente in (ListaMezclada)lista.DataContext)
             {
                 string fuen = fuente.Fuente;
@@ -416,7 +416,7 @@ namespace BaseFuentes
             {
                 if(!listaNombres.Any(x=>x.EsIgual(item))) listaNombres.Add(item);
             }
-            if (listaNombres.Count > 0 && GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? lDatasetsUsuario) != GEnums.ResultadoBDOnline.NoConectado)
+            if (listaNombres.Count > 0 && GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? lDatasetsUsuario) != GEnums.ResultadoBDOnline.Error)
             {
                 Predicate<object>? catss = null;
                 for (int pos = 0; pos < listaNombres.Count; pos++)
@@ -512,8 +512,8 @@ namespace BaseFuentes
             // every type except Independent.
             if (cbFTipo.SelectedIndex > 0)
             {
-                if(cbFTipo.SelectedIndex == 2) lista.Add(x => ((DataSetsBase.Fuentes_Comunes.FuenteBase)x).Tipo == GEnums.TipoFuente.Independent);
-                else lista.Add(x => ((DataSetsBase.Fuentes_Comunes.FuenteBase)x).Tipo != GEnums.TipoFuente.Independent);
+                if(cbFTipo.SelectedIndex == 2) lista.Add(x => ((DataSetsBase.Fuentes_Comunes.FuenteBase)x).Tipo == GEnums.TipoFuente.HuellaCarbono);
+                else lista.Add(x => ((DataSetsBase.Fuentes_Comunes.FuenteBase)x).Tipo != GEnums.TipoFuente.HuellaCarbono);
             }
 
             Predicate<object>? cod = null;
@@ -619,7 +619,7 @@ namespace BaseFuentes
                 // Iniciando is briefly cleared so the recursive call below can run its selection
                 // checks.
                 Iniciando = false;
-                if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? user) != GEnums.ResultadoBDOnline.NoConectado)
+                if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? user) != GEnums.ResultadoBDOnline.Error)
                 {
                     if (lista.SelectedItem == null)
                     {
@@ -773,7 +773,7 @@ namespace BaseFuentes
         /// </summary>
         protected bool GetDatosGuardar(ref string? gNombre, ref string? gDescripcion, ref string? gFuente, ref string? gUbicacion, List<string> categorias, ref short idu_para, ref short? idu_para2)
         {           
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? user) == GEnums.ResultadoBDOnline.NoConectado)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? user) == GEnums.ResultadoBDOnline.Error)
             {
                 return false;
             }

@@ -51,7 +51,7 @@ namespace ELCD
                     var v = new BDFuentes.ModelosFlujos.UPR();
                     // Compound flows take name, CAS, three-level category, country and Io from the
                     // factor table; the indexer expects IdCompuesto to be set and present there.
-                    if (upr.Tipo == TipoFlujo.Compuesto)
+                    if (upr.Tipo == TipoFlujo.Elemental)
                     {
                         var i = Globales.FlujosElementales.GCFactores.Tabla[upr.IdCompuesto.Value];
                         v.Nombre = i.Nombre;
@@ -232,11 +232,11 @@ namespace ELCD
                     ((Image)mnPersonalizar.Icon).Source = (ImageSource)rd["ico_energias"];
                     mnPersonalizar.Header = UILocal.Cadena<CtlELCD>("sf65");
                     break;
-                case TipoSeccion.Materia:
+                case TipoSeccion.MateriaPrima:
                     ((Image)mnPersonalizar.Icon).Source = (ImageSource)rd["ico_materias"];
                     mnPersonalizar.Header = UILocal.Cadena<CtlELCD>("sf52");
                     break;
-                case TipoSeccion.Servicios:
+                case TipoSeccion.Servicio:
                     ((Image)mnPersonalizar.Icon).Source = (ImageSource)rd["ico_procesos_servicios"];
                     mnPersonalizar.Header = UILocal.Cadena<CtlELCD>("sf68");
                     break;
@@ -244,11 +244,11 @@ namespace ELCD
                     ((Image)mnPersonalizar.Icon).Source = (ImageSource)rd["ico_residuos"];
                     mnPersonalizar.Header = UILocal.Cadena<CtlELCD>("sf66");
                     break;
-                case TipoSeccion.Terreno:
+                case TipoSeccion.UsoTerreno:
                     ((Image)mnPersonalizar.Icon).Source = (ImageSource)rd["ico_usosterreno"];
                     mnPersonalizar.Header = UILocal.Cadena<CtlELCD>("sf72");
                     break;
-                case TipoSeccion.Transporte:
+                case TipoSeccion.Vehiculo:
                     ((Image)mnPersonalizar.Icon).Source = (ImageSource)rd["ico_vehiculos"];
                     mnPersonalizar.Header = UILocal.Cadena<CtlELCD>("sf74");
                     break;
@@ -309,15 +309,15 @@ namespace ELCD
                     return UILocal.Cadena<CtlELCD>("sf64");
                 case TipoSeccion.Energia:
                     return UILocal.Cadena<CtlELCD>("sf65");
-                case TipoSeccion.Materia:
+                case TipoSeccion.MateriaPrima:
                     return UILocal.Cadena<CtlELCD>("sf52");
-                case TipoSeccion.Servicios:
+                case TipoSeccion.Servicio:
                     return ResC.CadenaV("sf68");
                 case TipoSeccion.Residuo:
                     return UILocal.Cadena<CtlELCD>("sf66");
-                case TipoSeccion.Terreno:
+                case TipoSeccion.UsoTerreno:
                     return UILocal.Cadena<CtlELCD>("sf72");
-                case TipoSeccion.Transporte:
+                case TipoSeccion.Vehiculo:
                     return UILocal.Cadena<CtlELCD>("sf74");
                 default:
                     return "";

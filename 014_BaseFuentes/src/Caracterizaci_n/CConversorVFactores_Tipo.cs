@@ -16,7 +16,7 @@ namespace BaseFuentes.Caracterización
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return (TipoFlujo)value == TipoFlujo.ELEMENTAL_PRODUCTO || (TipoFlujo)value == TipoFlujo.ELEMENTAL_ECOINVENT;
+            return (TipoFlujo)value == TipoFlujo.Elemental || (TipoFlujo)value == TipoFlujo.EcoInvent;
         }
 
         /// <summary>

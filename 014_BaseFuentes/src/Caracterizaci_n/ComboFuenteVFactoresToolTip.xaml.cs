@@ -41,7 +41,7 @@ namespace BaseFuentes.Caracterización
             bool porPasajero;
             if (r is DataSetsBase.Fuentes.Dataset f)
             {
-                if (GCFuentes.Usuario.GetDatasetsUsuario(out var datasetsUsuario) != ResultadoBDOnline.ERROR)
+                if (GCFuentes.Usuario.GetDatasetsUsuario(out var datasetsUsuario) != ResultadoBDOnline.Error)
                 {
                     ushort[] catsFuente = f.DatasetCategorias_FK.Select(x => ((IDatasetCategoria)x).IdCategoria).ToArray();
                     // Categoria starts null and += on null gives just the joined names; on a load
@@ -68,7 +68,7 @@ namespace BaseFuentes.Caracterización
             }
             // The per-passenger suffix is added only for transport sources whose vehicle is per
             // passenger.
-            if (r.Seccion == TipoSeccion.TRANSPORTE && porPasajero)
+            if (r.Seccion == TipoSeccion.Vehiculo && porPasajero)
             {
                 Para = Para + " " + UILocal.Cadena<Ventana>("and Psg|Mt");
             }

@@ -46,7 +46,7 @@ namespace BaseFuentes.Caracterización
         async Task<bool> ProcesadoAsync()
         {
             // Without the user datasets nothing is computed and the dialog returns false.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out var datasetsUsuario) == ResultadoBDOnline.ERROR)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out var datasetsUsuario) == ResultadoBDOnline.Error)
                 return false;
 
             // Results are gathered in a separate list so listaEl is touched only on the UI thread

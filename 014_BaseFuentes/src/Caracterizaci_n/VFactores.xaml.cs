@@ -46,18 +46,18 @@ namespace BaseFuentes.Caracterización
             this.fBase = fBase;
 
             //Secciones
-            for (GEnums.TipoSeccion tipo = GEnums.TipoSeccion.Resources; tipo < GEnums.TipoSeccion.Ecoinvent; tipo++)
+            for (GEnums.TipoSeccion tipo = GEnums.TipoSeccion.Almacen; tipo < GEnums.TipoSeccion.Ecoinvent; tipo++)
             {
                 cbTipo.AñadirItem(tipo, tipo switch
                 {
-                    GEnums.TipoSeccion.Resources => Traductor.UILocal.Cadena<Ventana>("sf82"),
-                    GEnums.TipoSeccion.Materials => Traductor.UILocal.Cadena<Ventana>("sf64"),
-                    GEnums.TipoSeccion.Energies => Traductor.UILocal.Cadena<Ventana>("sf65"),
-                    GEnums.TipoSeccion.Production => Traductor.UILocal.Cadena<Ventana>("sf52"),
-                    GEnums.TipoSeccion.Waste => Traductor.UILocal.Cadena<Ventana>("sf66"),
-                    GEnums.TipoSeccion.Emissions => Traductor.UILocal.Cadena<Ventana>("sf68"),
-                    GEnums.TipoSeccion.Infrastructure => Traductor.UILocal.Cadena<Ventana>("sf72"),
-                    GEnums.TipoSeccion.Transport => Traductor.UILocal.Cadena<Ventana>("sf74"),
+                    GEnums.TipoSeccion.Almacen => Traductor.UILocal.Cadena<Ventana>("sf82"),
+                    GEnums.TipoSeccion.Combustible => Traductor.UILocal.Cadena<Ventana>("sf64"),
+                    GEnums.TipoSeccion.Energia => Traductor.UILocal.Cadena<Ventana>("sf65"),
+                    GEnums.TipoSeccion.MateriaPrima => Traductor.UILocal.Cadena<Ventana>("sf52"),
+                    GEnums.TipoSeccion.Residuo => Traductor.UILocal.Cadena<Ventana>("sf66"),
+                    GEnums.TipoSeccion.Servicio => Traductor.UILocal.Cadena<Ventana>("sf68"),
+                    GEnums.TipoSeccion.UsoTerreno => Traductor.UILocal.Cadena<Ventana>("sf72"),
+                    GEnums.TipoSeccion.Vehiculo => Traductor.UILocal.Cadena<Ventana>("sf74"),
                     _ => null
                 });
             }
@@ -65,7 +65,7 @@ namespace BaseFuentes.Caracterización
 
             // When the parent is a database source, carbon-footprint datasets are left out of the
             // candidates.
-            cbFlujoDs.SinHuellaCarbono = fBase.Tipo == GEnums.TipoFuente.Basedatos;
+            cbFlujoDs.SinHuellaCarbono = fBase.Tipo == GEnums.TipoFuente.HuellaAmbiental;
 
             lblPasajero.Text = "* " + GCUnidades.GetNombreUnidad((short)-2);
 
@@ -535,7 +535,7 @@ namespace BaseFuentes.Caracterización
             var flujos = du.Flujos.UPRs!.AsParallel().Where(x => x.IdPadre == fBase.Id).ToList();
 
             //Cache de Ecoinvent
-            GCFuentes.Ecoinvent.Cargar(flujos.Where(x => x.Tipo == GEnums.TipoFlujo.Ecoinvent && x.IdEcoinvent != null).DistinctBy(x => x.IdEcoinvent).Select(x => x.IdEcoinvent!.Value).ToList());
+            GCFuentes.Ecoinvent.Cargar(flujos.Where(x => x.Tipo == GEnums.TipoFlujo.EcoInvent && x.IdEcoinvent != null).DistinctBy(x => x.IdEcoinvent).Select(x => x.IdEcoinvent!.Value).ToList());
 
             foreach (var upr1 in flujos)
             {
@@ -550,7 +550,7 @@ namespace BaseFuentes.Caracterización
                     upr2.Ubicacion = com.Pais;
                     upr2.Io = com.Io;
                 }
-                else if (upr1.Tipo == GEnums.TipoFlujo.Ecoinvent)
+                else if (upr1.Tipo == GEnums.TipoFlujo.EcoInvent)
                 {
                     if (upr1.IdEcoinvent != null)
                     {
@@ -588,7 +588,7 @@ namespace BaseFuentes.Caracterización
                         upr2.Fecha = eco.FechaInicio?.ToShortDateString() + " .. " + eco.FechaFin?.ToShortDateString();
                     }
                 }
-                else if (upr1.Tipo == GEnums.TipoFlujo.Fantasma || upr1.Tipo == GEnums.TipoFlujo.Vacio)
+                else if (upr1.Tipo == GEnums.TipoFlujo.Fantasma || upr1.Tipo == GEnums.TipoFlujo.FantasmaSinCaracterizar)
                 {
                     if (upr1.IdFantasma != null)
                     {
@@ -602,13 +602,13 @@ namespace BaseFuentes.Caracterización
                     DataSetsBase.Fuentes_Comunes.FuenteBase flujoDs;
                     // A Sytalia or Dataset row without its id cannot be resolved, so the load
                     // fails.
-                    if ((upr1.Tipo == GEnums.TipoFlujo.Sytalia && upr1.IdSytaLia == null) || (upr1.Tipo == GEnums.TipoFlujo.Dataset && upr1.IdDataset == null))
+                    if ((upr1.Tipo == GEnums.TipoFlujo.SytaLia && upr1.IdSytaLia == null) || (upr1.Tipo == GEnums.TipoFlujo.DatasetUsuario && upr1.IdDataset == null))
                     {
                         upr = "[Invalid Id]";
                         return false;
                     }
 
-                    if (upr1.Tipo == GEnums.TipoFlujo.Sytalia)
+                    if (upr1.Tipo == GEnums.TipoFlujo.SytaLia)
                     {
                         //Sytalia
                         if (!GCFuentes.SytaLia.GetDS.Datasets.TryGetValue(upr1.IdSytaLia!.Value, out var dsf))
@@ -780,8 +780,8 @@ namespace BaseFuentes.Caracterización
         {
             // Row 0 totals non-annual elementals, row 1 annual ones; usados keeps a category out
             // of the tooltip when no factor contributed, so a genuine zero total still shows.
-            var usados = new bool[2, (int)GEnums.TipoImpacto.Total];
-            var total = new double[2, (int)GEnums.TipoImpacto.Total];
+            var usados = new bool[2, (int)GEnums.TipoImpacto.MAXV];
+            var total = new double[2, (int)GEnums.TipoImpacto.MAXV];
             //Obtener todos los factores
             Dictionary<uint, List<Globales.CDSFactor>> resultado = new Dictionary<uint, List<Globales.CDSFactor>>();
             foreach (var row in listaEl)
@@ -1218,7 +1218,7 @@ namespace BaseFuentes.Caracterización
                 Func<KeyValuePair<uint, Dataset>, bool> func2 = x => true;
                 if (cbFlujoDs.SinHuellaCarbono)
                 {
-                    func2 = x => x.Value.Tipo != GEnums.TipoFuente.Huellacarbono;
+                    func2 = x => x.Value.Tipo != GEnums.TipoFuente.HuellaCarbono;
                 }
                 // The option lists are built from both the library and the user's datasets in the
                 // chosen section, skipping carbon-footprint datasets when SinHuellaCarbono is set.
@@ -1247,7 +1247,7 @@ namespace BaseFuentes.Caracterización
                     Func<KeyValuePair<uint, DataSetsBase.Fuentes.Dataset>, bool> func1 = x => true;
                     if (cbFlujoDs.SinHuellaCarbono)
                     {
-                        func1 = x => x.Value.Tipo != GEnums.TipoFuente.Huellacarbono;
+                        func1 = x => x.Value.Tipo != GEnums.TipoFuente.HuellaCarbono;
                     }
                     foreach (var ds in du.Datasets.AsParallel().Where(x => x.Value.Seccion == seccion && func1(x)))
                     {
@@ -1480,7 +1480,7 @@ namespace BaseFuentes.Caracterización
                 upr.Fecha = dsComp.FechaInicio?.ToShortDateString() + " .. " + dsComp.FechaFin?.ToShortDateString();
                 if (dsComp is DataSetsBase.Fuentes.Dataset fls)
                 {
-                    upr.Tipo = GEnums.TipoFlujo.Dataset;
+                    upr.Tipo = GEnums.TipoFlujo.DatasetUsuario;
                     upr.IdDataset = dsComp.Id;
                     upr.Nombre = fls.Nombre;
                     upr.Fuente = fls.Fuente;
@@ -1495,7 +1495,7 @@ namespace BaseFuentes.Caracterización
                 {
                     var flsSf = (BDFuentes.BDEnMemoria.SytaLia.Modelo.Dataset)dsComp;
 
-                    upr.Tipo = GEnums.TipoFlujo.Sytalia;
+                    upr.Tipo = GEnums.TipoFlujo.SytaLia;
                     upr.IdSytaLia = dsComp.Id;
                     upr.Nombre = flsSf.Nombre;
                     upr.Fuente = flsSf.Fuente;
@@ -1506,7 +1506,7 @@ namespace BaseFuentes.Caracterización
             else
             {
                 var eco = cbFlujoEco.GetValorActual();
-                upr.Tipo = GEnums.TipoFlujo.Ecoinvent;
+                upr.Tipo = GEnums.TipoFlujo.EcoInvent;
                 upr.IdEcoinvent = eco.Id;
                 upr.Nombre = eco.Nombre;
                 upr.Categorias = eco.CategoriaNav.Nombre;
@@ -1560,19 +1560,19 @@ namespace BaseFuentes.Caracterización
             if (upr.Tipo == GEnums.TipoFlujo.Fantasma)
             {
                 //Si es fantasma buscar el indicador 
-                cbTipo.Seleccionar(GEnums.TipoSeccion.Emissions);
+                cbTipo.Seleccionar(GEnums.TipoSeccion.Servicio);
                 cbFlujoDs.ResetSeleccion();
                 ((ComboBox)cbFlujoDs).Text = upr.Nombre;
                 btGuardarUpr.IsEnabled = false;
             }
-            else if (upr.Tipo == GEnums.TipoFlujo.Vacio)
+            else if (upr.Tipo == GEnums.TipoFlujo.FantasmaSinCaracterizar)
             {
-                cbTipo.Seleccionar(GEnums.TipoSeccion.Waste);
+                cbTipo.Seleccionar(GEnums.TipoSeccion.Residuo);
                 cbFlujoDs.ResetSeleccion();
                 ((ComboBox)cbFlujoDs).Text = upr.Nombre;
                 btGuardarUpr.IsEnabled = false;
             }
-            else if (upr.Tipo == GEnums.TipoFlujo.Ecoinvent)
+            else if (upr.Tipo == GEnums.TipoFlujo.EcoInvent)
             {
                 cbTipo.Seleccionar(GEnums.TipoSeccion.Ecoinvent);
                 var eco = GCFuentes.Ecoinvent.GetDatos(upr.IdEcoinvent!.Value);
@@ -1596,7 +1596,7 @@ namespace BaseFuentes.Caracterización
             {
                 cbTipo.Seleccionar(upr.Seccion);
 
-                if (upr.Tipo == GEnums.TipoFlujo.Sytalia)
+                if (upr.Tipo == GEnums.TipoFlujo.SytaLia)
                 {
                     if (GCFuentes.SytaLia.GetDS.Datasets[upr.IdSytaLia!.Value].Obsoleto)
                     {
@@ -1609,7 +1609,7 @@ namespace BaseFuentes.Caracterización
                 CargarFuente();
                 AplicarFiltrosFl();
 
-                if (upr.Tipo == GEnums.TipoFlujo.Sytalia)
+                if (upr.Tipo == GEnums.TipoFlujo.SytaLia)
                 {
                     await cbFlujoDs.CargarAsync(upr.IdSytaLia!.Value, typeof(Dataset));
                 }
@@ -1678,7 +1678,7 @@ namespace BaseFuentes.Caracterización
 
             if (cbTipo.Get<GEnums.TipoSeccion>() < GEnums.TipoSeccion.Ecoinvent)
             {
-                if (cbTipo.Get<GEnums.TipoSeccion>() == GEnums.TipoSeccion.Transport)
+                if (cbTipo.Get<GEnums.TipoSeccion>() == GEnums.TipoSeccion.Vehiculo)
                 {
                     if (GCFuentes.Usuario.GetDatasetsUsuario(out var du) != GEnums.ResultadoBDOnline.Error)
                     {

@@ -34,7 +34,7 @@ namespace BaseFuentes.Combo
             {
                 // If the user datasets cannot be loaded, Categorias stays null rather than failing
                 // the tooltip.
-                if (GCFuentes.Usuario.GetDatasetsUsuario(out var datasetsUsuario) != ResultadoBDOnline.ERROR)
+                if (GCFuentes.Usuario.GetDatasetsUsuario(out var datasetsUsuario) != ResultadoBDOnline.Error)
                 {
                     ushort[] catsFuente = f.DatasetCategorias_FK.Select(x => ((IDatasetCategoria)x).IdCategoria).ToArray();
                     Categorias = string.Join('\n', datasetsUsuario.Categorias.Where(x => catsFuente.Contains(x.Key)).Select(x => ((ICategoria)x.Value).Nombre));
@@ -48,11 +48,11 @@ namespace BaseFuentes.Combo
 
      
             List<CDSFactor> cdsFactor = new List<CDSFactor>();
-            short id;
+            short id = 0;
             short? id2 = null;
             // CFactor.Get fills cdsFactor and the unit ids; when it returns false, Para stays null
             // but the factor lookup below still runs on whatever the list holds.
-            if (CFactor.Get(ref cdsFactor, r,out id,ref id2, metodo))
+            if (CFactor.Get(ref cdsFactor, r,ref id,ref id2, metodo))
             {
            
                 Para = GCUnidades.GetDescripcion(id);

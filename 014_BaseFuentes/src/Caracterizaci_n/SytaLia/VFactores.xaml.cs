@@ -154,7 +154,7 @@ namespace BaseFuentes.Caracterización.SytaLia
                 nn.CopiarDesdeUPR(upr);
                 // Factor entries take their descriptive fields from the factor table. All other
                 // types take them from the referenced dataset.
-                if (upr.Tipo == GEnums.TipoFlujo.Factor)
+                if (upr.Tipo == GEnums.TipoFlujo.Elemental)
                 {
                     var rFactor = Globales.FlujosElementales.GCFactores.Tabla[upr.IdCompuesto.Value];
                     nn.Nombre = rFactor.Nombre;
