@@ -1,11 +1,9 @@
 using BDFuentes;
 using BDFuentes.BDEnMemoria.SytaLia.Modelo;
-using BDPassthrough;
 using DataSetsBase;
 using DataSetsBase.Fuentes_Comunes;
-using FlujosElementales;
 using Globales;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -14,8 +12,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using Traductor;
-using static BDFuentes.BDEnMemoria.Global.GConversionesBDM;
-using static Globales.Conversión;
 
 namespace BaseFuentes
 {
@@ -54,13 +50,13 @@ namespace BaseFuentes
             switch (seccion)
             { 
                 case GEnums.TipoSeccion.Energia:
-                    cbUnidadPara.Fija1 = TipoUnidad.DURACION;
-                    cbUnidadDuracion.Fija1 = TipoUnidad.COMPONENTE_BASE_DIAS;
+                    cbUnidadPara.Fija1 = TipoUnidad.Tiempo;
+                    cbUnidadDuracion.Fija1 = TipoUnidad.Tiempo;
                     break;
                 case GEnums.TipoSeccion.UsoTerreno:
-                    cbUnidadPara.Fija1 = TipoUnidad.DISTANCIA;
-                    cbUnidadPara.Fija2 = TipoUnidad.SUPERFICIE;
-                    cbUnidadDuracion.Fija1 = TipoUnidad.COMPONENTE_BASE_DIAS;
+                    cbUnidadPara.Fija1 = TipoUnidad.Distancia;
+                    cbUnidadPara.Fija2 = TipoUnidad.Superficie;
+                    cbUnidadDuracion.Fija1 = TipoUnidad.Tiempo;
                     break;
             }
 

@@ -6,13 +6,9 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Media;
 using BDEnMemoria = BDFuentes.BDEnMemoria;
-using ELCD.Resources;
 using Globales;
-using CtlSis = Globales.GControles;
-using DataSetsBase.App_Auxiliar;
 using GEnums;
 using ComplementosInterfaz;
-using GMsj.Respuesta;
 using GMsj;
 using Traductor;
 using DataSetsBase.Fuentes_Comunes;
@@ -312,7 +308,7 @@ namespace ELCD
                 case TipoSeccion.MateriaPrima:
                     return UILocal.Cadena<CtlELCD>("sf52");
                 case TipoSeccion.Servicio:
-                    return ResC.CadenaV("sf68");
+                    return UILocal.Cadena<CtlELCD>("sf68");
                 case TipoSeccion.Residuo:
                     return UILocal.Cadena<CtlELCD>("sf66");
                 case TipoSeccion.UsoTerreno:
