@@ -235,7 +235,7 @@ public partial class CtlFlujosElementales : UserControl
         foreach (TipoImpacto impacto in lti)
         {
             // IDr and IOr impacts never get a column.
-            if (impacto == TipoImpacto.IDr || impacto == TipoImpacto.IOr)
+            if (impacto == TipoImpacto.clima_directas || impacto == TipoImpacto.clima_indirectas)
             {
                 continue;
             }
