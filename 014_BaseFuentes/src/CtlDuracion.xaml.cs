@@ -1,5 +1,6 @@
 using BDFuentes;
 using BDFuentes.BDEnMemoria.SytaLia.Modelo;
+using ComplementosInterfaz;
 using DataSetsBase;
 using DataSetsBase.Fuentes_Comunes;
 using Globales;

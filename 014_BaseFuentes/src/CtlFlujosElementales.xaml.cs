@@ -14,6 +14,7 @@ using FlujosElementalesDS;
 using Globales;
 using GEnums;
 using Traductor;
+using ComplementosInterfaz;
 using static BDFuentes.ModelosFlujos.Elemental;
 
 namespace BaseFuentes;
@@ -65,15 +66,15 @@ public partial class CtlFlujosElementales : UserControl
             cbIO.Items.Add("Input");
             cbIO.Items.Add("Output");
 
-            for (TipoCategoria1 cat = TipoCategoria1.Industrial; cat <= TipoCategoria1.BiogenicCarbon; cat++)
+            for (TipoCategoria1 cat = TipoCategoria1.Emissions; cat <= TipoCategoria1.Ecoinvent; cat++)
             {
                 cbCat1.Items.Add(cat.GetNombre());
             }
-            for (TipoCategoria2 cat = TipoCategoria2.Resource; cat <= TipoCategoria2.Population; cat++)
+            for (TipoCategoria2 cat = TipoCategoria2.Cost; cat <= TipoCategoria2.Social; cat++)
             {
                 cbCat2.Items.Add(cat.GetNombre());
             }
-            for (TipoCategoria3 cat = TipoCategoria3.Air; cat <= TipoCategoria3.MetalLiquid; cat++)
+            for (TipoCategoria3 cat = TipoCategoria3.EmissionsToAgriculturalSoil; cat <= TipoCategoria3.Waste; cat++)
             {
                 cbCat3.Items.Add(cat.GetNombre());
             }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
 using ComplementosInterfaz.Combos;
+using ComplementosInterfaz;
 using GEnums;
 using static Globales.Fuentes;
 using static Globales.Unidades;

@@ -430,15 +430,15 @@ namespace BaseFuentes.Caracterización
             cbIO.Items.Add("Input");
             cbIO.Items.Add("Output");
 
-            for (TipoCategoria1 i = 0; i < TipoCategoria1.Total; i++)
+            for (TipoCategoria1 i = 0; i < TipoCategoria1._MAX; i++)
             {
                 cbCat1.Items.Add(i.GetNombre());
             }
-            for (TipoCategoria2 i = 0; i < TipoCategoria2.Total; i++)
+            for (TipoCategoria2 i = 0; i < TipoCategoria2._MAX; i++)
             {
                 cbCat2.Items.Add(i.GetNombre());
             }
-            for (TipoCategoria3 i = 0; i < TipoCategoria3.Total; i++)
+            for (TipoCategoria3 i = 0; i < TipoCategoria3._MAX; i++)
             {
                 cbCat3.Items.Add(i.GetNombre());
             }

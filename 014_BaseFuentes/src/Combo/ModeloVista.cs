@@ -9,6 +9,7 @@ using System.Linq;
 using BaseFuentes.Factor;
 using System.Collections.Generic;
 using Traductor;
+using ComplementosInterfaz;
 
 using System.Windows.Media;
 

@@ -1,6 +1,7 @@
 using DataSetsBase.Fuentes_Comunes;
 using Globales;
 using GMsj;
+using ComplementosInterfaz;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
@@ -200,7 +201,7 @@ namespace BaseFuentes.Caracterización.SytaLia
 
         private bool CargarListaElementales()
         {
-            _ = GCursor.Estado.ActivarAsync(true);
+            GCursor.Estado.ActivarAsync(true);
             listaEl.Clear();
 
             foreach (DatasetCompuesto rComp in Globales.Fuentes.GCFuentes.SytaLia.GetDS.Compuestos.Where(x => x.IdDataset == fBase.Id))
@@ -214,7 +215,7 @@ namespace BaseFuentes.Caracterización.SytaLia
             CargarFactores(cbMetodos.GetMetodo());
             ActualizarTotales();
 
-            _ = GCursor.Estado.DesactivarAsync();
+            GCursor.Estado.DesactivarAsync();
             return true;
         }
 
