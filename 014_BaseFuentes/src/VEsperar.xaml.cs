@@ -1,7 +1,7 @@
 using ComplementosInterfaz;
 using System.Windows;
 
-namespace BaseFuentes.Ventanas
+namespace BaseFuentes
 {
     /// <summary>
     /// Waits, as a modal dialog, for work already running. The dialog result is the work's result;
