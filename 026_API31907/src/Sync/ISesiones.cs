@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DataSetsBase;
-using DataSetsBase.DatasetsUsuario;
+using static DataSetsBase.DatasetsUsuario;
 
 namespace API_3_19_0_7.Sync;
 
@@ -16,7 +16,7 @@ public interface ISesiones
     /// </summary>
     Task GetLockConexionesAsync(string dominio);
     void SoltarLockConexiones(string dominio);
-    CRefrescoOnline GetCambiosDatasets(string dominio, ushort id);
+    CRefrescoOnline? GetCambiosDatasets(string dominio, ushort id);
     IEnumerable<UsuarioConectado> GetUsuariosConectados(string dominio);
     void ResetCambiosDatasets(string dominio, ushort id);
 }
