@@ -30,7 +30,7 @@ namespace BaseFuentes.Caracterización.SytaLia
         /// and beyond are the per-impact columns built at run time, so this must change whenever a
         /// fixed column is added or removed.
         /// </summary>
-        private const int COLUMNAS_DG_EL = 8;
+        private const int COLUMNAS_DG_EL = 9;
 
         public VFactores(DataSetsBase.Fuentes_Comunes.FuenteBase fBase)
         {
