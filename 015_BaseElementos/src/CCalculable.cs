@@ -1,12 +1,10 @@
-using BaseFuentes.Impactos;
 using System.Collections.Generic;
 using BaseFuentes.Factor;
 using DataSetsBase.ACV;
-using DataSetsBase.ACV.FlujoDataSetTableAdapters;
 using DataSetsBase.Fuentes_Comunes;
 using Globales;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using DataSetsBase;
 using BaseElementos.Elementos;
 using BaseElementos.Totales;
@@ -60,7 +58,7 @@ public abstract class CCalculable : ICalculable
         return ICalcularDQR();
     }
 
-    protected void CalculosTotalesConAgregados(ref List<CResultadoItem> auxTotal, ref CResultado totales, GEnums.Metodos metodo, bool flujoElemental, bool originalInterno, bool originalElectricidad)
+    protected void CalculosTotalesConAgregados(ref List<CResultadoItem> auxTotal, ref CResultado totales, GEnums.Metodos metodo, bool flujoElemental, bool originalInterno, bool originalElectricidad = false)
     {
         // Direct and indirect shares are summed before scopes. Both steps read the same items, so
         // the first step must leave each item's type as it found it.
@@ -72,7 +70,7 @@ public abstract class CCalculable : ICalculable
     {
         foreach (CResultadoItem item in auxTotal)
         {
-            if (item.impacto != GEnums.TipoImpacto.DirectasAgregadoGlobal && item.impacto != GEnums.TipoImpacto.IndirectasAgregadoGlobal)
+            if (item.impacto != GEnums.TipoImpacto.clima_directas && item.impacto != GEnums.TipoImpacto.clima_indirectas)
             {
                 totales.Sumar(item);
             }
@@ -82,12 +80,12 @@ public abstract class CCalculable : ICalculable
                 {
                     if (agregadoElectricidad)
                     {
-                        if (item.impacto == GEnums.TipoImpacto.DirectasAgregadoGlobal)
+                        if (item.impacto == GEnums.TipoImpacto.clima_directas)
                         {
                             // Sumar indirectas
-                            item.impacto = GEnums.TipoImpacto.IndirectasAgregadoGlobal;
+                            item.impacto = GEnums.TipoImpacto.clima_indirectas;
                             totales.Sumar(item);
-                            item.impacto = GEnums.TipoImpacto.DirectasAgregadoGlobal;
+                            item.impacto = GEnums.TipoImpacto.clima_directas;
                         }
                         else
                         {
@@ -104,11 +102,11 @@ public abstract class CCalculable : ICalculable
                         // elemental flows. Otherwise it is indirect.
                         if (flujoElemental)
                         {
-                            item.impacto = GEnums.TipoImpacto.DirectasAgregadoGlobal;
+                            item.impacto = GEnums.TipoImpacto.clima_directas;
                         }
                         else
                         {
-                            item.impacto = GEnums.TipoImpacto.IndirectasAgregadoGlobal;
+                            item.impacto = GEnums.TipoImpacto.clima_indirectas;
                         }
                         totales.Sumar(item);
                         item.impacto = salvaTipoImpacto;
@@ -117,7 +115,7 @@ public abstract class CCalculable : ICalculable
                     {
                         // ahora lo muestro por defecto,
                         GEnums.TipoImpacto salvaTipoImpacto = item.impacto;
-                        item.impacto = GEnums.TipoImpacto.IndirectasAgregadoGlobal;
+                        item.impacto = GEnums.TipoImpacto.clima_indirectas;
                         totales.Sumar(item);
                         item.impacto = salvaTipoImpacto;
                     }
@@ -150,7 +148,7 @@ public abstract class CCalculable : ICalculable
                     {
                         // Aggregated global shares are never assigned to a scope. Only the
                         // ordinary impact types go to A1 or A3.
-                        if (item.impacto != GEnums.TipoImpacto.DirectasAgregadoGlobal && item.impacto != GEnums.TipoImpacto.IndirectasAgregadoGlobal)
+                        if (item.impacto != GEnums.TipoImpacto.clima_directas && item.impacto != GEnums.TipoImpacto.clima_indirectas)
                         {
                             if (flujoElemental)
                             {
@@ -167,24 +165,24 @@ public abstract class CCalculable : ICalculable
                         // For these methods, the plain Total is skipped. Instead, the direct
                         // global share is counted as Total in A1 and the indirect global share as
                         // Total in A3. Any other type falls through to A1.
-                        if (metodo == GEnums.Metodos.CExploBiomasa || metodo == GEnums.Metodos.CExploBiomasa_CML1a || metodo == GEnums.Metodos.CExploBiomasa_CML2b || metodo == GEnums.Metodos.CExploBiomasa_TRACI21 || metodo == GEnums.Metodos.CSolidWood_CML1a || metodo == GEnums.Metodos.CExploBiomasa_PEF1 || metodo == GEnums.Metodos.CSolidWood_PEF1)
+                        if (metodo == GEnums.Metodos.IPCC2001 || metodo == GEnums.Metodos.IPCC2007 || metodo == GEnums.Metodos.IPCC2013 || metodo == GEnums.Metodos.IPCC2013_cf || metodo == GEnums.Metodos.IPCC_Ecoinvent || metodo == GEnums.Metodos.IPCC2021 || metodo == GEnums.Metodos.IPCC_OECC)
                         {
-                            if (item.impacto == GEnums.TipoImpacto.Total)
+                            if (item.impacto == GEnums.TipoImpacto.clima)
                             {
                                 continue;
                             }
-                            else if (item.impacto == GEnums.TipoImpacto.DirectasAgregadoGlobal)
+                            else if (item.impacto == GEnums.TipoImpacto.clima_directas)
                             {
-                                item.impacto = GEnums.TipoImpacto.Total;
+                                item.impacto = GEnums.TipoImpacto.clima;
                                 totales.SumarA1(item);
-                                item.impacto = GEnums.TipoImpacto.DirectasAgregadoGlobal;
+                                item.impacto = GEnums.TipoImpacto.clima_directas;
                                 continue;
                             }
-                            else if (item.impacto == GEnums.TipoImpacto.IndirectasAgregadoGlobal)
+                            else if (item.impacto == GEnums.TipoImpacto.clima_indirectas)
                             {
-                                item.impacto = GEnums.TipoImpacto.Total;
+                                item.impacto = GEnums.TipoImpacto.clima;
                                 totales.SumarA3(item);
-                                item.impacto = GEnums.TipoImpacto.IndirectasAgregadoGlobal;
+                                item.impacto = GEnums.TipoImpacto.clima_indirectas;
                                 continue;
                             }
                         }                        
@@ -193,7 +191,7 @@ public abstract class CCalculable : ICalculable
                 }
                 else
                 {
-					if (item.impacto != GEnums.TipoImpacto.DirectasAgregadoGlobal && item.impacto != GEnums.TipoImpacto.IndirectasAgregadoGlobal)
+					if (item.impacto != GEnums.TipoImpacto.clima_directas && item.impacto != GEnums.TipoImpacto.clima_indirectas)
 					{
 						totales.SumarA3(item);								
                     }
@@ -203,7 +201,7 @@ public abstract class CCalculable : ICalculable
             {
 				// Electricity is scoped as A2 when internal and A3 otherwise. Global shares are
 				// excluded here too.
-				if (item.impacto != GEnums.TipoImpacto.DirectasAgregadoGlobal && item.impacto != GEnums.TipoImpacto.IndirectasAgregadoGlobal)
+				if (item.impacto != GEnums.TipoImpacto.clima_directas && item.impacto != GEnums.TipoImpacto.clima_indirectas)
 				{
 					if (interno)
 					{
@@ -234,7 +232,7 @@ public abstract class CCalculable : ICalculable
         // is none, so the list holds at most one cost entry from this call.
         foreach (CResultadoItem item in auxTotal)
         {
-            if (item.impacto == GEnums.TipoImpacto.Coste)
+            if (item.impacto == GEnums.TipoImpacto.coste)
             {
                 item.valor += coste;
                 anyadido = true;
@@ -243,7 +241,7 @@ public abstract class CCalculable : ICalculable
         }
         if (!anyadido)
         {
-            auxTotal.Add(new CResultadoItem(GEnums.Metodos.CCoste, GEnums.TipoImpacto.Coste, coste));
+            auxTotal.Add(new CResultadoItem(GEnums.Metodos.Coste, GEnums.TipoImpacto.coste, coste));
         }
     }
 
@@ -314,7 +312,7 @@ public abstract class CCalculable : ICalculable
         }
         lstCDSFactor.Clear();
         // Cost is appended only for the cost method, after the source factors.
-        if (metodo == GEnums.Metodos.CCoste)
+        if (metodo == GEnums.Metodos.Coste)
         {
             CalcularCoste(dsa, this.sRow, agregado, ref auxTotal);
         }
@@ -394,16 +392,16 @@ public abstract class CCalculable : ICalculable
         dqr = ((this.sRow.Calidad & 7) + ((this.sRow.Calidad >> 3) & 7) + ((this.sRow.Calidad >> 6) & 7) + ((this.sRow.Calidad >> 12) & 7)) / 4.0;
         if (this.sRow.IdDataset != null)
         {
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == GEnums.ResultadoBDOnline.Correcto)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) != GEnums.ResultadoBDOnline.Error)
             {
                 // This is only added when the user dataset lookup succeeds. On failure the row
                 // rating alone is still halved.
-                dqr += dsu.Datasets[(int)this.sRow.IdDataset].Dqr;
+                dqr += dsu.Datasets[(uint)this.sRow.IdDataset].Dqr;
             }
         }
         else if (sRow.IdSytaLia != null)
         {
-            dqr += GCFuentes.SytaLia.GetDS.Datasets[(int)sRow.IdSytaLia].Dqr;
+            dqr += GCFuentes.SytaLia.GetDS.Datasets[(uint)sRow.IdSytaLia].Dqr;
         }
         else
         {

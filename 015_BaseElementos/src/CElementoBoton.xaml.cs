@@ -8,7 +8,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using BaseElementos.Elementos;
 using Traductor;
-using GEnums = BaseCylevik.GlobalEnums;
 namespace BaseElementos
 {
   /// <summary>
@@ -142,16 +141,16 @@ namespace BaseElementos
       // previous header.
       switch (elemento.GetDatosBase().Tipo)
       {
-        case GEnums.TipoElemento.Transporte:
+        case GEnums.TipoElemento.Coproducto:
           ((MenuItem)menuCtx.Items[0]).Header = ResC.CadenaV("sf194");
           break;
-        case GEnums.TipoElemento.Proceso:
+        case GEnums.TipoElemento.Generico:
           ((MenuItem)menuCtx.Items[0]).Header = ResC.CadenaV("sf143");
           break;
-        case GEnums.TipoElemento.Residuo:
+        case GEnums.TipoElemento.Subentorno:
           ((MenuItem)menuCtx.Items[0]).Header = ResC.CadenaV("sf245");
           break;
-        case GEnums.TipoElemento.EcoinventEntrada:
+        case GEnums.TipoElemento.Ecoinvent:
           ((MenuItem)menuCtx.Items[0]).Header = "Ecoinvent";
           break;
       }

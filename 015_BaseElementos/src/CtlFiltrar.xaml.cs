@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using Traductor;
-using GEnums = BaseCylevik.GlobalEnums;
 namespace BaseElementos
 {
   /// <summary>

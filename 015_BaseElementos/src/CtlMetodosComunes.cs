@@ -156,7 +156,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 			List<ushort> catsUsadas = new();
 			foreach (KeyValuePair<uint, Dataset> ds in dataset.Datasets) {
 				// Water sources are only offered when the environment is in carbon-footprint mode.
-				if (!dsa.Entorno.HuellaDeCarbono && ds.Value.Tipo == TipoFuente.Agua) continue;
+				if (!dsa.Entorno.HuellaDeCarbono && ds.Value.Tipo == TipoFuente.HuellaCarbono) continue;
 				if (ds.Value.Seccion == tablaFuente) {
 					// Categories are collected from every dataset of this section, whatever its
 					// source or location, so the category combo lists only those in use.
@@ -173,7 +173,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 		{
 			List<ushort> catsUsadas = new();
 			foreach (KeyValuePair<uint, BDFuentes.BDEnMemoria.SytaLia.Modelo.Dataset> ds in GCFuentes.SytaLia.GetDS.Datasets) {
-				if (!dsa.Entorno.HuellaDeCarbono && ds.Value.Tipo == TipoFuente.Agua) continue;
+				if (!dsa.Entorno.HuellaDeCarbono && ds.Value.Tipo == TipoFuente.HuellaCarbono) continue;
 				if (ds.Value.Seccion == tablaFuente) {
 					catsUsadas.AddRange(ds.Value.DatasetCategorias_FK.Where(x => !catsUsadas.Contains(x.IdCategoria)).Select(x => x.IdCategoria));
 					// The obsolete flag only hides the source name in the source combo; categories
@@ -269,7 +269,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 
 		if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsUsuario) != ResultadoBDOnline.Error) {
 			foreach (KeyValuePair<uint, Dataset> ds in dsUsuario.Datasets) {
-				if (!dsa.Entorno.HuellaDeCarbono && ds.Value.Tipo == TipoFuente.Agua) continue;
+				if (!dsa.Entorno.HuellaDeCarbono && ds.Value.Tipo == TipoFuente.HuellaCarbono) continue;
 				if (ds.Value.Seccion == tablaFuente) {
 					if (ds.Value.Fuente != null)
 						if (cbFFuente.Items.IndexOf(ds.Value.Fuente) == -1) cbFFuente.Items.Add(ds.Value.Fuente);
@@ -278,7 +278,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 		}
 
 		foreach (KeyValuePair<uint, BDFuentes.BDEnMemoria.SytaLia.Modelo.Dataset> ds in GCFuentes.SytaLia.GetDS.Datasets) {
-			if (!dsa.Entorno.HuellaDeCarbono && ds.Value.Tipo == TipoFuente.Agua) continue;
+			if (!dsa.Entorno.HuellaDeCarbono && ds.Value.Tipo == TipoFuente.HuellaCarbono) continue;
 			if (ds.Value.Seccion == tablaFuente) {
 				if ((!chkFObsoleto.IsChecked.GetValueOrDefault() && ds.Value.Obsoleto == false) || chkFObsoleto.IsChecked.GetValueOrDefault()) {
 					if (ds.Value.Fuente != null)
@@ -480,7 +480,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 		List<TFlujoDS> lista = [];
 		foreach (TFlujoDS ld in tablaDatos) {
 			if (ld.IdDataset == null) continue;
-			bool error = ((ICCtlModeloComunes)ld).Error;
+			bool error = ((ICCtlModeloComunes)(FlujoDataset)ld).Error;
 			// A dataset id no longer present in the user's datasets marks the row as an error.
 			// Units are compared after converting to their SI unit, so kg against g is not an
 			// error.
@@ -492,11 +492,11 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 				// reference is treated as absent, so it only matches a dataset that has no
 				// IdUnidadPara2.
 				short? unidadReferenciaFlujoDS2 = ld.Idu2Cantidad != null ? null : (ld.IduCantidad2 != null ? GCUnidades.GetIdUnidadSI(ld.IduCantidad2!.Value) : null);
-				((ICCtlModeloComunes)ld).Error = (unidadReferenciaDataset != unidadReferenciaFlujoDS || (int?)unidadReferenciaDataset2 != (int?)unidadReferenciaFlujoDS2);
+				((ICCtlModeloComunes)(FlujoDataset)ld).Error = (unidadReferenciaDataset != unidadReferenciaFlujoDS || (int?)unidadReferenciaDataset2 != (int?)unidadReferenciaFlujoDS2);
 			} else {
-				((ICCtlModeloComunes)ld).Error = true;
+				((ICCtlModeloComunes)(FlujoDataset)ld).Error = true;
 			}
-			if (((ICCtlModeloComunes)ld).Error != error) lista.Add(ld);
+			if (((ICCtlModeloComunes)(FlujoDataset)ld).Error != error) lista.Add(ld);
 		}
 
 		foreach (TFlujoDS ld in lista) {

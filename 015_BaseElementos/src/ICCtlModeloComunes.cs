@@ -1,4 +1,3 @@
-using Unidades;
 using DataSetsBase;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes_Comunes;
@@ -20,13 +19,13 @@ namespace BaseElementos
         /// The second unit appears only when Idu2Cantidad is set, joined to the first by a
         /// translated word.
         /// </summary>
-        public virtual string ncantidad => dsa.GetValor(Cantidad, IdtCantidad) + " " + Globales.Unidades.GCUnidades.GetNombreUnidad(IduCantidad) + (Idu2Cantidad == null ? "" : " " + ResC.CadenaV("sf168") + " " + Globales.Unidades.GCUnidades.GetNombreUnidad((int)Idu2Cantidad));
+        public virtual string ncantidad => dsa.GetValor(Cantidad, IdtCantidad) + " " + Globales.Unidades.GCUnidades.GetNombreUnidad(IduCantidad) + (Idu2Cantidad == null ? "" : " " + ResC.CadenaV("sf168") + " " + Globales.Unidades.GCUnidades.GetNombreUnidad((short)Idu2Cantidad));
 
         /// <summary>
         /// This is null when there is no second quantity; when Cantidad2 is set, IduCantidad2 is
         /// expected to be set too.
         /// </summary>
-        public string? nduracion => Cantidad2 == null ? null : dsa.GetValor((double)Cantidad2, IdtCantidad2) + " " + Globales.Unidades.GCUnidades.GetNombreUnidad((int)IduCantidad2!);
+        public string? nduracion => Cantidad2 == null ? null : dsa.GetValor((double)Cantidad2, IdtCantidad2) + " " + Globales.Unidades.GCUnidades.GetNombreUnidad((short)IduCantidad2!);
 
         public string npara => dsa.GetValor(CantidadUA, IdtCantidadUA) + " " + Globales.Unidades.GCUnidades.GetNombreUnidad(dsa, IduCantidadUA);
 
@@ -63,9 +62,9 @@ namespace BaseElementos
 
                 if (dsu != null)
                 {
-                    if (dsu.Datasets.ExisteId((int)IdDataset))
+                    if (dsu.Datasets.ExisteId((uint)IdDataset))
                     {
-                        dataset = ((FuenteBase)dsu.Datasets[(int)IdDataset]).Nombre;
+                        dataset = ((FuenteBase)dsu.Datasets[(uint)IdDataset]).Nombre;
                         return;
                     }
                 }
@@ -76,7 +75,7 @@ namespace BaseElementos
             }
             else if (IdSytaLia != null)
             {
-                dataset = ((FuenteBase)Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[(int)IdSytaLia]).Nombre;
+                dataset = ((FuenteBase)Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[(uint)IdSytaLia]).Nombre;
             }
         }
     }

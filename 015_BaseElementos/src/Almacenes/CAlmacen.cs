@@ -49,7 +49,7 @@ namespace BaseElementos.Almacenes
 			foreach (var item in items)
 			{
 				// Only carbon footprint items are zeroed. All other impacts are kept.
-				if (item.impacto == TipoImpacto.huellaCarbono)
+				if (item.impacto == TipoImpacto.clima)
 				{
 					CAlmacenClima.CalcularClima(this.acRow, ref item.valor);
 				}

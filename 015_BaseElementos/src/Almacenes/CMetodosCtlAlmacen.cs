@@ -4,8 +4,7 @@ using ComplementosInterfaz;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes;
 using GEnums;
-using Globales.Almacenamientos;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -36,7 +35,7 @@ namespace BaseElementos.Almacenes
             ComboUnidadRefUnidad cbUnidadDuracion, ComboUnidad cbUnidadPara,
             ComboUnidad cbUnidadCoste, CheckBox chkFObsoleto, CheckBox chkPor, CheckBox chkInterno, Button btGuardar,
             TextBlock lblPara, GroupBox panSoloLectura, StackPanel spPor, StackPanel spAsignacion)
-            : base(elPadre, new ListaObservable<CtlAlmacenDS>(), TipoSeccion.Ninguno, ctl, lista, cbFFuente, cbFCategoria,
+            : base(elPadre, new ListaObservable<CtlAlmacenDS>(), TipoSeccion.Almacen, ctl, lista, cbFFuente, cbFCategoria,
                 cbFUbicacion, dpFFecha, cbCalidadFlTe, cbCalidadFlG, cbCalidadFlT, cbCalidadFlI, cbFuente,
                 ctlTotales, ctlTotalesSel, txtNombre, txtDescripcion, txtFDescripcion, txtCantidad, txtDuracion, txtPara, txtProporcion, txtCoste,
                 cbUnidadCantidad, cbUnidad2Cantidad, cbUnidadDuracion, cbUnidadPara, cbUnidadCoste, chkFObsoleto, chkPor, chkInterno,
@@ -50,7 +49,7 @@ namespace BaseElementos.Almacenes
         {
             // The climate panel only matters when the carbon footprint impact is available for
             // this environment, so it is hidden otherwise.
-            if (!Globales.Sesion.GCSesion.GetImpactoDisponible(Metodos.EF, TipoImpacto.HuellaDeCarbono, dsa.Entorno.HuellaDeCarbono))
+            if (!Globales.Sesion.GCSesion.GetImpactoDisponible(Metodos.EF31, TipoImpacto.clima, dsa.Entorno.HuellaDeCarbono))
             {
                 epClima.Visibility = Visibility.Collapsed;
             }
@@ -81,7 +80,7 @@ namespace BaseElementos.Almacenes
             totalDQR = 0;
             totales = new CResultado();
 
-            if (Datasets.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) == ResultadoBDOnline.OK)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) != ResultadoBDOnline.Error)
             {
                 foreach (CtlAlmacenDS item in tablaDatos)
                 {

@@ -125,7 +125,7 @@ namespace BaseElementos.Almacenes
         /// </summary>
         public void CtlFiltrar_EvFiltrado(object sender, FiltradoEventArgs e)
         {
-            metodos.Filtrar(refrescar: true);
+            metodos.Filtrar(true);
             if (e.ChkObsoleto)
             {
                 metodos.EvFiltroObsoleto();

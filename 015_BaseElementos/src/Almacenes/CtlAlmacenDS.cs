@@ -85,7 +85,7 @@ namespace BaseElementos.Almacenes
         {
             return new CtlAlmacenDS(dsa)
             {
-                Tipo = GEnums.TipoSeccion.Ninguno,
+                Tipo = GEnums.TipoSeccion.Almacen,
                 AlmacenFK = new Almacen()
             };
         }

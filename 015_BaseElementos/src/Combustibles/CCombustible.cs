@@ -4,7 +4,6 @@ using DataSetsBase;
 using DataSetsBase.ACV;
 using GEnums;
 using System.Collections.Generic;
-using Utilidades;
 
 namespace BaseElementos.Combustibles;
 
@@ -59,7 +58,7 @@ public class CCombustible: CCalculable
         // Llamamos a nuestro método de clima
         foreach (CResultadoItem impacto in listado)
         {
-            if (impacto.impacto == TipoImpacto.CLIMATICO)
+            if (impacto.impacto == TipoImpacto.clima)
             {
                 CCombustibleClima.CalcularClima(ccRow, ref impacto.valor);
             }

@@ -1,5 +1,4 @@
 using BaseElementos.Totales;
-using ComplementosCSharp;
 using ComplementosInterfaz;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes;
@@ -182,7 +181,7 @@ namespace BaseElementos.Combustibles
 		{
 			// When the carbon footprint impact is unavailable for this environment, the climate
 			// section is hidden, so the methane option cannot be edited.
-			if (!Globales.Sesion.GCSesion.GetImpactoDisponible(Metodos.ICV, TipoImpacto.huellaCarbono, dsa.Entorno.HuellaDeCarbono))
+			if (!Globales.Sesion.GCSesion.GetImpactoDisponible(Metodos.EF31, TipoImpacto.clima, dsa.Entorno.HuellaDeCarbono))
 			{
 				this.epClima.Visibility = Visibility.Collapsed;
 			}
@@ -311,7 +310,7 @@ namespace BaseElementos.Combustibles
 			return true;
 		}
 	}
-	internal class CtlCombustibleDS : ICCtlModeloComunes, DataSetsBase.ACV.IActualizarItem, INotifyPropertyChanged
+	internal class CtlCombustibleDS : ICCtlModeloComunes, ICtlModeloComunes, DataSetsBase.ACV.IActualizarItem, INotifyPropertyChanged
 	{
 		public event PropertyChangedEventHandler? PropertyChanged;
 

@@ -29,10 +29,7 @@ namespace BaseElementos.Consumos_energías
             List<CResultadoItem> ltotalesres = [];
             BaseICalcularImpactos(ltotalesres, metodo);
 
-            // Internal consumption adds transport but no waste handling. Otherwise waste handling
-            // is always added, and transport only when the energy is not external.
-            if (sRow.Interno) CalculosTotalesConAgregados(ref ltotalesres, ref totales, metodo, calcularEl: false, calcularTransporte: true, calcularGestion: false);
-            else CalculosTotalesConAgregados(ref ltotalesres, ref totales, metodo, calcularEl: false, calcularTransporte: !sRow.EnergiaFK.Externo, calcularGestion: true);
+            CalculosTotalesConAgregados(ref ltotalesres, ref totales, metodo, false, sRow.Interno, false);
         }
     }
 }

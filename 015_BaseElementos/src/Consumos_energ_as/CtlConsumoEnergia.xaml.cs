@@ -4,20 +4,16 @@ using BaseElementos.Elementos;
 using BaseElementos.Totales;
 using DataSetsBase.ACV;
 using Traductor;
-using Utilidades;
 using System.Windows;
 using System.Windows.Controls;
 using DataSetsBase;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 using DataSetsBase.Fuentes;
 using GEnums;
-using Unidades;
-using Traductor.Tipos;
 using BaseFuentes.Combo;
 using ComplementosInterfaz.Combos;
 using System.ComponentModel;
-using BaseFuentes.Datos_Fuentes;
 
 namespace BaseElementos.Consumos_energías;
 
@@ -178,7 +174,7 @@ internal class CMetodosCtlConsumoEnergia : CtlMetodosComunes<CtlConsumoEnergiaDS
     #endregion ———— Atributos ————
 
     #region Constructor
-    public CMetodosCtlConsumoEnergia(ComboUnidad cbUnidadCantidadDivisor, CElemento elPadre, UserControl ctl, DataGrid lista, ComboBox cbFFuente, ComboBox cbFCategoria, ComboBox cbFUbicacion, Calendar dpFFecha, ComboBox cbCalidadFlTe, ComboBox cbCalidadFlG, ComboBox cbCalidadFlT, ComboBox cbCalidadFlI, ComboFuente cbFuente, CtlTotales ctlTotales, CtlTotales ctlTotalesSel, TextBox txtNombre, TextBox txtDescripcion, TextBox txtFDescripcion, TextBoxNumerico txtCantidad, TextBoxNumerico txtDuracion, TextBoxNumerico txtPara, TextBoxNumerico txtProporcion, TextBoxNumerico txtCoste, ComboUnidadRefFuente cbUnidadCantidad, ComboUnidadRefUnidad cbUnidadDuracion, ComboUnidad cbUnidadPara, ComboUnidad cbUnidadCoste, CheckBox chkFObsoleto, CheckBox chkInterno, CheckBox chkExterno, CheckBox chkPor, Button btGuardar, TextBlock lblPara,GroupBox panSoloLectura, StackPanel spPor, StackPanel spAsignacion) : base(elPadre, new ListaObservable<CtlConsumoEnergiaDS>(), TipoSeccion.CONSUMO_ENERGIA, ctl, lista, cbFFuente, cbFCategoria, cbFUbicacion, dpFFecha, cbCalidadFlTe, cbCalidadFlG, cbCalidadFlT, cbCalidadFlI, cbFuente, ctlTotales, ctlTotalesSel, txtNombre, txtDescripcion, txtFDescripcion, txtCantidad, txtDuracion, txtPara, txtProporcion, txtCoste, cbUnidadCantidad, cbUnidadCantidadDivisor, cbUnidadDuracion, cbUnidadPara, cbUnidadCoste, chkFObsoleto, chkPor, chkInterno, btGuardar, lblPara, panSoloLectura, spPor, spAsignacion)
+    public CMetodosCtlConsumoEnergia(ComboUnidad cbUnidadCantidadDivisor, CElemento elPadre, UserControl ctl, DataGrid lista, ComboBox cbFFuente, ComboBox cbFCategoria, ComboBox cbFUbicacion, Calendar dpFFecha, ComboBox cbCalidadFlTe, ComboBox cbCalidadFlG, ComboBox cbCalidadFlT, ComboBox cbCalidadFlI, ComboFuente cbFuente, CtlTotales ctlTotales, CtlTotales ctlTotalesSel, TextBox txtNombre, TextBox txtDescripcion, TextBox txtFDescripcion, TextBoxNumerico txtCantidad, TextBoxNumerico txtDuracion, TextBoxNumerico txtPara, TextBoxNumerico txtProporcion, TextBoxNumerico txtCoste, ComboUnidadRefFuente cbUnidadCantidad, ComboUnidadRefUnidad cbUnidadDuracion, ComboUnidad cbUnidadPara, ComboUnidad cbUnidadCoste, CheckBox chkFObsoleto, CheckBox chkInterno, CheckBox chkExterno, CheckBox chkPor, Button btGuardar, TextBlock lblPara,GroupBox panSoloLectura, StackPanel spPor, StackPanel spAsignacion) : base(elPadre, new ListaObservable<CtlConsumoEnergiaDS>(), TipoSeccion.Energia, ctl, lista, cbFFuente, cbFCategoria, cbFUbicacion, dpFFecha, cbCalidadFlTe, cbCalidadFlG, cbCalidadFlT, cbCalidadFlI, cbFuente, ctlTotales, ctlTotalesSel, txtNombre, txtDescripcion, txtFDescripcion, txtCantidad, txtDuracion, txtPara, txtProporcion, txtCoste, cbUnidadCantidad, cbUnidadCantidadDivisor, cbUnidadDuracion, cbUnidadPara, cbUnidadCoste, chkFObsoleto, chkPor, chkInterno, btGuardar, lblPara, panSoloLectura, spPor, spAsignacion)
     {
         this.chkExterno = chkExterno;
     }
@@ -223,7 +219,7 @@ internal class CMetodosCtlConsumoEnergia : CtlMetodosComunes<CtlConsumoEnergiaDS
 
         base.CBFuenteSeleccionada();
 
-        cbUnidad2Cantidad.Fija1 = TipoUnidad.Refuerzo;
+        cbUnidad2Cantidad.Fija1 = TipoUnidad.Tiempo;
         cbUnidad2Cantidad.Cargar((short)-10);
 
         cbUnidad2Cantidad.SelectedIndex = sel1;
@@ -439,7 +435,7 @@ internal class CtlConsumoEnergiaDS : ICCtlModeloComunes, ICtlModeloComunes, IAct
     {
         return new CtlConsumoEnergiaDS(dsa)
         {
-            Tipo = TipoSeccion.CONSUMO_ENERGIA,
+            Tipo = TipoSeccion.Energia,
             EnergiaFK = new Energia(),
         };
     }

@@ -105,7 +105,7 @@ namespace BaseElementos.Datos_base
             GEnums.TipoElemento tipo = padre.GetDatosBase().Tipo;
             switch (tipo)
             {
-                case TipoElemento.Bloque:
+                case TipoElemento.Generico:
                     lblTipo.Content = ResC.CadenaV("sf143");
                     break;
                 case TipoElemento.Ecoinvent:
@@ -115,7 +115,7 @@ namespace BaseElementos.Datos_base
                     break;
             }
             //mostrar el color si es ecoinvent o un bloque
-            if (padre.GetDatosBase().Tipo == TipoElemento.Bloque ||
+            if (padre.GetDatosBase().Tipo == TipoElemento.Generico ||
                 padre.GetDatosBase().Tipo == TipoElemento.Ecoinvent)
             {
                 lblColor.Visibility = Visibility.Visible;

@@ -16,8 +16,8 @@ using DataSetsBase;
 using DataSetsBase.ACV;
 using GEnums;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using Traductor;
 
 namespace BaseElementos.Elementos
@@ -60,7 +60,7 @@ namespace BaseElementos.Elementos
             Elemento n = new()
             {
                 IdEntorno = dsa.Entorno.Id,
-                Tipo = TipoElemento.Materia_prima,
+                Tipo = TipoElemento.Generico,
                 Nombre = ResC.CadenaV("sf108")
             };
 
@@ -185,7 +185,7 @@ namespace BaseElementos.Elementos
         public void Seleccionar()
         {
             estaSeleccionado = !estaSeleccionado;
-            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Seleccionado));
+            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Seleccionar));
         }
 
         public void DesSeleccionar()
@@ -197,12 +197,12 @@ namespace BaseElementos.Elementos
         public void SeleccionarUno()
         {
             estaSeleccionado = true;
-            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.SeleccionarUnoSolo));
+            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.SeleccionarUno));
         }
 
         public void ClipboardCopiar()
         {
-            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.ClipboardCopiar));
+            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Copiar));
         }
 
         /// <summary>
@@ -278,13 +278,13 @@ namespace BaseElementos.Elementos
                     FlujoDataset? n = null;
                     // Storage, fuel, energy and vehicle sections each have their own copy routine.
                     // Every other section type goes through the generic dataset copy.
-                    if (fd.Tipo == TipoSeccion.Almacén)
+                    if (fd.Tipo == TipoSeccion.Almacen)
                         n = CtlAlmacenDS.CrearCopia(dsa, fd);
                     else if (fd.Tipo == TipoSeccion.Combustible)
                         n = CtlCombustibleDS.CrearCopia(dsa, fd);
-                    else if (fd.Tipo == TipoSeccion.Energía)
+                    else if (fd.Tipo == TipoSeccion.Energia)
                         n = CtlConsumoEnergiaDS.CrearCopia(dsa, fd);
-                    else if (fd.Tipo == TipoSeccion.Vehículo)
+                    else if (fd.Tipo == TipoSeccion.Vehiculo)
                         n = CtlVehiculoDS.CrearCopia(dsa, fd);
                     else
                         n = FlujoDatasetDS.CrearCopia(dsa, fd);
@@ -404,7 +404,7 @@ namespace BaseElementos.Elementos
         public void ClipboardEliminar()
         {
             estaSeleccionado = true;
-            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.ClipboardEliminar));
+            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Eliminar));
         }
 
         public virtual void Borrar()
@@ -436,7 +436,7 @@ namespace BaseElementos.Elementos
                 return;
             if (ventana == null)
             {
-                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Desplegado));
+                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.AbrirVventana));
                 ventana = new VGenerico(this) { Owner = Window.GetWindow(boton) };
                 ventanaAbierta = true;
             }
@@ -456,9 +456,9 @@ namespace BaseElementos.Elementos
                 if (b)
                 {
                     ActualizarCalculos();
-                    eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Guardado));
+                    eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
                 }
-                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Plieado));
+                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.CerrarVentana));
             }
         }
 
@@ -480,7 +480,7 @@ namespace BaseElementos.Elementos
         {
             // The sender here is an array holding this element and the target point, not the
             // element itself.
-            eventosCicloVida(new object[] { this, p }, new CEvCicloVidaArgs(EvCicloVida.Moviendo));
+            eventosCicloVida(new object[] { this, p }, new CEvCicloVidaArgs(EvCicloVida.Mover));
         }
 
         public virtual void Dibujar(ref Grid vista, Metodos metodoActivo, TipoImpacto impactoActivo,
@@ -553,7 +553,7 @@ namespace BaseElementos.Elementos
                 double totalDQR1 = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Materia_prima)
+                    if (fd.Tipo == TipoSeccion.MateriaPrima)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
@@ -584,7 +584,7 @@ namespace BaseElementos.Elementos
                 double totalDQR1 = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Almacén)
+                    if (fd.Tipo == TipoSeccion.Almacen)
                     {
                         CAlmacen ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
@@ -615,7 +615,7 @@ namespace BaseElementos.Elementos
                 double totalDQR1 = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Terreno)
+                    if (fd.Tipo == TipoSeccion.UsoTerreno)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
@@ -630,7 +630,7 @@ namespace BaseElementos.Elementos
                 double totalDQR1 = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Vehículo)
+                    if (fd.Tipo == TipoSeccion.Vehiculo)
                     {
                         CVehiculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
@@ -660,7 +660,7 @@ namespace BaseElementos.Elementos
                 double totalDQR1 = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Energía)
+                    if (fd.Tipo == TipoSeccion.Energia)
                     {
                         CConsumoEnergia ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
@@ -675,7 +675,7 @@ namespace BaseElementos.Elementos
                 double totalDQR1 = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Procesos)
+                    if (fd.Tipo == TipoSeccion.Servicio)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
@@ -716,7 +716,7 @@ namespace BaseElementos.Elementos
             if (tieneMateriasPrimas)
             {
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Materia_prima)
+                    if (fd.Tipo == TipoSeccion.MateriaPrima)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         total += ec.CalcularSuelo(metodo);
@@ -734,7 +734,7 @@ namespace BaseElementos.Elementos
             if (tieneAlmacenes)
             {
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Almacén)
+                    if (fd.Tipo == TipoSeccion.Almacen)
                     {
                         CAlmacen ec = new(dsa, fd, this);
                         total += ec.CalcularSuelo(metodo);
@@ -751,7 +751,7 @@ namespace BaseElementos.Elementos
             if (tieneTerreno)
             {
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Terreno)
+                    if (fd.Tipo == TipoSeccion.UsoTerreno)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         total += ec.CalcularSuelo(metodo);
@@ -760,7 +760,7 @@ namespace BaseElementos.Elementos
             if (tieneVehiculos)
             {
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Vehículo)
+                    if (fd.Tipo == TipoSeccion.Vehiculo)
                     {
                         CVehiculo ec = new(dsa, fd, this);
                         total += ec.CalcularSuelo(metodo);
@@ -778,7 +778,7 @@ namespace BaseElementos.Elementos
             if (tieneEnergia)
             {
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Energía)
+                    if (fd.Tipo == TipoSeccion.Energia)
                     {
                         CConsumoEnergia ec = new(dsa, fd, this);
                         total += ec.CalcularSuelo(metodo);
@@ -787,7 +787,7 @@ namespace BaseElementos.Elementos
             if (tieneProcesos)
             {
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
-                    if (fd.Tipo == TipoSeccion.Procesos)
+                    if (fd.Tipo == TipoSeccion.Servicio)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         total += ec.CalcularSuelo(metodo);
@@ -807,7 +807,7 @@ namespace BaseElementos.Elementos
             totalImpactos ??= new();
             // The data-quality value is a by-product of the impact calculation, so ReCiPe 2016 is
             // computed first if it has not been computed yet.
-            if (!btotalImpactos[(int)Metodos.Recipe2016]) ActualizarCalculo(Metodos.Recipe2016);
+            if (!btotalImpactos[(int)Metodos.ReCiPe]) ActualizarCalculo(Metodos.ReCiPe);
             return totalDQR;
         }
 

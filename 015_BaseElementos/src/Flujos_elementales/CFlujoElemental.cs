@@ -1,8 +1,8 @@
 using DataSetsBase;
 using DataSetsBase.ACV;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using InternalFlujosElementales;
 
 namespace BaseElementos.Flujos_elementales
@@ -76,17 +76,17 @@ namespace BaseElementos.Flujos_elementales
 				// For these methods the global-warming value stays under CalentamientoG and is
 				// also added again under the internal or external heading. The split items repeat
 				// part of the total and must not be summed with it.
-				if (metodo == Ficheros.GMetodos.GetDefectoCO2() || metodo == Ficheros.GMetodos.GetDefecto2013() || metodo == Ficheros.GMetodos.GetDefecto2013e() || metodo == Ficheros.GMetodos.GetDefecto2027() || metodo == Ficheros.GMetodos.GetCEDSpain() || metodo == Ficheros.GMetodos.GetCEDESA() || metodo == Ficheros.GMetodos.GetCEDImport())
+				if (metodo == GEnums.Metodos.IPCC2001 || metodo == GEnums.Metodos.IPCC2007 || metodo == GEnums.Metodos.IPCC2013 || metodo == GEnums.Metodos.IPCC2013_cf || metodo == GEnums.Metodos.IPCC_Ecoinvent || metodo == GEnums.Metodos.IPCC2021 || metodo == GEnums.Metodos.IPCC_OECC)
 				{
-					if (factor.Impacto == GEnums.TipoImpacto.CalentamientoG)
+					if (factor.Impacto == GEnums.TipoImpacto.clima)
 					{
 						if (fRow.Interno)
 						{
-							resultados.Add(new Totales.CResultadoItem(metodo, GEnums.TipoImpacto.CalentamientoGI, factor.Valor * cantidad));
+							resultados.Add(new Totales.CResultadoItem(metodo, GEnums.TipoImpacto.clima_directas, factor.Valor * cantidad));
 						}
 						else
 						{
-							resultados.Add(new Totales.CResultadoItem(metodo, GEnums.TipoImpacto.CalentamientoGE, factor.Valor * cantidad));
+							resultados.Add(new Totales.CResultadoItem(metodo, GEnums.TipoImpacto.clima_indirectas, factor.Valor * cantidad));
 						}
 					}
 				}
@@ -94,7 +94,7 @@ namespace BaseElementos.Flujos_elementales
 			factores.Clear();
 			// Cost is only added under the cost method, after the impact items are built, and it
 			// uses the same aggregated flag.
-			if (metodo == Ficheros.GMetodos.GetCoste())
+			if (metodo == GEnums.Metodos.Coste)
 			{
 				CCalculable.CalcularCoste(dsa, fRow, agregado, ref resultados);
 			}
@@ -125,7 +125,7 @@ namespace BaseElementos.Flujos_elementales
 				double sueloUnitario = 0;
 				foreach (CDSFactor factor in factores)
 				{
-					if (factor.Impacto == GEnums.TipoImpacto.Suelo)
+					if (factor.Impacto == GEnums.TipoImpacto.uso_terreno)
 					{
 						sueloUnitario = factor.Valor;
 						break;

@@ -1,14 +1,6 @@
-using BaseDatos;
-using BaseDatos.ACV;
-using BaseDatos.Cascara;
-using BaseDatos.General;
-using BaseElementos.Cascara;
 using BaseElementos.Elementos;
-using BaseElementos.Flujos;
 using BaseElementos.Totales;
-using BDGeoRef;
 using ComplementosInterfaz;
-using DataSetsBase.Cascara;
 using System;
 using System.Windows;
 using System.Windows.Controls;

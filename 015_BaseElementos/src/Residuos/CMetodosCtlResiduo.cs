@@ -3,10 +3,9 @@ using BaseElementos.Totales;
 using BaseFuentes.Combo;
 using ComplementosInterfaz;
 using DataSetsBase.ACV;
-using Global;
 using System.Windows.Controls;
 
-using GenEnums = Global.Enumerados;
+using GenEnums = GEnums;
 
 namespace BaseElementos.Residuos;
 
@@ -91,7 +90,7 @@ internal class CMetodosCtlResiduo
         , StackPanel spAsignacion)
         : base(elPadre
             , new ListaObservable<FlujoDatasetDS>(),
-            GenEnums.TipoSeccion.Flujo,
+            GenEnums.TipoSeccion.Residuo,
             ctl,
             lista,
             cbFFuente,

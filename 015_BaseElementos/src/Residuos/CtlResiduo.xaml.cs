@@ -5,7 +5,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-using GEnums = Global.Enumerados;
 
 namespace BaseElementos.Residuos;
 

@@ -2,11 +2,9 @@ using BaseElementos.Elementos;
 using BaseElementos.Totales;
 using BaseFuentes.Combo;
 using ComplementosInterfaz;
-using Global;
-using GlobalUI;
 using System.Windows.Controls;
 
-using GenEnums = Global.Enumerados;
+using GenEnums = GEnums;
 
 namespace BaseElementos.Servicios;
 
@@ -91,7 +89,7 @@ internal class CMetodosCtlServicio
         , StackPanel spAsignacion)
         : base(elPadre
             , new ListaObservable<FlujoDatasetDS>(),
-            GenEnums.TipoSeccion.Flujo,
+            GenEnums.TipoSeccion.Servicio,
             ctl,
             lista,
             cbFFuente,

@@ -1,6 +1,6 @@
 namespace BaseElementos.Totales
 {
-    using static GEnums;
+    using GEnums;
 
     /// <summary>
     /// Clase agrupadora de los resultados

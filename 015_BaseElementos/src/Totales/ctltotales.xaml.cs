@@ -67,7 +67,7 @@ namespace BaseElementos.Totales
             metodoActivo = metodo;
         }
         //Impacto y métodos activos
-        private static GEnums.TipoImpacto impactoActivo = GEnums.TipoImpacto.POCREACION;
+        private static GEnums.TipoImpacto impactoActivo = GEnums.TipoImpacto.clima;
         private static GEnums.Metodos metodoActivo = GEnums.Metodos.ReCiPe;
 
         //Totales

@@ -3,7 +3,6 @@ using BaseElementos.Totales;
 using BaseFuentes.Combo;
 using ComplementosInterfaz;
 using ComplementosInterfaz.Combos;
-using ControlesUsuario.Comprobadores;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes_Comunes;
 using Globales;

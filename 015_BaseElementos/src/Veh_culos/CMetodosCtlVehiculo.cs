@@ -1,4 +1,6 @@
+using BaseElementos.Elementos;
 using BaseElementos.Totales;
+using System.Windows.Controls;
 using BDFuentes.BDEnMemoria.SytaLia.Modelo;
 using ComplementosInterfaz;
 using ComplementosInterfaz.Combos;
@@ -7,8 +9,7 @@ using DataSetsBase.ACV;
 using DataSetsBase.Fuentes_Comunes;
 using GEnums;
 using Globales;
-using Globales.Fuentes;
-using GlobalUI.Ventanas;
+using static Globales.Fuentes;
 using InternalUnidades;
 using System;
 using System.Collections.Generic;
@@ -23,6 +24,27 @@ namespace BaseElementos.Vehículos
     class CMetodosCtlVehiculo : CtlMetodosComunes<CtlVehiculoDS>
     {
         readonly CtlVehiculo vctl;
+
+        /// <summary>
+        /// The vehicle sheet keeps its quantities (distances, fuel, duration) in its own controls,
+        /// so the base gets no quantity, duration or "per" controls.
+        /// </summary>
+        public CMetodosCtlVehiculo(CElemento elPadre, CtlVehiculo ctl, DataGrid lista,
+            ComboBox cbFFuente, ComboBox cbFCategoria, ComboBox cbFUbicacion, Calendar dpFFecha,
+            ComboBox cbCalidadFlTe, ComboBox cbCalidadFlG, ComboBox cbCalidadFlT, ComboBox cbCalidadFlI,
+            ComboFuenteDataset cbFuente, CtlTotales ctlTotales, CtlTotales ctlTotalesSel,
+            TextBox txtNombre, TextBox txtDescripcion, TextBox txtFDescripcion,
+            TextBoxNumerico txtPara, TextBoxNumerico txtProporcion, TextBoxNumerico txtCoste,
+            ComboUnidad cbUnidadPara, ComboUnidad cbUnidadCoste, CheckBox chkFObsoleto, CheckBox chkInterno,
+            Button btGuardar, TextBlock lblPara, GroupBox panSoloLectura, StackPanel spAsignacion)
+            : base(elPadre, new ListaObservable<CtlVehiculoDS>(), TipoSeccion.Vehiculo, ctl, lista, cbFFuente, cbFCategoria, cbFUbicacion, dpFFecha,
+                cbCalidadFlTe, cbCalidadFlG, cbCalidadFlT, cbCalidadFlI, cbFuente, ctlTotales, ctlTotalesSel,
+                txtNombre, txtDescripcion, txtFDescripcion, null, null, txtPara, txtProporcion, txtCoste,
+                null, null, null, cbUnidadPara, cbUnidadCoste, chkFObsoleto, new CheckBox(), chkInterno, btGuardar,
+                lblPara, panSoloLectura, null, spAsignacion)
+        {
+            vctl = ctl;
+        }
 
         protected override void Dispose(bool disposing)
         {
@@ -66,7 +88,7 @@ namespace BaseElementos.Vehículos
             vctl.ctlFiltrar.cbFCategoria.Items.Clear();
 
             // Se recorren todas las filas que con el valor actual de los filtros
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario datasets) != ResultadoBDOnline.OperacionExito)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario datasets) != ResultadoBDOnline.Error)
             {
                 List<ushort> catsUsadas = [];
                 foreach (var item in datasets.Datasets)
@@ -74,7 +96,7 @@ namespace BaseElementos.Vehículos
                     // Only fuel datasets count here, and the ones with a second "per" unit
                     // (IdUnidadPara2) are excluded. IPCC sources count only in carbon-footprint
                     // environments.
-                    if (item.Value.IdUnidadPara2 == null && (dsa.Entorno.HuellaDeCarbono || item.Value.Tipo != TipoFuente.Ipcc) && item.Value.Seccion == TipoSeccion.Combustible)
+                    if (item.Value.IdUnidadPara2 == null && (dsa.Entorno.HuellaDeCarbono || item.Value.Tipo != TipoFuente.HuellaCarbono) && item.Value.Seccion == TipoSeccion.Combustible)
                     {
                         // The Where is evaluated before AddRange appends anything. Duplicate
                         // category ids inside one dataset therefore still get through, while ids
@@ -99,7 +121,7 @@ namespace BaseElementos.Vehículos
                 List<ushort> catsUsadas = [];
                 foreach (var item in GCFuentes.SytaLia.GetDS.Datasets)
                 {
-                    if ((dsa.Entorno.HuellaDeCarbono || item.Value.Tipo != TipoFuente.Ipcc) && item.Value.Seccion == TipoSeccion.Combustible)
+                    if ((dsa.Entorno.HuellaDeCarbono || item.Value.Tipo != TipoFuente.HuellaCarbono) && item.Value.Seccion == TipoSeccion.Combustible)
                     {
                         catsUsadas.AddRange(item.Value.DatasetCategorias_FK.Where(x => !catsUsadas.Contains(x.IdCategoria)).Select(x => x.IdCategoria));
                         if (item.Value.Fuente != null && vctl.ctlFiltrar.cbFFuente.Items.IndexOf(item.Value.Fuente) == -1)
@@ -214,7 +236,7 @@ namespace BaseElementos.Vehículos
                     }
                     else
                     {
-                        cbFuente.CambiarSeccion(TipoSeccion.Vehicle);
+                        cbFuente.CambiarSeccion(TipoSeccion.Vehiculo);
                         if (chkFObsoleto.IsChecked != true)
                         {
                             cbFuente.SetFiltroAdicional(x => !x.Obsoleto, "$f5-false$");
@@ -292,7 +314,7 @@ namespace BaseElementos.Vehículos
                         // divisor means it is a duration, and anything else means it is an
                         // outbound distance. GuardarCamposInterfazEnFlujo follows the same rule,
                         // so the two must stay in step.
-                        if (Globales.Unidades.GCUnidades.GetTipoUnidad(rds.Idu2Cantidad.Value) == TipoUnidad.Time)
+                        if (Globales.Unidades.GCUnidades.GetTipoUnidad(rds.Idu2Cantidad.Value) == TipoUnidad.Tiempo)
                         {
                             vctl.txtDuracion.Cargar(rds.Cantidad, rds.IdtCantidad);
                             vctl.cbDuracion.Cargar(rds.IduCantidad);
@@ -422,7 +444,7 @@ namespace BaseElementos.Vehículos
         {
             // A new FlujoDataset is always built from the current controls. The selected list row
             // is not changed here, so Recalcular can call this method for a preview.
-            FlujoDataset rds = CtlVehiculoDS.CrearNueva(dsa, TipoSeccion.Vehicle);
+            FlujoDataset rds = CtlVehiculoDS.CrearNueva(dsa, TipoSeccion.Vehiculo);
 
             rds.IdElemento = elPadre.GetDatosBase().Id;
             rds.IdEntorno = elPadre.GetDatosBase().IdEntorno;
@@ -440,12 +462,12 @@ namespace BaseElementos.Vehículos
                 if (maestra is Dataset dsSF)
                 {
                     rds.IdSytaLia = dsSF.Id;
-                    esVehiculo = dsSF.Seccion == TipoSeccion.Vehicle;
+                    esVehiculo = dsSF.Seccion == TipoSeccion.Vehiculo;
                 }
                 else
                 {
                     rds.IdDataset = maestra.Id;
-                    esVehiculo = maestra.Seccion == TipoSeccion.Vehicle;
+                    esVehiculo = maestra.Seccion == TipoSeccion.Vehiculo;
                 }
             }
             // A vehicle source keeps its distance in the FlujoDataset quantity fields. A fuel
@@ -465,7 +487,7 @@ namespace BaseElementos.Vehículos
                 vctl.txtCantidad.Guardar(rds.VehiculoFK, () => rds.VehiculoFK.CantidadCombustible, () => rds.VehiculoFK.IdtCantidadCombustible);
                 rds.VehiculoFK.IduCombustible = vctl.cbConsumoDividendo.ID;
                 rds.Idu2Cantidad = vctl.cbConsumoDivisor.ID;
-                if (Globales.Unidades.GCUnidades.GetTipoUnidad(rds.Idu2Cantidad.Value) == TipoUnidad.Time)
+                if (Globales.Unidades.GCUnidades.GetTipoUnidad(rds.Idu2Cantidad.Value) == TipoUnidad.Tiempo)
                 {
                     vctl.txtDuracion.Guardar(rds, () => rds.Cantidad, () => rds.IdtCantidad);
                     rds.IduCantidad = vctl.cbDuracion.ID;
@@ -520,7 +542,7 @@ namespace BaseElementos.Vehículos
             totales = new();
             double unidades = 0;
             totalDQR = 0;
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario datasets) != ResultadoBDOnline.OperacionExito)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario datasets) != ResultadoBDOnline.Error)
             {
                 foreach (CtlVehiculoDS item in tablaDatos!)
                 {
@@ -677,8 +699,8 @@ namespace BaseElementos.Vehículos
             }
             else
             {
-                cbFuente.CambiarSeccion(TipoSeccion.Vehicle);
-                cbFuente.SetFiltroAdicional(x => x.Seccion == TipoSeccion.Vehicle && !x.Obsoleto, "$v$$f5-false$");
+                cbFuente.CambiarSeccion(TipoSeccion.Vehiculo);
+                cbFuente.SetFiltroAdicional(x => x.Seccion == TipoSeccion.Vehiculo && !x.Obsoleto, "$v$$f5-false$");
             }
             // Hay que limpiar el valor del combo para que al siguiente querer poner cualquier nombre se muestre el de la lista de disponibles
             cbFuente.Text = null;
@@ -708,7 +730,7 @@ namespace BaseElementos.Vehículos
         {
             if (vctl.cbConsumoDivisor.SelectedIndex != -1)
             {
-                if (Globales.Unidades.GCUnidades.GetTipoUnidad(vctl.cbConsumoDivisor.ID) == TipoUnidad.Time)
+                if (Globales.Unidades.GCUnidades.GetTipoUnidad(vctl.cbConsumoDivisor.ID) == TipoUnidad.Tiempo)
                 {
                     vctl.txtDuracion.Visibility = Visibility.Visible;
                     vctl.lblDistanciaIda.Visibility = Visibility.Hidden;

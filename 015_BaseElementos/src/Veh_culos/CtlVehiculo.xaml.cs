@@ -1,13 +1,11 @@
 using BaseElementos.Elementos;
 using BaseElementos.Totales;
 using ComplementosInterfaz;
-using ComplementosInterfaz.Extensiones.List.DataGridExtension;
-using CoreFlujoElementos.Calculos;
 using DataSetsBase.ACV;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using static BaseElementos.Vehículos.Combo;
+using BaseElementos.Vehículos.Combo;
 
 namespace BaseElementos.Vehículos
 {

@@ -1,6 +1,5 @@
 using BaseElementos.Elementos;
 using BaseElementos.Totales;
-using BaseElementosAPI;
 using BaseFuentes.Factor;
 using DataSetsBase;
 using DataSetsBase.ACV;
@@ -16,7 +15,7 @@ namespace BaseElementos.Vehículos
     /// Row model for a vehicle transport entry; the n-prefixed properties are display strings,
     /// refreshed together through ActualizarItem.
     /// </summary>
-    internal class CtlVehiculoDS : ICCtlModeloComunes, IActualizarItem, INotifyPropertyChanged
+    internal class CtlVehiculoDS : ICCtlModeloComunes, ICtlModeloComunes, IActualizarItem, INotifyPropertyChanged
     {
         /// <summary>
         /// With a fuel quantity set, reads as fuel per distance unit, with a passenger marker when
@@ -31,7 +30,7 @@ namespace BaseElementos.Vehículos
                 {
                     return dsa!.GetValor(VehiculoFK.CantidadCombustible!.Value, VehiculoFK.IdtCantidadCombustible) + " " + Globales.Unidades.GCUnidades.GetNombreUnidad(VehiculoFK.IduCombustible!.Value) + " " + Traductor.ResC.CadenaV("sf168")
                         + " " + Globales.Unidades.GCUnidades.GetNombreUnidad(Idu2Cantidad!.Value) + (VehiculoFK.PorPasajero!.Value ? " " + Traductor.ResC.Cadena("and Psg|Tm") : "")
-                        + (Globales.Unidades.GCUnidades.GetTipoUnidad(Idu2Cantidad!.Value) == Globales.TipoUnidad.Volumen_gas ? $" ({dsa.GetValor(Cantidad, IdtCantidad)} {Globales.Unidades.GCUnidades.GetNombreUnidad(IduCantidad)})" : "");
+                        + (Globales.Unidades.GCUnidades.GetTipoUnidad(Idu2Cantidad!.Value) == Globales.TipoUnidad.Volumen ? $" ({dsa.GetValor(Cantidad, IdtCantidad)} {Globales.Unidades.GCUnidades.GetNombreUnidad(IduCantidad)})" : "");
                 }
                 return "";
             }
@@ -143,14 +142,14 @@ namespace BaseElementos.Vehículos
         /// The tipo argument is not used; a new entry is always a vehicle with both distances in
         /// km, the return distance at 0 and an empty VehiculoFK.
         /// </summary>
-        public static FlujoDataset CrearNueva(DatasetACV dsa, Globales.GEnums.TipoSeccion tipo)
+        public static FlujoDataset CrearNueva(DatasetACV dsa, GEnums.TipoSeccion tipo)
         {
             return new CtlVehiculoDS(dsa)
             {
-                Tipo = Globales.GEnums.TipoSeccion.Vehiculo,
-                IduCantidad = (short)Globales.GEnums.UnidadIndex.km,
+                Tipo = GEnums.TipoSeccion.Vehiculo,
+                IduCantidad = (short)GEnums.UnidadIndex.km,
                 Cantidad2 = 0,
-                IduCantidad2 = (short)Globales.GEnums.UnidadIndex.km,
+                IduCantidad2 = (short)GEnums.UnidadIndex.km,
                 VehiculoFK = new()
             };
         }
@@ -198,8 +197,8 @@ namespace BaseElementos.Vehículos
             // falls back to the entry's flag.
             string Standard()
             {
-                return ds!.Seccion == Globales.GEnums.TipoSeccion.Vehiculo ? (ds.Vehiculo_FK!.PorPasajero ? Globales.Unidades.GCUnidades.GetNombreUnidad((short)Globales.GEnums.UnidadIndex.km_pasajero) : "%")
-                    : (VehiculoFK!.PorPasajero!.Value ? Globales.Unidades.GCUnidades.GetNombreUnidad((short)Globales.GEnums.UnidadIndex.km_pasajero) : "%");
+                return ds!.Seccion == GEnums.TipoSeccion.Vehiculo ? (ds.Vehiculo_FK!.PorPasajero ? Globales.Unidades.GCUnidades.GetNombreUnidad((short)GEnums.UnidadIndex.km_pasajero) : "%")
+                    : (VehiculoFK!.PorPasajero!.Value ? Globales.Unidades.GCUnidades.GetNombreUnidad((short)GEnums.UnidadIndex.km_pasajero) : "%");
             }
         }
     }
@@ -209,7 +208,7 @@ namespace BaseElementos.Vehículos
     /// repeat the same quantity steps, so any change to one must be copied to the other or the two
     /// results drift apart.
     /// </summary>
-    public class CVehiculo : Agregados.CCalculable
+    public class CVehiculo : CCalculable
     {
         private readonly DataSetsBase.ACV.Vehiculo vRow;
 
@@ -236,14 +235,14 @@ namespace BaseElementos.Vehículos
             bool? pp = false;
             if (sRow.IdDataset != null)
             {
-                if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsu) == Globales.GEnums.ResultadoBDOnline.Ok)
+                if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsu) != GEnums.ResultadoBDOnline.Error)
                 {
                     // A user dataset id with no matching dataset gives no impacts at all, not an
                     // error.
                     if (!dsu!.Datasets.TryCogerValor(sRow.IdDataset.Value, out var d))
                         return;
 
-                    if (d.Seccion == Globales.GEnums.TipoSeccion.Vehiculo)
+                    if (d.Seccion == GEnums.TipoSeccion.Vehiculo)
                         pp = d.Vehiculo_FK!.PorPasajero;
                 }
                 if (!CFactor.Get(ref DSFs, sRow.IdDataset.Value, false, ref idu, ref idu2, metodo))
@@ -254,7 +253,7 @@ namespace BaseElementos.Vehículos
                 // The return value is ignored here, so an empty DSFs simply yields no impacts.
                 CFactor.Get(ref DSFs, sRow.IdSytaLia.Value, true, ref idu, ref idu2, metodo);
 
-                if (Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == Globales.GEnums.TipoSeccion.Vehiculo)
+                if (Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == GEnums.TipoSeccion.Vehiculo)
                     pp = Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK!.PorPasajero;
             }
             else
@@ -333,12 +332,12 @@ namespace BaseElementos.Vehículos
             bool? pp = false;
             if (sRow.IdDataset != null)
             {
-                if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsu) == Globales.GEnums.ResultadoBDOnline.Ok)
+                if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsu) != GEnums.ResultadoBDOnline.Error)
                 {
                     if (!dsu!.Datasets.TryCogerValor(sRow.IdDataset.Value, out var d))
                         return 0;
 
-                    if (d.Seccion == Globales.GEnums.TipoSeccion.Vehiculo)
+                    if (d.Seccion == GEnums.TipoSeccion.Vehiculo)
                         pp = d.Vehiculo_FK!.PorPasajero;
                 }
 
@@ -351,7 +350,7 @@ namespace BaseElementos.Vehículos
             {
                 CFactor.GetSuelo(ref suelo, sRow.IdSytaLia.Value, true, ref idu, ref idu2, metodo);
 
-                if (Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == Globales.GEnums.TipoSeccion.Vehiculo)
+                if (Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == GEnums.TipoSeccion.Vehiculo)
                     pp = Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK!.PorPasajero;
             }
             else

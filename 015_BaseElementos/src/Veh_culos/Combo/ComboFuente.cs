@@ -3,7 +3,7 @@ using ComplementosInterfaz;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
@@ -70,7 +70,7 @@ namespace BaseElementos.Vehículos.Combo
             DataSetsBase.DatasetsUsuario? dsu = null;
             // User datasets are loaded only when they are needed: for a user dataset's categories,
             // or to resolve a vehicle's fuel from the user datasets.
-            if (r is Dataset || (r.Seccion == Globales.GEnums.TipoSeccion.Vehiculo && r.Vehiculo_FK.IdCombustible != null))
+            if (r is Dataset || (r.Seccion == GEnums.TipoSeccion.Vehiculo && r.Vehiculo_FK.IdCombustible != null))
                 Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out dsu);
 
             // If the user datasets can't be loaded, Categorias is left null and the row shows
@@ -89,7 +89,7 @@ namespace BaseElementos.Vehículos.Combo
                 Categorias = string.Join('\n', Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Categorias.Where(x => catsFuente.Contains(x.Key)).Select(x => x.Value.Nombre));
             }
 
-            if (dsu != null && r.Seccion == Globales.GEnums.TipoSeccion.Vehiculo && r.Vehiculo_FK.IdCombustible != null)
+            if (dsu != null && r.Seccion == GEnums.TipoSeccion.Vehiculo && r.Vehiculo_FK.IdCombustible != null)
             {
                 VehiculoConCombustible = true;
                 CombustibleDeVehiculo = dsu.Datasets[r.Vehiculo_FK.IdCombustible.Value].Nombre;
@@ -97,7 +97,7 @@ namespace BaseElementos.Vehículos.Combo
 
             // Checked after the user fuel, so when both ids are set the SytaLia fuel name
             // wins.
-            if (r.Seccion == Globales.GEnums.TipoSeccion.Vehiculo && r.Vehiculo_FK.IdCombustibleSF != null)
+            if (r.Seccion == GEnums.TipoSeccion.Vehiculo && r.Vehiculo_FK.IdCombustibleSF != null)
             {
                 VehiculoConCombustible = true;
                 CombustibleDeVehiculo = Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[r.Vehiculo_FK.IdCombustibleSF.Value].Nombre;
@@ -110,7 +110,7 @@ namespace BaseElementos.Vehículos.Combo
             if (CFactor.Get(ref DSFs, r, ref idu, ref idu2, metodo))
             {
                 Para = Globales.Unidades.GCUnidades.GetDescripcion(idu);
-                if (r.Seccion == Globales.GEnums.TipoSeccion.Vehiculo && r.Vehiculo_FK.PorPasajero)
+                if (r.Seccion == GEnums.TipoSeccion.Vehiculo && r.Vehiculo_FK.PorPasajero)
                     Para += " " + Traductor.ResC.Cadena("and Psg|Mt");
             }
 
