@@ -1,11 +1,9 @@
 using BDFuentes;
 using BDFuentes.BDEnMemoria.SytaLia.Modelo;
-using BDPassthrough;
 using DataSetsBase;
 using DataSetsBase.Fuentes_Comunes;
-using FlujosElementales;
 using Globales;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -14,8 +12,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using Traductor;
-using static BDFuentes.BDEnMemoria.Global.GConversionesBDM;
-using static Globales.Conversión;
 
 namespace BaseFuentes
 {
@@ -53,14 +49,14 @@ namespace BaseFuentes
             // must be set before Cargar fills the duration combo.
             switch (seccion)
             { 
-                case GEnums.TipoSeccion.ENERGIA:
-                    cbUnidadPara.Fija1 = TipoUnidad.DURACION;
-                    cbUnidadDuracion.Fija1 = TipoUnidad.COMPONENTE_BASE_DIAS;
+                case GEnums.TipoSeccion.Energia:
+                    cbUnidadPara.Fija1 = TipoUnidad.Tiempo;
+                    cbUnidadDuracion.Fija1 = TipoUnidad.Tiempo;
                     break;
-                case GEnums.TipoSeccion.ESPACIAL_Y_DURACION:
-                    cbUnidadPara.Fija1 = TipoUnidad.DISTANCIA;
-                    cbUnidadPara.Fija2 = TipoUnidad.SUPERFICIE;
-                    cbUnidadDuracion.Fija1 = TipoUnidad.COMPONENTE_BASE_DIAS;
+                case GEnums.TipoSeccion.UsoTerreno:
+                    cbUnidadPara.Fija1 = TipoUnidad.Distancia;
+                    cbUnidadPara.Fija2 = TipoUnidad.Superficie;
+                    cbUnidadDuracion.Fija1 = TipoUnidad.Tiempo;
                     break;
             }
 
@@ -71,25 +67,25 @@ namespace BaseFuentes
             string titulo = "";
             switch (seccion)
             {
-                case GEnums.TipoSeccion.ALMACEN_O_CAPTURA:
+                case GEnums.TipoSeccion.Almacen:
                     titulo = UILocal.Cadena<Ventana>("New storage/capture");
                     break;
-                case GEnums.TipoSeccion.COMBUSTIBLE:
+                case GEnums.TipoSeccion.Combustible:
                     titulo = UILocal.Cadena<Ventana>("New fuel");
                     break;
-                case GEnums.TipoSeccion.ENERGIA:
+                case GEnums.TipoSeccion.Energia:
                     titulo = UILocal.Cadena<Ventana>("New energy");
                     break;
-                case GEnums.TipoSeccion.MATERIAL:
+                case GEnums.TipoSeccion.MateriaPrima:
                     titulo = UILocal.Cadena<Ventana>("New raw material");
                     break;
-                case GEnums.TipoSeccion.RESIDUO:
+                case GEnums.TipoSeccion.Residuo:
                     titulo = UILocal.Cadena<Ventana>("New waste");
                     break;
-                case GEnums.TipoSeccion.PROCESOS_SERVICIOS:
+                case GEnums.TipoSeccion.Servicio:
                     titulo = UILocal.Cadena<Ventana>("New process/service");
                     break;
-                case GEnums.TipoSeccion.ESPACIAL_Y_DURACION:
+                case GEnums.TipoSeccion.UsoTerreno:
                     titulo = UILocal.Cadena<Ventana>("New land use");
                     break;
             }
@@ -202,12 +198,12 @@ namespace BaseFuentes
         }
         private void FmnNuevaHC_Click(object sender, RoutedEventArgs e)
         {
-            metodos.Nueva(GEnums.TipoFuente.COMBUSTIBLE);
+            metodos.Nueva(GEnums.TipoFuente.HuellaCarbono);
         }
 
         private void FmnNuevaHA_Click(object sender, RoutedEventArgs e)
         {
-            metodos.Nueva(GEnums.TipoFuente.ARTIFICIAL);
+            metodos.Nueva(GEnums.TipoFuente.HuellaAmbiental);
         }
 
         private void FmnDuplicar_Click(object sender, RoutedEventArgs e)
