@@ -45,7 +45,7 @@ namespace BaseElementos.Usos_terreno
                 {
                     // Fija1 is set before Cargar so the load uses that unit type.
                     az.Fija1 = Globales.Unidades.GCUnidades.GetTipoUnidad((short)cbFuente.GetValorActual().IdUnidadPara2);
-                    az.Cargar((uint)cbFuente.GetValorActual().IdUnidadPara2);
+                    az.Cargar((short)cbFuente.GetValorActual().IdUnidadPara2);
                 }
 
           

@@ -227,11 +227,11 @@ namespace BaseElementos.Vehículos
                         cbFuente.CambiarSeccion(TipoSeccion.Combustible);
                         if (chkFObsoleto.IsChecked == true)
                         {
-                            cbFuente.SetFiltroAdicional(x => x.IdUnidadPara2 == null, "$f6$");
+                            cbFuente.SetFiltroAdicional(x => x.IdUnidadPara2 == null, "$f6$", null, false);
                         }
                         else
                         {
-                            cbFuente.SetFiltroAdicional(x => !x.Obsoleto && x.IdUnidadPara2 == null, "$f5-false$$f6$");
+                            cbFuente.SetFiltroAdicional(x => !x.Obsoleto && x.IdUnidadPara2 == null, "$f5-false$$f6$", null, false);
                         }
                     }
                     else
@@ -239,7 +239,7 @@ namespace BaseElementos.Vehículos
                         cbFuente.CambiarSeccion(TipoSeccion.Vehiculo);
                         if (chkFObsoleto.IsChecked != true)
                         {
-                            cbFuente.SetFiltroAdicional(x => !x.Obsoleto, "$f5-false$");
+                            cbFuente.SetFiltroAdicional(x => !x.Obsoleto, "$f5-false$", null, false);
                         }
                     }
                     mutexFiltro = false;
@@ -695,12 +695,12 @@ namespace BaseElementos.Vehículos
             if (vctl.rbCombustible.IsChecked == true)
             {
                 cbFuente.CambiarSeccion(TipoSeccion.Combustible);
-                cbFuente.SetFiltroAdicional(x => x.Seccion == TipoSeccion.Combustible && !x.Obsoleto && x.IdUnidadPara2 == null, "$c$$f5-false$$f6$");
+                cbFuente.SetFiltroAdicional(x => x.Seccion == TipoSeccion.Combustible && !x.Obsoleto && x.IdUnidadPara2 == null, "$c$$f5-false$$f6$", null, false);
             }
             else
             {
                 cbFuente.CambiarSeccion(TipoSeccion.Vehiculo);
-                cbFuente.SetFiltroAdicional(x => x.Seccion == TipoSeccion.Vehiculo && !x.Obsoleto, "$v$$f5-false$");
+                cbFuente.SetFiltroAdicional(x => x.Seccion == TipoSeccion.Vehiculo && !x.Obsoleto, "$v$$f5-false$", null, false);
             }
             // Hay que limpiar el valor del combo para que al siguiente querer poner cualquier nombre se muestre el de la lista de disponibles
             cbFuente.Text = null;
