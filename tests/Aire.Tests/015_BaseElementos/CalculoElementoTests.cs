@@ -75,6 +75,29 @@ public class CalculoElementoTests : IDisposable
     }
 
     /// <summary>
+    /// Element 2 is aggregated in element 1 as internal electricity: its flows are already per
+    /// functional unit (no allocation, no UA to UF) and go to scope 2.
+    /// </summary>
+    [Fact]
+    public void ElementoAgregadoComoElectricidadInterna_NoSeAsignaYVaAlAlcance2()
+    {
+        dsa.Elementos =
+        [
+            new Elemento { Id = 1, FlujoEcoinventAgregadoFK = [new FlujoEcoinventAgregado { IdElemento = 1, IdElementoAgregado = 2, Electricidad = true, Interno = true }] },
+            new Elemento { Id = 2, FlujoEcoinventAgregadoFK = [] },
+        ];
+        var elemento = new CElemento(dsa, true, null, 2);
+        Assert.True(elemento.EstaAgregado());
+
+        CResultado r = new();
+        new CFlujoElemental(dsa, Flujo(interno: false), elemento).CalcularImpactos(ref r, Metodos.Coste);
+
+        Assert.Equal(10, r.Get()[(int)Metodos.Coste, (int)TipoImpacto.coste], 12);
+        Assert.Equal(10, r.GetA2()[(int)Metodos.Coste, (int)TipoImpacto.coste], 12);
+        Assert.Equal(0, r.GetA3()[(int)Metodos.Coste, (int)TipoImpacto.coste]);
+    }
+
+    /// <summary>
     /// A dataset flow that names no source dataset adds no impacts, has no land use, and its data
     /// quality is the mean of its own four scores averaged with 5.
     /// </summary>
