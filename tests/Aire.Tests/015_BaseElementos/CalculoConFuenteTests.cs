@@ -108,6 +108,23 @@ public class CalculoConFuenteTests : BaseDatosLocalTest, IDisposable
     }
 
     /// <summary>
+    /// Burnt methane counts no climate change; the other impacts of the fuel stay.
+    /// </summary>
+    [Fact]
+    public void CombustibleDeMetanoQuemado_NoSumaClima()
+    {
+        var fd = Flujo(interno: true);
+        fd.Tipo = TipoSeccion.Combustible;
+        fd.CombustibleFK = new Combustible { CombustionMetano = true };
+        CResultado r = new();
+
+        new BaseElementos.Combustibles.CCombustible(dsa, fd).CalcularImpactos(ref r, Metodos.IPCC2013);
+
+        Assert.Equal(0, r.Get()[(int)Metodos.IPCC2013, (int)TipoImpacto.clima]);
+        Assert.Equal(4, r.Get()[(int)Metodos.IPCC2013, (int)TipoImpacto.clima_directas], 9);
+    }
+
+    /// <summary>
     /// The row's own rating (2.5) is averaged with the dataset's (3).
     /// </summary>
     [Fact]
