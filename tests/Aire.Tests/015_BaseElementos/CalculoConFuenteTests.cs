@@ -108,6 +108,22 @@ public class CalculoConFuenteTests : BaseDatosLocalTest, IDisposable
     }
 
     /// <summary>
+    /// A flow naming a user dataset that is not in the user's datasets adds nothing.
+    /// </summary>
+    [Fact]
+    public void FlujoDeUnDatasetDeUsuarioQueNoEsta_NoSumaImpactos()
+    {
+        var fd = Flujo(interno: true);
+        fd.IdSytaLia = null;
+        fd.IdDataset = 77;
+        CResultado r = new();
+
+        new CElementoCalculo(dsa, fd).CalcularImpactos(ref r, Metodos.IPCC2013);
+
+        Assert.All(r.Get().Cast<double>(), v => Assert.Equal(0, v));
+    }
+
+    /// <summary>
     /// Burnt methane counts no climate change; the other impacts of the fuel stay.
     /// </summary>
     [Fact]
