@@ -74,7 +74,7 @@ namespace BDFuentes.ClasesInternas
             // rather than null.
             GetDS = new DatasetSytaLia();
             //Comprobamos que la base de datos existe
-            if (File.Exists(".\\dbdata\\sytalia.db") && File.Exists(".\\dbdata\\solidforestc.db"))
+            if (File.Exists(".\\dbdata\\sytalia.db") && File.Exists(".\\dbdata\\sytaliac.db"))
             {
                 try
                 {
@@ -212,7 +212,7 @@ namespace BDFuentes.ClasesInternas
                     });
                 }
 
-                // Same rule as for user datasets: every method except IPCCb gets a new row
+                // Same rule as for user datasets: every method except CML2001_nobase gets a new row
                 // carrying the source values.
                 for (Metodos t = 0; t < Metodos.MAXV; t++)
                 {
