@@ -21,7 +21,7 @@ public partial class CCoproducto : CElemento
     {
         ushort idN = CrearNuevo(dsa);
         Elemento? e = dsa.Elementos.Find(x => x.Id == idN)!;
-        e.Tipo = GEnums.TipoElemento.COPRODUCTO;
+        e.Tipo = GEnums.TipoElemento.Coproducto;
         e.Color = 0xFFA6D6A6;
         e.FlujoDatasetFK = [];
         e.FlujoElementalFK = [];
@@ -34,10 +34,10 @@ public partial class CCoproducto : CElemento
     public override void MostrarVentana()
     {
         // The dialog is created once per open cycle; CerrarVentana clears it so the next call
-        // builds a fresh one and raises ABRIR again.
+        // builds a fresh one and raises AbrirVventana again.
         if (ventana is null)
         {
-            eventosCicloVida(this, new CEvCicloVidaArgs(CicloVida.EvCicloVida.ABRIR));
+            eventosCicloVida(this, new CEvCicloVidaArgs(CicloVida.EvCicloVida.AbrirVventana));
             ventana = new VCoproducto(this)
             {
                 Owner = Window.GetWindow(boton)
@@ -55,9 +55,9 @@ public partial class CCoproducto : CElemento
             // Tag is set to true only by a successful save, so the network refreshes only after
             // changes were stored.
             if ((bool)ventana.Tag)
-                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.REFRESCARRED));
+                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
             this.ventana = null;
-            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.CERRAR));
+            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.CerrarVentana));
         }
     }
 

@@ -56,8 +56,8 @@ namespace Entorno
             {
                 // Warnings are cleared before the recalculation is raised, so the calculation
                 // starts without the pending warnings.
-                evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.EliminarAdvertencia));
-                evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.EvOperarCalcular));
+                evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Nombre));
+                evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
             }
         }
     }

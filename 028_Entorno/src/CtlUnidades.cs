@@ -2,7 +2,7 @@ using BaseElementos;
 using ComplementosInterfaz;
 using DataSetsBase.ACV;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -139,7 +139,7 @@ namespace Entorno
                 // Predefined ids run from UNIDADNORMALPRIMERA to UNIDADESPREDEFINIDAS; editable
                 // normal units are left out of the combo.
                 if (kvp.Key >= GCUnidades.UNIDADNORMALPRIMERA && kvp.Key <= GCUnidades.UNIDADESPREDEFINIDAS &&
-                    GCUnidades.GetTipoUnidad(kvp.Key) != TipoUnidad.normalEditable)
+                    GCUnidades.GetTipoUnidad(kvp.Key) != TipoUnidad.NINGUNA)
                 {
 
                     {

@@ -15,8 +15,6 @@ using BaseElementos;
 using BaseElementos.Documentacion;
 using BaseElementos.Totales;
 using Globales;
-using Unidades.Parametros;
-using Unidades.Transporte;
 
 namespace Entorno
 {

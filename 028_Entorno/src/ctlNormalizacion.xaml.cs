@@ -7,14 +7,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using ACV;
 using BaseElementos;
-using BDFuentes.ENF;
 using ComplementosInterfaz;
 using DataSetsBase.ACV;
 using Globales;
-using Globales.FlujosElementales;
-using GlobalUI.Interfaz.DataGridUI;
+using static Globales.FlujosElementales;
 using Traductor;
 using static Sesión.Info;
 
@@ -83,7 +80,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         {
             // The first method that offers the impact supplies its display name; the break below
             // stops the search, so later methods' names for the same impact are never used.
-            for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+            for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             {
                 var impactos = new List<GEnums.TipoImpacto>();
                 GCFactores.GetImpactos(ref impactos, (GEnums.Metodos)met);
@@ -116,7 +113,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
 
         // SortedList throws on a duplicate key, so every method must have a distinct display name.
         var dic = new SortedList();
-        for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+        for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             dic.Add(GCFactores.GetNombreMetodo((GEnums.Metodos)met), (GEnums.Metodos)met);
         foreach(DictionaryEntry met in dic)
         {
@@ -131,7 +128,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
                     var v = GCFactores.GetNormalizacion((GEnums.Metodos)met.Value, (GEnums.TipoImpacto)i,
                         region);
                     if(v != null)
-                        imp.Add(GCFactores.GetNombreImpacto(GEnums.Metodos.ACV_ReCiPe_2016_M_Atribucional,
+                        imp.Add(GCFactores.GetNombreImpacto(GEnums.Metodos.ReCiPe,
                             (GEnums.TipoImpacto)i), i);
                 }
                 if(imp.Count != 0)
@@ -187,7 +184,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         entorno2.NormalizacionFK?.Clear();
         entorno2.NormalizacionFK = [];
         foreach(CtlNormalizacionDS x in tablaN)
-            for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+            for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             {
                 var imp = new List<GEnums.TipoImpacto>();
                 GCFactores.GetImpactos(ref imp, (GEnums.Metodos)met);
@@ -276,7 +273,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         // impact. The first one is preselected.
         cbUnidadN.Items.Clear();
         var i = (GEnums.TipoImpacto)cbImpactoN.GetByte();
-        for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+        for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
         {
             var imp = new List<GEnums.TipoImpacto>();
             GCFactores.GetImpactos(ref imp, (GEnums.Metodos)met);
@@ -335,7 +332,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         // Esto el impactoP ComboBox
         for(byte i = 0; i < 130; ++i)
         {
-            for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+            for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             {
                 var impactos = new List<GEnums.TipoImpacto>();
                 GCFactores.GetImpactos(ref impactos, (GEnums.Metodos)met);
@@ -363,7 +360,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         cbImpactoP.SelectedIndex = 0;
 
         var dic = new SortedList();
-        for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+        for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             dic.Add(GCFactores.GetNombreMetodo((GEnums.Metodos)met), (GEnums.Metodos)met);
         foreach(DictionaryEntry met in dic)
         {
@@ -377,7 +374,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
                 {
                     var v = GCFactores.GetPonderacion((GEnums.Metodos)met.Value, (GEnums.TipoImpacto)i, region);
                     if(v != null)
-                        imp.Add(GCFactores.GetNombreImpacto(GEnums.Metodos.ACV_ReCiPe_2016_M_Atribucional,
+                        imp.Add(GCFactores.GetNombreImpacto(GEnums.Metodos.ReCiPe,
                             (GEnums.TipoImpacto)i), i);
                 }
                 if(imp.Count != 0)
@@ -428,7 +425,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         // Each weighting row is saved once for every method that offers the impact, with the same
         // amount.
         foreach(CtlNormalizacionDS x in tablaP)
-            for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+            for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             {
                 var imp = new List<GEnums.TipoImpacto>();
                 GCFactores.GetImpactos(ref imp, (GEnums.Metodos)met);
@@ -536,7 +533,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
             this.metodo = metodo;
             this.region = region;
             this.impacto = impacto;
-            Content = " - " + GCFactores.GetNombreImpacto(GEnums.Metodos.ACV_ReCiPe_2016_M_Atribucional,
+            Content = " - " + GCFactores.GetNombreImpacto(GEnums.Metodos.ReCiPe,
                 impacto);
         }
     }

@@ -65,7 +65,7 @@ public partial class CSubentorno : CElemento
     {
         if (elementoRow.SubentornoFK.IdEntornoApuntado.HasValue)
         {
-            Sesion.GCSesion.Entornos.Liberar(elementoRow.SubentornoFK.IdEntornoApuntado.Value, true);
+            Globales.Sesion.GCSesion.Entornos.Liberar(elementoRow.SubentornoFK.IdEntornoApuntado.Value, true);
         }
         if (boton != null)
         {
@@ -80,7 +80,7 @@ public partial class CSubentorno : CElemento
     {
         if (ventana == null)
         {
-            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.EntradaEnModificacion));
+            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.AbrirVventana));
             ventana = new VSubentorno(this)
             {
                 Owner = Window.GetWindow(boton),
@@ -97,10 +97,10 @@ public partial class CSubentorno : CElemento
             if ((bool)ventana.Tag)
             {
                 ActualizarCalculos();
-                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.CambioDatos));
+                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
             }
             ventana = null;
-            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.SalidaDeModificacion));
+            eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.CerrarVentana));
         }
     }
 
@@ -132,7 +132,7 @@ public partial class CSubentorno : CElemento
         boton.ContextMenu.Items.Insert(4, mAbrir);
         boton.ContextMenu.Items.Insert(4, new Separator());
 
-        var dsa = Sesion.GCSesion.Entornos.Get(elementoRow.SubentornoFK.IdEntornoApuntado.Value);
+        var dsa = Globales.Sesion.GCSesion.Entornos.Get(elementoRow.SubentornoFK.IdEntornoApuntado.Value);
         boton.txtNombre.Text = "v." + dsa.Entorno.Version + " " + dsa.Entorno.Nombre;
     }
 
@@ -156,7 +156,7 @@ public partial class CSubentorno : CElemento
         ContextMenu_ContextMenuClosing(null, null);
         if (elementoRow.SubentornoFK.IdEntornoApuntado.HasValue)
         {
-            eventosCicloVida(elementoRow.SubentornoFK.IdEntornoApuntado, new CEvCicloVidaArgs(EvCicloVida.AbrirA));
+            eventosCicloVida(elementoRow.SubentornoFK.IdEntornoApuntado, new CEvCicloVidaArgs(EvCicloVida.Abrir));
         }
     }
 
