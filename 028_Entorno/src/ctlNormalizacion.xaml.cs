@@ -13,7 +13,6 @@ using DataSetsBase.ACV;
 using Globales;
 using static Globales.FlujosElementales;
 using Traductor;
-using static Sesión.Info;
 
 namespace Entorno;
 
@@ -249,7 +248,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
             }
         kk.Impacto = cbImpactoN.Get<GEnums.TipoImpacto>();
         kk.UnidadImpacto = (string)cbUnidadN.SelectedItem;
-        _ = txtCantidadN.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
+        txtCantidadN.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
         kk.NImpacto = cbImpactoN.GetNombreItem();
         kk.NCantidad = txtCantidadN.GetValor() + " " + cbUnidadN.SelectedItem;
         if(b)
@@ -473,7 +472,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
             }
         kk.Impacto = cbImpactoP.Get<GEnums.TipoImpacto>();
         kk.UnidadImpacto = "";
-        _ = txtCantidadP.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
+        txtCantidadP.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
         kk.NImpacto = cbImpactoP.GetNombreItem();
         kk.NCantidad = txtCantidadP.GetValor().ToString();
         if(b)
