@@ -54,8 +54,8 @@ namespace Entorno
 
             if (aceptado)
             {
-                // Warnings are cleared before the recalculation is raised, so the calculation
-                // starts without the pending warnings.
+                // The canvas hears first that the study's data (its name among them) changed, then
+                // that the study was saved, which recalculates every box.
                 evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Nombre));
                 evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
             }
