@@ -7,16 +7,12 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using ACV;
 using BaseElementos;
-using BDFuentes.ENF;
 using ComplementosInterfaz;
 using DataSetsBase.ACV;
 using Globales;
-using Globales.FlujosElementales;
-using GlobalUI.Interfaz.DataGridUI;
+using static Globales.FlujosElementales;
 using Traductor;
-using static Sesión.Info;
 
 namespace Entorno;
 
@@ -83,7 +79,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         {
             // The first method that offers the impact supplies its display name; the break below
             // stops the search, so later methods' names for the same impact are never used.
-            for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+            for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             {
                 var impactos = new List<GEnums.TipoImpacto>();
                 GCFactores.GetImpactos(ref impactos, (GEnums.Metodos)met);
@@ -116,7 +112,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
 
         // SortedList throws on a duplicate key, so every method must have a distinct display name.
         var dic = new SortedList();
-        for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+        for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             dic.Add(GCFactores.GetNombreMetodo((GEnums.Metodos)met), (GEnums.Metodos)met);
         foreach(DictionaryEntry met in dic)
         {
@@ -131,7 +127,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
                     var v = GCFactores.GetNormalizacion((GEnums.Metodos)met.Value, (GEnums.TipoImpacto)i,
                         region);
                     if(v != null)
-                        imp.Add(GCFactores.GetNombreImpacto(GEnums.Metodos.ACV_ReCiPe_2016_M_Atribucional,
+                        imp.Add(GCFactores.GetNombreImpacto(GEnums.Metodos.ReCiPe,
                             (GEnums.TipoImpacto)i), i);
                 }
                 if(imp.Count != 0)
@@ -187,7 +183,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         entorno2.NormalizacionFK?.Clear();
         entorno2.NormalizacionFK = [];
         foreach(CtlNormalizacionDS x in tablaN)
-            for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+            for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             {
                 var imp = new List<GEnums.TipoImpacto>();
                 GCFactores.GetImpactos(ref imp, (GEnums.Metodos)met);
@@ -252,7 +248,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
             }
         kk.Impacto = cbImpactoN.Get<GEnums.TipoImpacto>();
         kk.UnidadImpacto = (string)cbUnidadN.SelectedItem;
-        _ = txtCantidadN.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
+        txtCantidadN.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
         kk.NImpacto = cbImpactoN.GetNombreItem();
         kk.NCantidad = txtCantidadN.GetValor() + " " + cbUnidadN.SelectedItem;
         if(b)
@@ -276,7 +272,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         // impact. The first one is preselected.
         cbUnidadN.Items.Clear();
         var i = (GEnums.TipoImpacto)cbImpactoN.GetByte();
-        for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+        for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
         {
             var imp = new List<GEnums.TipoImpacto>();
             GCFactores.GetImpactos(ref imp, (GEnums.Metodos)met);
@@ -335,7 +331,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         // Esto el impactoP ComboBox
         for(byte i = 0; i < 130; ++i)
         {
-            for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+            for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             {
                 var impactos = new List<GEnums.TipoImpacto>();
                 GCFactores.GetImpactos(ref impactos, (GEnums.Metodos)met);
@@ -363,7 +359,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         cbImpactoP.SelectedIndex = 0;
 
         var dic = new SortedList();
-        for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+        for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             dic.Add(GCFactores.GetNombreMetodo((GEnums.Metodos)met), (GEnums.Metodos)met);
         foreach(DictionaryEntry met in dic)
         {
@@ -377,7 +373,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
                 {
                     var v = GCFactores.GetPonderacion((GEnums.Metodos)met.Value, (GEnums.TipoImpacto)i, region);
                     if(v != null)
-                        imp.Add(GCFactores.GetNombreImpacto(GEnums.Metodos.ACV_ReCiPe_2016_M_Atribucional,
+                        imp.Add(GCFactores.GetNombreImpacto(GEnums.Metodos.ReCiPe,
                             (GEnums.TipoImpacto)i), i);
                 }
                 if(imp.Count != 0)
@@ -428,7 +424,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
         // Each weighting row is saved once for every method that offers the impact, with the same
         // amount.
         foreach(CtlNormalizacionDS x in tablaP)
-            for(byte met = 0; met < (byte)GEnums.Metodos.NumeroMetodos; ++met)
+            for(byte met = 0; met < (byte)GEnums.Metodos.MAXV; ++met)
             {
                 var imp = new List<GEnums.TipoImpacto>();
                 GCFactores.GetImpactos(ref imp, (GEnums.Metodos)met);
@@ -476,7 +472,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
             }
         kk.Impacto = cbImpactoP.Get<GEnums.TipoImpacto>();
         kk.UnidadImpacto = "";
-        _ = txtCantidadP.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
+        txtCantidadP.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
         kk.NImpacto = cbImpactoP.GetNombreItem();
         kk.NCantidad = txtCantidadP.GetValor().ToString();
         if(b)
@@ -536,7 +532,7 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
             this.metodo = metodo;
             this.region = region;
             this.impacto = impacto;
-            Content = " - " + GCFactores.GetNombreImpacto(GEnums.Metodos.ACV_ReCiPe_2016_M_Atribucional,
+            Content = " - " + GCFactores.GetNombreImpacto(GEnums.Metodos.ReCiPe,
                 impacto);
         }
     }
