@@ -1,4 +1,3 @@
-using GEnums .Extensions;
 
 namespace Ecoinvent;
 

@@ -2,7 +2,6 @@ namespace Ecoinvent;
 
 using ComplementosInterfaz;
 using Globales;
-using GlobalUI;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
@@ -81,7 +80,7 @@ internal class CMetodosVEcoinvent
 		cbFFuente.Items.Add("APOS");
 		cbFFuente.Items.Add("Consequential");
 		cbFFuente.Items.Add("Cut-off");
-		if (Sesion.GCSesion.LicenciaConEcoinventEN15804())
+		if (Globales.Sesion.GCSesion.LicenciaConEcoinventEN15804())
 		{ cbFFuente.Items.Add("EN15804"); }
 
 		//Ubicaciones
@@ -339,11 +338,11 @@ internal class CMetodosVEcoinvent
 		if (vfactores.ShowDialog() == true)
 		{
 			ulong id = ulong.MaxValue;
-			GEnums.TipoFlujo tipo = GEnums.TipoFlujo.Ninguno;
+			GEnums.TipoFlujo tipo = GEnums.TipoFlujo.Elemental;
 			vfactores.GetIrA(ref id, ref tipo);
 			// Ninguno means the chosen item is a factor, returned directly; any other type means
 			// the target is a record in this list and must be found there.
-			if (tipo == GEnums.TipoFlujo.Ninguno)
+			if (tipo == GEnums.TipoFlujo.Elemental)
 			{
 				idPersonalizado = Globales.FlujosElementales.GCFactores.Tabla[(uint)id];
 				((Ventana)wnd.Parent).DialogResult = true;

@@ -3,7 +3,6 @@ using System.Windows .Controls;
 using System.Windows .Documents;
 using System.Windows.Markup;
 using DataSetsBase;
-using Traductor .Propiedades ;
 
 namespace Ecoinvent;
 

@@ -4,8 +4,7 @@ using BaseFuentes;
 using ComplementosInterfaz;
 using DataSetsBase .Ecoinvent;
 using GEnums;
-using Globales .Unidades;
-using Traductor .Propiedades ;
+using static Globales .Unidades;
 
 namespace Ecoinvent;
 
@@ -55,16 +54,16 @@ public partial class CtlEcoinvent :System .Windows .Controls .UserControl
         }
         void FmnAlmacen_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Almacen , false);
         void FmnCombustible_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Combustible , false);
-        void FmnEnergia_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Energía , false);
-        void FmnMateria_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Materia , false);
+        void FmnEnergia_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Energia , false);
+        void FmnMateria_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .MateriaPrima , false);
         void FmnResiduo_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Residuo , false);
         void FmnServicio_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Servicio , false);
         void FmnUsoTerreno_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .UsoTerreno , false);
         void FmnVehiculo_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Vehiculo , false);
         void FmnLCIAlmacen_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Almacen , true);
         void FmnLCICombustible_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Combustible , true);
-        void FmnLCIEnergia_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Energía , true);
-        void FmnLCIMateria_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Materia , true);
+        void FmnLCIEnergia_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Energia , true);
+        void FmnLCIMateria_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .MateriaPrima , true);
         void FmnLCIResiduo_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Residuo , true);
         void FmnLCIServicio_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .Servicio , true);
         void FmnLCIUsoTerreno_Click(object sender, System .Windows .RoutedEventArgs e) => metodos .Personalizar (TipoSeccion .UsoTerreno , true);

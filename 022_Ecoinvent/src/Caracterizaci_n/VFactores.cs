@@ -1,7 +1,7 @@
 using Ecoinvent.ModelosFlujos;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Fuentes;
+using static Globales.FlujosElementales;
+using static Globales.Fuentes;
 using System.ComponentModel;
 using System.Linq;
 using Traductor;
@@ -28,6 +28,15 @@ public partial class VFactores : ComplementosInterfaz.Ventana
     {
         InitializeComponent();
         idBase = id;
+    }
+
+    /// <summary>
+    /// What the user chose to customise: the id and the flow type of the composition row.
+    /// </summary>
+    public void GetIrA(ref ulong id, ref GEnums.TipoFlujo tipo)
+    {
+        id = idIrA;
+        tipo = tipoIrA;
     }
 
     // Loaded
@@ -108,7 +117,7 @@ public partial class VFactores : ComplementosInterfaz.Ventana
         {
             // Composite rows carry IdCompuesto and ecoinvent flow rows carry IdFlujo. The
             // null-forgiving Value throws if the id matching the row type is missing.
-            idIrA   = ((ModelosFlujos.UPR)lsComposicion.SelectedItem).Tipo == GEnums.TipoFlujo.Compuesto ? 
+            idIrA   = ((ModelosFlujos.UPR)lsComposicion.SelectedItem).Tipo == GEnums.TipoFlujo.Elemental ? 
                         ((ModelosFlujos.UPR)lsComposicion.SelectedItem).IdCompuesto!.Value : ((ModelosFlujos.UPR)lsComposicion.SelectedItem).IdFlujo!.Value;
             tipoIrA = ((ModelosFlujos.UPR)lsComposicion.SelectedItem).Tipo;
             // Setting DialogResult closes the dialog with true, and the caller then reads the
@@ -153,7 +162,7 @@ public partial class VFactores : ComplementosInterfaz.Ventana
 
         // Coger todos los nombres de los datasets
         if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario ds) ==
-            GEnums.ResultadoBDOnline.OcurrioError)
+            GEnums.ResultadoBDOnline.Error)
             return false;
 
         // Coger lo que compone el ecoinvent
@@ -171,14 +180,14 @@ public partial class VFactores : ComplementosInterfaz.Ventana
         }
 
         // Cargar una tabla donde están cargados los datos necesario para llenar todos los datos
-        GCFuentes.Ecoinvent.Cargar([.. L.Where(x => x.Tipo == GEnums.TipoFlujo.FlujoEcoinvent && x.IdFlujo.HasValue).DistinctBy(x => x.IdFlujo).Select(x => x.IdFlujo!.Value)]);
+        GCFuentes.Ecoinvent.Cargar([.. L.Where(x => x.Tipo == GEnums.TipoFlujo.EcoInvent && x.IdFlujo.HasValue).DistinctBy(x => x.IdFlujo).Select(x => x.IdFlujo!.Value)]);
 
         foreach (DataSetsBase.Ecoinvent.UPR r in L)
         {
             ModelosFlujos.UPR upr = new();
             upr.CopiarDesdeUPR(r);
 
-            if (r.Tipo == GEnums.TipoFlujo.Compuesto)
+            if (r.Tipo == GEnums.TipoFlujo.Elemental)
             {
                 // Coger los datos y copiarlos
                 FlujosElementalesDS.Compuesto c = GCFactores.Tabla[r.IdCompuesto!.Value];
@@ -193,7 +202,7 @@ public partial class VFactores : ComplementosInterfaz.Ventana
                 upr.Ubicacion = c.Pais;
                 upr.Io = c.Io;
             }
-            else if (r.Tipo == GEnums.TipoFlujo.FlujoEcoinvent)
+            else if (r.Tipo == GEnums.TipoFlujo.EcoInvent)
             {
                 if (r.IdFlujo.HasValue)
                 {

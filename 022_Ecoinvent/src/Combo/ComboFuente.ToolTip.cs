@@ -1,4 +1,4 @@
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 
 namespace Ecoinvent.Combo;
 

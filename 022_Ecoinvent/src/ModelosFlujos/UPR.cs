@@ -16,8 +16,8 @@ public class UPR : DataSetsBase.Ecoinvent.UPR
 	public string Io{get;set;}
 
 	public string ListaTipo =>this.Tipo switch{
-		GEnums.TipoFlujo.Ninguno=>Traductor.UILocal.Cadena<CtlEcoinvent>("sf81"),
-		GEnums.TipoFlujo.Ecoinvent=>"Ecoinvent",
+		GEnums.TipoFlujo.Elemental=>Traductor.UILocal.Cadena<CtlEcoinvent>("sf81"),
+		GEnums.TipoFlujo.EcoInvent=>"Ecoinvent",
 		_=>""
 	};
 
