@@ -1,13 +1,12 @@
 using DataSetsBase;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
-using GEnums = Traductor.GEnums;
 
 namespace Vehiculos
 {

@@ -5,7 +5,7 @@ using ComplementosInterfaz;
 using ComplementosInterfaz.Combos;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -27,7 +27,7 @@ namespace Vehiculos
         private readonly Grid gFactor;
         #endregion
 
-        public CMetodosVVehiculos(CtlVehiculos wnd, DataGrid lista, CheckBox chkFObsoleto, ComboBox cbCategoria, ComboBox cbFFuente, ComboBox cbFuente, ComboBox cbFTipo, ComboBox cbFUbicacion, ComboBox cbUbicacion, TextBoxFiltroHashtag txtFNombre, TextBox txtNombre, TextBox txtDescripcion, TextBox txtHashtag, Calendar dpFFecha, DatePicker dpFechaInicio, DatePicker dpFechaFin, ComboUnidad cbPara, ComboMetodos cbMetodos, Button btGuardar, GroupBox gbDatos) : base(GEnums.TipoSeccion.Viajes, UILocal.Cadena<CtlVehiculos>("New vehicle"), wnd, lista, chkFObsoleto, cbCategoria, cbFFuente, cbFuente, cbFTipo, cbFUbicacion, cbUbicacion, txtFNombre, txtNombre, txtDescripcion, txtHashtag, dpFFecha, dpFechaInicio, dpFechaFin, cbPara, cbMetodos, btGuardar, gbDatos)
+        public CMetodosVVehiculos(CtlVehiculos wnd, DataGrid lista, CheckBox chkFObsoleto, ComboBox cbCategoria, ComboBox cbFFuente, ComboBox cbFuente, ComboBox cbFTipo, ComboBox cbFUbicacion, ComboBox cbUbicacion, TextBoxFiltroHashtag txtFNombre, TextBox txtNombre, TextBox txtDescripcion, TextBox txtHashtag, Calendar dpFFecha, DatePicker dpFechaInicio, DatePicker dpFechaFin, ComboUnidad cbPara, ComboMetodos cbMetodos, Button btGuardar, GroupBox gbDatos) : base(GEnums.TipoSeccion.Vehiculo, UILocal.Cadena<CtlVehiculos>("New vehicle"), wnd, lista, chkFObsoleto, cbCategoria, cbFFuente, cbFuente, cbFTipo, cbFUbicacion, cbUbicacion, txtFNombre, txtNombre, txtDescripcion, txtHashtag, dpFFecha, dpFechaInicio, dpFechaFin, cbPara, cbMetodos, btGuardar, gbDatos)
         {
             chkCombustible = wnd.chkCombustible;
             cbCombustible = wnd.cbCombustible;
@@ -132,7 +132,8 @@ namespace Vehiculos
 
         public override bool Guardar()
         {
-            if (!GetDatosGuardar(out string descripcion, out string nombre, out string hashtag, out string nombreOriginal, out List<string> ubicaciones, out short idUbicacion, out short? idUbicacionOriginal))
+            string nombre = null, descripcion = null, nombreOriginal = null, hashtag = null; List<string> ubicaciones = []; short idUbicacion = 0; short? idUbicacionOriginal = null;
+            if (!GetDatosGuardar(ref nombre, ref descripcion, ref nombreOriginal, ref hashtag, ubicaciones, ref idUbicacion, ref idUbicacionOriginal))
             {
                 return false;
             }

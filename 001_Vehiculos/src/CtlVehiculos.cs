@@ -1,7 +1,6 @@
 using BDFuentes.BDEnMemoria.SytaLia.Modelo;
-using BDFuentes.BDEnMemoria.SQLiteLOCAL.Modelo;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -11,7 +10,6 @@ using System.Windows.Media.Animation;
 using ComplementosInterfaz.Combos;
 using DataSetsBase.Fuentes_Comunes;
 using System.Windows.Threading;
-using GEnums = Traductor.GEnums;
 
 namespace Vehiculos
 {
@@ -92,8 +90,8 @@ namespace Vehiculos
             }
         }
 
-        private void FmnNuevaHC_Click(object sender, RoutedEventArgs e) { metodos.Nueva(GEnums.TipoFuente.localSQLite); }
-        private void FmnNuevaHA_Click(object sender, RoutedEventArgs e) { metodos.Nueva(GEnums.TipoFuente.SytaLia); }
+        private void FmnNuevaHC_Click(object sender, RoutedEventArgs e) { metodos.Nueva(GEnums.TipoFuente.HuellaCarbono); }
+        private void FmnNuevaHA_Click(object sender, RoutedEventArgs e) { metodos.Nueva(GEnums.TipoFuente.HuellaAmbiental); }
         private void FmnDuplicar_Click(object sender, RoutedEventArgs e) { metodos.Duplicar(); }
         private void FmnEliminar_Click(object sender, RoutedEventArgs e) { metodos.Eliminar(); }
         private void FmnBuscar_Click(object sender, RoutedEventArgs e) { metodos.Buscar(); }

@@ -8,10 +8,10 @@ using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using FlujosElementalesDS;
 using Globales;
-using Globales.Fuentes;
-using Globales.FlujosElementales;
-using Globales.Sesion;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.FlujosElementales;
+using static Globales.Sesion;
+using static Globales.Unidades;
 using GMsj;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -137,7 +137,7 @@ namespace Vehiculos.Caracterización
             error = "";
             // When offline, the method returns false with an empty error. The message in
             // Ventana_Loaded then shows only the generic text.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsUsuario) == GEnums.ResultadoBDOnline.Offline)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsUsuario) == GEnums.ResultadoBDOnline.Error)
                 return false;
             List<UPRComun> upr;
             // A user Dataset fuel reads its UPRs from the user's data, and any other fuel reads
@@ -149,7 +149,7 @@ namespace Vehiculos.Caracterización
             // Ecoinvent entries are loaded once per distinct IdEcoinvent before the loop, so the
             // GetDatos lookups inside the loop find them. Entries without IdEcoinvent are skipped
             // here and also skipped in the loop.
-            GCFuentes.Ecoinvent.Cargar(upr.Where(x => x.Tipo == Ecoinvent && x.IdEcoinvent != null).DistinctBy(x => x.IdEcoinvent).Select(x => x.IdEcoinvent!.Value).ToList());
+            GCFuentes.Ecoinvent.Cargar(upr.Where(x => x.Tipo == EcoInvent && x.IdEcoinvent != null).DistinctBy(x => x.IdEcoinvent).Select(x => x.IdEcoinvent!.Value).ToList());
             foreach (UPRComun r in upr)
             {
                 UPR u = new();
@@ -170,7 +170,7 @@ namespace Vehiculos.Caracterización
                     u.Ubicacion = flu.Pais;
                     u.Io = flu.Io;
                 }
-                else if (r.Tipo == Ecoinvent)
+                else if (r.Tipo == EcoInvent)
                 {
                     if (r.IdEcoinvent != null)
                     {
@@ -200,7 +200,7 @@ namespace Vehiculos.Caracterización
                         u.Fecha = ecoSQL.FechaInicio?.ToShortDateString() + " .. " + ecoSQL.FechaFin?.ToShortDateString();
                     }
                 }
-                else if (r.Tipo == GEnums.TipoFlujo.Fantasma || r.Tipo == Tecnosfera)
+                else if (r.Tipo == GEnums.TipoFlujo.Fantasma || r.Tipo == FantasmaSinCaracterizar)
                 {
                     // Rows without IdFantasma keep only the copied fields and scaled amount.
                     if (r.IdFantasma != null)
@@ -216,7 +216,7 @@ namespace Vehiculos.Caracterización
                     // && binds tighter than ||, so the check is true when a SytaLia row lacks
                     // IdSytaLia or a Dataset row lacks IdDataset. This guards the ! dereferences
                     // below.
-                    if (r.Tipo == SytaLia && r.IdSytaLia == null || r.Tipo == GEnums.TipoFlujo.Dataset && r.IdDataset == null)
+                    if (r.Tipo == SytaLia && r.IdSytaLia == null || r.Tipo == GEnums.TipoFlujo.DatasetUsuario && r.IdDataset == null)
                     {
                         error = "[Invalid Id]";
                         return false;
@@ -266,7 +266,7 @@ namespace Vehiculos.Caracterización
             // The list is cleared before the offline check, so an offline result leaves the grid
             // empty.
             listaEl.Clear();
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsUsuario) == GEnums.ResultadoBDOnline.Offline)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsUsuario) == GEnums.ResultadoBDOnline.Error)
                 return false;
             DatasetCompuesto[] flujosElementales;
             if (combustible is Dataset)
