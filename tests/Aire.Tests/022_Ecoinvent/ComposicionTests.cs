@@ -3,10 +3,19 @@ using Globales;
 namespace Aire.Tests.EcoinventTests;
 
 /// <summary>
+/// Run alone: other tests make a new shared unit catalogue while they run.
+/// </summary>
+[CollectionDefinition(nameof(CatalogoUnidades), DisableParallelization = true)]
+public class CatalogoUnidades
+{
+}
+
+/// <summary>
 /// The composition of an ecoinvent process as its factors window lists it. The factors of a
 /// process themselves (CFactor) are read through BasesDatos methods that name the WPF message box,
 /// so they cannot run without WPF.
 /// </summary>
+[Collection(nameof(CatalogoUnidades))]
 public class ComposicionTests
 {
     private const short T = 22, KM = 40;
