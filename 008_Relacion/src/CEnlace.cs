@@ -9,7 +9,6 @@ using System.Windows.Media.Imaging;
 using CicloVida;
 using ComplementosInterfaz;
 using DataSetsBase.ACV;
-using Global;
 using PasarelaBD;
 using Traductor;
 using BaseElementos.Elementos;

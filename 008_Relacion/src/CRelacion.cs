@@ -402,14 +402,14 @@ namespace Relacion
                     etiqueta.Text = rRow.Nombre;
                 }
                 // Raised only after an accepted edit, so listeners can treat the model as changed.
-                eventosCicloVida(this,new(CicloVida.EvCicloVida.modelo));
+                eventosCicloVida(this,new(CicloVida.EvCicloVida.Actualizar));
             }
         }
 
         protected void FmnEliminar_Click(object sender, RoutedEventArgs e)
         {
             // Deletion is left to the lifecycle listener, which receives this relation.
-            eventosCicloVida(this, new(CicloVida.EvCicloVida.borrarRel));        
+            eventosCicloVida(this, new(CicloVida.EvCicloVida.Eliminar));        
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Globales.Unidades;
+using static Globales.Unidades;
 using DataSetsBase;
 using DataSetsBase.ACV;
 using System;

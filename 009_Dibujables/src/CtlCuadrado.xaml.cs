@@ -343,7 +343,7 @@ namespace Dibujables
             if (CACV.BorrarDibujo(this.dRow))
             {
                 this.dsa.Dibujos.Remove(this.dRow);
-                this.eventosCicloVida.Invoke(this, new(EvCicloVida.OtrosEventos));
+                this.eventosCicloVida.Invoke(this, new(EvCicloVida.Eliminar));
             }
         }
 

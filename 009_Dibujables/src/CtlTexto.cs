@@ -241,7 +241,7 @@ namespace Dibujables
             if (CACV.BorrarDibujo(dRow))
             {
                 dsa.Dibujos.Remove(dRow);
-                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Editada));
+                eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Eliminar));
             }
         }
 

@@ -37,7 +37,7 @@ namespace ElEcoinvent
             {
                 // The open-window event is raised before the window exists, and only when a new
                 // window is built.
-                eventosCicloVida.Invoke(this, new CicloVida.CEvCicloVidaArgs(CicloVida.EvCicloVida.AbrirVentana));
+                eventosCicloVida.Invoke(this, new CicloVida.CEvCicloVidaArgs(CicloVida.EvCicloVida.AbrirVventana));
                 ventana = new(this)
                 {
                     Owner = Window.GetWindow(boton)
@@ -61,7 +61,7 @@ namespace ElEcoinvent
 
                 // Modificar is raised before CerrarVentana, so listeners see the change before the
                 // close.
-                if (modificado) { eventosCicloVida(this, new CicloVida.CEvCicloVidaArgs(CicloVida.EvCicloVida.Modificar)); }
+                if (modificado) { eventosCicloVida(this, new CicloVida.CEvCicloVidaArgs(CicloVida.EvCicloVida.Actualizar)); }
                 eventosCicloVida(this, new CicloVida.CEvCicloVidaArgs(CicloVida.EvCicloVida.CerrarVentana));
             }
         }

@@ -3,9 +3,9 @@ using BaseElementos.Elementos;
 using BaseElementos.Totales;
 using DataSetsBase;
 using DataSetsBase.ACV;
-using Globales.Unidades;
+using static Globales.Unidades;
 using System.Collections.Generic;
-using static GEnums;
+using GEnums;
 
 namespace ElEcoinvent
 {

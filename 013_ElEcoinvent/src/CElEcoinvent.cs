@@ -5,10 +5,10 @@ using DataSetsBase;
 using DataSetsBase.ACV;
 using Ecoinvent;
 using Globales;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using System.Collections.Generic;
-using static GEnums;
+using GEnums;
 
 namespace ElEcoinvent
 {
@@ -65,7 +65,7 @@ namespace ElEcoinvent
             double valor = ((((ISeccionElemento)ecoRow).Calidad & 0x7) + ((((ISeccionElemento)ecoRow).Calidad >> 3) & 0x7) + ((((ISeccionElemento)ecoRow).Calidad >> 6) & 0x7) + ((((ISeccionElemento)ecoRow).Calidad >> 12) & 0x7)) / 4d; //Calculo del DQR de calidad
 
             //Ecoinvent
-            CDBEcoinvent eco = GCFuentes.Ecoinvent.GetDatos(ecoRow.IdEcoinvent);
+            DataSetsBase.Ecoinvent.Ecoinvent eco = GCFuentes.Ecoinvent.GetDatos(ecoRow.IdEcoinvent);
             valor += eco.DQR;
 
             // The own score and the database process DQR get equal weight, e.g. (2 + 4) / 2 = 3.
@@ -109,7 +109,7 @@ namespace ElEcoinvent
             foreach (CDSFactor f in factores)
             {
                 // Inside an aggregate these CO2 and hazard impacts are dropped from this flow.
-                if (agregado && (f.Impacto == TipoImpacto.Co2Biogenico || f.Impacto == TipoImpacto.Co2Combustible || f.Impacto == TipoImpacto.Co2MineralCarbonatado || f.Impacto == TipoImpacto.PeligrosidadHumana1 || f.Impacto == TipoImpacto.PeligrosidadHumana2 || f.Impacto == TipoImpacto.PeligrosidadHumana3))
+                if (agregado && (f.Impacto == TipoImpacto.clima_bio || f.Impacto == TipoImpacto.clima_fosil || f.Impacto == TipoImpacto.clima_absorciones || f.Impacto == TipoImpacto.hazardous_waste || f.Impacto == TipoImpacto.nhazardous_waste || f.Impacto == TipoImpacto.radioactive_waste))
                 {
                     continue;
                 }
@@ -118,9 +118,9 @@ namespace ElEcoinvent
                 {
                     // For electricity or non-internal flows the chronic aquatic ecotoxicity factor
                     // is booked as the water impact instead, and not also under its own type.
-                    if (f.Impacto == TipoImpacto.EcotoxicidadAcuaticaCronica)
+                    if (f.Impacto == TipoImpacto.ecotoxicidad)
                     {
-                        factorProceso.Add(new CResultadoItem(metodo, TipoImpacto.AguaEuropeaM3_a, f.Valor * factorConversion));
+                        factorProceso.Add(new CResultadoItem(metodo, TipoImpacto.recursos_agua, f.Valor * factorConversion));
                         continue;
                     }
                 }
@@ -130,7 +130,7 @@ namespace ElEcoinvent
             factores.Clear();
 
             // Costs are only added for the PEF method.
-            if (metodo == Metodos.PEF)
+            if (metodo == Metodos.EF31)
             {
                 CalcularCoste(dsa, ecoRow, false, ref factorProceso);
             }

@@ -1,7 +1,5 @@
 using BaseElementos;
 using BaseElementos.Elementos;
-using BaseElementos.Interfaces;
-using BaseElementos.Op.ACV;
 using BaseElementos.Totales;
 using ComplementosInterfaz;
 using Dibujables;
@@ -10,11 +8,10 @@ using DataSetsBase.ACV;
 using DataSetsBase.Ecoinvent;
 using Ecoinvent.Combo;
 using Globales;
-using Globales.Fuentes;
-using Globales.Sesion;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Sesion;
+using static Globales.Unidades;
 using PasarelaBD;
-using PasarelaBD.ACV;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -181,13 +178,13 @@ namespace ElEcoinvent
 				Elemento el = padre.GetDataset().Elementos.Find((x) => x.Id == item.IdElementoAgregado)!;
 				switch (el.Tipo)
 				{
-					case DataSetsBase.GEnums.TipoElemento.Procesos:
+					case GEnums.TipoElemento.Generico:
 						cer.NOMBRE_TIPO = ResC.CadenaV("sf143");
 						break;
-					case DataSetsBase.GEnums.TipoElemento.Ecoinvent:
+					case GEnums.TipoElemento.Ecoinvent:
 						cer.NOMBRE_TIPO = "Ecoinvent";
 						break;
-					case DataSetsBase.GEnums.TipoElemento.Hibrido:
+					case GEnums.TipoElemento.Subentorno:
 						cer.NOMBRE_TIPO = ResC.CadenaV("sf245");
 						break;
 				}

@@ -1,11 +1,10 @@
 using System.ComponentModel;
 using System.Reflection;
 using BaseElementos;
-using BaseElementos.Ecoinvent_agregado;
 using DataSetsBase;
 using DataSetsBase.ACV;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using Traductor;
 
 namespace ElEcoinvent;
