@@ -75,22 +75,22 @@ namespace Dibujables
             // Packed the same way as when loaded. A=0xFF, R=0x10, G=0x20, B=0x30 gives 0xFF102030.
             dRow.Fondo = (uint?)((colores.ColorARGB.A << 24) | (colores.ColorARGB.R << 16) | (colores.ColorARGB.G << 8) | (colores.ColorARGB.B));
             dRow.Texto = texto.Text;
-            FontStyle fs = FontStyle.Regular;
+            FontStyle fs = System.Drawing.FontStyle.Regular;
             if (btNegrita.IsChecked.GetValueOrDefault())
             {
-                fs |= FontStyle.Bold;
+                fs |= System.Drawing.FontStyle.Bold;
             }
             if (btCursiva.IsChecked.GetValueOrDefault())
             {
-                fs |= FontStyle.Italic;
+                fs |= System.Drawing.FontStyle.Italic;
             }
             if (btSubrayada.IsChecked.GetValueOrDefault())
             {
-                fs |= FontStyle.Underline;
+                fs |= System.Drawing.FontStyle.Underline;
             }
             if (btTachada.IsChecked.GetValueOrDefault())
             {
-                fs |= FontStyle.Strikeout;
+                fs |= System.Drawing.FontStyle.Strikeout;
             }
             // The size is in points, written as the invariant string that Actualizar and this
             // constructor parse.
