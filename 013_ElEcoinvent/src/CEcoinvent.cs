@@ -117,7 +117,7 @@ namespace ElEcoinvent
             {
                 //Multiplicar por asignacion y repeticiones
                 double factorRep = dsa.GetValor(elementoRow.Asignacion, elementoRow.IdtAsignacion) / 100 * dsa.GetValor(elementoRow.Repeticiones, elementoRow.IdtRepeticiones);
-                _ = totalImpactos.MultiplicarPor(factorRep, metodo);
+                totalImpactos.MultiplicarPor(factorRep, metodo);
             }
         }
 

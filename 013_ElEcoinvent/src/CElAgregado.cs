@@ -77,11 +77,11 @@ namespace ElEcoinvent
 
                     //Convertir unidades de flujos precalculados (siempre a SI)
                     double factorConversion = 1 / GCUnidades.ConvertirSI(eaRow.IduElementoAgregado, 1);
-                    _ = totalAux.MultiplicarPor(factorConversion);
+                    totalAux.MultiplicarPor(factorConversion);
                     if (eaRow.IduElementoAgregado2 != null)
                     {
                         factorConversion = 1 / GCUnidades.ConvertirSI(eaRow.IduElementoAgregado2.Value, 1);
-                        _ = totalAux.MultiplicarPor(factorConversion);
+                        totalAux.MultiplicarPor(factorConversion);
                     }
 
                     double cantdidadSI = GCUnidades.ConvertirSI(((ISeccionElemento)eaRow).IduCantidad, dsa.GetValor(((ISeccionElemento)eaRow).Cantidad, ((ISeccionElemento)eaRow).IdtCantidad));
@@ -94,7 +94,7 @@ namespace ElEcoinvent
                         cantdidadSI *= dsa.GetValor(((ISeccionElemento)eaRow).Asignacion, ((ISeccionElemento)eaRow).IdtAsignacion) / 100; //Asignacion
                         cantdidadSI *= GCUnidades.FactorUAaUF(dsa, eaRow);
                     }
-                    _ = totalAux.MultiplicarPor(cantdidadSI);
+                    totalAux.MultiplicarPor(cantdidadSI);
 
                     //Sumar valores calculados
                     for (byte i = 0; i < 130; i++)

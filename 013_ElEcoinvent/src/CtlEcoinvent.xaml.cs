@@ -990,7 +990,7 @@ namespace ElEcoinvent
 							IdEntorno = elementoAgregado.IdEntorno,
 							Nombre = "",
 							IdFlujoElemental = (uint)item.IdCompuesto!,
-							Cantidad = item.Cantidad,
+							Cantidad = (double)item.Cantidad,
 							IduCantidad = item.IdU_Cantidad,
 							Calidad = (uint)item.Calidad,
 						};
@@ -1031,7 +1031,7 @@ namespace ElEcoinvent
 							IdEntorno = elementoAgregado.IdEntorno,
 							IdEcoinvent = item.IdFlujo ?? item.IdDataset,
 							Nombre = ec.Nombre.Length > 30 ? ec.Nombre[..30] : ec.Nombre,
-							Cantidad = item.Cantidad,
+							Cantidad = (double)item.Cantidad,
 							IduCantidad = item.IdU_Cantidad,
 							Calidad = (uint)item.Calidad,
 						};
