@@ -113,4 +113,23 @@ public class AgregadoTests : IDisposable
         Assert.True(caja.EstaAgregado());
         Assert.Equal(4, Total(r), 9);
     }
+
+    /// <summary>
+    /// The quality of an aggregated flow is its own score averaged with the quality of the element
+    /// it brings in; when that element is not on the canvas, its own score is still halved.
+    /// </summary>
+    [Fact]
+    public void CalidadDelFlujoAgregado_PromediaLaPropiaConLaDelSubsistema()
+    {
+        const uint UNOS = 1u + (1u << 3) + (1u << 6) + (1u << 12), TRES = 3 * UNOS;
+        FlujoElemental flujo = Coste(2, 1);
+        flujo.Calidad = TRES;
+        FlujoEcoinventAgregado fa = new() { Id = 1, IdElemento = 1, IdElementoAgregado = 2, IduElementoAgregado = KG, Calidad = UNOS };
+        dsa.Elementos = [Elemento(1, TipoElemento.Generico), Elemento(2, TipoElemento.Generico, flujo)];
+        dsa.Elementos[0].FlujoEcoinventAgregadoFK.Add(fa);
+        List<CElemento> elementos = [new CElemento(dsa, false, null, 1), new CElemento(dsa, false, null, 2)];
+
+        Assert.Equal((1 + 3) / 2.0, new CElAgregado(dsa, fa, elementos).CalcularDQR(), 9);
+        Assert.Equal(1 / 2.0, new CElAgregado(dsa, fa, elementos[..1]).CalcularDQR(), 9);
+    }
 }
