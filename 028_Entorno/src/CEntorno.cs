@@ -54,10 +54,10 @@ namespace Entorno
 
             if (aceptado)
             {
-                // Warnings are cleared before the recalculation is raised, so the calculation
-                // starts without the pending warnings.
-                evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.EliminarAdvertencia));
-                evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.EvOperarCalcular));
+                // The canvas hears first that the study's data (its name among them) changed, then
+                // that the study was saved, which recalculates every box.
+                evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Nombre));
+                evCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
             }
         }
     }
