@@ -1,6 +1,7 @@
 namespace BDExternas;
 using System.IO.Hashing;
 using System.Net;
+using System.Net.Http;
 using System.Net.Http.Headers;
 
 /// <summary>

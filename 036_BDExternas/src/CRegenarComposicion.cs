@@ -4,8 +4,8 @@ using DataSetsBase.Fuentes_Comunes;
 using Ecoinvent = DataSetsBase.Ecoinvent;
 using BDFuentes.ClasesInternas.Flujos;
 using PasarelaBD;
-using Globales.Unidades;
-using Globales.Fuentes;
+using static Globales.Unidades;
+using static Globales.Fuentes;
 
 namespace BDExternas;
 
@@ -46,7 +46,7 @@ internal class CRegenarComposicion
             {
                 // A set must wait while any source it uses (other than itself) is still pending,
                 // so its components are already stored when it is rebuilt.
-                if (item.Tipo == GEnums.TipoFlujo.Fuente && item.IdDataset != lista[index] && lista.Contains(item.IdDataset.Value))
+                if (item.Tipo == GEnums.TipoFlujo.DatasetUsuario && item.IdDataset != lista[index] && lista.Contains(item.IdDataset.Value))
                 {
                     flag = false;
                     break;
@@ -111,7 +111,7 @@ internal class CRegenarComposicion
 
     private static bool CargarListaComposicion(ref List<DatasetUPR> listaCo, uint idBase)
     {
-        if (GCFuentes.Usuario.Flujos.GetUPR(out List<DatasetUPR> listaUPR) == GEnums.ResultadoBDOnline.Fallado)
+        if (GCFuentes.Usuario.Flujos.GetUPR(out List<DatasetUPR> listaUPR) == GEnums.ResultadoBDOnline.Error)
             return false;
         foreach (DatasetUPR upr in listaUPR)
         {
@@ -125,7 +125,7 @@ internal class CRegenarComposicion
 
     private static bool GuardarLCI(uint idBase, List<DatasetUPR> lista)
     {
-        if (GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> listaComp) == GEnums.ResultadoBDOnline.Fallado)
+        if (GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> listaComp) == GEnums.ResultadoBDOnline.Error)
             return false;
 
         double fuentesRelativas = 0;
@@ -145,7 +145,7 @@ internal class CRegenarComposicion
                 AñadirCompuestos(idBase, datos, comp);
                 continue;
             }
-            if (flujo.Tipo == GEnums.TipoFlujo.Ecoinvent)
+            if (flujo.Tipo == GEnums.TipoFlujo.EcoInvent)
             {
                 List<DatasetCompuesto> comp = [];
                 List<Ecoinvent.Compuesto> lComp = [];
@@ -154,11 +154,11 @@ internal class CRegenarComposicion
 
                 foreach (var cmp in lComp)
                 {
-                    comp.Add(new DatasetCompuesto { IdCompuesto = cmp.IdCompuesto, Cantidad = cmp.Cantidad, IduCantidad = cmp.IdU_Cantidad });
+                    comp.Add(new DatasetCompuesto { IdCompuesto = cmp.IdCompuesto, Cantidad = (double)cmp.Cantidad, IduCantidad = cmp.IdU_Cantidad });
                 }
                 AñadirCompuestos(idBase, datos, comp);
             }
-            else if (flujo.Tipo == GEnums.TipoFlujo.Fuente)
+            else if (flujo.Tipo == GEnums.TipoFlujo.DatasetUsuario)
             {
                 if (flujo.IdDataset == idBase)
                 {
