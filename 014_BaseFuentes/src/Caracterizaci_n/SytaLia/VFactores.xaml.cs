@@ -1,6 +1,7 @@
 using DataSetsBase.Fuentes_Comunes;
 using Globales;
 using GMsj;
+using ComplementosInterfaz;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
@@ -154,7 +155,7 @@ namespace BaseFuentes.Caracterización.SytaLia
                 nn.CopiarDesdeUPR(upr);
                 // Factor entries take their descriptive fields from the factor table. All other
                 // types take them from the referenced dataset.
-                if (upr.Tipo == GEnums.TipoFlujo.Factor)
+                if (upr.Tipo == GEnums.TipoFlujo.Elemental)
                 {
                     var rFactor = Globales.FlujosElementales.GCFactores.Tabla[upr.IdCompuesto.Value];
                     nn.Nombre = rFactor.Nombre;
@@ -200,7 +201,7 @@ namespace BaseFuentes.Caracterización.SytaLia
 
         private bool CargarListaElementales()
         {
-            _ = GCursor.Estado.ActivarAsync(true);
+            GCursor.Estado.ActivarAsync(true);
             listaEl.Clear();
 
             foreach (DatasetCompuesto rComp in Globales.Fuentes.GCFuentes.SytaLia.GetDS.Compuestos.Where(x => x.IdDataset == fBase.Id))
@@ -214,7 +215,7 @@ namespace BaseFuentes.Caracterización.SytaLia
             CargarFactores(cbMetodos.GetMetodo());
             ActualizarTotales();
 
-            _ = GCursor.Estado.DesactivarAsync();
+            GCursor.Estado.DesactivarAsync();
             return true;
         }
 
