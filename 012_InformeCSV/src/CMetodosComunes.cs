@@ -108,32 +108,32 @@ namespace InformeCSV
             {
                 case 33:
                     {
-                        combobox.Fija1 = Globales.TipoUnidad.MASA;
+                        combobox.Fija1 = Globales.TipoUnidad.Masa;
                         break;
                     }
                 case 4:
                     {
-                        combobox.Fija1 = Globales.TipoUnidad.CANTIDAD;
+                        combobox.Fija1 = Globales.TipoUnidad.Unidad;
                         break;
                     }
                 case 6:
                     {
-                        combobox.Fija1 = Globales.TipoUnidad.VOLUMEN;
+                        combobox.Fija1 = Globales.TipoUnidad.Volumen;
                         break;
                     }
                 case 7:
                     {
-                        combobox.Fija1 = Globales.TipoUnidad.ENERGIA;
+                        combobox.Fija1 = Globales.TipoUnidad.Energia;
                         break;
                     }
                 case 9:
                     {
-                        combobox.Fija1 = Globales.TipoUnidad.PERSONASKM;
+                        combobox.Fija1 = Globales.TipoUnidad.Pasajeros_TM;
                         break;
                     }
                 case 50:
                     {
-                        combobox.Fija1 = Globales.TipoUnidad.PERSONASKMTRANSPORTE;
+                        combobox.Fija1 = Globales.TipoUnidad.Pasajeros_TM;
                         break;
                     }
             }

@@ -13,9 +13,9 @@ using InformesHA;
 using Microsoft.Win32;
 using Traductor;
 using Globales;
-using Globales.Fuentes;
-using Globales.Unidades;
-using Globales.FlujosElementales;
+using static Globales.Fuentes;
+using static Globales.Unidades;
+using static Globales.FlujosElementales;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -34,14 +34,13 @@ namespace InformeCSV
         private readonly DSListaImpactos.LISTADataTable impactos;
 
         private readonly List<ModeloListaImpactos> lineas = [];
-        private readonly CultureInfo formato = CultureInfo.CurrentUICulture;
+        private readonly CultureInfo formato = (CultureInfo)CultureInfo.CurrentUICulture.Clone();
 
         public Procesar(CicloVida.CCicloVida acv, DataTable impactos, string sDecimal)
         {
             this.acv = acv;
             this.impactos = (DSListaImpactos.LISTADataTable)impactos;
-            // CurrentUICulture is a shared culture object, and a read-only one for the built-in
-            // cultures; these assignments expect an instance they may change. The chosen decimal
+            // formato is a copy of CurrentUICulture, so these changes stay in this report. The chosen decimal
             // separator applies to every number, and the empty group separator keeps thousands
             // marks out of values, so 12345.6 is written as "12345,6" when sDecimal is ",".
             formato.NumberFormat.NumberDecimalSeparator = sDecimal;
@@ -187,7 +186,7 @@ namespace InformeCSV
                 // Sub-models and co-products become a single summary line built on linea.
                 // Ecoinvent and generic elements add one line per input and never add linea
                 // itself.
-                if (el.GetDatosBase().Tipo == TipoElemento.SubEntorno)
+                if (el.GetDatosBase().Tipo == TipoElemento.Subentorno)
                 {
                     SubEntorno(el, m, i, factorUnidad, ref linea);
                     lineas.Add(linea);
@@ -379,25 +378,25 @@ namespace InformeCSV
 
                     switch (fd.Tipo)
                     {
-                        case TipoSeccion.Materiales:
+                        case TipoSeccion.Almacen:
                             CAlmacen alm = new CAlmacen(el.GetDataset(), fd);
                             alm.CalcularImpactos(ref r, m);
                             dqr = alm.CalcularDQR();
                             break;
 
-                        case TipoSeccion.Combustibles:
+                        case TipoSeccion.Combustible:
                             BaseElementos.Combustibles.CCombustible cmb = new BaseElementos.Combustibles.CCombustible(el.GetDataset(), fd);
                             cmb.CalcularImpactos(ref r, m);
                             dqr = cmb.CalcularDQR();
                             break;
 
-                        case TipoSeccion.Energias:
+                        case TipoSeccion.Energia:
                             BaseElementos.Consumos_energías.CConsumoEnergia eng = new BaseElementos.Consumos_energías.CConsumoEnergia(el.GetDataset(), fd);
                             eng.CalcularImpactos(ref r, m);
                             dqr = eng.CalcularDQR();
                             break;
 
-                        case TipoSeccion.Vehiculos:
+                        case TipoSeccion.Vehiculo:
                             BaseElementos.Vehículos.CVehiculo veh = new BaseElementos.Vehículos.CVehiculo(el.GetDataset(), fd);
                             veh.CalcularImpactos(ref r, m);
                             dqr = veh.CalcularDQR();
@@ -461,7 +460,7 @@ namespace InformeCSV
                                 temp.DatasetFechaInicio = Cadena(ds.FechaInicio == null ? "" : ((DateTime)ds.FechaInicio).ToShortDateString());
                                 temp.DatasetFechaFin = Cadena(ds.FechaFin == null ? "" : ((DateTime)ds.FechaFin).ToShortDateString());
 
-                                if (ds.Seccion == TipoSeccion.Vehiculos)
+                                if (ds.Seccion == TipoSeccion.Vehiculo)
                                     porPasajero = ds.Vehiculo_FK.PorPasajero;
                             }
                         }
@@ -486,29 +485,29 @@ namespace InformeCSV
                             temp.DatasetFechaInicio = Cadena(ds.FechaInicio == null ? "" : ((DateTime)ds.FechaInicio).ToShortDateString());
                             temp.DatasetFechaFin = Cadena(ds.FechaFin == null ? "" : ((DateTime)ds.FechaFin).ToShortDateString());
 
-                            if (ds.Seccion == TipoSeccion.Vehiculos)
+                            if (ds.Seccion == TipoSeccion.Vehiculo)
                                 porPasajero =ds.Vehiculo_FK.PorPasajero;
                         }
                     }
 
                     switch (fd.Tipo)
                     {
-                        case TipoSeccion.Materiales:
+                        case TipoSeccion.Almacen:
                             EntradaGeneral(temp, fd, idUnidad2);
                             temp.AlmacenProducto =  fd.AlmacenFK.EnProducto? "=1=1" : "=1=0";
                             break;
 
-                        case TipoSeccion.Combustibles:
+                        case TipoSeccion.Combustible:
                             EntradaGeneral(temp, fd, idUnidad2);
                             temp.CombustibleMetano = fd.CombustibleFK.CombustionMetano ? "=1=1" : "=1=0";
                             break;
 
-                        case TipoSeccion.Energias:
+                        case TipoSeccion.Energia:
                             EntradaGeneral(temp, fd, idUnidad2);
                             temp.EnergiaComprada =  fd.EnergiaFK.Externo ? "=1=1" : "=1=0";
                             break;
 
-                        case TipoSeccion.Vehiculos:
+                        case TipoSeccion.Vehiculo:
                             EntradaVehiculo(temp, fd, porPasajero);
                             break;
 

@@ -7,8 +7,8 @@ using System.Windows.Input;
 using Microsoft.Win32;
 using System.Windows.Media.Media3D;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using CicloVida;
 using System.Windows.Resources;
 using ComplementosInterfaz;
@@ -84,7 +84,7 @@ namespace InformeCSV
             // methods sharing a name would make Add throw.
             SortedDictionary<string, GEnums.Metodos> sorMetodos = new();
 
-            for (byte i = 0; i < (byte)GEnums.Metodos.TOTAL; i++)
+            for (byte i = 0; i < (byte)GEnums.Metodos.MAXV; i++)
             {
                 sorMetodos.Add(GCFactores.GetNombreMetodo((GEnums.Metodos)i), (GEnums.Metodos)i);
             }
@@ -98,25 +98,25 @@ namespace InformeCSV
                     // When the study is a carbon footprint, only the listed global warming
                     // categories are offered; otherwise every impact of every method is.
                     if ((!comunes.cva.GetDatosEntorno().HuellaDeCarbono)
-                        || (i == GEnums.TipoImpacto.PHGl15CH4cf)
-                        || (i == GEnums.TipoImpacto.PHGl15SFucf)
-                        || (i == GEnums.TipoImpacto.PHGl15CO2cf)
-                        || (i == GEnums.TipoImpacto.PHGl15CO2cb)
-                        || (i == GEnums.TipoImpacto.PHGl15N2O)
-                        || (i == GEnums.TipoImpacto.PHGl20CO2cb)
-                        || (i == GEnums.TipoImpacto.PHGl20CO2cf)
-                        || (i == GEnums.TipoImpacto.PHGl20N2O)
-                        || (i == GEnums.TipoImpacto.PHGl20CH4cf)
-                        || (i == GEnums.TipoImpacto.PHGl100CH4cf)
-                        || (i == GEnums.TipoImpacto.PHGl500CH4cf)
-                        || (i == GEnums.TipoImpacto.PHGl500SFucf)
-                        || (i == GEnums.TipoImpacto.PHGl500CO2cb)
-                        || (i == GEnums.TipoImpacto.PHGl500CO2cf)
-                        || (i == GEnums.TipoImpacto.PHGl500N2O)
-                        || (i == GEnums.TipoImpacto.PHGl100CO2cf)
-                        || (i == GEnums.TipoImpacto.PHGl100CO2cb)
-                        || (i == GEnums.TipoImpacto.PHGl100N2O)
-                        || (i == GEnums.TipoImpacto.PHGl100SFucf))
+                        || (i == GEnums.TipoImpacto.clima_e)
+                        || (i == GEnums.TipoImpacto.clima_absorciones)
+                        || (i == GEnums.TipoImpacto.clima_directas)
+                        || (i == GEnums.TipoImpacto.clima_indirectas)
+                        || (i == GEnums.TipoImpacto.clima_terreno)
+                        || (i == GEnums.TipoImpacto.clima_20)
+                        || (i == GEnums.TipoImpacto.clima_20)
+                        || (i == GEnums.TipoImpacto.clima_20)
+                        || (i == GEnums.TipoImpacto.clima_20)
+                        || (i == GEnums.TipoImpacto.clima)
+                        || (i == GEnums.TipoImpacto.clima_500)
+                        || (i == GEnums.TipoImpacto.clima_500)
+                        || (i == GEnums.TipoImpacto.clima_500)
+                        || (i == GEnums.TipoImpacto.clima_500)
+                        || (i == GEnums.TipoImpacto.clima_500)
+                        || (i == GEnums.TipoImpacto.clima_fosil)
+                        || (i == GEnums.TipoImpacto.clima_bio)
+                        || (i == GEnums.TipoImpacto.clima_100min)
+                        || (i == GEnums.TipoImpacto.clima_100max))
                     {
                         // Rows start unselected with no unit chosen; the unit is set later from
                         // the combo in each row.

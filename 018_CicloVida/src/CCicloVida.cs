@@ -15,10 +15,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Traductor;
-using HuellaNormalizada = Globales.Unidades.GCUnidades;
+using HuellaNormalizada = Globales.Unidades;
 using ManejoSesion = Globales.Sesion.GCSesion;
 using Msg = GMsj.MsgBox;
-using ValoresPredeterminados = Globales.FlujosElementales.GCFactores;
+using ValoresPredeterminados = Globales.FlujosElementales;
 
 namespace CicloVida {
 	/// <summary>
@@ -31,8 +31,8 @@ namespace CicloVida {
 		private readonly System.Collections.Generic.List<BaseElementos.Elementos.CElemento> elementos = [];
 		private readonly System.Collections.Generic.List<CRelacion> relaciones = [];
 		private ushort id;
-		private TipoImpacto impactoActivo = TipoImpacto.puntos;
-		private Metodos metodoActivo = Metodos.ecoIndicador99;
+		private TipoImpacto impactoActivo = TipoImpacto.clima;
+		private Metodos metodoActivo = Metodos.ReCiPe;
 		private DatasetACV dsa;
 		private double escala = 1;
 		private Grid vista;
@@ -54,18 +54,18 @@ namespace CicloVida {
 			}
 
 			switch (tipo) {
-				case TipoElemento.coproducto:
+				case TipoElemento.Coproducto:
 					this.elementos.Add(CCoproducto.CrearNuevo(dsa, soloLectura, CallbackEventosElementos, this.elementos));
 					break;
 
-				case TipoElemento.elemento:
+				case TipoElemento.Generico:
 					this.elementos.Add(CElemento.CrearNuevo(dsa, soloLectura, CallbackEventosElementos));
 					break;
 
-				case TipoElemento.subentorno:
+				case TipoElemento.Subentorno:
 					this.elementos.Add(CSubentorno.CrearNuevo(dsa, soloLectura, CallbackEventosElementos, new CCicloVida()));
 					break;
-				case TipoElemento.ecoinvent:
+				case TipoElemento.Ecoinvent:
 					elementos.Add(CEcoinvent.CrearNuevo(dsa, soloLectura, CallbackEventosElementos, elementos));
 					break;
 			}
@@ -86,7 +86,7 @@ namespace CicloVida {
 					elementos.RemoveAt(elementos.Count - 1);
 					return false;
 				}
-				CallbackEventosElementos(null!, new CEvCicloVidaArgs(EvCicloVida.guardarEnBD));
+				CallbackEventosElementos(null!, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 			}
 			return true;
 		}
@@ -149,7 +149,7 @@ namespace CicloVida {
 				if (relacion1 != null) {
 					relaciones.Add(relacion1);
 					Dibujar();
-					evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.guardarEnBD));
+					evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 				}
 			}
 		}
@@ -188,7 +188,7 @@ namespace CicloVida {
 
 				if (CEnlace.CrearNuevo(origen, destino, elementos)) {
 					Dibujar();
-					evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.guardarEnBD));
+					evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 				}
 			}
 		}
@@ -295,7 +295,7 @@ namespace CicloVida {
 		/// <param name="impacto">Impacto del método</param>
 		/// <returns>El valor normalizado con su unidad</returns>
 		public static string CalcularHuellaNormalizada(double valor, GEnums.Metodos metodo, GEnums.TipoImpacto impacto) {
-			return HuellaNormalizada.GetNombreNormalizado(valor, ValoresPredeterminados.GetIdUnidad(metodo, impacto));
+			return HuellaNormalizada.GCUnidades.GetNombreNormalizado(valor, ValoresPredeterminados.GCFactores.GetIdUnidad(metodo, impacto));
 		}
 
 		/// <summary>
@@ -368,7 +368,7 @@ namespace CicloVida {
 				}
 			}
 
-			evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.haCopiado));
+			evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.Copiar));
 		}
 
 		/// <summary>
@@ -442,7 +442,7 @@ namespace CicloVida {
 			// The first pasted element is the sender, so the handler does not treat this as an
 			// environment save.
 			if (ok.Count > 0) {
-				CallbackEventosElementos(ok[0], new CEvCicloVidaArgs(EvCicloVida.guardarEnBD));
+				CallbackEventosElementos(ok[0], new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 			}
 
 			ok.Clear();
@@ -524,7 +524,7 @@ namespace CicloVida {
 			}
 
 			Dibujar();
-			evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.guardarEnBD));
+			evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 		}
 
 		/// <summary>
@@ -712,19 +712,19 @@ namespace CicloVida {
 			foreach (var dato in dsa.Elementos) {
 
 				switch (dato.Tipo) {
-					case TipoElemento.coproducto:
+					case TipoElemento.Coproducto:
 						elementos.Add(new CCoproducto(dsa, soloLectura, CallbackEventosElementos, dato.Id, elementos));
 						break;
 
-					case TipoElemento.subentorno:
+					case TipoElemento.Subentorno:
 						elementos.Add(new Subentorno.CSubentorno(dsa, soloLectura, CallbackEventosElementos, dato.Id, new CCicloVida()));
 						break;
 
-					case TipoElemento.elemento:
+					case TipoElemento.Generico:
 						elementos.Add(new CElemento(dsa, soloLectura, CallbackEventosElementos, dato.Id));
 						break;
 
-					case TipoElemento.ecoinvent:
+					case TipoElemento.Ecoinvent:
 						elementos.Add(new CEcoinvent(dsa, soloLectura, CallbackEventosElementos, dato.Id, elementos));
 						break;
 				}
@@ -824,9 +824,9 @@ namespace CicloVida {
 			// carry this cycle's value.
 			TipoImpacto impactoActivoAux = impactoActivo;
 
-			evClipBoard.Invoke(metodoActivo, new CEvCicloVidaArgs(GEnums.EvCicloVida.cambioMetodoActivo));
+			evClipBoard.Invoke(metodoActivo, new CEvCicloVidaArgs(EvCicloVida.CambiarMetodo));
 			impactoActivo = impactoActivoAux;
-			evClipBoard.Invoke(impactoActivo, new CEvCicloVidaArgs(GEnums.EvCicloVida.cambioImpacto));//Esto obliga a que en el controlador del formulario del ciclo de vida lo haga antes que las líneas
+			evClipBoard.Invoke(impactoActivo, new CEvCicloVidaArgs(EvCicloVida.CambiarImpacto));//Esto obliga a que en el controlador del formulario del ciclo de vida lo haga antes que las líneas
 		}
 
 		/// <summary>
@@ -853,7 +853,7 @@ namespace CicloVida {
 			if (CEntornos.ConvertirAV0(id)) {
 				dsa.Entorno.Version = 0;
 				dsa.Entorno.IdEntornoBase = null;
-				evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.hacerVersionable));
+				evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.Nombre));
 			}
 		}
 
@@ -954,11 +954,11 @@ namespace CicloVida {
 		private void CallbackEventosElementos(object sender, CEvCicloVidaArgs e) {
 			EvCicloVida evento = e.Evento;
 			switch (evento) {
-				case EvCicloVida.haCopiado:
+				case EvCicloVida.Copiar:
 					ClipboardCopiar();
 					break;
 
-				case EvCicloVida.eliminar:
+				case EvCicloVida.Eliminar:
 					if (soloLectura) {
 						break;
 					}
@@ -970,7 +970,7 @@ namespace CicloVida {
 					if (borrarEnlace != null) {//Enlace
 						((CRelacion)borrarEnlace).Borrar();
 						Dibujar();
-						evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.guardarEnBD));
+						evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 					} else if (sender is CRelacion) {//Relación
 						foreach (CRelacion abuscar in relaciones) {
 							if (abuscar == sender) {
@@ -983,7 +983,7 @@ namespace CicloVida {
 							}
 						}
 						Dibujar();
-						evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.guardarEnBD));
+						evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 					} else if (sender is CtlCuadrado || sender is CtlTexto) {
 						Dibujar();
 					} else {
@@ -991,7 +991,7 @@ namespace CicloVida {
 					}
 					break;
 
-				case EvCicloVida.mover:
+				case EvCicloVida.Mover:
 					if (soloLectura) {
 						return;
 					}
@@ -1002,7 +1002,7 @@ namespace CicloVida {
 					Dibujar();
 					break;
 
-				case EvCicloVida.guardarEnBDEntorno:
+				case EvCicloVida.ActualizarCalculos:
 					foreach (BaseElementos.Elementos.CElemento actualizar in elementos) {
 						// The sender is skipped, since it has already recalculated itself.
 						if (actualizar != sender) {
@@ -1014,7 +1014,7 @@ namespace CicloVida {
 					evClipBoard.Invoke(this, e);
 					break;
 
-				case EvCicloVida.guardarEnBD:
+				case EvCicloVida.Actualizar:
 					// Other elements are recalculated only when the environment itself saved,
 					// because their results depend on its data.
 					if (sender is Entorno.CEntorno) {//Entorno
@@ -1027,7 +1027,7 @@ namespace CicloVida {
 					Dibujar();
 					evClipBoard.Invoke(this, e);
 					break;
-				case EvCicloVida.seleccionado:
+				case EvCicloVida.Seleccionar:
 					// Only one element stays selected. Every element except the sender is
 					// deselected.
 					foreach (BaseElementos.Elementos.CElemento actualizar in elementos) {//No se puede hacer desde dentro porque los elementos no tienen acceso a la propiedad de los elementos
@@ -1035,20 +1035,20 @@ namespace CicloVida {
 							actualizar.DesSeleccionar();
 						}
 					}
-					evClipBoard.Invoke(this, new CEvCicloVidaArgs(GEnums.EvCicloVida.comprobarSeleccionados));
+					evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.SeleccionarUno));
 					break;
 
 				//Devuelve al grid a la UC CCicloVida
-				case EvCicloVida.verImpacto:
-				case EvCicloVida.impactoCambiar:
-				case EvCicloVida.hacerVersionable:
-				case EvCicloVida.comprobarSeleccionados:
+				case EvCicloVida.AbrirVventana:
+				case EvCicloVida.CerrarVentana:
+				case EvCicloVida.Nombre:
+				case EvCicloVida.SeleccionarUno:
 					evClipBoard.Invoke(this, e);
 					break;
 
 				//Devuelve al grid a la UC CUCs
-				case EvCicloVida.ver:
-					// For "ver", the sender must be the element id as a ushort. It is forwarded
+				case EvCicloVida.Abrir:
+					// For Abrir, the sender must be the element id as a ushort. It is forwarded
 					// together with the read-only flag.
 					evClipBoard.Invoke(new object[2] { (ushort)sender, soloLectura }, e);
 					break;

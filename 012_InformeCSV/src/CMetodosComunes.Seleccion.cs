@@ -1,0 +1,70 @@
+using ComplementosInterfaz;
+using System.Data;
+using System.Windows;
+using System.Windows.Media;
+
+namespace InformeCSV
+{
+    internal partial class CMetodosComunes
+    {
+        /// <summary>
+        /// The header check box ticks every listed category.
+        /// </summary>
+        public void CheckBox_Checked(object sender, RoutedEventArgs e)
+        {
+            MarcarTodos(true);
+        }
+
+        /// <summary>
+        /// The header check box clears every listed category.
+        /// </summary>
+        public void CheckBox_Unchecked(object sender, RoutedEventArgs e)
+        {
+            MarcarTodos(false);
+        }
+
+        private void MarcarTodos(bool sino)
+        {
+            foreach (InformesHA.DSListaImpactos.LISTARow row in lista.Rows)
+            {
+                row.sino = sino;
+            }
+
+            ComprobarChecks();
+        }
+
+        /// <summary>
+        /// Copies the unit picked in each row's combo box into the row's "unidad"; a row whose
+        /// combo box is hidden (a category with no unit) keeps the one it was listed with.
+        /// </summary>
+        private void GenerarUnidades()
+        {
+            foreach (ComboUnidad combobox in CombosUnidad(dgImpactos))
+            {
+                if (combobox.Visibility == Visibility.Visible && combobox.SelectedIndex != -1 && combobox.DataContext is DataRowView rowView)
+                {
+                    rowView.Row["unidad"] = combobox.ID;
+                }
+            }
+        }
+
+        private static IEnumerable<ComboUnidad> CombosUnidad(DependencyObject padre)
+        {
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(padre); i++)
+            {
+                DependencyObject hijo = VisualTreeHelper.GetChild(padre, i);
+                if (hijo is ComboUnidad combobox)
+                {
+                    yield return combobox;
+                }
+                else
+                {
+                    foreach (ComboUnidad interior in CombosUnidad(hijo))
+                    {
+                        yield return interior;
+                    }
+                }
+            }
+        }
+    }
+}
