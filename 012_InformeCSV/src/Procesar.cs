@@ -33,7 +33,7 @@ namespace InformeCSV
 
         private readonly DSListaImpactos.LISTADataTable impactos;
 
-        private readonly List<ModeloListaImpactos> lineas = [];
+        internal readonly List<ModeloListaImpactos> lineas = [];
         private readonly CultureInfo formato = (CultureInfo)CultureInfo.CurrentUICulture.Clone();
 
         public Procesar(CicloVida.CCicloVida acv, DataTable impactos, string sDecimal)
@@ -88,7 +88,7 @@ namespace InformeCSV
             sw.WriteLine(CTraductor.GetEncabezados());
         }
 
-        private void ListaImpactos(StreamWriter sw)
+        internal void ListaImpactos(StreamWriter sw)
         {
             // Method order follows the first checked row of each method. Rows are then grouped per
             // method, so each element's lines come out once per checked indicator.
@@ -667,7 +667,7 @@ namespace InformeCSV
         }
 
         #region Funciones Auxiliares
-        private string Formato(double d, byte? posiciones = null)
+        internal string Formato(double d, byte? posiciones = null)
         {
             // With posiciones set, "g" formatting limits the number of significant digits, so
             // 2.456 with 2 becomes "2.5". Without it, the shortest round-trip form is used.
@@ -678,7 +678,7 @@ namespace InformeCSV
         /// Values are quoted because fields are separated by ';'. Double quotes inside a value
         /// become single quotes so that fields cannot break. A null value gives "\"\"".
         /// </summary>
-        private static string Cadena(string s)
+        internal static string Cadena(string s)
         {
             return "\"" + s?.Replace('"', '\'') + "\"";
         }
