@@ -7,7 +7,6 @@ using Dibujables;
 using ElEcoinvent;
 using Entorno;
 using GEnums;
-using GlobalUI;
 using PasarelaBD;
 using Relacion;
 using Subentorno;
@@ -46,7 +45,7 @@ namespace CicloVida {
 		/// <param name="posicion">Posición en el grid del ciclo de vida</param>
 		/// <param name="pegar">Si es o no para pegar, si lo es no guarda en BD</param>
 		/// <returns>Si los ha añadido</returns>
-		public bool AñadirElemento(TipoElemento tipo, Point posicion, bool pegar) {
+		public bool AñadirElemento(TipoElemento tipo, Point posicion, bool pegar = false) {
 			// The session frame limit is checked and decremented before the element is built. A
 			// paste calls this once per copied element, so each copy uses one unit of the limit.
 			if (soloLectura || !(ManejoSesion.ComprobarLimiteCuadros() && ManejoSesion.ReducirLimiteCuadros(1))) {
