@@ -447,7 +447,7 @@ namespace InformeCSV
                         if (CFactor.Get(ref dsFs, fd.IdDataset.Value, false, ref idUnidad1, ref idUnidad2, m))
                         {
                             Dataset? ds = null;
-                            if (GCFuentes.Usuario.GetDatasetsYCategoriasSinRefresco().Datasets.TryCogerValor(fd.IdDataset.Value, ref ds))
+                            if (GCFuentes.Usuario.GetDatasetsYCategoriasSinRefresco().Datasets.TryCogerValor(fd.IdDataset.Value, out ds))
                             {
                                 temp.Dataset = Cadena(ds.Nombre);
                                 temp.DatasetFuente = Cadena(ds.Fuente ?? "");
