@@ -667,7 +667,7 @@ namespace InformeCSV
         }
 
         #region Funciones Auxiliares
-        internal string Formato(double d, byte? posiciones = null)
+        private string Formato(double d, byte? posiciones = null)
         {
             // With posiciones set, "g" formatting limits the number of significant digits, so
             // 2.456 with 2 becomes "2.5". Without it, the shortest round-trip form is used.

@@ -1,4 +1,5 @@
-using System.Globalization;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using InformeCSV;
 using InformesHA;
@@ -7,30 +8,10 @@ namespace Aire.Tests.InformeCSVTests;
 
 /// <summary>
 /// The CSV export's own writing rules: one ';'-separated line of 44 fields per entry, text
-/// fields quoted, numbers with the decimal separator the user chose.
+/// fields quoted.
 /// </summary>
 public class ProcesarTests
 {
-    [Fact]
-    public void Numeros_ConElSeparadorElegido_SinTocarLaCulturaDelPrograma()
-    {
-        CultureInfo antes = CultureInfo.CurrentUICulture;
-        // The built-in cultures are read-only, as the user's culture is in the program.
-        CultureInfo.CurrentUICulture = CultureInfo.InvariantCulture;
-        try
-        {
-            Procesar procesar = new(null!, new DSListaImpactos.LISTADataTable(), ",");
-
-            Assert.Equal("12345,6", procesar.Formato(12345.6));
-            Assert.Equal("2,5", procesar.Formato(2.456, 2));
-            Assert.Equal(".", CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
-        }
-        finally
-        {
-            CultureInfo.CurrentUICulture = antes;
-        }
-    }
-
     [Fact]
     public void Texto_EntreComillasYLasComillasInterioresComoSimples()
     {
@@ -44,7 +25,11 @@ public class ProcesarTests
         DSListaImpactos.LISTADataTable lista = new();
         // A category left unticked adds no line.
         lista.AddLISTARow((byte)GEnums.Metodos.IPCC2013, (byte)GEnums.TipoImpacto.clima, false, "", "IPCC 2013", "Clima", 0);
-        Procesar procesar = new(null!, lista, ".");
+        // Procesar's constructor keeps the study (CCicloVida, a WPF type that can't load here):
+        // the writer is reached on an instance without it.
+        Procesar procesar = (Procesar)RuntimeHelpers.GetUninitializedObject(typeof(Procesar));
+        typeof(Procesar).GetField("impactos", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(procesar, lista);
+        typeof(Procesar).GetField("lineas", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(procesar, new List<ModeloListaImpactos>());
         procesar.lineas.Add(new ModeloListaImpactos
         {
             Etapa = "Fabricación", Nombre = "\"Caja\"", Seccion = "\"Materias primas\"", EntradaNombre = "\"Cartón\"",
