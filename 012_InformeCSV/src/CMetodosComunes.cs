@@ -128,12 +128,12 @@ namespace InformeCSV
                     }
                 case 9:
                     {
-                        combobox.Fija1 = Globales.TipoUnidad.Pasajeros_TM;
+                        combobox.Fija1 = Globales.TipoUnidad.Coste;
                         break;
                     }
                 case 50:
                     {
-                        combobox.Fija1 = Globales.TipoUnidad.Pasajeros_TM;
+                        combobox.Fija1 = Globales.TipoUnidad.Superficie;
                         break;
                     }
             }
