@@ -12,7 +12,7 @@ namespace Aire.AbrirEntorno
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Throws if the bound item is not an Entorno.
-            var v = (Entorno)value;
+            var v = (DataSetsBase.ACV.Entorno)value;
 
             List<string> lista = [];
 

@@ -11,9 +11,9 @@ namespace Aire.AbrirEntorno
     /// </summary>
     internal class CConversorId : IValueConverter
     {
-        private readonly IEnumerable<Entorno> cb;
+        private readonly IEnumerable<DataSetsBase.ACV.Entorno> cb;
 
-        public CConversorId(IEnumerable<Entorno> datos)
+        public CConversorId(IEnumerable<DataSetsBase.ACV.Entorno> datos)
         {
             this.cb = datos;
         }

@@ -28,7 +28,7 @@ namespace Aire.AbrirEntorno
 
         private readonly CollectionViewSource cvs = new();
 
-        private readonly List<Entorno> datos = [];
+        private readonly List<DataSetsBase.ACV.Entorno> datos = [];
 
         public VAbrirEntorno()
         {
@@ -151,7 +151,7 @@ namespace Aire.AbrirEntorno
         private void Iniciar()
         {
             // Guests never see the edit button; Abrir also forces read-only for them.
-            if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Invitado)
+            if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Lectura)
             {
                 btEditar.Visibility = Visibility.Collapsed;
             }
@@ -169,7 +169,7 @@ namespace Aire.AbrirEntorno
                     ComplementosInterfaz.ComboDatos.CItem item = (ComplementosInterfaz.ComboDatos.CItem)cbMetodos.Items[i];
 
                     // Items with a null Valor are skipped before the cast.
-                    if (item.Valor != null && (GEnums.Metodos)item.Valor == GEnums.Metodos.PEF)
+                    if (item.Valor != null && (GEnums.Metodos)item.Valor == GEnums.Metodos.EF31)
                     {
                         cbMetodos.SelectedIndex = i;
                         break;
@@ -219,7 +219,7 @@ namespace Aire.AbrirEntorno
                     new CConversorId(datos)));
 
                 //Datos
-                TreeView1.DataContext = new ObservableCollection<Entorno>(datos);
+                TreeView1.DataContext = new ObservableCollection<DataSetsBase.ACV.Entorno>(datos);
 
                 cbEtiqueta2.DataContext = listaEtiquetas;
                 cbEtiqueta1.DataContext = listaEtiquetas;
@@ -261,7 +261,7 @@ namespace Aire.AbrirEntorno
         private bool Filtrar(object oetn)
         {
             // Assumes every item is an Entorno; anything else gives null and throws below.
-            Entorno DH = oetn as Entorno;
+            DataSetsBase.ACV.Entorno DH = oetn as DataSetsBase.ACV.Entorno;
 
             bool valido = true;
 
@@ -293,16 +293,55 @@ namespace Aire.AbrirEntorno
         }
 
         /// <summary>
+        /// Muestra los datos del entorno seleccionado y los impactos del método elegido
+        /// </summary>
+        private void Cargar()
+        {
+            if (cargando || !IsLoaded)
+            {
+                return;
+            }
+            cargando = true;
+
+            cbImpactos.Items.Clear();
+            var impactos = new List<GEnums.TipoImpacto>();
+            Globales.FlujosElementales.GCFactores.GetImpactos(ref impactos, cbMetodos.GetMetodo());
+
+            if (TreeView1.SelectedItem is DataSetsBase.ACV.Entorno item)
+            {
+                txtNombre.Text = item.Nombre;
+                lblVersion.Content = item.Version;
+                lblFechaCrea.Content = item.FechaACV?.ToShortDateString();
+                lblFechaModif.Content = item.FechaModificacion.ToShortDateString();
+                txtAutor.Text = item.Autor;
+                txtEtiqueta.Text = (string)new CConversorEtiquetas().Convert(item, typeof(string), null, null);
+                txtDescripcion.Text = item.Descripcion;
+                btVer.IsEnabled = true;
+                btEditar.IsEnabled = true;
+
+                foreach (GEnums.TipoImpacto impacto in impactos)
+                {
+                    if (Globales.Sesion.GCSesion.GetImpactoDisponible(cbMetodos.GetMetodo(), impacto, item.HuellaDeCarbono))
+                    {
+                        cbImpactos.Items.Add(Globales.FlujosElementales.GCFactores.GetNombreImpacto(cbMetodos.GetMetodo(), impacto));
+                    }
+                }
+                cbImpactos.SelectedIndex = 0;
+            }
+            cargando = false;
+        }
+
+        /// <summary>
         /// Añade el entorno seleccionado a la lista de entornos para abrir
         /// </summary>
         /// <param name="lectura">Indica si se abre en modo solo lectura</param>
         private void Abrir(bool lectura)
         {
             // Adds one entry per selected row; opening from several rows lists them all.
-            foreach (Entorno item in TreeView1.SelectedItems)
+            foreach (DataSetsBase.ACV.Entorno item in TreeView1.SelectedItems)
             {
                 // Guests always get read-only, whatever button was used.
-                if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Invitado)
+                if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Lectura)
                 {
                     lectura = true;
                 }
@@ -326,7 +365,7 @@ namespace Aire.AbrirEntorno
             }
 
             //Eliminar 
-            foreach (Entorno item in TreeView1.SelectedItems)
+            foreach (DataSetsBase.ACV.Entorno item in TreeView1.SelectedItems)
             {
                 // Stops at the first open environment; ones deleted before it stay deleted, and
                 // the list is not refreshed on this path.

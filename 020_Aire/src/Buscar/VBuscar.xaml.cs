@@ -3,9 +3,9 @@ using DataSetsBase.ACV;
 using DataSetsBase.Fuentes_Comunes;
 using GEnums;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Fuentes;
-using Globales.Sesion;
+using static Globales.FlujosElementales;
+using static Globales.Fuentes;
+using static Globales.Sesion;
 using Traductor;
 using System;
 using System.Collections.Generic;
@@ -47,13 +47,13 @@ namespace Aire.Buscar
                 Nombre = nombre;
                 switch (tipo)
                 {
-                    case TipoElemento.Proceso:
+                    case TipoElemento.Generico:
                         Tipo = UILocal.Cadena<App>("sf143");// "Proceso";
                         break;
-                    case TipoElemento.Escenario:
+                    case TipoElemento.Coproducto:
                         Tipo = UILocal.Cadena<App>("sf194");// "Escenario";
                         break;
-                    case TipoElemento.Subsistema:
+                    case TipoElemento.Subentorno:
                         Tipo = UILocal.Cadena<App>("sf245");
                         break;
                 }
@@ -240,7 +240,7 @@ namespace Aire.Buscar
                 }
                 else
                 {
-                    var le = new List<Entorno>();
+                    var le = new List<DataSetsBase.ACV.Entorno>();
                     if (!Sesion.Entornos.CEntornos.LeerLista(le))
                     {
                         // If the project list cannot be read nothing is searched, and Terminar
@@ -444,14 +444,14 @@ namespace Aire.Buscar
                     {
                         if (descripcion.Length >= 3)
                         {
-                            ecos.AddRange(GCFuentes.Ecoinvent.FiltrarYOrdenarPor<bool>(eco, x => x.Comment.Contiene(descripcion) || x.ProductoInfo.Contiene(descripcion)));
+                            ecos.AddRange(GCFuentes.Ecoinvent.FiltrarYOrdenarPor<bool>(eco, x => x.Comment.Contiene(descripcion) || x.ProductoInfo.Contiene(descripcion), null));
                         }
                     }
                     else if (!string.IsNullOrEmpty(nombre) && string.IsNullOrEmpty(descripcion))
                     {
                         if (nombre.Length >= 3)
                         {
-                            ecos.AddRange(GCFuentes.Ecoinvent.FiltrarYOrdenarPor<bool>(eco, x => x.Nombre.Contiene(nombre) || x.Synonyms.Contiene(nombre)));
+                            ecos.AddRange(GCFuentes.Ecoinvent.FiltrarYOrdenarPor<bool>(eco, x => x.Nombre.Contiene(nombre) || x.Synonyms.Contiene(nombre), null));
                         }
                     }
                     else if (!string.IsNullOrEmpty(nombre) && !string.IsNullOrEmpty(descripcion))
@@ -460,7 +460,7 @@ namespace Aire.Buscar
                         {
                             ecos.AddRange(GCFuentes.Ecoinvent.FiltrarYOrdenarPor<bool>(eco, x =>
                             (x.Nombre.Contiene(nombre) || x.Synonyms.Contiene(nombre))
-                            && (x.Comment.Contiene(descripcion) || x.ProductoInfo.Contiene(descripcion))));
+                            && (x.Comment.Contiene(descripcion) || x.ProductoInfo.Contiene(descripcion)), null));
                         }
                     }
                 }
@@ -559,14 +559,14 @@ namespace Aire.Buscar
                 FlujoElemental => UILocal.Cadena<App>("sf81").ToUpper(),
                 FlujoDataset fd => fd.Tipo switch
                 {
-                    TipoSeccion.Producto => UILocal.Cadena<App>("sf82").ToUpper(),
-                    TipoSeccion.GestionFinCiclo => UILocal.Cadena<App>("sf64").ToUpper(),
-                    TipoSeccion.ConsumosUsoCiclo => UILocal.Cadena<App>("sf65").ToUpper(),
-                    TipoSeccion.EconomicoSocial => UILocal.Cadena<App>("sf52").ToUpper(),
-                    TipoSeccion.Productora => UILocal.Cadena<App>("sf66").ToUpper(),
-                    TipoSeccion.Consumidora => UILocal.Cadena<App>("sf68").ToUpper(),
-                    TipoSeccion.Ubicacion => UILocal.Cadena<App>("sf72").ToUpper(),
-                    TipoSeccion.ConsumoCalor => UILocal.Cadena<App>("sf74").ToUpper(),
+                    TipoSeccion.Almacen => UILocal.Cadena<App>("sf82").ToUpper(),
+                    TipoSeccion.Combustible => UILocal.Cadena<App>("sf64").ToUpper(),
+                    TipoSeccion.Energia => UILocal.Cadena<App>("sf65").ToUpper(),
+                    TipoSeccion.MateriaPrima => UILocal.Cadena<App>("sf52").ToUpper(),
+                    TipoSeccion.Residuo => UILocal.Cadena<App>("sf66").ToUpper(),
+                    TipoSeccion.Servicio => UILocal.Cadena<App>("sf68").ToUpper(),
+                    TipoSeccion.UsoTerreno => UILocal.Cadena<App>("sf72").ToUpper(),
+                    TipoSeccion.Vehiculo => UILocal.Cadena<App>("sf74").ToUpper(),
                     _ => ""
                 },
                 _ => ""
@@ -593,7 +593,7 @@ namespace Aire.Buscar
                 }
                 else
                 {
-                    var le = new List<Entorno>();
+                    var le = new List<DataSetsBase.ACV.Entorno>();
                     if (!Sesion.Entornos.CEntornos.LeerLista(le))
                     {
                         return;
@@ -751,4 +751,15 @@ namespace Aire.Buscar
             idElemento = idElementoRes;
         }
     }
+    /// <summary>
+    /// State of a cancellable search held in an int: Normal (0) idle, Cancelar running,
+    /// CancelarRequerido asked to stop.
+    /// </summary>
+    internal enum EstadoCancelarTarea
+    {
+        Normal,
+        Cancelar,
+        CancelarRequerido
+    }
+
 }

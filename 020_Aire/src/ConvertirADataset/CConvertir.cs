@@ -13,9 +13,9 @@ using DataSetsBase.Fuentes_Comunes;
 using FlujosElementalesDS;
 using GEnums;
 using Globales;
-using Globales.Fuentes;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using GMsj;
 using Traductor;
 
@@ -113,14 +113,14 @@ namespace Aire.ConvertirADataset
             // contributes zero but still counts as success.
             if (row.IdDataset.HasValue)
             {
-                if (!CFactor.Get(ref dsf, row.IdDataset.Value, false, ref taux, ref raux, Metodos.Sumatorio))
+                if (!CFactor.Get(ref dsf, row.IdDataset.Value, false, ref taux, ref raux, Metodos.IPCC2013))
                 {
                     ret = 0;
                     return false;
                 }
             }
             else if (row.IdSytaLia.HasValue)
-                CFactor.Get(ref dsf, row.IdSytaLia.Value, true, ref taux, ref raux, Metodos.Sumatorio);
+                CFactor.Get(ref dsf, row.IdSytaLia.Value, true, ref taux, ref raux, Metodos.IPCC2013);
             else
             {
                 ret = 0;
@@ -190,10 +190,10 @@ namespace Aire.ConvertirADataset
                         ret = 0;
                         return false;
                     }
-                    if (dioFuente.Seccion == TipoSeccion.Vehiculos)
+                    if (dioFuente.Seccion == TipoSeccion.Vehiculo)
                         ppasajero = dioFuente.Vehiculo_FK.PorPasajero;
                 }
-                if (!CFactor.Get(ref dsf, sRow.IdDataset.Value, false, ref taux, ref raux, Metodos.Sumatorio))
+                if (!CFactor.Get(ref dsf, sRow.IdDataset.Value, false, ref taux, ref raux, Metodos.IPCC2013))
                 {
                     ret = 0;
                     return false;
@@ -201,9 +201,9 @@ namespace Aire.ConvertirADataset
             }
             else if (sRow.IdSytaLia.HasValue)
             {
-                CFactor.Get(ref dsf, sRow.IdSytaLia.Value, true, ref taux, ref raux, Metodos.Sumatorio);
+                CFactor.Get(ref dsf, sRow.IdSytaLia.Value, true, ref taux, ref raux, Metodos.IPCC2013);
                 // Datasets is indexed directly, so IdSytaLia must exist in the SytaLia source.
-                if (GCFuentes.SytaLia.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == TipoSeccion.Vehiculos)
+                if (GCFuentes.SytaLia.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == TipoSeccion.Vehiculo)
                     ppasajero = GCFuentes.SytaLia.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK.PorPasajero;
             }
             else
@@ -280,7 +280,7 @@ namespace Aire.ConvertirADataset
             short? raux = null;
             // Only the unit information from the factor is needed here, so the compound list is
             // cleared straight away.
-            short taux = Ecoinvent.CFactor.Get(ref dsf, sRow.IdEcoinvent, ref raux, Metodos.Sumatorio);
+            short taux = Ecoinvent.CFactor.Get(ref dsf, sRow.IdEcoinvent, ref raux, Metodos.IPCC2013);
             dsf.Clear();
 
             double f = GCUnidades.ConvertirSI(sRow.IduCantidad, el.GetDataset().GetValor(sRow.Cantidad, sRow.IdtCantidad));
@@ -438,7 +438,7 @@ namespace Aire.ConvertirADataset
                         {
                             if(!CantidadFlujoElementalAlmacen(cv,el,r,compuestos, ref flujos, factor)) return false;
                         }
-                        else if (r.Tipo == TipoSeccion.Vehiculos)
+                        else if (r.Tipo == TipoSeccion.Vehiculo)
                         {
                             if (!CantidadFlujoElementalVehiculo(cv, el, r, compuestos, ref flujos, factor)) return false;
                         }
@@ -669,7 +669,7 @@ namespace Aire.ConvertirADataset
         // Método que añade a los flujos elementales totales un proceso de un subentorno. Llamada recursiva.
         bool CantidadFlujoElementalSubentorno(CicloVida.CCicloVida cv,CElemento el, ref Dictionary<long, CFlujo> flujos, double factor)
         {
-            Subentorno sub = el.GetDatosBase().SubentornoFK;
+            DataSetsBase.ACV.Subentorno sub = el.GetDatosBase().SubentornoFK;
             // A subenvironment with no target environment contributes nothing and is not an error.
             if (!sub.IdEntornoApuntado.HasValue)
                 return true;

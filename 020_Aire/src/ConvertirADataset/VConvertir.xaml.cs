@@ -28,7 +28,7 @@ namespace Aire.ConvertirADataset
         /// </summary>
         private new bool terminado = true;
 
-        private GEnums.TipoSeccion tabla = GEnums.TipoSeccion.Materia;
+        private GEnums.TipoSeccion tabla = GEnums.TipoSeccion.MateriaPrima;
 
         private void ButtonV_Click(object sender, RoutedEventArgs e)
         {
@@ -62,7 +62,7 @@ namespace Aire.ConvertirADataset
                 cbUnidadDivisor.Cargar(-2);
                 chkDuracion.Visibility = Visibility.Visible;
                 cbUnidadDuracion.Visibility = Visibility.Visible;
-                tabla = GEnums.TipoSeccion.Almacén;
+                tabla = GEnums.TipoSeccion.Almacen;
             }
             else if (rbCombustible.IsChecked.GetValueOrDefault())
             {
@@ -77,7 +77,7 @@ namespace Aire.ConvertirADataset
             {
                 cbUnidadDivisor.Fija1 = (Globales.TipoUnidad)5;
                 cbUnidadDivisor.Cargar(-10);
-                tabla = GEnums.TipoSeccion.Energía;
+                tabla = GEnums.TipoSeccion.Energia;
             }
             else if (rbMateriaPrima.IsChecked.GetValueOrDefault())
             {
@@ -87,7 +87,7 @@ namespace Aire.ConvertirADataset
                 cbUnidadDivisor.Fija4 = (Globales.TipoUnidad)2;
                 cbUnidadDivisor.Fija5 = (Globales.TipoUnidad)3;
                 cbUnidadDivisor.Cargar(-2);
-                tabla = GEnums.TipoSeccion.Materia;
+                tabla = GEnums.TipoSeccion.MateriaPrima;
             }
             else if (rbResiduos.IsChecked.GetValueOrDefault())
             {
@@ -112,7 +112,7 @@ namespace Aire.ConvertirADataset
                 chkDuracion.Visibility = Visibility.Visible;
                 cbUnidadDuracion.Visibility = Visibility.Visible;
                 cbUnidadDivisor.Cargar(-10);
-                tabla = GEnums.TipoSeccion.TerritorioOEcosistema;
+                tabla = GEnums.TipoSeccion.UsoTerreno;
             }
             else
             {
@@ -120,7 +120,7 @@ namespace Aire.ConvertirADataset
                 chkPasajero.Visibility = Visibility.Visible;
                 chkAereo.Visibility = Visibility.Visible;
                 cbUnidadDivisor.Cargar(-10);
-                tabla = GEnums.TipoSeccion.Vehículo;
+                tabla = GEnums.TipoSeccion.Vehiculo;
             }
         }
 

@@ -230,7 +230,7 @@ namespace Aire.Login
                 licSinExpirar = Sesion.CContadores.ComprobarContadores(ref refFechaEjecucion);
 
                 //Expiración de la licencia
-                if (!licSinExpirar && Globales.Sesion.GCSesion.TipoLicencia != TipoLicencia.LicenciaExpirada)
+                if (!licSinExpirar && Globales.Sesion.GCSesion.TipoLicencia != TipoLicencia.Caduca)
                 {
                     _ = MsgBox.Ver($"{UILocal.Cadena<App>("s004")}\n\n{UILocal.Cadena<App>("sf257")}{Globales.Sesion.GCSesion.NumeroLicencia}", "Air.e", MessageBoxButton.OK, MessageBoxImage.Information);
                     cerrar = true;
@@ -255,7 +255,7 @@ namespace Aire.Login
                 return;
             }
             //Aviso de licencia caducada
-            if (!licSinExpirar && Globales.Sesion.GCSesion.TipoLicencia == TipoLicencia.LicenciaExpirada)
+            if (!licSinExpirar && Globales.Sesion.GCSesion.TipoLicencia == TipoLicencia.Caduca)
             {
                 spCaducado.Visibility = Visibility.Visible;
             }
@@ -444,7 +444,7 @@ namespace Aire.Login
                 _ = MsgBox.Ver(UILocal.Cadena<App>("Error loading language strings for units"), "Air.e LCA", MessageBoxButton.OK, MessageBoxImage.Error);
                 Close();
             }
-            _ = Globales.FlujosElementales.GCFactores.CambiarIdioma();
+            Globales.FlujosElementales.GCFactores.CambiarIdioma();
             if ((string?)cbDominio.SelectedItem == "LOCAL")
             {
                 // The language is saved to the local database only when the LOCAL domain is
@@ -483,7 +483,7 @@ namespace Aire.Login
                 if (cbDominio.Text != "LOCAL")
                 {
                     //Desencriptando el reloj + comprobar tipoLicencia con la del servidor + comprobrar si es un usuario permitido al cambiar el cbDominio + sobrepasado el numero de cargas por contadores de ejecuciones
-                    if (!Sesion.CContadores.ComprobarContadores(ref refFechaEjecucion) && Globales.Sesion.GCSesion.TipoLicencia != TipoLicencia.LicenciaExpirada)
+                    if (!Sesion.CContadores.ComprobarContadores(ref refFechaEjecucion) && Globales.Sesion.GCSesion.TipoLicencia != TipoLicencia.Caduca)
                     {
                         GCursor.Estado.DesactivarAsync();
                         _ = MsgBox.Ver($"{UILocal.Cadena<App>("s004")}\n\n{UILocal.Cadena<App>("sf257")}{Globales.Sesion.GCSesion.NumeroLicencia}", "Air.e", MessageBoxButton.OK, MessageBoxImage.Information);
@@ -495,7 +495,7 @@ namespace Aire.Login
                     {
                         // Forcing the server check is allowed only for super users and
                         // administrators, and only after they confirm the warning.
-                        if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.SuperUsuario || Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Administrador)
+                        if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.SuperAdmin || Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Admin)
                         {
                             if (MsgBox.Ver(UILocal.Cadena<App>("Please, ensure that all other Air.e users are disconnected to prevent damage of the data while checking the server."), "Air.e", MessageBoxButton.YesNo, MessageBoxImage.Warning) != MessageBoxResult.Yes)
                             {

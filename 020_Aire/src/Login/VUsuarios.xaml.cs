@@ -1,7 +1,7 @@
 using ComplementosInterfaz;
 using GEnums;
 using Globales;
-using Globales.Sesion;
+using static Globales.Sesion;
 using GMsj;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +20,7 @@ namespace Aire.Login {
 		public VUsuarios() {
 			this.InitializeComponent();
 
-			if(GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.consultor || GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.limitado) {
+			if(GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura || GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Normal) {
 				this.btAñadir.IsEnabled = false;
 				this.btBorrar.IsEnabled = false;
 				this.cbTipo.IsEnabled = false;
@@ -46,7 +46,7 @@ namespace Aire.Login {
 			this.gbModificar.IsEnabled = false;
 
 			if(PasarelaBD.CUsuario.GetLista(out List<DataSetsBase.Base.Usuario> usuarios)) {
-				if(GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.consultor || GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.limitado) {
+				if(GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura || GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Normal) {
 					DataSetsBase.Base.Usuario usuario = usuarios.First(x => x.Id == GCSesion.Usuarios_GetIdConectado());
 
 					this.cbUsuarios.Items.Add(new CModeloCombo(usuario.Id, usuario.Login, usuario.Tipo));
@@ -85,7 +85,7 @@ namespace Aire.Login {
 
 		private void Borrar_Click(object sender, RoutedEventArgs e) {
 			if(this.cbUsuarios.SelectedIndex != -1 && ((CModeloCombo)this.cbUsuarios.SelectedItem).id != GCSesion.Usuarios_GetIdConectado() && PasarelaBD.CUsuario.Borrar(((CModeloCombo)this.cbUsuarios.SelectedItem).id.Value)) {
-				MsgBox.Ver(UILocal.Cadena<App>("User deleted."), "Aire.e");
+				MsgBox.Ver(UILocal.Cadena<App>("User deleted."), "Aire.e", MessageBoxButton.OK, MessageBoxImage.Information);
 				this.LeerUsuarios();
 
 				if(!GCSesion.ComprobarLimiteUsuarios())
@@ -95,11 +95,11 @@ namespace Aire.Login {
 
 		private void Guardar_Click(object sender, RoutedEventArgs e) {
 			if(this.txtUsuario.Text.Trim().Length == 0 || this.cbUsuarios.SelectedIndex == -1 || this.txtUsuario.Text.Trim().Equals("sfadmin@", System.StringComparison.CurrentCultureIgnoreCase) || this.txtUsuario.Text.Trim().Equals("(" + UILocal.Cadena<App>("New user") + ")", System.StringComparison.CurrentCultureIgnoreCase))
-				MsgBox.Ver(UILocal.Cadena<App>("Wrong user or password."), "Aire.e");
+				MsgBox.Ver(UILocal.Cadena<App>("Wrong user or password."), "Aire.e", MessageBoxButton.OK, MessageBoxImage.Information);
 			else {
 				foreach(CModeloCombo combo in this.cbUsuarios.Items)
 					if(combo.login.Equals(this.txtUsuario.Text.Trim(), System.StringComparison.CurrentCultureIgnoreCase) && combo != this.cbUsuarios.SelectedItem) {
-						MsgBox.Ver(UILocal.Cadena<App>("Wrong user or password."), "Aire.e");
+						MsgBox.Ver(UILocal.Cadena<App>("Wrong user or password."), "Aire.e", MessageBoxButton.OK, MessageBoxImage.Information);
 						return;
 					}
 
@@ -118,7 +118,7 @@ namespace Aire.Login {
 						Password = password,
 						Tipo = (TipoUsuario)(byte)(this.cbTipo.SelectedIndex + 1)
 					})) {
-						MsgBox.Ver(UILocal.Cadena<App>("New user added."), "Aire.e");
+						MsgBox.Ver(UILocal.Cadena<App>("New user added."), "Aire.e", MessageBoxButton.OK, MessageBoxImage.Information);
 						this.LeerUsuarios();
 
 						if(GCSesion.ComprobarLimiteUsuarios())
@@ -135,7 +135,7 @@ namespace Aire.Login {
 						Password = password,
 						Tipo = tipo
 					})) {
-						MsgBox.Ver(UILocal.Cadena<App>("User modified."), "Aire.e");
+						MsgBox.Ver(UILocal.Cadena<App>("User modified."), "Aire.e", MessageBoxButton.OK, MessageBoxImage.Information);
 						this.LeerUsuarios();
 					}
 				}
@@ -148,7 +148,7 @@ namespace Aire.Login {
 					return;
 
 			this.txtPass.Password = "";
-			this.cbUsuarios.Items.Insert(0, new CModeloCombo(null, "(" + UILocal.Cadena<App>("New user") + ")", TipoUsuario.limitado));
+			this.cbUsuarios.Items.Insert(0, new CModeloCombo(null, "(" + UILocal.Cadena<App>("New user") + ")", TipoUsuario.Normal));
 			this.cbUsuarios.SelectedIndex = 0;
 		}
 

@@ -1,6 +1,5 @@
 using BaseFuentes.Combo;
 using BDExternas;
-using BDFuentes.BDEnMemoria.SytaLia.Consultas;
 using ComplementosInterfaz;
 using DataSetsBase;
 using DataSetsBase.ACV;
@@ -8,8 +7,7 @@ using DataSetsBase.Ecoinvent;
 using DataSetsBase.Fuentes;
 using GEnums;
 using GMsj;
-using Globales.Fuentes.BBDD;
-using Globales.Unidades;
+using static Globales.Unidades;
 using PasarelaBD;
 using System;
 using System.Collections.Generic;
@@ -17,7 +15,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
-using Unidades;
 
 namespace Aire.Reemplazar
 {
@@ -247,12 +244,12 @@ namespace Aire.Reemplazar
             switch (cbTipo.SelectedIndex)
             {
                 case 0:
-                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Proceso };
-                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Proceso };
+                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Almacen };
+                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Almacen };
                     break;
                 case 1:
-                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Escenario };
-                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Escenario };
+                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Combustible };
+                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Combustible };
                     break;
                 case 2:
                     cbFlujosB.Visibility = Visibility.Visible;
@@ -265,24 +262,24 @@ namespace Aire.Reemplazar
                     Filtrar();
                     break;
                 case 3:
-                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Transporte };
-                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Transporte };
+                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Energia };
+                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Energia };
                     break;
                 case 4:
-                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Tratamiento };
-                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Tratamiento };
+                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.MateriaPrima };
+                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.MateriaPrima };
                     break;
                 case 5:
-                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Evitado };
-                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Evitado };
+                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Residuo };
+                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Residuo };
                     break;
                 case 6:
-                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.ElectricidadMedia };
-                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.ElectricidadMedia };
+                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.Servicio };
+                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.Servicio };
                     break;
                 case 7:
-                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.MaterialEnergiaFinal };
-                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.MaterialEnergiaFinal };
+                    cbBuscar = new ComboFuente { Seccion = TipoSeccion.UsoTerreno };
+                    cbReemplazar = new ComboFuente { Seccion = TipoSeccion.UsoTerreno };
                     break;
                 case 8:
                     cbBuscar = new ComboFuente { Seccion = TipoSeccion.Vehiculo };
@@ -382,31 +379,31 @@ namespace Aire.Reemplazar
             switch (cbTipo.SelectedIndex)
             {
                 case 0:
-                    tipo = TipoSeccion.Proceso;
+                    tipo = TipoSeccion.Almacen;
                     break;
                 case 1:
-                    tipo = TipoSeccion.Escenario;
+                    tipo = TipoSeccion.Combustible;
                     break;
                 case 3:
-                    tipo = TipoSeccion.Transporte;
+                    tipo = TipoSeccion.Energia;
                     break;
                 case 4:
-                    tipo = TipoSeccion.Tratamiento;
+                    tipo = TipoSeccion.MateriaPrima;
                     break;
                 case 5:
-                    tipo = TipoSeccion.Evitado;
+                    tipo = TipoSeccion.Residuo;
                     break;
                 case 6:
-                    tipo = TipoSeccion.ElectricidadMedia;
+                    tipo = TipoSeccion.Servicio;
                     break;
                 case 7:
-                    tipo = TipoSeccion.MaterialEnergiaFinal;
+                    tipo = TipoSeccion.UsoTerreno;
                     break;
                 case 8:
                     tipo = TipoSeccion.Vehiculo;
                     break;
                 default:
-                    tipo = TipoSeccion.Ninguna;
+                    tipo = TipoSeccion.MAXV;
                     break;
             }
 
@@ -453,7 +450,7 @@ namespace Aire.Reemplazar
                             {
                                 // Scenarios also match vehicle rows that have a fuel, so those
                                 // rows appear in the search list under Scenarios.
-                                if (item.Tipo != TipoSeccion.Escenario && (item.Tipo != TipoSeccion.Vehiculo || !item.VehiculoFK.IduCombustible.HasValue))
+                                if (item.Tipo != TipoSeccion.Combustible && (item.Tipo != TipoSeccion.Vehiculo || !item.VehiculoFK.IduCombustible.HasValue))
                                 {
                                     continue;
                                 }

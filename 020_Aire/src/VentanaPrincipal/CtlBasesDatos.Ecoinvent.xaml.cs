@@ -12,7 +12,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Traductor;
-using TreeEditor;
 using MessageBox = GMsj.MsgBox;
 
 namespace Aire.VentanaPrincipal

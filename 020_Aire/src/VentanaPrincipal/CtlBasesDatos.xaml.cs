@@ -11,7 +11,7 @@ using ELCD;
 using FlujosElementalesDS;
 using GEnums;
 using Globales;
-using Globales.Sesion;
+using static Globales.Sesion;
 using Vehiculos;
 
 namespace Aire.VentanaPrincipal
@@ -302,14 +302,14 @@ namespace Aire.VentanaPrincipal
             ctlWorldSteel = new("World Steel", ((CELCD)Fuentes.GCFuentes.WorldSteel).GetDS);
             ctlPlasticsEurope = new("Plastics Europe", ((CELCD)Fuentes.GCFuentes.PlasticsEurope).GetDS);
 
-            ctlAlmacenes = new(GEnums.TipoSeccion.Almacenes);
-            ctlCombustibles = new(GEnums.TipoSeccion.Combustibles);
-            ctlEnergias = new(GEnums.TipoSeccion.Energias);
+            ctlAlmacenes = new(GEnums.TipoSeccion.Almacen);
+            ctlCombustibles = new(GEnums.TipoSeccion.Combustible);
+            ctlEnergias = new(GEnums.TipoSeccion.Energia);
             ctlFulojselementales = new();
-            ctlMateriasPrimas = new(GEnums.TipoSeccion.MateriasPrimas);
-            ctlResiduos = new(GEnums.TipoSeccion.Residios);
-            ctlServicios = new(GEnums.TipoSeccion.Servicios);
-            ctlUsosTerreno = new(GEnums.TipoSeccion.UsosTerreno);
+            ctlMateriasPrimas = new(GEnums.TipoSeccion.MateriaPrima);
+            ctlResiduos = new(GEnums.TipoSeccion.Residuo);
+            ctlServicios = new(GEnums.TipoSeccion.Servicio);
+            ctlUsosTerreno = new(GEnums.TipoSeccion.UsoTerreno);
             ctlVehiculos = new();
 
             Fuentes.GCFuentes.Usuario.GetDatasetsYCategoriasSinRefresco().Datasets.CollectionChanged +=
@@ -406,35 +406,35 @@ namespace Aire.VentanaPrincipal
             {
                 switch (fuente.Seccion)
                 {
-                    case TipoSeccion.Almacenes:
+                    case TipoSeccion.Almacen:
                         AbrirAlmacenes(fuente);
                         break;
 
-                    case TipoSeccion.Combustibles:
+                    case TipoSeccion.Combustible:
                         AbrirCombustibles(fuente);
                         break;
 
-                    case TipoSeccion.Energias:
+                    case TipoSeccion.Energia:
                         AbrirEnergias(fuente);
                         break;
 
-                    case TipoSeccion.MateriasPrimas:
+                    case TipoSeccion.MateriaPrima:
                         AbrirMaterias(fuente);
                         break;
 
-                    case TipoSeccion.Residios:
+                    case TipoSeccion.Residuo:
                         AbrirResiduos(fuente);
                         break;
 
-                    case TipoSeccion.Servicios:
+                    case TipoSeccion.Servicio:
                         AbrirServicios(fuente);
                         break;
 
-                    case TipoSeccion.UsosTerreno:
+                    case TipoSeccion.UsoTerreno:
                         AbrirUsosTerreno(fuente);
                         break;
 
-                    case TipoSeccion.Vehiculos:
+                    case TipoSeccion.Vehiculo:
                         AbrirVehiculos(fuente);
                         break;
 

@@ -15,12 +15,12 @@ using System.Reflection;
 using System.Windows.Markup;
 using Aire.ActualizarEcoinvent;
 using Globales;
-using Globales.Sesion;
+using static Globales.Sesion;
 using GMsj;
 using InformeSuelo;
 using static Traductor.UILocal;
-using Globales.Unidades;
-using Globales.FlujosElementales;
+using static Globales.Unidades;
+using static Globales.FlujosElementales;
 using InformeGraficos;
 using InformeCSV;
 using Aire.AbrirEntorno;
@@ -30,7 +30,7 @@ using Aire.Login;
 using Aire.Reemplazar;
 using CicloVida;
 using PasarelaBD;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using ComplementosInterfaz;
 using InformeTablas;
 using ImportarExportar;
@@ -71,10 +71,10 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 	{
 		((UIElement)btUsuarios).IsEnabled = CEstado.EsSQLServer();
 
-		((UIElement)btConfBD).IsEnabled = CEstado.EsSQLServer() ? (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Administrador || Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Normal) : true;
+		((UIElement)btConfBD).IsEnabled = CEstado.EsSQLServer() ? (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Admin || Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Normal) : true;
 
 		// Si se entra como usuario Global se desactivan los botones de creacion/borrado etc
-		if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Global)
+		if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Lectura)
 		{
 
 			((UIElement)ButtonNuevoHA).IsEnabled = false;
@@ -103,8 +103,8 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 			((UIElement)ButtonNuevoHA).Visibility = Visibility.Collapsed;
 		}
 
-		if (Globales.Sesion.GCSesion.TipoLicencia == GEnums.TipoLicencia.AireEducativo ||
-			Globales.Sesion.GCSesion.TipoLicencia == GEnums.TipoLicencia.AireLTEducativo)
+		if (Globales.Sesion.GCSesion.TipoLicencia == GEnums.TipoLicencia.Demo ||
+			Globales.Sesion.GCSesion.TipoLicencia == GEnums.TipoLicencia.Bloqueada)
 		{
 			((UIElement)btResumenBorrador).Visibility = Visibility.Collapsed;
 			((UIElement)btDetalleBorrador).Visibility = Visibility.Collapsed;
@@ -115,7 +115,7 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 
 		// Global users get no add-in modules, matching the creation and editing buttons that were
 		// disabled above.
-		if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() != GEnums.TipoUsuario.Global)
+		if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() != GEnums.TipoUsuario.Lectura)
 		{
 			CargarModulos();
 		}
@@ -236,13 +236,13 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 	private void Subciclo_Click(object sender, RoutedEventArgs e)
 	{
 		((MainWindow)Application.Current.MainWindow).ctlEntornos.bdRejilla.Cursor = Cursors.Cross;
-		((MainWindow)Application.Current.MainWindow).ctlEntornos.SetTipoInsert(GEnums.TipoElemento.Subciclo);
+		((MainWindow)Application.Current.MainWindow).ctlEntornos.SetTipoInsert(GEnums.TipoElemento.Subentorno);
 	}
 
 	private void Personalizado_Click(object sender, RoutedEventArgs e)
 	{
 		((MainWindow)Application.Current.MainWindow).ctlEntornos.bdRejilla.Cursor = Cursors.Cross;
-		((MainWindow)Application.Current.MainWindow).ctlEntornos.SetTipoInsert(GEnums.TipoElemento.Personalizado);
+		((MainWindow)Application.Current.MainWindow).ctlEntornos.SetTipoInsert(GEnums.TipoElemento.Generico);
 	}
 
 	private void Ecoinvent_Click(object sender, RoutedEventArgs e)
@@ -266,7 +266,7 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 	private void FbtCuadrado_Click(object sender, RoutedEventArgs e)
 	{
 		((MainWindow)Application.Current.MainWindow).ctlEntornos.bdRejilla.Cursor = Cursors.Pen;
-		((MainWindow)Application.Current.MainWindow).ctlEntornos.SetTipoInsert(GEnums.TipoElemento.Rectangulo);
+		((MainWindow)Application.Current.MainWindow).ctlEntornos.SetTipoInsert(GEnums.TipoElemento.Cuadrado);
 	}
 
 	private void FbtTexto_Click(object sender, RoutedEventArgs e)

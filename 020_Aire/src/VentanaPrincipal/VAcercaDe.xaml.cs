@@ -34,14 +34,14 @@ namespace Aire.VentanaPrincipal
             lblLicencia.Content = Globales.Sesion.GCSesion.NumeroLicencia;
             switch (Globales.Sesion.GCSesion.TipoLicencia)
             {
-                case TipoLicencia.EA:
+                case TipoLicencia.Actualizable:
                     lblTipo.Content = UILocal.Cadena<App>("License type: Air.e basic");
                     break;
-                case TipoLicencia.EAA:
-                case TipoLicencia.EAE:
+                case TipoLicencia.Caduca:
+                case TipoLicencia.Demo:
                     lblTipo.Content = UILocal.Cadena<App>("License type: Air.e annual");
                     break;
-                case TipoLicencia.Read:
+                case TipoLicencia.Lectura:
                     lblTipo.Content = UILocal.Cadena<App>("License type: Air.e read");
                     break;
                 default:

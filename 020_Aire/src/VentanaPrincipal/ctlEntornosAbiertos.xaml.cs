@@ -275,7 +275,7 @@ namespace Aire.VentanaPrincipal
                 ((MainWindow)Application.Current.MainWindow).ctlMenu.btReemplazar.IsEnabled = true;
                 ((MainWindow)Application.Current.MainWindow).ctlMenu.btHojaCalculos.IsEnabled = true;
 
-                if (GSesion.GCSesion.Usuarios_GetTipoConectado() != TipoUsuario.Invitado) {
+                if (GSesion.GCSesion.Usuarios_GetTipoConectado() != TipoUsuario.Lectura) {
                     ((MainWindow)Application.Current.MainWindow).ctlMenu.pCicloActual.IsEnabled = true;
                 }
 
@@ -742,7 +742,7 @@ namespace Aire.VentanaPrincipal
             if (ccActual.GetDatosEntorno().HuellaDeCarbono) {
                 ((MainWindow)Application.Current.MainWindow).ctlMenu.btResumen.Visibility = Visibility.Collapsed;
 
-                if (GSesion.GCSesion.TipoLicencia != TipoLicencia.Colaborativa && GSesion.GCSesion.TipoLicencia != TipoLicencia.EstGestion) {
+                if (GSesion.GCSesion.TipoLicencia != TipoLicencia.Actualizable && GSesion.GCSesion.TipoLicencia != TipoLicencia.Caduca) {
                     ((MainWindow)Application.Current.MainWindow).ctlMenu.btResumenBorrador.Visibility = Visibility.Collapsed;
                 }
 
@@ -752,7 +752,7 @@ namespace Aire.VentanaPrincipal
             else {
                 ((MainWindow)Application.Current.MainWindow).ctlMenu.btResumen.Visibility = Visibility.Visible;
 
-                if (GSesion.GCSesion.TipoLicencia != TipoLicencia.Colaborativa && GSesion.GCSesion.TipoLicencia != TipoLicencia.EstGestion) {
+                if (GSesion.GCSesion.TipoLicencia != TipoLicencia.Actualizable && GSesion.GCSesion.TipoLicencia != TipoLicencia.Caduca) {
                     ((MainWindow)Application.Current.MainWindow).ctlMenu.btResumenBorrador.Visibility = Visibility.Visible;
                 }
 
@@ -1068,7 +1068,7 @@ namespace Aire.VentanaPrincipal
                     GetCicloVidaActivo().AñadirCuadrado(new Point(cuadradoDibujo.Margin.Left, cuadradoDibujo.Margin.Top), cuadradoDibujo.Width, cuadradoDibujo.Height);
                 }
 
-                if (tipoInsert == TipoElemento.Etiqueta) {
+                if (tipoInsert == TipoElemento.Texto) {
                     GetCicloVidaActivo().AñadirTexto(new Point(cuadradoDibujo.Margin.Left, cuadradoDibujo.Margin.Top), cuadradoDibujo.Width, cuadradoDibujo.Height);
                 }
             }

@@ -90,11 +90,11 @@ namespace Aire.VentanaPrincipal
             // Throws if versionaire.json is missing or has no "Version" key, aborting start-up
             // after login.
             Title += $" v{configuracionVersionAire["Version"]} - {CEstado.GetBD()}";
-            if (Globales.Sesion.GCSesion.TipoLicencia == TipoLicencia.Read)
+            if (Globales.Sesion.GCSesion.TipoLicencia == TipoLicencia.Lectura)
             {
                 Title += " {" + UILocal.Cadena<App>("License type: Air.e read") + " }";
             }
-            else if (Globales.Sesion.GCSesion.TipoLicencia == TipoLicencia.EA)
+            else if (Globales.Sesion.GCSesion.TipoLicencia == TipoLicencia.Actualizable)
             {
                 Title += " {" + UILocal.Cadena<App>("License type: Air.e basic") + " }";
             }
