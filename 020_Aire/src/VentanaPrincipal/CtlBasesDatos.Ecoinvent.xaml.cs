@@ -144,7 +144,7 @@ namespace Aire.VentanaPrincipal
                 cloud = false;
                 try
                 {
-                    new CommunityToolkit.WinUI.Notifications.ToastContentBuilder().
+                    new Microsoft.Toolkit.Uwp.Notifications.ToastContentBuilder().
                         AddText(ResC.Cadena("Ecoinvent setup has finished")).
                         AddText("Ecoinvent " + VersionEcoinvent.GetTxtVersion((((ulong)version) << 32) + 1) + " " + ResC.Cadena("is ready to use.")).
                         Show();

@@ -4,6 +4,7 @@ using System.Windows.Data;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using BaseFuentes;
+using ComplementosInterfaz;
 using BDFuentes.ClasesInternas;
 using DataSetsBase.Fuentes_Comunes;
 using Ecoinvent;

@@ -868,11 +868,11 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
             Owner = Application.Current.MainWindow
         };
         vReemplazar.ShowDialog();
-        // After the dialog closes, the active study gets an entornoRestaurado event so views
+        // After the dialog closes, the active study gets an ActualizarCalculos event so views
         // reflect any replacements. The event is skipped when no handler is set.
         vReemplazar.Dispose();
 
-        ((MainWindow)Application.Current.MainWindow).ctlEntornos.GetCicloVidaActivo().GetEvCicloVida()?.Invoke(null, new CEvCicloVidaArgs(EvCicloVida.entornoRestaurado));
+        ((MainWindow)Application.Current.MainWindow).ctlEntornos.GetCicloVidaActivo().GetEvCicloVida()?.Invoke(null, new CEvCicloVidaArgs(EvCicloVida.ActualizarCalculos));
 	}
 
 	/// <summary>

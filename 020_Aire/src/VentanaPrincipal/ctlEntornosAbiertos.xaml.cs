@@ -229,7 +229,7 @@ namespace Aire.VentanaPrincipal
         /// <param name="id">ID del entorno que se quiere abrir.</param>
         /// <param name="soloLectura">Indica si el entorno se abrirá en modo de solo lectura.</param>
         /// <returns>True si se puede abrir, false en caso contrario.</returns>
-        public bool Abrir(ushort id, bool soloLectura)
+        public bool Abrir(ushort id, bool soloLectura = false)
         {
             // An id that is already open only brings its tab forward; a second tab for the same
             // model is never created.
@@ -281,7 +281,7 @@ namespace Aire.VentanaPrincipal
 
                 if (e.GetDatosEntorno().HuellaDeCarbono) {
                     // Carbon-footprint models start with the carbon-footprint method selected.
-                    cbMetodos.Seleccionar(Metodos.HuellaCarbono);
+                    cbMetodos.Seleccionar(Metodos.IPCC2021);
                 }
 
                 ((MainWindow)Application.Current.MainWindow).ctlMenu.ButtonConvertirHC.Visibility = e.GetDatosEntorno().HuellaDeCarbono ? Visibility.Collapsed : Visibility.Visible;
@@ -603,7 +603,7 @@ namespace Aire.VentanaPrincipal
         {
             CCicloVida ccVActual = GetCicloVidaActivo();
             switch (e.Evento) {
-                case EvCicloVida.ClipboardCambiado:
+                case EvCicloVida.Copiar:
 
                     if (ccVActual != null) {
                         if (ccVActual.ClipboardLleno()) {
@@ -621,7 +621,7 @@ namespace Aire.VentanaPrincipal
                     }
 
                     break;
-                case EvCicloVida.ClipboardSeleccionCambiado:
+                case EvCicloVida.SeleccionarUno:
 
                     if (ccVActual != null) {
                         if (ccVActual.ClipboardHaySeleccionados()) {
@@ -636,7 +636,7 @@ namespace Aire.VentanaPrincipal
                     }
 
                     break;
-                case EvCicloVida.NombreEntornoCambiado:
+                case EvCicloVida.Nombre:
 
                     foreach (TabItemCerrable pestaña in tabControl.Children) {
                         if (pestaña.IsChecked == true) {
@@ -648,7 +648,7 @@ namespace Aire.VentanaPrincipal
                     }
 
                     break;
-                case EvCicloVida.TotalCambiado:
+                case EvCicloVida.Actualizar:
                     var resultado = new CResultado();
                     ccVActual.CalcularImpactos(ref resultado, cbMetodos.GetMetodo());
                     // The result is indexed by method, then impact, so both combo values must
@@ -656,12 +656,12 @@ namespace Aire.VentanaPrincipal
                     sbiTotal.Content = CCicloVida.CalcularHuellaNormalizada(resultado.Get()[(int)cbMetodos.GetMetodo(), (int)cbImpactos.GetImpacto()], cbMetodos.GetMetodo(), cbImpactos.GetImpacto()) + GFactores.GCFactores.GetNombreUnidadIndicador(cbMetodos.GetMetodo(), cbImpactos.GetImpacto());
 
                     break;
-                case EvCicloVida.ImpactoCambiado:
+                case EvCicloVida.ActualizarCalculos:
 
                     CambiarImpacto();
 
                     break;
-                case EvCicloVida.AbrirEntorno:
+                case EvCicloVida.Abrir:
 
                     // ventanasAbiertas counts the secondary windows that are open; an open request
                     // from a cycle is ignored while any of them is open. sender carries the id and
@@ -671,7 +671,7 @@ namespace Aire.VentanaPrincipal
                     }
 
                     break;
-                case EvCicloVida.AbrirEntornoOk:
+                case EvCicloVida.AbrirVventana:
 
                     ventanasAbiertas = ventanasAbiertas + 1;
                     // Every AbrirEntornoOk must be matched by a CerrarEntornoOk, or the tabs,
@@ -679,20 +679,20 @@ namespace Aire.VentanaPrincipal
                     ComprobarVentanas();
 
                     break;
-                case EvCicloVida.CerrarEntornoOk:
+                case EvCicloVida.CerrarVentana:
 
                     ventanasAbiertas = ventanasAbiertas - 1;
                     ComprobarVentanas();
 
                     break;
-                case EvCicloVida.MetodoCambiado:
+                case EvCicloVida.CambiarMetodo:
                     //Reiniciamos
                     cbMetodos.SelectedIndex = -1;
 
                     cbMetodos.Seleccionar((Metodos)sender);
 
                     break;
-                case EvCicloVida.ImpactoSeleccionado:
+                case EvCicloVida.CambiarImpacto:
 
                     for (var i = 0; i < cbImpactos.Items.Count; i++) {
                         if (cbImpactos.GetImpacto(i) == (TipoImpacto)sender) {
@@ -763,7 +763,7 @@ namespace Aire.VentanaPrincipal
 
             // The copy and delete menu items are refreshed for the selection of the newly shown
             // tab.
-            ClipBoardCambiado(this, new CEvCicloVidaArgs(EvCicloVida.ClipboardSeleccionCambiado));
+            ClipBoardCambiado(this, new CEvCicloVidaArgs(EvCicloVida.SeleccionarUno));
             CambiarImpacto();
         }
 
