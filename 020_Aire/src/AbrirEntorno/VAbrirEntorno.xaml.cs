@@ -304,21 +304,23 @@ namespace Aire.AbrirEntorno
             cargando = true;
 
             cbImpactos.Items.Clear();
-            var impactos = new List<GEnums.TipoImpacto>();
-            Globales.FlujosElementales.GCFactores.GetImpactos(ref impactos, cbMetodos.GetMetodo());
 
-            if (TreeView1.SelectedItem is DataSetsBase.ACV.Entorno item)
+            // With no row selected the panel is emptied and the buttons disabled.
+            var item = TreeView1.SelectedItem as DataSetsBase.ACV.Entorno;
+            txtNombre.Text = item?.Nombre ?? "";
+            lblVersion.Content = item?.Version.ToString() ?? "";
+            lblFechaCrea.Content = item?.FechaACV?.ToShortDateString() ?? "";
+            lblFechaModif.Content = item?.FechaModificacion.ToShortDateString() ?? "";
+            txtAutor.Text = item?.Autor ?? "";
+            txtEtiqueta.Text = item is null ? "" : (string)new CConversorEtiquetas().Convert(item, typeof(string), null, null);
+            txtDescripcion.Text = item?.Descripcion ?? "";
+            btVer.IsEnabled = item is not null;
+            btEditar.IsEnabled = item is not null;
+
+            if (item is not null && cbMetodos.SelectedItem is not null)
             {
-                txtNombre.Text = item.Nombre;
-                lblVersion.Content = item.Version;
-                lblFechaCrea.Content = item.FechaACV?.ToShortDateString();
-                lblFechaModif.Content = item.FechaModificacion.ToShortDateString();
-                txtAutor.Text = item.Autor;
-                txtEtiqueta.Text = (string)new CConversorEtiquetas().Convert(item, typeof(string), null, null);
-                txtDescripcion.Text = item.Descripcion;
-                btVer.IsEnabled = true;
-                btEditar.IsEnabled = true;
-
+                var impactos = new List<GEnums.TipoImpacto>();
+                Globales.FlujosElementales.GCFactores.GetImpactos(ref impactos, cbMetodos.GetMetodo());
                 foreach (GEnums.TipoImpacto impacto in impactos)
                 {
                     if (Globales.Sesion.GCSesion.GetImpactoDisponible(cbMetodos.GetMetodo(), impacto, item.HuellaDeCarbono))
