@@ -1,10 +1,8 @@
 using InformeSuelo.Elementos_internos;
-using InformeSuelo.Plantillas;
 using DataSetsBase;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
-using GEnums = Globales.CGenEnums;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.IO;
@@ -109,7 +107,7 @@ namespace InformeAlmacen
             string el_idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
 
             //Traemos los datasets que el usuario ha comprado
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario el_usuario) == GEnums.ResultadoBDOnline.Incorrecto_Autorizar)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario el_usuario) == GEnums.ResultadoBDOnline.Error)
             {
                 // If the user's purchased data sets can't be authorised, the method returns before
                 // any row is added, so the storage table stays empty and every total from
@@ -130,10 +128,7 @@ namespace InformeAlmacen
                             FuenteBase el_almacen = default;
                             if (flujoori.IdDataset.HasValue == true)
                             {//El dataset de la entrada de almacen
-                                // f is declared outside the loops and is passed by ref, so if the
-                                // lookup fails it may still hold the data set found for an earlier
-                                // flow.
-                                el_usuario.Datasets.TryCogerValor(flujoori.IdDataset.Value, ref f);
+                                el_usuario.Datasets.TryCogerValor(flujoori.IdDataset.Value, out f);
                                 el_almacen = f;
                             }
                             else if (flujoori.IdSytaLia.HasValue == true)

@@ -87,11 +87,9 @@ namespace InformeCambiosSuelo
             string sIdioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
 
             // If the user datasets cannot be read, no rows are added and the section stays empty.
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsUsuario) == GEnums.ResultadoBDOnline.Ko)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsUsuario) == GEnums.ResultadoBDOnline.Error)
                 return;         
 
-            // Declared outside the loops, so a TryCogerValor that finds nothing may leave the
-            // dataset from an earlier flow in place.
             DataSetsBase.Fuentes.Dataset dataset = null;
             foreach (ElementosACV.Elemento elemento in origen.Elementos)
             {
@@ -101,19 +99,19 @@ namespace InformeCambiosSuelo
                 {
                     // Only land-use change flows belong to this section; every other section type
                     // is skipped.
-                    if (flujodata.Tipo != GEnums.TipoSeccion.Cambio_de_suelo) continue;
+                    if (flujodata.Tipo != GEnums.TipoSeccion.UsoTerreno) continue;
 
                     DataSetsBase.Fuentes_Comunes.FuenteBase df = null;
                     if (flujodata.IdDataset != null)
                     {
-                        dsUsuario.Datasets.TryCogerValor((int)flujodata.IdDataset, ref dataset);
+                        dsUsuario.Datasets.TryCogerValor((uint)flujodata.IdDataset, out dataset);
                         df = dataset;
                     }
                     else if (flujodata.IdSytaLia != null)
                     {
                         // Reference sources are looked up by index, which assumes IdSytaLia is a
                         // valid position in that collection.
-                        df = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[(int)flujodata.IdSytaLia];
+                        df = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[(uint)flujodata.IdSytaLia];
                     }
                     if (df == null) continue;
                     string sTipo = "";

@@ -2,7 +2,7 @@ using GEnums;
 using DataSetsBase.Fuentes_Comunes;
 using DataSetsBase.ACV;
 using DataSetsBase;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 
 using System;
 using Microsoft.Reporting.WinForms;
@@ -98,13 +98,11 @@ namespace InformeConsumos
             DatasetsUsuario dsDatasetsUsuario;
             ResultadoBDOnline resultado = GCFuentes.Usuario.GetDatasetsUsuario(out dsDatasetsUsuario);
             // If there is no login, the table is left empty and the report shows no consumptions.
-            if (resultado == ResultadoBDOnline.NoLogin)
+            if (resultado == ResultadoBDOnline.Error)
             {
                 return;
             }
 
-            // Declared outside the loops, so a lookup that finds nothing leaves the value from an
-            // earlier flow in elem.
             DataSetsBase.Fuentes.Dataset elem = default;
             foreach (Elemento elemento in origen.Elementos)
             {
@@ -113,19 +111,19 @@ namespace InformeConsumos
                     foreach (FlujoDataset item in elemento.FlujoDatasetFK)
                     {
                         #region Consumos
-                        if (item.Tipo == TipoSeccion.Consumos)
+                        if (item.Tipo == TipoSeccion.Energia)
                         {
                             FuenteBase? fuenteBase = null;
                             if (item.IdDataset != null)
                             {
-                                dsDatasetsUsuario.Datasets.TryCogerValor(item.IdDataset!.Value, ref elem);
+                                dsDatasetsUsuario.Datasets.TryCogerValor(item.IdDataset!.Value, out elem);
                                 fuenteBase = elem;
                             }
                             else if (item.IdSytaLia != null)
                             {
                                 // The shared-source id is used directly as an index into the
                                 // shared datasets.
-                                fuenteBase = GCFuentes.SytaLia.GetDS.Datasets[(int)item.IdSytaLia!];
+                                fuenteBase = GCFuentes.SytaLia.GetDS.Datasets[(uint)item.IdSytaLia!];
                             }
                             if (fuenteBase != null)
                             {
@@ -133,7 +131,7 @@ namespace InformeConsumos
                                 string id_compartido = "";
                                 // Only elementary-step elements get the shared id and a process
                                 // label; other elements keep both as empty strings.
-                                if (elemento.Tipo == TipoElemento.PasoElemental)// Si es buscado en BBDD General
+                                if (elemento.Tipo == TipoElemento.Generico)// Si es buscado en BBDD General
                                 {
                                     id_compartido = "generico";
                                     // The label language follows the UI culture: any language

@@ -8,7 +8,6 @@ using GEnums;
 using InformeSuelo;
 using Microsoft.Reporting.WinForms;
 using CicloVida;
-using UForm;
 
 namespace InformeCoproducto
 {

@@ -5,13 +5,11 @@ using BDFuentes;
 using CicloVida;
 using DataSetsBase;
 using DataSetsBase.ACV;
-using DataSetsBase.GEI;
 using Ecoinvent;
 using ElEcoinvent;
 using Globales;
-using Globales.Ecoinvent;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
@@ -146,7 +144,7 @@ namespace InformeEcoinvent
             {
                 // Aggregated processes are skipped, because their flows are reached through the
                 // element that aggregates them.
-                if (elemento.GetDatosBase().Tipo == GE.TipoElemento.Proceso && !elemento.EstaAgregado())
+                if (elemento.GetDatosBase().Tipo == GE.TipoElemento.Ecoinvent && !elemento.EstaAgregado())
                 {
                     foreach (FlujoEcoinvent fee in elemento.GetDatosBase().FlujoEcoinventFK)
                     {
@@ -180,10 +178,10 @@ namespace InformeEcoinvent
                         short? scantfe;
                         scantfe = null;
                         List<CDSFactor> lfac = new List<CDSFactor>();
-                        short? undm = CFactor.Get(ref lfac, re.Id, ref scantfe, GE.Metodos.EpDDm2p0);
+                        short? undm = CFactor.Get(ref lfac, re.Id, ref scantfe, GE.Metodos.EF31);
                         foreach (CDSFactor item in lfac)
                         {
-                            if (item.Impacto == GE.TipoImpacto.CML2001)
+                            if (item.Impacto == GE.TipoImpacto.clima)
                             {
                                 // Only the first CML2001 factor is used. If none is found,
                                 // anterior stays 1 and the later division leaves the impact
@@ -214,7 +212,7 @@ namespace InformeEcoinvent
                             }
 
                             imps = new CResultado();
-                            ((CCalculable)new CElEcoinvent(cva.GetDataset(), fee)).CalcularImpactos(ref imps, GE.Metodos.EpDDm2p0);
+                            ((CCalculable)new CElEcoinvent(cva.GetDataset(), fee)).CalcularImpactos(ref imps, GE.Metodos.EF31);
                             // Turns the reference value into a ratio: the flow's CML2001 impact
                             // under EpDDm2p0 divided by the unit-normalised factor. With impact 6
                             // and factor 2 the ratio is 3, and the row total is 3 * suelo.
@@ -258,7 +256,7 @@ namespace InformeEcoinvent
 
                                 // referencia:
                                 imps = new CResultado();
-                                elemento_.GetImpactos(ref imps, GE.Metodos.EpDDm2p0);
+                                elemento_.GetImpactos(ref imps, GE.Metodos.EF31);
                                 anterior = imps.Get()[2, 1];
 
                                 break;
@@ -276,7 +274,7 @@ namespace InformeEcoinvent
                             }
 
                             imps = new CResultado();
-                            ((CCalculable)new CElAgregado(cva.GetDataset(), fea, cva.GetElementos())).CalcularImpactos(ref imps, GE.Metodos.EpDDm2p0);
+                            ((CCalculable)new CElAgregado(cva.GetDataset(), fea, cva.GetElementos())).CalcularImpactos(ref imps, GE.Metodos.EF31);
                             // The aggregated element's own impact, read at line 233, is the
                             // denominator here, so a zero impact gives an infinite or NaN total
                             // rather than an exception.
@@ -302,7 +300,7 @@ namespace InformeEcoinvent
         {
             foreach (Elemento elemento in origen.Elementos)
             {
-                if (elemento.Tipo == GE.TipoElemento.Proceso)
+                if (elemento.Tipo == GE.TipoElemento.Ecoinvent)
                 {
                     bool nos;
                     double suelo_ecoinvent, suelo_elemental, repeticiones, asignacion;

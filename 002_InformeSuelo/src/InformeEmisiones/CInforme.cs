@@ -87,11 +87,9 @@ namespace InformeEmisiones
 
             // If the user datasets cannot be read, no rows are added and the emissions section
             // stays empty.
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsUsuario) == GEnums.ResultadoBDOnline.Ko)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsUsuario) == GEnums.ResultadoBDOnline.Error)
                 return;         
 
-            // Declared outside the loops, so a failed TryCogerValor may keep the dataset of an
-            // earlier flow.
             DataSetsBase.Fuentes.Dataset dataset = null;
             foreach (ElementosACV.Elemento elemento in origen.Elementos)
             {
@@ -100,17 +98,17 @@ namespace InformeEmisiones
                 foreach (ElementosACV.FlujoDataset flujodata in elemento.FlujoDatasetFK)
                 {
                     // Only fuel flows belong to this section.
-                    if (flujodata.Tipo != GEnums.TipoSeccion.Combustibles) continue;
+                    if (flujodata.Tipo != GEnums.TipoSeccion.Combustible) continue;
 
                     DataSetsBase.Fuentes_Comunes.FuenteBase df = null;
                     if (flujodata.IdDataset != null)
                     {
-                        dsUsuario.Datasets.TryCogerValor((int)flujodata.IdDataset, ref dataset);
+                        dsUsuario.Datasets.TryCogerValor((uint)flujodata.IdDataset, out dataset);
                         df = dataset;
                     }
                     else if (flujodata.IdSytaLia != null)
                     {
-                        df = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[(int)flujodata.IdSytaLia];
+                        df = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[(uint)flujodata.IdSytaLia];
                     }
                     if (df == null) continue;
                     string sTipo = "";

@@ -116,7 +116,7 @@ namespace InformeEntorno
                 // The chart row pairs the summed section total with the life-cycle impact for the
                 // chosen method, read in the KG unit column. The method value is cast to byte to
                 // serve as the first index.
-                ds.Totales.AddTotalesRow(ds.CalculosEntorno[0].total, r.Get()[(byte)metodo, (int)GEnums.Unidades.KG]);
+                ds.Totales.AddTotalesRow(ds.CalculosEntorno[0].total, r.Get()[(byte)metodo, (int)GEnums.TipoImpacto.clima]);
             }
         }
         #endregion
@@ -175,7 +175,7 @@ namespace InformeEntorno
 
             // The formatted text is set once, after all four sections have been added, so that it
             // reflects the final total.
-            dr.totalf = Globales.Unidades.GCUnidades.GetNombreNormalizado(dr.total, (short)GEnums.FormatoNumero.SERVICIO);
+            dr.totalf = Globales.Unidades.GCUnidades.GetNombreNormalizado(dr.total, 33);
         }
         #endregion
 

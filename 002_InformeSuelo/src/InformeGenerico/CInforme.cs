@@ -105,7 +105,7 @@ namespace InformeGenerico
             // Only COMPOSITE elements get a row; elements of any other type are skipped entirely.
             foreach (DataSetsBase.ACV.Elemento elem in origen.Elementos)
             {
-                if (elem.Tipo == GEnums.TipoElemento.COMPUESTO)
+                if (elem.Tipo == GEnums.TipoElemento.Generico)
                 {
                     // comprueba si es elemento agregado
                     bool esAgregado = false;
@@ -122,7 +122,7 @@ namespace InformeGenerico
                                 // Find returns null when no element has that id, so the .Tipo
                                 // access would throw; since eco.IdElementoAgregado already equals
                                 // elem.Id here, the lookup always finds elem itself.
-                                if (eco.IdElementoAgregado == elem.Id && origen.Elementos.Find(x => x.Id == eco.IdElementoAgregado).Tipo == GEnums.TipoElemento.COMPUESTO)
+                                if (eco.IdElementoAgregado == elem.Id && origen.Elementos.Find(x => x.Id == eco.IdElementoAgregado).Tipo == GEnums.TipoElemento.Generico)
                                 {
                                     esAgregado = true;
                                     break;

@@ -73,7 +73,7 @@ public class CInforme : IDisposable {
         // DataSet de las bases de datos.
 
         if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario? dsUsu) ==
-            GEnums.ResultadoBDOnline.NoSeGuarda) {
+            GEnums.ResultadoBDOnline.Error) {
 
             // When the user's datasets cannot be obtained, nothing is loaded and the report
             // section stays empty.
@@ -88,7 +88,7 @@ public class CInforme : IDisposable {
 
             foreach (var fd in el.FlujoDatasetFK) {
 
-                if (fd.Tipo != GEnums.TipoSeccion.Flujo) {
+                if (fd.Tipo != GEnums.TipoSeccion.Servicio) {
                     continue;
                 }
 
@@ -135,7 +135,7 @@ public class CInforme : IDisposable {
 
                 // A failed calculation ends the whole load, not just this flow, so rows already
                 // added stay and the remaining elements are skipped.
-                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, fd, ds1, out op, out cantidad, out total)) {
+                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, fd, ds1, ref op, ref cantidad, ref total)) {
                     return;
                 }
 

@@ -61,7 +61,7 @@ namespace InformeSuelo
         /// <summary>
         /// Only a default; the constructor always overwrites it.
         /// </summary>
-        readonly Metodos metodo = Metodos.TMN;
+        readonly Metodos metodo = Metodos.MAXV;
         public bool EstadoOk = true;
         public VisorInforme(CicloVida.CCicloVida cva, bool borrador, Metodos metodo)
         {

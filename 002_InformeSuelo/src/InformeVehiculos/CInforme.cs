@@ -5,7 +5,7 @@ using DataSetsBase;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes_Comunes;
 using GEnums;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using Microsoft.Reporting.WinForms;
 
 namespace InformeVehiculos
@@ -96,11 +96,9 @@ namespace InformeVehiculos
             string cultura = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
 
             // Cargo los vehiculos del usuario
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsUsuario) == ResultadoBDOnline.MAL)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsUsuario) == ResultadoBDOnline.Error)
                 return;
 
-            // Declared outside the loops, so when TryCogerValor does not find an id, dst may still
-            // hold the dataset from an earlier flow.
             DataSetsBase.Fuentes.Dataset dst = default;
             foreach (Elemento elem in origen.Elementos)
             {
@@ -108,7 +106,7 @@ namespace InformeVehiculos
                 {
                     foreach (FlujoDataset fd in elem.FlujoDatasetFK)
                     {
-                        if (fd.Tipo == TipoSeccion.Bienes_equipo)
+                        if (fd.Tipo == TipoSeccion.Vehiculo)
                         {
                             string grupo = "";
                             string tipo = "";
@@ -128,7 +126,7 @@ namespace InformeVehiculos
                             FuenteBase fte = null;
                             if (fd.IdDataset != null)
                             {
-                                dsUsuario.Datasets.TryCogerValor(fd.IdDataset.Value, ref dst);
+                                dsUsuario.Datasets.TryCogerValor(fd.IdDataset.Value, out dst);
                                 fte = dst;
                             }
                             else if (fd.IdSytaLia != null)

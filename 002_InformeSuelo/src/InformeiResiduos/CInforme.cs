@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Threading;
 using Microsoft.Reporting.WinForms;
 
-using GEnums = Globales.Enums;
 
 namespace InformeiResiduos
 {
@@ -88,7 +87,7 @@ namespace InformeiResiduos
             string langStr = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
             // A connection error with the user's datasets leaves the table empty; the report still
             // loads, with no waste rows.
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsuser) == GEnums.ResultadoBDOnline.ErrorConexion)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsuser) == GEnums.ResultadoBDOnline.Error)
                 return;
             string etiqueta, extension;
             DataSetsBase.Fuentes.Dataset dfuente = default;
@@ -105,7 +104,7 @@ namespace InformeiResiduos
                             // flow with neither adds no row.
                             if (flujo.IdDataset.HasValue)
                             {
-                                dsuser.Datasets.TryCogerValor(flujo.IdDataset.Value, ref dfuente);
+                                dsuser.Datasets.TryCogerValor(flujo.IdDataset.Value, out dfuente);
                                 fuente = dfuente;
                             }
                             else if (flujo.IdSytaLia.HasValue)
@@ -119,7 +118,7 @@ namespace InformeiResiduos
                                 etiqueta = "";
                                 extension = "";
 
-                                if (elemento.Tipo == GEnums.TipoElemento.Producto)
+                                if (elemento.Tipo == GEnums.TipoElemento.Generico)
                                 {
                                     extension = "generico";
 

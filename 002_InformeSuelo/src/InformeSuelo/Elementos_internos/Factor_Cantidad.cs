@@ -3,7 +3,7 @@ using DataSetsBase.Fuentes_Comunes;
 using BaseFuentes.Factor;
 using GEnums;
 using DataSetsBase;
-using Globales.Unidades;
+using static Globales.Unidades;
 
 namespace InformeSuelo.Elementos_internos
 {
@@ -60,7 +60,7 @@ namespace InformeSuelo.Elementos_internos
             // Suelo
             if (!CFactor.GetSuelo(ref v, fuente, ref iu_factor, ref iu, metodo)) return false;
             if (v == 0) return true;
-            if (fuente.Seccion == TipoSeccion.Vehiculos) pasajero = fuente.Vehiculo_FK.PorPasajero;
+            if (fuente.Seccion == TipoSeccion.Vehiculo) pasajero = fuente.Vehiculo_FK.PorPasajero;
             double vvf = v / GCUnidades.ConvertirSI(iu_factor, 1);
             factor = vvf;
             unidad_factor = GCUnidades.GetNombreUnidadSI(iu_factor) + (iu == null ? "" : " * " + GCUnidades.GetNombreUnidadSI(iu.Value));
