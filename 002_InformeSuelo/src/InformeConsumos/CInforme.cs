@@ -129,7 +129,7 @@ namespace InformeConsumos
                             {
                                 string proceso = "";
                                 string id_compartido = "";
-                                // Only elementary-step elements get the shared id and a process
+                                // Only generic elements get the shared id and a process
                                 // label; other elements keep both as empty strings.
                                 if (elemento.Tipo == TipoElemento.Generico)// Si es buscado en BBDD General
                                 {

@@ -183,7 +183,7 @@ namespace InformeEcoinvent
                         {
                             if (item.Impacto == GE.TipoImpacto.clima)
                             {
-                                // Only the first CML2001 factor is used. If none is found,
+                                // Only the first climate factor is used. If none is found,
                                 // anterior stays 1 and the later division leaves the impact
                                 // unscaled.
                                 anterior = item.Valor / GCUnidades.ConvertirSI(undm.Value, 1);
@@ -213,8 +213,8 @@ namespace InformeEcoinvent
 
                             imps = new CResultado();
                             ((CCalculable)new CElEcoinvent(cva.GetDataset(), fee)).CalcularImpactos(ref imps, GE.Metodos.EF31);
-                            // Turns the reference value into a ratio: the flow's CML2001 impact
-                            // under EpDDm2p0 divided by the unit-normalised factor. With impact 6
+                            // Turns the reference value into a ratio: the flow's climate impact
+                            // under EF 3.1 divided by the unit-normalised factor. With impact 6
                             // and factor 2 the ratio is 3, and the row total is 3 * suelo.
                             anterior = imps.Get()[2, 1] / anterior;
 

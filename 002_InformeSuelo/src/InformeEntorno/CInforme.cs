@@ -114,7 +114,7 @@ namespace InformeEntorno
                 cv.CalcularImpactos(ref r, metodo);
 
                 // The chart row pairs the summed section total with the life-cycle impact for the
-                // chosen method, read in the KG unit column. The method value is cast to byte to
+                // chosen method, read in the climate column. The method value is cast to byte to
                 // serve as the first index.
                 ds.Totales.AddTotalesRow(ds.CalculosEntorno[0].total, r.Get()[(byte)metodo, (int)GEnums.TipoImpacto.clima]);
             }

@@ -128,6 +128,23 @@ public class InformeSueloTests : BaseDatosLocalTest, IDisposable
     }
 
     /// <summary>
+    /// A vehicle's amount is distance × trips, and its allocation is a percentage unless it counts
+    /// per passenger: 4 × 3 trips × 50 % × 6 = 36.
+    /// </summary>
+    [Fact]
+    public void Vehiculos_CantidadPorViajesYAsignacionEnPorcentaje()
+    {
+        FlujoDataset flujo = Flujo(TipoSeccion.Vehiculo, 5);
+        flujo.VehiculoFK = new Vehiculo { Viajes = 3 };
+        using var vehiculos = new InformeVehiculos.CInforme();
+        vehiculos.CargarInforme(Metodos.IPCC2013, new LocalReport(), Estudio(flujo));
+
+        double total = 0;
+        vehiculos.GetTotales(1, "generico", ref total);
+        Assert.Equal(36, total, 9);
+    }
+
+    /// <summary>
     /// Land-use changes are listed from their own flows only; a method with no soil factor gives
     /// no row.
     /// </summary>
