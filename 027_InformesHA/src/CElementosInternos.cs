@@ -7,11 +7,10 @@ using DataSetsBase.Fuentes_Comunes;
 using Traductor;
 using GEnums;
 
-using Globales.FlujosElementales;
-using Globales.Fuentes;
+using static Globales.FlujosElementales;
+using static Globales.Fuentes;
 using static Globales.Unidades;
 
-using InformesHA.Properties;
 
 using CicloVida;
 using BaseElementos.Elementos;
@@ -107,7 +106,7 @@ namespace InformesHA
                     // Vehicles are skipped here because CargarVehiculos builds their rows with a
                     // trip-based factor string. Flows whose element is aggregated are also
                     // dropped, so only rows for non-aggregated elements reach the report.
-                    if (flujo.Tipo == TipoSeccion.Vehículo || noagregados.IndexOf(flujo.IdElemento) == -1)
+                    if (flujo.Tipo == TipoSeccion.Vehiculo || noagregados.IndexOf(flujo.IdElemento) == -1)
                     {
                         continue;
                     }
@@ -164,7 +163,7 @@ namespace InformesHA
                                 Dataset dsg = null;
                                 // If the id is not in the user's datasets, dsg keeps its null
                                 // value. The factor then gets no second-unit part.
-                                ECOS.Datasets.TryCogerValor((ulong)flujo.IdDataset, ref dsg);
+                                ECOS.Datasets.TryCogerValor((uint)flujo.IdDataset, out dsg);
                                 fuente = dsg;
                             }
                             else if (flujo.IdSytaLia != null)
@@ -183,16 +182,16 @@ namespace InformesHA
                                 {
                                     if (flujo.Idu2Cantidad != null)
                                     {
-                                        factor += $" / {GCUnidades.GetNombreUnidad((int)flujo.Idu2Cantidad)}";
+                                        factor += $" / {GCUnidades.GetNombreUnidad((short)flujo.Idu2Cantidad)}";
                                         // Cantidad2 is cast without a null check. This relies on a
                                         // flow with a second unit also holding a second quantity.
-                                        factor += $" ; {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((int)flujo.IduCantidad2)}";
+                                        factor += $" ; {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((short)flujo.IduCantidad2)}";
                                     }
                                 }
                                 if (fuente.IdUnidadPara2 != null)
                                 {
-                                    factor += $" / {GCUnidades.GetNombreUnidad((int)fuente.IdUnidadPara2)}";
-                                    factor += $" ; {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((int)flujo.IduCantidad2)}";
+                                    factor += $" / {GCUnidades.GetNombreUnidad((short)fuente.IdUnidadPara2)}";
+                                    factor += $" ; {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((short)flujo.IduCantidad2)}";
                                 }
                             }
                             factor += $" ; {Traductor.ResC.CadenaV("sf256")} {ciclovida.GetDataset().GetValor(flujo.CantidadUA, flujo.IdtCantidadUA)} {GCUnidades.GetNombreUnidad(ciclovida.GetDataset(), flujo.IduCantidadUA)}";
@@ -218,7 +217,7 @@ namespace InformesHA
             // leave the total untouched, so their rows would show zero.
             switch (r.Tipo)
             {
-                case TipoSeccion.Almacén:
+                case TipoSeccion.Almacen:
                 {
                     new CAlmacen(acv, r).CalcularImpactos(ref total, metodo);
                     break;
@@ -228,15 +227,15 @@ namespace InformesHA
                     new CCombustible(acv, r).CalcularImpactos(ref total, metodo);
                     break;
                 }
-                case TipoSeccion.Consumo_Energía:
+                case TipoSeccion.Energia:
                 {
                     new CConsumoEnergia(acv, r).CalcularImpactos(ref total, metodo);
                     break;
                 }
-                case TipoSeccion.Ordenador:
-                case TipoSeccion.Otro:
-                case TipoSeccion.Planta_industrial:
-                case TipoSeccion.Proceso:
+                case TipoSeccion.MateriaPrima:
+                case TipoSeccion.Residuo:
+                case TipoSeccion.UsoTerreno:
+                case TipoSeccion.Servicio:
                 {
                     new CElementoCalculo(acv, r).CalcularImpactos(ref total, metodo);
                     break;
@@ -272,7 +271,7 @@ namespace InformesHA
                 {
                     // This is the complement of the filter in CargarGeneral, so each dataset flow
                     // is listed by exactly one of the two loaders.
-                    if (flujo.Tipo != TipoSeccion.Vehículo || noagregados.IndexOf(flujo.IdElemento) == -1)
+                    if (flujo.Tipo != TipoSeccion.Vehiculo || noagregados.IndexOf(flujo.IdElemento) == -1)
                     {
                         continue;
                     }
@@ -311,7 +310,7 @@ namespace InformesHA
                             if (flujo.IdDataset != null)
                             {
                                 Dataset dsg = null;
-                                ECOS.Datasets.TryCogerValor((ulong)flujo.IdDataset, ref dsg);
+                                ECOS.Datasets.TryCogerValor((uint)flujo.IdDataset, out dsg);
                                 fuente = dsg;
                             }
                             else if (flujo.IdSytaLia != null)
@@ -322,7 +321,7 @@ namespace InformesHA
                             if (fuente != null)
                             {
                                 nombreveh = fuente.Nombre;
-                                if (fuente.Seccion == TipoSeccion.Vehículo)
+                                if (fuente.Seccion == TipoSeccion.Vehiculo)
                                 {
                                     // When the source is a vehicle dataset, the per-passenger
                                     // setting comes from it. A fuel unit on the flow's own vehicle
@@ -336,7 +335,7 @@ namespace InformesHA
                             if (flujo.VehiculoFK.IduCombustible != null)
                             {
                                 factor = $"{ciclovida.GetDataset().GetValor((double)flujo.VehiculoFK.CantidadCombustible, flujo.VehiculoFK.IdtCantidadCombustible)} {GCUnidades.GetNombreUnidad(flujo.VehiculoFK.IduCombustible.Value)}";
-                                factor += $" / {GCUnidades.GetNombreUnidad((int)flujo.Idu2Cantidad)}";
+                                factor += $" / {GCUnidades.GetNombreUnidad((short)flujo.Idu2Cantidad)}";
                                 porpasajero = (bool)flujo.VehiculoFK.PorPasajero;
                                 if (porpasajero)
                                 {
@@ -350,7 +349,7 @@ namespace InformesHA
                             factor += $"({ciclovida.GetDataset().GetValor(flujo.Cantidad, flujo.IdtCantidad)} {GCUnidades.GetNombreUnidad(flujo.IduCantidad)}";
                             if (flujo.Cantidad2 != null)
                             {
-                                factor += $" + {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((int)flujo.IduCantidad2)}";
+                                factor += $" + {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((short)flujo.IduCantidad2)}";
                             }
                             factor += $") * {ciclovida.GetDataset().GetValor(flujo.VehiculoFK.Viajes, flujo.VehiculoFK.IdtViajes)} {Traductor.ResC.CadenaV("sf192")}";
                             factor += $" ; {Traductor.ResC.CadenaV("sf256")} {ciclovida.GetDataset().GetValor(flujo.CantidadUA, flujo.IdtCantidadUA)} {GCUnidades.GetNombreUnidad(ciclovida.GetDataset(), flujo.IduCantidadUA)}";
@@ -423,14 +422,14 @@ namespace InformesHA
                                 string factor = $"{ciclovida.GetDataset().GetValor(flujo.Cantidad, flujo.IdtCantidad)} {GCUnidades.GetNombreUnidad(flujo.IduCantidad)}";
                                 if (flujo.Cantidad2 != null)
                                 {
-                                    factor += $" ; {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((int)flujo.IduCantidad2)}";
+                                    factor += $" ; {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((short)flujo.IduCantidad2)}";
                                 }
                                 factor += $" ; {Traductor.ResC.CadenaV("sf256")} {ciclovida.GetDataset().GetValor(flujo.CantidadUA, flujo.IdtCantidadUA)} {GCUnidades.GetNombreUnidad(ciclovida.GetDataset(), flujo.IduCantidadUA)}";
                                 factor += $" ; {Traductor.ResC.CadenaV("sf135")} {ciclovida.GetDataset().GetValor(flujo.Asignacion, flujo.IdtAsignacion)}%";
 
                                 // Database process rows are tagged with the Ecoinvent section
                                 // instead of the flow's own type, so the report groups them apart.
-                                informe.GetDSInforme().ELEMENTOS_INTERNOS.AddELEMENTOS_INTERNOSRow(flujo.IdElemento, flujo.Id, (Byte)DataSection.Ecoinvent, flujo.Nombre, flujo.Descripcion, factor, $"[{GCFactores.GetNombreMetodo(metodo)}] {GCFactores.GetNombreImpacto((Metodos)impacto.metodo, (TipoImpacto)impacto.impacto)}" + unidad, valor.ToString("g5"), scalidad, GCFuentes.Ecoinvent.GetDatos(flujo.IdEcoinvent).Nombre);
+                                informe.GetDSInforme().ELEMENTOS_INTERNOS.AddELEMENTOS_INTERNOSRow(flujo.IdElemento, flujo.Id, (Byte)TipoSeccion.Ecoinvent, flujo.Nombre, flujo.Descripcion, factor, $"[{GCFactores.GetNombreMetodo(metodo)}] {GCFactores.GetNombreImpacto((Metodos)impacto.metodo, (TipoImpacto)impacto.impacto)}" + unidad, valor.ToString("g5"), scalidad, GCFuentes.Ecoinvent.GetDatos(flujo.IdEcoinvent).Nombre);
                             }
                         }
                     }
@@ -475,7 +474,7 @@ namespace InformesHA
                                 string factor = $"{ciclovida.GetDataset().GetValor(flujo.Cantidad, flujo.IdtCantidad)} {GCUnidades.GetNombreUnidad(flujo.IduCantidad)}";
                                 if (flujo.Cantidad2 != null)
                                 {
-                                    factor += $" ; {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((int)flujo.IduCantidad2)}";
+                                    factor += $" ; {ciclovida.GetDataset().GetValor((double)flujo.Cantidad2, flujo.IdtCantidad2)} {GCUnidades.GetNombreUnidad((short)flujo.IduCantidad2)}";
                                 }
                                 factor += $" ; {Traductor.ResC.CadenaV("sf256")} {ciclovida.GetDataset().GetValor(flujo.CantidadUA, flujo.IdtCantidadUA)} {GCUnidades.GetNombreUnidad(ciclovida.GetDataset(), flujo.IduCantidadUA)}";
                                 factor += $" ; {Traductor.ResC.CadenaV("sf135")} {ciclovida.GetDataset().GetValor(flujo.Asignacion, flujo.IdtAsignacion)}%";
@@ -483,7 +482,7 @@ namespace InformesHA
                                 // For aggregated database flows, the name, description and source
                                 // all come from the aggregated element with id IdElementoAgregado.
                                 // Find must succeed, because a missing element would throw here.
-                                informe.GetDSInforme().ELEMENTOS_INTERNOS.AddELEMENTOS_INTERNOSRow(flujo.IdElemento, flujo.Id, (byte)DataSection.Ecoinvent, ciclovida.GetDataset().Elementos.Find(x => x.Id == flujo.IdElementoAgregado).Nombre, ciclovida.GetDataset().Elementos.Find(x => x.Id == flujo.IdElementoAgregado).Descripcion, factor, $"[{GCFactores.GetNombreMetodo((Metodos)impacto.metodo)}] {GCFactores.GetNombreImpacto((Metodos)impacto.metodo, (TipoImpacto)impacto.impacto)}" + unidad, valor.ToString("g5"), scalidad, ciclovida.GetDataset().Elementos.Find(x => x.Id == flujo.IdElementoAgregado).Nombre);
+                                informe.GetDSInforme().ELEMENTOS_INTERNOS.AddELEMENTOS_INTERNOSRow(flujo.IdElemento, flujo.Id, (byte)TipoSeccion.Ecoinvent, ciclovida.GetDataset().Elementos.Find(x => x.Id == flujo.IdElementoAgregado).Nombre, ciclovida.GetDataset().Elementos.Find(x => x.Id == flujo.IdElementoAgregado).Descripcion, factor, $"[{GCFactores.GetNombreMetodo((Metodos)impacto.metodo)}] {GCFactores.GetNombreImpacto((Metodos)impacto.metodo, (TipoImpacto)impacto.impacto)}" + unidad, valor.ToString("g5"), scalidad, ciclovida.GetDataset().Elementos.Find(x => x.Id == flujo.IdElementoAgregado).Nombre);
                             }
                         }
                     }
@@ -545,7 +544,7 @@ namespace InformesHA
 
                             // The source name is looked up in the factor table by the elementary
                             // flow id.
-                            informe.GetDSInforme().ELEMENTOS_INTERNOS.AddELEMENTOS_INTERNOSRow(flujo.IdElemento, flujo.Id, (Byte)DataSection.FlujoElemental, flujo.Nombre, flujo.Descripcion, factor, $"[{GCFactores.GetNombreMetodo(metodo)}] {GCFactores.GetNombreImpacto((Metodos)impacto.metodo, (TipoImpacto)impacto.impacto)}" + unidad, valor.ToString("g5"), calidad, GCFactores.Tabla[flujo.IdFlujoElemental].Nombre);
+                            informe.GetDSInforme().ELEMENTOS_INTERNOS.AddELEMENTOS_INTERNOSRow(flujo.IdElemento, flujo.Id, (Byte)TipoSeccion.FlujoElemental, flujo.Nombre, flujo.Descripcion, factor, $"[{GCFactores.GetNombreMetodo(metodo)}] {GCFactores.GetNombreImpacto((Metodos)impacto.metodo, (TipoImpacto)impacto.impacto)}" + unidad, valor.ToString("g5"), calidad, GCFactores.Tabla[flujo.IdFlujoElemental].Nombre);
                         }
                     }
                 }

@@ -1,5 +1,4 @@
 using BaseElementos.Elementos;
-using BaseElementos.Elementos.Auxiliares;
 using BaseElementos.Totales;
 using CicloVida;
 using DataSetsBase;
@@ -7,9 +6,9 @@ using DataSetsBase.ACV;
 using DataSetsBase.Fuentes;
 using GenericoE.DataSetInformes;
 using GFormatos;
-using Globales.Fuentes;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using Microsoft.Reporting.WinForms;
 using Traductor;
 

@@ -1,20 +1,18 @@
 using BaseElementos;
 using BaseElementos.Elementos;
-using BaseElementos.Elementos.Auxiliares;
 using BaseElementos.Totales;
 using CicloVida;
 using DataSetsBase;
 using DataSetsBase.ACV;
 using GenericoE.DataSetInformes;
 using GFormatos;
-using Globales.FlujosElementales;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Unidades;
 
 namespace InformesHA
 {

@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using BaseElementos.Elementos;
-using BaseElementos.Elementos.Auxiliares;
 using BaseElementos.Totales;
 using CicloVida;
 using DataSetsBase;
 using GenericoE.DataSetInformes;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using Microsoft.Reporting.WinForms;
 
 namespace InformesHA

@@ -2,13 +2,12 @@ using DataSetsBase;
 using System;
 using System.Collections.Generic;
 using BDFuentes.BDEnMemoria;
-using BaseElementos.Elementos.Auxiliares;
 using BaseElementos.Totales;
 using DataSetsBase.ACV;
 using DataSetsBase.Ecoinvent;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using GenericoE.DataSetInformes;
-using Globales.Unidades;
+using static Globales.Unidades;
 using CicloVida;
 using Microsoft.Reporting.WinForms;
 using Traductor;
@@ -69,12 +68,12 @@ namespace InformesHA
                             continue;
 
                         listaEco.Add(eco.IdEcoinvent);
-                        Ecoinvent gecoinvent = GCFuentes.Ecoinvent.GetDatos(eco.IdEcoinvent);
+                        DataSetsBase.Ecoinvent.Ecoinvent gecoinvent = GCFuentes.Ecoinvent.GetDatos(eco.IdEcoinvent);
 
                         string categ = gecoinvent.CategoriaNav.Nombre;
                         string uso = ResC.CadenaV("sf53") + " " + GCUnidades.GetNombreUnidad(gecoinvent.IdUnidadPara);
                         if (gecoinvent.IdUnidadPara2 != null)
-                            uso += " " + ResC.CadenaV("sf69") + " " + GCUnidades.GetDescripcion((ushort)gecoinvent.IdUnidadPara2);
+                            uso += " " + ResC.CadenaV("sf69") + " " + GCUnidades.GetDescripcion((short)gecoinvent.IdUnidadPara2);
 
                         string ubicacion = gecoinvent.UbicacionNav.Nombre;
 
@@ -128,7 +127,7 @@ namespace InformesHA
 
                         string uso = ResC.CadenaV("sf53") + " " + GCUnidades.GetNombreUnidad(fuente.IdUnidadPara);
                         if (fuente.IdUnidadPara2 != null)
-                            uso += " " + ResC.CadenaV("sf69") + " " + GCUnidades.GetDescripcion((ushort)fuente.IdUnidadPara2);
+                            uso += " " + ResC.CadenaV("sf69") + " " + GCUnidades.GetDescripcion((short)fuente.IdUnidadPara2);
 
                         // The rating is shown with two decimals, as with the Ecoinvent rows.
                         informe.GetDSInforme().FUENTES.AddFUENTESRow(fuente.Nombre, etapas[(int)fuente.Seccion], etiquetas, fuente.Fuente, uso, fuente.Dqr.ToString("F2"));

@@ -1,10 +1,9 @@
-using BaseElementos.Elementos.Auxiliares;
 using BaseElementos.Totales;
 using CicloVida;
 using DataSetsBase;
 using GenericoE.DataSetInformes;
-using Globales.FlujosElementales;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;

@@ -5,12 +5,12 @@ using System.Windows;
 using CicloVida;
 using ComplementosInterfaz;
 using DataSetsBase.ACV;
-using DSListaImpactos;
-using Globales.FlujosElementales;
+using static InformesHA.DSListaImpactos;
+using static Globales.FlujosElementales;
 using GEnums;
 using Globales;
 using Microsoft.Reporting.WinForms;
-using Globales.Unidades;
+using static Globales.Unidades;
 
 namespace InformesHA;
 
