@@ -1,11 +1,10 @@
 using System.Linq;
 using BaseElementos.Elementos;
 using BaseElementos.Totales;
-using Global;
 using GEnums;
 using Microsoft.Reporting.WinForms;
-using Globales.Unidades;
-using Globales.Fuentes;
+using static Globales.Unidades;
+using static Globales.Fuentes;
 using CicloVida;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes_Comunes;
@@ -70,13 +69,13 @@ namespace InformeCoste
                     // Any type not listed here leaves the type column empty.
                     switch (el.GetDatosBase().Tipo)
                     {
-                        case TipoElemento.Internal:
+                        case TipoElemento.Coproducto:
                             tipo = Traductor.ResC.CadenaV("sf194");
                             break;
-                        case TipoElemento.External:
+                        case TipoElemento.Generico:
                             tipo = Traductor.ResC.CadenaV("sf143");
                             break;
-                        case TipoElemento.Life_cycle:
+                        case TipoElemento.Subentorno:
                             tipo = Traductor.ResC.CadenaV("sf245");
                             break;
                         case TipoElemento.Ecoinvent:
@@ -121,12 +120,12 @@ namespace InformeCoste
                 if (el.EstaAgregado() == false && el.GetDatosBase().Id == id && (int)el.GetDatosBase().Tipo == tipo)
                 {
                     CResultado total = new CResultado();
-                    el.GetImpactos(ref total, Metodos.CPU);
+                    el.GetImpactos(ref total, Metodos.Coste);
 
                     // The cost is held in SI units and converted to the report currency, e.g. an
                     // SI total of 1234.567 shows as "1234.57" plus the unit name, using two
                     // decimals and no group separator.
-                    double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.CPU, (int)EImpacto.Coste]);
+                    double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.Coste, (int)TipoImpacto.coste]);
                     string unidad = GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
                     return valor.ToString("F2") + " " + unidad;
                 }

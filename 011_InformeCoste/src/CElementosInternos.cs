@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Globales.Fuentes;
-using Globales.Unidades;
-using Globales.FlujosElementales;
+using static Globales.Fuentes;
+using static Globales.Unidades;
+using static Globales.FlujosElementales;
 using CicloVida;
 using GEnums;
 using BaseElementos.Totales;
@@ -14,7 +14,6 @@ using BaseElementos.Flujos_elementales;
 using BaseElementos.Almacenes;
 using ElEcoinvent;
 using DataSetsBase.ACV;
-using Global;
 
 namespace InformeCoste
 {
@@ -59,7 +58,7 @@ namespace InformeCoste
             DataSetsBase.DatasetsUsuario dsUsu;
             // If loading the user datasets is cancelled, no general-flow rows are added, but the
             // other loaders still run.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out dsUsu) == GEnums.ResultadoBDOnline.Error_Cancelar)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out dsUsu) == GEnums.ResultadoBDOnline.Error)
                 return;
 
             foreach (DataSetsBase.ACV.Elemento el in ciclo.GetDataset().Elementos)
@@ -80,9 +79,9 @@ namespace InformeCoste
                                 // Cost is computed only for the CPU method; a section type with no
                                 // case in GetTotalPorSeccion leaves the total at its initial
                                 // value.
-                                GetTotalPorSeccion(total, ciclo.GetDataset(), r, Metodos.CPU);
+                                GetTotalPorSeccion(total, ciclo.GetDataset(), r, Metodos.Coste);
 
-                                double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.CPU, (int)EImpacto.Coste]);
+                                double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.Coste, (int)TipoImpacto.coste]);
                                 string unidad = GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
                             
                                 DataSetsBase.Fuentes_Comunes.FuenteBase fuente = null;
@@ -91,11 +90,11 @@ namespace InformeCoste
                                 // with neither, the source is null and the name column is null.
                                 if (r.IdDataset != null)
                                 {
-                                    dsUsu.Datasets.TryCogerValor((int)r.IdDataset, ref dsElementos);
+                                    dsUsu.Datasets.TryCogerValor((uint)r.IdDataset, out dsElementos);
                                     fuente = dsElementos; 
                                 }
                                 else if (r.IdSytaLia != null)                            
-                                    fuente = GCFuentes.SytaLia.GetDS.Datasets[(int)r.IdSytaLia];  
+                                    fuente = GCFuentes.SytaLia.GetDS.Datasets[(uint)r.IdSytaLia];  
                                  
                                 // The detail text is built as segments joined by " ; ": quantity,
                                 // optional second unit and quantity, functional unit amount,
@@ -154,19 +153,19 @@ namespace InformeCoste
                 case TipoSeccion.Combustible:
                     new CCombustible(acv, r).CalcularImpactos(ref total, metodo);
                     break;
-                case TipoSeccion.ConsumoEnergia:
+                case TipoSeccion.Energia:
                     new CConsumoEnergia(acv, r).CalcularImpactos(ref total, metodo);
                     break;
-                case TipoSeccion.ElementoAcv:
+                case TipoSeccion.MateriaPrima:
                     new CElementoCalculo(acv, r).CalcularImpactos(ref total,metodo);
                     break;
-                case TipoSeccion.ElementoFuente:
+                case TipoSeccion.Residuo:
                     new CElementoCalculo(acv, r).CalcularImpactos(ref total,metodo);
                     break;
-                case TipoSeccion.Embalaje:
+                case TipoSeccion.Servicio:
                     new CElementoCalculo(acv, r).CalcularImpactos(ref total, metodo);
                     break;
-                case TipoSeccion.Fin:
+                case TipoSeccion.UsoTerreno:
                     new CElementoCalculo(acv, r).CalcularImpactos(ref total, metodo);
                     break;
             }
@@ -181,7 +180,7 @@ namespace InformeCoste
             CCicloVida ciclo = informe.GetCicloVida();
 
             DataSetsBase.DatasetsUsuario dsUsu;
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out dsUsu) == GEnums.ResultadoBDOnline.Error_Cancelar)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out dsUsu) == GEnums.ResultadoBDOnline.Error)
                 return;
 
             foreach (DataSetsBase.ACV.Elemento el in ciclo.GetDataset().Elementos)            
@@ -197,9 +196,9 @@ namespace InformeCoste
                     
                             
                                 CResultado total = new CResultado();
-                                new CVehiculo(ciclo.GetDataset(), r).CalcularImpactos(ref total, Metodos.CPU);
+                                new CVehiculo(ciclo.GetDataset(), r).CalcularImpactos(ref total, Metodos.Coste);
 
-                                double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.CPU, (int)EImpacto.Coste]);
+                                double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.Coste, (int)TipoImpacto.coste]);
                                 string unidad = Globales.Unidades.GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
                             
                                 string vehiculo = "";
@@ -210,11 +209,11 @@ namespace InformeCoste
 
                                 if (r.IdDataset != null)
                                 {
-                                    dsUsu.Datasets.TryCogerValor((int)r.IdDataset, ref dsElementos);
+                                    dsUsu.Datasets.TryCogerValor((uint)r.IdDataset, out dsElementos);
                                     fuente = dsElementos;
                                 }
                                 else if (r.IdSytaLia != null)
-                                    fuente = GCFuentes.SytaLia.GetDS.Datasets[(int)r.IdSytaLia];  
+                                    fuente = GCFuentes.SytaLia.GetDS.Datasets[(uint)r.IdSytaLia];  
                             
                                 if (fuente != null)
                                 {
@@ -282,9 +281,9 @@ namespace InformeCoste
                         if (noagregados.IndexOf(r.IdElemento) != -1)
                         {  
                             CResultado total = new CResultado();
-                            new CElEcoinvent(ciclo.GetDataset(), r).CalcularImpactos(ref total, Metodos.CPU);
+                            new CElEcoinvent(ciclo.GetDataset(), r).CalcularImpactos(ref total, Metodos.Coste);
 
-                            double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.CPU, (int)EImpacto.Coste]);
+                            double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.Coste, (int)TipoImpacto.coste]);
                             string unidad = GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
                  
                             string cadFichero = ciclo.GetDataset().GetValor(r.Cantidad,r.IdtCantidad).ToString() + " " + GCUnidades.GetNombreUnidad(r.IduCantidad);                            
@@ -308,9 +307,9 @@ namespace InformeCoste
                         if (noagregados.IndexOf(r.IdElemento) != -1)
                         {                     
                             CResultado total = new CResultado();
-                            new CElAgregado(ciclo.GetDataset(), r,ciclo.GetElementos()).CalcularImpactos(ref total, Metodos.CPU);
+                            new CElAgregado(ciclo.GetDataset(), r,ciclo.GetElementos()).CalcularImpactos(ref total, Metodos.Coste);
 
-                            double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.CPU, (int)EImpacto.Coste]);
+                            double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.Coste, (int)TipoImpacto.coste]);
                             string unidad = GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
            
                             string cadFichero = ciclo.GetDataset().GetValor(r.Cantidad,r.IdtCantidad).ToString() + " " + GCUnidades.GetNombreUnidad(r.IduCantidad);                            
@@ -348,9 +347,9 @@ namespace InformeCoste
                         if (noagregados.IndexOf(r.IdElemento) != -1)
                         {                     
                             CResultado total = new CResultado();
-                            new CFlujoElemental(ciclo.GetDataset(), r).CalcularImpactos(ref total, Metodos.CPU);
+                            new CFlujoElemental(ciclo.GetDataset(), r).CalcularImpactos(ref total, Metodos.Coste);
 
-                            double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.CPU, (int)EImpacto.Coste]);
+                            double valor = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), total.Get()[(int)Metodos.Coste, (int)TipoImpacto.coste]);
                             string unidad = GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
                    
                             string cadFichero = ciclo.GetDataset().GetValor(r.Cantidad,r.IdtCantidad).ToString() + " " + GCUnidades.GetNombreUnidad(r.IduCantidad);                 
@@ -358,8 +357,8 @@ namespace InformeCoste
                             cadFichero += " ; " + Traductor.ResC.CadenaV("sf135") + " " + ciclo.GetDataset().GetValor(r.Asignacion, r.IdtAsignacion).ToString() + "%";
                             cadFichero += " ; +" + GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), GCUnidades.ConvertirSI(r.IduCoste, ciclo.GetDataset().GetValor(r.Coste, r.IdtCoste))).ToString() + " " + unidad;
                  
-                            informe.GetDSInforme().ELEMENTOS_INTERNOS.AddELEMENTOS_INTERNOSRow(r.IdElemento, r.Id, (byte)TipoSeccion.TotalElemental,
-                                GCFactores.Tabla[(Int16)r.IdFlujoElemental].Nombre,
+                            informe.GetDSInforme().ELEMENTOS_INTERNOS.AddELEMENTOS_INTERNOSRow(r.IdElemento, r.Id, (byte)TipoSeccion.FlujoElemental,
+                                GCFactores.Tabla[r.IdFlujoElemental].Nombre,
                                 "",
                                 cadFichero, valor.ToString("N2") + " " + unidad);                 
                         }

@@ -21,7 +21,7 @@ namespace InformeCoste{
   		private static void CargarDatos(VisorInforme informe){
    			CicloVida.CCicloVida cva = informe.GetCicloVida();
    			DataSetCoste dsi = informe.GetDSInforme();
-   			string nombreImpacto = Globales.FlujosElementales.GCFactores.GetNombreImpacto(GEnums.Metodos.UEnvFootprint20, GEnums.TipoImpacto.GEIPO_100a);
+   			string nombreImpacto = Globales.FlujosElementales.GCFactores.GetNombreImpacto(GEnums.Metodos.Coste, GEnums.TipoImpacto.coste);
 
    			BaseElementos.Totales.CResultado acu = new BaseElementos.Totales.CResultado();
    			bool tiene = false;
@@ -30,7 +30,7 @@ namespace InformeCoste{
    			foreach(BaseElementos.Elementos.CElemento e in cva.GetElementos())
     			if(!e.EstaAgregado())
      				if(!e.GetDatosBase().IdEtapa.HasValue){
-      					e.GetImpactos(ref acu, GEnums.Metodos.UEnvFootprint20);
+      					e.GetImpactos(ref acu, GEnums.Metodos.Coste);
       					tiene = true;
      				}
    			if(tiene){
@@ -48,7 +48,7 @@ namespace InformeCoste{
       					if(!e.EstaAgregado())
        						if(e.GetDatosBase().IdEtapa.HasValue)
         						if(e.GetDatosBase().IdEtapa.Value == etapa.Id)
-         							e.GetImpactos(ref acu, GEnums.Metodos.UEnvFootprint20);
+         							e.GetImpactos(ref acu, GEnums.Metodos.Coste);
     				{
      					double cantidad = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), acu.Get()[19, 109]);
      					string unidad = Globales.Unidades.GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());

@@ -27,7 +27,7 @@ namespace InformeCoste{
   		private static string GetResultado(VisorInforme informe){
    			CicloVida.CCicloVida cva = informe.GetCicloVida();
    			BaseElementos.Totales.CResultado resultado = new BaseElementos.Totales.CResultado();
-   			cva.CalcularImpactos(ref resultado, GEnums.Metodos.UEnvFootprint20);
+   			cva.CalcularImpactos(ref resultado, GEnums.Metodos.Coste);
    			double res = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), resultado.Get()[19, 109]);
    			string totalC = Globales.Unidades.GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
    			return GFormatos.FDouble.ParseN(res, 4) + " " + totalC;
