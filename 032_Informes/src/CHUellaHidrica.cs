@@ -1,6 +1,6 @@
 using CicloVida;
-using Globales.FlujosElementales;
-using Globales.Sesion;
+using static Globales.FlujosElementales;
+using static Globales.Sesion;
 using GEnums;
 using InformesHA;
 using System.Collections.Generic;
@@ -20,15 +20,15 @@ public static class CHUellaHidrica
         dt.DefaultView.Sort = "nimpacto";
 
         List<TipoImpacto> l = new List<TipoImpacto>();
-        GCFactores.GetImpactosHidricos(ref l, Metodos.WFN);
+        GCFactores.GetImpactosHidricos(ref l, Metodos.HuellaHídrica);
         foreach (TipoImpacto imp in l)
         {
             // Only categories available for the session and the dataset's carbon-footprint setting
             // are listed.
-            if (GCSesion.GetImpactoDisponible(Metodos.WFN, imp, cva.GetDataset().Entorno.HuellaDeCarbono))
+            if (GCSesion.GetImpactoDisponible(Metodos.HuellaHídrica, imp, cva.GetDataset().Entorno.HuellaDeCarbono))
             {
-                dt.AddLISTARow((byte)Metodos.WFN, (byte)imp, true, GCFactores.GetRutaImagen(imp).AbsolutePath,
-                    GCFactores.GetNombreMetodo(Metodos.WFN), GCFactores.GetNombreImpacto(Metodos.WFN, imp), 4);
+                dt.AddLISTARow((byte)Metodos.HuellaHídrica, (byte)imp, true, GCFactores.GetRutaImagen(imp).AbsolutePath,
+                    GCFactores.GetNombreMetodo(Metodos.HuellaHídrica), GCFactores.GetNombreImpacto(Metodos.HuellaHídrica, imp), 4);
             }
         }
         l.Clear();

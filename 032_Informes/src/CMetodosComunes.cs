@@ -1,8 +1,8 @@
 using ComplementosInterfaz;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Sesion;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Sesion;
+using static Globales.Unidades;
 using GEnums;
 using InformesHA;
 using System;
@@ -112,7 +112,7 @@ internal partial class CMetodosComunes : IDisposable
 
         // Metodos.TM bounds the loop, so every value below it is taken as a method; each region of
         // a method becomes one item carrying that method number and the region text.
-        for (byte i = 0; i < (byte)Metodos.TM; i++)
+        for (byte i = 0; i < (byte)Metodos.MAXV; i++)
         {
             List<string> vr = new List<string>();
             GCFactores.GetRegionesNormalizacion((Metodos)i, ref vr);
@@ -225,14 +225,14 @@ internal partial class CMetodosComunes : IDisposable
 
             case 6: //Masa
                 {
-                    FcbUnidad.Fija1 = TipoUnidad.Material;
+                    FcbUnidad.Fija1 = TipoUnidad.Masa;
                 }
                 break;
 
             //Riesgo
             case 7:
                 {
-                    FcbUnidad.Fija1 = TipoUnidad.Nada;
+                    FcbUnidad.Fija1 = TipoUnidad.NINGUNA;
                 }
                 break;
 

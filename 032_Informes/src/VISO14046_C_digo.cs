@@ -1,8 +1,8 @@
 using ComplementosInterfaz;
 using GEnums;
-using Globales.FlujosElementales;
-using Globales.Sesion;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Sesion;
+using static Globales.Unidades;
 using System.Collections.Generic;
 
 namespace Informes;
@@ -62,7 +62,7 @@ public partial class VISO14046 : Ventana, IGenerar
         //Ordeno por métodos: 
         var sdMetodo = new SortedDictionary<string, Metodos>();
         // Methods are walked in name order; two methods with the same name would make Add throw.
-        for (byte m = 0; m < (byte)Metodos.TM; m++)
+        for (byte m = 0; m < (byte)Metodos.MAXV; m++)
         {
             sdMetodo.Add(GCFactores.GetNombreMetodo((Metodos)m), (Metodos)m);
         }

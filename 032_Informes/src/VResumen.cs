@@ -1,8 +1,8 @@
 using ComplementosInterfaz;
 using GEnums;
-using Globales.FlujosElementales;
-using Globales.Sesion;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Sesion;
+using static Globales.Unidades;
 using System.Collections.Generic;
 
 namespace Informes;
@@ -51,7 +51,7 @@ public partial class VResumen : Ventana, IGenerar
         var sdMetodo = new SortedDictionary<string, Metodos>();
         // Method names serve as keys so the list fills in name order; a repeated name would make
         // Add throw.
-        for (byte m = 0; m < (byte)Metodos.TM; m++)
+        for (byte m = 0; m < (byte)Metodos.MAXV; m++)
         {
             sdMetodo.Add(GCFactores.GetNombreMetodo((Metodos)m), (Metodos)m);
         }
