@@ -20,6 +20,7 @@ namespace InformesHA
         public DataSetHA()
         {
             DataSetName = "DataSetHA";
+            PORTADA.Columns.Add("vacio", typeof(string));
             Tables.AddRange([GENERAL, TOTAL_IMPACTOS, ETAPAS, NORMALIZACION, PONDERACION, FUENTES, ELEMENTOS, ELEMENTOS_INTERNOS, PORTADA]);
         }
 
