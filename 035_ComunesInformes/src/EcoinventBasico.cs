@@ -1,5 +1,4 @@
 using System;
-using BaseElementos.Flujos.Multi.Ecoinvent;
 using CicloVida;
 using ElEcoinvent;
 using GEnums;

@@ -3,7 +3,6 @@ using DataSetsBase.Fuentes_Comunes;
 using System.Collections.Generic;
 
 
-using GEnums = Globales.Enumerados;
 
 
 namespace ComunesInformes

@@ -1,7 +1,7 @@
 using System;
 using DataSetsBase;
 using DataSetsBase.ACV;
-using Globales.Sesion;
+using static Globales.Sesion;
 using BaseElementos.Elementos;
 using BaseElementos.Totales;
 using ComunesInformes.InformeSubentorno;

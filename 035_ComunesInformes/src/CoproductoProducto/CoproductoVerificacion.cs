@@ -1,5 +1,4 @@
 using System;
-using ComunesInformes.Datos;
 using CicloVida;
 using BaseElementos.Totales;
 using Microsoft.Reporting.WinForms;

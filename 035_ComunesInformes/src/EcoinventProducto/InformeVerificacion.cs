@@ -14,8 +14,8 @@ using DataSetsBase.ACV;
 using ElEcoinvent;
 using Ecoinvent;
 using Globales;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 using Microsoft.Reporting.WinForms;
 
 namespace ComunesInformes.EcoinventProducto

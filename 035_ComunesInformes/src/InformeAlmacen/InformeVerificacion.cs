@@ -10,8 +10,8 @@ using DataSetsBase.Fuentes_Comunes;
 
 using GEnums;
 
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
 
 using Microsoft.Reporting.WinForms;
 

@@ -1,7 +1,7 @@
 using DataSetsBase;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes_Comunes;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using Microsoft.Reporting.WinForms;
 using Microsoft.VisualBasic.CompilerServices;
 using System;

@@ -1,4 +1,3 @@
-using CicloVida.BaseElementos;
 using DataSetsBase;
 using GEnums;
 using System;

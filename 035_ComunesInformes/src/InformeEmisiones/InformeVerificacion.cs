@@ -6,7 +6,7 @@ using DataSetsBase;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
-using Globales.Fuentes;
+using static Globales.Fuentes;
 using Microsoft.Reporting.WinForms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

@@ -3,10 +3,10 @@
 using GEnums;
 using DataSetsBase;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 using ComunesInformes;
 using System.Collections.Generic;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 
 namespace ComunesInformes.InformeFlujosElementales
 {

@@ -3,7 +3,7 @@ using DataSetsBase.ACV;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 using Microsoft.VisualBasic;
 using System;
 using System.Data;
