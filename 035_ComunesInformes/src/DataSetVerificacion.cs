@@ -10,6 +10,7 @@ namespace ComunesInformes.InformeEntorno
         {
             DataSetName = "DataSet2";
             Tables.Add(new EtapasDataTable());
+            Tables.Add(new TotalesDataTable());
         }
 
         public EtapasDataTable Etapas => (EtapasDataTable)Tables["Etapas"];
@@ -81,6 +82,50 @@ namespace ComunesInformes.InformeEntorno
             public string txtalcance2 { get => this["txtalcance2"] as string; set => this["txtalcance2"] = (object)value ?? DBNull.Value; }
 
             public string txtalcance3 { get => this["txtalcance3"] as string; set => this["txtalcance3"] = (object)value ?? DBNull.Value; }
+        }
+
+        public TotalesDataTable Totales => (TotalesDataTable)Tables["Totales"];
+
+        public class TotalesDataTable : TypedTableBase<TotalesRow>
+        {
+            public TotalesDataTable()
+            {
+                TableName = "Totales";
+                Columns.Add("nombre", typeof(string));
+                Columns.Add("version", typeof(int));
+                Columns.Add("total", typeof(double));
+            }
+
+            public int Count => Rows.Count;
+
+            public TotalesRow this[int index] => (TotalesRow)Rows[index];
+
+            public TotalesRow AddTotalesRow(string nombre, int version, double total)
+            {
+                TotalesRow row = (TotalesRow)NewRow();
+                row.ItemArray = new object[] { nombre, version, total };
+                Rows.Add(row);
+                return row;
+            }
+
+            protected override DataTable CreateInstance() => new TotalesDataTable();
+
+            protected override Type GetRowType() => typeof(TotalesRow);
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new TotalesRow(builder);
+        }
+
+        public class TotalesRow : DataRow
+        {
+            internal TotalesRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public string nombre { get => this["nombre"] as string; set => this["nombre"] = (object)value ?? DBNull.Value; }
+
+            public int version { get => (int)this["version"]; set => this["version"] = value; }
+
+            public double total { get => (double)this["total"]; set => this["total"] = value; }
         }
     }
 }
@@ -1336,7 +1381,7 @@ namespace ComunesInformes
                 Columns.Add("simbolo_conversion", typeof(string));
                 Columns.Add("f_conversion", typeof(double));
                 Columns.Add("fuente_conversion", typeof(string));
-                Columns.Add("subtotal", typeof(int));
+                Columns.Add("subtotal", typeof(double));
                 Columns.Add("unidad_ua", typeof(string));
                 Columns.Add("cantidad_ua", typeof(double));
                 Columns.Add("asignacion_valor", typeof(double));
@@ -1355,7 +1400,7 @@ namespace ComunesInformes
 
             public iConsumoCalculosRow this[int index] => (iConsumoCalculosRow)Rows[index];
 
-            public iConsumoCalculosRow AddiConsumoCalculosRow(int alcance, int id_elemento, string tipo, string descripcion, string nombre, double factor_emision, string unidad_emision, double consumo, string simbolo_conversion, double f_conversion, string fuente_conversion, int subtotal, string unidad_ua, double cantidad_ua, double asignacion_valor, bool interno, bool externo, double total, string seccion, string sa1, string sa2, string sa3, string complementario, string dseccion)
+            public iConsumoCalculosRow AddiConsumoCalculosRow(int alcance, int id_elemento, string tipo, string descripcion, string nombre, double factor_emision, string unidad_emision, double consumo, string simbolo_conversion, double f_conversion, string fuente_conversion, double subtotal, string unidad_ua, double cantidad_ua, double asignacion_valor, bool interno, bool externo, double total, string seccion, string sa1, string sa2, string sa3, string complementario, string dseccion)
             {
                 iConsumoCalculosRow row = (iConsumoCalculosRow)NewRow();
                 row.ItemArray = new object[] { alcance, id_elemento, tipo, descripcion, nombre, factor_emision, unidad_emision, consumo, simbolo_conversion, f_conversion, fuente_conversion, subtotal, unidad_ua, cantidad_ua, asignacion_valor, interno, externo, total, seccion, sa1, sa2, sa3, complementario, dseccion };
@@ -1398,7 +1443,7 @@ namespace ComunesInformes
 
             public string fuente_conversion { get => this["fuente_conversion"] as string; set => this["fuente_conversion"] = (object)value ?? DBNull.Value; }
 
-            public int subtotal { get => (int)this["subtotal"]; set => this["subtotal"] = value; }
+            public double subtotal { get => (double)this["subtotal"]; set => this["subtotal"] = value; }
 
             public string unidad_ua { get => this["unidad_ua"] as string; set => this["unidad_ua"] = (object)value ?? DBNull.Value; }
 
@@ -1505,8 +1550,8 @@ namespace ComunesInformes
                 Columns.Add("uaton", typeof(double));
                 Columns.Add("uconsumo", typeof(string));
                 Columns.Add("combustion_metano", typeof(bool));
-                Columns.Add("consumo", typeof(int));
-                Columns.Add("duracion", typeof(int));
+                Columns.Add("consumo", typeof(double));
+                Columns.Add("duracion", typeof(double));
                 Columns.Add("unidad_ua", typeof(string));
                 Columns.Add("cantidad_ua", typeof(double));
                 Columns.Add("asignacion_valor", typeof(double));
@@ -1525,7 +1570,7 @@ namespace ComunesInformes
 
             public iEmisionCalculosRow this[int index] => (iEmisionCalculosRow)Rows[index];
 
-            public iEmisionCalculosRow AddiEmisionCalculosRow(byte alcance, int id_elemento, string tipo, string nombre, double factor_emision, string temp1, double uaemr, string temp2, double uaton, string uconsumo, bool combustion_metano, int consumo, int duracion, string unidad_ua, double cantidad_ua, double asignacion_valor, bool interno, double total, string t_elemento, string t_a1, string t_a3, string str_alloc, string str_qact)
+            public iEmisionCalculosRow AddiEmisionCalculosRow(byte alcance, int id_elemento, string tipo, string nombre, double factor_emision, string temp1, double uaemr, string temp2, double uaton, string uconsumo, bool combustion_metano, double consumo, double duracion, string unidad_ua, double cantidad_ua, double asignacion_valor, bool interno, double total, string t_elemento, string t_a1, string t_a3, string str_alloc, string str_qact)
             {
                 iEmisionCalculosRow row = (iEmisionCalculosRow)NewRow();
                 row.ItemArray = new object[] { alcance, id_elemento, tipo, nombre, factor_emision, temp1, uaemr, temp2, uaton, uconsumo, combustion_metano, consumo, duracion, unidad_ua, cantidad_ua, asignacion_valor, interno, total, t_elemento, t_a1, t_a3, str_alloc, str_qact, null, null };
@@ -1568,9 +1613,9 @@ namespace ComunesInformes
 
             public bool combustion_metano { get => (bool)this["combustion_metano"]; set => this["combustion_metano"] = value; }
 
-            public int consumo { get => (int)this["consumo"]; set => this["consumo"] = value; }
+            public double consumo { get => (double)this["consumo"]; set => this["consumo"] = value; }
 
-            public int duracion { get => (int)this["duracion"]; set => this["duracion"] = value; }
+            public double duracion { get => (double)this["duracion"]; set => this["duracion"] = value; }
 
             public string unidad_ua { get => this["unidad_ua"] as string; set => this["unidad_ua"] = (object)value ?? DBNull.Value; }
 

@@ -28,7 +28,7 @@ namespace ComunesInformes
             short idu = 0;
             
 
-            if (!BaseFuentes.Factor.CFactor.Get(out lf, fuente, out idu, out idu2, metodo))
+            if (!BaseFuentes.Factor.CFactor.Get(ref lf, fuente, ref idu, ref idu2, metodo))
                 return false;
                
             double valor_CC = 0.0d;
@@ -40,13 +40,13 @@ namespace ComunesInformes
             // error.
             foreach (Globales.CDSFactor fac in lf)
             
-                if (fac.Impacto == GEnums.TipoImpacto.CC)
+                if (fac.Impacto == GEnums.TipoImpacto.clima)
                     valor_CC = fac.Valor;
                 else
-                    if (fac.Impacto == GEnums.TipoImpacto.HH)
+                    if (fac.Impacto == GEnums.TipoImpacto.clima_directas)
                         valor_HH = fac.Valor;
                     else
-                        if (fac.Impacto == GEnums.TipoImpacto.UU)
+                        if (fac.Impacto == GEnums.TipoImpacto.clima_indirectas)
                             valor_UU = fac.Valor;
                 
             // ConvertirSI(idu, 1) is the SI size of one factor unit, so dividing gives the factor
@@ -132,7 +132,7 @@ namespace ComunesInformes
             short? idu2 = null;
             short idu = 0;
 
-            if (!BaseFuentes.Factor.CFactor.Get(out lf, fuente, out idu, out idu2, metodo))
+            if (!BaseFuentes.Factor.CFactor.Get(ref lf, fuente, ref idu, ref idu2, metodo))
                 return false;
 
             double valor_CC = 0.0d;
@@ -141,13 +141,13 @@ namespace ComunesInformes
 
             foreach (Globales.CDSFactor fac in lf)
 
-                if (fac.Impacto == GEnums.TipoImpacto.CC)
+                if (fac.Impacto == GEnums.TipoImpacto.clima)
                     valor_CC = fac.Valor;
                 else
-                    if (fac.Impacto == GEnums.TipoImpacto.HH)
+                    if (fac.Impacto == GEnums.TipoImpacto.clima_directas)
                         valor_HH = fac.Valor;
                     else
-                        if (fac.Impacto == GEnums.TipoImpacto.UU)
+                        if (fac.Impacto == GEnums.TipoImpacto.clima_indirectas)
                             valor_UU = fac.Valor;
 
             // This is the default taken from the source's vehicle; a fuel amount on the flow can

@@ -98,7 +98,7 @@ namespace ComunesInformes
         {
             foreach (var elem in origen.Elementos)
             {
-                if (elem.Tipo == GEnums.TipoElemento.Funcional)
+                if (elem.Tipo == GEnums.TipoElemento.Generico)
                 {
                     // An element counts as top-level only if no element aggregates it as a
                     // functional element; aggregated ones are left out so their impact is not
@@ -113,7 +113,7 @@ namespace ComunesInformes
                                 // The Find lookup re-reads the element by IdElementoAgregado,
                                 // which here equals elem.Id, so it checks that the aggregation
                                 // target is itself functional; a failed Find would throw on .Tipo.
-                                if (relacion.IdElementoAgregado == elem.Id && origen.Elementos.Find(x => x.Id == relacion.IdElementoAgregado).Tipo == GEnums.TipoElemento.Funcional)
+                                if (relacion.IdElementoAgregado == elem.Id && origen.Elementos.Find(x => x.Id == relacion.IdElementoAgregado).Tipo == GEnums.TipoElemento.Generico)
                                 {
                                     anadido = true;
                                 }
@@ -144,7 +144,7 @@ namespace ComunesInformes
                         // Every part total is scaled by repetitions times allocation percent.
                         // Example: part total 4, Repeticiones 3, Asignacion 50 gives 4 * 3 * 0.5 =
                         // 6. The column Total comes from CElemento and is not scaled here.
-                        ds.AddGenericoRow((int)elem.Id, elem.Nombre, elem.Descripcion, EE.Get()[(int)metodo, (int)ENumImpacto.Total], TotalServicios(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalEmisiones(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalConsumos(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalSuelo(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalAlmacen(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalResiduos(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalVehiculos(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalObjetos(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d));
+                        ds.AddGenericoRow((int)elem.Id, elem.Nombre, elem.Descripcion, EE.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima], TotalServicios(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalEmisiones(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalConsumos(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalSuelo(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalAlmacen(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalResiduos(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalVehiculos(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d), TotalObjetos(ref origen, elem) * origen.GetValor(elem.Repeticiones, elem.IdtRepeticiones) * (origen.GetValor(elem.Asignacion, elem.IdtAsignacion) / 100d));
                     }
                 }
             }
@@ -160,13 +160,13 @@ namespace ComunesInformes
             CResultado Tot = new CResultado();
             foreach (var flujo in id.FlujoDatasetFK)
             {
-                if (flujo.Tipo == GEnums.TipoSeccion.Aguas)
+                if (flujo.Tipo == GEnums.TipoSeccion.Servicio)
                 {
                     CCalculable item = new CElementoCalculo(origen, flujo);
                     item.CalcularImpactos(ref Tot, metodo);
                 }
             }
-            return Tot.Get()[(int)metodo, (int)ENumImpacto.Total];
+            return Tot.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace ComunesInformes
                     item.CalcularImpactos(ref Tot, metodo);
                 }
             }
-            return Tot.Get()[(int)metodo, (int)ENumImpacto.Total];
+            return Tot.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
 
         /// <summary>
@@ -194,13 +194,13 @@ namespace ComunesInformes
             CResultado Tot = new CResultado();
             foreach (var flujo in idProceso.FlujoDatasetFK)
             {
-                if (flujo.Tipo == GEnums.TipoSeccion.Consumos_energías)
+                if (flujo.Tipo == GEnums.TipoSeccion.Energia)
                 {
                     CCalculable item = new BaseElementos.Consumos_energías.CConsumoEnergia(origen, flujo);
                     item.CalcularImpactos(ref Tot, metodo);
                 }
             }
-            return Tot.Get()[(int)metodo, (int)ENumImpacto.Total];
+            return Tot.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
 
         private double TotalSuelo(ref DataSetsBase.DatasetACV origen, Elemento id)
@@ -208,13 +208,13 @@ namespace ComunesInformes
             CResultado Tot = new CResultado();
             foreach (var flujo in id.FlujoDatasetFK)
             {
-                if (flujo.Tipo == GEnums.TipoSeccion.Terreno)
+                if (flujo.Tipo == GEnums.TipoSeccion.UsoTerreno)
                 {
                     CCalculable item = new CElementoCalculo(origen, flujo);
                     item.CalcularImpactos(ref Tot, metodo);
                 }
             }
-            return Tot.Get()[(int)metodo, (int)ENumImpacto.Total];
+            return Tot.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
 
         private double TotalAlmacen(ref DataSetsBase.DatasetACV origen, Elemento id)
@@ -228,7 +228,7 @@ namespace ComunesInformes
                     item.CalcularImpactos(ref Tot, metodo);
                 }
             }
-            return Tot.Get()[(int)metodo, (int)ENumImpacto.Total];
+            return Tot.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
 
         private double TotalResiduos(ref DataSetsBase.DatasetACV origen, Elemento id)
@@ -236,13 +236,13 @@ namespace ComunesInformes
             CResultado Tot = new CResultado();
             foreach (var flujo in id.FlujoDatasetFK)
             {
-                if (flujo.Tipo == GEnums.TipoSeccion.Residuos)
+                if (flujo.Tipo == GEnums.TipoSeccion.Residuo)
                 {
                     CCalculable item = new CElementoCalculo(origen, flujo);
                     item.CalcularImpactos(ref Tot, metodo);
                 }
             }
-            return Tot.Get()[(int)metodo, (int)ENumImpacto.Total];
+            return Tot.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
 
         /// <summary>
@@ -253,13 +253,13 @@ namespace ComunesInformes
             CResultado Tot = new CResultado();
             foreach (var flujo in id.FlujoDatasetFK)
             {
-                if (flujo.Tipo == GEnums.TipoSeccion.Transportes)
+                if (flujo.Tipo == GEnums.TipoSeccion.Vehiculo)
                 {
                     CCalculable item = new BaseElementos.Vehículos.CVehiculo(origen, flujo);
                     item.CalcularImpactos(ref Tot, metodo);
                 }
             }
-            return Tot.Get()[(int)metodo, (int)ENumImpacto.Total];
+            return Tot.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
 
         private double TotalObjetos(ref DataSetsBase.DatasetACV origen, Elemento id)
@@ -267,13 +267,13 @@ namespace ComunesInformes
             CResultado Tot = new CResultado();
             foreach (var flujo in id.FlujoDatasetFK)
             {
-                if (flujo.Tipo == GEnums.TipoSeccion.Objetos)
+                if (flujo.Tipo == GEnums.TipoSeccion.MateriaPrima)
                 {
                     CCalculable item = new CElementoCalculo(origen, flujo);
                     item.CalcularImpactos(ref Tot, metodo);
                 }
             }
-            return Tot.Get()[(int)metodo, (int)ENumImpacto.Total];
+            return Tot.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
     }
 }

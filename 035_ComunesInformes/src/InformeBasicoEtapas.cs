@@ -94,7 +94,7 @@ namespace ComunesInformes
             else
             {
                 txtAlcance1 = "Scope 1";
-                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
                 {
                     txtAlcance1 = "Direct em.";
                 }
@@ -108,7 +108,7 @@ namespace ComunesInformes
             else
             {
                 txtAlcance2 = "Scope 2";
-                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
                 {
                     txtAlcance2 = "Energy ind. em.";
                 }
@@ -122,7 +122,7 @@ namespace ComunesInformes
             else
             {
                 txtAlcance3 = "Scope 3";
-                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
                 {
                     txtAlcance3 = "Indirect em.";
                 }
@@ -132,7 +132,7 @@ namespace ComunesInformes
             // which stay as "Alcance n" otherwise.
             if ((userLang == "es") | (userLang == "ca") | (userLang == "eu") | (userLang == "gl"))
             {
-                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
                 {
                     txtAlcance1 = "Em. directas";
                 }
@@ -140,7 +140,7 @@ namespace ComunesInformes
 
             if ((userLang == "es") | (userLang == "ca") | (userLang == "eu") | (userLang == "gl"))
             {
-                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
                 {
                     txtAlcance2 = "Em. ind. energía";
                 }
@@ -148,7 +148,7 @@ namespace ComunesInformes
 
             if ((userLang == "es") | (userLang == "ca") | (userLang == "eu") | (userLang == "gl"))
             {
-                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+                if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
                 {
                     txtAlcance3 = "Em. indirectas";
                 }

@@ -102,7 +102,7 @@ public class SubentornoBasico : IDisposable
         {
             // Special elements are the sub-environment links. A link aggregated inside another
             // special element is skipped so its impact is not listed twice.
-            if (el.Tipo == GEnums.TipoElemento.Especial)
+            if (el.Tipo == GEnums.TipoElemento.Subentorno)
             {
                 // EL SUBENTORNO SI QUE COMO MUCHO ESTARÁ EN UN NIVEL INFERIOR.
                 bool enc = false;
@@ -112,7 +112,7 @@ public class SubentornoBasico : IDisposable
                     {
                         foreach (var fag in c.FlujoEcoinventAgregadoFK)
                         {
-                            if (fag.IdElementoAgregado == el.Id && origen.Elementos.Find(x => x.Id == fag.IdElementoAgregado).Tipo == GEnums.TipoElemento.Especial)
+                            if (fag.IdElementoAgregado == el.Id && origen.Elementos.Find(x => x.Id == fag.IdElementoAgregado).Tipo == GEnums.TipoElemento.Subentorno)
                             {
                                 enc = true;
                                 break;
@@ -136,7 +136,7 @@ public class SubentornoBasico : IDisposable
                         // Impacts are recalculated from the linked environment every time the
                         // report is built. The cycle is disposed straight after the result is
                         // read.
-                        ciclo.AsignarCicloVida((uint)sub.IdEntornoApuntado);
+                        ciclo.AsignarCicloVida((ushort)sub.IdEntornoApuntado);
                         ciclo.CalcularImpactos(ref tr, metodo);
                         ciclo.Dispose();
                         // The value is the impact row indexed by the method, column 1 of the

@@ -127,16 +127,16 @@ namespace ComunesInformes.CoproductoProducto
                 && selectionsLocales != "gl")
             {
                 alcance1 = " - SCOPE 1";
-                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2y3
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y3)
+                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     alcance1 = " - DIRECT EMISSIONS";
             }
             else
             {
-                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2y3
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y3)
+                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     alcance1 = " - EMISIONES DIRECTAS";
             }
 
@@ -147,16 +147,16 @@ namespace ComunesInformes.CoproductoProducto
                 && selectionsLocales != "gl")
             {
                 alcance2 = " - SCOPE 2";
-                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2y3
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y3)
+                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     alcance2 = " - ENERGY IND.EM.";
             }
             else
             {
-                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2y3
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y3)
+                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     alcance2 = " - EM. IND. ENERGIA";
             }
 
@@ -167,16 +167,16 @@ namespace ComunesInformes.CoproductoProducto
                 && selectionsLocales != "gl")
             {
                 alcance3 = " - SCOPE 3";
-                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2y3
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y3)
+                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     alcance3 = " - INDIRECT EM.";
             }
             else
             {
-                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y2y3
-                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.SCOPE1y3)
+                if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion
+                 || dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     alcance3 = " - EM. INDIRECTAS";
             }
 

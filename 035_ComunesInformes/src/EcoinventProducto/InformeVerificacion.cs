@@ -301,20 +301,20 @@ namespace ComunesInformes.EcoinventProducto
 				alc1 = " - SCOPE 1";
 				// The corporate standards replace scope numbers with emission-type wording; every
 				// other standard keeps "SCOPE n" / "ALCANCE n".
-				if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+				if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 					alc1 = " - DIRECT EMISSIONS";
 			}
-			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				alc1 = " - EMISIONES DIRECTAS";
 
 			string alc2 = " - ALCANCE 2";
 			if (sCultura != "es" & sCultura != "ca" & sCultura != "eu" & sCultura != "gl")
 			{
 				alc2 = " - SCOPE 2";
-				if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+				if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 					alc2 = " - ENERGY IND.EM.";
 			}
-			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				alc2 = " - EM. IND. ENERGIA";
 
 
@@ -322,10 +322,10 @@ namespace ComunesInformes.EcoinventProducto
 			if (sCultura != "es" & sCultura != "ca" & sCultura != "eu" & sCultura != "gl")
 			{
 				alc3 = " - SCOPE 3";
-				if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+				if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 					alc3 = " - INDIRECT EM.";
 			}
-			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				alc3 = " - EM. INDIRECTAS";
 
 			string percent = "    Asignación {%}";
@@ -334,14 +334,14 @@ namespace ComunesInformes.EcoinventProducto
 				percent = "    Allocation {%}";
 				// The share label depends on the standard: equity share for company standards,
 				// control for product and PAS 2050, and plain allocation otherwise.
-				if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Empresa | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.EmpresaPAS2050)
+				if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
 					percent = "    Equity share {%}";
-				else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Producto | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050)
+				else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 					percent = "    Control {%}";
 			}
-			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Empresa | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.EmpresaPAS2050)
+			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
 				percent = "    Participación {%}";
-			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Producto | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050)
+			else if (dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | dsl.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				percent = "    Control {%}";
 
 
@@ -371,11 +371,11 @@ namespace ComunesInformes.EcoinventProducto
 
 						foreach (CDSFactor f in factores)
 						{
-							if (f.Impacto == GEnums.TipoImpacto.CO2)
+							if (f.Impacto == GEnums.TipoImpacto.clima)
 								co2f = f.Valor;
-							else if (f.Impacto == GEnums.TipoImpacto.CH4)
+							else if (f.Impacto == GEnums.TipoImpacto.clima_directas)
 								ch4f = f.Valor;
-							else if (f.Impacto == GEnums.TipoImpacto.N2O)
+							else if (f.Impacto == GEnums.TipoImpacto.clima_indirectas)
 								n2of = f.Valor;
 						}
 						factores.Clear();
@@ -536,10 +536,10 @@ namespace ComunesInformes.EcoinventProducto
 			if (culture != "es" & culture != "ca" & culture != "eu" & culture != "gl")
 			{
 				alc1 = " - SCOPE 1";
-				if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+				if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 					alc1 = " - DIRECT EMISSIONS";
 			}
-			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				alc1 = " - EMISIONES DIRECTAS";
 
 
@@ -547,34 +547,34 @@ namespace ComunesInformes.EcoinventProducto
 			if (culture != "es" & culture != "ca" & culture != "eu" & culture != "gl")
 			{
 				alc2 = " - SCOPE 2";
-				if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+				if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 					alc2 = " - ENERGY IND.EM.";
 			}
-			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				alc2 = " - EM. IND. ENERGIA";
 
 			string alc3 = " - ALCANCE 3";
 			if (culture != "es" & culture != "ca" & culture != "eu" & culture != "gl")
 			{
 				alc3 = " - SCOPE 3";
-				if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+				if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 					alc3 = " - INDIRECT EM.";
 			}
-			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Corporativa | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaGEI | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CorporativaPAS2050)
+			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				alc3 = " - EM. INDIRECTAS";
 
 			string percent = "    Asignación {%}";
 			if (culture != "es" & culture != "ca" & culture != "eu" & culture != "gl")
 			{
 				percent = "    Allocation {%}";
-				if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Empresa | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.EmpresaPAS2050)
+				if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
 					percent = "    Equity share {%}";
-				else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Producto | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050)
+				else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 					percent = "    Control {%}";
 			}
-			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Empresa | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.EmpresaPAS2050)
+			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
 				percent = "    Participación {%}";
-			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.Producto | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050)
+			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				percent = "    Control {%}";
 
 

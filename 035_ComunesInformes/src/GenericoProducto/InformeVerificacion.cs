@@ -145,7 +145,7 @@ public class InformeVerificacion : IDisposable
         // would count it twice.
         foreach (var el in origen.Elementos)
         {
-            if (el.Tipo == GEnums.TipoElemento.Producto)
+            if (el.Tipo == GEnums.TipoElemento.Generico)
             {
                 // EL PRODUCTO SI QUE COMO MUCHO ESTARÁ EN UN NIVEL INFERIOR.
                 bool enc = false;
@@ -157,7 +157,7 @@ public class InformeVerificacion : IDisposable
                         {
                             // The single & evaluates both sides. Find therefore runs even when the
                             // Id does not match, and it throws if no element has that Id.
-                            if (fag.IdElementoAgregado == el.Id & origen.Elementos.Find(x => x.Id == fag.IdElementoAgregado).Tipo == GEnums.TipoElemento.Producto)
+                            if (fag.IdElementoAgregado == el.Id & origen.Elementos.Find(x => x.Id == fag.IdElementoAgregado).Tipo == GEnums.TipoElemento.Generico)
                             {
                                 enc = true;
                                 break;
@@ -258,17 +258,17 @@ public class InformeVerificacion : IDisposable
                 {
                     personalizados = "CUSTOM";
                     alcance1 = " - SCOPE 1";
-                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GhgOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14069O)
+                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     {
                         alcance1 = " - DIRECT EMISSIONS";
                     }
                     alcance2 = " - SCOPE 2";
-                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GhgOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14069O)
+                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     {
                         alcance2 = " - ENERGY IND.EM.";
                     }
                     alcance3 = " - SCOPE 3";
-                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GhgOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14069O)
+                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     {
                         alcance3 = " - INDIRECT EM.";
                     }
@@ -276,11 +276,11 @@ public class InformeVerificacion : IDisposable
                     asignacion = "    Allocation {%}";
                     // Under GRI standards allocation is shown as equity share, and under ISO14069
                     // variants as control. Any other standard keeps the generic allocation label.
-                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriManual || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriOficial)
+                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
                     {
                         asignacion = "    Equity share {%}";
                     }
-                    else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14069 or GEnums.Normas.ISO14069O)
+                    else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaControl or GEnums.Normas.ISO14064Control)
                     {
                         asignacion = "    Control {%}";
                     }
@@ -298,27 +298,27 @@ public class InformeVerificacion : IDisposable
                 {
                     personalizados = "PERSONALIZADOS";
                     alcance1 = " - ALCANCE 1";
-                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GhgOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14069O)
+                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     {
                         alcance1 = " - EMISIONES DIRECTAS";
                     }
                     alcance2 = " - ALCANCE 2";
-                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GhgOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14069O)
+                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     {
                         alcance2 = " - EM. IND. ENERGIA";
                     }
                     alcance3 = " - ALCANCE 3";
-                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GhgOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriOficial || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14069O)
+                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     {
                         alcance3 = " - EM. INDIRECTAS";
                     }
 
                     asignacion = "    Asignación {%}";
-                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriManual || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GriOficial)
+                    if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
                     {
                         asignacion = "    Participación {%}";
                     }
-                    else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14069 or GEnums.Normas.ISO14069O)
+                    else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaControl or GEnums.Normas.ISO14064Control)
                     {
                         asignacion = "    Control {%}";
                     }

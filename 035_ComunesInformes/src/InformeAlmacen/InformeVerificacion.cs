@@ -5,6 +5,7 @@ using System.Threading;
 
 using DataSetsBase;
 using DataSetsBase.ACV;
+using DataSetsBase.Calidades;
 using DataSetsBase.Fuentes;
 using DataSetsBase.Fuentes_Comunes;
 
@@ -172,12 +173,12 @@ namespace ComunesInformes.InformeAlmacen
                 SA1 = " - SCOPE 1";
                 // Only standard versions v3 to v5 switch the heading to direct emissions. Every
                 // other standard keeps the scope wording.
-                if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5)
+                if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
                 {
                     SA1 = " - DIRECT EMISSIONS";
                 }
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5)
+            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
             {
                 SA1 = " - EMISIONES DIRECTAS";
             }
@@ -186,12 +187,12 @@ namespace ComunesInformes.InformeAlmacen
             if (L != "es" & L != "ca" & L != "eu" & L != "gl")
             {
                 SA3 = " - SCOPE 3";
-                if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5)
+                if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
                 {
                     SA3 = " - INDIRECT EM.";
                 }
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5)
+            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
             {
                 SA3 = " - EM. INDIRECTAS";
             }
@@ -200,7 +201,7 @@ namespace ComunesInformes.InformeAlmacen
             DatasetsUsuario DSUsuario = null;
             // Without a connection to the user's datasets, no storage rows are written.
             // CargarCalculos is also skipped, so both tables stay empty.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(ref DSUsuario) != ResultadoBDOnline.Conectado)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DSUsuario) != ResultadoBDOnline.Error)
             {
                 return;
             }
@@ -211,7 +212,7 @@ namespace ComunesInformes.InformeAlmacen
                 {
                     foreach (FlujoDataset F in E.FlujoDatasetFK)
                     {
-                        if (F.Tipo == TipoSeccion.Entradas)
+                        if (F.Tipo == TipoSeccion.Almacen)
                         {
                             // Aggregated elements are skipped. Both loops use the same filter so
                             // the listing and the calculations show the same inputs.
@@ -224,7 +225,7 @@ namespace ComunesInformes.InformeAlmacen
 
                                 // Only in-process elements get the generic process name and the
                                 // custom-source label; other elements keep both empty.
-                                if (E.Tipo == TipoElemento.EnProceso)
+                                if (E.Tipo == TipoElemento.Generico)
                                 {
                                     proceso = "generico";
                                     if (L != "es" & L != "ca" & L != "eu" & L != "gl")
@@ -243,9 +244,9 @@ namespace ComunesInformes.InformeAlmacen
                                 }
                                 else if (F.IdSytaLia.HasValue)
                                 {
-                                    // Indexes by the id cast to int, so the id must be a valid key
+                                    // Indexes by the id cast to uint, so the id must be a valid key
                                     // in this collection.
-                                    D = GCFuentes.SytaLia.GetDS.Datasets[(int)F.IdSytaLia];
+                                    D = GCFuentes.SytaLia.GetDS.Datasets[(uint)F.IdSytaLia];
                                 }
                                 else
                                 {
@@ -281,12 +282,12 @@ namespace ComunesInformes.InformeAlmacen
             if (L != "es" & L != "ca" & L != "eu" & L != "gl")
             {
                 SA1 = " - SCOPE 1";
-                if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5)
+                if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
                 {
                     SA1 = " - DIRECT EMISSIONS";
                 }
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5)
+            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
             {
                 SA1 = " - EMISIONES DIRECTAS";
             }
@@ -295,12 +296,12 @@ namespace ComunesInformes.InformeAlmacen
             if (L != "es" & L != "ca" & L != "eu" & L != "gl")
             {
                 SA3 = " - SCOPE 3";
-                if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5)
+                if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
                 {
                     SA3 = " - INDIRECT EM.";
                 }
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5)
+            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
             {
                 SA3 = " - EM. INDIRECTAS";
             }
@@ -312,20 +313,20 @@ namespace ComunesInformes.InformeAlmacen
                 // Unlike the scope headings, the allocation label also covers v6. v3 and v4 label
                 // it as equity share, v5 and v6 as control, and any other standard keeps the
                 // generic allocation text.
-                if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4)
+                if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
                 {
                     SAsignacion = "    Equity share {%}";
                 }
-                else if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v6)
+                else if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control | origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl)
                 {
                     SAsignacion = "    Control {%}";
                 }
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v3 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v4)
+            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
             {
                 SAsignacion = "    Participación {%}";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v5 | origen.Entorno.IdNormaHuellaCarbono == Normas.UNE_ISO_TR_14069_v6)
+            else if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control | origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl)
             {
                 SAsignacion = "    Control {%}";
             }
@@ -334,7 +335,7 @@ namespace ComunesInformes.InformeAlmacen
             DatasetsUsuario DSUsuario = null;
             // Same guard as in CargarDataset. If the connection is lost here, the listing exists
             // but the calculations table stays empty.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(ref DSUsuario) != ResultadoBDOnline.Conectado)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DSUsuario) != ResultadoBDOnline.Error)
             {
                 return;
             }
@@ -345,7 +346,7 @@ namespace ComunesInformes.InformeAlmacen
                 {
                     foreach (FlujoDataset F in E.FlujoDatasetFK)
                     {
-                        if (F.Tipo == TipoSeccion.Entradas)
+                        if (F.Tipo == TipoSeccion.Almacen)
                         {
                             if (!EstaAgregado.Comprobar(F.IdElemento, origen))
                             {
@@ -361,14 +362,14 @@ namespace ComunesInformes.InformeAlmacen
                                 }
                                 else if (F.IdSytaLia.HasValue)
                                 {
-                                    D = GCFuentes.SytaLia.GetDS.Datasets[(int)F.IdSytaLia];
+                                    D = GCFuentes.SytaLia.GetDS.Datasets[(uint)F.IdSytaLia];
                                 }
 
                                 if (D is not null)
                                 {
                                     string FC = "";
                                     string proceso = "";
-                                    if (E.Tipo == TipoElemento.EnProceso)
+                                    if (E.Tipo == TipoElemento.Generico)
                                     {
                                         proceso = "generico";
                                         if (L != "es" & L != "ca" & L != "eu" & L != "gl")
@@ -384,7 +385,8 @@ namespace ComunesInformes.InformeAlmacen
                                     string unidad = "";
                                     string tipounidad = "";
                                     string unidadalt = null;
-                                    if (!Factor_Cantidad.Calcular(metodo, origen, F, D, out double valor, out double valor1, out double valor3, out double T, out double T1, out double T3, out string aunidad, out double aCantidad, out string aTcantidad, out double aCantidadUP, out unidadalt))
+                                    double valor = 0, valor1 = 0, valor3 = 0, T = 0, T1 = 0, T3 = 0, aCantidad = 0, aCantidadUP = 0; string aunidad = null, aTcantidad = null;
+                                    if (!Factor_Cantidad.Calcular(metodo, origen, F, D, ref valor, ref valor1, ref valor3, ref T, ref T1, ref T3, ref aunidad, ref aCantidad, ref aTcantidad, ref aCantidadUP, ref unidadalt))
                                     {
                                         // One failed calculation ends the whole load. Rows already
                                         // added stay in the table, and the remaining inputs are

@@ -125,25 +125,25 @@ public class InformeVerificacion : IDisposable
             str1 = " - SCOPE 1";
             // The ISO 14064 variants word the scopes as direct and indirect emissions instead of
             // scope numbers.
-            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 str1 = " - DIRECT EMISSIONS";
         }
-        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
             str1 = " - EMISIONES DIRECTAS";
         string lower2 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
         string upper1 = " - ALCANCE 3";
         if (Operators.CompareString(lower2, "es", false) != 0 & Operators.CompareString(lower2, "ca", false) != 0 & Operators.CompareString(lower2, "eu", false) != 0 & Operators.CompareString(lower2, "gl", false) != 0)
         {
             upper1 = " - SCOPE 3";
-            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 upper1 = " - INDIRECT EM.";
         }
-        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
             upper1 = " - EM. INDIRECTAS";
         DatasetsUsuario pDatasets = null;
         // If the user's datasets cannot be fetched online, the report tables stay empty and no
         // error is raised.
-        if (GCFuentes.Usuario.GetDatasetsUsuario(ref pDatasets) != GEnums.ResultadoBDOnline.Conectado)
+        if (GCFuentes.Usuario.GetDatasetsUsuario(out pDatasets) != GEnums.ResultadoBDOnline.Error)
             return;
         foreach (Elemento elemento in origen.Elementos)
         {
@@ -154,7 +154,7 @@ public class InformeVerificacion : IDisposable
                     // Only materials and water flows whose element is not aggregated go into this
                     // part of the report. CargarCalculos applies the same filter, so both tables
                     // cover the same flows.
-                    if (element.Tipo == GEnums.TipoSeccion.MaterialesAgua && !EstaAgregado.Comprobar(element.IdElemento, origen))
+                    if (element.Tipo == GEnums.TipoSeccion.UsoTerreno && !EstaAgregado.Comprobar(element.IdElemento, origen))
                     {
                         string str4 = "";
                         string Tipo = "";
@@ -171,7 +171,7 @@ public class InformeVerificacion : IDisposable
                         if (element.IdDataset.HasValue)
                         {
                             DataSetsBase.Fuentes.Dataset pDataset = null;
-                            pDatasets.Datasets.TryCogerValor(element.IdDataset.Value, ref pDataset);
+                            pDatasets.Datasets.TryCogerValor(element.IdDataset.Value, out pDataset);
                             fuente = pDataset;
                         }
                         else
@@ -204,20 +204,20 @@ public class InformeVerificacion : IDisposable
         if (Operators.CompareString(lower1, "es", false) != 0 & Operators.CompareString(lower1, "ca", false) != 0 & Operators.CompareString(lower1, "eu", false) != 0 & Operators.CompareString(lower1, "gl", false) != 0)
         {
             str1 = " - SCOPE 1";
-            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 str1 = " - DIRECT EMISSIONS";
         }
-        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
             str1 = " - EMISIONES DIRECTAS";
         string lower2 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
         string upper1 = " - ALCANCE 3";
         if (Operators.CompareString(lower2, "es", false) != 0 & Operators.CompareString(lower2, "ca", false) != 0 & Operators.CompareString(lower2, "eu", false) != 0 & Operators.CompareString(lower2, "gl", false) != 0)
         {
             upper1 = " - SCOPE 3";
-            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 upper1 = " - INDIRECT EM.";
         }
-        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
             upper1 = " - EM. INDIRECTAS";
         string lower3 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
         // The allocation caption follows the standard. Equity-share variants say participation,
@@ -226,14 +226,14 @@ public class InformeVerificacion : IDisposable
         if (Operators.CompareString(lower3, "es", false) != 0 & Operators.CompareString(lower3, "ca", false) != 0 & Operators.CompareString(lower3, "eu", false) != 0 & Operators.CompareString(lower3, "gl", false) != 0)
         {
             str2 = "    Allocation {%}";
-            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHG_Protocol_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion)
+            if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
                 str2 = "    Equity share {%}";
-            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHG_Protocol_Control | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 str2 = "    Control {%}";
         }
-        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHG_Protocol_Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Participacion)
+        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
             str2 = "    Participación {%}";
-        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHG_Protocol_Control | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO_14064_Control)
+        else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
             str2 = "    Control {%}";
         DatasetsUsuario pDatasets = null;
         double cantidad = 0;
@@ -245,7 +245,7 @@ public class InformeVerificacion : IDisposable
         double Factor = 0;
         double num4 = 0;
         // The accumulators are declared once and passed by reference for every flow.
-        if (GCFuentes.Usuario.GetDatasetsUsuario(ref pDatasets) == GEnums.ResultadoBDOnline.Conectado)
+        if (GCFuentes.Usuario.GetDatasetsUsuario(out pDatasets) != GEnums.ResultadoBDOnline.Error)
         {
             foreach (Elemento elemento in origen.Elementos)
             {
@@ -253,13 +253,13 @@ public class InformeVerificacion : IDisposable
                 {
                     foreach (FlujoDataset flujoDataset in elemento.FlujoDatasetFK)
                     {
-                        if (flujoDataset.Tipo == GEnums.TipoSeccion.MaterialesAgua && !EstaAgregado.Comprobar(flujoDataset.IdElemento, origen))
+                        if (flujoDataset.Tipo == GEnums.TipoSeccion.UsoTerreno && !EstaAgregado.Comprobar(flujoDataset.IdElemento, origen))
                         {
                             FuenteBase fuente = null;
                             if (flujoDataset.IdDataset.HasValue)
                             {
                                 DataSetsBase.Fuentes.Dataset pDataset = null;
-                                pDatasets.Datasets.TryCogerValor(flujoDataset.IdDataset.Value, ref pDataset);
+                                pDatasets.Datasets.TryCogerValor(flujoDataset.IdDataset.Value, out pDataset);
                                 fuente = pDataset;
                             }
                             else if (flujoDataset.IdSytaLia.HasValue)

@@ -182,7 +182,7 @@ namespace ComunesInformes.InformeConsumos
 
             // If the user datasets cannot be loaded, no consumption rows are added and the
             // subreports render empty.
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref dsUs) == ResultadoBDOnline.Error)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out dsUs) == ResultadoBDOnline.Error)
                 return;
 
             foreach (var e in origen.Elementos)
@@ -194,7 +194,7 @@ namespace ComunesInformes.InformeConsumos
                 {
                     string seccion = "", forestal = "";
                     
-                    if (f.Tipo != TipoSeccion.Consumos)
+                    if (f.Tipo != TipoSeccion.Energia)
                         continue;
 
                     // Skips flows whose element is already aggregated elsewhere in origen, so it
@@ -231,7 +231,7 @@ namespace ComunesInformes.InformeConsumos
 
                         // If the id is not found in the user datasets, d stays null and the flow
                         // is skipped by the null check below.
-                        dsUs.Datasets.TryCogerValor(f.IdDataset.Value, ref d);
+                        dsUs.Datasets.TryCogerValor(f.IdDataset.Value, out d);
 
                         f_comunes = d;
                     }
@@ -272,29 +272,29 @@ namespace ComunesInformes.InformeConsumos
                 case "ca":
                 case "eu":
                 case "gl":
-                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14064_3 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_3)
+                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
                         complementario = "    Participación {%}";
                     else if (
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14064_1 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_1
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
                         complementario = "    Control {%}";
                     break;
                 default:
                     complementario = "    Allocation {%}";
-                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14064_3 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_3)
+                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
                         complementario = "    Equity share {%}";
                     else if (
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14064_1 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_1
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
                         complementario = "    Control {%}";
                     break;
             }
 
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref dsUs) == ResultadoBDOnline.Error)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out dsUs) == ResultadoBDOnline.Error)
                 return;
 
             foreach (var e in origen.Elementos)
@@ -313,7 +313,7 @@ namespace ComunesInformes.InformeConsumos
                     double f_conversion = 0;
                     string dSeccion;
 
-                    if (f.Tipo != TipoSeccion.Consumos)
+                    if (f.Tipo != TipoSeccion.Energia)
                         continue;
 
                     if (EstaAgregado.Comprobar(f.IdElemento, origen))
@@ -344,7 +344,7 @@ namespace ComunesInformes.InformeConsumos
                     {
                         DataSetsBase.Fuentes.Dataset d = null;
 
-                        dsUs.Datasets.TryCogerValor(f.IdDataset.Value, ref d);
+                        dsUs.Datasets.TryCogerValor(f.IdDataset.Value, out d);
 
                         f_comunes = d;
                     }
@@ -441,17 +441,17 @@ namespace ComunesInformes.InformeConsumos
                 case "ca":
                 case "eu":
                 case "gl":
-                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14067 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_3 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_1
+                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
                         sta1 = " - EMISIONES DIRECTAS";
                     break;
                 default:
                     sta1 = " - SCOPE 1";
-                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14067 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_3 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_1
+                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
                         sta1 = " - DIRECT EMISSIONS";
                     break;
@@ -464,17 +464,17 @@ namespace ComunesInformes.InformeConsumos
                 case "ca":
                 case "eu":
                 case "gl":
-                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14067 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_3 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_1
+                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
                         sta2 = " - EM. IND. ENERGIA";
                     break;
                 default:
                     sta2 = " - SCOPE 2";
-                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14067 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_3 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_1
+                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
                         sta2 = " - ENERGY IND.EM.";
                     break;
@@ -487,17 +487,17 @@ namespace ComunesInformes.InformeConsumos
                 case "ca":
                 case "eu":
                 case "gl":
-                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14067 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_3 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_1
+                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
                         sta3 = " - EM. INDIRECTAS";
                     break;
                 default:
                     sta3 = " - SCOPE 3";
-                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoISO14067 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_3 |
-                        origen.Entorno.IdNormaHuellaCarbono == Normas.HuellaCarbonoBS_EN_ISO_14064_1
+                    if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion |
+                        origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
                         sta3 = " - INDIRECT EM.";
                     break;

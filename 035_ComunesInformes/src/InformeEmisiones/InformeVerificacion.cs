@@ -188,25 +188,25 @@ public class InformeVerificacion : IDisposable
 			t_a1 = " - SCOPE 1";
 			// WRI/ISO, GHG PO and HCP name the scopes as direct or indirect emissions, while other
 			// standards keep the scope 1 or 3 wording.
-			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				t_a1 = " - DIRECT EMISSIONS";
 		}
-		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 			t_a1 = " - EMISIONES DIRECTAS";
 
 		string t_a3 = " - ALCANCE 3";
 		if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
 		{
 			t_a3 = " - SCOPE 3";
-			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				t_a3 = " - INDIRECT EM.";
 		}
-		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 			t_a3 = " - EM. INDIRECTAS";
 
 		DatasetsUsuario du = null;
 		// If the user datasets cannot be read, the report is left empty with no error.
-		if (GCFuentes.Usuario.GetDatasetsUsuario(ref du) == GEnums.ResultadoBDOnline.Error)
+		if (GCFuentes.Usuario.GetDatasetsUsuario(out du) == GEnums.ResultadoBDOnline.Error)
 			return;
 
 		foreach (Elemento elem in origen.Elementos)
@@ -219,7 +219,7 @@ public class InformeVerificacion : IDisposable
 					// Only transport emission flows of elements that EstaAgregado.Comprobar does
 					// not flag are reported. CargarCalculos applies the same filter so both tables
 					// agree.
-					if (item.Tipo == GEnums.TipoSeccion.EmisionTransporte && !EstaAgregado.Comprobar(seccion.IdElemento, origen))
+					if (item.Tipo == GEnums.TipoSeccion.Combustible && !EstaAgregado.Comprobar(seccion.IdElemento, origen))
 					{
 						string t_elemento = "";
 						string elem_type = "";
@@ -247,7 +247,7 @@ public class InformeVerificacion : IDisposable
 						if (item.IdDataset.HasValue)
 						{
 							Dataset tdataset = null;
-							du.Datasets.TryCogerValor(item.IdDataset.Value, ref tdataset);
+							du.Datasets.TryCogerValor(item.IdDataset.Value, out tdataset);
 							fuente = tdataset;
 						}
 						else if (item.IdSytaLia.HasValue)
@@ -283,20 +283,20 @@ public class InformeVerificacion : IDisposable
 		if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
 		{
 			t_a1 = " - SCOPE 1";
-			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				t_a1 = " - DIRECT EMISSIONS";
 		}
-		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 			t_a1 = " - EMISIONES DIRECTAS";
 
 		string t_a3 = " - ALCANCE 3";
 		if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
 		{
 			t_a3 = " - SCOPE 3";
-			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				t_a3 = " - INDIRECT EM.";
 		}
-		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 			t_a3 = " - EM. INDIRECTAS";
 
 		string str_alloc = "    Asignación {%}";
@@ -305,18 +305,18 @@ public class InformeVerificacion : IDisposable
 			str_alloc = "    Allocation {%}";
 			// The allocation label follows the standard: equity share for GHG PI and PO, control
 			// for GHG OC and HCP, and plain allocation otherwise.
-			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPI | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO)
+			if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
 				str_alloc = "    Equity share {%}";
-			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGOC | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+			else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 				str_alloc = "    Control {%}";
 		}
-		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPI | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGPO)
+		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
 			str_alloc = "    Participación {%}";
-		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeGHGOC | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeHCP)
+		else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
 			str_alloc = "    Control {%}";
 
 		DatasetsUsuario du = null;
-		if (GCFuentes.Usuario.GetDatasetsUsuario(ref du) == GEnums.ResultadoBDOnline.Error)
+		if (GCFuentes.Usuario.GetDatasetsUsuario(out du) == GEnums.ResultadoBDOnline.Error)
 			return;
 
 		foreach (Elemento elem in origen.Elementos)
@@ -326,7 +326,7 @@ public class InformeVerificacion : IDisposable
 				foreach (FlujoDataset item in elem.FlujoDatasetFK)
 				{
 					ISeccionElemento seccion = item;
-					if (item.Tipo == GEnums.TipoSeccion.EmisionTransporte && !EstaAgregado.Comprobar(seccion.IdElemento, origen))
+					if (item.Tipo == GEnums.TipoSeccion.Combustible && !EstaAgregado.Comprobar(seccion.IdElemento, origen))
 					{
 						string t_elemento = "";
 						string elem_type = "";
@@ -350,7 +350,7 @@ public class InformeVerificacion : IDisposable
 						if (item.IdDataset.HasValue)
 						{
 							Dataset tdataset = null;
-							du.Datasets.TryCogerValor(item.IdDataset.Value, ref tdataset);
+							du.Datasets.TryCogerValor(item.IdDataset.Value, out tdataset);
 							fuente = tdataset;
 						}
 						else if (item.IdSytaLia.HasValue)
@@ -415,7 +415,7 @@ public class InformeVerificacion : IDisposable
 		// later.
 		foreach (DataSetVerificacion.iEmisionCalculosRow row in ds.iEmisionCalculos.Rows)
 		{
-			if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypeWRIIso | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.TypePAS2050) & row.combustion_metano)
+			if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050) & row.combustion_metano)
 			{
 				row.factor_combustion = 0;
 				row.subtotal = 0;

@@ -197,12 +197,12 @@ namespace ComunesInformes.InformeFlujosElementales
                                 alcance1 = " - SCOPE 1";
                                 // Under ISO 14067 and both PAS 2050 variants, the labels say
                                 // direct or indirect emissions instead of scope 1 or scope 3.
-                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO_14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS_2050_Elsevier | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS_2050_2011)
+                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                                     alcance1 = " - DIRECT EMISSIONS";
                             }
                             else
                             {
-                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO_14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS_2050_Elsevier | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS_2050_2011)
+                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                                     alcance1 = " - EMISIONES DIRECTAS";
                             }
 
@@ -210,12 +210,12 @@ namespace ComunesInformes.InformeFlujosElementales
                             if (str != "es" & str != "ca" & str != "eu" & str != "gl")
                             {
                                 alcance3 = " - SCOPE 3";
-                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO_14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS_2050_Elsevier | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS_2050_2011)
+                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                                     alcance3 = " - INDIRECT EM.";
                             }
                             else
                             {
-                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO_14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS_2050_Elsevier | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS_2050_2011)
+                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                                     alcance3 = " - EM. INDIRECTAS";
                             }
 
@@ -226,16 +226,16 @@ namespace ComunesInformes.InformeFlujosElementales
                                 // The allocation label depends on the standard: equity share for
                                 // ISO 14064 and PAS 2050 Elsevier, control for GHGP and PAS
                                 // 2050:2011, and the generic label otherwise.
-                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS_2050_Elsevier)
+                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
                                     asignacion = "    Equity share {%}";
-                                else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS_2050_2011)
+                                else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
                                     asignacion = "    Control {%}";
                             }
                             else
                             {
-                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO_14064 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS_2050_Elsevier)
+                                if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
                                     asignacion = "    Participación {%}";
-                                else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS_2050_2011)
+                                else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
                                     asignacion = "    Control {%}";
                             }
 
@@ -259,7 +259,7 @@ namespace ComunesInformes.InformeFlujosElementales
                             double valor_compuesto = 0;
                             foreach (CDSFactor k in compuestos_factores)
                             {
-                                if (k.Impacto == GEnums.TipoImpacto.Total)
+                                if (k.Impacto == GEnums.TipoImpacto.clima)
                                 {
                                     valor_compuesto = k.Valor;
                                     break;
@@ -274,11 +274,11 @@ namespace ComunesInformes.InformeFlujosElementales
                             // second row tagged 1 if internal or 3 if external. GetTotales depends
                             // on this pairing, so the alcance values 0, 1 and 3 must stay as they
                             // are.
-                            ds.iFlujosElementalesCalculos.AddiFlujosElementalesCalculosRow(0, (int)f.IdElemento, tipo, compuesto.Nombre, GCUnidades.ConvertirSI(f.IduCantidad, origen.GetValor(f.Cantidad, f.IdtCantidad)), valor_compuesto / GCUnidades.ConvertirSI(unidad), GCUnidades.GetNombreUnidadSI(f.IduCantidad) + unidadflujo, f.Interno, origen.GetValor(f.Asignacion, f.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), calculo.Get()[(int)this.metodo, (byte)GEnums.TipoFactor.Uso], sIdTipo, alcance1, alcance3, asignacion, str_calidad);
+                            ds.iFlujosElementalesCalculos.AddiFlujosElementalesCalculosRow(0, (int)f.IdElemento, tipo, compuesto.Nombre, GCUnidades.ConvertirSI(f.IduCantidad, origen.GetValor(f.Cantidad, f.IdtCantidad)), valor_compuesto / GCUnidades.ConvertirSI(unidad, 1), GCUnidades.GetNombreUnidadSI(f.IduCantidad) + unidadflujo, f.Interno, origen.GetValor(f.Asignacion, f.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), calculo.Get()[(int)this.metodo, (byte)GEnums.TipoImpacto.clima], sIdTipo, alcance1, alcance3, asignacion, str_calidad);
                             if (f.Interno)
-                                ds.iFlujosElementalesCalculos.AddiFlujosElementalesCalculosRow(1, (int)f.IdElemento, tipo, compuesto.Nombre, GCUnidades.ConvertirSI(f.IduCantidad, origen.GetValor(f.Cantidad, f.IdtCantidad)), valor_compuesto / GCUnidades.ConvertirSI(unidad), GCUnidades.GetNombreUnidadSI(f.IduCantidad) + unidadflujo, f.Interno, origen.GetValor(f.Asignacion, f.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), calculo.Get()[(int)this.metodo, (byte)GEnums.TipoFactor.Uso], sIdTipo, alcance1, alcance3, asignacion, str_calidad);
+                                ds.iFlujosElementalesCalculos.AddiFlujosElementalesCalculosRow(1, (int)f.IdElemento, tipo, compuesto.Nombre, GCUnidades.ConvertirSI(f.IduCantidad, origen.GetValor(f.Cantidad, f.IdtCantidad)), valor_compuesto / GCUnidades.ConvertirSI(unidad, 1), GCUnidades.GetNombreUnidadSI(f.IduCantidad) + unidadflujo, f.Interno, origen.GetValor(f.Asignacion, f.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), calculo.Get()[(int)this.metodo, (byte)GEnums.TipoImpacto.clima], sIdTipo, alcance1, alcance3, asignacion, str_calidad);
                             else
-                                ds.iFlujosElementalesCalculos.AddiFlujosElementalesCalculosRow(3, (int)f.IdElemento, tipo, compuesto.Nombre, GCUnidades.ConvertirSI(f.IduCantidad, origen.GetValor(f.Cantidad, f.IdtCantidad)), valor_compuesto / GCUnidades.ConvertirSI(unidad), GCUnidades.GetNombreUnidadSI(f.IduCantidad) + unidadflujo, f.Interno, origen.GetValor(f.Asignacion, f.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), calculo.Get()[(int)this.metodo, (byte)GEnums.TipoFactor.Uso], sIdTipo, alcance1, alcance3, asignacion, str_calidad);
+                                ds.iFlujosElementalesCalculos.AddiFlujosElementalesCalculosRow(3, (int)f.IdElemento, tipo, compuesto.Nombre, GCUnidades.ConvertirSI(f.IduCantidad, origen.GetValor(f.Cantidad, f.IdtCantidad)), valor_compuesto / GCUnidades.ConvertirSI(unidad, 1), GCUnidades.GetNombreUnidadSI(f.IduCantidad) + unidadflujo, f.Interno, origen.GetValor(f.Asignacion, f.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), calculo.Get()[(int)this.metodo, (byte)GEnums.TipoImpacto.clima], sIdTipo, alcance1, alcance3, asignacion, str_calidad);
                         }
                     }
                 }

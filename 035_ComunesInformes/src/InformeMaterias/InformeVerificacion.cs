@@ -157,14 +157,14 @@ namespace ComunesInformes.InformeMaterias
             if (culture is not "es" and not "ca" and not "eu" and not "gl")
             {
                 alcance1 = " - SCOPE 1";
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO_14064 or GEnums.Normas.ISO_14064_Participacion or GEnums.Normas.ISO_14064_Control)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
                 {
                     alcance1 = " - DIRECT EMISSIONS";
                 }
             }
             else
             {
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO_14064 or GEnums.Normas.ISO_14064_Participacion or GEnums.Normas.ISO_14064_Control)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
                 {
                     alcance1 = " - EMISIONES DIRECTAS";
                 }
@@ -173,14 +173,14 @@ namespace ComunesInformes.InformeMaterias
             if (culture is not "es" and not "ca" and not "eu" and not "gl")
             {
                 alcance3 = " - SCOPE 3";
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO_14064 or GEnums.Normas.ISO_14064_Participacion or GEnums.Normas.ISO_14064_Control)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
                 {
                     alcance3 = " - INDIRECT EM.";
                 }
             }
             else
             {
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO_14064 or GEnums.Normas.ISO_14064_Participacion or GEnums.Normas.ISO_14064_Control)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
                 {
                     alcance3 = " - EM. INDIRECTAS";
                 }
@@ -191,22 +191,22 @@ namespace ComunesInformes.InformeMaterias
             if (culture is not "es" and not "ca" and not "eu" and not "gl")
             {
                 asi = "    Allocation {%}";
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHG_Participacion or GEnums.Normas.ISO_14064_Participacion)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaParticipacion or GEnums.Normas.ISO14064Participacion)
                 {
                     asi = "    Equity share {%}";
                 }
-                else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHG_Control or GEnums.Normas.ISO_14064_Control)
+                else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaControl or GEnums.Normas.ISO14064Control)
                 {
                     asi = "    Control {%}";
                 }
             }
             else
             {
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHG_Participacion or GEnums.Normas.ISO_14064_Participacion)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaParticipacion or GEnums.Normas.ISO14064Participacion)
                 {
                     asi = "    Participación {%}";
                 }
-                else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHG_Control or GEnums.Normas.ISO_14064_Control)
+                else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaControl or GEnums.Normas.ISO14064Control)
                 {
                     asi = "    Control {%}";
                 }
@@ -222,7 +222,7 @@ namespace ComunesInformes.InformeMaterias
             double totalAlcance3 = 0.0;
             // If the user datasets cannot be reached, nothing is loaded and the report tables stay
             // empty.
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref dsUser) != GEnums.ResultadoBDOnline.ConexionFallida)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out dsUser) != GEnums.ResultadoBDOnline.Error)
             {
                 foreach (Elemento el in origen.Elementos)
                 {
@@ -232,7 +232,7 @@ namespace ComunesInformes.InformeMaterias
                         foreach (FlujoDataset flujo in loopTo)
                         {
                             ISeccionElemento seccion = flujo;
-                            if (flujo.Tipo == GEnums.TipoSeccion.Tratamientos)
+                            if (flujo.Tipo == GEnums.TipoSeccion.MateriaPrima)
                             {
                                 // Elements reported as aggregated are left out of both tables.
                                 if (!EstaAgregado.Comprobar(seccion.IdElemento, origen))
@@ -266,7 +266,7 @@ namespace ComunesInformes.InformeMaterias
                                         Dataset localSetLocal = null;
                                         // When the id is not found, localSetLocal stays null and
                                         // the input is skipped below.
-                                        dsUser.Datasets.TryCogerValor(flujo.IdDataset.Value, ref localSetLocal);
+                                        dsUser.Datasets.TryCogerValor(flujo.IdDataset.Value, out localSetLocal);
                                         setLocal = localSetLocal;
                                     }
                                     else if (flujo.IdSytaLia.HasValue)

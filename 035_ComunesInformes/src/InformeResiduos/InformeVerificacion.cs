@@ -138,36 +138,36 @@ namespace ComunesInformes.InformeResiduos
             if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
             {
                 titulo = " - SCOPE 1";
-                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP)
+                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     titulo = " - DIRECT EMISSIONS";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP)
+            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 titulo = " - EMISIONES DIRECTAS";
 
             string titulo2 = " - ALCANCE 3";
             if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
             {
                 titulo2 = " - SCOPE 3";
-                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP)
+                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     titulo2 = " - INDIRECT EM.";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP)
+            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 titulo2 = " - EM. INDIRECTAS";
 
             DatasetsUsuario datasetsUsuario = null;
             // If the user datasets cannot be loaded, both tables stay empty and the calculations
             // are skipped.
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref datasetsUsuario) != GEnums.ResultadoBDOnline.Error)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datasetsUsuario) != GEnums.ResultadoBDOnline.Error)
             {
-                foreach (ACV.Elemento elemento in origen.Elementos)
+                foreach (DataSetsBase.ACV.Elemento elemento in origen.Elementos)
                 {
                     if (elemento.FlujoDatasetFK != null)
                     {
-                        foreach (ACV.FlujoDataset flujoDataset in elemento.FlujoDatasetFK)
+                        foreach (DataSetsBase.ACV.FlujoDataset flujoDataset in elemento.FlujoDatasetFK)
                         {
                             // This is the same filter used in CargarCalculosResiduos. It keeps
                             // iResiduo and iResiduoCalculos listing the same flows.
-                            if (flujoDataset.Tipo == GEnums.TipoSeccion.Residuos && !EstaAgregado.Comprobar(flujoDataset.IdElemento, origen))
+                            if (flujoDataset.Tipo == GEnums.TipoSeccion.Residuo && !EstaAgregado.Comprobar(flujoDataset.IdElemento, origen))
                             {
                                 string text2 = "";
                                 string tipo = "";
@@ -186,13 +186,13 @@ namespace ComunesInformes.InformeResiduos
                                         }
                                 }
 
-                                Fuentes_Comunes.FuenteBase dataset;
+                                DataSetsBase.Fuentes_Comunes.FuenteBase dataset;
                                 // IdDataset takes priority over IdSytaLia. A flow with neither id
                                 // adds no row.
                                 if (flujoDataset.IdDataset.HasValue)
                                 {
                                     DataSetsBase.Fuentes.Dataset dataset2 = null;
-                                    datasetsUsuario.Datasets.TryCogerValor(flujoDataset.IdDataset.Value, ref dataset2);
+                                    datasetsUsuario.Datasets.TryCogerValor(flujoDataset.IdDataset.Value, out dataset2);
                                     dataset = dataset2;
                                 }
                                 else if (flujoDataset.IdSytaLia.HasValue)
@@ -219,20 +219,20 @@ namespace ComunesInformes.InformeResiduos
             if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
             {
                 text2 = " - SCOPE 1";
-                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP)
+                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     text2 = " - DIRECT EMISSIONS";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP)
+            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 text2 = " - EMISIONES DIRECTAS";
 
             string text3 = " - ALCANCE 3";
             if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
             {
                 text3 = " - SCOPE 3";
-                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP)
+                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                     text3 = " - INDIRECT EM.";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP)
+            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
                 text3 = " - EM. INDIRECTAS";
 
             string text4 = "    Asignación {%}";
@@ -242,14 +242,14 @@ namespace ComunesInformes.InformeResiduos
                 // The allocation label follows the consolidation approach. The share variants show
                 // equity share, the control variants show control, and any other standard shows
                 // plain allocation.
-                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareISO)
+                if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion)
                     text4 = "    Equity share {%}";
-                else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlISO)
+                else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl)
                     text4 = "    Control {%}";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.shareISO)
+            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion)
                 text4 = "    Participación {%}";
-            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlGHGP | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.controlISO)
+            else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl)
                 text4 = "    Control {%}";
 
             // These accumulators are declared once, outside the loop. Each Calcular call receives
@@ -263,15 +263,15 @@ namespace ComunesInformes.InformeResiduos
             double factorCantidad = 0;
             double proceso = 0;
             DatasetsUsuario datasetsUsuario = null;
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref datasetsUsuario) != GEnums.ResultadoBDOnline.Error)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datasetsUsuario) != GEnums.ResultadoBDOnline.Error)
             {
-                foreach (ACV.Elemento elemento in origen.Elementos)
+                foreach (DataSetsBase.ACV.Elemento elemento in origen.Elementos)
                 {
                     if (elemento.FlujoDatasetFK != null)
                     {
-                        foreach (ACV.FlujoDataset flujoDataset in elemento.FlujoDatasetFK)
+                        foreach (DataSetsBase.ACV.FlujoDataset flujoDataset in elemento.FlujoDatasetFK)
                         {
-                            if (flujoDataset.Tipo == GEnums.TipoSeccion.Residuos && !EstaAgregado.Comprobar(flujoDataset.IdElemento, origen))
+                            if (flujoDataset.Tipo == GEnums.TipoSeccion.Residuo && !EstaAgregado.Comprobar(flujoDataset.IdElemento, origen))
                             {
                                 string text5 = "";
                                 string tipo = "";
@@ -288,11 +288,11 @@ namespace ComunesInformes.InformeResiduos
                                     }
                                 }
 
-                                Fuentes_Comunes.FuenteBase fuenteBase = null;
+                                DataSetsBase.Fuentes_Comunes.FuenteBase fuenteBase = null;
                                 if (flujoDataset.IdDataset.HasValue)
                                 {
                                     DataSetsBase.Fuentes.Dataset dataset = null;
-                                    datasetsUsuario.Datasets.TryCogerValor(flujoDataset.IdDataset.Value, ref dataset);
+                                    datasetsUsuario.Datasets.TryCogerValor(flujoDataset.IdDataset.Value, out dataset);
                                     fuenteBase = dataset;
                                 }
                                 else if (flujoDataset.IdSytaLia.HasValue)

@@ -145,10 +145,10 @@ namespace ComunesInformes.InformeServicios
             if (idi is not "es" and not "ca" and not "eu" and not "gl")
             {
                 A1 = " - SCOPE 1";
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Household or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier2_Enterprise)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
                     A1 = " - DIRECT EMISSIONS";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Household or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier2_Enterprise)
+            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
             {
                 A1 = " - EMISIONES DIRECTAS";
             }
@@ -156,17 +156,17 @@ namespace ComunesInformes.InformeServicios
             if (idi is not "es" and not "ca" and not "eu" and not "gl")
             {
                 A3 = " - SCOPE 3";
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Household or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier2_Enterprise)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
                     A3 = " - INDIRECT EM.";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Household or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier2_Enterprise)
+            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
             {
                 A3 = " - EM. INDIRECTAS";
             }
             DataSetsBase.DatasetsUsuario datasets = null;
             // When the online connection fails, neither services nor calculations are added, so
             // both report tables stay empty without an error.
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref datasets) != GEnums.ResultadoBDOnline.inr_ConexionFallida)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datasets) != GEnums.ResultadoBDOnline.Error)
             {
                 foreach (var v in origen.Elementos)
                 {
@@ -177,13 +177,13 @@ namespace ComunesInformes.InformeServicios
                             // Only direct flows of elements that are not aggregated are listed.
                             // The single & means Comprobar is evaluated even for flows that are
                             // not direct.
-                            if (fv.Tipo == GEnums.TipoSeccion.Directo & !EstaAgregado.Comprobar(fv.IdElemento, origen))
+                            if (fv.Tipo == GEnums.TipoSeccion.Servicio & !EstaAgregado.Comprobar(fv.IdElemento, origen))
                             {
                                 string idInforme = "";
                                 string idTipo = "";
                                 // Elements that are not of Dataset type keep an empty type and an
                                 // empty report group.
-                                if (v.Tipo == GEnums.TipoElemento.Dataset)
+                                if (v.Tipo == GEnums.TipoElemento.Generico)
                                 {
                                     idTipo = "generico";
                                     if (idi is not "es" and not "ca" and not "eu" and not "gl")
@@ -198,7 +198,7 @@ namespace ComunesInformes.InformeServicios
                                 if (fv.IdDataset != null)
                                 {
                                     DataSetsBase.Fuentes.Dataset d = null;
-                                    datasets.Datasets.TryCogerValor(fv.IdDataset.Value, ref d);
+                                    datasets.Datasets.TryCogerValor(fv.IdDataset.Value, out d);
                                     sd = d;
                                 }
                                 else if (fv.IdSytaLia != null)
@@ -228,10 +228,10 @@ namespace ComunesInformes.InformeServicios
             if (idi is not "es" and not "ca" and not "eu" and not "gl")
             {
                 A1 = " - SCOPE 1";
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Household or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier2_Enterprise)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
                     A1 = " - DIRECT EMISSIONS";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Household or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier2_Enterprise)
+            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
             {
                 A1 = " - EMISIONES DIRECTAS";
             }
@@ -239,10 +239,10 @@ namespace ComunesInformes.InformeServicios
             if (idi is not "es" and not "ca" and not "eu" and not "gl")
             {
                 A3 = " - SCOPE 3";
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Household or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier2_Enterprise)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
                     A3 = " - INDIRECT EM.";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Household or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier1_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier2_Enterprise)
+            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.ISO14067 or GEnums.Normas.ISO14064Participacion or GEnums.Normas.ISO14064Control)
             {
                 A3 = " - EM. INDIRECTAS";
             }
@@ -252,25 +252,25 @@ namespace ComunesInformes.InformeServicios
             if (idi is not "es" and not "ca" and not "eu" and not "gl")
             {
                 asignacion = "    Allocation {%}";
-                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier3_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier3_Enterprise)
+                if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaParticipacion or GEnums.Normas.ISO14064Participacion)
                 {
                     asignacion = "    Equity share {%}";
                 }
-                else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier4_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier4_Enterprise)
+                else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaControl or GEnums.Normas.ISO14064Control)
                 {
                     asignacion = "    Control {%}";
                 }
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier3_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier3_Enterprise)
+            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaParticipacion or GEnums.Normas.ISO14064Participacion)
             {
                 asignacion = "    Participación {%}";
             }
-            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier4_Oficial or GEnums.Normas.GHGProtocol_PAS_2050_ISO_14067_Tier4_Enterprise)
+            else if (origen.Entorno.IdNormaHuellaCarbono is GEnums.Normas.GHGCorporativaControl or GEnums.Normas.ISO14064Control)
             {
                 asignacion = "    Control {%}";
             }
             DataSetsBase.DatasetsUsuario datasets = null;
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref datasets) != GEnums.ResultadoBDOnline.inr_ConexionFallida)
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datasets) != GEnums.ResultadoBDOnline.Error)
             {
                 foreach (var v in origen.Elementos)
                 {
@@ -279,11 +279,11 @@ namespace ComunesInformes.InformeServicios
 
                         foreach (var fv in v.FlujoDatasetFK)
                         {
-                            if (fv.Tipo == GEnums.TipoSeccion.Directo & !EstaAgregado.Comprobar(fv.IdElemento, origen))
+                            if (fv.Tipo == GEnums.TipoSeccion.Servicio & !EstaAgregado.Comprobar(fv.IdElemento, origen))
                             {
                                 string idInforme = "";
                                 string idTipo = "";
-                                if (v.Tipo == GEnums.TipoElemento.Dataset)
+                                if (v.Tipo == GEnums.TipoElemento.Generico)
                                 {
                                     idTipo = "generico";
                                     if (idi is not "es" and not "ca" and not "eu" and not "gl")
@@ -295,7 +295,7 @@ namespace ComunesInformes.InformeServicios
                                 if (fv.IdDataset != null)
                                 {
                                     DataSetsBase.Fuentes.Dataset d = null;
-                                    datasets.Datasets.TryCogerValor(fv.IdDataset.Value, ref d);
+                                    datasets.Datasets.TryCogerValor(fv.IdDataset.Value, out d);
                                     sd = d;
                                 }
                                 else if (fv.IdSytaLia != null)

@@ -177,7 +177,7 @@ namespace ComunesInformes.InformeVehiculos
 				txtAlcance1 = " - SCOPE 1";
 				// Under the PAS2050 and CVC standards, scopes are labelled as direct and indirect
 				// emissions in place of scope numbers.
-				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
 				{
 					txtAlcance1 = " - DIRECT EMISSIONS";
 				}
@@ -185,7 +185,7 @@ namespace ComunesInformes.InformeVehiculos
 
 			if ((userLang == "es") | (userLang == "ca") | (userLang == "eu") | (userLang == "gl"))
 			{
-				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
 				{
 					txtAlcance1 = " - EMISIONES DIRECTAS";
 				}
@@ -199,7 +199,7 @@ namespace ComunesInformes.InformeVehiculos
 			else
 			{
 				txtAlcance3 = " - SCOPE 3";
-				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
 				{
 					txtAlcance3 = " - INDIRECT EM.";
 				}
@@ -207,7 +207,7 @@ namespace ComunesInformes.InformeVehiculos
 
 			if ((userLang == "es") | (userLang == "ca") | (userLang == "eu") | (userLang == "gl"))
 			{
-				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
 				{
 					txtAlcance3 = " - EM. INDIRECTAS";
 				}
@@ -216,7 +216,7 @@ namespace ComunesInformes.InformeVehiculos
 			DataSetsBase.DatasetsUsuario dsUsuario = null;
 			// A failed lookup of user datasets leaves iVehiculo empty, and the calculations table
 			// is never loaded either.
-			if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref dsUsuario) == GEnums.ResultadoBDOnline.Error)
+			if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out dsUsuario) == GEnums.ResultadoBDOnline.Error)
 				return;
 			string tipoOrigen = "";
 
@@ -256,7 +256,7 @@ namespace ComunesInformes.InformeVehiculos
 								DataSetsBase.Fuentes.Dataset itemLocal = null;
 								// If the id is not found, itemLocal stays null and reading
 								// Item.Nombre below throws.
-								dsUsuario.Datasets.TryCogerValor(hijo.IdDataset.Value, ref itemLocal);
+								dsUsuario.Datasets.TryCogerValor(hijo.IdDataset.Value, out itemLocal);
 								Item = itemLocal;
 							}
 							else if (hijo.IdSytaLia.HasValue)
@@ -295,7 +295,7 @@ namespace ComunesInformes.InformeVehiculos
 			else
 			{
 				txtAlcance1 = " - SCOPE 1";
-				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
 				{
 					txtAlcance1 = " - DIRECT EMISSIONS";
 				}
@@ -303,7 +303,7 @@ namespace ComunesInformes.InformeVehiculos
 
 			if ((userLang == "es") | (userLang == "ca") | (userLang == "eu") | (userLang == "gl"))
 			{
-				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
 				{
 					txtAlcance1 = " - EMISIONES DIRECTAS";
 				}
@@ -317,7 +317,7 @@ namespace ComunesInformes.InformeVehiculos
 			else
 			{
 				txtAlcance3 = " - SCOPE 3";
-				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
 				{
 					txtAlcance3 = " - INDIRECT EM.";
 				}
@@ -325,14 +325,14 @@ namespace ComunesInformes.InformeVehiculos
 
 			if ((userLang == "es") | (userLang == "ca") | (userLang == "eu") | (userLang == "gl"))
 			{
-				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_08) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.CVC) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050_1_2))
+				if ((origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion) | (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control))
 				{
 					txtAlcance3 = " - EM. INDIRECTAS";
 				}
 			}
 
 			DataSetsBase.DatasetsUsuario dsUsuario = null;
-			if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(ref dsUsuario) == GEnums.ResultadoBDOnline.Error)
+			if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out dsUsuario) == GEnums.ResultadoBDOnline.Error)
 				return;
 
 			foreach (DataSetsBase.ACV.Elemento elem in origen.Elementos)
@@ -367,7 +367,7 @@ namespace ComunesInformes.InformeVehiculos
 							if (hijo.IdDataset.HasValue)
 							{
 								DataSetsBase.Fuentes.Dataset itemLocal = null;
-								dsUsuario.Datasets.TryCogerValor(hijo.IdDataset.Value, ref itemLocal);
+								dsUsuario.Datasets.TryCogerValor(hijo.IdDataset.Value, out itemLocal);
 								Item = itemLocal;
 							}
 							else if (hijo.IdSytaLia.HasValue)
@@ -415,7 +415,7 @@ namespace ComunesInformes.InformeVehiculos
 								{
 									// Idu2Cantidad.Value throws if this non-vehicle row has no u2
 									// unit id.
-									if (Globales.Unidades.GCUnidades.GetTipoUnidad(hijo.Idu2Cantidad.Value) != TipoUnidad.LongMasa)
+									if (Globales.Unidades.GCUnidades.GetTipoUnidad(hijo.Idu2Cantidad.Value) != TipoUnidad.Pasajeros_TM)
 									{
 										pcu2PKM = cant1 * cant2;
 										u2PKM = -1;

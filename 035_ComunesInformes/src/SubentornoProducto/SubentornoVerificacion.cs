@@ -121,7 +121,7 @@ public class SubentornoVerificacion : IDisposable
 				or "eu"
 				or "gl":
 				{
-					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2008 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2011)
+					if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
 					{
 						SCOPE1 = " - EMISIONES DIRECTAS";
 					}
@@ -132,7 +132,7 @@ public class SubentornoVerificacion : IDisposable
 			default:
 				{
 					SCOPE1 = " - SCOPE 1";
-					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2008 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2011)
+					if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
 					{
 						SCOPE1 = " - DIRECT EMISSIONS";
 					}
@@ -150,7 +150,7 @@ public class SubentornoVerificacion : IDisposable
 				or "eu"
 				or "gl":
 				{
-					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2008 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2011)
+					if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
 					{
 						SCOPE2 = " - EM. IND. ENERGIA";
 					}
@@ -161,7 +161,7 @@ public class SubentornoVerificacion : IDisposable
 			default:
 				{
 					SCOPE2 = " - SCOPE 2";
-					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2008 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2011)
+					if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
 					{
 						SCOPE2 = " - ENERGY IND.EM.";
 					}
@@ -179,7 +179,7 @@ public class SubentornoVerificacion : IDisposable
 				or "eu"
 				or "gl":
 				{
-					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2008 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2011)
+					if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
 					{
 						SCOPE3 = " - EM. INDIRECTAS";
 					}
@@ -190,7 +190,7 @@ public class SubentornoVerificacion : IDisposable
 			default:
 				{
 					SCOPE3 = " - SCOPE 3";
-					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2008 | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2011)
+					if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
 					{
 						SCOPE3 = " - INDIRECT EM.";
 					}
@@ -209,11 +209,11 @@ public class SubentornoVerificacion : IDisposable
 				or "eu"
 				or "gl":
 				{
-					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_ISO14069__R_ | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2008)
+					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
 					{
 						asignacion = "    Participación {%}";
 					}
-					else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_Corp_Control | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2011)
+					else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
 					{
 						asignacion = "    Control {%}";
 					}
@@ -223,11 +223,11 @@ public class SubentornoVerificacion : IDisposable
 			default:
 				{
 					asignacion = "    Allocation {%}";
-					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_ISO14069__R_ | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2008)
+					if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
 					{
 						asignacion = "    Equity share {%}";
 					}
-					else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGP_Corp_Control | origen.Entorno.IdNormaHuellaCarbono == Normas.PAS2050_2011)
+					else if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control)
 					{
 						asignacion = "    Control {%}";
 					}
@@ -240,7 +240,7 @@ public class SubentornoVerificacion : IDisposable
 		// twice.
 		foreach (DataSetsBase.ACV.Elemento E in origen.Elementos)
 		{
-			if (E.Tipo == TipoElemento.LCI)
+			if (E.Tipo == TipoElemento.Subentorno)
 			{
 				bool subentornoSeSubagrega = false;
 				foreach (DataSetsBase.ACV.Elemento E2 in origen.Elementos)
@@ -252,7 +252,7 @@ public class SubentornoVerificacion : IDisposable
 							DataSetsBase.ACV.FlujoEcoinventAgregado FA = item;
 							// The lookup by Id matches element E itself, so the type test repeats
 							// the outer check on E; Find returns null if no element has that Id.
-							if (FA.IdElementoAgregado == E.Id && origen.Elementos.Find((DataSetsBase.ACV.Elemento x) => x.Id == FA.IdElementoAgregado).Tipo == TipoElemento.LCI)
+							if (FA.IdElementoAgregado == E.Id && origen.Elementos.Find((DataSetsBase.ACV.Elemento x) => x.Id == FA.IdElementoAgregado).Tipo == TipoElemento.Subentorno)
 							{
 								subentornoSeSubagrega = true;
 								break;
