@@ -1,4 +1,5 @@
 using DataSetsBase.ACV;
+using ComunesInformes;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.IO;

@@ -4,8 +4,9 @@ using Ecoinvent;
 using GEnums;
 using GFormatos;
 using Globales;
-using Globales.Fuentes;
-using Globales.Unidades;
+using static Globales.Fuentes;
+using static Globales.Unidades;
+using ComunesInformes;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
@@ -124,10 +125,10 @@ namespace BaseInformesHC
 
 			// Direct and indirect breakdowns are shown only for these corporate carbon-footprint
 			// standards.
-			bool hcarbono = origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGP || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2060 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050Cadena;
+			bool hcarbono = origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGProductos || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.PAS2050 || origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067;
 
 			// Without a connection the annex is left empty and no error is raised.
-			if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario bds) == GEnums.ResultadoBDOnline.SinConexion)
+			if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario bds) == GEnums.ResultadoBDOnline.Error)
 			{
 				return;
 			}
@@ -138,7 +139,7 @@ namespace BaseInformesHC
 			short idu = 0;
 			foreach (uint id in listaBD)
 			{
-				if (!bds.Datasets.TryCogerValor(id, ref dataset))
+				if (!bds.Datasets.TryCogerValor(id, out dataset))
 				{
 					// A single missing or failed dataset stops the whole annex, skipping the
 					// SytaLia and Ecoinvent sections too.
@@ -153,7 +154,7 @@ namespace BaseInformesHC
 				}
 
 				string AString;
-				if (dataset.Seccion != TipoSeccion.TRANSPORTE)
+				if (dataset.Seccion != TipoSeccion.Vehiculo)
 				{
 					AString = GetStringFactor(factores, idu, hcarbono, (idu_mostrar.HasValue ? (" " + UILocal.Cadena<VSeleccionMetodo>("sf69") + " " + GCUnidades.GetNombreUnidad(null, idu_mostrar.Value)) : null));
 				}
@@ -167,28 +168,28 @@ namespace BaseInformesHC
 				string tipo_seccion;
 				switch (dataset.Seccion)
 				{
-					case TipoSeccion.ALMACEN_CAPTURA:
+					case TipoSeccion.Almacen:
 						tipo_seccion = UILocal.Cadena<VSeleccionMetodo>("almacen_captura");
 						break;
-					case TipoSeccion.OBJETOS:
+					case TipoSeccion.MateriaPrima:
 						tipo_seccion = UILocal.Cadena<VSeleccionMetodo>("objeto");
 						break;
-					case TipoSeccion.PRODUCTOS_SECUNDARIOS:
+					case TipoSeccion.Combustible:
 						tipo_seccion = UILocal.Cadena<VSeleccionMetodo>("sf73");
 						break;
-					case TipoSeccion.CONSUMO_ENERGIA:
+					case TipoSeccion.Energia:
 						tipo_seccion = UILocal.Cadena<VSeleccionMetodo>("consumo_de_energia");
 						break;
-					case TipoSeccion.RESIDUOS:
+					case TipoSeccion.Residuo:
 						tipo_seccion = UILocal.Cadena<VSeleccionMetodo>("residuo");
 						break;
-					case TipoSeccion.PROCESOS_SERVICIOS:
+					case TipoSeccion.Servicio:
 						tipo_seccion = UILocal.Cadena<VSeleccionMetodo>("proceso_servicio");
 						break;
-					case TipoSeccion.USO_TERRENO:
+					case TipoSeccion.UsoTerreno:
 						tipo_seccion = UILocal.Cadena<VSeleccionMetodo>("uso_del_terreno");
 						break;
-					case TipoSeccion.TRANSPORTE:
+					case TipoSeccion.Vehiculo:
 						tipo_seccion = UILocal.Cadena<VSeleccionMetodo>("sf193");
 						break;
 					default:
@@ -212,7 +213,7 @@ namespace BaseInformesHC
 				_ = BaseFuentes.Factor.CFactor.Get(ref factores, sytalia, ref iduSF, ref idu_mostrar, metodo);
 
 				string AStringSF;
-				if (sytalia.Seccion != TipoSeccion.TRANSPORTE)
+				if (sytalia.Seccion != TipoSeccion.Vehiculo)
 				{
 					AStringSF = GetStringFactor(factores, iduSF, hcarbono, (idu_mostrar.HasValue ? (" " + UILocal.Cadena<VSeleccionMetodo>("sf69") + " " + GCUnidades.GetNombreUnidad(null, idu_mostrar.Value)) : null));
 				}
@@ -224,28 +225,28 @@ namespace BaseInformesHC
 				string tipo_seccionSF;
 				switch (sytalia.Seccion)
 				{
-					case TipoSeccion.ALMACEN_CAPTURA:
+					case TipoSeccion.Almacen:
 						tipo_seccionSF = UILocal.Cadena<VSeleccionMetodo>("almacen_captura");
 						break;
-					case TipoSeccion.OBJETOS:
+					case TipoSeccion.MateriaPrima:
 						tipo_seccionSF = UILocal.Cadena<VSeleccionMetodo>("objeto");
 						break;
-					case TipoSeccion.PRODUCTOS_SECUNDARIOS:
+					case TipoSeccion.Combustible:
 						tipo_seccionSF = UILocal.Cadena<VSeleccionMetodo>("sf73");
 						break;
-					case TipoSeccion.CONSUMO_ENERGIA:
+					case TipoSeccion.Energia:
 						tipo_seccionSF = UILocal.Cadena<VSeleccionMetodo>("consumo_de_energia");
 						break;
-					case TipoSeccion.RESIDUOS:
+					case TipoSeccion.Residuo:
 						tipo_seccionSF = UILocal.Cadena<VSeleccionMetodo>("residuo");
 						break;
-					case TipoSeccion.PROCESOS_SERVICIOS:
+					case TipoSeccion.Servicio:
 						tipo_seccionSF = UILocal.Cadena<VSeleccionMetodo>("proceso_servicio");
 						break;
-					case TipoSeccion.USO_TERRENO:
+					case TipoSeccion.UsoTerreno:
 						tipo_seccionSF = UILocal.Cadena<VSeleccionMetodo>("uso_del_terreno");
 						break;
-					case TipoSeccion.TRANSPORTE:
+					case TipoSeccion.Vehiculo:
 						tipo_seccionSF = UILocal.Cadena<VSeleccionMetodo>("sf193");
 						break;
 					default:
@@ -286,16 +287,16 @@ namespace BaseInformesHC
 			foreach (CDSFactor factor in factores)
 			{
 				// If several factors share an impact type, the last one wins.
-				if (factor.Impacto == GEnums.TipoImpacto.CALENTAMIENTO_GLOBAL_CO2)
+				if (factor.Impacto == GEnums.TipoImpacto.clima)
 				{
 					CO2 = factor.Valor;
 					idu_CO2 = factor.IdUnidad;
 				}
-				else if (factor.Impacto == GEnums.TipoImpacto.CALENTAMIENTO_GLOBAL_CO2_DIRECTAS)
+				else if (factor.Impacto == GEnums.TipoImpacto.clima_directas)
 				{
 					CO2_Directas = factor.Valor;
 				}
-				else if (factor.Impacto == GEnums.TipoImpacto.CALENTAMIENTO_GLOBAL_CO2_INDIRECTAS)
+				else if (factor.Impacto == GEnums.TipoImpacto.clima_indirectas)
 				{
 					CO2_Indirectas = factor.Valor;
 				}

@@ -1,3 +1,4 @@
+using ComunesInformes;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.IO;

@@ -28,6 +28,23 @@ namespace BaseInformesHC
         }
 
         /// <summary>
+        /// The carbon footprint reports read the climate change result, so the combo lists the
+        /// methods that characterise it (the IPCC ones); a study that is not a carbon footprint
+        /// may use any method. The first one is selected.
+        /// </summary>
+        private void Iniciar()
+        {
+            foreach (GEnums.Metodos m in Enum.GetValues<GEnums.Metodos>())
+            {
+                if (m != GEnums.Metodos.MAXV && (!hcarbono || m.ToString().StartsWith("IPCC")))
+                {
+                    cbMetodo.AñadirItem(m, Globales.FlujosElementales.GCFactores.GetNombreMetodo(m));
+                }
+            }
+            cbMetodo.SelectedIndex = 0;
+        }
+
+        /// <summary>
         /// The basic viewer is not disposed here, while the verification viewer is disposed
         /// explicitly after its modal dialog returns.
         /// </summary>

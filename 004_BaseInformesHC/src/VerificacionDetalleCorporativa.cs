@@ -25,9 +25,9 @@ namespace BaseInformesHC
         /// and base Limpiar still refer to the base instances, so this class repeats both to reach
         /// its own.
         /// </summary>
-        private readonly GenericoCorporativo.InformeVerificacion iGenerico = new GenericoCorporativo.InformeVerificacion();
-        private readonly EcoinventCorporativo.InformeVerificacion iEcoinvent = new EcoinventCorporativo.InformeVerificacion();
-        private readonly EntornoCorporativo.InformeVerificacion iEntorno = new EntornoCorporativo.InformeVerificacion();
+        private readonly ComunesInformes.GenericoCorporativo.InformeVerificacion iGenerico = new ComunesInformes.GenericoCorporativo.InformeVerificacion();
+        private readonly ComunesInformes.EcoinventCorporativo.InformeVerificacion iEcoinvent = new ComunesInformes.EcoinventCorporativo.InformeVerificacion();
+        private readonly ComunesInformes.EntornoCorporativo.InformeVerificacion iEntorno = new ComunesInformes.EntornoCorporativo.InformeVerificacion();
 
         public VerificacionDetalleCorporativa(CCicloVida cva, GEnums.Metodos metodo)
             :base (cva, metodo)

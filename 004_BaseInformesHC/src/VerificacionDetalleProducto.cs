@@ -7,8 +7,7 @@ using DataSetsBase;
 using DataSetsBase.ACV;
 using Microsoft.Reporting.WinForms;
 using Globales;
-using Globales.EnumExt;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using System.Threading;
 using System.Globalization;
 using ComunesInformes;
@@ -30,24 +29,24 @@ namespace BaseInformesHC
         protected InformeVerificacionAnexoFuentes iAnexo2 = new InformeVerificacionAnexoFuentes();
         protected InformeVerificacionHojaCalculos iHojaCalculos = new InformeVerificacionHojaCalculos();
 
-        protected InformeEmisiones.InformeVerificacion iEmisiones = new InformeEmisiones.InformeVerificacion();
-        protected InformeCambiosSuelo.InformeVerificacion iSuelos = new InformeCambiosSuelo.InformeVerificacion();
-        protected InformeAlmacen.InformeVerificacion iAlmacenes = new InformeAlmacen.InformeVerificacion();
-        protected InformeServicios.InformeVerificacion iServicios = new InformeServicios.InformeVerificacion();
-        protected InformeResiduos.InformeVerificacion iResiduos = new InformeResiduos.InformeVerificacion();
-        protected InformeConsumos.InformeVerificacion iConsumos = new InformeConsumos.InformeVerificacion();
-        protected InformeMaterias.InformeVerificacion iMaterias = new InformeMaterias.InformeVerificacion();
-        protected InformeVehiculos.InformeVerificacion iVehiculos = new InformeVehiculos.InformeVerificacion();
-        protected InformeFlujosElementales.InformeVerificacion iFlujosElementales = new InformeFlujosElementales.InformeVerificacion();
-        protected CoproductoProducto.CoproductoVerificacion iCoproducto = new CoproductoProducto.CoproductoVerificacion();
-        protected SubentornoProducto.SubentornoVerificacion iSubentorno = new SubentornoProducto.SubentornoVerificacion();
+        protected ComunesInformes.InformeEmisiones.InformeVerificacion iEmisiones = new ComunesInformes.InformeEmisiones.InformeVerificacion();
+        protected ComunesInformes.InformeCambiosSuelo.InformeVerificacion iSuelos = new ComunesInformes.InformeCambiosSuelo.InformeVerificacion();
+        protected ComunesInformes.InformeAlmacen.InformeVerificacion iAlmacenes = new ComunesInformes.InformeAlmacen.InformeVerificacion();
+        protected ComunesInformes.InformeServicios.InformeVerificacion iServicios = new ComunesInformes.InformeServicios.InformeVerificacion();
+        protected ComunesInformes.InformeResiduos.InformeVerificacion iResiduos = new ComunesInformes.InformeResiduos.InformeVerificacion();
+        protected ComunesInformes.InformeConsumos.InformeVerificacion iConsumos = new ComunesInformes.InformeConsumos.InformeVerificacion();
+        protected ComunesInformes.InformeMaterias.InformeVerificacion iMaterias = new ComunesInformes.InformeMaterias.InformeVerificacion();
+        protected ComunesInformes.InformeVehiculos.InformeVerificacion iVehiculos = new ComunesInformes.InformeVehiculos.InformeVerificacion();
+        protected ComunesInformes.InformeFlujosElementales.InformeVerificacion iFlujosElementales = new ComunesInformes.InformeFlujosElementales.InformeVerificacion();
+        protected ComunesInformes.CoproductoProducto.CoproductoVerificacion iCoproducto = new ComunesInformes.CoproductoProducto.CoproductoVerificacion();
+        protected ComunesInformes.SubentornoProducto.SubentornoVerificacion iSubentorno = new ComunesInformes.SubentornoProducto.SubentornoVerificacion();
         /// <summary>
         /// Private, so derived classes cannot reach these; the corporate class declares its own
         /// instead.
         /// </summary>
-        private readonly GenericoProducto.InformeVerificacion iGenerico = new GenericoProducto.InformeVerificacion();
-        private readonly EcoinventProducto.InformeVerificacion iEcoinvent = new EcoinventProducto.InformeVerificacion();
-        private readonly EntornoProducto.InformeVerificacion iEntorno = new EntornoProducto.InformeVerificacion();
+        private readonly ComunesInformes.GenericoProducto.InformeVerificacion iGenerico = new ComunesInformes.GenericoProducto.InformeVerificacion();
+        private readonly ComunesInformes.EcoinventProducto.InformeVerificacion iEcoinvent = new ComunesInformes.EcoinventProducto.InformeVerificacion();
+        private readonly ComunesInformes.EntornoProducto.InformeVerificacion iEntorno = new ComunesInformes.EntornoProducto.InformeVerificacion();
 
         protected GEnums.Metodos metodo;
         protected ReportViewer repRef;

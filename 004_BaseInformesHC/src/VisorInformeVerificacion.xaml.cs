@@ -94,7 +94,7 @@ namespace BaseInformesHC
         {
             // Corporate standards get the corporate detail report; every other standard gets the
             // product report.
-            if (cva.GetDataset().Entorno.IdNormaHuellaCarbono == Normas.GHGP || cva.GetDataset().Entorno.IdNormaHuellaCarbono == Normas.ISO14064 || cva.GetDataset().Entorno.IdNormaHuellaCarbono == Normas.PAS2060 || cva.GetDataset().Entorno.IdNormaHuellaCarbono == Normas.PAS2050Cadena)
+            if (cva.GetDataset().Entorno.IdNormaHuellaCarbono == Normas.GHGProductos || cva.GetDataset().Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion || cva.GetDataset().Entorno.IdNormaHuellaCarbono == Normas.PAS2050 || cva.GetDataset().Entorno.IdNormaHuellaCarbono == Normas.ISO14067)
             {
                 corporativa = new VerificacionDetalleCorporativa(cva, metodo);
             }

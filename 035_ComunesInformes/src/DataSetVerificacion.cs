@@ -226,6 +226,7 @@ namespace ComunesInformes
             Tables.Add(new iServicioCalculosDataTable());
             Tables.Add(new iVehiculoDataTable());
             Tables.Add(new iVehiculoCalculosDataTable());
+            Tables.Add(new CalculosEntornoDataTable());
         }
 
         public SubentornoDataTable Subentorno => (SubentornoDataTable)Tables["Subentorno"];
@@ -369,7 +370,7 @@ namespace ComunesInformes
                 Columns.Add("alcance", typeof(int));
                 Columns.Add("nombre", typeof(string));
                 Columns.Add("descripcion", typeof(string));
-                Columns.Add("c4", typeof(string));
+                Columns.Add("fecha", typeof(string));
                 Columns.Add("asignacion_valor", typeof(double));
                 Columns.Add("total", typeof(double));
                 Columns.Add("talc", typeof(string));
@@ -382,10 +383,10 @@ namespace ComunesInformes
 
             public CoproductoRow this[int index] => (CoproductoRow)Rows[index];
 
-            public CoproductoRow AddCoproductoRow(string etapa, int alcance, string nombre, string descripcion, string c4, double asignacion_valor, double total, string talc, string alcance1, string alcance2, string alcance3)
+            public CoproductoRow AddCoproductoRow(string etapa, int alcance, string nombre, string descripcion, string fecha, double asignacion_valor, double total, string talc, string alcance1, string alcance2, string alcance3)
             {
                 CoproductoRow row = (CoproductoRow)NewRow();
-                row.ItemArray = new object[] { etapa, alcance, nombre, descripcion, c4, asignacion_valor, total, talc, alcance1, alcance2, alcance3 };
+                row.ItemArray = new object[] { etapa, alcance, nombre, descripcion, fecha, asignacion_valor, total, talc, alcance1, alcance2, alcance3 };
                 Rows.Add(row);
                 return row;
             }
@@ -411,7 +412,7 @@ namespace ComunesInformes
 
             public string descripcion { get => this["descripcion"] as string; set => this["descripcion"] = (object)value ?? DBNull.Value; }
 
-            public string c4 { get => this["c4"] as string; set => this["c4"] = (object)value ?? DBNull.Value; }
+            public string fecha { get => this["fecha"] as string; set => this["fecha"] = (object)value ?? DBNull.Value; }
 
             public double asignacion_valor { get => (double)this["asignacion_valor"]; set => this["asignacion_valor"] = value; }
 
@@ -821,10 +822,10 @@ namespace ComunesInformes
                 Columns.Add("vehiculos1", typeof(double));
                 Columns.Add("rep", typeof(double));
                 Columns.Add("asig", typeof(double));
-                Columns.Add("c13", typeof(double));
-                Columns.Add("c14", typeof(double));
-                Columns.Add("c15", typeof(double));
-                Columns.Add("c16", typeof(double));
+                Columns.Add("total", typeof(double));
+                Columns.Add("total_suelo", typeof(double));
+                Columns.Add("total_almacen", typeof(double));
+                Columns.Add("total_vehiculos", typeof(double));
                 Columns.Add("personalizados", typeof(string));
                 Columns.Add("alcance1", typeof(string));
                 Columns.Add("alcance2", typeof(string));
@@ -836,10 +837,10 @@ namespace ComunesInformes
 
             public GenericoCalculosRow this[int index] => (GenericoCalculosRow)Rows[index];
 
-            public GenericoCalculosRow AddGenericoCalculosRow(int alcance, int id_elemento, double almacenes1, double servicios1, double emisiones1, double consumos1, double suelos1, double flujos1, double objetos1, double residuos1, double vehiculos1, double rep, double asig, double c13, double c14, double c15, double c16, string personalizados, string alcance1, string alcance2, string alcance3, string asignacion)
+            public GenericoCalculosRow AddGenericoCalculosRow(int alcance, int id_elemento, double almacenes1, double servicios1, double emisiones1, double consumos1, double suelos1, double flujos1, double objetos1, double residuos1, double vehiculos1, double rep, double asig, double total, double total_suelo, double total_almacen, double total_vehiculos, string personalizados, string alcance1, string alcance2, string alcance3, string asignacion)
             {
                 GenericoCalculosRow row = (GenericoCalculosRow)NewRow();
-                row.ItemArray = new object[] { alcance, id_elemento, almacenes1, servicios1, emisiones1, consumos1, suelos1, flujos1, objetos1, residuos1, vehiculos1, rep, asig, c13, c14, c15, c16, personalizados, alcance1, alcance2, alcance3, asignacion };
+                row.ItemArray = new object[] { alcance, id_elemento, almacenes1, servicios1, emisiones1, consumos1, suelos1, flujos1, objetos1, residuos1, vehiculos1, rep, asig, total, total_suelo, total_almacen, total_vehiculos, personalizados, alcance1, alcance2, alcance3, asignacion };
                 Rows.Add(row);
                 return row;
             }
@@ -883,13 +884,13 @@ namespace ComunesInformes
 
             public double asig { get => (double)this["asig"]; set => this["asig"] = value; }
 
-            public double c13 { get => (double)this["c13"]; set => this["c13"] = value; }
+            public double total { get => (double)this["total"]; set => this["total"] = value; }
 
-            public double c14 { get => (double)this["c14"]; set => this["c14"] = value; }
+            public double total_suelo { get => (double)this["total_suelo"]; set => this["total_suelo"] = value; }
 
-            public double c15 { get => (double)this["c15"]; set => this["c15"] = value; }
+            public double total_almacen { get => (double)this["total_almacen"]; set => this["total_almacen"] = value; }
 
-            public double c16 { get => (double)this["c16"]; set => this["c16"] = value; }
+            public double total_vehiculos { get => (double)this["total_vehiculos"]; set => this["total_vehiculos"] = value; }
 
             public string personalizados { get => this["personalizados"] as string; set => this["personalizados"] = (object)value ?? DBNull.Value; }
 
@@ -2419,6 +2420,68 @@ namespace ComunesInformes
             public string txtalcance3 { get => this["txtalcance3"] as string; set => this["txtalcance3"] = (object)value ?? DBNull.Value; }
 
             public string calidad { get => this["calidad"] as string; set => this["calidad"] = (object)value ?? DBNull.Value; }
+        }
+
+        public CalculosEntornoDataTable CalculosEntorno => (CalculosEntornoDataTable)Tables["CalculosEntorno"];
+
+        public class CalculosEntornoDataTable : TypedTableBase<CalculosEntornoRow>
+        {
+            public CalculosEntornoDataTable()
+            {
+                TableName = "CalculosEntorno";
+                Columns.Add("alcance", typeof(int));
+                Columns.Add("nombre", typeof(string));
+                Columns.Add("version", typeof(int));
+                Columns.Add("metodo", typeof(string));
+                Columns.Add("total_coproductos", typeof(double));
+                Columns.Add("total_subentornos", typeof(double));
+                Columns.Add("total_ecoinvent", typeof(double));
+                Columns.Add("total_genericos", typeof(double));
+                Columns.Add("total", typeof(double));
+            }
+
+            public int Count => Rows.Count;
+
+            public CalculosEntornoRow this[int index] => (CalculosEntornoRow)Rows[index];
+
+            public CalculosEntornoRow AddCalculosEntornoRow(int alcance, string nombre, int version, string metodo, double total_coproductos, double total_subentornos, double total_ecoinvent, double total_genericos, double total)
+            {
+                CalculosEntornoRow row = (CalculosEntornoRow)NewRow();
+                row.ItemArray = new object[] { alcance, nombre, version, metodo, total_coproductos, total_subentornos, total_ecoinvent, total_genericos, total };
+                Rows.Add(row);
+                return row;
+            }
+
+            protected override DataTable CreateInstance() => new CalculosEntornoDataTable();
+
+            protected override Type GetRowType() => typeof(CalculosEntornoRow);
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new CalculosEntornoRow(builder);
+        }
+
+        public class CalculosEntornoRow : DataRow
+        {
+            internal CalculosEntornoRow(DataRowBuilder builder) : base(builder)
+            {
+            }
+
+            public int alcance { get => (int)this["alcance"]; set => this["alcance"] = value; }
+
+            public string nombre { get => this["nombre"] as string; set => this["nombre"] = (object)value ?? DBNull.Value; }
+
+            public int version { get => (int)this["version"]; set => this["version"] = value; }
+
+            public string metodo { get => this["metodo"] as string; set => this["metodo"] = (object)value ?? DBNull.Value; }
+
+            public double total_coproductos { get => (double)this["total_coproductos"]; set => this["total_coproductos"] = value; }
+
+            public double total_subentornos { get => (double)this["total_subentornos"]; set => this["total_subentornos"] = value; }
+
+            public double total_ecoinvent { get => (double)this["total_ecoinvent"]; set => this["total_ecoinvent"] = value; }
+
+            public double total_genericos { get => (double)this["total_genericos"]; set => this["total_genericos"] = value; }
+
+            public double total { get => (double)this["total"]; set => this["total"] = value; }
         }
     }
 }
