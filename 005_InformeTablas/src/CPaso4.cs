@@ -1,8 +1,8 @@
 using GEnums;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Sesion;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Sesion;
+using static Globales.Unidades;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -12,7 +12,6 @@ using System.Windows.Data;
 using System.Windows.Media;
 using Traductor;
 using static Traductor.UILocal;
-using Unidades;
 
 namespace InformeTablas
 {
@@ -64,7 +63,7 @@ namespace InformeTablas
             wnd.cbNormalizacion.SelectedIndex = 0;
             wnd.cbNormalizacion.Items.Add(new CI(-1, Cadena<VInforme>("(Custom)"), ""));
 
-            for (byte m = 0; m < (byte)Metodos.numero; m++)
+            for (byte m = 0; m < (byte)Metodos.MAXV; m++)
             {
                 List<string> L = new();
 
@@ -321,7 +320,7 @@ namespace InformeTablas
                     child = VisualTreeHelper.GetChild(child, 0);
                     child = VisualTreeHelper.GetChild(child, 0);
                     //Expando su nodo de fila
-                    for (byte m = 0; m < (byte)Metodos.numero; m++)
+                    for (byte m = 0; m < (byte)Metodos.MAXV; m++)
                     {
                         // Walks the visual tree of the group at index m; this assumes one group
                         // container per method, in the same order as the loop, and the Header of
@@ -352,7 +351,7 @@ namespace InformeTablas
             // SortedList.Add throws on duplicate keys, so every method name, and every impact name
             // within one method, must be unique. The sorting puts groups and rows in alphabetical
             // order.
-            for (byte m = 0; m < (byte)Metodos.numero; m++)
+            for (byte m = 0; m < (byte)Metodos.MAXV; m++)
                 sortedList.Add(GCFactores.GetNombreMetodo(((Metodos)m)), (Metodos)m);
 
             foreach(KeyValuePair<string, Metodos> datos in sortedList)

@@ -1,6 +1,6 @@
 using CicloVida;
 using GEnums;
-using Globales.Sesion;
+using static Globales.Sesion;
 using System.Windows;
 using System.Windows.Controls;
 using Application = System.Windows.Application;
@@ -35,7 +35,7 @@ namespace InformeTablas {
             cbPara.Cargar(0);
 
             // Guest users cannot save or copy the table.
-            if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Invitado) {
+            if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura) {
                 btGuardar.IsEnabled = false;
                 btPortapapeles.IsEnabled = false;
             };

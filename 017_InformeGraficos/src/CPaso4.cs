@@ -8,10 +8,9 @@ using System.Windows.Data;
 using System.Windows.Media;
 using DataSetsBase.ACV;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Sesion;
-using Globales.Unidades;
-using Norma3D;
+using static Globales.FlujosElementales;
+using static Globales.Sesion;
+using static Globales.Unidades;
 using Traductor;
 
 namespace InformeGraficos
@@ -71,7 +70,7 @@ namespace InformeGraficos
 
             // Adds one entry for each method and region that has factors; the region string is
             // kept in the entry so the factor can be looked up again later.
-            for (byte metodo = 0; metodo < (byte)GEnums.Metodos.NADA; metodo++)
+            for (byte metodo = 0; metodo < (byte)GEnums.Metodos.MAXV; metodo++)
             {
                 var l = new List<string>();
                 GCFactores.GetRegionesNormalizacion((GEnums.Metodos)metodo, ref l);
@@ -448,7 +447,7 @@ namespace InformeGraficos
                 // Assumes one group container for each method, in the same order; expands the
                 // group that holds the ticked row so its container exists before it is scrolled
                 // to.
-                for (byte z = 0; z < (byte)GEnums.Metodos.NADA; z++)
+                for (byte z = 0; z < (byte)GEnums.Metodos.MAXV; z++)
                 {
                     var item4 = (Expander)VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(depObj, z), 0), 0);
 
@@ -487,7 +486,7 @@ namespace InformeGraficos
             // methods with the same name would make Add throw.
             var l = new SortedList<string, GEnums.Metodos>();
 
-            for (byte metodo = 0; metodo < (byte)GEnums.Metodos.NADA; metodo++)
+            for (byte metodo = 0; metodo < (byte)GEnums.Metodos.MAXV; metodo++)
             {
                 l.Add(GCFactores.GetNombreMetodo((GEnums.Metodos)metodo), (GEnums.Metodos)metodo);
             }
@@ -504,8 +503,8 @@ namespace InformeGraficos
                 {
                     for (var i = listImpactosSDisponibles.Count - 1; i >= 0; i--)
                     {
-                        if (listImpactosSDisponibles[i] == GEnums.TipoImpacto.Azul ||
-                            listImpactosSDisponibles[i] == GEnums.TipoImpacto.Verde)
+                        if (listImpactosSDisponibles[i] == GEnums.TipoImpacto.agua_azul ||
+                            listImpactosSDisponibles[i] == GEnums.TipoImpacto.agua_verde)
                         {
                             listImpactosSDisponibles.RemoveAt(i);
                         }

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
 using Globales;
-using Globales.Sesion;
+using static Globales.Sesion;
 using BaseElementos.Elementos;
 using CicloVida;
 using ComplementosInterfaz;
@@ -42,7 +42,7 @@ namespace InformeGraficos
 			cbPara.Cargar((short)0);
 
 			// Administrators cannot save or copy the chart.
-			if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Administrador)
+			if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura)
 			{
 				btGuardar.IsEnabled = false;
 				btPortapapeles.IsEnabled = false;

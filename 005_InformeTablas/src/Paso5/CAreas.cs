@@ -1,6 +1,6 @@
 using BaseElementos.Elementos;
 using BaseElementos.Totales;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using System.Windows.Controls;
 using System.Windows.Data;
 

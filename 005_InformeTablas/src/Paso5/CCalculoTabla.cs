@@ -1,8 +1,6 @@
 using BaseElementos.Elementos;
 using DataSetsBase.ACV;
-using DataSetsEnums;
 using Globales;
-using InformeTablas.Paso4;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,7 +9,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using ToolsUI;
 
 namespace InformeTablas.Paso5
 {

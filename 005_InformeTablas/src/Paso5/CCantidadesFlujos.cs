@@ -12,12 +12,11 @@ using System.Threading.Tasks;
 using System.Threading;
 
 using Globales;
-using Globales.Unidades;
-using Globales.Textos;
-using Globales.Fuentes;
-using Globales.GEnums;
+using static Globales.Unidades;
+using static Globales.Fuentes;
+using GEnums;
 
-using GEnums = Globales.GEnums; using Traductor;
+using Traductor;
 using GMsj;
 
 namespace InformeTablas.Paso5
@@ -150,7 +149,7 @@ namespace InformeTablas.Paso5
 
             HIniciarContadorFlujos();
 
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) == ResultadoBDOnline.Fallo)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) == ResultadoBDOnline.Error)
             {
                 // If the user's datasets cannot be read, this path returns before queuing
                 // FinFlujos1a1, so the progress window stays open and the window stays disabled.
@@ -168,12 +167,12 @@ namespace InformeTablas.Paso5
 
                 if (r.tieneMateriasPrimas)
                 {
-                    CantidadFlujoGeneral(r, TipoSeccion.MateriasPrimas, dsu, ref flujos, 1);
+                    CantidadFlujoGeneral(r, TipoSeccion.MateriaPrima, dsu, ref flujos, 1);
                     if (vcalc.GetCancelado()) break;
                 }
                 if (r.tieneCombustibles)
                 {
-                    CantidadFlujoGeneral(r, TipoSeccion.Combustibles, dsu, ref flujos, 1);
+                    CantidadFlujoGeneral(r, TipoSeccion.Combustible, dsu, ref flujos, 1);
                     if (vcalc.GetCancelado()) break;
                 }
                 if (r.tieneAlmacenes)
@@ -188,7 +187,7 @@ namespace InformeTablas.Paso5
                 }
                 if (r.tieneTerreno)
                 {
-                    CantidadFlujoGeneral(r, TipoSeccion.Terreno, dsu, ref flujos, 1);
+                    CantidadFlujoGeneral(r, TipoSeccion.UsoTerreno, dsu, ref flujos, 1);
                     if (vcalc.GetCancelado()) break;
                 }
                 if (r.tieneVehiculos)
@@ -198,7 +197,7 @@ namespace InformeTablas.Paso5
                 }
                 if (r.tieneResiduos)
                 {
-                    CantidadFlujoGeneral(r, TipoSeccion.Residuos, dsu, ref flujos, 1);
+                    CantidadFlujoGeneral(r, TipoSeccion.Residuo, dsu, ref flujos, 1);
                     if (vcalc.GetCancelado()) break;
                 }
                 if (r.tieneEnergia)
@@ -208,15 +207,15 @@ namespace InformeTablas.Paso5
                 }
                 if (r.tieneProcesos)
                 {
-                    CantidadFlujoGeneral(r, TipoSeccion.Procesos, dsu, ref flujos, 1);
+                    CantidadFlujoGeneral(r, TipoSeccion.Servicio, dsu, ref flujos, 1);
                     if (vcalc.GetCancelado()) break;
                 }
-                if (r.GetDatosBase().Tipo == TipoElemento.FlujoEcoinvent)
+                if (r.GetDatosBase().Tipo == TipoElemento.Ecoinvent)
                 {
                     CantidadFlujoEcoinvent(r, ref flujos, 1);
                     if (vcalc.GetCancelado()) break;
                 }
-                if (r.GetDatosBase().Tipo == TipoElemento.SubEntorno)
+                if (r.GetDatosBase().Tipo == TipoElemento.Subentorno)
                 {
                     CantidadFlujoSubentorno(r, ref flujos, 1);
                     if (vcalc.GetCancelado()) break;
@@ -289,7 +288,7 @@ namespace InformeTablas.Paso5
 
         private void CalcularElementosCantidades(CicloVida.CCicloVida cv, ref Dictionary<(ulong, TipoFlujo), CicCFlujo> flujos, double factor)
         {
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) == ResultadoBDOnline.Fallo)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) == ResultadoBDOnline.Error)
             {
                 return;
             }
@@ -305,12 +304,12 @@ namespace InformeTablas.Paso5
 
                 if (e.tieneMateriasPrimas)
                 {
-                    CantidadFlujoGeneral(e, TipoSeccion.MateriasPrimas, dsu, ref flujos, factor);
+                    CantidadFlujoGeneral(e, TipoSeccion.MateriaPrima, dsu, ref flujos, factor);
                     if (vcalc.GetCancelado()) break;
                 }
                 if (e.tieneCombustibles)
                 {
-                    CantidadFlujoGeneral(e, TipoSeccion.Combustibles, dsu, ref flujos, factor);
+                    CantidadFlujoGeneral(e, TipoSeccion.Combustible, dsu, ref flujos, factor);
                     if (vcalc.GetCancelado()) break;
                 }
                 if (e.tieneAlmacenes)
@@ -325,7 +324,7 @@ namespace InformeTablas.Paso5
                 }
                 if (e.tieneTerreno)
                 {
-                    CantidadFlujoGeneral(e, TipoSeccion.Terreno, dsu, ref flujos, factor);
+                    CantidadFlujoGeneral(e, TipoSeccion.UsoTerreno, dsu, ref flujos, factor);
                     if (vcalc.GetCancelado()) break;
                 }
                 if (e.tieneVehiculos)
@@ -335,7 +334,7 @@ namespace InformeTablas.Paso5
                 }
                 if (e.tieneResiduos)
                 {
-                    CantidadFlujoGeneral(e, TipoSeccion.Residuos, dsu, ref flujos, factor);
+                    CantidadFlujoGeneral(e, TipoSeccion.Residuo, dsu, ref flujos, factor);
                     if (vcalc.GetCancelado()) break;
                 }
                 if (e.tieneEnergia)
@@ -345,10 +344,10 @@ namespace InformeTablas.Paso5
                 }
                 if (e.tieneProcesos)
                 {
-                    CantidadFlujoGeneral(e, TipoSeccion.Procesos, dsu, ref flujos, factor);
+                    CantidadFlujoGeneral(e, TipoSeccion.Servicio, dsu, ref flujos, factor);
                     if (vcalc.GetCancelado()) break;
                 }
-                if (e.GetDatosBase().Tipo == TipoElemento.FlujoEcoinvent)
+                if (e.GetDatosBase().Tipo == TipoElemento.Ecoinvent)
                 {
                     CantidadFlujoEcoinvent(e, ref flujos, factor);
                     if (vcalc.GetCancelado()) break;
@@ -362,7 +361,7 @@ namespace InformeTablas.Paso5
                 // Los incluidos en lugares fuera de la jerarquía del ciclo de vida son calculados desde el elemento que los incluye.
                 foreach (CElemento e in cv.GetElementos())
                 {
-                    if (e.GetDatosBase().Tipo != TipoElemento.SubEntorno || !GetElementoSeleccionado(e))
+                    if (e.GetDatosBase().Tipo != TipoElemento.Subentorno || !GetElementoSeleccionado(e))
                     {
                         continue;
                     }
@@ -411,7 +410,7 @@ namespace InformeTablas.Paso5
             {
                 if (rowUPR != null)
                 {
-                    if (rowUPR.Tipo == TipoFlujo.FlujoEF)
+                    if (rowUPR.Tipo == TipoFlujo.Elemental)
                     {
                         if (rowUPR.IdCompuesto.HasValue)
                         {
@@ -424,16 +423,16 @@ namespace InformeTablas.Paso5
                             }
                         }
                     }
-                    else if (rowUPR.Tipo == TipoFlujo.FlujoFantasma || rowUPR.Tipo == TipoFlujo.FlujoModelizacionFantasma)
+                    else if (rowUPR.Tipo == TipoFlujo.Fantasma || rowUPR.Tipo == TipoFlujo.FantasmaSinCaracterizar)
                     {
                         if (rowUPR.IdFantasma.HasValue)
                         {
                             BDFuentes.BDEnMemoria.ELCD.Modelo.Fantasma cj = GCFuentes.Fantasmas.GetTabla[rowUPR.IdFantasma.Value];
                             flujo.nombre = cj.Nombre;
-                            flujo.ntipo = rowUPR.Tipo == TipoFlujo.FlujoFantasma ? ResC.CadenaV("sf326") : ResC.CadenaV("sf327");
+                            flujo.ntipo = rowUPR.Tipo == TipoFlujo.Fantasma ? ResC.CadenaV("sf326") : ResC.CadenaV("sf327");
                         }
                     }
-                    else if (rowUPR.Tipo == TipoFlujo.FlujoEcoinvent)
+                    else if (rowUPR.Tipo == TipoFlujo.EcoInvent)
                     {
                         if (rowUPR.IdEcoinvent.HasValue)
                         {
@@ -441,9 +440,9 @@ namespace InformeTablas.Paso5
                             flujo.ntipo = "Ecoinvent v." + GEnums.VersionEcoinvent.GetTxtVersion(rowUPR.IdEcoinvent.Value);
                         }
                     }
-                    else if (rowUPR.Tipo == TipoFlujo.FlujoDataset)
+                    else if (rowUPR.Tipo == TipoFlujo.DatasetUsuario)
                     {
-                        if (rowUPR.IdDataset.HasValue && GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) != ResultadoBDOnline.Fallo)
+                        if (rowUPR.IdDataset.HasValue && GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) != ResultadoBDOnline.Error)
                         {
                             dsu.Datasets.TryCogerValor(rowUPR.IdDataset.Value, out DataSetsBase.Fuentes.Dataset row);
                             if (row != null)
@@ -451,20 +450,20 @@ namespace InformeTablas.Paso5
                                 flujo.nombre = row.Nombre;
                                 flujo.ntipo = row.Seccion switch
                                 {
-                                    TipoSeccion.General => UILocal.Cadena<VInforme>("sf82" /*Propiedades generales*/),
-                                    TipoSeccion.Combustibles => UILocal.Cadena<VInforme>("sf64" /*Combustibles*/),
+                                    TipoSeccion.Almacen => UILocal.Cadena<VInforme>("sf82" /*Propiedades generales*/),
+                                    TipoSeccion.Combustible => UILocal.Cadena<VInforme>("sf64" /*Combustibles*/),
                                     TipoSeccion.Energia => UILocal.Cadena<VInforme>("sf65" /*Energía*/),
-                                    TipoSeccion.MateriasPrimas => UILocal.Cadena<VInforme>("sf52" /*Materias primas*/),
-                                    TipoSeccion.Residuos => UILocal.Cadena<VInforme>("sf66" /*Residuos*/),
-                                    TipoSeccion.Procesos => UILocal.Cadena<VInforme>("sf68" /*Procesos de referencia*/),
-                                    TipoSeccion.Terreno => UILocal.Cadena<VInforme>("sf72" /*Uso del terreno*/),
-                                    TipoSeccion.Vehiculos => UILocal.Cadena<VInforme>("sf74" /*Vehículos y máquinas*/),
+                                    TipoSeccion.MateriaPrima => UILocal.Cadena<VInforme>("sf52" /*Materias primas*/),
+                                    TipoSeccion.Residuo => UILocal.Cadena<VInforme>("sf66" /*Residuos*/),
+                                    TipoSeccion.Servicio => UILocal.Cadena<VInforme>("sf68" /*Procesos de referencia*/),
+                                    TipoSeccion.UsoTerreno => UILocal.Cadena<VInforme>("sf72" /*Uso del terreno*/),
+                                    TipoSeccion.Vehiculo => UILocal.Cadena<VInforme>("sf74" /*Vehículos y máquinas*/),
                                     _ => "",
                                 };
                             }
                         }
                     }
-                    else if (rowUPR.Tipo == TipoFlujo.FlujoSytaLia)
+                    else if (rowUPR.Tipo == TipoFlujo.SytaLia)
                     {
                         if (rowUPR.IdSytaLia.HasValue)
                         {
@@ -472,14 +471,14 @@ namespace InformeTablas.Paso5
                             flujo.nombre = row.Nombre;
                             flujo.ntipo = row.Seccion switch
                             {
-                                TipoSeccion.General => UILocal.Cadena<VInforme>("sf82" /*Propiedades generales*/),
-                                TipoSeccion.Combustibles => UILocal.Cadena<VInforme>("sf64" /*Combustibles*/),
+                                TipoSeccion.Almacen => UILocal.Cadena<VInforme>("sf82" /*Propiedades generales*/),
+                                TipoSeccion.Combustible => UILocal.Cadena<VInforme>("sf64" /*Combustibles*/),
                                 TipoSeccion.Energia => UILocal.Cadena<VInforme>("sf65" /*Energía*/),
-                                TipoSeccion.MateriasPrimas => UILocal.Cadena<VInforme>("sf52" /*Materias primas*/),
-                                TipoSeccion.Residuos => UILocal.Cadena<VInforme>("sf66" /*Residuos*/),
-                                TipoSeccion.Procesos => UILocal.Cadena<VInforme>("sf68" /*Procesos de referencia*/),
-                                TipoSeccion.Terreno => UILocal.Cadena<VInforme>("sf72" /*Uso del terreno*/),
-                                TipoSeccion.Vehiculos => UILocal.Cadena<VInforme>("sf74" /*Vehículos y máquinas*/),
+                                TipoSeccion.MateriaPrima => UILocal.Cadena<VInforme>("sf52" /*Materias primas*/),
+                                TipoSeccion.Residuo => UILocal.Cadena<VInforme>("sf66" /*Residuos*/),
+                                TipoSeccion.Servicio => UILocal.Cadena<VInforme>("sf68" /*Procesos de referencia*/),
+                                TipoSeccion.UsoTerreno => UILocal.Cadena<VInforme>("sf72" /*Uso del terreno*/),
+                                TipoSeccion.Vehiculo => UILocal.Cadena<VInforme>("sf74" /*Vehículos y máquinas*/),
                                 _ => "",
                             };
                         }
@@ -488,7 +487,7 @@ namespace InformeTablas.Paso5
                 }
                 else if (erUPR != null)
                 {
-                    if (erUPR.Tipo == TipoFlujo.FlujoEF)
+                    if (erUPR.Tipo == TipoFlujo.Elemental)
                     {
                         if (erUPR.IdCompuesto.HasValue)
                         {
@@ -604,12 +603,12 @@ namespace InformeTablas.Paso5
         {
             return rf.Tipo switch
             {
-                TipoFlujo.FlujoEF => rf.IdCompuesto.Value,
-                TipoFlujo.FlujoDataset => rf.IdDataset.Value,
-                TipoFlujo.FlujoSytaLia => rf.IdSytaLia.Value,
-                TipoFlujo.FlujoEcoinvent => rf.IdEcoinvent.Value,
-                TipoFlujo.FlujoFantasma => rf.IdFantasma.Value,
-                TipoFlujo.FlujoModelizacionFantasma => rf.IdFantasma.Value,
+                TipoFlujo.Elemental => rf.IdCompuesto.Value,
+                TipoFlujo.DatasetUsuario => rf.IdDataset.Value,
+                TipoFlujo.SytaLia => rf.IdSytaLia.Value,
+                TipoFlujo.EcoInvent => rf.IdEcoinvent.Value,
+                TipoFlujo.Fantasma => rf.IdFantasma.Value,
+                TipoFlujo.FantasmaSinCaracterizar => rf.IdFantasma.Value,
                 _ => UInt64.MaxValue,
             };
         }
@@ -618,8 +617,8 @@ namespace InformeTablas.Paso5
         {
             return ef.Tipo switch
             {
-                TipoFlujo.FlujoEF => ef.IdCompuesto.Value,
-                TipoFlujo.FlujoEcoinvent => ef.IdFlujo.Value,
+                TipoFlujo.Elemental => ef.IdCompuesto.Value,
+                TipoFlujo.EcoInvent => ef.IdFlujo.Value,
                 _ => UInt64.MaxValue,
             };
         }
@@ -657,7 +656,7 @@ namespace InformeTablas.Paso5
                         // The user's UPR table is fetched only once per call and reused for every
                         // dataset, because dt stays non-null after the first fetch. A fetch
                         // failure cancels the whole run.
-                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Fallo)
+                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -698,7 +697,7 @@ namespace InformeTablas.Paso5
 
             foreach (DataSetsBase.ACV.FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == TipoSeccion.Almacenes)
+                if (r.Tipo == TipoSeccion.Almacen)
                 {
                     double cantidad;
                     List<DataSetsBase.Fuentes_Comunes.UPR> dr;
@@ -710,7 +709,7 @@ namespace InformeTablas.Paso5
 
                     if (r.IdDataset.HasValue)
                     {
-                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Fallo)
+                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -751,7 +750,7 @@ namespace InformeTablas.Paso5
                 foreach (DataSetsBase.ACV.FlujoElemental r in el.GetDatosBase().FlujoElementalFK)
                 {
                     CicCFlujo flujo;
-                    if (!flujos.TryGetValue((r.IdFlujoElemental, TipoFlujo.FlujoEF), out flujo))
+                    if (!flujos.TryGetValue((r.IdFlujoElemental, TipoFlujo.Elemental), out flujo))
                     {
                         flujo = new CicCFlujo();
                         var relCF = Globales.FlujosElementales.GCFactores.Tabla[r.IdFlujoElemental];
@@ -761,7 +760,7 @@ namespace InformeTablas.Paso5
                         {
                             flujo.categoria = relCF.Categoria3;
                         }
-                        flujos.Add((r.IdFlujoElemental, TipoFlujo.FlujoEF), flujo);
+                        flujos.Add((r.IdFlujoElemental, TipoFlujo.Elemental), flujo);
                     }
 
                     double cant;
@@ -815,7 +814,7 @@ namespace InformeTablas.Paso5
 
             foreach (DataSetsBase.ACV.FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == TipoSeccion.Vehiculos)
+                if (r.Tipo == TipoSeccion.Vehiculo)
                 {
                     double cantidad;
                     List<DataSetsBase.Fuentes_Comunes.UPR> dr;
@@ -827,7 +826,7 @@ namespace InformeTablas.Paso5
 
                     if (r.IdDataset.HasValue)
                     {
-                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Fallo)
+                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -890,7 +889,7 @@ namespace InformeTablas.Paso5
                     {
                         // With an aggregated element, elementary flows whose compound id lies in
                         // 0x100004..0x100009 are skipped entirely and never reach the totals.
-                        if (rowUPR.Tipo == TipoFlujo.FlujoEF && rowUPR.IdCompuesto >= 0x100004 && rowUPR.IdCompuesto <= 0x100009) // Recursos agua (100004 - 100009) no se incluyen cuando está agregado.
+                        if (rowUPR.Tipo == TipoFlujo.Elemental && rowUPR.IdCompuesto >= 0x100004 && rowUPR.IdCompuesto <= 0x100009) // Recursos agua (100004 - 100009) no se incluyen cuando está agregado.
                         {
                             continue;
                         }

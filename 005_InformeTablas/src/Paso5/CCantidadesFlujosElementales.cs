@@ -4,7 +4,7 @@ using CicloVida;
 using DataSetsBase;
 using DataSetsBase.ACV;
 using DataSetsBase.Fuentes_Comunes;
-using Globales.Unidades;
+using static Globales.Unidades;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -132,7 +132,7 @@ namespace InformeTablas.Paso5
             // One dictionary is reused for every element: it is emptied after each element's rows
             // are added, so each grid row holds the totals of a single element.
             Dictionary<ulong, CicCFlujo> flujos = [];
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == GEnums.ResultadoBDOnline.ERR) return;
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == GEnums.ResultadoBDOnline.Error) return;
 
             foreach (CElemento el in cv.GetElementos())
             {
@@ -141,14 +141,14 @@ namespace InformeTablas.Paso5
                     vcalc.SetTexto(el.GetDatosBase().Nombre);
                     if (el.tieneMateriasPrimas)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.MATERIAS_PRIMAS, dsu, ref flujos, 1);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.MateriaPrima, dsu, ref flujos, 1);
                         // In per-element mode a cancel returns at once. The rows already added for
                         // earlier elements stay in the grid list.
                         if (vcalc.GetCancelado()) return;
                     }
                     if (el.tieneCombustibles)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.CONBUSTIBLES, dsu, ref flujos, 1);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.Combustible, dsu, ref flujos, 1);
                         if (vcalc.GetCancelado()) return;
                     }
                     if (el.tieneAlmacenes)
@@ -163,7 +163,7 @@ namespace InformeTablas.Paso5
                     }
                     if (el.tieneTerreno)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.USOS_SUELO, dsu, ref flujos, 1);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.UsoTerreno, dsu, ref flujos, 1);
                         if (vcalc.GetCancelado()) return;
                     }
                     if (el.tieneVehiculos)
@@ -173,20 +173,20 @@ namespace InformeTablas.Paso5
                     }
                     if (el.tieneResiduos)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.RESIDUOS, dsu, ref flujos, 1);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.Residuo, dsu, ref flujos, 1);
                         if (vcalc.GetCancelado()) return;
                     }
                     if (el.tieneEnergia)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.ENERGETICOS, dsu, ref flujos, 1);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.Energia, dsu, ref flujos, 1);
                         if (vcalc.GetCancelado()) return;
                     }
                     if (el.tieneProcesos)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.PROCESOS, dsu, ref flujos, 1);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.Servicio, dsu, ref flujos, 1);
                         if (vcalc.GetCancelado()) return;
                     }
-                    if (el.GetDatosBase().Tipo == GEnums.TipoElemento.BEcoinvent)
+                    if (el.GetDatosBase().Tipo == GEnums.TipoElemento.Ecoinvent)
                     {
                         CantidadFlujoElementalEcoinvent(el, ref flujos, 1);
                         if (vcalc.GetCancelado()) return;
@@ -266,7 +266,7 @@ namespace InformeTablas.Paso5
         {
             // If the user datasets cannot be loaded, the calculation returns with nothing totalled
             // and no cancel set, so the grid shows empty.
-            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == GEnums.ResultadoBDOnline.ERR) return;
+            if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsu) == GEnums.ResultadoBDOnline.Error) return;
 
             foreach (CElemento el in cv.GetElementos())
             {
@@ -275,14 +275,14 @@ namespace InformeTablas.Paso5
                     vcalc.SetTexto(el.GetDatosBase().Nombre);
                     if (el.tieneMateriasPrimas)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.MATERIAS_PRIMAS, dsu, ref flujos, factor);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.MateriaPrima, dsu, ref flujos, factor);
                         // Break only stops the element loop; the cancel check that follows then
                         // skips the sub-cycle pass.
                         if (vcalc.GetCancelado()) break;
                     }
                     if (el.tieneCombustibles)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.CONBUSTIBLES, dsu, ref flujos, factor);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.Combustible, dsu, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
                     }
                     if (el.tieneAlmacenes)
@@ -297,7 +297,7 @@ namespace InformeTablas.Paso5
                     }
                     if (el.tieneTerreno)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.USOS_SUELO, dsu, ref flujos, factor);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.UsoTerreno, dsu, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
                     }
                     if (el.tieneVehiculos)
@@ -307,20 +307,20 @@ namespace InformeTablas.Paso5
                     }
                     if (el.tieneResiduos)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.RESIDUOS, dsu, ref flujos, factor);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.Residuo, dsu, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
                     }
                     if (el.tieneEnergia)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.ENERGETICOS, dsu, ref flujos, factor);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.Energia, dsu, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
                     }
                     if (el.tieneProcesos)
                     {
-                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.PROCESOS, dsu, ref flujos, factor);
+                        CantidadFlujoElementalGeneral(el, GEnums.TipoSeccion.Servicio, dsu, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
                     }
-                    if (el.GetDatosBase().Tipo == GEnums.TipoElemento.BEcoinvent)
+                    if (el.GetDatosBase().Tipo == GEnums.TipoElemento.Ecoinvent)
                     {
                         CantidadFlujoElementalEcoinvent(el, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
@@ -387,7 +387,7 @@ namespace InformeTablas.Paso5
                     // progress still advances.
                     if (flu.IdDataset.HasValue)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> lfs) == GEnums.ResultadoBDOnline.ERR)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> lfs) == GEnums.ResultadoBDOnline.Error)
                         {
                             // A failure to load user compounds is reported through the cancel
                             // flag, which stops every caller's loop the same way a user cancel
@@ -417,14 +417,14 @@ namespace InformeTablas.Paso5
         {
             foreach (FlujoDataset flu in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (flu.Tipo == GEnums.TipoSeccion.ALMACENES)
+                if (flu.Tipo == GEnums.TipoSeccion.Almacen)
                 {
                     double cantidad = FactorCFlujoGeneral(el, dsu, flu);
                     cantidad *= factor;
                     List<DatasetCompuesto> lf = [];
                     if (flu.IdDataset.HasValue)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> lfs) == GEnums.ResultadoBDOnline.ERR)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> lfs) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -511,7 +511,7 @@ namespace InformeTablas.Paso5
         {
             foreach (FlujoDataset flu in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (flu.Tipo == GEnums.TipoSeccion.VEHICULOS)
+                if (flu.Tipo == GEnums.TipoSeccion.Vehiculo)
                 {
                     // Vehicles use their own factor calculation but otherwise follow the same
                     // compound lookup as the general sections.
@@ -520,7 +520,7 @@ namespace InformeTablas.Paso5
                     List<DatasetCompuesto> lf = [];
                     if (flu.IdDataset.HasValue)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> lfs) == GEnums.ResultadoBDOnline.ERR)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> lfs) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;

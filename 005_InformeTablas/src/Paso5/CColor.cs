@@ -1,9 +1,7 @@
 using BaseElementos.Elementos;
 using BaseElementos.Totales;
 using Ecoinvent;
-using FlujosElementales.Elementales;
 using Globales;
-using InformeTablas.Paso4;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -108,7 +106,7 @@ namespace InformeTablas.Paso5
                 CResultado res2 = new();
                 // Every method up to Tamaño is summed, so the totals for a colour hold all methods
                 // at once, indexed by method and impact.
-                for (int i = 0; i < (int)GEnums.Metodos.Tamaño; i++)
+                for (int i = 0; i < (int)GEnums.Metodos.MAXV; i++)
                 {
                     CResultado resAux = new();
                     el.GetImpactos(ref resAux, (GEnums.Metodos)i);

@@ -74,7 +74,7 @@ internal class CContenidos : CFlujoAgregado
 
         // If reading the user's datasets fails, no rows are added, but the columns are still built
         // and an empty grid is bound.
-        if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out var dsu) != GEnums.ResultadoBDOnline.Fallo)
+        if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out var dsu) != GEnums.ResultadoBDOnline.Error)
         {
             foreach (var el in wnd.ACV.GetElementos())
             {
@@ -82,7 +82,7 @@ internal class CContenidos : CFlujoAgregado
                 if (!el.EstaAgregado() && GetElementoSeleccionado(el))
                 {
                     if (el.tieneMateriasPrimas)
-                        ContenidoGeneral(el, GEnums.TipoSeccion.MateriasPrimas, dsu);
+                        ContenidoGeneral(el, GEnums.TipoSeccion.MateriaPrima, dsu);
 
                     if (el.tieneCombustibles)
                         ContenidoCombustible(el, dsu);
@@ -94,19 +94,19 @@ internal class CContenidos : CFlujoAgregado
                         ContenidoFlujoElemental(el);
 
                     if (el.tieneTerreno)
-                        ContenidoGeneral(el, GEnums.TipoSeccion.Terreno, dsu);
+                        ContenidoGeneral(el, GEnums.TipoSeccion.UsoTerreno, dsu);
 
                     if (el.tieneVehiculos)
                         ContenidoVehiculo(el, dsu);
 
                     if (el.tieneResiduos)
-                        ContenidoGeneral(el, GEnums.TipoSeccion.Residuos, dsu);
+                        ContenidoGeneral(el, GEnums.TipoSeccion.Residuo, dsu);
 
                     if (el.tieneEnergia)
                         ContenidoEnergia(el, dsu);
 
                     if (el.tieneProcesos)
-                        ContenidoGeneral(el, GEnums.TipoSeccion.Procesos, dsu);
+                        ContenidoGeneral(el, GEnums.TipoSeccion.Servicio, dsu);
 
                     if (el.GetDatosBase().Tipo == GEnums.TipoElemento.Ecoinvent)
                         ContenidoEcoinvent(el);
@@ -258,7 +258,7 @@ internal class CContenidos : CFlujoAgregado
         {
             foreach (var fd in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (fd.Tipo == GEnums.TipoSeccion.Combustibles)
+                if (fd.Tipo == GEnums.TipoSeccion.Combustible)
                 {
                     var el2 = new CCombustible(el.GetDataset(), fd, el);
 
@@ -280,7 +280,7 @@ internal class CContenidos : CFlujoAgregado
         {
             foreach (var fd in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (fd.Tipo == GEnums.TipoSeccion.Almacenes)
+                if (fd.Tipo == GEnums.TipoSeccion.Almacen)
                 {
                     var el2 = new CAlmacen(el.GetDataset(), fd, el);
 
@@ -325,7 +325,7 @@ internal class CContenidos : CFlujoAgregado
         {
             foreach (var fd in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (fd.Tipo == GEnums.TipoSeccion.Vehiculos)
+                if (fd.Tipo == GEnums.TipoSeccion.Vehiculo)
                 {
                     var el2 = new CVehiculo(el.GetDataset(), fd, el);
 

@@ -8,13 +8,12 @@ using BaseElementos.Totales;
 using DataSetsBase.ACV;
 using BDFuentes;
 using Globales;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using Traductor;
 using GEnums;
 using ElEcoinvent;
 using BaseFuentes.Factor;
-using InformeTablas.FormatoValores;
-using Globales.Unidades;
+using static Globales.Unidades;
 
 namespace InformeTablas.Paso5
 {

@@ -1,6 +1,6 @@
 using DataSetsBase.ACV;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 using BaseElementos;
 using BaseElementos.Elementos;
 using BaseElementos.Totales;

@@ -6,7 +6,7 @@ using DataSetsBase;
 using DataSetsBase.Fuentes_Comunes;
 using Ecoinvent;
 using Globales;
-using GProgramas;
+using GEnums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,8 +14,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Unidades;
-using static DataSetsBase.ACV;
+using DataSetsBase.ACV;
 
 namespace InformeTablas.Paso5
 {
@@ -189,7 +188,7 @@ namespace InformeTablas.Paso5
             }
             if (el.tieneTerreno)
             {
-                FlujoGeneral(el, TipoSeccion.Terreno, ref flujos, factor);
+                FlujoGeneral(el, TipoSeccion.UsoTerreno, ref flujos, factor);
                 if (vcalc.GetCancelado()) return;
             }
             if (el.tieneVehiculos)
@@ -209,17 +208,17 @@ namespace InformeTablas.Paso5
             }
             if (el.tieneProcesos)
             {
-                FlujoGeneral(el, TipoSeccion.Proceso, ref flujos, factor);
+                FlujoGeneral(el, TipoSeccion.Servicio, ref flujos, factor);
                 if (vcalc.GetCancelado()) return;
             }
-            if (el.GetDatosBase().Tipo == TipoElemento.ECOINVENT)
+            if (el.GetDatosBase().Tipo == TipoElemento.Ecoinvent)
             {
                 FlujoEcoinvent(el, ref flujos, factor);
                 if (vcalc.GetCancelado()) return;
             }
             // In per-element mode, a sub-environment is expanded as part of its own element. Its
             // nested flows therefore appear under that element's name.
-            if (el.GetDatosBase().Tipo == TipoElemento.ENTORNO)
+            if (el.GetDatosBase().Tipo == TipoElemento.Subentorno)
                 FlujoSubentorno(el, ref flujos, factor);
         }
         void FinFlujos1a1()
@@ -294,7 +293,7 @@ namespace InformeTablas.Paso5
                     }
                     if (el.tieneTerreno)
                     {
-                        FlujoGeneral(el, TipoSeccion.Terreno, ref flujos, factor);
+                        FlujoGeneral(el, TipoSeccion.UsoTerreno, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
                     }
                     if (el.tieneVehiculos)
@@ -314,10 +313,10 @@ namespace InformeTablas.Paso5
                     }
                     if (el.tieneProcesos)
                     {
-                        FlujoGeneral(el, TipoSeccion.Proceso, ref flujos, factor);
+                        FlujoGeneral(el, TipoSeccion.Servicio, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
                     }
-                    if (el.GetDatosBase().Tipo == TipoElemento.ECOINVENT)
+                    if (el.GetDatosBase().Tipo == TipoElemento.Ecoinvent)
                     {
                         FlujoEcoinvent(el, ref flujos, factor);
                         if (vcalc.GetCancelado()) break;
@@ -329,7 +328,7 @@ namespace InformeTablas.Paso5
             // Sub-environments are expanded only after every direct element has been processed.
             // This pass is skipped once a cancellation has happened.
             foreach (CElemento el in cv.GetElementos())
-                if (el.GetDatosBase().Tipo == TipoElemento.ENTORNO && GetElementoSeleccionado(el))
+                if (el.GetDatosBase().Tipo == TipoElemento.Subentorno && GetElementoSeleccionado(el))
                 {
                     FlujoSubentorno(el, ref flujos, factor);
                     if (vcalc.GetCancelado()) return;
@@ -410,7 +409,7 @@ namespace InformeTablas.Paso5
                 erUPR = null;
                 switch (rowUPR.Tipo)
                 {
-                    case TipoFlujo.Compuesto:
+                    case TipoFlujo.Elemental:
                         if (rowUPR.IdCompuesto.HasValue)
                         {
                             FlujosElementalesDS.Compuesto row = Globales.FlujosElementales.GCFactores.Tabla[rowUPR.IdCompuesto.Value];
@@ -430,7 +429,7 @@ namespace InformeTablas.Paso5
                         }
                         break;
                     case TipoFlujo.Fantasma:
-                    case TipoFlujo.Proceso:
+                    case TipoFlujo.FantasmaSinCaracterizar:
                         if (rowUPR.IdFantasma.HasValue)
                         {
                             BDFuentes.BDEnMemoria.ELCD.Modelo.Fantasma f = Globales.Fuentes.GCFuentes.Fantasmas.GetTabla[rowUPR.IdFantasma.Value];
@@ -438,7 +437,7 @@ namespace InformeTablas.Paso5
                             v.ntipo = rowUPR.Tipo == TipoFlujo.Fantasma ? Traductor.UILocal.Cadena<VInforme>("sf326") : Traductor.UILocal.Cadena<VInforme>("sf327");
                         }
                         break;
-                    case TipoFlujo.Ecoinvent:
+                    case TipoFlujo.EcoInvent:
                         if (rowUPR.IdEcoinvent.HasValue)
                             erUPR = new DataSetsBase.Ecoinvent.UPR
                             {
@@ -447,7 +446,7 @@ namespace InformeTablas.Paso5
                                 IdFlujo = rowUPR.IdEcoinvent,
                                 IdU_Cantidad = rowUPR.IduCantidad,
                                 IdU_Cantidad2 = rowUPR.IduCantidad2,
-                                Tipo = TipoFlujo.Ecoinvent
+                                Tipo = TipoFlujo.EcoInvent
                             };
                         break;
                     case TipoFlujo.SytaLia:
@@ -459,7 +458,7 @@ namespace InformeTablas.Paso5
                             {
                                 default:
                                     v.ntipo = ""; break;
-                                case TipoSeccion.Entorno:
+                                case TipoSeccion.Almacen:
                                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf82"); break;
                                 case TipoSeccion.Combustible:
                                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf64"); break;
@@ -469,9 +468,9 @@ namespace InformeTablas.Paso5
                                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf52"); break;
                                 case TipoSeccion.Residuo:
                                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf66"); break;
-                                case TipoSeccion.Proceso:
+                                case TipoSeccion.Servicio:
                                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf68"); break;
-                                case TipoSeccion.Terreno:
+                                case TipoSeccion.UsoTerreno:
                                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf72"); break;
                                 case TipoSeccion.Vehiculo:
                                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf74"); break;
@@ -490,8 +489,8 @@ namespace InformeTablas.Paso5
                             }
                         }
                         break;
-                    case TipoFlujo.Dataset:
-                        if (rowUPR.IdDataset.HasValue && Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario ds) != GEnums.ResultadoBDOnline.ERROR)
+                    case TipoFlujo.DatasetUsuario:
+                        if (rowUPR.IdDataset.HasValue && Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario ds) != GEnums.ResultadoBDOnline.Error)
                         {
                             ds.Datasets.TryCogerValor(rowUPR.IdDataset.Value, out DataSetsBase.Fuentes.Dataset f);
                             if(f != null)
@@ -501,7 +500,7 @@ namespace InformeTablas.Paso5
                                 {
                                     default:
                                         v.ntipo = ""; break;
-                                    case TipoSeccion.Entorno:
+                                    case TipoSeccion.Almacen:
                                         v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf82"); break;
                                     case TipoSeccion.Combustible:
                                         v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf64"); break;
@@ -511,9 +510,9 @@ namespace InformeTablas.Paso5
                                         v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf52"); break;
                                     case TipoSeccion.Residuo:
                                         v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf66"); break;
-                                    case TipoSeccion.Proceso:
+                                    case TipoSeccion.Servicio:
                                         v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf68"); break;
-                                    case TipoSeccion.Terreno:
+                                    case TipoSeccion.UsoTerreno:
                                         v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf72"); break;
                                     case TipoSeccion.Vehiculo:
                                         v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf74"); break;
@@ -540,7 +539,7 @@ namespace InformeTablas.Paso5
             }
             if (erUPR != null)
             {
-                if (erUPR.Tipo == TipoFlujo.Compuesto)
+                if (erUPR.Tipo == TipoFlujo.Elemental)
                 {
                     FlujosElementalesDS.Compuesto row = Globales.FlujosElementales.GCFactores.Tabla[erUPR.IdCompuesto.Value];
                     v.nombre = row.Nombre;
@@ -615,17 +614,17 @@ namespace InformeTablas.Paso5
             {
                 default:
                     return ulong.MaxValue;
-                case TipoFlujo.Compuesto:
+                case TipoFlujo.Elemental:
                     return rf.IdCompuesto.Value;
-                case TipoFlujo.Dataset:
+                case TipoFlujo.DatasetUsuario:
                     return rf.IdDataset.Value;
                 case TipoFlujo.SytaLia:
                     return rf.IdSytaLia.Value;
-                case TipoFlujo.Ecoinvent:
+                case TipoFlujo.EcoInvent:
                     return rf.IdEcoinvent.Value;
                 case TipoFlujo.Fantasma:
                     return rf.IdFantasma.Value;
-                case TipoFlujo.Proceso:
+                case TipoFlujo.FantasmaSinCaracterizar:
                     return rf.IdFantasma.Value;
             }
         }
@@ -635,9 +634,9 @@ namespace InformeTablas.Paso5
             {
                 default:
                     return ulong.MaxValue;
-                case TipoFlujo.Compuesto:
+                case TipoFlujo.Elemental:
                     return rf.IdCompuesto.Value;
-                case TipoFlujo.Ecoinvent:
+                case TipoFlujo.EcoInvent:
                     return rf.IdFlujo.Value;
             }
         }
@@ -653,7 +652,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.ERROR)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -701,7 +700,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.ERROR)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -736,13 +735,13 @@ namespace InformeTablas.Paso5
         {
             foreach (FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == TipoSeccion.Entorno)
+                if (r.Tipo == TipoSeccion.Almacen)
                 {
                     List<UPR> row = new List<UPR>();
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.ERROR)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -791,13 +790,13 @@ namespace InformeTablas.Paso5
             {
                 // Elemental flows share the compound key space. The same compound reached through
                 // a dataset UPR therefore lands in the same entry.
-                if (!flujos.TryGetValue((r.IdFlujoElemental, TipoFlujo.Compuesto), out C_iCFlujo v))
+                if (!flujos.TryGetValue((r.IdFlujoElemental, TipoFlujo.Elemental), out C_iCFlujo v))
                 {
                     v = new C_iCFlujo();
                     FlujosElementalesDS.Compuesto row = Globales.FlujosElementales.GCFactores.Tabla[r.IdFlujoElemental];
                     v.nombre = row.Nombre;
                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf81");
-                    flujos.Add((r.IdFlujoElemental, TipoFlujo.Compuesto), v);
+                    flujos.Add((r.IdFlujoElemental, TipoFlujo.Elemental), v);
                 }
                 CFlujoElemental flujo = new CFlujoElemental(el.GetDataset(), r, el);
                 // Impacts are computed one method at a time, so each method gets its own
@@ -838,7 +837,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.ERROR)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -879,7 +878,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.ERROR)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -938,7 +937,7 @@ namespace InformeTablas.Paso5
                     // For aggregated elements, compound flows with ids 1048580 to 1048585
                     // inclusive are skipped entirely. They add nothing to any flow total.
                     if (el.EstaAgregado() && 
-                        rowUPR.Tipo == TipoFlujo.Compuesto &&
+                        rowUPR.Tipo == TipoFlujo.Elemental &&
                         rowUPR.IdCompuesto >= 1048580 && rowUPR.IdCompuesto <= 1048585)
                         continue;
 

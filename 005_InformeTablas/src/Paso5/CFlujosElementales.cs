@@ -2,7 +2,7 @@ using BaseElementos.Elementos;
 using BaseElementos.Flujos_elementales;
 using DataSetsBase.Ecoinvent;
 using DataSetsBase.Fuentes_Comunes;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using GEnums;
 using GFormatos;
 using System;
@@ -164,7 +164,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneMateriasPrimas)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Material, ref flujos, 1);
+                        FlujoElementalGeneral(el, TipoSeccion.MateriaPrima, ref flujos, 1);
                         if (vcalc.GetCancelado())
                         {
                             // Cancelling inside an element drops that element's partial totals.
@@ -202,7 +202,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneTerreno)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Terreno, ref flujos, 1);
+                        FlujoElementalGeneral(el, TipoSeccion.UsoTerreno, ref flujos, 1);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -238,7 +238,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneProcesos)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Procesos, ref flujos, 1);
+                        FlujoElementalGeneral(el, TipoSeccion.Servicio, ref flujos, 1);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -347,7 +347,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneMateriasPrimas)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Material, ref flujos, factor);
+                        FlujoElementalGeneral(el, TipoSeccion.MateriaPrima, ref flujos, factor);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -383,7 +383,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneTerreno)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Terreno, ref flujos, factor);
+                        FlujoElementalGeneral(el, TipoSeccion.UsoTerreno, ref flujos, factor);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -419,7 +419,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneProcesos)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Procesos, ref flujos, factor);
+                        FlujoElementalGeneral(el, TipoSeccion.Servicio, ref flujos, factor);
                         if (vcalc.GetCancelado())
                         {
                             return;

@@ -13,9 +13,8 @@ using DataSetsBase.ACV;
 using ElEcoinvent;
 using GEnums;
 using Globales;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using Traductor;
-using Unidades;
 using static BaseElementos.Totales.CResultado;
 using static Traductor.UILocal;
 
@@ -62,7 +61,7 @@ namespace InformeTablas.Paso5
                     if (!elgen.EstaAgregado())
                     {
                          if(elgen.tieneMateriasPrimas)
-                            CargarGeneral(elgen, TipoSeccion.MateriasPrimas, (byte)CPaso5.Tipos.MaMateriasPrimas, ref res);
+                            CargarGeneral(elgen, TipoSeccion.MateriaPrima, (byte)CPaso5.Tipos.MaMateriasPrimas, ref res);
 
                         if (elgen.tieneCombustibles)
                             CargarCombustibles(elgen, ref res);
@@ -74,19 +73,19 @@ namespace InformeTablas.Paso5
                             CargarFlujosElementales(elgen, ref res);
 
                         if(elgen.tieneTerreno)
-                            CargarGeneral(elgen, TipoSeccion.Terreno, (byte)CPaso5.Tipos.MaTerreno, ref res);
+                            CargarGeneral(elgen, TipoSeccion.UsoTerreno, (byte)CPaso5.Tipos.MaTerreno, ref res);
 
                         if(elgen.tieneVehiculos)
                             CargarVehiculos(elgen, ref res);
 
                         if(elgen.tieneResiduos)
-                            CargarGeneral(elgen, TipoSeccion.Residuos, (byte)CPaso5.Tipos.MaResiduos, ref res);
+                            CargarGeneral(elgen, TipoSeccion.Residuo, (byte)CPaso5.Tipos.MaResiduos, ref res);
 
                         if(elgen.tieneEnergia)
                             CargarEnergias(elgen, ref res);
 
                         if(elgen.tieneProcesos)
-                            CargarGeneral(elgen, TipoSeccion.Procesos, (byte)CPaso5.Tipos.MaProcesos, ref res);
+                            CargarGeneral(elgen, TipoSeccion.Servicio, (byte)CPaso5.Tipos.MaProcesos, ref res);
 
                         // Ecoinvent elements are identified by type rather than by a tiene flag,
                         // so they are checked after all the flag-driven sections.
@@ -98,17 +97,17 @@ namespace InformeTablas.Paso5
             // Transport and product elements are handled in a second pass because their impacts
             // come whole from GetImpactos, not from per-section flows.
             foreach (CElemento elt in wnd.ACV.GetElementos())
-                if(elt.GetDatosBase().Tipo == TipoElemento.Transporte || elt.GetDatosBase().Tipo == TipoElemento.Producto)
+                if(elt.GetDatosBase().Tipo == TipoElemento.Coproducto || elt.GetDatosBase().Tipo == TipoElemento.Subentorno)
                     if (GetElementoSeleccionado(elt))
                         if (!elt.EstaAgregado())
                         {
-                            if(elt.GetDatosBase().Tipo == TipoElemento.Transporte)
+                            if(elt.GetDatosBase().Tipo == TipoElemento.Coproducto)
                             {
                                 CResultado cResultado = new CResultado();
                                 // Transport impacts are requested one method at a time and merged
                                 // per method, so each method's figures land only in that method's
                                 // slot.
-                                for (byte metodo = 0; metodo < (int)Metodos.MAX; metodo++)
+                                for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                                 {
                                     CResultado l2 = new CResultado();
                                     elt.GetImpactos(ref l2, (Metodos)metodo);
@@ -191,7 +190,7 @@ namespace InformeTablas.Paso5
                     if (!el.EstaAgregado())
                     {
                         if (el.tieneMateriasPrimas)
-                            CargarGeneral(el, TipoSeccion.MateriasPrimas, (byte)CPaso5.Tipos.MaMateriasPrimas, ref res);
+                            CargarGeneral(el, TipoSeccion.MateriaPrima, (byte)CPaso5.Tipos.MaMateriasPrimas, ref res);
 
                         if (el.tieneCombustibles)
                             CargarCombustibles(el, ref res);
@@ -203,31 +202,31 @@ namespace InformeTablas.Paso5
                             CargarFlujosElementales(el, ref res);
 
                         if (el.tieneTerreno)
-                            CargarGeneral(el, TipoSeccion.Terreno, (byte)CPaso5.Tipos.MaTerreno, ref res);
+                            CargarGeneral(el, TipoSeccion.UsoTerreno, (byte)CPaso5.Tipos.MaTerreno, ref res);
 
                         if (el.tieneVehiculos)
                             CargarVehiculos(el, ref res);
 
                         if (el.tieneResiduos)
-                            CargarGeneral(el, TipoSeccion.Residuos, (byte)CPaso5.Tipos.MaResiduos, ref res);
+                            CargarGeneral(el, TipoSeccion.Residuo, (byte)CPaso5.Tipos.MaResiduos, ref res);
 
                         if (el.tieneEnergia)
                             CargarEnergias(el, ref res);
 
                         if (el.tieneProcesos)
-                            CargarGeneral(el, TipoSeccion.Procesos, (byte)CPaso5.Tipos.MaProcesos, ref res);
+                            CargarGeneral(el, TipoSeccion.Servicio, (byte)CPaso5.Tipos.MaProcesos, ref res);
 
                         if (el.GetDatosBase().Tipo == TipoElemento.Ecoinvent)
                             CargarEcoinvent(el, ref res);
 
                         // Unlike the normal mode, transport and product impacts are added in the
                         // same pass as the sections, so they stay tied to this element.
-                        if (el.GetDatosBase().Tipo == TipoElemento.Transporte || el.GetDatosBase().Tipo == TipoElemento.Producto)
+                        if (el.GetDatosBase().Tipo == TipoElemento.Coproducto || el.GetDatosBase().Tipo == TipoElemento.Subentorno)
                         {
-                            if (el.GetDatosBase().Tipo == TipoElemento.Transporte)
+                            if (el.GetDatosBase().Tipo == TipoElemento.Coproducto)
                             {
                                 CResultado cResultado = new CResultado();
-                                for (byte metodo = 0; metodo < (int)Metodos.MAX; metodo++)
+                                for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                                 {
                                     CResultado l2 = new CResultado();
                                     el.GetImpactos(ref l2, (Metodos)metodo);
@@ -275,7 +274,7 @@ namespace InformeTablas.Paso5
                 {
                     CCalculable cel = new CElementoCalculo(el.GetDataset(), fds, el);
 
-                    for(byte metodo=0; metodo < (int)Metodos.MAX; metodo++)
+                    for(byte metodo=0; metodo < (int)Metodos.MAXV; metodo++)
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
@@ -294,11 +293,11 @@ namespace InformeTablas.Paso5
         static void CargarCombustibles(CElemento el, ref CResultado[] res)
         {
             foreach (FlujoDataset fds in el.GetDatosBase().FlujoDatasetFK)
-                if (fds.Tipo == TipoSeccion.Combustibles)
+                if (fds.Tipo == TipoSeccion.Combustible)
                 {
                     CCalculable cel = new CCombustible(el.GetDataset(), fds, el);
 
-                    for (byte metodo = 0; metodo < (int)Metodos.MAX; metodo++)
+                    for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
@@ -312,11 +311,11 @@ namespace InformeTablas.Paso5
         static void CargarAlmacenes(CElemento el, ref CResultado[] res)
         {
             foreach (FlujoDataset fds in el.GetDatosBase().FlujoDatasetFK)
-                if (fds.Tipo == TipoSeccion.Almacenes)
+                if (fds.Tipo == TipoSeccion.Almacen)
                 {
                     CCalculable cel = new CAlmacen(el.GetDataset(), fds, el);
 
-                    for (byte metodo = 0; metodo < (int)Metodos.MAX; metodo++)
+                    for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
@@ -336,7 +335,7 @@ namespace InformeTablas.Paso5
                 {
                     CCalculable cel = new CFlujoElemental(el.GetDataset(), fel, el);
 
-                    for (byte metodo = 0; metodo < (int)Metodos.MAX; metodo++)
+                    for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
@@ -350,11 +349,11 @@ namespace InformeTablas.Paso5
         static void CargarVehiculos(CElemento el, ref CResultado[] res)
         {
             foreach (FlujoDataset fds in el.GetDatosBase().FlujoDatasetFK)
-                if (fds.Tipo == TipoSeccion.Vehiculos)
+                if (fds.Tipo == TipoSeccion.Vehiculo)
                 {
                     CCalculable cel = new CVehiculo(el.GetDataset(), fds, el);
 
-                     for(byte metodo=0; metodo < (int)Metodos.MAX; metodo++)
+                     for(byte metodo=0; metodo < (int)Metodos.MAXV; metodo++)
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
@@ -368,11 +367,11 @@ namespace InformeTablas.Paso5
         static void CargarEnergias(CElemento el, ref CResultado[] res)
         {
             foreach (FlujoDataset fds in el.GetDatosBase().FlujoDatasetFK)
-                if (fds.Tipo == TipoSeccion.ConsumosEnergia)
+                if (fds.Tipo == TipoSeccion.Energia)
                 {
                     CCalculable cel = new CConsumoEnergia(el.GetDataset(), fds, el);
 
-                    for (byte metodo = 0; metodo < (int)Metodos.MAX; metodo++)
+                    for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
@@ -392,7 +391,7 @@ namespace InformeTablas.Paso5
             {
                 CCalculable cel = new CElEcoinvent(el.GetDataset(), fds, el);
 
-                for (byte metodo = 0; metodo < (int)Metodos.MAX; metodo++)
+                for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                 {
                     CResultado eta = new CResultado();
                     cel.CalcularImpactos(ref eta, (Metodos)metodo);
@@ -409,7 +408,7 @@ namespace InformeTablas.Paso5
                 {
                     CCalculable cel = new ElEcoinvent.CElAgregado(el.GetDataset(), fds, wnd.ACV.GetElementos());
 
-                    for (byte metodo = 0; metodo < (int)Metodos.MAX; metodo++)
+                    for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);

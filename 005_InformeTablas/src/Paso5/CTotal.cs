@@ -3,9 +3,8 @@ using BaseElementos.Totales;
 using DataSetsBase;
 using GEnums;
 using Globales;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using Traductor;
-using Unidades;
 using static BaseElementos.Totales.CResultado;
 
 namespace InformeTablas.Paso5
@@ -27,7 +26,7 @@ namespace InformeTablas.Paso5
             foreach (CElemento elgen in wnd.ACV.GetElementos())
                 if (GetElementoSeleccionado(elgen))
                     if (!elgen.EstaAgregado())
-                        for(byte metodo=0; metodo < (int)Metodos.MAX; metodo++)
+                        for(byte metodo=0; metodo < (int)Metodos.MAXV; metodo++)
                         {
                             BaseElementos.Totales.CResultado eta = new BaseElementos.Totales.CResultado();
                             elgen.GetImpactos(ref eta, (Metodos)metodo);

@@ -5,7 +5,7 @@ using BaseElementos.Elementos;
 using BaseElementos.Totales;
 using DataSetsBase.ACV;
 using GEnums;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using Color = System.Drawing.Color;
 using static Traductor.UILocal;
 

@@ -4,7 +4,7 @@ using BaseElementos.Elementos;
 using BaseElementos.Totales;
 using DataSetsBase.ACV;
 using GEnums;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using static Traductor.UILocal;
 
 namespace InformeGraficos.Paso5;
@@ -27,7 +27,7 @@ internal class CContenidos : CFlujoAgregado
             {
                 if (elemento.tieneMateriasPrimas)
                 {
-                    ContenidoGeneral(elemento, TipoSeccion.Materia_Prima);
+                    ContenidoGeneral(elemento, TipoSeccion.MateriaPrima);
                 }
 
                 if (elemento.tieneCombustibles)
@@ -47,7 +47,7 @@ internal class CContenidos : CFlujoAgregado
 
                 if (elemento.tieneTerreno)
                 {
-                    ContenidoGeneral(elemento, TipoSeccion.Terreno);
+                    ContenidoGeneral(elemento, TipoSeccion.UsoTerreno);
                 }
 
                 if (elemento.tieneVehiculos)
@@ -57,7 +57,7 @@ internal class CContenidos : CFlujoAgregado
 
                 if (elemento.tieneResiduos)
                 {
-                    ContenidoGeneral(elemento, TipoSeccion.Residuos);
+                    ContenidoGeneral(elemento, TipoSeccion.Residuo);
                 }
 
                 if (elemento.tieneEnergia)
@@ -67,7 +67,7 @@ internal class CContenidos : CFlujoAgregado
 
                 if (elemento.tieneProcesos)
                 {
-                    ContenidoGeneral(elemento, TipoSeccion.Proceso_unitario);
+                    ContenidoGeneral(elemento, TipoSeccion.Servicio);
                 }
 
                 // The type checks run in addition to the content flags, so an element can list
@@ -77,7 +77,7 @@ internal class CContenidos : CFlujoAgregado
                     ContenidoEcoinvent(elemento);
                 }
 
-                if (elemento.GetDatosBase().Tipo == TipoElemento.Subsistema)
+                if (elemento.GetDatosBase().Tipo == TipoElemento.Subentorno)
                 {
                     ContenidoSubentorno(elemento);
                 }

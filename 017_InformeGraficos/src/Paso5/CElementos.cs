@@ -1,7 +1,7 @@
 using BaseElementos.Totales;
 using GEnums;
 using static Traductor.UILocal;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 
 namespace InformeGraficos.Paso5;
 

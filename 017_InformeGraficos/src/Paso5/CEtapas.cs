@@ -1,7 +1,7 @@
 using System.Linq;
 using BaseElementos.Totales;
 using DataSetsBase.ACV;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using static Traductor.UILocal;
 
 namespace InformeGraficos.Paso5;

@@ -118,7 +118,7 @@ namespace InformeGraficos.Paso5
 
                     if (el.tieneMateriasPrimas)
                     {
-                        FlujoGeneral(el, GEnums.TipoSeccion.MateriasPrimas, ref flujos, factor);
+                        FlujoGeneral(el, GEnums.TipoSeccion.MateriaPrima, ref flujos, factor);
 
                         if (vcalc.GetCancelado())
                         {
@@ -160,7 +160,7 @@ namespace InformeGraficos.Paso5
 
                     if (el.tieneTerreno)
                     {
-                        FlujoGeneral(el, GEnums.TipoSeccion.Terreno, ref flujos, factor);
+                        FlujoGeneral(el, GEnums.TipoSeccion.UsoTerreno, ref flujos, factor);
 
                         if (vcalc.GetCancelado())
                         {
@@ -180,7 +180,7 @@ namespace InformeGraficos.Paso5
 
                     if (el.tieneResiduos)
                     {
-                        FlujoGeneral(el, GEnums.TipoSeccion.Residuos, ref flujos, factor);
+                        FlujoGeneral(el, GEnums.TipoSeccion.Residuo, ref flujos, factor);
 
                         if (vcalc.GetCancelado())
                         {
@@ -200,7 +200,7 @@ namespace InformeGraficos.Paso5
 
                     if (el.tieneProcesos)
                     {
-                        FlujoGeneral(el, GEnums.TipoSeccion.ProcesosEnergia, ref flujos, factor);
+                        FlujoGeneral(el, GEnums.TipoSeccion.Servicio, ref flujos, factor);
 
                         if (vcalc.GetCancelado())
                         {
@@ -325,7 +325,7 @@ namespace InformeGraficos.Paso5
                 // row rebuilt from rowUPR. Every other type has either returned or set its own
                 // values by then.
                 erUPR = null;
-                if (rowUPR.Tipo == GEnums.TipoFlujo.Compuesto)
+                if (rowUPR.Tipo == GEnums.TipoFlujo.Elemental)
                 {
                     if (rowUPR.IdCompuesto != null)
                     {
@@ -339,13 +339,13 @@ namespace InformeGraficos.Paso5
                             // Compounds copy each method's CO2 value into column 96 and zero
                             // column 97. Dataset-based flows do the opposite, so the two columns
                             // stay mutually exclusive per row.
-                            res_fuente.Get()[(int)m, 96] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.CO2];
+                            res_fuente.Get()[(int)m, 96] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.clima];
                             res_fuente.Get()[(int)m, 97] = 0;
                         }
                         return;
                     }
                 }
-                else if (rowUPR.Tipo == GEnums.TipoFlujo.DatasetsFantasmasIncompletos || rowUPR.Tipo == GEnums.TipoFlujo.DatasetsFantasmasSinCaracterizar)
+                else if (rowUPR.Tipo == GEnums.TipoFlujo.Fantasma || rowUPR.Tipo == GEnums.TipoFlujo.FantasmaSinCaracterizar)
                 {
                     // Ghost datasets only get a name and type label. No factors are loaded, so
                     // their result stays all zeros.
@@ -353,11 +353,11 @@ namespace InformeGraficos.Paso5
                     {
                         BDFuentes.BDEnMemoria.ELCD.Modelo.Fantasma fantasma = Globales.Fuentes.GCFuentes.Fantasmas.GetTabla[rowUPR.IdFantasma.Value];
                         iflujo.nombre = fantasma.Nombre;
-                        iflujo.ntipo = rowUPR.Tipo == GEnums.TipoFlujo.DatasetsFantasmasIncompletos ? ResC.CadenaV("sf326") : ResC.CadenaV("sf327");
+                        iflujo.ntipo = rowUPR.Tipo == GEnums.TipoFlujo.Fantasma ? ResC.CadenaV("sf326") : ResC.CadenaV("sf327");
                         return;
                     }
                 }
-                else if (rowUPR.Tipo == GEnums.TipoFlujo.Ecoinvent)
+                else if (rowUPR.Tipo == GEnums.TipoFlujo.EcoInvent)
                 {
                     if (rowUPR.IdEcoinvent != null)
                     {
@@ -371,7 +371,7 @@ namespace InformeGraficos.Paso5
                             IdFlujo = rowUPR.IdEcoinvent,
                             IdU_Cantidad = rowUPR.IduCantidad,
                             IdU_Cantidad2 = rowUPR.IduCantidad2,
-                            Tipo = GEnums.TipoFlujo.Ecoinvent
+                            Tipo = GEnums.TipoFlujo.EcoInvent
                         };
                     }
                 }
@@ -383,28 +383,28 @@ namespace InformeGraficos.Paso5
                         iflujo.nombre = fuente.Nombre;
                         switch (fuente.Seccion)
                         {
-                            case GEnums.TipoSeccion.Explotacion:
+                            case GEnums.TipoSeccion.Almacen:
                                 iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf82");
                                 break;
-                            case GEnums.TipoSeccion.Combustibles:
+                            case GEnums.TipoSeccion.Combustible:
                                 iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf64");
                                 break;
-                            case GEnums.TipoSeccion.Fabricacion:
+                            case GEnums.TipoSeccion.Energia:
                                 iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf65");
                                 break;
-                            case GEnums.TipoSeccion.MateriasPrimas:
+                            case GEnums.TipoSeccion.MateriaPrima:
                                 iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf52");
                                 break;
-                            case GEnums.TipoSeccion.Residuos:
+                            case GEnums.TipoSeccion.Residuo:
                                 iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf66");
                                 break;
-                            case GEnums.TipoSeccion.ProcesosEnergia:
+                            case GEnums.TipoSeccion.Servicio:
                                 iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf68");
                                 break;
-                            case GEnums.TipoSeccion.Terreno:
+                            case GEnums.TipoSeccion.UsoTerreno:
                                 iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf72");
                                 break;
-                            case GEnums.TipoSeccion.Vehiculos:
+                            case GEnums.TipoSeccion.Vehiculo:
                                 iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf74");
                                 break;
                             default:
@@ -423,13 +423,13 @@ namespace InformeGraficos.Paso5
                             res_fuente.Get()[(int)m, 96] = 0d;
                             // Mirrors the compound case: here the CO2 value goes to column 97 and
                             // column 96 is zeroed.
-                            res_fuente.Get()[(int)m, 97] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.CO2];
+                            res_fuente.Get()[(int)m, 97] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.clima];
                         }
                     }
                 }
-                else if (rowUPR.Tipo == GEnums.TipoFlujo.USER)
+                else if (rowUPR.Tipo == GEnums.TipoFlujo.DatasetUsuario)
                 {
-                    if (rowUPR.IdDataset != null && Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario datasetsUsuario) != GEnums.ResultadoBDOnline.SinDatos)
+                    if (rowUPR.IdDataset != null && Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario datasetsUsuario) != GEnums.ResultadoBDOnline.Error)
                     {
                         datasetsUsuario.Datasets.TryCogerValor(rowUPR.IdDataset.Value, out DataSetsBase.Fuentes.Dataset f);
 
@@ -438,28 +438,28 @@ namespace InformeGraficos.Paso5
                             iflujo.nombre = f.Nombre;
                             switch (f.Seccion)
                             {
-                                case GEnums.TipoSeccion.Explotacion:
+                                case GEnums.TipoSeccion.Almacen:
                                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf82");
                                     break;
-                                case GEnums.TipoSeccion.Combustibles:
+                                case GEnums.TipoSeccion.Combustible:
                                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf64");
                                     break;
-                                case GEnums.TipoSeccion.Fabricacion:
+                                case GEnums.TipoSeccion.Energia:
                                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf65");
                                     break;
-                                case GEnums.TipoSeccion.MateriasPrimas:
+                                case GEnums.TipoSeccion.MateriaPrima:
                                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf52");
                                     break;
-                                case GEnums.TipoSeccion.Residuos:
+                                case GEnums.TipoSeccion.Residuo:
                                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf66");
                                     break;
-                                case GEnums.TipoSeccion.ProcesosEnergia:
+                                case GEnums.TipoSeccion.Servicio:
                                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf68");
                                     break;
-                                case GEnums.TipoSeccion.Terreno:
+                                case GEnums.TipoSeccion.UsoTerreno:
                                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf72");
                                     break;
-                                case GEnums.TipoSeccion.Vehiculos:
+                                case GEnums.TipoSeccion.Vehiculo:
                                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf74");
                                     break;
                                 default:
@@ -474,7 +474,7 @@ namespace InformeGraficos.Paso5
                             for (byte m = 0; m < 24; m++)
                             {
                                 res_fuente.Get()[(int)m, 96] = 0d;
-                                res_fuente.Get()[(int)m, 97] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.CO2];
+                                res_fuente.Get()[(int)m, 97] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.clima];
                             }
                         }
                     }
@@ -483,7 +483,7 @@ namespace InformeGraficos.Paso5
 
             if (erUPR != null)
             {
-                if (erUPR.Tipo == GEnums.TipoFlujo.Compuesto)
+                if (erUPR.Tipo == GEnums.TipoFlujo.Elemental)
                 {
                     FlujosElementalesDS.Compuesto comp = Globales.FlujosElementales.GCFactores.Tabla[erUPR.IdCompuesto.Value];
                     iflujo.nombre = comp.Nombre;
@@ -492,7 +492,7 @@ namespace InformeGraficos.Paso5
                     for (byte m = 0; m < 24; m++)
                     {
                         CFactores.CargarFactor(ref res_fuente, comp.Id, erUPR.IdU_Cantidad, (double)erUPR.Cantidad, (GEnums.Metodos)m);
-                        res_fuente.Get()[(int)m, 96] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.CO2];
+                        res_fuente.Get()[(int)m, 96] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.clima];
                         res_fuente.Get()[(int)m, 97] = 0;
                     }
                     return;
@@ -509,7 +509,7 @@ namespace InformeGraficos.Paso5
                 for (byte m = 0; m < 24; m++)
                 {
                     res_fuente.Get()[(int)m, 96] = 0d;
-                    res_fuente.Get()[(int)m, 97] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.CO2];
+                    res_fuente.Get()[(int)m, 97] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.clima];
                 }
             }
         }
@@ -548,17 +548,17 @@ namespace InformeGraficos.Paso5
         {
             switch (rf.Tipo)
             {
-                case GEnums.TipoFlujo.Compuesto:
+                case GEnums.TipoFlujo.Elemental:
                     return rf.IdCompuesto.Value;
-                case GEnums.TipoFlujo.USER:
+                case GEnums.TipoFlujo.DatasetUsuario:
                     return rf.IdDataset.Value;
                 case GEnums.TipoFlujo.SytaLia:
                     return rf.IdSytaLia.Value;
-                case GEnums.TipoFlujo.Ecoinvent:
+                case GEnums.TipoFlujo.EcoInvent:
                     return rf.IdEcoinvent.Value;
-                case GEnums.TipoFlujo.DatasetsFantasmasIncompletos:
+                case GEnums.TipoFlujo.Fantasma:
                     return rf.IdFantasma.Value;
-                case GEnums.TipoFlujo.DatasetsFantasmasSinCaracterizar:
+                case GEnums.TipoFlujo.FantasmaSinCaracterizar:
                     return rf.IdFantasma.Value;
                 default:
                     // Unlisted flow types all map to this id, so each such type collapses into a
@@ -571,9 +571,9 @@ namespace InformeGraficos.Paso5
         {
             switch (ef.Tipo)
             {
-                case GEnums.TipoFlujo.Compuesto:
+                case GEnums.TipoFlujo.Elemental:
                     return ef.IdCompuesto.Value;
-                case GEnums.TipoFlujo.Ecoinvent:
+                case GEnums.TipoFlujo.EcoInvent:
                     return ef.IdFlujo.Value;
                 default:
                     return ulong.MaxValue;
@@ -592,7 +592,7 @@ namespace InformeGraficos.Paso5
                     {
                         // Missing user data is treated as a cancellation, which stops the whole
                         // calculation and leaves an empty grid.
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.SinDatos)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -652,12 +652,12 @@ namespace InformeGraficos.Paso5
             List<DataSetsBase.Fuentes.DatasetUPR> upr = default;
             foreach (DataSetsBase.ACV.FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == GEnums.TipoSeccion.Combustibles)
+                if (r.Tipo == GEnums.TipoSeccion.Combustible)
                 {
                     List<UPR> dt = new List<UPR>();
                     if (r.IdDataset != null)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.SinDatos)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -709,12 +709,12 @@ namespace InformeGraficos.Paso5
             List<DataSetsBase.Fuentes.DatasetUPR> upr = default;
             foreach (DataSetsBase.ACV.FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == GEnums.TipoSeccion.Explotacion)
+                if (r.Tipo == GEnums.TipoSeccion.Almacen)
                 {
                     List<UPR> dt = new List<UPR>();
                     if (r.IdDataset != null)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.SinDatos)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -741,11 +741,11 @@ namespace InformeGraficos.Paso5
                         // For methods 13 to 16 and 18, CO2 is copied into column 95 before
                         // FactorAlmacen runs. Running FactorAlmacen first would change what gets
                         // copied.
-                        res_fuente.Get()[13, 95] = res_fuente.Get()[13, (int)GEnums.TipoImpacto.CO2];
-                        res_fuente.Get()[14, 95] = res_fuente.Get()[14, (int)GEnums.TipoImpacto.CO2];
-                        res_fuente.Get()[15, 95] = res_fuente.Get()[15, (int)GEnums.TipoImpacto.CO2];
-                        res_fuente.Get()[16, 95] = res_fuente.Get()[16, (int)GEnums.TipoImpacto.CO2];
-                        res_fuente.Get()[18, 95] = res_fuente.Get()[18, (int)GEnums.TipoImpacto.CO2];
+                        res_fuente.Get()[13, 95] = res_fuente.Get()[13, (int)GEnums.TipoImpacto.clima];
+                        res_fuente.Get()[14, 95] = res_fuente.Get()[14, (int)GEnums.TipoImpacto.clima];
+                        res_fuente.Get()[15, 95] = res_fuente.Get()[15, (int)GEnums.TipoImpacto.clima];
+                        res_fuente.Get()[16, 95] = res_fuente.Get()[16, (int)GEnums.TipoImpacto.clima];
+                        res_fuente.Get()[18, 95] = res_fuente.Get()[18, (int)GEnums.TipoImpacto.clima];
 
                         CFactores.FactorAlmacen(el, ref res_fuente, r);
 
@@ -778,13 +778,13 @@ namespace InformeGraficos.Paso5
                 {
                     // Elemental flows are keyed as compounds, so they merge with compound rows
                     // coming from datasets with the same id.
-                    if (!flujos.TryGetValue(((ulong)r.IdFlujoElemental, GEnums.TipoFlujo.Compuesto), out C_iCFlujo iflujo))
+                    if (!flujos.TryGetValue(((ulong)r.IdFlujoElemental, GEnums.TipoFlujo.Elemental), out C_iCFlujo iflujo))
                     {
                         iflujo = new C_iCFlujo();
                         FlujosElementalesDS.Compuesto comp = Globales.FlujosElementales.GCFactores.Tabla[r.IdFlujoElemental];
                         iflujo.nombre = comp.Nombre;
                         iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf81");
-                        flujos.Add(((ulong)r.IdFlujoElemental, GEnums.TipoFlujo.Compuesto), iflujo);
+                        flujos.Add(((ulong)r.IdFlujoElemental, GEnums.TipoFlujo.Elemental), iflujo);
                     }
 
                     var fe = new BaseElementos.Flujos_elementales.CFlujoElemental(el.GetDataset(), r, el);
@@ -835,12 +835,12 @@ namespace InformeGraficos.Paso5
             List<DataSetsBase.Fuentes.DatasetUPR> upr = default;
             foreach (DataSetsBase.ACV.FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == GEnums.TipoSeccion.Vehiculos)
+                if (r.Tipo == GEnums.TipoSeccion.Vehiculo)
                 {
                     List<UPR> dt = new List<UPR>();
                     if (r.IdDataset != null)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.SinDatos)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -892,12 +892,12 @@ namespace InformeGraficos.Paso5
             List<DataSetsBase.Fuentes.DatasetUPR> upr = default;
             foreach (DataSetsBase.ACV.FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == GEnums.TipoSeccion.Combustibles)
+                if (r.Tipo == GEnums.TipoSeccion.Energia)
                 {
                     List<UPR> dt = new List<UPR>();
                     if (r.IdDataset != null)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.SinDatos)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -971,7 +971,7 @@ namespace InformeGraficos.Paso5
 
                 foreach (DataSetsBase.Ecoinvent.UPR row in dt)
                 {
-                    if (el.EstaAgregado() && row.Tipo == GEnums.TipoFlujo.Compuesto)
+                    if (el.EstaAgregado() && row.Tipo == GEnums.TipoFlujo.Elemental)
                     {
                         // For aggregated elements, compounds in this id range are left out of the
                         // totals.

@@ -102,7 +102,7 @@ namespace InformeGraficos.Paso5
                     vcalc.SetTexto(el.GetDatosBase().Nombre);
                     if (el.tieneMateriasPrimas)
                     {
-                        FlujoElementalGeneral(el, GEnums.TipoSeccion.MateriasPrimas, ref flujos, factor);
+                        FlujoElementalGeneral(el, GEnums.TipoSeccion.MateriaPrima, ref flujos, factor);
                         if (vcalc.GetCancelado())
                             break;
                     }
@@ -126,7 +126,7 @@ namespace InformeGraficos.Paso5
                     }
                     if (el.tieneTerreno)
                     {
-                        FlujoElementalGeneral(el, GEnums.TipoSeccion.Terreno, ref flujos, factor);
+                        FlujoElementalGeneral(el, GEnums.TipoSeccion.UsoTerreno, ref flujos, factor);
                         if (vcalc.GetCancelado())
                             break;
                     }
@@ -138,7 +138,7 @@ namespace InformeGraficos.Paso5
                     }
                     if (el.tieneResiduos)
                     {
-                        FlujoElementalGeneral(el, GEnums.TipoSeccion.Residuos, ref flujos, factor);
+                        FlujoElementalGeneral(el, GEnums.TipoSeccion.Residuo, ref flujos, factor);
                         if (vcalc.GetCancelado())
                             break;
                     }
@@ -150,7 +150,7 @@ namespace InformeGraficos.Paso5
                     }
                     if (el.tieneProcesos)
                     {
-                        FlujoElementalGeneral(el, GEnums.TipoSeccion.Procesos, ref flujos, factor);
+                        FlujoElementalGeneral(el, GEnums.TipoSeccion.Servicio, ref flujos, factor);
                         if (vcalc.GetCancelado())
                             break;
                     }
@@ -269,7 +269,7 @@ namespace InformeGraficos.Paso5
             List<DataSetsBase.Fuentes_Comunes.DatasetCompuesto>? lista = null;
             foreach (FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == GEnums.TipoSeccion.Combustibles)
+                if (r.Tipo == GEnums.TipoSeccion.Combustible)
                 {
                     List<DataSetsBase.Fuentes_Comunes.DatasetCompuesto> comps = new();
                     if (r.IdDataset != null)
@@ -394,7 +394,7 @@ namespace InformeGraficos.Paso5
             List<DataSetsBase.Fuentes_Comunes.DatasetCompuesto>? lista = null;
             foreach (FlujoDataset r in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (r.Tipo == GEnums.TipoSeccion.Vehiculos)
+                if (r.Tipo == GEnums.TipoSeccion.Vehiculo)
                 {
                     List<DataSetsBase.Fuentes_Comunes.DatasetCompuesto> comps = new();
                     if (r.IdDataset != null)

@@ -4,8 +4,7 @@ using DataSetsBase.ACV;
 using ElEcoinvent;
 using GEnums;
 using Globales;
-using Globales.FlujosElementales;
-using ListasTablas;
+using static Globales.FlujosElementales;
 using System.Windows;
 using System.Windows.Controls;
 using Traductor;
@@ -44,15 +43,15 @@ namespace InformeGraficos.Paso5
                 // Aggregated elements are skipped here, so their impacts are not counted directly.
                 if (GetElementoSeleccionado(elemento) && !elemento.EstaAgregado())
                 {
-                    if (elemento.tieneMateriasPrimas) CargarGeneral(elemento, TipoSeccion.Mpr, 0,  ref resultados);
+                    if (elemento.tieneMateriasPrimas) CargarGeneral(elemento, TipoSeccion.MateriaPrima, 0,  ref resultados);
                     if (elemento.tieneCombustibles) CargarCombustibles(elemento, ref resultados);
                     if (elemento.tieneAlmacenes) CargarAlmacenes(elemento, ref resultados);
                     if (elemento.tieneFlujosElementales) CargarFlujosElementales(elemento, ref resultados);
-                    if (elemento.tieneTerreno) CargarGeneral(elemento, TipoSeccion.Terreno, 4, ref resultados);
+                    if (elemento.tieneTerreno) CargarGeneral(elemento, TipoSeccion.UsoTerreno, 4, ref resultados);
                     if (elemento.tieneVehiculos) CargarVehiculos(elemento, ref resultados);
-                    if (elemento.tieneResiduos) CargarGeneral(elemento, TipoSeccion.Res, 6, ref resultados);
+                    if (elemento.tieneResiduos) CargarGeneral(elemento, TipoSeccion.Residuo, 6, ref resultados);
                     if (elemento.tieneEnergia) CargarEnergias(elemento, ref resultados);
-                    if (elemento.tieneProcesos) CargarGeneral(elemento, TipoSeccion.Pro, 8, ref resultados);
+                    if (elemento.tieneProcesos) CargarGeneral(elemento, TipoSeccion.Servicio, 8, ref resultados);
                     // The Ecoinvent check is separate from the tiene* flags. An Ecoinvent element
                     // can add to slot 9 as well as to the sections its flags select.
                     if (elemento.GetDatosBase().Tipo == TipoElemento.Ecoinvent) CargarEcoinvent(elemento, ref resultados);
@@ -63,12 +62,12 @@ namespace InformeGraficos.Paso5
             // slots 10 and 11, which the first pass never writes.
             foreach (CElemento elemento in wnd.ACV.GetElementos())
             {
-                if (elemento.GetDatosBase().Tipo == TipoElemento.EstructuraProducto ||
-                    elemento.GetDatosBase().Tipo == TipoElemento.Transporte)
+                if (elemento.GetDatosBase().Tipo == TipoElemento.Subentorno ||
+                    elemento.GetDatosBase().Tipo == TipoElemento.Coproducto)
                 {
                     if (GetElementoSeleccionado(elemento) && !elemento.EstaAgregado())
                     {
-                        if (elemento.GetDatosBase().Tipo == TipoElemento.EstructuraProducto)
+                        if (elemento.GetDatosBase().Tipo == TipoElemento.Subentorno)
                         {
                             CResultado resTmp = new CResultado();
                             // Each method is computed into its own CResultado and then summed by
@@ -171,7 +170,7 @@ namespace InformeGraficos.Paso5
         {
             foreach (FlujoDataset flu in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (flu.Tipo == TipoSeccion.Com)
+                if (flu.Tipo == TipoSeccion.Combustible)
                 {
                     VCombustible.CCombustible calc = new VCombustible.CCombustible(el.GetDataset(), flu, el);
                     for (byte j = 0; j < 24; j++)
@@ -190,7 +189,7 @@ namespace InformeGraficos.Paso5
         {
             foreach (FlujoDataset flu in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (flu.Tipo == TipoSeccion.Arm)
+                if (flu.Tipo == TipoSeccion.Almacen)
                 {
                     VAlmacen.CAlmacen calc = new VAlmacen.CAlmacen(el.GetDataset(), flu, el);
                     for (byte j = 0; j < 24; j++)
@@ -228,7 +227,7 @@ namespace InformeGraficos.Paso5
         {
             foreach (FlujoDataset flu in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (flu.Tipo == TipoSeccion.Veh)
+                if (flu.Tipo == TipoSeccion.Vehiculo)
                 {
                     VVehiculo.CVehiculo calc = new VVehiculo.CVehiculo(el.GetDataset(), flu, el);
                     for (byte j = 0; j < 24; j++)
@@ -247,7 +246,7 @@ namespace InformeGraficos.Paso5
         {
             foreach (FlujoDataset flu in el.GetDatosBase().FlujoDatasetFK)
             {
-                if (flu.Tipo == TipoSeccion.Eng)
+                if (flu.Tipo == TipoSeccion.Energia)
                 {
                     VConsumo_energía.CConsumoEnergia calc = new VConsumo_energía.CConsumoEnergia(el.GetDataset(), flu, el);
                     for (byte j = 0; j < 24; j++)
