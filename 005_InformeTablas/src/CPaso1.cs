@@ -1,4 +1,5 @@
 using Globales;
+using InformeGraficos;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

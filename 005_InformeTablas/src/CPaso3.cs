@@ -16,7 +16,7 @@ namespace InformeTablas
 		private static void Fp3rb1_Checked(object sender, RoutedEventArgs e)
 		{
 			VInforme wnd = (VInforme)Window.GetWindow((RadioButton)sender);
-			wnd.cbUnidad.Fija1 = Globales.TipoUnidad.potencia;
+			wnd.cbUnidad.Fija1 = Globales.TipoUnidad.Potencia;
 			// Fixes the unit combo to the power type before it is loaded.
 			wnd.cbUnidad.Cargar(-10);
 		}

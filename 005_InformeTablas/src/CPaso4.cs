@@ -340,7 +340,7 @@ namespace InformeTablas
                     wnd.dgImpactosUno.SelectedItem = fila;
                     // Scrolls so the selected row's top lands 10 pixels below the viewport edge,
                     // from the row's position relative to the ScrollViewer.
-                    child1.ScrollToVerticalOffset(wnd.dgImpactosUno.ItemContainerGenerator.ContainerFromItem(wnd.dgImpactosUno.SelectedItem).TransformToAncestor(child1).Transform(new Point(0, -10)).Y);
+                    child1.ScrollToVerticalOffset(((Visual)wnd.dgImpactosUno.ItemContainerGenerator.ContainerFromItem(wnd.dgImpactosUno.SelectedItem)).TransformToAncestor(child1).Transform(new Point(0, -10)).Y);
                     break;
                 }
         }
@@ -364,7 +364,7 @@ namespace InformeTablas
                 if (wnd.p2rb4.IsChecked == true)
                 {
                     for (int i = LT.Count - 1; i >= 0; i--)
-                        if (LT[i] == TipoImpacto.HCE || LT[i] == TipoImpacto.HNC)
+                        if (LT[i] == TipoImpacto.toxicidad_cancer || LT[i] == TipoImpacto.toxicidad_ncancer)
                             LT.RemoveAt(i);
                 }
 

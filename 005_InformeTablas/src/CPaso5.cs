@@ -13,6 +13,12 @@ namespace InformeTablas {
         /// so every forwarding method uses ?. and does nothing before that.
         /// </summary>
         CCalculoTabla tabla;
+
+        /// <summary>
+        /// Slots of the section totals, in the order of the section names the builders give them.
+        /// </summary>
+        internal enum Tipos { MaMateriasPrimas, MaCombustibles, MaAlmacenes, MaFEs, MaTerreno, MaVehiculos, MaResiduos, MaEnergias, MaProcesos, MaEcoinvent, MaTransporte, MaProducto, MAX_MALOS }
+
         public CPaso5(VInforme wnd) {
             this.wnd = wnd;
             wnd.btCalcular.Click += FbtCalcular_Click;

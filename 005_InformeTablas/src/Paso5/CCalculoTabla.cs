@@ -1,6 +1,7 @@
 using BaseElementos.Elementos;
 using DataSetsBase.ACV;
 using Globales;
+using InformeGraficos;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -505,7 +506,7 @@ namespace InformeTablas.Paso5
             short? uto = null;
             // Get fills a list of factors that is not used here; the returned unit divides the
             // quantity, and uto is set when the process has a second reference unit.
-            short uto2 = Ecoinvent.CFactor.Get(ref list, sRow.IdEcoinvent, ref uto);
+            short uto2 = Ecoinvent.CFactor.Get(ref list, sRow.IdEcoinvent, ref uto, GEnums.Metodos.ILCD);
             list.Clear();
             double cantidad = Globales.Unidades.GCUnidades.ConvertirSI(sRow.IduCantidad, el.GetDataset().GetValor(sRow.Cantidad, sRow.IdtCantidad));
 

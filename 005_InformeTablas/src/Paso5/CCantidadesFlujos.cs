@@ -543,7 +543,7 @@ namespace InformeTablas.Paso5
             }
             else if (erUPR != null)
             {
-                valor *= GCUnidades.ConvertirSI(erUPR.IdU_Cantidad, erUPR.Cantidad);
+                valor *= GCUnidades.ConvertirSI(erUPR.IdU_Cantidad, (double)erUPR.Cantidad);
                 if (erUPR.IdU_Cantidad2.HasValue)
                 {
                     if (erUPR.IdU_Cantidad2.Value != -2)
@@ -656,7 +656,7 @@ namespace InformeTablas.Paso5
                         // The user's UPR table is fetched only once per call and reused for every
                         // dataset, because dt stays non-null after the first fetch. A fetch
                         // failure cancels the whole run.
-                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Error)
+                        if (GCFuentes.Usuario.Flujos.GetUPR(out dt) == ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -709,7 +709,7 @@ namespace InformeTablas.Paso5
 
                     if (r.IdDataset.HasValue)
                     {
-                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Error)
+                        if (GCFuentes.Usuario.Flujos.GetUPR(out dt) == ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -826,7 +826,7 @@ namespace InformeTablas.Paso5
 
                     if (r.IdDataset.HasValue)
                     {
-                        if (GCFuentes.Usuario.Flujos.GetUPR(ref dt) == ResultadoBDOnline.Error)
+                        if (GCFuentes.Usuario.Flujos.GetUPR(out dt) == ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;

@@ -550,7 +550,7 @@ namespace InformeTablas.Paso5
                 double cantidad = FactorCEcoinvent(el, fe);
                 cantidad *= factor;
                 List<DataSetsBase.Ecoinvent.Compuesto> lf = [];
-                if (!Globales.Fuentes.GCFuentes.Ecoinvent.Flujos.GetCompuestos(fe.IdEcoinvent, out lf))
+                if (!Globales.Fuentes.GCFuentes.Ecoinvent.Flujos.GetCompuestos(fe.IdEcoinvent, ref lf))
                 {
                     vcalc.Cancelar();
                     return;
@@ -562,7 +562,7 @@ namespace InformeTablas.Paso5
                     // database entry is counted.
                     if (!el.EstaAgregado() || (rowfe.IdCompuesto < 1048580 || rowfe.IdCompuesto > 1048585))
                     {
-                        DatasetCompuesto dscom = new() { IdCompuesto = rowfe.IdCompuesto, Cantidad = rowfe.Cantidad, IduCantidad = rowfe.IdU_Cantidad };
+                        DatasetCompuesto dscom = new() { IdCompuesto = rowfe.IdCompuesto, Cantidad = (double)rowfe.Cantidad, IduCantidad = rowfe.IdU_Cantidad };
                         CantidadFlujoElementalFuente(ref flujos, dscom, cantidad);
                         if (vcalc.GetCancelado()) break;
                     }
@@ -575,7 +575,7 @@ namespace InformeTablas.Paso5
         //========================================================================================
         private void CantidadFlujoElementalSubentorno(CElemento el, ref Dictionary<ulong, CicCFlujo> flujos, double factor)
         {
-            Subentorno ss = el.GetDatosBase().SubentornoFK;
+            DataSetsBase.ACV.Subentorno ss = el.GetDatosBase().SubentornoFK;
             // A sub-cycle that points to no cycle adds nothing.
             if (ss.IdEntornoApuntado == null) return;
 
@@ -592,7 +592,7 @@ namespace InformeTablas.Paso5
             }
             cantidad *= factor;
             using CCicloVida c1 = new();
-            _ = c1.AsignarCicloVida(ss.IdEntornoApuntado.Value);
+            c1.AsignarCicloVida(ss.IdEntornoApuntado.Value);
             // Recursion: the nested cycle is totalled with its scale as the factor, so nested
             // quantities multiply down the chain. For example, a sub-cycle scale of 0.5 inside an
             // outer factor of 2 gives its flows a factor of 1.

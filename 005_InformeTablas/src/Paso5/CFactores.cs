@@ -70,9 +70,9 @@ namespace InformeTablas.Paso5
                 foreach (CDSFactor f in s)
                 {
                     if (!cidu2.HasValue)
-                        kgs = resm.Get()[m, f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1);
+                        kgs = resm.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1);
                     else
-                        kgs = resm.Get()[m, f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1) * GCUnidades.ConvertirSI(cidu2.Value, 1);
+                        kgs = resm.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1) * GCUnidades.ConvertirSI(cidu2.Value, 1);
                     
                     if (kgs != 0 && !double.IsNaN(kgs))
                     {
@@ -199,9 +199,9 @@ namespace InformeTablas.Paso5
                 {
                     double kgs;
                     if (!cidu2.HasValue)
-                        kgs = resm.Get()[m, f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1);
+                        kgs = resm.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1);
                     else
-                        kgs = resm.Get()[m, f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1) * GCUnidades.ConvertirSI(cidu2.Value, 1);
+                        kgs = resm.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1) * GCUnidades.ConvertirSI(cidu2.Value, 1);
 
                     if (kgs != 0 && !double.IsNaN(kgs))
                     {

@@ -7,6 +7,8 @@ using DataSetsBase.Fuentes_Comunes;
 using Ecoinvent;
 using Globales;
 using GEnums;
+using static Globales.FlujosElementales;
+using static Globales.Unidades;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -376,7 +378,7 @@ namespace InformeTablas.Paso5
 
                 // Values are added, not assigned, so res keeps whatever it already held.
                 foreach (CDSFactor d in factores)
-                    res.Get()[i, d.Impacto] += cantfinal * d.Valor;
+                    res.Get()[i, (byte)d.Impacto] += cantfinal * d.Valor;
 
                 factores.Clear();
             }
@@ -652,7 +654,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -700,7 +702,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -741,7 +743,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -837,7 +839,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -878,7 +880,7 @@ namespace InformeTablas.Paso5
                     if (r.IdDataset != null)
                     {// SOLO HAY UPR PARA DATASET Y SYTALIA
                         List<DataSetsBase.Fuentes.DatasetUPR> lr = null;
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref lr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out lr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -955,7 +957,7 @@ namespace InformeTablas.Paso5
         }
         void FlujoSubentorno(CElemento el, ref Dictionary<(ulong, TipoFlujo), C_iCFlujo> flujos, double factor)
         {
-            Subentorno sub = el.GetDatosBase().SubentornoFK;
+            DataSetsBase.ACV.Subentorno sub = el.GetDatosBase().SubentornoFK;
             // A sub-environment with no target contributes nothing.
             if (sub.IdEntornoApuntado == null)
                 return;

@@ -485,7 +485,7 @@ namespace InformeTablas.Paso5
                     // of rows 13, 14, 15, 16 and 18 is overwritten with column 1 of the same row.
                     // This runs right after that method's factor is loaded, so it copies the
                     // values just loaded.
-                    if (m == (byte)Metodos.EINES || m == (byte)Metodos.BiogenicCarbon || m == (byte)Metodos.IPCC_Fosil || m == (byte)Metodos.IPCC_Biogenico || m == (byte)Metodos.IPCC_Corto)
+                    if (m == (byte)Metodos.IPCC2001 || m == (byte)Metodos.IPCC2007 || m == (byte)Metodos.IPCC2013 || m == (byte)Metodos.IPCC2013_cf || m == (byte)Metodos.IPCC2021)
                     {
                         res.Get()[13, 95] = res.Get()[13, 1];
                         res.Get()[14, 95] = res.Get()[14, 1];
@@ -870,7 +870,7 @@ namespace InformeTablas.Paso5
             {
                 cps = new List<Compuesto>();
 
-                if (!Globales.Fuentes.GCFuentes.Ecoinvent.Flujos.GetCompuestos(r.IdEcoinvent, out cps))
+                if (!Globales.Fuentes.GCFuentes.Ecoinvent.Flujos.GetCompuestos(r.IdEcoinvent, ref cps))
                 {
                     vcalc.Cancelar();
                     return;
@@ -945,7 +945,7 @@ namespace InformeTablas.Paso5
             using (var Entorno = new CicloVida.CCicloVida())
             {
 
-                Entorno.AsignarCicloVida((uint)sub.IdEntornoApuntado);
+                Entorno.AsignarCicloVida((ushort)sub.IdEntornoApuntado);
 
 
                 #region CalcularElementosFlujosElementales
