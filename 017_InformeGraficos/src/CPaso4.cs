@@ -290,7 +290,7 @@ namespace InformeGraficos
         {
             if (wnd.p3rb4.IsChecked == true)
             {
-                wnd.cbUnidad.Fija1 = TipoUnidad.NA;
+                wnd.cbUnidad.Fija1 = TipoUnidad.NINGUNA;
                 wnd.cbUnidad.Cargar(-10);
 
                 return;
@@ -314,7 +314,7 @@ namespace InformeGraficos
                     short idt =GCFactores.GetIdUnidad((GEnums.Metodos)fila.metodo, (GEnums.TipoImpacto)fila.impacto);
                     wnd.cbUnidad.Fija1 = GCUnidades.GetTipoUnidad(idt);
 
-                    if (wnd.cbUnidad.Fija1 == TipoUnidad.NA)
+                    if (wnd.cbUnidad.Fija1 == TipoUnidad.NINGUNA)
                     {
                         wnd.cbUnidad.IsEnabled = false;
                     }

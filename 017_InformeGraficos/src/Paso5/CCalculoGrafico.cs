@@ -7,7 +7,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Forms.DataVisualization.Charting;
 using static DSSeleccion;
 using static DSListaImpactos;
-using static GEnums;
+using GEnums;
 
 namespace InformeGraficos.Paso5
 { 

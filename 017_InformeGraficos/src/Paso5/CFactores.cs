@@ -23,7 +23,7 @@ namespace InformeGraficos.Paso5
             var cantidadSI = Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, cantidad);
             foreach (var factor in lstFactores)
             {
-                res[metodo, factor.Impacto] += cantidadSI * factor.Valor;
+                res.Get()[(byte)metodo, (byte)factor.Impacto] += cantidadSI * factor.Valor;
             }
 
             lstFactores.Clear();
@@ -82,11 +82,11 @@ namespace InformeGraficos.Paso5
                         // Dividing the computed impact by the unit factor recovers the amount,
                         // expressed in the factor's reference unit. Example: impact 10 over factor
                         // 2 with SI conversion 1 gives 5.
-                        resFactor = resFactorCargado[metAdd, factor.Impacto] / factor.Valor * Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, 1);
+                        resFactor = resFactorCargado.Get()[metAdd, (byte)factor.Impacto] / factor.Valor * Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, 1);
                     }
                     else
                     {
-                        resFactor = resFactorCargado[metAdd, factor.Impacto] / factor.Valor * Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, 1) * Globales.Unidades.GCUnidades.ConvertirSI((short)idu_cantidad2, 1);
+                        resFactor = resFactorCargado.Get()[metAdd, (byte)factor.Impacto] / factor.Valor * Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, 1) * Globales.Unidades.GCUnidades.ConvertirSI((short)idu_cantidad2, 1);
                     }
 
                     // A zero factor gives infinity, which passes this test. A 0/0 ratio is NaN and
@@ -250,11 +250,11 @@ namespace InformeGraficos.Paso5
 
                     if (idu_cantidad2 == null)
                     {
-                        resFactor = resFactorCargado[metAdd, factor.Impacto] / factor.Valor * Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, 1);
+                        resFactor = resFactorCargado.Get()[metAdd, (byte)factor.Impacto] / factor.Valor * Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, 1);
                     }
                     else
                     {
-                        resFactor = resFactorCargado[metAdd, factor.Impacto] / factor.Valor * Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, 1) * Globales.Unidades.GCUnidades.ConvertirSI((short)idu_cantidad2!, 1);
+                        resFactor = resFactorCargado.Get()[metAdd, (byte)factor.Impacto] / factor.Valor * Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad, 1) * Globales.Unidades.GCUnidades.ConvertirSI((short)idu_cantidad2!, 1);
                     }
 
                     if (resFactor != 0 && !double.IsNaN(resFactor))

@@ -592,7 +592,7 @@ namespace InformeGraficos.Paso5
                     {
                         // Missing user data is treated as a cancellation, which stops the whole
                         // calculation and leaves an empty grid.
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -657,7 +657,7 @@ namespace InformeGraficos.Paso5
                     List<UPR> dt = new List<UPR>();
                     if (r.IdDataset != null)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -714,7 +714,7 @@ namespace InformeGraficos.Paso5
                     List<UPR> dt = new List<UPR>();
                     if (r.IdDataset != null)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -840,7 +840,7 @@ namespace InformeGraficos.Paso5
                     List<UPR> dt = new List<UPR>();
                     if (r.IdDataset != null)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;
@@ -897,7 +897,7 @@ namespace InformeGraficos.Paso5
                     List<UPR> dt = new List<UPR>();
                     if (r.IdDataset != null)
                     {
-                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(ref upr) == GEnums.ResultadoBDOnline.Error)
+                        if (Globales.Fuentes.GCFuentes.Usuario.Flujos.GetUPR(out upr) == GEnums.ResultadoBDOnline.Error)
                         {
                             vcalc.Cancelar();
                             return;

@@ -206,11 +206,11 @@ namespace InformeGraficos.Paso5
                 {
                     switch (metodo)
                     {
-                        case (byte)GEnums.Metodos.EcoScarcity_2006:
-                        case (byte)GEnums.Metodos.EPDv13:
-                        case (byte)GEnums.Metodos.ReCiPe_8:
-                        case (byte)GEnums.Metodos.ReCiPe_8_1:
-                        case (byte)GEnums.Metodos.USEtoxv21:
+                        case (byte)GEnums.Metodos.IPCC2001:
+                        case (byte)GEnums.Metodos.IPCC2007:
+                        case (byte)GEnums.Metodos.IPCC2013:
+                        case (byte)GEnums.Metodos.IPCC2013_cf:
+                        case (byte)GEnums.Metodos.IPCC2021:
                             res.Get()[13, 95] = res.Get()[13, 1];
                             res.Get()[14, 95] = res.Get()[14, 1];
                             res.Get()[15, 95] = res.Get()[15, 1];
@@ -235,7 +235,7 @@ namespace InformeGraficos.Paso5
                         // The user compound list is fetched once into lista and reused by later
                         // flows; an error aborts this section without cancelling, so the other
                         // sections still run.
-                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(ref lista);
+                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out lista);
                         if (bd == GEnums.ResultadoBDOnline.Error)
                             return;
                         comps = lista.Where(x => x.IdDataset == r.IdDataset.Value).ToList();
@@ -274,7 +274,7 @@ namespace InformeGraficos.Paso5
                     List<DataSetsBase.Fuentes_Comunes.DatasetCompuesto> comps = new();
                     if (r.IdDataset != null)
                     {
-                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(ref lista);
+                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out lista);
                         if (bd == GEnums.ResultadoBDOnline.Error)
                             return;
                         comps = lista.Where(x => x.IdDataset == r.IdDataset.Value).ToList();
@@ -310,7 +310,7 @@ namespace InformeGraficos.Paso5
                     List<DataSetsBase.Fuentes_Comunes.DatasetCompuesto> comps = new();
                     if (r.IdDataset != null)
                     {
-                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(ref lista);
+                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out lista);
                         if (bd == GEnums.ResultadoBDOnline.Error)
                             return;
                         comps = lista.Where(x => x.IdDataset == r.IdDataset.Value).ToList();
@@ -399,7 +399,7 @@ namespace InformeGraficos.Paso5
                     List<DataSetsBase.Fuentes_Comunes.DatasetCompuesto> comps = new();
                     if (r.IdDataset != null)
                     {
-                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(ref lista);
+                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out lista);
                         if (bd == GEnums.ResultadoBDOnline.Error)
                             return;
                         comps = lista.Where(x => x.IdDataset == r.IdDataset.Value).ToList();
@@ -435,7 +435,7 @@ namespace InformeGraficos.Paso5
                     List<DataSetsBase.Fuentes_Comunes.DatasetCompuesto> comps = new();
                     if (r.IdDataset != null)
                     {
-                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(ref lista);
+                        GEnums.ResultadoBDOnline bd = Globales.Fuentes.GCFuentes.Usuario.Flujos.GetCompuestos(out lista);
                         if (bd == GEnums.ResultadoBDOnline.Error)
                             return;
                         comps = lista.Where(x => x.IdDataset == r.IdDataset.Value).ToList();
@@ -484,7 +484,7 @@ namespace InformeGraficos.Paso5
                     {
                         CResultado res = new();
                         FactorFlujoElemental(ref flujos, ref res, new DataSetsBase.Fuentes_Comunes.DatasetCompuesto() { IdCompuesto = rc.IdCompuesto, Cantidad = (double)rc.Cantidad, IduCantidad = rc.IdU_Cantidad });
-                        CFactores.FactorEcoinvent(el, ref res, r);
+                        FactorEcoinvent(el, ref res, r);
                         res.MultiplicarPor(factor);
 
                         flujos.TryGetValue(rc.IdCompuesto, out var rl);
@@ -501,7 +501,7 @@ namespace InformeGraficos.Paso5
 
         private void FlujoElementalSubentorno(CElemento el, ref Dictionary<uint, CiCFlujoEl> flujos, double factor)
         {
-            Subentorno rf = el.GetDatosBase().SubentornoFK;
+            DataSetsBase.ACV.Subentorno rf = el.GetDatosBase().SubentornoFK;
             // A sub-environment that points to no environment contributes nothing.
             if (rf.IdEntornoApuntado == null)
                 return;
