@@ -17,7 +17,7 @@ namespace InformeTablas {
         /// <summary>
         /// Slots of the section totals, in the order of the section names the builders give them.
         /// </summary>
-        internal enum Tipos { MaMateriasPrimas, MaCombustibles, MaAlmacenes, MaFEs, MaTerreno, MaVehiculos, MaResiduos, MaEnergias, MaProcesos, MaEcoinvent, MaTransporte, MaProducto, MAX_MALOS }
+        internal enum Tipos { MaMateriasPrimas, MaCombustibles, MaAlmacenes, MaFEs, MaTerreno, MaVehiculos, MaResiduos, MaEnergias, MaProcesos, MaEcoinvent, MaProducto, MaTransporte, MAX_MALOS }
 
         public CPaso5(VInforme wnd) {
             this.wnd = wnd;
