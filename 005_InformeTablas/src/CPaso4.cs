@@ -360,11 +360,11 @@ namespace InformeTablas
                 SortedList<string, TipoImpacto> SL = new();
                 GCFactores.GetImpactos(ref LT, datos.Value);
 
-                // When p2rb4 is checked, the HCE and HNC categories are left out of the list.
+                // When p2rb4 is checked, the blue and green water categories are left out of the list.
                 if (wnd.p2rb4.IsChecked == true)
                 {
                     for (int i = LT.Count - 1; i >= 0; i--)
-                        if (LT[i] == TipoImpacto.toxicidad_cancer || LT[i] == TipoImpacto.toxicidad_ncancer)
+                        if (LT[i] == TipoImpacto.agua_azul || LT[i] == TipoImpacto.agua_verde)
                             LT.RemoveAt(i);
                 }
 
