@@ -41,7 +41,7 @@ namespace InformeGraficos
 			cbPara.Iniciar(acv.GetDataset());
 			cbPara.Cargar((short)0);
 
-			// Administrators cannot save or copy the chart.
+			// Read-only users cannot save or copy the chart.
 			if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura)
 			{
 				btGuardar.IsEnabled = false;
