@@ -61,4 +61,31 @@ public class SeccionesTests : IDisposable
             if (i != FES)
                 Assert.All(res[i].Get().Cast<double>(), v => Assert.Equal(0, v));
     }
+
+    [Fact]
+    public void FlujoAgregado_SeEscalaPorElEnlaceYSoloPorLaAsignacionDelElementoDeArriba()
+    {
+        // Element 2 goes into element 1 as 3 t at 50 % for 4 units of its own quantity; element 1
+        // is taken twice. Element 2's own allocation and repetitions are already in the link.
+        DatasetACV dsa = new() { Entorno = new Entorno() };
+        dsa.Elementos =
+        [
+            new Elemento
+            {
+                Id = 1, Repeticiones = 2,
+                FlujoEcoinventAgregadoFK = [new FlujoEcoinventAgregado { IdElemento = 1, IdElementoAgregado = 2, Cantidad = 3, IduCantidad = 22, Asignacion = 50, CantidadUA = 4, IduCantidadUA = 0 }],
+            },
+            new Elemento { Id = 2, Asignacion = 10, Repeticiones = 5, FlujoEcoinventAgregadoFK = [] },
+        ];
+        CResultado totales = new();
+        // The aggregated element's figure, per kg (SI) of it.
+        totales.Get()[(int)Metodos.Coste, (int)TipoImpacto.coste] = 1;
+
+        object[] args = [totales, new CElemento(dsa, true, null, 2)];
+        Type.GetType("InformeTablas.Paso5.CFlujoAgregado, InformeTablas", true)!
+            .GetMethod("CalcularFlujoAgregado", BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, args);
+
+        // 1 per t x 3 t x 50 % / 4 x 2
+        Assert.Equal(1 / 1000.0 * 3000 * 0.5 / 4 * 2, ((CResultado)args[0]).Get()[(int)Metodos.Coste, (int)TipoImpacto.coste], 12);
+    }
 }
