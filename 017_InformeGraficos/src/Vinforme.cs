@@ -41,8 +41,8 @@ namespace InformeGraficos
 			cbPara.Iniciar(acv.GetDataset());
 			cbPara.Cargar((short)0);
 
-			// Read-only users cannot save or copy the chart.
-			if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura)
+			// Administrators cannot save or copy the chart.
+			if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Admin)
 			{
 				btGuardar.IsEnabled = false;
 				btPortapapeles.IsEnabled = false;
