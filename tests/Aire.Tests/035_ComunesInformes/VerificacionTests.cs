@@ -3,6 +3,7 @@ using System.Reflection;
 using Aire.Tests.PasarelaBD;
 using BaseElementos.Elementos;
 using BaseElementos.Totales;
+using ComunesInformes;
 using DataSetsBase;
 using DataSetsBase.ACV;
 using GEnums;
@@ -132,6 +133,29 @@ public class VerificacionTests : BaseDatosLocalTest, IDisposable
         Assert.Equal(2, tabla.Count);
         Assert.Equal(7, tabla[0].id_elemento);
         Assert.Equal(Calculo(0).Get()[(int)IPCC, (int)TipoImpacto.clima] * 2 * 0.5, tabla[0].objetos, 9);
+    }
+
+    /// <summary>
+    /// The verification report's custom element page adds up the section builders' totals per
+    /// scope, times the element's repetitions (2) and allocation (50 %).
+    /// </summary>
+    [Fact]
+    public void GenericoProducto_SumaLasSeccionesPorAlcancePorRepeticionesYAsignacion()
+    {
+        LocalReport lr = new();
+        using var materias = new ComunesInformes.InformeMaterias.InformeVerificacion();
+        materias.CargarInforme(lr, dsa, IPCC);
+        using var generico = new ComunesInformes.GenericoProducto.InformeVerificacion();
+
+        generico.CargarInforme(lr, dsa, new(), new(), new(), new(), new(), new(), materias, new(), new(), IPCC);
+
+        var filas = ((DataSetVerificacion.GenericoCalculosDataTable)generico.GetReportDataSource("DataSetVerificacion_GenericoCalculos")!.Value).ToList();
+        double Total(int elemento, int alcance) => filas.Single(f => f.id_elemento == elemento && f.alcance == alcance).total;
+        CResultado interno = Calculo(0), externo = Calculo(1);
+        Assert.Equal(interno.Get()[(int)IPCC, (int)TipoImpacto.clima] * 2 * 0.5, Total(7, 0), 9);
+        Assert.Equal(interno.GetA1()[(int)IPCC, (int)TipoImpacto.clima] * 2 * 0.5, Total(7, 1), 9);
+        Assert.Equal(externo.Get()[(int)IPCC, (int)TipoImpacto.clima] * 2 * 0.5, Total(8, 0), 9);
+        Assert.Equal(externo.GetA3()[(int)IPCC, (int)TipoImpacto.clima] * 2 * 0.5, Total(8, 3), 9);
     }
 
     void IDisposable.Dispose()
