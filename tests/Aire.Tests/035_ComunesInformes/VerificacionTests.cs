@@ -158,6 +158,29 @@ public class VerificacionTests : BaseDatosLocalTest, IDisposable
         Assert.Equal(externo.GetA3()[(int)IPCC, (int)TipoImpacto.clima] * 2 * 0.5, Total(8, 3), 9);
     }
 
+    /// <summary>
+    /// The waste section: its rows carry the flow's impact per scope (the impacts Factor_Cantidad
+    /// gives, not its factors), so the element totals are those of the calculation.
+    /// </summary>
+    [Fact]
+    public void Residuos_TotalesPorAlcanceComoElCalculo()
+    {
+        foreach (Elemento el in dsa.Elementos)
+            el.FlujoDatasetFK!.First().Tipo = TipoSeccion.Residuo;
+        using var residuos = new ComunesInformes.InformeResiduos.InformeVerificacion();
+
+        residuos.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        double total = 0, a1 = 0, a3 = 0;
+        residuos.GetTotales(7, "generico", ref total, ref a1, ref a3);
+        CResultado interno = Calculo(0);
+        Assert.Equal(interno.Get()[(int)IPCC, (int)TipoImpacto.clima], total, 9);
+        Assert.Equal(interno.GetA1()[(int)IPCC, (int)TipoImpacto.clima], a1, 9);
+        total = a1 = a3 = 0;
+        residuos.GetTotales(8, "generico", ref total, ref a1, ref a3);
+        Assert.Equal(Calculo(1).GetA3()[(int)IPCC, (int)TipoImpacto.clima], a3, 9);
+    }
+
     void IDisposable.Dispose()
     {
         Globales.Fuentes.Cerrar();
