@@ -2,17 +2,16 @@ using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase;
 using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes;
 using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes;
 using ConversionesDatosV4.AireV3_18_0_0.GEnums;
-using DataSetFuentes;
-using Globales.Unidades;
-using InternalUnidades;
+using static V3aV4.DataSetFuentes;
+using static Globales.Unidades;
 using Microsoft.EntityFrameworkCore;
 using System.Data;
 using V3aV4.BDFuentes.BDEnMemoria.SytaLia;
 using V3aV4.BDFuentes.BDEnMemoria.SytaLia.Modelo;
-using V3aV2 = V3aV4.BDFuentes.BDEnMemoria.Global.BDFuentes;
 using V4 = ConversionesDatosV4.AireV3_18_0_0;
-using ModeloV3 = V3aV4.BDFuentes.BDEnMemoria.DataSetsBase;
 using ModeloV4 = ConversionesDatosV4.AireV3_18_0_0.DataSetsBase;
+using Categoria = ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes.Categoria;
+using DatasetCategoria = ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes.DatasetCategoria;
 
 namespace V3aV4
 {

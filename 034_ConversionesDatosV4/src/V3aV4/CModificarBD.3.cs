@@ -1,7 +1,3 @@
-using BDFuentes;
-using Global;
-using Modelo;
-using Sesion;
 using System;
 
 namespace V3aV4

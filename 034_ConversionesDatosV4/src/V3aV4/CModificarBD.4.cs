@@ -1,13 +1,11 @@
 using ConversionesDatosV4;
+using AireV3_18_0_0 = ConversionesDatosV4.AireV3_18_0_0;
 using DataSetsBase;
-using Global;
 using Microsoft.EntityFrameworkCore;
-using ProxyComumV3;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Text.Json;
-using static ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento2Descripcion;
 using ConversionesDatosV4.AireV3_18_0_0.GEnums;
 
 namespace V3aV4

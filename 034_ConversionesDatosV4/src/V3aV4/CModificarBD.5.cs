@@ -1,11 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection.Metadata.Ecma335;
 using Globales;
-using Globales.Unidades;
+using static Globales.Unidades;
 using ConversionesDatosV4.AireV3_18_0_0;
-using ConversionesDatosV4.AireV3_18_0_0.AireV3_14_5_0;
-using GEnums = ConversionesDatosV4.AireV3_18_0_0.GEnums;
-using Buscar = ConversionesDatosV4.AireV3_18_0_0.Buscar;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using System.Globalization;
@@ -14,6 +11,7 @@ using static V3aV4.CModificarBD;
 
 namespace V3aV4
 {
+    using GEnums = ConversionesDatosV4.AireV3_18_0_0.GEnums;
 	internal partial class CModificarBD
 	{
 
@@ -322,7 +320,7 @@ namespace V3aV4
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id);
 					// A sub-environment pointer is kept only when the target environment is also
 					// being converted and is not this same environment; otherwise it becomes null.
-					ushort? idat = !ctxV4.ACVs.Any(x => x.Entorno.Id == dr.id_entorno_apuntado) ? null : (ushort)dr.id_entorno_apuntado;
+					ushort? idat = !ctxV4.ACVs.Cast<ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.DatasetACV>().Any(x => x.Entorno.Id == dr.id_entorno_apuntado) ? null : (ushort)dr.id_entorno_apuntado;
 					idat = idat == null ? null : (dr.id_entorno_apuntado == an.Id) ? null : idat;
 					ele.SubentornoFK = new()
 					{

@@ -9,10 +9,8 @@ using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes;
 using ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.Fuentes_Comunes;
 using ConversionesDatosV4.AireV3_18_0_0.GEnums;
 using Globales;
-using Globales.Unidades;
-using UnidadesNET.Def;
+using static Globales.Unidades;
 using V3aV4.BDFuentes.BDEnMemoria.SytaLia;
-using GCConversionesAlPI = V3aV4.BDFuentes.BDEnMemoria.SytaLia.GCConversiones;
 using InternalUnidades = Globales.Unidades;
 using ModeloDatasetUPR = V3aV4.BDFuentes.BDEnMemoria.SytaLia.Modelo.DatasetUPR;
 

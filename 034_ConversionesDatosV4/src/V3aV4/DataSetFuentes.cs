@@ -8,11 +8,9 @@ using Microsoft.Win32;
 using System.Runtime.ExceptionServices;
 using System.Security.Cryptography;
 using static V3aV4.DataSetFuentes;
-using static V3aV4.anadir_usuario;
 using static V3aV4.DataSetFuentes.IPCC_ECODataTable;
 using System.Text.Json;
 using System.Xml;
-using V3aV4.Properties;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 
