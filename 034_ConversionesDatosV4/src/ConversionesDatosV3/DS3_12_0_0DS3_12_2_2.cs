@@ -1,6 +1,5 @@
 using ConversionesDatosV3.AireV31200;
 using Traductor;
-using static Unidades.Climatici;
 
 namespace ConversionesDatosV3
 {

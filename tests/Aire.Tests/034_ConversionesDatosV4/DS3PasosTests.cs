@@ -59,4 +59,30 @@ public class DS3PasosTests
         Assert.Equal(375, ds.ECOINVENT.FindByid(2)!.id_agregado);
         Assert.Equal("3.8.0.0", ds.VERSION[0].id);
     }
+
+    [Fact]
+    public void En_3_3_0_0_un_flujo_en_hm3_pasa_a_m3_con_el_total_de_su_celda()
+    {
+        var ds = new ConversionesDatosV3.AireV32110.DataSetAire();
+        var v = ds.VERSION.NewVERSIONRow();
+        v.id = "3.2.11.0";
+        ds.VERSION.AddVERSIONRow(v);
+        var hoja = ds.HOJACALCULOS.NewHOJACALCULOSRow();
+        hoja.id = 7;
+        hoja.total = 0.5;
+        ds.HOJACALCULOS.AddHOJACALCULOSRow(hoja);
+        var f = ds.FLUJOELEMENTAL.NewFLUJOELEMENTALRow();
+        f.id_flujoelemental = 879;
+        f.idu_cantidad = 48;
+        f.cantidad = 3;
+        f.idt_cantidad = 7;
+        ds.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(f);
+
+        DS3_2_11_0DS3_3_0_0.ConvertirEntorno(ref ds);
+
+        Assert.Equal(22, f.idu_cantidad);
+        Assert.Equal(500, f.cantidad);
+        Assert.True(f.Isidt_cantidadNull());
+        Assert.Equal("3.3.0.0", ds.VERSION[0].id);
+    }
 }
