@@ -1,6 +1,5 @@
 using ConversionesDatosV3.BasesDatos.Exportados;
 using ConversionesDatosV3.AireV3031;
-using Global;
 
 namespace ConversionesDatosV3
 {

@@ -4623,6 +4623,8 @@ namespace ConversionesDatosV3.AireV31300 {
             private global::System.Data.DataColumn columnid_etapa;
             private global::System.Data.DataColumn columnidt_repeticiones;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columncolor;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanging;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanged;
             public event ELEMENTORowChangeEventHandler ELEMENTORowDeleting;
@@ -4688,6 +4690,22 @@ namespace ConversionesDatosV3.AireV31300 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn tipoColumn {
+                get {
+                    return this.columntipo;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4737,6 +4755,8 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.columnid_etapa = base.Columns["id_etapa"];
                 this.columnidt_repeticiones = base.Columns["idt_repeticiones"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columntipo = base.Columns["tipo"];
+                this.columncolor = base.Columns["color"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4750,6 +4770,10 @@ namespace ConversionesDatosV3.AireV31300 {
                 base.Columns.Add(this.columnidt_repeticiones);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntipo);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -4894,6 +4918,38 @@ namespace ConversionesDatosV3.AireV31300 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public byte tipo {
+                get {
+                    try {
+                        return ((byte)(this[this.tableELEMENTO.tipoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'tipo\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.tipoColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public uint color {
+                get {
+                    try {
+                        return ((uint)(this[this.tableELEMENTO.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.colorColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool Isid_etapaNull() {
                 return this.IsNull(this.tableELEMENTO.id_etapaColumn);
             }
@@ -4926,6 +4982,30 @@ namespace ConversionesDatosV3.AireV31300 {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void Setidt_asignacionNull() {
                 this[this.tableELEMENTO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IstipoNull() {
+                return this.IsNull(this.tableELEMENTO.tipoColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SettipoNull() {
+                this[this.tableELEMENTO.tipoColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IscolorNull() {
+                return this.IsNull(this.tableELEMENTO.colorColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetcolorNull() {
+                this[this.tableELEMENTO.colorColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4963,6 +5043,10 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class ENTORNODataTable : global::System.Data.TypedTableBase<ENTORNORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnubicacion;
+            private global::System.Data.DataColumn columnproductoservicio;
+            private global::System.Data.DataColumn columnperiodo;
+            private global::System.Data.DataColumn columnidu_periodo;
             public event ENTORNORowChangeEventHandler ENTORNORowChanging;
             public event ENTORNORowChangeEventHandler ENTORNORowChanged;
             public event ENTORNORowChangeEventHandler ENTORNORowDeleting;
@@ -4999,6 +5083,38 @@ namespace ConversionesDatosV3.AireV31300 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn ubicacionColumn {
+                get {
+                    return this.columnubicacion;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn productoservicioColumn {
+                get {
+                    return this.columnproductoservicio;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn periodoColumn {
+                get {
+                    return this.columnperiodo;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn idu_periodoColumn {
+                get {
+                    return this.columnidu_periodo;
                 }
             }
 
@@ -5050,6 +5166,10 @@ namespace ConversionesDatosV3.AireV31300 {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnubicacion = base.Columns["ubicacion"];
+                this.columnproductoservicio = base.Columns["productoservicio"];
+                this.columnperiodo = base.Columns["periodo"];
+                this.columnidu_periodo = base.Columns["idu_periodo"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5057,6 +5177,14 @@ namespace ConversionesDatosV3.AireV31300 {
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnubicacion = new global::System.Data.DataColumn("ubicacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnubicacion);
+                this.columnproductoservicio = new global::System.Data.DataColumn("productoservicio", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnproductoservicio);
+                this.columnperiodo = new global::System.Data.DataColumn("periodo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnperiodo);
+                this.columnidu_periodo = new global::System.Data.DataColumn("idu_periodo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_periodo);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -5149,6 +5277,118 @@ namespace ConversionesDatosV3.AireV31300 {
                 set {
                     this[this.tableENTORNO.idColumn] = value;
                 }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string ubicacion {
+                get {
+                    if (this.IsubicacionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.ubicacionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.ubicacionColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public string productoservicio {
+                get {
+                    if (this.IsproductoservicioNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.productoservicioColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.productoservicioColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public double periodo {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO.periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.periodoColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public short idu_periodo {
+                get {
+                    try {
+                        return ((short)(this[this.tableENTORNO.idu_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.idu_periodoColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsubicacionNull() {
+                return this.IsNull(this.tableENTORNO.ubicacionColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetubicacionNull() {
+                this[this.tableENTORNO.ubicacionColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsproductoservicioNull() {
+                return this.IsNull(this.tableENTORNO.productoservicioColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetproductoservicioNull() {
+                this[this.tableENTORNO.productoservicioColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool IsperiodoNull() {
+                return this.IsNull(this.tableENTORNO.periodoColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void SetperiodoNull() {
+                this[this.tableENTORNO.periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool Isidu_periodoNull() {
+                return this.IsNull(this.tableENTORNO.idu_periodoColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void Setidu_periodoNull() {
+                this[this.tableENTORNO.idu_periodoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6749,6 +6989,7 @@ namespace ConversionesDatosV3.AireV31300 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnid_flujoelemental;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -6822,6 +7063,14 @@ namespace ConversionesDatosV3.AireV31300 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn id_flujoelementalColumn {
+                get {
+                    return this.columnid_flujoelemental;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6865,6 +7114,7 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnid_flujoelemental = base.Columns["id_flujoelemental"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6880,6 +7130,8 @@ namespace ConversionesDatosV3.AireV31300 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columnid_flujoelemental = new global::System.Data.DataColumn("id_flujoelemental", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_flujoelemental);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7036,6 +7288,22 @@ namespace ConversionesDatosV3.AireV31300 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int id_flujoelemental {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_flujoelemental\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.id_elementoColumn);
             }
@@ -7092,6 +7360,18 @@ namespace ConversionesDatosV3.AireV31300 {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void Setidt_asignacionNull() {
                 this[this.tableFLUJOELEMENTAL.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool Isid_flujoelementalNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.id_flujoelementalColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void Setid_flujoelementalNull() {
+                this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -7806,6 +8086,8 @@ namespace ConversionesDatosV3.AireV31300 {
             private global::System.Data.DataColumn columnidt_cantidad2;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnid_tipo_agregado;
+            private global::System.Data.DataColumn columnid_agregado;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanging;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanged;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowDeleting;
@@ -7887,6 +8169,22 @@ namespace ConversionesDatosV3.AireV31300 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn id_tipo_agregadoColumn {
+                get {
+                    return this.columnid_tipo_agregado;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn id_agregadoColumn {
+                get {
+                    return this.columnid_agregado;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -7938,6 +8236,8 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.columnidt_cantidad2 = base.Columns["idt_cantidad2"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnid_tipo_agregado = base.Columns["id_tipo_agregado"];
+                this.columnid_agregado = base.Columns["id_agregado"];
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -7955,6 +8255,10 @@ namespace ConversionesDatosV3.AireV31300 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnid_tipo_agregado = new global::System.Data.DataColumn("id_tipo_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_tipo_agregado);
+                this.columnid_agregado = new global::System.Data.DataColumn("id_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_agregado);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -8131,6 +8435,38 @@ namespace ConversionesDatosV3.AireV31300 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int id_tipo_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_tipo_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_tipo_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_tipo_agregadoColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public int id_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_agregadoColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableECOINVENT.id_elementoColumn);
             }
@@ -8187,6 +8523,30 @@ namespace ConversionesDatosV3.AireV31300 {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public void Setidt_costeNull() {
                 this[this.tableECOINVENT.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool Isid_tipo_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_tipo_agregadoColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void Setid_tipo_agregadoNull() {
+                this[this.tableECOINVENT.id_tipo_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public bool Isid_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_agregadoColumn);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void Setid_agregadoNull() {
+                this[this.tableECOINVENT.id_agregadoColumn] = global::System.Convert.DBNull;
             }
 
         }
