@@ -85,4 +85,27 @@ public class DS3PasosTests
         Assert.True(f.Isidt_cantidadNull());
         Assert.Equal("3.3.0.0", ds.VERSION[0].id);
     }
+
+    [Fact]
+    public void En_3_0_0_1_solo_los_coproductos_reciben_su_fila_de_coproducto()
+    {
+        var ds = new ConversionesDatosV3.AireV3001.DataSetAire();
+        var v = ds.VERSION.NewVERSIONRow();
+        v.id = "3.0.0.0";
+        ds.VERSION.AddVERSIONRow(v);
+        foreach (var (id, tipo) in new[] { (1, (byte)3), (2, (byte)2) })
+        {
+            var el = ds.ELEMENTO.NewELEMENTORow();
+            el.id = id;
+            el.tipo = tipo;
+            ds.ELEMENTO.AddELEMENTORow(el);
+        }
+
+        DS3_0_0_0DS3_0_0_1.ConvertirEntorno(ref ds);
+
+        var co = Assert.Single(ds.COPRODUCTO);
+        Assert.Equal(1, co.id);
+        Assert.Equal(14043u, co.calidad);
+        Assert.Equal("3.0.0.1", ds.VERSION[0].id);
+    }
 }
