@@ -1,8 +1,8 @@
 using GEnums;
 using Globales;
-using Globales.FlujosElementales;
-using Globales.Sesion;
-using Globales.Unidades;
+using static Globales.FlujosElementales;
+using static Globales.Sesion;
+using static Globales.Unidades;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -12,7 +12,6 @@ using System.Windows.Data;
 using System.Windows.Media;
 using Traductor;
 using static Traductor.UILocal;
-using Unidades;
 
 namespace InformeTablas
 {
@@ -64,7 +63,7 @@ namespace InformeTablas
             wnd.cbNormalizacion.SelectedIndex = 0;
             wnd.cbNormalizacion.Items.Add(new CI(-1, Cadena<VInforme>("(Custom)"), ""));
 
-            for (byte m = 0; m < (byte)Metodos.numero; m++)
+            for (byte m = 0; m < (byte)Metodos.MAXV; m++)
             {
                 List<string> L = new();
 
@@ -321,7 +320,7 @@ namespace InformeTablas
                     child = VisualTreeHelper.GetChild(child, 0);
                     child = VisualTreeHelper.GetChild(child, 0);
                     //Expando su nodo de fila
-                    for (byte m = 0; m < (byte)Metodos.numero; m++)
+                    for (byte m = 0; m < (byte)Metodos.MAXV; m++)
                     {
                         // Walks the visual tree of the group at index m; this assumes one group
                         // container per method, in the same order as the loop, and the Header of
@@ -341,7 +340,7 @@ namespace InformeTablas
                     wnd.dgImpactosUno.SelectedItem = fila;
                     // Scrolls so the selected row's top lands 10 pixels below the viewport edge,
                     // from the row's position relative to the ScrollViewer.
-                    child1.ScrollToVerticalOffset(wnd.dgImpactosUno.ItemContainerGenerator.ContainerFromItem(wnd.dgImpactosUno.SelectedItem).TransformToAncestor(child1).Transform(new Point(0, -10)).Y);
+                    child1.ScrollToVerticalOffset(((Visual)wnd.dgImpactosUno.ItemContainerGenerator.ContainerFromItem(wnd.dgImpactosUno.SelectedItem)).TransformToAncestor(child1).Transform(new Point(0, -10)).Y);
                     break;
                 }
         }
@@ -352,7 +351,7 @@ namespace InformeTablas
             // SortedList.Add throws on duplicate keys, so every method name, and every impact name
             // within one method, must be unique. The sorting puts groups and rows in alphabetical
             // order.
-            for (byte m = 0; m < (byte)Metodos.numero; m++)
+            for (byte m = 0; m < (byte)Metodos.MAXV; m++)
                 sortedList.Add(GCFactores.GetNombreMetodo(((Metodos)m)), (Metodos)m);
 
             foreach(KeyValuePair<string, Metodos> datos in sortedList)
@@ -361,11 +360,11 @@ namespace InformeTablas
                 SortedList<string, TipoImpacto> SL = new();
                 GCFactores.GetImpactos(ref LT, datos.Value);
 
-                // When p2rb4 is checked, the HCE and HNC categories are left out of the list.
+                // When p2rb4 is checked, the blue and green water categories are left out of the list.
                 if (wnd.p2rb4.IsChecked == true)
                 {
                     for (int i = LT.Count - 1; i >= 0; i--)
-                        if (LT[i] == TipoImpacto.HCE || LT[i] == TipoImpacto.HNC)
+                        if (LT[i] == TipoImpacto.agua_azul || LT[i] == TipoImpacto.agua_verde)
                             LT.RemoveAt(i);
                 }
 

@@ -2,7 +2,7 @@ using BaseElementos.Elementos;
 using BaseElementos.Flujos_elementales;
 using DataSetsBase.Ecoinvent;
 using DataSetsBase.Fuentes_Comunes;
-using Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 using GEnums;
 using GFormatos;
 using System;
@@ -164,7 +164,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneMateriasPrimas)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Material, ref flujos, 1);
+                        FlujoElementalGeneral(el, TipoSeccion.MateriaPrima, ref flujos, 1);
                         if (vcalc.GetCancelado())
                         {
                             // Cancelling inside an element drops that element's partial totals.
@@ -202,7 +202,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneTerreno)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Terreno, ref flujos, 1);
+                        FlujoElementalGeneral(el, TipoSeccion.UsoTerreno, ref flujos, 1);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -238,7 +238,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneProcesos)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Procesos, ref flujos, 1);
+                        FlujoElementalGeneral(el, TipoSeccion.Servicio, ref flujos, 1);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -347,7 +347,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneMateriasPrimas)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Material, ref flujos, factor);
+                        FlujoElementalGeneral(el, TipoSeccion.MateriaPrima, ref flujos, factor);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -383,7 +383,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneTerreno)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Terreno, ref flujos, factor);
+                        FlujoElementalGeneral(el, TipoSeccion.UsoTerreno, ref flujos, factor);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -419,7 +419,7 @@ namespace InformeTablas.Paso5
 
                     if (el.tieneProcesos)
                     {
-                        FlujoElementalGeneral(el, TipoSeccion.Procesos, ref flujos, factor);
+                        FlujoElementalGeneral(el, TipoSeccion.Servicio, ref flujos, factor);
                         if (vcalc.GetCancelado())
                         {
                             return;
@@ -485,7 +485,7 @@ namespace InformeTablas.Paso5
                     // of rows 13, 14, 15, 16 and 18 is overwritten with column 1 of the same row.
                     // This runs right after that method's factor is loaded, so it copies the
                     // values just loaded.
-                    if (m == (byte)Metodos.EINES || m == (byte)Metodos.BiogenicCarbon || m == (byte)Metodos.IPCC_Fosil || m == (byte)Metodos.IPCC_Biogenico || m == (byte)Metodos.IPCC_Corto)
+                    if (m == (byte)Metodos.IPCC2001 || m == (byte)Metodos.IPCC2007 || m == (byte)Metodos.IPCC2013 || m == (byte)Metodos.IPCC2013_cf || m == (byte)Metodos.IPCC2021)
                     {
                         res.Get()[13, 95] = res.Get()[13, 1];
                         res.Get()[14, 95] = res.Get()[14, 1];
@@ -870,7 +870,7 @@ namespace InformeTablas.Paso5
             {
                 cps = new List<Compuesto>();
 
-                if (!Globales.Fuentes.GCFuentes.Ecoinvent.Flujos.GetCompuestos(r.IdEcoinvent, out cps))
+                if (!Globales.Fuentes.GCFuentes.Ecoinvent.Flujos.GetCompuestos(r.IdEcoinvent, ref cps))
                 {
                     vcalc.Cancelar();
                     return;
@@ -945,7 +945,7 @@ namespace InformeTablas.Paso5
             using (var Entorno = new CicloVida.CCicloVida())
             {
 
-                Entorno.AsignarCicloVida((uint)sub.IdEntornoApuntado);
+                Entorno.AsignarCicloVida((ushort)sub.IdEntornoApuntado);
 
 
                 #region CalcularElementosFlujosElementales
