@@ -42,7 +42,7 @@ namespace InformeGraficos
 			cbPara.Cargar((short)0);
 
 			// Administrators cannot save or copy the chart.
-			if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Lectura)
+			if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Admin)
 			{
 				btGuardar.IsEnabled = false;
 				btPortapapeles.IsEnabled = false;
