@@ -1,7 +1,6 @@
 using System;
 using ConversionesDatosV3.BasesDatos.Exportados;
 using ConversionesDatosV3.AireV3003;
-using Global;
 using System.Resources;
 
 namespace ConversionesDatosV3

@@ -1,6 +1,5 @@
 using ConversionesDatosV3.AireV3003;
 using ConversionesDatosV3.BasesDatos.Exportados;
-using Global;
 
 namespace ConversionesDatosV3;
 

@@ -829,6 +829,13 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_repeticiones;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnconsumo;
+            private global::System.Data.DataColumn columnidu_consumo_dividendo;
+            private global::System.Data.DataColumn columnidu_consumo_divisor;
+            private global::System.Data.DataColumn columncoste_consumo;
+            private global::System.Data.DataColumn columnidu_coste_consumo;
+            private global::System.Data.DataColumn columncoste_periodo;
+            private global::System.Data.DataColumn columnidu_coste_periodo;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanging;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanged;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowDeleting;
@@ -916,6 +923,48 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn consumoColumn {
+                get {
+                    return this.columnconsumo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_consumo_dividendoColumn {
+                get {
+                    return this.columnidu_consumo_dividendo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_consumo_divisorColumn {
+                get {
+                    return this.columnidu_consumo_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_consumoColumn {
+                get {
+                    return this.columncoste_consumo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_consumoColumn {
+                get {
+                    return this.columnidu_coste_consumo;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_periodoColumn {
+                get {
+                    return this.columncoste_periodo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_periodoColumn {
+                get {
+                    return this.columnidu_coste_periodo;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -954,6 +1003,13 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_repeticiones = base.Columns["idt_repeticiones"];
                 this.columnid = base.Columns["id"];
+                this.columnconsumo = base.Columns["consumo"];
+                this.columnidu_consumo_dividendo = base.Columns["idu_consumo_dividendo"];
+                this.columnidu_consumo_divisor = base.Columns["idu_consumo_divisor"];
+                this.columncoste_consumo = base.Columns["coste_consumo"];
+                this.columnidu_coste_consumo = base.Columns["idu_coste_consumo"];
+                this.columncoste_periodo = base.Columns["coste_periodo"];
+                this.columnidu_coste_periodo = base.Columns["idu_coste_periodo"];
             }
 
             private void InitClass() {
@@ -977,6 +1033,20 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_repeticiones);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnconsumo = new global::System.Data.DataColumn("consumo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconsumo);
+                this.columnidu_consumo_dividendo = new global::System.Data.DataColumn("idu_consumo_dividendo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_consumo_dividendo);
+                this.columnidu_consumo_divisor = new global::System.Data.DataColumn("idu_consumo_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_consumo_divisor);
+                this.columncoste_consumo = new global::System.Data.DataColumn("coste_consumo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_consumo);
+                this.columnidu_coste_consumo = new global::System.Data.DataColumn("idu_coste_consumo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_consumo);
+                this.columncoste_periodo = new global::System.Data.DataColumn("coste_periodo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_periodo);
+                this.columnidu_coste_periodo = new global::System.Data.DataColumn("idu_coste_periodo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_periodo);
             }
 
             public COMBUSTIBLERow NewCOMBUSTIBLERow() {
@@ -1173,6 +1243,104 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public double consumo {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'consumo\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.consumoColumn] = value;
+                }
+            }
+
+            public short idu_consumo_dividendo {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_consumo_dividendoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_consumo_dividendo\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_consumo_dividendoColumn] = value;
+                }
+            }
+
+            public short idu_consumo_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_consumo_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_consumo_divisor\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_consumo_divisorColumn] = value;
+                }
+            }
+
+            public double coste_consumo {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.coste_consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_consumo\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.coste_consumoColumn] = value;
+                }
+            }
+
+            public short idu_coste_consumo {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_coste_consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_consumo\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_coste_consumoColumn] = value;
+                }
+            }
+
+            public double coste_periodo {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.coste_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_periodo\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.coste_periodoColumn] = value;
+                }
+            }
+
+            public short idu_coste_periodo {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_coste_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_periodo\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_coste_periodoColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE.id_elementoColumn);
             }
@@ -1251,6 +1419,62 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void SetidNull() {
                 this[this.tableCOMBUSTIBLE.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsconsumoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.consumoColumn);
+            }
+
+            public void SetconsumoNull() {
+                this[this.tableCOMBUSTIBLE.consumoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_consumo_dividendoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_consumo_dividendoColumn);
+            }
+
+            public void Setidu_consumo_dividendoNull() {
+                this[this.tableCOMBUSTIBLE.idu_consumo_dividendoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_consumo_divisorNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_consumo_divisorColumn);
+            }
+
+            public void Setidu_consumo_divisorNull() {
+                this[this.tableCOMBUSTIBLE.idu_consumo_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_consumoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.coste_consumoColumn);
+            }
+
+            public void Setcoste_consumoNull() {
+                this[this.tableCOMBUSTIBLE.coste_consumoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_consumoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_coste_consumoColumn);
+            }
+
+            public void Setidu_coste_consumoNull() {
+                this[this.tableCOMBUSTIBLE.idu_coste_consumoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_periodoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.coste_periodoColumn);
+            }
+
+            public void Setcoste_periodoNull() {
+                this[this.tableCOMBUSTIBLE.coste_periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_periodoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_coste_periodoColumn);
+            }
+
+            public void Setidu_coste_periodoNull() {
+                this[this.tableCOMBUSTIBLE.idu_coste_periodoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1735,6 +1959,11 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_coste_consumo;
             private global::System.Data.DataColumn columnidt_coste_distancia;
+            private global::System.Data.DataColumn columnconsumo;
+            private global::System.Data.DataColumn columnidu_consumo_dividendo;
+            private global::System.Data.DataColumn columnidu_consumo_divisor;
+            private global::System.Data.DataColumn columncoste_consumo;
+            private global::System.Data.DataColumn columnidu_coste_consumo;
             public event VEHICULORowChangeEventHandler VEHICULORowChanging;
             public event VEHICULORowChangeEventHandler VEHICULORowChanged;
             public event VEHICULORowChangeEventHandler VEHICULORowDeleting;
@@ -1822,6 +2051,36 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn consumoColumn {
+                get {
+                    return this.columnconsumo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_consumo_dividendoColumn {
+                get {
+                    return this.columnidu_consumo_dividendo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_consumo_divisorColumn {
+                get {
+                    return this.columnidu_consumo_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_consumoColumn {
+                get {
+                    return this.columncoste_consumo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_consumoColumn {
+                get {
+                    return this.columnidu_coste_consumo;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1860,6 +2119,11 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_coste_consumo = base.Columns["idt_coste_consumo"];
                 this.columnidt_coste_distancia = base.Columns["idt_coste_distancia"];
+                this.columnconsumo = base.Columns["consumo"];
+                this.columnidu_consumo_dividendo = base.Columns["idu_consumo_dividendo"];
+                this.columnidu_consumo_divisor = base.Columns["idu_consumo_divisor"];
+                this.columncoste_consumo = base.Columns["coste_consumo"];
+                this.columnidu_coste_consumo = base.Columns["idu_coste_consumo"];
             }
 
             private void InitClass() {
@@ -1883,6 +2147,16 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_coste_consumo);
                 this.columnidt_coste_distancia = new global::System.Data.DataColumn("idt_coste_distancia", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste_distancia);
+                this.columnconsumo = new global::System.Data.DataColumn("consumo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconsumo);
+                this.columnidu_consumo_dividendo = new global::System.Data.DataColumn("idu_consumo_dividendo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_consumo_dividendo);
+                this.columnidu_consumo_divisor = new global::System.Data.DataColumn("idu_consumo_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_consumo_divisor);
+                this.columncoste_consumo = new global::System.Data.DataColumn("coste_consumo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_consumo);
+                this.columnidu_coste_consumo = new global::System.Data.DataColumn("idu_coste_consumo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_consumo);
             }
 
             public VEHICULORow NewVEHICULORow() {
@@ -2079,6 +2353,76 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public double consumo {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'consumo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.consumoColumn] = value;
+                }
+            }
+
+            public short idu_consumo_dividendo {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_consumo_dividendoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_consumo_dividendo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_consumo_dividendoColumn] = value;
+                }
+            }
+
+            public short idu_consumo_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_consumo_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_consumo_divisor\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_consumo_divisorColumn] = value;
+                }
+            }
+
+            public double coste_consumo {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.coste_consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_consumo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.coste_consumoColumn] = value;
+                }
+            }
+
+            public short idu_coste_consumo {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_coste_consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_consumo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_coste_consumoColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableVEHICULO.id_elementoColumn);
             }
@@ -2157,6 +2501,46 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setidt_coste_distanciaNull() {
                 this[this.tableVEHICULO.idt_coste_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsconsumoNull() {
+                return this.IsNull(this.tableVEHICULO.consumoColumn);
+            }
+
+            public void SetconsumoNull() {
+                this[this.tableVEHICULO.consumoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_consumo_dividendoNull() {
+                return this.IsNull(this.tableVEHICULO.idu_consumo_dividendoColumn);
+            }
+
+            public void Setidu_consumo_dividendoNull() {
+                this[this.tableVEHICULO.idu_consumo_dividendoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_consumo_divisorNull() {
+                return this.IsNull(this.tableVEHICULO.idu_consumo_divisorColumn);
+            }
+
+            public void Setidu_consumo_divisorNull() {
+                this[this.tableVEHICULO.idu_consumo_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_consumoNull() {
+                return this.IsNull(this.tableVEHICULO.coste_consumoColumn);
+            }
+
+            public void Setcoste_consumoNull() {
+                this[this.tableVEHICULO.coste_consumoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_consumoNull() {
+                return this.IsNull(this.tableVEHICULO.idu_coste_consumoColumn);
+            }
+
+            public void Setidu_coste_consumoNull() {
+                this[this.tableVEHICULO.idu_coste_consumoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2654,6 +3038,14 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_coste_consumo;
             private global::System.Data.DataColumn columnidt_coste_periodo;
+            private global::System.Data.DataColumn columnconsumo;
+            private global::System.Data.DataColumn columnidu_consumo_dividendo;
+            private global::System.Data.DataColumn columnidu_consumo_divisor;
+            private global::System.Data.DataColumn columncoste_consumo;
+            private global::System.Data.DataColumn columnidu_coste_consumo;
+            private global::System.Data.DataColumn columncoste_periodo;
+            private global::System.Data.DataColumn columnidu_coste_periodo;
+            private global::System.Data.DataColumn columngenerada_on_site;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -2735,6 +3127,54 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn consumoColumn {
+                get {
+                    return this.columnconsumo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_consumo_dividendoColumn {
+                get {
+                    return this.columnidu_consumo_dividendo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_consumo_divisorColumn {
+                get {
+                    return this.columnidu_consumo_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_consumoColumn {
+                get {
+                    return this.columncoste_consumo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_consumoColumn {
+                get {
+                    return this.columnidu_coste_consumo;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_periodoColumn {
+                get {
+                    return this.columncoste_periodo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_periodoColumn {
+                get {
+                    return this.columnidu_coste_periodo;
+                }
+            }
+
+            public global::System.Data.DataColumn generada_on_siteColumn {
+                get {
+                    return this.columngenerada_on_site;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2772,6 +3212,14 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_coste_consumo = base.Columns["idt_coste_consumo"];
                 this.columnidt_coste_periodo = base.Columns["idt_coste_periodo"];
+                this.columnconsumo = base.Columns["consumo"];
+                this.columnidu_consumo_dividendo = base.Columns["idu_consumo_dividendo"];
+                this.columnidu_consumo_divisor = base.Columns["idu_consumo_divisor"];
+                this.columncoste_consumo = base.Columns["coste_consumo"];
+                this.columnidu_coste_consumo = base.Columns["idu_coste_consumo"];
+                this.columncoste_periodo = base.Columns["coste_periodo"];
+                this.columnidu_coste_periodo = base.Columns["idu_coste_periodo"];
+                this.columngenerada_on_site = base.Columns["generada_on_site"];
             }
 
             private void InitClass() {
@@ -2793,6 +3241,22 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_coste_consumo);
                 this.columnidt_coste_periodo = new global::System.Data.DataColumn("idt_coste_periodo", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste_periodo);
+                this.columnconsumo = new global::System.Data.DataColumn("consumo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconsumo);
+                this.columnidu_consumo_dividendo = new global::System.Data.DataColumn("idu_consumo_dividendo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_consumo_dividendo);
+                this.columnidu_consumo_divisor = new global::System.Data.DataColumn("idu_consumo_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_consumo_divisor);
+                this.columncoste_consumo = new global::System.Data.DataColumn("coste_consumo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_consumo);
+                this.columnidu_coste_consumo = new global::System.Data.DataColumn("idu_coste_consumo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_consumo);
+                this.columncoste_periodo = new global::System.Data.DataColumn("coste_periodo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_periodo);
+                this.columnidu_coste_periodo = new global::System.Data.DataColumn("idu_coste_periodo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_periodo);
+                this.columngenerada_on_site = new global::System.Data.DataColumn("generada_on_site", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columngenerada_on_site);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -2975,6 +3439,118 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public double consumo {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'consumo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.consumoColumn] = value;
+                }
+            }
+
+            public short idu_consumo_dividendo {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_consumo_dividendoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_consumo_dividendo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_consumo_dividendoColumn] = value;
+                }
+            }
+
+            public short idu_consumo_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_consumo_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_consumo_divisor\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_consumo_divisorColumn] = value;
+                }
+            }
+
+            public double coste_consumo {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.coste_consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_consumo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.coste_consumoColumn] = value;
+                }
+            }
+
+            public short idu_coste_consumo {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_coste_consumoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_consumo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_coste_consumoColumn] = value;
+                }
+            }
+
+            public double coste_periodo {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.coste_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_periodo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.coste_periodoColumn] = value;
+                }
+            }
+
+            public short idu_coste_periodo {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_coste_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_periodo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_coste_periodoColumn] = value;
+                }
+            }
+
+            public bool generada_on_site {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.generada_on_siteColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'generada_on_site\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.generada_on_siteColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableENERGIA.id_elementoColumn);
             }
@@ -3047,6 +3623,70 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableENERGIA.idt_coste_periodoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsconsumoNull() {
+                return this.IsNull(this.tableENERGIA.consumoColumn);
+            }
+
+            public void SetconsumoNull() {
+                this[this.tableENERGIA.consumoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_consumo_dividendoNull() {
+                return this.IsNull(this.tableENERGIA.idu_consumo_dividendoColumn);
+            }
+
+            public void Setidu_consumo_dividendoNull() {
+                this[this.tableENERGIA.idu_consumo_dividendoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_consumo_divisorNull() {
+                return this.IsNull(this.tableENERGIA.idu_consumo_divisorColumn);
+            }
+
+            public void Setidu_consumo_divisorNull() {
+                this[this.tableENERGIA.idu_consumo_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_consumoNull() {
+                return this.IsNull(this.tableENERGIA.coste_consumoColumn);
+            }
+
+            public void Setcoste_consumoNull() {
+                this[this.tableENERGIA.coste_consumoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_consumoNull() {
+                return this.IsNull(this.tableENERGIA.idu_coste_consumoColumn);
+            }
+
+            public void Setidu_coste_consumoNull() {
+                this[this.tableENERGIA.idu_coste_consumoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_periodoNull() {
+                return this.IsNull(this.tableENERGIA.coste_periodoColumn);
+            }
+
+            public void Setcoste_periodoNull() {
+                this[this.tableENERGIA.coste_periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_periodoNull() {
+                return this.IsNull(this.tableENERGIA.idu_coste_periodoColumn);
+            }
+
+            public void Setidu_coste_periodoNull() {
+                this[this.tableENERGIA.idu_coste_periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isgenerada_on_siteNull() {
+                return this.IsNull(this.tableENERGIA.generada_on_siteColumn);
+            }
+
+            public void Setgenerada_on_siteNull() {
+                this[this.tableENERGIA.generada_on_siteColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENERGIARowChangeEvent : global::System.EventArgs {
@@ -3083,6 +3723,10 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_coste_duracion;
             private global::System.Data.DataColumn columnidt_coste_superficie;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnsuperficie;
+            private global::System.Data.DataColumn columnidu_superficie;
+            private global::System.Data.DataColumn columncoste_superficie;
+            private global::System.Data.DataColumn columnidu_coste_superficie;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanging;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanged;
             public event USOTERRENORowChangeEventHandler USOTERRENORowDeleting;
@@ -3158,6 +3802,30 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn superficieColumn {
+                get {
+                    return this.columnsuperficie;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_superficieColumn {
+                get {
+                    return this.columnidu_superficie;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_superficieColumn {
+                get {
+                    return this.columncoste_superficie;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_superficieColumn {
+                get {
+                    return this.columnidu_coste_superficie;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3194,6 +3862,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_coste_duracion = base.Columns["idt_coste_duracion"];
                 this.columnidt_coste_superficie = base.Columns["idt_coste_superficie"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnsuperficie = base.Columns["superficie"];
+                this.columnidu_superficie = base.Columns["idu_superficie"];
+                this.columncoste_superficie = base.Columns["coste_superficie"];
+                this.columnidu_coste_superficie = base.Columns["idu_coste_superficie"];
             }
 
             private void InitClass() {
@@ -3213,6 +3885,14 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_coste_superficie);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnsuperficie = new global::System.Data.DataColumn("superficie", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnsuperficie);
+                this.columnidu_superficie = new global::System.Data.DataColumn("idu_superficie", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_superficie);
+                this.columncoste_superficie = new global::System.Data.DataColumn("coste_superficie", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_superficie);
+                this.columnidu_coste_superficie = new global::System.Data.DataColumn("idu_coste_superficie", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_superficie);
             }
 
             public USOTERRENORow NewUSOTERRENORow() {
@@ -3381,6 +4061,62 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public double superficie {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.superficieColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'superficie\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.superficieColumn] = value;
+                }
+            }
+
+            public short idu_superficie {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_superficieColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_superficie\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_superficieColumn] = value;
+                }
+            }
+
+            public double coste_superficie {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.coste_superficieColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_superficie\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.coste_superficieColumn] = value;
+                }
+            }
+
+            public short idu_coste_superficie {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_coste_superficieColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_superficie\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_coste_superficieColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableUSOTERRENO.id_elementoColumn);
             }
@@ -3443,6 +4179,38 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setidt_costeNull() {
                 this[this.tableUSOTERRENO.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IssuperficieNull() {
+                return this.IsNull(this.tableUSOTERRENO.superficieColumn);
+            }
+
+            public void SetsuperficieNull() {
+                this[this.tableUSOTERRENO.superficieColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_superficieNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_superficieColumn);
+            }
+
+            public void Setidu_superficieNull() {
+                this[this.tableUSOTERRENO.idu_superficieColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_superficieNull() {
+                return this.IsNull(this.tableUSOTERRENO.coste_superficieColumn);
+            }
+
+            public void Setcoste_superficieNull() {
+                this[this.tableUSOTERRENO.coste_superficieColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_superficieNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_coste_superficieColumn);
+            }
+
+            public void Setidu_coste_superficieNull() {
+                this[this.tableUSOTERRENO.idu_coste_superficieColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4707,6 +5475,9 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_duracion;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnid_almacen;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
             public event ALMACENRowChangeEventHandler ALMACENRowChanging;
             public event ALMACENRowChangeEventHandler ALMACENRowChanged;
             public event ALMACENRowChangeEventHandler ALMACENRowDeleting;
@@ -4788,6 +5559,24 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn id_almacenColumn {
+                get {
+                    return this.columnid_almacen;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4825,6 +5614,9 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_duracion = base.Columns["idt_duracion"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnid = base.Columns["id"];
+                this.columnid_almacen = base.Columns["id_almacen"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
@@ -4846,6 +5638,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnid_almacen = new global::System.Data.DataColumn("id_almacen", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_almacen);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public ALMACENRow NewALMACENRow() {
@@ -4894,27 +5692,6 @@ namespace ConversionesDatosV3.AireV3001 {
         }
 
         public partial class ALMACENRow : global::System.Data.DataRow {
-
-            private ALMACENDataTable tableALMACEN;
-
-            internal ALMACENRow(global::System.Data.DataRowBuilder rb) : 
-                    base(rb) {
-                this.tableALMACEN = ((ALMACENDataTable)(this.Table));
-            }
-
-            public int id_elemento {
-                get {
-                    try {
-                        return ((int)(this[this.tableALMACEN.id_elementoColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'ALMACEN\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableALMACEN.id_elementoColumn] = value;
-                }
-            }
 
             public int idt_coste_duracion {
                 get {
@@ -5014,20 +5791,6 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
-            public int id {
-                get {
-                    try {
-                        return ((int)(this[this.tableALMACEN.idColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ALMACEN\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableALMACEN.idColumn] = value;
-                }
-            }
-
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableALMACEN.id_elementoColumn);
             }
@@ -5098,6 +5861,30 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void SetidNull() {
                 this[this.tableALMACEN.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_almacenNull() {
+                return this.IsNull(this.tableALMACEN.id_almacenColumn);
+            }
+
+            public void Setid_almacenNull() {
+                this[this.tableALMACEN.id_almacenColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableALMACEN.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableALMACEN.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableALMACEN.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableALMACEN.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6176,6 +6963,7 @@ namespace ConversionesDatosV3.AireV3001 {
 
         public partial class ENTORNO_NORMATIVADataTable : global::System.Data.TypedTableBase<ENTORNO_NORMATIVARow> {
 
+            private global::System.Data.DataColumn columnarchivo;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanging;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanged;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowDeleting;
@@ -6201,6 +6989,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn archivoColumn {
+                get {
+                    return this.columnarchivo;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -6231,9 +7025,12 @@ namespace ConversionesDatosV3.AireV3001 {
             }
 
             internal void InitVars() {
+                this.columnarchivo = base.Columns["archivo"];
             }
 
             private void InitClass() {
+                this.columnarchivo = new global::System.Data.DataColumn("archivo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnarchivo);
             }
 
             public ENTORNO_NORMATIVARow NewENTORNO_NORMATIVARow() {
@@ -6288,6 +7085,28 @@ namespace ConversionesDatosV3.AireV3001 {
             internal ENTORNO_NORMATIVARow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableENTORNO_NORMATIVA = ((ENTORNO_NORMATIVADataTable)(this.Table));
+            }
+
+            public string archivo {
+                get {
+                    if (this.IsarchivoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_NORMATIVA.archivoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.archivoColumn] = value;
+                }
+            }
+
+            public bool IsarchivoNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.archivoColumn);
+            }
+
+            public void SetarchivoNull() {
+                this[this.tableENTORNO_NORMATIVA.archivoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -7391,6 +8210,8 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
             public COPRODUCTORow AddCOPRODUCTORow(ELEMENTORow parentELEMENTORowByFK_ELEMENTO_COPRODUCTO, uint calidad) {
                 COPRODUCTORow rowCOPRODUCTORow = ((COPRODUCTORow)(this.NewRow()));
                 if ((parentELEMENTORowByFK_ELEMENTO_COPRODUCTO != null)) {

@@ -1,4 +1,4 @@
-namespace ConversionesDatosV3.AireV3003 {
+namespace ConversionesDatosV3.AireV3001 {
     internal partial class DataSetAire {
         public partial class HOJACALCULOSRow : System.Data.DataRow {
             [System.Diagnostics.DebuggerNonUserCode()]
