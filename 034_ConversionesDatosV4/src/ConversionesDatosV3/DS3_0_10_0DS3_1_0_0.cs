@@ -1,7 +1,6 @@
 using System;
 using ConversionesDatosV3.BasesDatos.Exportados;
 using ConversionesDatosV3.AireV3090;
-using Global;
 
 namespace ConversionesDatosV3
 {

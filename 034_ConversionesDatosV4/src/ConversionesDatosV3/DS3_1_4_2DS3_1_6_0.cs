@@ -1,4 +1,3 @@
-using Global;
 using static ConversionesDatosV3.AireV3142.DataSetAire;
 
 namespace ConversionesDatosV3

@@ -377,6 +377,14 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanging;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanged;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowDeleting;
@@ -428,6 +436,54 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -460,6 +516,14 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -471,6 +535,22 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
             }
 
             public MATERIAPRIMARow NewMATERIAPRIMARow() {
@@ -583,6 +663,118 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableMATERIAPRIMA.id_elementoColumn);
             }
@@ -613,6 +805,70 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidt_cantidadNull() {
                 this[this.tableMATERIAPRIMA.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableMATERIAPRIMA.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableMATERIAPRIMA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableMATERIAPRIMA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableMATERIAPRIMA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableMATERIAPRIMA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableMATERIAPRIMA.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -792,6 +1048,18 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanging;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanged;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowDeleting;
@@ -861,6 +1129,78 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -896,6 +1236,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -913,6 +1265,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_asignacion);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
             }
 
             public COMBUSTIBLERow NewCOMBUSTIBLERow() {
@@ -1067,6 +1443,174 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE.id_elementoColumn);
             }
@@ -1121,6 +1665,102 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void SetidNull() {
                 this[this.tableCOMBUSTIBLE.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableCOMBUSTIBLE.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableCOMBUSTIBLE.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableCOMBUSTIBLE.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableCOMBUSTIBLE.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableCOMBUSTIBLE.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableCOMBUSTIBLE.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableCOMBUSTIBLE.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableCOMBUSTIBLE.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1602,6 +2242,25 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_viajes;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_distancia;
+            private global::System.Data.DataColumn columndistancia;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columnidu_distancia_vuelta;
+            private global::System.Data.DataColumn columndistancia_vuelta;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnviajes;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnid_vehiculo;
+            private global::System.Data.DataColumn columnpor_pasajero;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event VEHICULORowChangeEventHandler VEHICULORowChanging;
             public event VEHICULORowChangeEventHandler VEHICULORowChanged;
             public event VEHICULORowChangeEventHandler VEHICULORowDeleting;
@@ -1671,6 +2330,120 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distanciaColumn {
+                get {
+                    return this.columnidu_distancia;
+                }
+            }
+
+            public global::System.Data.DataColumn distanciaColumn {
+                get {
+                    return this.columndistancia;
+                }
+            }
+
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distancia_vueltaColumn {
+                get {
+                    return this.columnidu_distancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn distancia_vueltaColumn {
+                get {
+                    return this.columndistancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn viajesColumn {
+                get {
+                    return this.columnviajes;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_vehiculoColumn {
+                get {
+                    return this.columnid_vehiculo;
+                }
+            }
+
+            public global::System.Data.DataColumn por_pasajeroColumn {
+                get {
+                    return this.columnpor_pasajero;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1706,6 +2479,25 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_viajes = base.Columns["idt_viajes"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_distancia = base.Columns["idu_distancia"];
+                this.columndistancia = base.Columns["distancia"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columnidu_distancia_vuelta = base.Columns["idu_distancia_vuelta"];
+                this.columndistancia_vuelta = base.Columns["distancia_vuelta"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnviajes = base.Columns["viajes"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnid_vehiculo = base.Columns["id_vehiculo"];
+                this.columnpor_pasajero = base.Columns["por_pasajero"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -1723,6 +2515,44 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_distancia = new global::System.Data.DataColumn("idu_distancia", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia);
+                this.columndistancia = new global::System.Data.DataColumn("distancia", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columnidu_distancia_vuelta = new global::System.Data.DataColumn("idu_distancia_vuelta", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia_vuelta);
+                this.columndistancia_vuelta = new global::System.Data.DataColumn("distancia_vuelta", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia_vuelta);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnviajes = new global::System.Data.DataColumn("viajes", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnviajes);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnid_vehiculo = new global::System.Data.DataColumn("id_vehiculo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_vehiculo);
+                this.columnpor_pasajero = new global::System.Data.DataColumn("por_pasajero", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpor_pasajero);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
             }
 
             public VEHICULORow NewVEHICULORow() {
@@ -1877,6 +2707,272 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_distancia {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distanciaColumn] = value;
+                }
+            }
+
+            public double distancia {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distanciaColumn] = value;
+                }
+            }
+
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_combustibleColumn] = value;
+                }
+            }
+
+            public short idu_distancia_vuelta {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distancia_vueltaColumn] = value;
+                }
+            }
+
+            public double distancia_vuelta {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distancia_vueltaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double viajes {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.viajesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'viajes\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.viajesColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.asignacionColumn] = value;
+                }
+            }
+
+            public int id_vehiculo {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_vehiculoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_vehiculo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_vehiculoColumn] = value;
+                }
+            }
+
+            public bool por_pasajero {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.por_pasajeroColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'por_pasajero\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.por_pasajeroColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableVEHICULO.id_elementoColumn);
             }
@@ -1933,6 +3029,158 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableVEHICULO.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableVEHICULO.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableVEHICULO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableVEHICULO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableVEHICULO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableVEHICULO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableVEHICULO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distanciaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distanciaColumn);
+            }
+
+            public void Setidu_distanciaNull() {
+                this[this.tableVEHICULO.idu_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdistanciaNull() {
+                return this.IsNull(this.tableVEHICULO.distanciaColumn);
+            }
+
+            public void SetdistanciaNull() {
+                this[this.tableVEHICULO.distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableVEHICULO.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableVEHICULO.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distancia_vueltaColumn);
+            }
+
+            public void Setidu_distancia_vueltaNull() {
+                this[this.tableVEHICULO.idu_distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isdistancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.distancia_vueltaColumn);
+            }
+
+            public void Setdistancia_vueltaNull() {
+                this[this.tableVEHICULO.distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableVEHICULO.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsviajesNull() {
+                return this.IsNull(this.tableVEHICULO.viajesColumn);
+            }
+
+            public void SetviajesNull() {
+                this[this.tableVEHICULO.viajesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableVEHICULO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableVEHICULO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableVEHICULO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableVEHICULO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableVEHICULO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableVEHICULO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableVEHICULO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_vehiculoNull() {
+                return this.IsNull(this.tableVEHICULO.id_vehiculoColumn);
+            }
+
+            public void Setid_vehiculoNull() {
+                this[this.tableVEHICULO.id_vehiculoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Ispor_pasajeroNull() {
+                return this.IsNull(this.tableVEHICULO.por_pasajeroColumn);
+            }
+
+            public void Setpor_pasajeroNull() {
+                this[this.tableVEHICULO.por_pasajeroColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableVEHICULO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableVEHICULO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableVEHICULO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableVEHICULO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class VEHICULORowChangeEvent : global::System.EventArgs {
@@ -1961,6 +3209,9 @@ namespace ConversionesDatosV3.AireV3100 {
 
         public partial class EQUIVALENCIAUNIDADESDataTable : global::System.Data.TypedTableBase<EQUIVALENCIAUNIDADESRow> {
 
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnunidades_funcionales;
+            private global::System.Data.DataColumn columncantidad;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanging;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanged;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowDeleting;
@@ -1986,6 +3237,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn unidades_funcionalesColumn {
+                get {
+                    return this.columnunidades_funcionales;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -2016,9 +3285,18 @@ namespace ConversionesDatosV3.AireV3100 {
             }
 
             internal void InitVars() {
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnunidades_funcionales = base.Columns["unidades_funcionales"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnunidades_funcionales = new global::System.Data.DataColumn("unidades_funcionales", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidades_funcionales);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public EQUIVALENCIAUNIDADESRow NewEQUIVALENCIAUNIDADESRow() {
@@ -2073,6 +3351,72 @@ namespace ConversionesDatosV3.AireV3100 {
             internal EQUIVALENCIAUNIDADESRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableEQUIVALENCIAUNIDADES = ((EQUIVALENCIAUNIDADESDataTable)(this.Table));
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double unidades_funcionales {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'unidades_funcionales\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = value;
+                }
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidades_funcionalesNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn);
+            }
+
+            public void Setunidades_funcionalesNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2425,6 +3769,18 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -2488,6 +3844,78 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2522,6 +3950,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -2537,6 +3977,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_asignacion);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -2677,6 +4141,174 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableENERGIA.id_elementoColumn);
             }
@@ -2725,6 +4357,102 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableENERGIA.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENERGIA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENERGIA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableENERGIA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableENERGIA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENERGIA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENERGIA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableENERGIA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableENERGIA.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableENERGIA.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableENERGIA.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableENERGIA.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableENERGIA.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableENERGIA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableENERGIA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableENERGIA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableENERGIA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableENERGIA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableENERGIA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableENERGIA.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableENERGIA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENERGIARowChangeEvent : global::System.EventArgs {
@@ -2757,6 +4485,19 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanging;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanged;
             public event USOTERRENORowChangeEventHandler USOTERRENORowDeleting;
@@ -2808,6 +4549,84 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn idt_duracionColumn {
+                get {
+                    return this.columnidt_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2840,6 +4659,19 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -2851,6 +4683,32 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_duracion);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
             }
 
             public USOTERRENORow NewUSOTERRENORow() {
@@ -2963,6 +4821,188 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int idt_duracion {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.idt_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idt_duracionColumn] = value;
+                }
+            }
+
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableUSOTERRENO.id_elementoColumn);
             }
@@ -2993,6 +5033,110 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidt_costeNull() {
                 this[this.tableUSOTERRENO.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idt_duracionColumn);
+            }
+
+            public void Setidt_duracionNull() {
+                this[this.tableUSOTERRENO.idt_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableUSOTERRENO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUSOTERRENO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUSOTERRENO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableUSOTERRENO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableUSOTERRENO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableUSOTERRENO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableUSOTERRENO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableUSOTERRENO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableUSOTERRENO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableUSOTERRENO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableUSOTERRENO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableUSOTERRENO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUSOTERRENO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUSOTERRENO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableUSOTERRENO.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3028,6 +5172,18 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_duracion;
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event SERVICIORowChangeEventHandler SERVICIORowChanging;
             public event SERVICIORowChangeEventHandler SERVICIORowChanged;
             public event SERVICIORowChangeEventHandler SERVICIORowDeleting;
@@ -3085,6 +5241,78 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3118,6 +5346,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_duracion = base.Columns["idt_duracion"];
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -3131,6 +5371,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_coste);
                 this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
             }
 
             public SERVICIORow NewSERVICIORow() {
@@ -3257,6 +5521,174 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableSERVICIO.id_elementoColumn);
             }
@@ -3295,6 +5727,102 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidt_cantidad_uaNull() {
                 this[this.tableSERVICIO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableSERVICIO.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableSERVICIO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableSERVICIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableSERVICIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableSERVICIO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableSERVICIO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableSERVICIO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableSERVICIO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableSERVICIO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableSERVICIO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableSERVICIO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableSERVICIO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableSERVICIO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableSERVICIO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableSERVICIO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableSERVICIO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableSERVICIO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableSERVICIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableSERVICIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableSERVICIO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableSERVICIO.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3946,6 +6474,7 @@ namespace ConversionesDatosV3.AireV3100 {
         public partial class HOJACALCULOSDataTable : global::System.Data.TypedTableBase<HOJACALCULOSRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columntotal;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanging;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanged;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowDeleting;
@@ -3976,6 +6505,12 @@ namespace ConversionesDatosV3.AireV3100 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn totalColumn {
+                get {
+                    return this.columntotal;
                 }
             }
 
@@ -4013,11 +6548,14 @@ namespace ConversionesDatosV3.AireV3100 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columntotal = base.Columns["total"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntotal);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -4092,6 +6630,28 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public double total {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.totalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'total\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.totalColumn] = value;
+                }
+            }
+
+            public bool IstotalNull() {
+                return this.IsNull(this.tableHOJACALCULOS.totalColumn);
+            }
+
+            public void SettotalNull() {
+                this[this.tableHOJACALCULOS.totalColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class HOJACALCULOSRowChangeEvent : global::System.EventArgs {
@@ -4127,6 +6687,20 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_duracion;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncoste_duracion;
+            private global::System.Data.DataColumn columnidu_coste_duracion;
             public event ALMACENRowChangeEventHandler ALMACENRowChanging;
             public event ALMACENRowChangeEventHandler ALMACENRowChanged;
             public event ALMACENRowChangeEventHandler ALMACENRowDeleting;
@@ -4196,6 +6770,90 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_duracionColumn {
+                get {
+                    return this.columncoste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_duracionColumn {
+                get {
+                    return this.columnidu_coste_duracion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4231,6 +6889,20 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_duracion = base.Columns["idt_duracion"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnid = base.Columns["id"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncoste_duracion = base.Columns["coste_duracion"];
+                this.columnidu_coste_duracion = base.Columns["idu_coste_duracion"];
             }
 
             private void InitClass() {
@@ -4248,6 +6920,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncoste_duracion = new global::System.Data.DataColumn("coste_duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_duracion);
+                this.columnidu_coste_duracion = new global::System.Data.DataColumn("idu_coste_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_duracion);
             }
 
             public ALMACENRow NewALMACENRow() {
@@ -4402,6 +7102,202 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.descripcionColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_costeColumn] = value;
+                }
+            }
+
+            public double coste_duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.coste_duracionColumn] = value;
+                }
+            }
+
+            public short idu_coste_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_coste_duracionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableALMACEN.id_elementoColumn);
             }
@@ -4456,6 +7352,118 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void SetidNull() {
                 this[this.tableALMACEN.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableALMACEN.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableALMACEN.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableALMACEN.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableALMACEN.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableALMACEN.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableALMACEN.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableALMACEN.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableALMACEN.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableALMACEN.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableALMACEN.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableALMACEN.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableALMACEN.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableALMACEN.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableALMACEN.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableALMACEN.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableALMACEN.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableALMACEN.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableALMACEN.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableALMACEN.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableALMACEN.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableALMACEN.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_duracionNull() {
+                return this.IsNull(this.tableALMACEN.coste_duracionColumn);
+            }
+
+            public void Setcoste_duracionNull() {
+                this[this.tableALMACEN.coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_duracionNull() {
+                return this.IsNull(this.tableALMACEN.idu_coste_duracionColumn);
+            }
+
+            public void Setidu_coste_duracionNull() {
+                this[this.tableALMACEN.idu_coste_duracionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4665,6 +7673,18 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_duracion;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event RESIDUORowChangeEventHandler RESIDUORowChanging;
             public event RESIDUORowChangeEventHandler RESIDUORowChanged;
             public event RESIDUORowChangeEventHandler RESIDUORowDeleting;
@@ -4722,6 +7742,78 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4755,6 +7847,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_duracion = base.Columns["idt_duracion"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -4768,6 +7872,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
             }
 
             public RESIDUORow NewRESIDUORow() {
@@ -4894,6 +8022,174 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableRESIDUO.id_elementoColumn);
             }
@@ -4932,6 +8228,102 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidt_costeNull() {
                 this[this.tableRESIDUO.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableRESIDUO.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableRESIDUO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRESIDUO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRESIDUO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableRESIDUO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableRESIDUO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableRESIDUO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableRESIDUO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableRESIDUO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableRESIDUO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableRESIDUO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableRESIDUO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableRESIDUO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableRESIDUO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableRESIDUO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableRESIDUO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableRESIDUO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRESIDUO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRESIDUO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableRESIDUO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableRESIDUO.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5140,6 +8532,15 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnid_compuesto;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -5191,6 +8592,60 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn id_compuestoColumn {
+                get {
+                    return this.columnid_compuesto;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5223,6 +8678,15 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnid_compuesto = base.Columns["id_compuesto"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -5234,6 +8698,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnid_compuesto = new global::System.Data.DataColumn("id_compuesto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_compuesto);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
             }
 
             public FLUJOELEMENTALRow NewFLUJOELEMENTALRow() {
@@ -5346,6 +8828,132 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int id_compuesto {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.id_compuestoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_compuesto\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.id_compuestoColumn] = value;
+                }
+            }
+
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.descripcionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.asignacionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.id_elementoColumn);
             }
@@ -5376,6 +8984,78 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidt_costeNull() {
                 this[this.tableFLUJOELEMENTAL.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_compuestoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.id_compuestoColumn);
+            }
+
+            public void Setid_compuestoNull() {
+                this[this.tableFLUJOELEMENTAL.id_compuestoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableFLUJOELEMENTAL.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableFLUJOELEMENTAL.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableFLUJOELEMENTAL.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableFLUJOELEMENTAL.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableFLUJOELEMENTAL.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableFLUJOELEMENTAL.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6076,6 +9756,21 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_cantidad2;
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnid_tipo_agregado;
+            private global::System.Data.DataColumn columnid_agregado;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad2;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnidu_agregado2;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanging;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanged;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowDeleting;
@@ -6139,6 +9834,96 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn id_tipo_agregadoColumn {
+                get {
+                    return this.columnid_tipo_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn id_agregadoColumn {
+                get {
+                    return this.columnid_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad2Column {
+                get {
+                    return this.columnidu_cantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_agregado2Column {
+                get {
+                    return this.columnidu_agregado2;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6178,6 +9963,21 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_cantidad2 = base.Columns["idt_cantidad2"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnid_tipo_agregado = base.Columns["id_tipo_agregado"];
+                this.columnid_agregado = base.Columns["id_agregado"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad2 = base.Columns["idu_cantidad2"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnidu_agregado2 = base.Columns["idu_agregado2"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
             }
 
             private void InitClass() {
@@ -6193,6 +9993,36 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_cantidad2);
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnid_tipo_agregado = new global::System.Data.DataColumn("id_tipo_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_tipo_agregado);
+                this.columnid_agregado = new global::System.Data.DataColumn("id_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_agregado);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad2 = new global::System.Data.DataColumn("idu_cantidad2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad2);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnidu_agregado2 = new global::System.Data.DataColumn("idu_agregado2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_agregado2);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -6337,6 +10167,216 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int id_tipo_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_tipo_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_tipo_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_tipo_agregadoColumn] = value;
+                }
+            }
+
+            public int id_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_agregadoColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad2Column] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad2Column] = value;
+                }
+            }
+
+            public short idu_agregado2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_agregado2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_agregado2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_agregado2Column] = value;
+                }
+            }
+
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidadColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_costeColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableECOINVENT.id_elementoColumn);
             }
@@ -6375,6 +10415,126 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidt_cantidadNull() {
                 this[this.tableECOINVENT.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_tipo_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_tipo_agregadoColumn);
+            }
+
+            public void Setid_tipo_agregadoNull() {
+                this[this.tableECOINVENT.id_tipo_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_agregadoColumn);
+            }
+
+            public void Setid_agregadoNull() {
+                this[this.tableECOINVENT.id_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableECOINVENT.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad2Column);
+            }
+
+            public void Setidu_cantidad2Null() {
+                this[this.tableECOINVENT.idu_cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableECOINVENT.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_agregado2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_agregado2Column);
+            }
+
+            public void Setidu_agregado2Null() {
+                this[this.tableECOINVENT.idu_agregado2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableECOINVENT.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableECOINVENT.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableECOINVENT.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableECOINVENT.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableECOINVENT.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableECOINVENT.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableECOINVENT.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableECOINVENT.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableECOINVENT.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableECOINVENT.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableECOINVENT.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableECOINVENT.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableECOINVENT.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableECOINVENT.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableECOINVENT.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableECOINVENT.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
         }
