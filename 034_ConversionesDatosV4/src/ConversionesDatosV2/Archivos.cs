@@ -1,4 +1,4 @@
-using Global;
+using UNIDADES3031;
 using System;
 using System.Data;
 using System.IO;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using GlobalUI;
 using System.IO;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

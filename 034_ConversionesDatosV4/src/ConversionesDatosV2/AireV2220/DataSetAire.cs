@@ -1,7 +1,7 @@
 using System.Data;
 using ConversionesDatosV2.AireV2220;
 
-namespace ConversionesDatosV2.AireV2220
+namespace ConversionesDatosV2.AireV2
 {
     internal partial class DataSetAire
     {
