@@ -84,11 +84,11 @@ internal class CUnidades {
 		return false;
 	}
 
-	public double FactorUAaUF(DataRow row) {
+	public double FactorUAaUF(DataRow fila) {
 		double valor = 1;
-		DataSetAire dsAire = (DataSetAire)row.Table.DataSet!;
-		short idu_cantidad_ua = (short)row["idu_cantidad_ua"];
-		double cantidad_ua = DS3_0_3_1DS3_0_9_0.GetValor(row, row.Table.Columns["cantidad_ua"]);
+		DataSetAire dsAire = (DataSetAire)fila.Table.DataSet!;
+		short idu_cantidad_ua = (short)fila["idu_cantidad_ua"];
+		double cantidad_ua = DS3_0_3_1DS3_0_9_0.GetValor(fila, fila.Table.Columns["cantidad_ua"]);
 		// Unit 0 means the amount is already in functional units: an amount of 4 gives a factor of
 		// 0.25.
 		if (idu_cantidad_ua == 0) { return valor / cantidad_ua; }
