@@ -29,6 +29,8 @@ namespace ConversionesDatosV3
             // copy, so vnueva receives the new value.
             dsnuevo.VERSION.Rows[0][0] = "3.0.9.0";
 
+            // Child tables (COMBUSTIBLE) come before ELEMENTO: the keys are checked once all rows are in.
+            vnueva.EnforceConstraints = false;
             foreach (DataTable tabla in dsnuevo.Tables)
             {
                 foreach (DataRow r in tabla.Rows)
@@ -43,6 +45,7 @@ namespace ConversionesDatosV3
                     vnueva.Tables[tabla.TableName].Rows.Add(rNuevo);
                 }
             }
+            vnueva.EnforceConstraints = true;
 
             return true;
         }

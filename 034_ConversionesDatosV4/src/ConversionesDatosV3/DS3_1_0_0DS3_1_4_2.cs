@@ -17,6 +17,8 @@ namespace ConversionesDatosV3
             dsnuevo.ALMACEN.Columns.Remove(dsnuevo.ALMACEN.idt_coste_duracionColumn);
             //importacion datos
             dsnuevo.VERSION.Rows[0][0] = "3.1.4.2";
+            // Child tables (COMBUSTIBLE) come before ELEMENTO: the keys are checked once all rows are in.
+            vnueva.EnforceConstraints = false;
             foreach (System.Data.DataTable dtorigen in dsnuevo.Tables)
             {
                 foreach (System.Data.DataRow row in dtorigen.Rows)
@@ -29,6 +31,7 @@ namespace ConversionesDatosV3
                     vnueva.Tables[dtorigen.TableName].Rows.Add(newrow);
                 }
             }
+            vnueva.EnforceConstraints = true;
         }
     }
 }

@@ -7633,6 +7633,8 @@ namespace ConversionesDatosV3.AireV3031 {
             private global::System.Data.DataColumn columnidu_coste_cantidad;
             private global::System.Data.DataColumn columncantidad;
             private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnid_almacen;
+            private global::System.Data.DataColumn columninterno;
             public event ALMACENRowChangeEventHandler ALMACENRowChanging;
             public event ALMACENRowChangeEventHandler ALMACENRowChanged;
             public event ALMACENRowChangeEventHandler ALMACENRowDeleting;
@@ -7798,6 +7800,18 @@ namespace ConversionesDatosV3.AireV3031 {
                 }
             }
 
+            public global::System.Data.DataColumn id_almacenColumn {
+                get {
+                    return this.columnid_almacen;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -7849,6 +7863,8 @@ namespace ConversionesDatosV3.AireV3031 {
                 this.columnidu_coste_cantidad = base.Columns["idu_coste_cantidad"];
                 this.columncantidad = base.Columns["cantidad"];
                 this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnid_almacen = base.Columns["id_almacen"];
+                this.columninterno = base.Columns["interno"];
             }
 
             private void InitClass() {
@@ -7898,6 +7914,10 @@ namespace ConversionesDatosV3.AireV3031 {
                 base.Columns.Add(this.columncantidad);
                 this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_cantidad);
+                this.columnid_almacen = new global::System.Data.DataColumn("id_almacen", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_almacen);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
             }
 
             public ALMACENRow NewALMACENRow() {
@@ -8276,6 +8296,34 @@ namespace ConversionesDatosV3.AireV3031 {
                 }
             }
 
+            public int id_almacen {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.id_almacenColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_almacen\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.id_almacenColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.internoColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableALMACEN.id_elementoColumn);
             }
@@ -8458,6 +8506,22 @@ namespace ConversionesDatosV3.AireV3031 {
 
             public void Setidu_cantidadNull() {
                 this[this.tableALMACEN.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_almacenNull() {
+                return this.IsNull(this.tableALMACEN.id_almacenColumn);
+            }
+
+            public void Setid_almacenNull() {
+                this[this.tableALMACEN.id_almacenColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableALMACEN.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableALMACEN.internoColumn] = global::System.Convert.DBNull;
             }
 
         }

@@ -6701,6 +6701,8 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidu_coste;
             private global::System.Data.DataColumn columncoste_duracion;
             private global::System.Data.DataColumn columnidu_coste_duracion;
+            private global::System.Data.DataColumn columnid_almacen;
+            private global::System.Data.DataColumn columninterno;
             public event ALMACENRowChangeEventHandler ALMACENRowChanging;
             public event ALMACENRowChangeEventHandler ALMACENRowChanged;
             public event ALMACENRowChangeEventHandler ALMACENRowDeleting;
@@ -6854,6 +6856,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn id_almacenColumn {
+                get {
+                    return this.columnid_almacen;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6903,6 +6917,8 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidu_coste = base.Columns["idu_coste"];
                 this.columncoste_duracion = base.Columns["coste_duracion"];
                 this.columnidu_coste_duracion = base.Columns["idu_coste_duracion"];
+                this.columnid_almacen = base.Columns["id_almacen"];
+                this.columninterno = base.Columns["interno"];
             }
 
             private void InitClass() {
@@ -6948,6 +6964,10 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columncoste_duracion);
                 this.columnidu_coste_duracion = new global::System.Data.DataColumn("idu_coste_duracion", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste_duracion);
+                this.columnid_almacen = new global::System.Data.DataColumn("id_almacen", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_almacen);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
             }
 
             public ALMACENRow NewALMACENRow() {
@@ -7298,6 +7318,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int id_almacen {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.id_almacenColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_almacen\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.id_almacenColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.internoColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableALMACEN.id_elementoColumn);
             }
@@ -7464,6 +7512,22 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidu_coste_duracionNull() {
                 this[this.tableALMACEN.idu_coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_almacenNull() {
+                return this.IsNull(this.tableALMACEN.id_almacenColumn);
+            }
+
+            public void Setid_almacenNull() {
+                this[this.tableALMACEN.id_almacenColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableALMACEN.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableALMACEN.internoColumn] = global::System.Convert.DBNull;
             }
 
         }
