@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using GLOBAL;
 
 namespace V2aV3
 {

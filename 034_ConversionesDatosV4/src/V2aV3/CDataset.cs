@@ -1,4 +1,5 @@
 namespace V2aV3;
+using V3 = ConversionesDatosV3.AireV3222;
 using System.Data;
 using System.IO;
 using System.Reflection;

@@ -1922,7 +1922,7 @@ namespace V2aV3
                     }
                 }
 
-                V3.DataSetAire ds3 = new();
+                ConversionesDatosV3.AireV3222.DataSetAire ds3 = new();
                 {
                     int iIdCO2 = -1;
 

@@ -378,6 +378,17 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnid_elemento;
             private global::System.Data.DataColumn columnid_materiaprima;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanging;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanged;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowDeleting;
@@ -441,6 +452,72 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -452,6 +529,41 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((MATERIAPRIMARow)(this.Rows[index]));
                 }
+            }
+
+            public MATERIAPRIMARow AddMATERIAPRIMARow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_materiaprima, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                MATERIAPRIMARow rowMATERIAPRIMARow = ((MATERIAPRIMARow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_materiaprima.Ordinal] = id_materiaprima;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowMATERIAPRIMARow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowMATERIAPRIMARow);
+                return rowMATERIAPRIMARow;
             }
 
             public void AddMATERIAPRIMARow(MATERIAPRIMARow row) {
@@ -475,6 +587,17 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnid_elemento = base.Columns["id_elemento"];
                 this.columnid_materiaprima = base.Columns["id_materiaprima"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -490,6 +613,28 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnid_elemento);
                 this.columnid_materiaprima = new global::System.Data.DataColumn("id_materiaprima", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_materiaprima);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public MATERIAPRIMARow NewMATERIAPRIMARow() {
@@ -630,6 +775,160 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.descripcionColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMATERIAPRIMA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_costeColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_asignacionNull() {
                 return this.IsNull(this.tableMATERIAPRIMA.idt_asignacionColumn);
             }
@@ -678,6 +977,94 @@ namespace ConversionesDatosV3.AireV3222 {
                 this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableMATERIAPRIMA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableMATERIAPRIMA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableMATERIAPRIMA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableMATERIAPRIMA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableMATERIAPRIMA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableMATERIAPRIMA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableMATERIAPRIMA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableMATERIAPRIMA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class MATERIAPRIMARowChangeEvent : global::System.EventArgs {
@@ -706,6 +1093,13 @@ namespace ConversionesDatosV3.AireV3222 {
 
         public partial class DIBUJOSDataTable : global::System.Data.TypedTableBase<DIBUJOSRow> {
 
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columnancho;
+            private global::System.Data.DataColumn columnalto;
+            private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columntexto;
+            private global::System.Data.DataColumn columnfuente;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanging;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanged;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowDeleting;
@@ -733,6 +1127,48 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn anchoColumn {
+                get {
+                    return this.columnancho;
+                }
+            }
+
+            public global::System.Data.DataColumn altoColumn {
+                get {
+                    return this.columnalto;
+                }
+            }
+
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn textoColumn {
+                get {
+                    return this.columntexto;
+                }
+            }
+
+            public global::System.Data.DataColumn fuenteColumn {
+                get {
+                    return this.columnfuente;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -744,6 +1180,21 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((DIBUJOSRow)(this.Rows[index]));
                 }
+            }
+
+            public DIBUJOSRow AddDIBUJOSRow(double x, double y, double ancho, double alto, int color, string texto, byte[] fuente) {
+                DIBUJOSRow rowDIBUJOSRow = ((DIBUJOSRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columnx.Ordinal] = x;
+                columnValuesArray[this.columny.Ordinal] = y;
+                columnValuesArray[this.columnancho.Ordinal] = ancho;
+                columnValuesArray[this.columnalto.Ordinal] = alto;
+                columnValuesArray[this.columncolor.Ordinal] = color;
+                columnValuesArray[this.columntexto.Ordinal] = texto;
+                columnValuesArray[this.columnfuente.Ordinal] = fuente;
+                rowDIBUJOSRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowDIBUJOSRow);
+                return rowDIBUJOSRow;
             }
 
             public void AddDIBUJOSRow(DIBUJOSRow row) {
@@ -761,9 +1212,30 @@ namespace ConversionesDatosV3.AireV3222 {
             }
 
             internal void InitVars() {
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columnancho = base.Columns["ancho"];
+                this.columnalto = base.Columns["alto"];
+                this.columncolor = base.Columns["color"];
+                this.columntexto = base.Columns["texto"];
+                this.columnfuente = base.Columns["fuente"];
             }
 
             private void InitClass() {
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columnancho = new global::System.Data.DataColumn("ancho", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnancho);
+                this.columnalto = new global::System.Data.DataColumn("alto", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnalto);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
+                this.columntexto = new global::System.Data.DataColumn("texto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntexto);
+                this.columnfuente = new global::System.Data.DataColumn("fuente", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfuente);
             }
 
             public DIBUJOSRow NewDIBUJOSRow() {
@@ -820,6 +1292,160 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.tableDIBUJOS = ((DIBUJOSDataTable)(this.Table));
             }
 
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.yColumn] = value;
+                }
+            }
+
+            public double ancho {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.anchoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ancho\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.anchoColumn] = value;
+                }
+            }
+
+            public double alto {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.altoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'alto\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.altoColumn] = value;
+                }
+            }
+
+            public int color {
+                get {
+                    try {
+                        return ((int)(this[this.tableDIBUJOS.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.colorColumn] = value;
+                }
+            }
+
+            public string texto {
+                get {
+                    if (this.IstextoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDIBUJOS.textoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.textoColumn] = value;
+                }
+            }
+
+            public byte[] fuente {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableDIBUJOS.fuenteColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'fuente\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.fuenteColumn] = value;
+                }
+            }
+
+            public bool IsxNull() {
+                return this.IsNull(this.tableDIBUJOS.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableDIBUJOS.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableDIBUJOS.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableDIBUJOS.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsanchoNull() {
+                return this.IsNull(this.tableDIBUJOS.anchoColumn);
+            }
+
+            public void SetanchoNull() {
+                this[this.tableDIBUJOS.anchoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsaltoNull() {
+                return this.IsNull(this.tableDIBUJOS.altoColumn);
+            }
+
+            public void SetaltoNull() {
+                this[this.tableDIBUJOS.altoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscolorNull() {
+                return this.IsNull(this.tableDIBUJOS.colorColumn);
+            }
+
+            public void SetcolorNull() {
+                this[this.tableDIBUJOS.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstextoNull() {
+                return this.IsNull(this.tableDIBUJOS.textoColumn);
+            }
+
+            public void SettextoNull() {
+                this[this.tableDIBUJOS.textoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsfuenteNull() {
+                return this.IsNull(this.tableDIBUJOS.fuenteColumn);
+            }
+
+            public void SetfuenteNull() {
+                this[this.tableDIBUJOS.fuenteColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class DIBUJOSRowChangeEvent : global::System.EventArgs {
@@ -855,6 +1481,21 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnid_elemento;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanging;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanged;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowDeleting;
@@ -924,6 +1565,96 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -935,6 +1666,47 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((COMBUSTIBLERow)(this.Rows[index]));
                 }
+            }
+
+            public COMBUSTIBLERow AddCOMBUSTIBLERow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_combustible, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, short idu_cantidad_divisor, double duracion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_duracion, short idu_duracion, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                COMBUSTIBLERow rowCOMBUSTIBLERow = ((COMBUSTIBLERow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_combustible.Ordinal] = id_combustible;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columnidu_cantidad_divisor.Ordinal] = idu_cantidad_divisor;
+                columnValuesArray[this.columnduracion.Ordinal] = duracion;
+                if ((parentHOJACALCULOSRowByidt_duracion != null)) {
+                    columnValuesArray[this.columnidt_duracion.Ordinal] = parentHOJACALCULOSRowByidt_duracion["id"];
+                }
+                columnValuesArray[this.columnidu_duracion.Ordinal] = idu_duracion;
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowCOMBUSTIBLERow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowCOMBUSTIBLERow);
+                return rowCOMBUSTIBLERow;
             }
 
             public void AddCOMBUSTIBLERow(COMBUSTIBLERow row) {
@@ -959,6 +1731,21 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnid_elemento = base.Columns["id_elemento"];
                 this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -976,6 +1763,39 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnid_elemento);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
+                this.columnid.AutoIncrement = true;
+                this.columnid.AutoIncrementSeed = -1;
+                this.columnid.AutoIncrementStep = -1;
             }
 
             public COMBUSTIBLERow NewCOMBUSTIBLERow() {
@@ -1130,6 +1950,216 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.descripcionColumn] = value;
+                }
+            }
+
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.id_combustibleColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCOMBUSTIBLE.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_costeColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_duracionNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE.idt_duracionColumn);
             }
@@ -1186,6 +2216,126 @@ namespace ConversionesDatosV3.AireV3222 {
                 this[this.tableCOMBUSTIBLE.idColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableCOMBUSTIBLE.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableCOMBUSTIBLE.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableCOMBUSTIBLE.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableCOMBUSTIBLE.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableCOMBUSTIBLE.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableCOMBUSTIBLE.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableCOMBUSTIBLE.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableCOMBUSTIBLE.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableCOMBUSTIBLE.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableCOMBUSTIBLE.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOMBUSTIBLE.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class COMBUSTIBLERowChangeEvent : global::System.EventArgs {
@@ -1216,6 +2366,8 @@ namespace ConversionesDatosV3.AireV3222 {
 
             private global::System.Data.DataColumn columnid_dest;
             private global::System.Data.DataColumn columnid_orig;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnombre;
             public event RELACIONRowChangeEventHandler RELACIONRowChanging;
             public event RELACIONRowChangeEventHandler RELACIONRowChanged;
             public event RELACIONRowChangeEventHandler RELACIONRowDeleting;
@@ -1255,6 +2407,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1266,6 +2430,22 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((RELACIONRow)(this.Rows[index]));
                 }
+            }
+
+            public RELACIONRow AddRELACIONRow(ELEMENTORow parentELEMENTORowByid_orig, ELEMENTORow parentELEMENTORowByid_dest, string descripcion, string nombre) {
+                RELACIONRow rowRELACIONRow = ((RELACIONRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_orig != null)) {
+                    columnValuesArray[this.columnid_orig.Ordinal] = parentELEMENTORowByid_orig["id"];
+                }
+                if ((parentELEMENTORowByid_dest != null)) {
+                    columnValuesArray[this.columnid_dest.Ordinal] = parentELEMENTORowByid_dest["id"];
+                }
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                rowRELACIONRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowRELACIONRow);
+                return rowRELACIONRow;
             }
 
             public void AddRELACIONRow(RELACIONRow row) {
@@ -1285,6 +2465,8 @@ namespace ConversionesDatosV3.AireV3222 {
             internal void InitVars() {
                 this.columnid_dest = base.Columns["id_dest"];
                 this.columnid_orig = base.Columns["id_orig"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
@@ -1292,6 +2474,10 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnid_dest);
                 this.columnid_orig = new global::System.Data.DataColumn("id_orig", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_orig);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public RELACIONRow NewRELACIONRow() {
@@ -1376,6 +2562,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.descripcionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.nombreColumn] = value;
+                }
+            }
+
             public bool Isid_destNull() {
                 return this.IsNull(this.tableRELACION.id_destColumn);
             }
@@ -1390,6 +2604,22 @@ namespace ConversionesDatosV3.AireV3222 {
 
             public void Setid_origNull() {
                 this[this.tableRELACION.id_origColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRELACION.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRELACION.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRELACION.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRELACION.nombreColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1423,6 +2653,10 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_uf_entorno;
             private global::System.Data.DataColumn columnidt_uf_subentorno;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnid_entorno_apuntado;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnuf_entorno;
+            private global::System.Data.DataColumn columnuf_subentorno;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanging;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanged;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowDeleting;
@@ -1468,6 +2702,30 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn id_entorno_apuntadoColumn {
+                get {
+                    return this.columnid_entorno_apuntado;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_entornoColumn {
+                get {
+                    return this.columnuf_entorno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_subentornoColumn {
+                get {
+                    return this.columnuf_subentorno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1479,6 +2737,27 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((SUBENTORNORow)(this.Rows[index]));
                 }
+            }
+
+            public SUBENTORNORow AddSUBENTORNORow(ELEMENTORow parentELEMENTORowByid, int id_entorno_apuntado, bool interno, double uf_entorno, HOJACALCULOSRow parentHOJACALCULOSRowByidt_uf_entorno, double uf_subentorno, HOJACALCULOSRow parentHOJACALCULOSRowByidt_uf_subentorno) {
+                SUBENTORNORow rowSUBENTORNORow = ((SUBENTORNORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid != null)) {
+                    columnValuesArray[this.columnid.Ordinal] = parentELEMENTORowByid["id"];
+                }
+                columnValuesArray[this.columnid_entorno_apuntado.Ordinal] = id_entorno_apuntado;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columnuf_entorno.Ordinal] = uf_entorno;
+                if ((parentHOJACALCULOSRowByidt_uf_entorno != null)) {
+                    columnValuesArray[this.columnidt_uf_entorno.Ordinal] = parentHOJACALCULOSRowByidt_uf_entorno["id"];
+                }
+                columnValuesArray[this.columnuf_subentorno.Ordinal] = uf_subentorno;
+                if ((parentHOJACALCULOSRowByidt_uf_subentorno != null)) {
+                    columnValuesArray[this.columnidt_uf_subentorno.Ordinal] = parentHOJACALCULOSRowByidt_uf_subentorno["id"];
+                }
+                rowSUBENTORNORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowSUBENTORNORow);
+                return rowSUBENTORNORow;
             }
 
             public void AddSUBENTORNORow(SUBENTORNORow row) {
@@ -1499,6 +2778,10 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_uf_entorno = base.Columns["idt_uf_entorno"];
                 this.columnidt_uf_subentorno = base.Columns["idt_uf_subentorno"];
                 this.columnid = base.Columns["id"];
+                this.columnid_entorno_apuntado = base.Columns["id_entorno_apuntado"];
+                this.columninterno = base.Columns["interno"];
+                this.columnuf_entorno = base.Columns["uf_entorno"];
+                this.columnuf_subentorno = base.Columns["uf_subentorno"];
             }
 
             private void InitClass() {
@@ -1508,6 +2791,14 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidt_uf_subentorno);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnid_entorno_apuntado = new global::System.Data.DataColumn("id_entorno_apuntado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_entorno_apuntado);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnuf_entorno = new global::System.Data.DataColumn("uf_entorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_entorno);
+                this.columnuf_subentorno = new global::System.Data.DataColumn("uf_subentorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_subentorno);
             }
 
             public SUBENTORNORow NewSUBENTORNORow() {
@@ -1606,6 +2897,62 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int id_entorno_apuntado {
+                get {
+                    try {
+                        return ((int)(this[this.tableSUBENTORNO.id_entorno_apuntadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_entorno_apuntado\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSUBENTORNO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.internoColumn] = value;
+                }
+            }
+
+            public double uf_entorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_entornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_entorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_entornoColumn] = value;
+                }
+            }
+
+            public double uf_subentorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_subentornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_subentorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_subentornoColumn] = value;
+                }
+            }
+
             public bool Isidt_uf_entornoNull() {
                 return this.IsNull(this.tableSUBENTORNO.idt_uf_entornoColumn);
             }
@@ -1628,6 +2975,38 @@ namespace ConversionesDatosV3.AireV3222 {
 
             public void SetidNull() {
                 this[this.tableSUBENTORNO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_entorno_apuntadoNull() {
+                return this.IsNull(this.tableSUBENTORNO.id_entorno_apuntadoColumn);
+            }
+
+            public void Setid_entorno_apuntadoNull() {
+                this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSUBENTORNO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSUBENTORNO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_entornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_entornoColumn);
+            }
+
+            public void Setuf_entornoNull() {
+                this[this.tableSUBENTORNO.uf_entornoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_subentornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_subentornoColumn);
+            }
+
+            public void Setuf_subentornoNull() {
+                this[this.tableSUBENTORNO.uf_subentornoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1666,6 +3045,26 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_vehiculo;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnpor_pasajero;
+            private global::System.Data.DataColumn columndistancia;
+            private global::System.Data.DataColumn columnidu_distancia;
+            private global::System.Data.DataColumn columndistancia_vuelta;
+            private global::System.Data.DataColumn columnidu_distancia_vuelta;
+            private global::System.Data.DataColumn columnviajes;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event VEHICULORowChangeEventHandler VEHICULORowChanging;
             public event VEHICULORowChangeEventHandler VEHICULORowChanged;
             public event VEHICULORowChangeEventHandler VEHICULORowDeleting;
@@ -1741,6 +3140,126 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_vehiculoColumn {
+                get {
+                    return this.columnid_vehiculo;
+                }
+            }
+
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn por_pasajeroColumn {
+                get {
+                    return this.columnpor_pasajero;
+                }
+            }
+
+            public global::System.Data.DataColumn distanciaColumn {
+                get {
+                    return this.columndistancia;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distanciaColumn {
+                get {
+                    return this.columnidu_distancia;
+                }
+            }
+
+            public global::System.Data.DataColumn distancia_vueltaColumn {
+                get {
+                    return this.columndistancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distancia_vueltaColumn {
+                get {
+                    return this.columnidu_distancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn viajesColumn {
+                get {
+                    return this.columnviajes;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1752,6 +3271,58 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((VEHICULORow)(this.Rows[index]));
                 }
+            }
+
+            public VEHICULORow AddVEHICULORow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_vehiculo, int id_combustible, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, short idu_cantidad_divisor, bool por_pasajero, double distancia, HOJACALCULOSRow parentHOJACALCULOSRowByidt_distancia, short idu_distancia, double distancia_vuelta, HOJACALCULOSRow parentHOJACALCULOSRowByidt_distancia_vuelta, short idu_distancia_vuelta, double viajes, HOJACALCULOSRow parentHOJACALCULOSRowByidt_viajes, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                VEHICULORow rowVEHICULORow = ((VEHICULORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_vehiculo.Ordinal] = id_vehiculo;
+                columnValuesArray[this.columnid_combustible.Ordinal] = id_combustible;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columnidu_cantidad_divisor.Ordinal] = idu_cantidad_divisor;
+                columnValuesArray[this.columnpor_pasajero.Ordinal] = por_pasajero;
+                columnValuesArray[this.columndistancia.Ordinal] = distancia;
+                if ((parentHOJACALCULOSRowByidt_distancia != null)) {
+                    columnValuesArray[this.columnidt_distancia.Ordinal] = parentHOJACALCULOSRowByidt_distancia["id"];
+                }
+                columnValuesArray[this.columnidu_distancia.Ordinal] = idu_distancia;
+                columnValuesArray[this.columndistancia_vuelta.Ordinal] = distancia_vuelta;
+                if ((parentHOJACALCULOSRowByidt_distancia_vuelta != null)) {
+                    columnValuesArray[this.columnidt_distancia_vuelta.Ordinal] = parentHOJACALCULOSRowByidt_distancia_vuelta["id"];
+                }
+                columnValuesArray[this.columnidu_distancia_vuelta.Ordinal] = idu_distancia_vuelta;
+                columnValuesArray[this.columnviajes.Ordinal] = viajes;
+                if ((parentHOJACALCULOSRowByidt_viajes != null)) {
+                    columnValuesArray[this.columnidt_viajes.Ordinal] = parentHOJACALCULOSRowByidt_viajes["id"];
+                }
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowVEHICULORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowVEHICULORow);
+                return rowVEHICULORow;
             }
 
             public void AddVEHICULORow(VEHICULORow row) {
@@ -1777,6 +3348,26 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_vehiculo = base.Columns["id_vehiculo"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnpor_pasajero = base.Columns["por_pasajero"];
+                this.columndistancia = base.Columns["distancia"];
+                this.columnidu_distancia = base.Columns["idu_distancia"];
+                this.columndistancia_vuelta = base.Columns["distancia_vuelta"];
+                this.columnidu_distancia_vuelta = base.Columns["idu_distancia_vuelta"];
+                this.columnviajes = base.Columns["viajes"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -1796,6 +3387,46 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidt_coste);
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_vehiculo = new global::System.Data.DataColumn("id_vehiculo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_vehiculo);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnpor_pasajero = new global::System.Data.DataColumn("por_pasajero", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpor_pasajero);
+                this.columndistancia = new global::System.Data.DataColumn("distancia", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia);
+                this.columnidu_distancia = new global::System.Data.DataColumn("idu_distancia", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia);
+                this.columndistancia_vuelta = new global::System.Data.DataColumn("distancia_vuelta", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia_vuelta);
+                this.columnidu_distancia_vuelta = new global::System.Data.DataColumn("idu_distancia_vuelta", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia_vuelta);
+                this.columnviajes = new global::System.Data.DataColumn("viajes", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnviajes);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public VEHICULORow NewVEHICULORow() {
@@ -1964,6 +3595,286 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.descripcionColumn] = value;
+                }
+            }
+
+            public int id_vehiculo {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_vehiculoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_vehiculo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_vehiculoColumn] = value;
+                }
+            }
+
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_combustibleColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public bool por_pasajero {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.por_pasajeroColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'por_pasajero\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.por_pasajeroColumn] = value;
+                }
+            }
+
+            public double distancia {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distanciaColumn] = value;
+                }
+            }
+
+            public short idu_distancia {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distanciaColumn] = value;
+                }
+            }
+
+            public double distancia_vuelta {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distancia_vueltaColumn] = value;
+                }
+            }
+
+            public short idu_distancia_vuelta {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distancia_vueltaColumn] = value;
+                }
+            }
+
+            public double viajes {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.viajesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'viajes\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.viajesColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_costeColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_asignacionNull() {
                 return this.IsNull(this.tableVEHICULO.idt_asignacionColumn);
             }
@@ -2028,6 +3939,166 @@ namespace ConversionesDatosV3.AireV3222 {
                 this[this.tableVEHICULO.id_elementoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableVEHICULO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableVEHICULO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableVEHICULO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableVEHICULO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_vehiculoNull() {
+                return this.IsNull(this.tableVEHICULO.id_vehiculoColumn);
+            }
+
+            public void Setid_vehiculoNull() {
+                this[this.tableVEHICULO.id_vehiculoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableVEHICULO.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableVEHICULO.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableVEHICULO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableVEHICULO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableVEHICULO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableVEHICULO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableVEHICULO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableVEHICULO.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Ispor_pasajeroNull() {
+                return this.IsNull(this.tableVEHICULO.por_pasajeroColumn);
+            }
+
+            public void Setpor_pasajeroNull() {
+                this[this.tableVEHICULO.por_pasajeroColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdistanciaNull() {
+                return this.IsNull(this.tableVEHICULO.distanciaColumn);
+            }
+
+            public void SetdistanciaNull() {
+                this[this.tableVEHICULO.distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distanciaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distanciaColumn);
+            }
+
+            public void Setidu_distanciaNull() {
+                this[this.tableVEHICULO.idu_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isdistancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.distancia_vueltaColumn);
+            }
+
+            public void Setdistancia_vueltaNull() {
+                this[this.tableVEHICULO.distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distancia_vueltaColumn);
+            }
+
+            public void Setidu_distancia_vueltaNull() {
+                this[this.tableVEHICULO.idu_distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsviajesNull() {
+                return this.IsNull(this.tableVEHICULO.viajesColumn);
+            }
+
+            public void SetviajesNull() {
+                this[this.tableVEHICULO.viajesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableVEHICULO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableVEHICULO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableVEHICULO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableVEHICULO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableVEHICULO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableVEHICULO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableVEHICULO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableVEHICULO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableVEHICULO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableVEHICULO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class VEHICULORowChangeEvent : global::System.EventArgs {
@@ -2056,6 +4127,11 @@ namespace ConversionesDatosV3.AireV3222 {
 
         public partial class EQUIVALENCIAUNIDADESDataTable : global::System.Data.TypedTableBase<EQUIVALENCIAUNIDADESRow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnunidades_funcionales;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columndescripcion;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanging;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanged;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowDeleting;
@@ -2083,6 +4159,36 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn unidades_funcionalesColumn {
+                get {
+                    return this.columnunidades_funcionales;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2094,6 +4200,19 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((EQUIVALENCIAUNIDADESRow)(this.Rows[index]));
                 }
+            }
+
+            public EQUIVALENCIAUNIDADESRow AddEQUIVALENCIAUNIDADESRow(short id, double unidades_funcionales, short idu_cantidad, double cantidad, string descripcion) {
+                EQUIVALENCIAUNIDADESRow rowEQUIVALENCIAUNIDADESRow = ((EQUIVALENCIAUNIDADESRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columnid.Ordinal] = id;
+                columnValuesArray[this.columnunidades_funcionales.Ordinal] = unidades_funcionales;
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                rowEQUIVALENCIAUNIDADESRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowEQUIVALENCIAUNIDADESRow);
+                return rowEQUIVALENCIAUNIDADESRow;
             }
 
             public void AddEQUIVALENCIAUNIDADESRow(EQUIVALENCIAUNIDADESRow row) {
@@ -2111,9 +4230,24 @@ namespace ConversionesDatosV3.AireV3222 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnunidades_funcionales = base.Columns["unidades_funcionales"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnunidades_funcionales = new global::System.Data.DataColumn("unidades_funcionales", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidades_funcionales);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public EQUIVALENCIAUNIDADESRow NewEQUIVALENCIAUNIDADESRow() {
@@ -2170,6 +4304,116 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.tableEQUIVALENCIAUNIDADES = ((EQUIVALENCIAUNIDADESDataTable)(this.Table));
             }
 
+            public short id {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idColumn] = value;
+                }
+            }
+
+            public double unidades_funcionales {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'unidades_funcionales\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidades_funcionalesNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn);
+            }
+
+            public void Setunidades_funcionalesNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class EQUIVALENCIAUNIDADESRowChangeEvent : global::System.EventArgs {
@@ -2199,6 +4443,7 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class DOCUMENTOSADJUNTOSDataTable : global::System.Data.TypedTableBase<DOCUMENTOSADJUNTOSRow> {
 
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columndireccion;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanging;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanged;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowDeleting;
@@ -2232,6 +4477,12 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn direccionColumn {
+                get {
+                    return this.columndireccion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2243,6 +4494,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((DOCUMENTOSADJUNTOSRow)(this.Rows[index]));
                 }
+            }
+
+            public DOCUMENTOSADJUNTOSRow AddDOCUMENTOSADJUNTOSRow(ELEMENTORow parentELEMENTORowByid_elemento, string direccion) {
+                DOCUMENTOSADJUNTOSRow rowDOCUMENTOSADJUNTOSRow = ((DOCUMENTOSADJUNTOSRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columndireccion.Ordinal] = direccion;
+                rowDOCUMENTOSADJUNTOSRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowDOCUMENTOSADJUNTOSRow);
+                return rowDOCUMENTOSADJUNTOSRow;
             }
 
             public void AddDOCUMENTOSADJUNTOSRow(DOCUMENTOSADJUNTOSRow row) {
@@ -2261,11 +4524,14 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columndireccion = base.Columns["direccion"];
             }
 
             private void InitClass() {
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columndireccion = new global::System.Data.DataColumn("direccion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndireccion);
             }
 
             public DOCUMENTOSADJUNTOSRow NewDOCUMENTOSADJUNTOSRow() {
@@ -2336,12 +4602,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string direccion {
+                get {
+                    if (this.IsdireccionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDOCUMENTOSADJUNTOS.direccionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableDOCUMENTOSADJUNTOS.id_elementoColumn);
             }
 
             public void Setid_elementoNull() {
                 this[this.tableDOCUMENTOSADJUNTOS.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdireccionNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.direccionColumn);
+            }
+
+            public void SetdireccionNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2372,6 +4660,9 @@ namespace ConversionesDatosV3.AireV3222 {
 
         public partial class UNIDADUSUARIODataTable : global::System.Data.TypedTableBase<UNIDADUSUARIORow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanging;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanged;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowDeleting;
@@ -2399,6 +4690,24 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2410,6 +4719,17 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((UNIDADUSUARIORow)(this.Rows[index]));
                 }
+            }
+
+            public UNIDADUSUARIORow AddUNIDADUSUARIORow(short id, string nombre, string descripcion) {
+                UNIDADUSUARIORow rowUNIDADUSUARIORow = ((UNIDADUSUARIORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columnid.Ordinal] = id;
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                rowUNIDADUSUARIORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowUNIDADUSUARIORow);
+                return rowUNIDADUSUARIORow;
             }
 
             public void AddUNIDADUSUARIORow(UNIDADUSUARIORow row) {
@@ -2427,9 +4747,18 @@ namespace ConversionesDatosV3.AireV3222 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public UNIDADUSUARIORow NewUNIDADUSUARIORow() {
@@ -2486,6 +4815,72 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.tableUNIDADUSUARIO = ((UNIDADUSUARIODataTable)(this.Table));
             }
 
+            public short id {
+                get {
+                    try {
+                        return ((short)(this[this.tableUNIDADUSUARIO.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'UNIDADUSUARIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.idColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.descripcionColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableUNIDADUSUARIO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUNIDADUSUARIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUNIDADUSUARIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class UNIDADUSUARIORowChangeEvent : global::System.EventArgs {
@@ -2520,6 +4915,21 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_duracion;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_energia;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -2583,6 +4993,96 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_energiaColumn {
+                get {
+                    return this.columnid_energia;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2594,6 +5094,47 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((ENERGIARow)(this.Rows[index]));
                 }
+            }
+
+            public ENERGIARow AddENERGIARow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_energia, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, short idu_cantidad_divisor, double duracion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_duracion, short idu_duracion, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                ENERGIARow rowENERGIARow = ((ENERGIARow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_energia.Ordinal] = id_energia;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columnidu_cantidad_divisor.Ordinal] = idu_cantidad_divisor;
+                columnValuesArray[this.columnduracion.Ordinal] = duracion;
+                if ((parentHOJACALCULOSRowByidt_duracion != null)) {
+                    columnValuesArray[this.columnidt_duracion.Ordinal] = parentHOJACALCULOSRowByidt_duracion["id"];
+                }
+                columnValuesArray[this.columnidu_duracion.Ordinal] = idu_duracion;
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowENERGIARow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowENERGIARow);
+                return rowENERGIARow;
             }
 
             public void AddENERGIARow(ENERGIARow row) {
@@ -2617,6 +5158,21 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_duracion = base.Columns["idt_duracion"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_energia = base.Columns["id_energia"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -2632,6 +5188,36 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_energia = new global::System.Data.DataColumn("id_energia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_energia);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -2772,6 +5358,216 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.descripcionColumn] = value;
+                }
+            }
+
+            public int id_energia {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.id_energiaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_energia\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.id_energiaColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_costeColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_costeNull() {
                 return this.IsNull(this.tableENERGIA.idt_costeColumn);
             }
@@ -2820,6 +5616,126 @@ namespace ConversionesDatosV3.AireV3222 {
                 this[this.tableENERGIA.id_elementoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENERGIA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENERGIA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableENERGIA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableENERGIA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_energiaNull() {
+                return this.IsNull(this.tableENERGIA.id_energiaColumn);
+            }
+
+            public void Setid_energiaNull() {
+                this[this.tableENERGIA.id_energiaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableENERGIA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableENERGIA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENERGIA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENERGIA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableENERGIA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableENERGIA.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableENERGIA.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableENERGIA.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableENERGIA.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableENERGIA.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableENERGIA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableENERGIA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableENERGIA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableENERGIA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableENERGIA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableENERGIA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableENERGIA.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableENERGIA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableENERGIA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableENERGIA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENERGIARowChangeEvent : global::System.EventArgs {
@@ -2854,6 +5770,20 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_usoterreno;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanging;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanged;
             public event USOTERRENORowChangeEventHandler USOTERRENORowDeleting;
@@ -2917,6 +5847,90 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_usoterrenoColumn {
+                get {
+                    return this.columnid_usoterreno;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2928,6 +5942,46 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((USOTERRENORow)(this.Rows[index]));
                 }
+            }
+
+            public USOTERRENORow AddUSOTERRENORow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_usoterreno, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, double duracion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_duracion, short idu_duracion, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                USOTERRENORow rowUSOTERRENORow = ((USOTERRENORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_usoterreno.Ordinal] = id_usoterreno;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columnduracion.Ordinal] = duracion;
+                if ((parentHOJACALCULOSRowByidt_duracion != null)) {
+                    columnValuesArray[this.columnidt_duracion.Ordinal] = parentHOJACALCULOSRowByidt_duracion["id"];
+                }
+                columnValuesArray[this.columnidu_duracion.Ordinal] = idu_duracion;
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowUSOTERRENORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowUSOTERRENORow);
+                return rowUSOTERRENORow;
             }
 
             public void AddUSOTERRENORow(USOTERRENORow row) {
@@ -2951,6 +6005,20 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_usoterreno = base.Columns["id_usoterreno"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -2966,6 +6034,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_usoterreno = new global::System.Data.DataColumn("id_usoterreno", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_usoterreno);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public USOTERRENORow NewUSOTERRENORow() {
@@ -3106,6 +6202,202 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.descripcionColumn] = value;
+                }
+            }
+
+            public int id_usoterreno {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.id_usoterrenoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_usoterreno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.id_usoterrenoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableUSOTERRENO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_costeColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_duracionNull() {
                 return this.IsNull(this.tableUSOTERRENO.idt_duracionColumn);
             }
@@ -3154,6 +6446,118 @@ namespace ConversionesDatosV3.AireV3222 {
                 this[this.tableUSOTERRENO.id_elementoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUSOTERRENO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUSOTERRENO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUSOTERRENO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUSOTERRENO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_usoterrenoNull() {
+                return this.IsNull(this.tableUSOTERRENO.id_usoterrenoColumn);
+            }
+
+            public void Setid_usoterrenoNull() {
+                this[this.tableUSOTERRENO.id_usoterrenoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableUSOTERRENO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableUSOTERRENO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableUSOTERRENO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableUSOTERRENO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableUSOTERRENO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableUSOTERRENO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableUSOTERRENO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableUSOTERRENO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableUSOTERRENO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableUSOTERRENO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableUSOTERRENO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableUSOTERRENO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableUSOTERRENO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class USOTERRENORowChangeEvent : global::System.EventArgs {
@@ -3196,6 +6600,12 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidu_coste;
             private global::System.Data.DataColumn columncalidad;
             private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_servicio;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
             public event SERVICIORowChangeEventHandler SERVICIORowChanging;
             public event SERVICIORowChangeEventHandler SERVICIORowChanged;
             public event SERVICIORowChangeEventHandler SERVICIORowDeleting;
@@ -3307,6 +6717,42 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_servicioColumn {
+                get {
+                    return this.columnid_servicio;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3318,6 +6764,46 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((SERVICIORow)(this.Rows[index]));
                 }
+            }
+
+            public SERVICIORow AddSERVICIORow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_servicio, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, int duracion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_duracion, short idu_duracion, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                SERVICIORow rowSERVICIORow = ((SERVICIORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_servicio.Ordinal] = id_servicio;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columnduracion.Ordinal] = duracion;
+                if ((parentHOJACALCULOSRowByidt_duracion != null)) {
+                    columnValuesArray[this.columnidt_duracion.Ordinal] = parentHOJACALCULOSRowByidt_duracion["id"];
+                }
+                columnValuesArray[this.columnidu_duracion.Ordinal] = idu_duracion;
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowSERVICIORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowSERVICIORow);
+                return rowSERVICIORow;
             }
 
             public void AddSERVICIORow(SERVICIORow row) {
@@ -3349,6 +6835,12 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidu_coste = base.Columns["idu_coste"];
                 this.columncalidad = base.Columns["calidad"];
                 this.columnduracion = base.Columns["duracion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_servicio = base.Columns["id_servicio"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
             }
 
             private void InitClass() {
@@ -3380,6 +6872,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columncalidad);
                 this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnduracion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_servicio = new global::System.Data.DataColumn("id_servicio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_servicio);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
             }
 
             public SERVICIORow NewSERVICIORow() {
@@ -3492,6 +6996,90 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.descripcionColumn] = value;
+                }
+            }
+
+            public int id_servicio {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.id_servicioColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_servicio\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.id_servicioColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSERVICIO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableSERVICIO.id_elementoColumn);
             }
@@ -3546,6 +7134,54 @@ namespace ConversionesDatosV3.AireV3222 {
 
             public void SetcalidadNull() {
                 this[this.tableSERVICIO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableSERVICIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableSERVICIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableSERVICIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableSERVICIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_servicioNull() {
+                return this.IsNull(this.tableSERVICIO.id_servicioColumn);
+            }
+
+            public void Setid_servicioNull() {
+                this[this.tableSERVICIO.id_servicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSERVICIO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSERVICIO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableSERVICIO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableSERVICIO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableSERVICIO.idu_cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3628,6 +7264,16 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((VERSIONRow)(this.Rows[index]));
                 }
+            }
+
+            public VERSIONRow AddVERSIONRow(string id, bool hcarbono) {
+                VERSIONRow rowVERSIONRow = ((VERSIONRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columnid.Ordinal] = id;
+                columnValuesArray[this.columnhcarbono.Ordinal] = hcarbono;
+                rowVERSIONRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowVERSIONRow);
+                return rowVERSIONRow;
             }
 
             public void AddVERSIONRow(VERSIONRow row) {
@@ -3858,6 +7504,32 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public ELEMENTORow AddELEMENTORow(byte tipo, double x, double y, uint color, string nombre, string descripcion, ENTORNO_ETAPASRow parentENTORNO_ETAPASRowByid_etapa, string notas, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double repeticiones, HOJACALCULOSRow parentHOJACALCULOSRowByidt_repeticiones) {
+                ELEMENTORow rowELEMENTORow = ((ELEMENTORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columntipo.Ordinal] = tipo;
+                columnValuesArray[this.columnx.Ordinal] = x;
+                columnValuesArray[this.columny.Ordinal] = y;
+                columnValuesArray[this.columncolor.Ordinal] = color;
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                if ((parentENTORNO_ETAPASRowByid_etapa != null)) {
+                    columnValuesArray[this.columnid_etapa.Ordinal] = parentENTORNO_ETAPASRowByid_etapa["id"];
+                }
+                columnValuesArray[this.columnnotas.Ordinal] = notas;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columnrepeticiones.Ordinal] = repeticiones;
+                if ((parentHOJACALCULOSRowByidt_repeticiones != null)) {
+                    columnValuesArray[this.columnidt_repeticiones.Ordinal] = parentHOJACALCULOSRowByidt_repeticiones["id"];
+                }
+                rowELEMENTORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowELEMENTORow);
+                return rowELEMENTORow;
+            }
+
             public void AddELEMENTORow(ELEMENTORow row) {
                 this.Rows.Add(row);
             }
@@ -3920,6 +7592,9 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnasignacion);
                 this.columnrepeticiones = new global::System.Data.DataColumn("repeticiones", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnrepeticiones);
+                this.columnid.AutoIncrement = true;
+                this.columnid.AutoIncrementSeed = -1;
+                this.columnid.AutoIncrementStep = -1;
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -4074,6 +7749,17 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class ENTORNODataTable : global::System.Data.TypedTableBase<ENTORNORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnversion;
+            private global::System.Data.DataColumn columnfecha;
+            private global::System.Data.DataColumn columnautor;
+            private global::System.Data.DataColumn columnubicacion;
+            private global::System.Data.DataColumn columnperiodo;
+            private global::System.Data.DataColumn columnidu_periodo;
+            private global::System.Data.DataColumn columnproductoservicio;
+            private global::System.Data.DataColumn columnunidad_funcional;
+            private global::System.Data.DataColumn columnid_hcarbono;
+            private global::System.Data.DataColumn columnid_hambiental;
+            private global::System.Data.DataColumn columnid_hagua;
             public event ENTORNORowChangeEventHandler ENTORNORowChanging;
             public event ENTORNORowChangeEventHandler ENTORNORowChanged;
             public event ENTORNORowChangeEventHandler ENTORNORowDeleting;
@@ -4107,6 +7793,72 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn versionColumn {
+                get {
+                    return this.columnversion;
+                }
+            }
+
+            public global::System.Data.DataColumn fechaColumn {
+                get {
+                    return this.columnfecha;
+                }
+            }
+
+            public global::System.Data.DataColumn autorColumn {
+                get {
+                    return this.columnautor;
+                }
+            }
+
+            public global::System.Data.DataColumn ubicacionColumn {
+                get {
+                    return this.columnubicacion;
+                }
+            }
+
+            public global::System.Data.DataColumn periodoColumn {
+                get {
+                    return this.columnperiodo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_periodoColumn {
+                get {
+                    return this.columnidu_periodo;
+                }
+            }
+
+            public global::System.Data.DataColumn productoservicioColumn {
+                get {
+                    return this.columnproductoservicio;
+                }
+            }
+
+            public global::System.Data.DataColumn unidad_funcionalColumn {
+                get {
+                    return this.columnunidad_funcional;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hcarbonoColumn {
+                get {
+                    return this.columnid_hcarbono;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hambientalColumn {
+                get {
+                    return this.columnid_hambiental;
+                }
+            }
+
+            public global::System.Data.DataColumn id_haguaColumn {
+                get {
+                    return this.columnid_hagua;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4118,6 +7870,26 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((ENTORNORow)(this.Rows[index]));
                 }
+            }
+
+            public ENTORNORow AddENTORNORow(int id, int version, global::System.DateTime fecha, string autor, string ubicacion, double periodo, short idu_periodo, string productoservicio, string unidad_funcional, byte id_hcarbono, byte id_hambiental, byte id_hagua) {
+                ENTORNORow rowENTORNORow = ((ENTORNORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columnid.Ordinal] = id;
+                columnValuesArray[this.columnversion.Ordinal] = version;
+                columnValuesArray[this.columnfecha.Ordinal] = fecha;
+                columnValuesArray[this.columnautor.Ordinal] = autor;
+                columnValuesArray[this.columnubicacion.Ordinal] = ubicacion;
+                columnValuesArray[this.columnperiodo.Ordinal] = periodo;
+                columnValuesArray[this.columnidu_periodo.Ordinal] = idu_periodo;
+                columnValuesArray[this.columnproductoservicio.Ordinal] = productoservicio;
+                columnValuesArray[this.columnunidad_funcional.Ordinal] = unidad_funcional;
+                columnValuesArray[this.columnid_hcarbono.Ordinal] = id_hcarbono;
+                columnValuesArray[this.columnid_hambiental.Ordinal] = id_hambiental;
+                columnValuesArray[this.columnid_hagua.Ordinal] = id_hagua;
+                rowENTORNORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowENTORNORow);
+                return rowENTORNORow;
             }
 
             public void AddENTORNORow(ENTORNORow row) {
@@ -4141,11 +7913,44 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnversion = base.Columns["version"];
+                this.columnfecha = base.Columns["fecha"];
+                this.columnautor = base.Columns["autor"];
+                this.columnubicacion = base.Columns["ubicacion"];
+                this.columnperiodo = base.Columns["periodo"];
+                this.columnidu_periodo = base.Columns["idu_periodo"];
+                this.columnproductoservicio = base.Columns["productoservicio"];
+                this.columnunidad_funcional = base.Columns["unidad_funcional"];
+                this.columnid_hcarbono = base.Columns["id_hcarbono"];
+                this.columnid_hambiental = base.Columns["id_hambiental"];
+                this.columnid_hagua = base.Columns["id_hagua"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnversion = new global::System.Data.DataColumn("version", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnversion);
+                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfecha);
+                this.columnautor = new global::System.Data.DataColumn("autor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnautor);
+                this.columnubicacion = new global::System.Data.DataColumn("ubicacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnubicacion);
+                this.columnperiodo = new global::System.Data.DataColumn("periodo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnperiodo);
+                this.columnidu_periodo = new global::System.Data.DataColumn("idu_periodo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_periodo);
+                this.columnproductoservicio = new global::System.Data.DataColumn("productoservicio", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnproductoservicio);
+                this.columnunidad_funcional = new global::System.Data.DataColumn("unidad_funcional", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidad_funcional);
+                this.columnid_hcarbono = new global::System.Data.DataColumn("id_hcarbono", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hcarbono);
+                this.columnid_hambiental = new global::System.Data.DataColumn("id_hambiental", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hambiental);
+                this.columnid_hagua = new global::System.Data.DataColumn("id_hagua", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hagua);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -4220,6 +8025,248 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int version {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.versionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'version\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.versionColumn] = value;
+                }
+            }
+
+            public global::System.DateTime fecha {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableENTORNO.fechaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'fecha\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.fechaColumn] = value;
+                }
+            }
+
+            public string autor {
+                get {
+                    if (this.IsautorNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.autorColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.autorColumn] = value;
+                }
+            }
+
+            public string ubicacion {
+                get {
+                    if (this.IsubicacionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.ubicacionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.ubicacionColumn] = value;
+                }
+            }
+
+            public double periodo {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO.periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.periodoColumn] = value;
+                }
+            }
+
+            public short idu_periodo {
+                get {
+                    try {
+                        return ((short)(this[this.tableENTORNO.idu_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.idu_periodoColumn] = value;
+                }
+            }
+
+            public string productoservicio {
+                get {
+                    if (this.IsproductoservicioNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.productoservicioColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.productoservicioColumn] = value;
+                }
+            }
+
+            public string unidad_funcional {
+                get {
+                    if (this.Isunidad_funcionalNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.unidad_funcionalColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.unidad_funcionalColumn] = value;
+                }
+            }
+
+            public byte id_hcarbono {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hcarbono\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hcarbonoColumn] = value;
+                }
+            }
+
+            public byte id_hambiental {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_hambientalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hambiental\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hambientalColumn] = value;
+                }
+            }
+
+            public byte id_hagua {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_haguaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hagua\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_haguaColumn] = value;
+                }
+            }
+
+            public bool IsversionNull() {
+                return this.IsNull(this.tableENTORNO.versionColumn);
+            }
+
+            public void SetversionNull() {
+                this[this.tableENTORNO.versionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsfechaNull() {
+                return this.IsNull(this.tableENTORNO.fechaColumn);
+            }
+
+            public void SetfechaNull() {
+                this[this.tableENTORNO.fechaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsautorNull() {
+                return this.IsNull(this.tableENTORNO.autorColumn);
+            }
+
+            public void SetautorNull() {
+                this[this.tableENTORNO.autorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsubicacionNull() {
+                return this.IsNull(this.tableENTORNO.ubicacionColumn);
+            }
+
+            public void SetubicacionNull() {
+                this[this.tableENTORNO.ubicacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsperiodoNull() {
+                return this.IsNull(this.tableENTORNO.periodoColumn);
+            }
+
+            public void SetperiodoNull() {
+                this[this.tableENTORNO.periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_periodoNull() {
+                return this.IsNull(this.tableENTORNO.idu_periodoColumn);
+            }
+
+            public void Setidu_periodoNull() {
+                this[this.tableENTORNO.idu_periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsproductoservicioNull() {
+                return this.IsNull(this.tableENTORNO.productoservicioColumn);
+            }
+
+            public void SetproductoservicioNull() {
+                this[this.tableENTORNO.productoservicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidad_funcionalNull() {
+                return this.IsNull(this.tableENTORNO.unidad_funcionalColumn);
+            }
+
+            public void Setunidad_funcionalNull() {
+                this[this.tableENTORNO.unidad_funcionalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hcarbonoNull() {
+                return this.IsNull(this.tableENTORNO.id_hcarbonoColumn);
+            }
+
+            public void Setid_hcarbonoNull() {
+                this[this.tableENTORNO.id_hcarbonoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hambientalNull() {
+                return this.IsNull(this.tableENTORNO.id_hambientalColumn);
+            }
+
+            public void Setid_hambientalNull() {
+                this[this.tableENTORNO.id_hambientalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_haguaNull() {
+                return this.IsNull(this.tableENTORNO.id_haguaColumn);
+            }
+
+            public void Setid_haguaNull() {
+                this[this.tableENTORNO.id_haguaColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENTORNORowChangeEvent : global::System.EventArgs {
@@ -4249,6 +8296,43 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class HOJACALCULOSDataTable : global::System.Data.TypedTableBase<HOJACALCULOSRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columntotal;
+            private global::System.Data.DataColumn columnoperador1;
+            private global::System.Data.DataColumn columncantidad1;
+            private global::System.Data.DataColumn columnconcepto1;
+            private global::System.Data.DataColumn columnconcepto2;
+            private global::System.Data.DataColumn columnoperador2;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnconcepto3;
+            private global::System.Data.DataColumn columnoperador3;
+            private global::System.Data.DataColumn columncantidad3;
+            private global::System.Data.DataColumn columnconcepto4;
+            private global::System.Data.DataColumn columnoperador4;
+            private global::System.Data.DataColumn columncantidad4;
+            private global::System.Data.DataColumn columnconcepto5;
+            private global::System.Data.DataColumn columnoperador5;
+            private global::System.Data.DataColumn columncantidad5;
+            private global::System.Data.DataColumn columncantidad6;
+            private global::System.Data.DataColumn columnconcepto6;
+            private global::System.Data.DataColumn columnoperador6;
+            private global::System.Data.DataColumn columncantidad7;
+            private global::System.Data.DataColumn columnconcepto7;
+            private global::System.Data.DataColumn columnoperador7;
+            private global::System.Data.DataColumn columncantidad8;
+            private global::System.Data.DataColumn columnconcepto8;
+            private global::System.Data.DataColumn columnoperador8;
+            private global::System.Data.DataColumn columncantidad9;
+            private global::System.Data.DataColumn columnconcepto9;
+            private global::System.Data.DataColumn columnoperador9;
+            private global::System.Data.DataColumn columncantidad10;
+            private global::System.Data.DataColumn columnconcepto10;
+            private global::System.Data.DataColumn columnoperador10;
+            private global::System.Data.DataColumn columncantidad11;
+            private global::System.Data.DataColumn columnconcepto11;
+            private global::System.Data.DataColumn columnoperador11;
+            private global::System.Data.DataColumn columncantidad12;
+            private global::System.Data.DataColumn columnconcepto12;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanging;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanged;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowDeleting;
@@ -4282,6 +8366,228 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn totalColumn {
+                get {
+                    return this.columntotal;
+                }
+            }
+
+            public global::System.Data.DataColumn operador1Column {
+                get {
+                    return this.columnoperador1;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad1Column {
+                get {
+                    return this.columncantidad1;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto1Column {
+                get {
+                    return this.columnconcepto1;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto2Column {
+                get {
+                    return this.columnconcepto2;
+                }
+            }
+
+            public global::System.Data.DataColumn operador2Column {
+                get {
+                    return this.columnoperador2;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto3Column {
+                get {
+                    return this.columnconcepto3;
+                }
+            }
+
+            public global::System.Data.DataColumn operador3Column {
+                get {
+                    return this.columnoperador3;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad3Column {
+                get {
+                    return this.columncantidad3;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto4Column {
+                get {
+                    return this.columnconcepto4;
+                }
+            }
+
+            public global::System.Data.DataColumn operador4Column {
+                get {
+                    return this.columnoperador4;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad4Column {
+                get {
+                    return this.columncantidad4;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto5Column {
+                get {
+                    return this.columnconcepto5;
+                }
+            }
+
+            public global::System.Data.DataColumn operador5Column {
+                get {
+                    return this.columnoperador5;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad5Column {
+                get {
+                    return this.columncantidad5;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad6Column {
+                get {
+                    return this.columncantidad6;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto6Column {
+                get {
+                    return this.columnconcepto6;
+                }
+            }
+
+            public global::System.Data.DataColumn operador6Column {
+                get {
+                    return this.columnoperador6;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad7Column {
+                get {
+                    return this.columncantidad7;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto7Column {
+                get {
+                    return this.columnconcepto7;
+                }
+            }
+
+            public global::System.Data.DataColumn operador7Column {
+                get {
+                    return this.columnoperador7;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad8Column {
+                get {
+                    return this.columncantidad8;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto8Column {
+                get {
+                    return this.columnconcepto8;
+                }
+            }
+
+            public global::System.Data.DataColumn operador8Column {
+                get {
+                    return this.columnoperador8;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad9Column {
+                get {
+                    return this.columncantidad9;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto9Column {
+                get {
+                    return this.columnconcepto9;
+                }
+            }
+
+            public global::System.Data.DataColumn operador9Column {
+                get {
+                    return this.columnoperador9;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad10Column {
+                get {
+                    return this.columncantidad10;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto10Column {
+                get {
+                    return this.columnconcepto10;
+                }
+            }
+
+            public global::System.Data.DataColumn operador10Column {
+                get {
+                    return this.columnoperador10;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad11Column {
+                get {
+                    return this.columncantidad11;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto11Column {
+                get {
+                    return this.columnconcepto11;
+                }
+            }
+
+            public global::System.Data.DataColumn operador11Column {
+                get {
+                    return this.columnoperador11;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad12Column {
+                get {
+                    return this.columncantidad12;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto12Column {
+                get {
+                    return this.columnconcepto12;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4293,6 +8599,51 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((HOJACALCULOSRow)(this.Rows[index]));
                 }
+            }
+
+            public HOJACALCULOSRow AddHOJACALCULOSRow(string descripcion, double total, double cantidad1, string concepto1, byte operador1, double cantidad2, string concepto2, byte operador2, double cantidad3, string concepto3, byte operador3, double cantidad4, string concepto4, byte operador4, double cantidad5, string concepto5, byte operador5, double cantidad6, string concepto6, byte operador6, double cantidad7, string concepto7, byte operador7, double cantidad8, string concepto8, byte operador8, double cantidad9, string concepto9, byte operador9, double cantidad10, string concepto10, byte operador10, double cantidad11, string concepto11, byte operador11, double cantidad12, string concepto12) {
+                HOJACALCULOSRow rowHOJACALCULOSRow = ((HOJACALCULOSRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columntotal.Ordinal] = total;
+                columnValuesArray[this.columncantidad1.Ordinal] = cantidad1;
+                columnValuesArray[this.columnconcepto1.Ordinal] = concepto1;
+                columnValuesArray[this.columnoperador1.Ordinal] = operador1;
+                columnValuesArray[this.columncantidad2.Ordinal] = cantidad2;
+                columnValuesArray[this.columnconcepto2.Ordinal] = concepto2;
+                columnValuesArray[this.columnoperador2.Ordinal] = operador2;
+                columnValuesArray[this.columncantidad3.Ordinal] = cantidad3;
+                columnValuesArray[this.columnconcepto3.Ordinal] = concepto3;
+                columnValuesArray[this.columnoperador3.Ordinal] = operador3;
+                columnValuesArray[this.columncantidad4.Ordinal] = cantidad4;
+                columnValuesArray[this.columnconcepto4.Ordinal] = concepto4;
+                columnValuesArray[this.columnoperador4.Ordinal] = operador4;
+                columnValuesArray[this.columncantidad5.Ordinal] = cantidad5;
+                columnValuesArray[this.columnconcepto5.Ordinal] = concepto5;
+                columnValuesArray[this.columnoperador5.Ordinal] = operador5;
+                columnValuesArray[this.columncantidad6.Ordinal] = cantidad6;
+                columnValuesArray[this.columnconcepto6.Ordinal] = concepto6;
+                columnValuesArray[this.columnoperador6.Ordinal] = operador6;
+                columnValuesArray[this.columncantidad7.Ordinal] = cantidad7;
+                columnValuesArray[this.columnconcepto7.Ordinal] = concepto7;
+                columnValuesArray[this.columnoperador7.Ordinal] = operador7;
+                columnValuesArray[this.columncantidad8.Ordinal] = cantidad8;
+                columnValuesArray[this.columnconcepto8.Ordinal] = concepto8;
+                columnValuesArray[this.columnoperador8.Ordinal] = operador8;
+                columnValuesArray[this.columncantidad9.Ordinal] = cantidad9;
+                columnValuesArray[this.columnconcepto9.Ordinal] = concepto9;
+                columnValuesArray[this.columnoperador9.Ordinal] = operador9;
+                columnValuesArray[this.columncantidad10.Ordinal] = cantidad10;
+                columnValuesArray[this.columnconcepto10.Ordinal] = concepto10;
+                columnValuesArray[this.columnoperador10.Ordinal] = operador10;
+                columnValuesArray[this.columncantidad11.Ordinal] = cantidad11;
+                columnValuesArray[this.columnconcepto11.Ordinal] = concepto11;
+                columnValuesArray[this.columnoperador11.Ordinal] = operador11;
+                columnValuesArray[this.columncantidad12.Ordinal] = cantidad12;
+                columnValuesArray[this.columnconcepto12.Ordinal] = concepto12;
+                rowHOJACALCULOSRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHOJACALCULOSRow);
+                return rowHOJACALCULOSRow;
             }
 
             public void AddHOJACALCULOSRow(HOJACALCULOSRow row) {
@@ -4316,11 +8667,125 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columntotal = base.Columns["total"];
+                this.columnoperador1 = base.Columns["operador1"];
+                this.columncantidad1 = base.Columns["cantidad1"];
+                this.columnconcepto1 = base.Columns["concepto1"];
+                this.columnconcepto2 = base.Columns["concepto2"];
+                this.columnoperador2 = base.Columns["operador2"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnconcepto3 = base.Columns["concepto3"];
+                this.columnoperador3 = base.Columns["operador3"];
+                this.columncantidad3 = base.Columns["cantidad3"];
+                this.columnconcepto4 = base.Columns["concepto4"];
+                this.columnoperador4 = base.Columns["operador4"];
+                this.columncantidad4 = base.Columns["cantidad4"];
+                this.columnconcepto5 = base.Columns["concepto5"];
+                this.columnoperador5 = base.Columns["operador5"];
+                this.columncantidad5 = base.Columns["cantidad5"];
+                this.columncantidad6 = base.Columns["cantidad6"];
+                this.columnconcepto6 = base.Columns["concepto6"];
+                this.columnoperador6 = base.Columns["operador6"];
+                this.columncantidad7 = base.Columns["cantidad7"];
+                this.columnconcepto7 = base.Columns["concepto7"];
+                this.columnoperador7 = base.Columns["operador7"];
+                this.columncantidad8 = base.Columns["cantidad8"];
+                this.columnconcepto8 = base.Columns["concepto8"];
+                this.columnoperador8 = base.Columns["operador8"];
+                this.columncantidad9 = base.Columns["cantidad9"];
+                this.columnconcepto9 = base.Columns["concepto9"];
+                this.columnoperador9 = base.Columns["operador9"];
+                this.columncantidad10 = base.Columns["cantidad10"];
+                this.columnconcepto10 = base.Columns["concepto10"];
+                this.columnoperador10 = base.Columns["operador10"];
+                this.columncantidad11 = base.Columns["cantidad11"];
+                this.columnconcepto11 = base.Columns["concepto11"];
+                this.columnoperador11 = base.Columns["operador11"];
+                this.columncantidad12 = base.Columns["cantidad12"];
+                this.columnconcepto12 = base.Columns["concepto12"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntotal);
+                this.columnoperador1 = new global::System.Data.DataColumn("operador1", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador1);
+                this.columncantidad1 = new global::System.Data.DataColumn("cantidad1", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad1);
+                this.columnconcepto1 = new global::System.Data.DataColumn("concepto1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto1);
+                this.columnconcepto2 = new global::System.Data.DataColumn("concepto2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto2);
+                this.columnoperador2 = new global::System.Data.DataColumn("operador2", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador2);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnconcepto3 = new global::System.Data.DataColumn("concepto3", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto3);
+                this.columnoperador3 = new global::System.Data.DataColumn("operador3", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador3);
+                this.columncantidad3 = new global::System.Data.DataColumn("cantidad3", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad3);
+                this.columnconcepto4 = new global::System.Data.DataColumn("concepto4", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto4);
+                this.columnoperador4 = new global::System.Data.DataColumn("operador4", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador4);
+                this.columncantidad4 = new global::System.Data.DataColumn("cantidad4", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad4);
+                this.columnconcepto5 = new global::System.Data.DataColumn("concepto5", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto5);
+                this.columnoperador5 = new global::System.Data.DataColumn("operador5", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador5);
+                this.columncantidad5 = new global::System.Data.DataColumn("cantidad5", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad5);
+                this.columncantidad6 = new global::System.Data.DataColumn("cantidad6", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad6);
+                this.columnconcepto6 = new global::System.Data.DataColumn("concepto6", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto6);
+                this.columnoperador6 = new global::System.Data.DataColumn("operador6", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador6);
+                this.columncantidad7 = new global::System.Data.DataColumn("cantidad7", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad7);
+                this.columnconcepto7 = new global::System.Data.DataColumn("concepto7", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto7);
+                this.columnoperador7 = new global::System.Data.DataColumn("operador7", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador7);
+                this.columncantidad8 = new global::System.Data.DataColumn("cantidad8", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad8);
+                this.columnconcepto8 = new global::System.Data.DataColumn("concepto8", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto8);
+                this.columnoperador8 = new global::System.Data.DataColumn("operador8", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador8);
+                this.columncantidad9 = new global::System.Data.DataColumn("cantidad9", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad9);
+                this.columnconcepto9 = new global::System.Data.DataColumn("concepto9", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto9);
+                this.columnoperador9 = new global::System.Data.DataColumn("operador9", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador9);
+                this.columncantidad10 = new global::System.Data.DataColumn("cantidad10", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad10);
+                this.columnconcepto10 = new global::System.Data.DataColumn("concepto10", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto10);
+                this.columnoperador10 = new global::System.Data.DataColumn("operador10", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador10);
+                this.columncantidad11 = new global::System.Data.DataColumn("cantidad11", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad11);
+                this.columnconcepto11 = new global::System.Data.DataColumn("concepto11", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto11);
+                this.columnoperador11 = new global::System.Data.DataColumn("operador11", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador11);
+                this.columncantidad12 = new global::System.Data.DataColumn("cantidad12", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad12);
+                this.columnconcepto12 = new global::System.Data.DataColumn("concepto12", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto12);
+                this.columnid.AutoIncrement = true;
+                this.columnid.AutoIncrementSeed = -1;
+                this.columnid.AutoIncrementStep = -1;
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -4395,6 +8860,820 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.descripcionColumn] = value;
+                }
+            }
+
+            public double total {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.totalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'total\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.totalColumn] = value;
+                }
+            }
+
+            public byte operador1 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador1Column] = value;
+                }
+            }
+
+            public double cantidad1 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad1Column] = value;
+                }
+            }
+
+            public string concepto1 {
+                get {
+                    if (this.Isconcepto1Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto1Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto1Column] = value;
+                }
+            }
+
+            public string concepto2 {
+                get {
+                    if (this.Isconcepto2Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto2Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto2Column] = value;
+                }
+            }
+
+            public byte operador2 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador2Column] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad2Column] = value;
+                }
+            }
+
+            public string concepto3 {
+                get {
+                    if (this.Isconcepto3Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto3Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto3Column] = value;
+                }
+            }
+
+            public byte operador3 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador3Column] = value;
+                }
+            }
+
+            public double cantidad3 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad3Column] = value;
+                }
+            }
+
+            public string concepto4 {
+                get {
+                    if (this.Isconcepto4Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto4Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto4Column] = value;
+                }
+            }
+
+            public byte operador4 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador4Column] = value;
+                }
+            }
+
+            public double cantidad4 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad4Column] = value;
+                }
+            }
+
+            public string concepto5 {
+                get {
+                    if (this.Isconcepto5Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto5Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto5Column] = value;
+                }
+            }
+
+            public byte operador5 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador5Column] = value;
+                }
+            }
+
+            public double cantidad5 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad5Column] = value;
+                }
+            }
+
+            public double cantidad6 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad6Column] = value;
+                }
+            }
+
+            public string concepto6 {
+                get {
+                    if (this.Isconcepto6Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto6Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto6Column] = value;
+                }
+            }
+
+            public byte operador6 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador6Column] = value;
+                }
+            }
+
+            public double cantidad7 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad7Column] = value;
+                }
+            }
+
+            public string concepto7 {
+                get {
+                    if (this.Isconcepto7Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto7Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto7Column] = value;
+                }
+            }
+
+            public byte operador7 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador7Column] = value;
+                }
+            }
+
+            public double cantidad8 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad8Column] = value;
+                }
+            }
+
+            public string concepto8 {
+                get {
+                    if (this.Isconcepto8Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto8Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto8Column] = value;
+                }
+            }
+
+            public byte operador8 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador8Column] = value;
+                }
+            }
+
+            public double cantidad9 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad9Column] = value;
+                }
+            }
+
+            public string concepto9 {
+                get {
+                    if (this.Isconcepto9Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto9Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto9Column] = value;
+                }
+            }
+
+            public byte operador9 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador9Column] = value;
+                }
+            }
+
+            public double cantidad10 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad10Column] = value;
+                }
+            }
+
+            public string concepto10 {
+                get {
+                    if (this.Isconcepto10Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto10Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto10Column] = value;
+                }
+            }
+
+            public byte operador10 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador10Column] = value;
+                }
+            }
+
+            public double cantidad11 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad11Column] = value;
+                }
+            }
+
+            public string concepto11 {
+                get {
+                    if (this.Isconcepto11Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto11Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto11Column] = value;
+                }
+            }
+
+            public byte operador11 {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS.operador11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador11Column] = value;
+                }
+            }
+
+            public double cantidad12 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad12\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad12Column] = value;
+                }
+            }
+
+            public string concepto12 {
+                get {
+                    if (this.Isconcepto12Null()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.concepto12Column]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto12Column] = value;
+                }
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableHOJACALCULOS.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableHOJACALCULOS.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstotalNull() {
+                return this.IsNull(this.tableHOJACALCULOS.totalColumn);
+            }
+
+            public void SettotalNull() {
+                this[this.tableHOJACALCULOS.totalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador1Column);
+            }
+
+            public void Setoperador1Null() {
+                this[this.tableHOJACALCULOS.operador1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad1Column);
+            }
+
+            public void Setcantidad1Null() {
+                this[this.tableHOJACALCULOS.cantidad1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto1Column);
+            }
+
+            public void Setconcepto1Null() {
+                this[this.tableHOJACALCULOS.concepto1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto2Column);
+            }
+
+            public void Setconcepto2Null() {
+                this[this.tableHOJACALCULOS.concepto2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador2Column);
+            }
+
+            public void Setoperador2Null() {
+                this[this.tableHOJACALCULOS.operador2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableHOJACALCULOS.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto3Column);
+            }
+
+            public void Setconcepto3Null() {
+                this[this.tableHOJACALCULOS.concepto3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador3Column);
+            }
+
+            public void Setoperador3Null() {
+                this[this.tableHOJACALCULOS.operador3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad3Column);
+            }
+
+            public void Setcantidad3Null() {
+                this[this.tableHOJACALCULOS.cantidad3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto4Column);
+            }
+
+            public void Setconcepto4Null() {
+                this[this.tableHOJACALCULOS.concepto4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador4Column);
+            }
+
+            public void Setoperador4Null() {
+                this[this.tableHOJACALCULOS.operador4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad4Column);
+            }
+
+            public void Setcantidad4Null() {
+                this[this.tableHOJACALCULOS.cantidad4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto5Column);
+            }
+
+            public void Setconcepto5Null() {
+                this[this.tableHOJACALCULOS.concepto5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador5Column);
+            }
+
+            public void Setoperador5Null() {
+                this[this.tableHOJACALCULOS.operador5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad5Column);
+            }
+
+            public void Setcantidad5Null() {
+                this[this.tableHOJACALCULOS.cantidad5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad6Column);
+            }
+
+            public void Setcantidad6Null() {
+                this[this.tableHOJACALCULOS.cantidad6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto6Column);
+            }
+
+            public void Setconcepto6Null() {
+                this[this.tableHOJACALCULOS.concepto6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador6Column);
+            }
+
+            public void Setoperador6Null() {
+                this[this.tableHOJACALCULOS.operador6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad7Column);
+            }
+
+            public void Setcantidad7Null() {
+                this[this.tableHOJACALCULOS.cantidad7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto7Column);
+            }
+
+            public void Setconcepto7Null() {
+                this[this.tableHOJACALCULOS.concepto7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador7Column);
+            }
+
+            public void Setoperador7Null() {
+                this[this.tableHOJACALCULOS.operador7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad8Column);
+            }
+
+            public void Setcantidad8Null() {
+                this[this.tableHOJACALCULOS.cantidad8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto8Column);
+            }
+
+            public void Setconcepto8Null() {
+                this[this.tableHOJACALCULOS.concepto8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador8Column);
+            }
+
+            public void Setoperador8Null() {
+                this[this.tableHOJACALCULOS.operador8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad9Column);
+            }
+
+            public void Setcantidad9Null() {
+                this[this.tableHOJACALCULOS.cantidad9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto9Column);
+            }
+
+            public void Setconcepto9Null() {
+                this[this.tableHOJACALCULOS.concepto9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador9Column);
+            }
+
+            public void Setoperador9Null() {
+                this[this.tableHOJACALCULOS.operador9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad10Column);
+            }
+
+            public void Setcantidad10Null() {
+                this[this.tableHOJACALCULOS.cantidad10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto10Column);
+            }
+
+            public void Setconcepto10Null() {
+                this[this.tableHOJACALCULOS.concepto10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador10Column);
+            }
+
+            public void Setoperador10Null() {
+                this[this.tableHOJACALCULOS.operador10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad11Column);
+            }
+
+            public void Setcantidad11Null() {
+                this[this.tableHOJACALCULOS.cantidad11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto11Column);
+            }
+
+            public void Setconcepto11Null() {
+                this[this.tableHOJACALCULOS.concepto11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador11Column);
+            }
+
+            public void Setoperador11Null() {
+                this[this.tableHOJACALCULOS.operador11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad12Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad12Column);
+            }
+
+            public void Setcantidad12Null() {
+                this[this.tableHOJACALCULOS.cantidad12Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto12Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto12Column);
+            }
+
+            public void Setconcepto12Null() {
+                this[this.tableHOJACALCULOS.concepto12Column] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class HOJACALCULOSRowChangeEvent : global::System.EventArgs {
@@ -4430,6 +9709,20 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnid_elemento;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_almacen;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event ALMACENRowChangeEventHandler ALMACENRowChanging;
             public event ALMACENRowChangeEventHandler ALMACENRowChanged;
             public event ALMACENRowChangeEventHandler ALMACENRowDeleting;
@@ -4499,6 +9792,90 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_almacenColumn {
+                get {
+                    return this.columnid_almacen;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4510,6 +9887,46 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((ALMACENRow)(this.Rows[index]));
                 }
+            }
+
+            public ALMACENRow AddALMACENRow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_almacen, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, double duracion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_duracion, short idu_duracion, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                ALMACENRow rowALMACENRow = ((ALMACENRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_almacen.Ordinal] = id_almacen;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columnduracion.Ordinal] = duracion;
+                if ((parentHOJACALCULOSRowByidt_duracion != null)) {
+                    columnValuesArray[this.columnidt_duracion.Ordinal] = parentHOJACALCULOSRowByidt_duracion["id"];
+                }
+                columnValuesArray[this.columnidu_duracion.Ordinal] = idu_duracion;
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowALMACENRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowALMACENRow);
+                return rowALMACENRow;
             }
 
             public void AddALMACENRow(ALMACENRow row) {
@@ -4534,6 +9951,20 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnid_elemento = base.Columns["id_elemento"];
                 this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_almacen = base.Columns["id_almacen"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -4551,6 +9982,37 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnid_elemento);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_almacen = new global::System.Data.DataColumn("id_almacen", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_almacen);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
+                this.columnid.AutoIncrement = true;
+                this.columnid.AutoIncrementSeed = -1;
+                this.columnid.AutoIncrementStep = -1;
             }
 
             public ALMACENRow NewALMACENRow() {
@@ -4705,6 +10167,202 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.descripcionColumn] = value;
+                }
+            }
+
+            public int id_almacen {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.id_almacenColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_almacen\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.id_almacenColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_costeColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_asignacionNull() {
                 return this.IsNull(this.tableALMACEN.idt_asignacionColumn);
             }
@@ -4761,6 +10419,118 @@ namespace ConversionesDatosV3.AireV3222 {
                 this[this.tableALMACEN.idColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableALMACEN.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableALMACEN.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableALMACEN.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableALMACEN.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_almacenNull() {
+                return this.IsNull(this.tableALMACEN.id_almacenColumn);
+            }
+
+            public void Setid_almacenNull() {
+                this[this.tableALMACEN.id_almacenColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableALMACEN.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableALMACEN.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableALMACEN.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableALMACEN.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableALMACEN.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableALMACEN.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableALMACEN.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableALMACEN.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableALMACEN.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableALMACEN.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableALMACEN.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableALMACEN.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableALMACEN.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableALMACEN.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableALMACEN.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableALMACEN.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableALMACEN.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableALMACEN.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableALMACEN.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ALMACENRowChangeEvent : global::System.EventArgs {
@@ -4790,6 +10560,7 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class COMBUSTIBLE_CLIMADataTable : global::System.Data.TypedTableBase<COMBUSTIBLE_CLIMARow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columncombustion_metano;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowChanging;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowChanged;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowDeleting;
@@ -4823,6 +10594,12 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn combustion_metanoColumn {
+                get {
+                    return this.columncombustion_metano;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4834,6 +10611,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((COMBUSTIBLE_CLIMARow)(this.Rows[index]));
                 }
+            }
+
+            public COMBUSTIBLE_CLIMARow AddCOMBUSTIBLE_CLIMARow(COMBUSTIBLERow parentCOMBUSTIBLERowByid, bool combustion_metano) {
+                COMBUSTIBLE_CLIMARow rowCOMBUSTIBLE_CLIMARow = ((COMBUSTIBLE_CLIMARow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentCOMBUSTIBLERowByid != null)) {
+                    columnValuesArray[this.columnid.Ordinal] = parentCOMBUSTIBLERowByid["id"];
+                }
+                columnValuesArray[this.columncombustion_metano.Ordinal] = combustion_metano;
+                rowCOMBUSTIBLE_CLIMARow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowCOMBUSTIBLE_CLIMARow);
+                return rowCOMBUSTIBLE_CLIMARow;
             }
 
             public void AddCOMBUSTIBLE_CLIMARow(COMBUSTIBLE_CLIMARow row) {
@@ -4852,11 +10641,14 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columncombustion_metano = base.Columns["combustion_metano"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columncombustion_metano = new global::System.Data.DataColumn("combustion_metano", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncombustion_metano);
             }
 
             public COMBUSTIBLE_CLIMARow NewCOMBUSTIBLE_CLIMARow() {
@@ -4927,12 +10719,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public bool combustion_metano {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'combustion_metano\' in table \'COMBUSTIBLE_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE_CLIMA.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableCOMBUSTIBLE_CLIMA.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscombustion_metanoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn);
+            }
+
+            public void Setcombustion_metanoNull() {
+                this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4969,6 +10783,20 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_duracion;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_residuo;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event RESIDUORowChangeEventHandler RESIDUORowChanging;
             public event RESIDUORowChangeEventHandler RESIDUORowChanged;
             public event RESIDUORowChangeEventHandler RESIDUORowDeleting;
@@ -5032,6 +10860,90 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_residuoColumn {
+                get {
+                    return this.columnid_residuo;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5043,6 +10955,46 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((RESIDUORow)(this.Rows[index]));
                 }
+            }
+
+            public RESIDUORow AddRESIDUORow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_residuo, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, double duracion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_duracion, short idu_duracion, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                RESIDUORow rowRESIDUORow = ((RESIDUORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_residuo.Ordinal] = id_residuo;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columnduracion.Ordinal] = duracion;
+                if ((parentHOJACALCULOSRowByidt_duracion != null)) {
+                    columnValuesArray[this.columnidt_duracion.Ordinal] = parentHOJACALCULOSRowByidt_duracion["id"];
+                }
+                columnValuesArray[this.columnidu_duracion.Ordinal] = idu_duracion;
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowRESIDUORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowRESIDUORow);
+                return rowRESIDUORow;
             }
 
             public void AddRESIDUORow(RESIDUORow row) {
@@ -5066,6 +11018,20 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_duracion = base.Columns["idt_duracion"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_residuo = base.Columns["id_residuo"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -5081,6 +11047,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_residuo = new global::System.Data.DataColumn("id_residuo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_residuo);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public RESIDUORow NewRESIDUORow() {
@@ -5221,6 +11215,202 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.descripcionColumn] = value;
+                }
+            }
+
+            public int id_residuo {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.id_residuoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_residuo\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.id_residuoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRESIDUO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_costeColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_asignacionNull() {
                 return this.IsNull(this.tableRESIDUO.idt_asignacionColumn);
             }
@@ -5269,6 +11459,118 @@ namespace ConversionesDatosV3.AireV3222 {
                 this[this.tableRESIDUO.id_elementoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRESIDUO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRESIDUO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRESIDUO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRESIDUO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_residuoNull() {
+                return this.IsNull(this.tableRESIDUO.id_residuoColumn);
+            }
+
+            public void Setid_residuoNull() {
+                this[this.tableRESIDUO.id_residuoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableRESIDUO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableRESIDUO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableRESIDUO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableRESIDUO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableRESIDUO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableRESIDUO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableRESIDUO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableRESIDUO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableRESIDUO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableRESIDUO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableRESIDUO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableRESIDUO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableRESIDUO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableRESIDUO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableRESIDUO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableRESIDUO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableRESIDUO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableRESIDUO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableRESIDUO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class RESIDUORowChangeEvent : global::System.EventArgs {
@@ -5298,6 +11600,7 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class ALMACEN_CLIMADataTable : global::System.Data.TypedTableBase<ALMACEN_CLIMARow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnen_producto;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanging;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanged;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowDeleting;
@@ -5331,6 +11634,12 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn en_productoColumn {
+                get {
+                    return this.columnen_producto;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5342,6 +11651,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((ALMACEN_CLIMARow)(this.Rows[index]));
                 }
+            }
+
+            public ALMACEN_CLIMARow AddALMACEN_CLIMARow(ALMACENRow parentALMACENRowByid, bool en_producto) {
+                ALMACEN_CLIMARow rowALMACEN_CLIMARow = ((ALMACEN_CLIMARow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentALMACENRowByid != null)) {
+                    columnValuesArray[this.columnid.Ordinal] = parentALMACENRowByid["id"];
+                }
+                columnValuesArray[this.columnen_producto.Ordinal] = en_producto;
+                rowALMACEN_CLIMARow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowALMACEN_CLIMARow);
+                return rowALMACEN_CLIMARow;
             }
 
             public void AddALMACEN_CLIMARow(ALMACEN_CLIMARow row) {
@@ -5360,11 +11681,14 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnen_producto = base.Columns["en_producto"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnen_producto = new global::System.Data.DataColumn("en_producto", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnen_producto);
             }
 
             public ALMACEN_CLIMARow NewALMACEN_CLIMARow() {
@@ -5435,12 +11759,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public bool en_producto {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN_CLIMA.en_productoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'en_producto\' in table \'ALMACEN_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN_CLIMA.en_productoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableALMACEN_CLIMA.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableALMACEN_CLIMA.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isen_productoNull() {
+                return this.IsNull(this.tableALMACEN_CLIMA.en_productoColumn);
+            }
+
+            public void Seten_productoNull() {
+                this[this.tableALMACEN_CLIMA.en_productoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5476,6 +11822,18 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_flujoelemental;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -5533,6 +11891,78 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_flujoelementalColumn {
+                get {
+                    return this.columnid_flujoelemental;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5544,6 +11974,41 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((FLUJOELEMENTALRow)(this.Rows[index]));
                 }
+            }
+
+            public FLUJOELEMENTALRow AddFLUJOELEMENTALRow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_flujoelemental, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+                FLUJOELEMENTALRow rowFLUJOELEMENTALRow = ((FLUJOELEMENTALRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid_elemento != null)) {
+                    columnValuesArray[this.columnid_elemento.Ordinal] = parentELEMENTORowByid_elemento["id"];
+                }
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
+                columnValuesArray[this.columnid_flujoelemental.Ordinal] = id_flujoelemental;
+                columnValuesArray[this.columninterno.Ordinal] = interno;
+                columnValuesArray[this.columncantidad.Ordinal] = cantidad;
+                if ((parentHOJACALCULOSRowByidt_cantidad != null)) {
+                    columnValuesArray[this.columnidt_cantidad.Ordinal] = parentHOJACALCULOSRowByidt_cantidad["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad.Ordinal] = idu_cantidad;
+                columnValuesArray[this.columncantidad_ua.Ordinal] = cantidad_ua;
+                if ((parentHOJACALCULOSRowByidt_cantidad_ua != null)) {
+                    columnValuesArray[this.columnidt_cantidad_ua.Ordinal] = parentHOJACALCULOSRowByidt_cantidad_ua["id"];
+                }
+                columnValuesArray[this.columnidu_cantidad_ua.Ordinal] = idu_cantidad_ua;
+                columnValuesArray[this.columnasignacion.Ordinal] = asignacion;
+                if ((parentHOJACALCULOSRowByidt_asignacion != null)) {
+                    columnValuesArray[this.columnidt_asignacion.Ordinal] = parentHOJACALCULOSRowByidt_asignacion["id"];
+                }
+                columnValuesArray[this.columncoste.Ordinal] = coste;
+                columnValuesArray[this.columnidu_coste.Ordinal] = idu_coste;
+                if ((parentHOJACALCULOSRowByidt_coste != null)) {
+                    columnValuesArray[this.columnidt_coste.Ordinal] = parentHOJACALCULOSRowByidt_coste["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowFLUJOELEMENTALRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowFLUJOELEMENTALRow);
+                return rowFLUJOELEMENTALRow;
             }
 
             public void AddFLUJOELEMENTALRow(FLUJOELEMENTALRow row) {
@@ -5566,6 +12031,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_flujoelemental = base.Columns["id_flujoelemental"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -5579,6 +12056,30 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_flujoelemental = new global::System.Data.DataColumn("id_flujoelemental", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_flujoelemental);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public FLUJOELEMENTALRow NewFLUJOELEMENTALRow() {
@@ -5705,6 +12206,174 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.descripcionColumn] = value;
+                }
+            }
+
+            public int id_flujoelemental {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_flujoelemental\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFLUJOELEMENTAL.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_costeColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_asignacionNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.idt_asignacionColumn);
             }
@@ -5745,6 +12414,102 @@ namespace ConversionesDatosV3.AireV3222 {
                 this[this.tableFLUJOELEMENTAL.id_elementoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableFLUJOELEMENTAL.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableFLUJOELEMENTAL.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_flujoelementalNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.id_flujoelementalColumn);
+            }
+
+            public void Setid_flujoelementalNull() {
+                this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableFLUJOELEMENTAL.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableFLUJOELEMENTAL.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableFLUJOELEMENTAL.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableFLUJOELEMENTAL.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableFLUJOELEMENTAL.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableFLUJOELEMENTAL.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class FLUJOELEMENTALRowChangeEvent : global::System.EventArgs {
@@ -5773,6 +12538,8 @@ namespace ConversionesDatosV3.AireV3222 {
 
         public partial class ENTORNO_NORMATIVADataTable : global::System.Data.TypedTableBase<ENTORNO_NORMATIVARow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnarchivo;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanging;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanged;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowDeleting;
@@ -5800,6 +12567,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn archivoColumn {
+                get {
+                    return this.columnarchivo;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5811,6 +12590,16 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((ENTORNO_NORMATIVARow)(this.Rows[index]));
                 }
+            }
+
+            public ENTORNO_NORMATIVARow AddENTORNO_NORMATIVARow(int id, string archivo) {
+                ENTORNO_NORMATIVARow rowENTORNO_NORMATIVARow = ((ENTORNO_NORMATIVARow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columnid.Ordinal] = id;
+                columnValuesArray[this.columnarchivo.Ordinal] = archivo;
+                rowENTORNO_NORMATIVARow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowENTORNO_NORMATIVARow);
+                return rowENTORNO_NORMATIVARow;
             }
 
             public void AddENTORNO_NORMATIVARow(ENTORNO_NORMATIVARow row) {
@@ -5828,9 +12617,15 @@ namespace ConversionesDatosV3.AireV3222 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnarchivo = base.Columns["archivo"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnarchivo = new global::System.Data.DataColumn("archivo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnarchivo);
             }
 
             public ENTORNO_NORMATIVARow NewENTORNO_NORMATIVARow() {
@@ -5887,6 +12682,50 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.tableENTORNO_NORMATIVA = ((ENTORNO_NORMATIVADataTable)(this.Table));
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMATIVA.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ENTORNO_NORMATIVA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.idColumn] = value;
+                }
+            }
+
+            public string archivo {
+                get {
+                    if (this.IsarchivoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_NORMATIVA.archivoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.archivoColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableENTORNO_NORMATIVA.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsarchivoNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.archivoColumn);
+            }
+
+            public void SetarchivoNull() {
+                this[this.tableENTORNO_NORMATIVA.archivoColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENTORNO_NORMATIVARowChangeEvent : global::System.EventArgs {
@@ -5916,6 +12755,7 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class ENTORNO_ETAPASDataTable : global::System.Data.TypedTableBase<ENTORNO_ETAPASRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanging;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanged;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowDeleting;
@@ -5949,6 +12789,12 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5960,6 +12806,16 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((ENTORNO_ETAPASRow)(this.Rows[index]));
                 }
+            }
+
+            public ENTORNO_ETAPASRow AddENTORNO_ETAPASRow(int id, string nombre) {
+                ENTORNO_ETAPASRow rowENTORNO_ETAPASRow = ((ENTORNO_ETAPASRow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                columnValuesArray[this.columnid.Ordinal] = id;
+                columnValuesArray[this.columnnombre.Ordinal] = nombre;
+                rowENTORNO_ETAPASRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowENTORNO_ETAPASRow);
+                return rowENTORNO_ETAPASRow;
             }
 
             public void AddENTORNO_ETAPASRow(ENTORNO_ETAPASRow row) {
@@ -5978,11 +12834,14 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public ENTORNO_ETAPASRow NewENTORNO_ETAPASRow() {
@@ -6053,12 +12912,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_ETAPAS.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_ETAPAS.nombreColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableENTORNO_ETAPAS.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableENTORNO_ETAPAS.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENTORNO_ETAPAS.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENTORNO_ETAPAS.nombreColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6773,6 +13654,7 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class COPRODUCTODataTable : global::System.Data.TypedTableBase<COPRODUCTORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columncalidad;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanging;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanged;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowDeleting;
@@ -6806,6 +13688,12 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6817,6 +13705,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 get {
                     return ((COPRODUCTORow)(this.Rows[index]));
                 }
+            }
+
+            public COPRODUCTORow AddCOPRODUCTORow(ELEMENTORow parentELEMENTORowByid, int calidad) {
+                COPRODUCTORow rowCOPRODUCTORow = ((COPRODUCTORow)(this.NewRow()));
+                object[] columnValuesArray = new object[this.Columns.Count];
+                if ((parentELEMENTORowByid != null)) {
+                    columnValuesArray[this.columnid.Ordinal] = parentELEMENTORowByid["id"];
+                }
+                columnValuesArray[this.columncalidad.Ordinal] = calidad;
+                rowCOPRODUCTORow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowCOPRODUCTORow);
+                return rowCOPRODUCTORow;
             }
 
             public void AddCOPRODUCTORow(COPRODUCTORow row) {
@@ -6835,11 +13735,14 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COPRODUCTORow NewCOPRODUCTORow() {
@@ -6910,12 +13813,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOPRODUCTO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COPRODUCTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOPRODUCTO.calidadColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableCOPRODUCTO.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableCOPRODUCTO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOPRODUCTO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOPRODUCTO.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
