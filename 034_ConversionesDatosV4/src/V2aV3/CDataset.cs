@@ -104,7 +104,7 @@ internal class CDataset
         }
         catch (Exception ex)
         {
-    		GMsj.MsgBox.Ver(ex.Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
+    		VerError(ex.Message);
             return false;
         }
         finally
@@ -114,6 +114,10 @@ internal class CDataset
 
 		return true;
 	}
+    /// <summary>
+    /// Shows a conversion error to the user.
+    /// </summary>
+    private static void VerError(string mensaje) => GMsj.MsgBox.Ver(mensaje, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
     /// <summary>
     /// Writes each standard text as an RTF file under userdata\cvdocs\&lt;id_entorno&gt;, relative
     /// to the working directory. On success it replaces the row's archivo, which held XAML content,

@@ -55,11 +55,11 @@ namespace V2aV3
         /// </summary>
         /// <param name="wnd">VMensajes que muestra los mensajes</param>
         /// <param name="origen">DataSet a procesar</param>
-        private void HProcesar(VMensajes wnd, DataSet origen)
+        internal void HProcesar(IMensajes wnd, DataSet origen)
         {
             // The worker blocks here until the dialog signals it has started. This keeps progress
             // updates from reaching a window that is not yet shown.
-            wnd.evEmpezar.WaitOne();
+            wnd.Esperar();
             wnd.SetStatus();
 
             List<int[]> mapaSumideros = [];
@@ -69,6 +69,7 @@ namespace V2aV3
 
             try
             {
+                CUnidades.CargarDataset();
                 // Source tables are normalised before any phase reads their columns.
                 ConversionesDatosV2.CDeteccion.ConvertirFuentes(origen);
 
@@ -93,7 +94,7 @@ namespace V2aV3
                 mapaReducciones.Clear();
                 mapaBiogenicas.Clear();
                 mapaOriginalBiog.Clear();
-                GMsj.MsgBox.Ver(e.Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
+                wnd.Error(e.Message);
                 wnd.Cerrar(false);
                 return;
             }
@@ -110,7 +111,7 @@ namespace V2aV3
         /// </summary>
         /// <param name="origen">DataSet a procesar</param>
         /// <param name="wnd">Ventana de progreso</param>
-        private static void Fase1(DataSet origen, VMensajes wnd, ref List<int> mapaBiogenicas)
+        private static void Fase1(DataSet origen, IMensajes wnd, ref List<int> mapaBiogenicas)
         {
             wnd.SetTexto(CTraductor.st02);
             wnd.SetStatus();
@@ -240,7 +241,7 @@ namespace V2aV3
         /// </summary>
         /// <param name="origen">DataSet a procesar</param>
         /// <param name="wnd">Ventana de progreso</param>
-        private static void Fase1_1(DataSet origen, VMensajes wnd, ref List<int> mapaBiogenicas)
+        private static void Fase1_1(DataSet origen, IMensajes wnd, ref List<int> mapaBiogenicas)
         {
             wnd.SetTexto(CTraductor.st15);
             wnd.SetStatus();
@@ -327,7 +328,7 @@ namespace V2aV3
         /// <param name="origen">DataSet a procesar</param>
         /// <param name="wnd">Ventana de progreso</param>
         /// <param name="mapaSumideros">Mapa identificador servicio v2-v3 para sumideros</param>
-        private static void Fase3(DataSet origen, VMensajes wnd, List<int[]> mapaSumideros, List<int> biogenicas, ref List<int[]> mapaBiogenicas)
+        private static void Fase3(DataSet origen, IMensajes wnd, List<int[]> mapaSumideros, List<int> biogenicas, ref List<int[]> mapaBiogenicas)
         {
             wnd.SetTexto(CTraductor.st07);
             wnd.SetStatus();
@@ -433,7 +434,7 @@ namespace V2aV3
         /// <param name="origen">DataSet a procesar</param>
         /// <param name="wnd">Ventana de progreso</param>
         /// <param name="mapaSumideros">Mapa identificador servicio v2-v3 para sumideros</param>
-        private static void Fase3_1(DataSet origen, VMensajes wnd, List<int[]> mapaSumideros, List<int> biogenicas, ref List<int[]> mapaBiogenicas)
+        private static void Fase3_1(DataSet origen, IMensajes wnd, List<int[]> mapaSumideros, List<int> biogenicas, ref List<int[]> mapaBiogenicas)
         {
             if (origen.Tables.IndexOf("TIPOSUMIDERO") == -1)
             {
@@ -509,7 +510,7 @@ namespace V2aV3
         /// </summary>
         /// <param name="origen">DataSet a procesar</param>
         /// <param name="wnd">Ventana de progreso</param>
-        private static void Fase3_2(DataSet origen, VMensajes wnd, List<int> biogenicas, ref List<int[]> mapaBiogenicas)
+        private static void Fase3_2(DataSet origen, IMensajes wnd, List<int> biogenicas, ref List<int[]> mapaBiogenicas)
         {
 
             wnd.SetTexto(CTraductor.st08);
@@ -1295,7 +1296,7 @@ namespace V2aV3
         /// </summary>
         /// <param name="origen">DataSet a procesar</param>
         /// <param name="wnd">Ventana de progreso</param>
-        private static void Fase3_3(DataSet origen, VMensajes wnd)
+        private static void Fase3_3(DataSet origen, IMensajes wnd)
         {
             wnd.SetTexto(CTraductor.st09);
             wnd.SetStatus();
@@ -1602,7 +1603,7 @@ namespace V2aV3
         /// <param name="origen">DataSet a procesar</param>
         /// <param name="wnd">Ventana de progreso</param>
         /// <param name="mapaReducciones">Mapa identificador fuente v2-v3 para reducciones</param>
-        private static void Fase4(DataSet origen, VMensajes wnd, List<int[]> mapaReducciones)
+        private static void Fase4(DataSet origen, IMensajes wnd, List<int[]> mapaReducciones)
         {
             wnd.SetTexto(CTraductor.st10);
             wnd.SetStatus();
@@ -1660,7 +1661,7 @@ namespace V2aV3
         /// </summary>
         /// <param name="origen">DataSet a procesar</param>
         /// <param name="wnd">Ventana de progreso</param>
-        private static void Fase5(DataSet origen, VMensajes wnd)
+        private static void Fase5(DataSet origen, IMensajes wnd)
         {
             wnd.SetTexto(CTraductor.st11);
             wnd.SetStatus();
@@ -1786,7 +1787,7 @@ namespace V2aV3
         /// <param name="wnd">Ventana de progreso</param>
         /// <param name="mapaSumideros">Mapa identificador servicio v2-v3 para sumideros</param>
         /// <param name="mapaReducciones">Mapa identificador fuente v2-v3 para reducciones</param>
-        private static bool Fase6(DataSet origen, VMensajes wnd, List<int[]> mapaSumideros, List<int[]> mapaReducciones, List<int[]> mapaBiogenicas)
+        private static bool Fase6(DataSet origen, IMensajes wnd, List<int[]> mapaSumideros, List<int[]> mapaReducciones, List<int[]> mapaBiogenicas)
         {
             wnd.SetTexto(CTraductor.st14);
             wnd.SetStatus();
@@ -2042,6 +2043,6 @@ namespace V2aV3
         /// </summary>
         /// <param name="wnd">VMensajes que muestra los mensajes</param>
         /// <param name="origen">DataSet a procesar</param>
-        private delegate void HiloProcesar(VMensajes wnd, DataSet origen);
+        private delegate void HiloProcesar(IMensajes wnd, DataSet origen);
     }
 }

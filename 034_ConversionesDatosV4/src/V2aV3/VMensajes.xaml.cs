@@ -7,7 +7,7 @@ namespace V2aV3
     /// <summary>
     /// Interaction logic for VMensajes.xaml
     /// </summary>
-    internal partial class VMensajes : Window
+    internal partial class VMensajes : Window, IMensajes
     {
         /// <summary>
         /// Signalled once the window has loaded, so a worker thread can wait on it before sending
@@ -57,6 +57,10 @@ namespace V2aV3
         {
             GMsj.MsgBox.UnsetVentana();
         }
+
+        public void Esperar() => evEmpezar.WaitOne();
+
+        public void Error(string mensaje) => GMsj.MsgBox.Ver(mensaje, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
 
         #region Círculo
 
