@@ -1,6 +1,7 @@
 using System.Data;
 using ConversionesDatosV3;
 using DS3003 = ConversionesDatosV3.AireV3003.DataSetAire;
+using DS3031 = ConversionesDatosV3.AireV3031.DataSetAire;
 using DS3090 = ConversionesDatosV3.AireV3090.DataSetAire;
 using DS3100 = ConversionesDatosV3.AireV3100.DataSetAire;
 using DS3142 = ConversionesDatosV3.AireV3142.DataSetAire;
@@ -76,6 +77,44 @@ public class DS3PasosAntiguosTests
         Assert.Equal(5, ds3031.COMBUSTIBLE[0].cantidad);
         Assert.Equal(11, ds3031.COMBUSTIBLE[0].idu_cantidad_divisor);
         Assert.Equal("3.0.0.4", ds3031.VERSION[0].id);
+    }
+
+    [Fact]
+    public void En_3_0_9_0_el_coste_por_cantidad_se_suma_al_coste_en_unidades_SI()
+    {
+        var ds = new DS3031();
+        Version(ds, "3.0.3.1");
+        var a = ds.ALMACEN.NewALMACENRow();
+        // 2 t at 0.5 per kg, no duration, the whole amount (100 %) for one functional unit.
+        (a.id, a.cantidad, a.idu_cantidad, a.coste_cantidad, a.idu_coste_cantidad) = (1, 2, 22, 0.5, 33);
+        (a.coste, a.asignacion, a.cantidad_ua, a.idu_cantidad_ua, a.descripcion) = (0, 100, 1, 0, "");
+        ds.ALMACEN.AddALMACENRow(a);
+        ds = Releer<DS3031>(ds);
+        var nueva = new DS3090();
+
+        Assert.True(DS3_0_3_1DS3_0_9_0.ConvertirEntorno(null!, ref ds, ref nueva));
+
+        Assert.Equal(1000, nueva.ALMACEN[0].coste);
+        Assert.Equal((short)9, nueva.ALMACEN[0]["idu_coste"]);
+        Assert.Equal(-1, ds.ALMACEN.Columns.IndexOf("coste_cantidad"));
+        Assert.Equal("3.0.9.0", nueva.VERSION[0].id);
+    }
+
+    [Fact]
+    public void En_3_0_9_0_un_vehiculo_de_la_base_sin_pasajeros_conocidos_detiene_la_conversion()
+    {
+        var ds = new DS3031();
+        Version(ds, "3.0.3.1");
+        var v = ds.VEHICULO.NewVEHICULORow();
+        (v.distancia, v.idu_distancia, v.distancia_vuelta, v.idu_distancia_vuelta, v.viajes) = (10, 40, 10, 40, 1);
+        (v.coste_distancia, v.idu_coste_distancia, v.coste, v.asignacion, v.descripcion) = (1, 40, 0, 100, "");
+        v.id_vehiculo = -1;
+        ds.VEHICULO.AddVEHICULORow(v);
+        ds = Releer<DS3031>(ds);
+        var nueva = new DS3090();
+
+        Assert.False(DS3_0_3_1DS3_0_9_0.ConvertirEntorno(null!, ref ds, ref nueva));
+        Assert.Empty(nueva.VEHICULO);
     }
 
     [Fact]
