@@ -5,10 +5,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace API_3_19_0_7.BasesDatos.ACV
 {
-    /// <summary>
-    /// Element saves over the newer ACV model (process data, decimals, dependencies, pattern
-    /// relations, dataset category rows); kept out of the build until DataSetsBase holds it.
-    /// </summary>
     internal partial class CDatasetAire
     {
         /// <summary>
@@ -27,24 +23,10 @@ namespace API_3_19_0_7.BasesDatos.ACV
             foreach (Elemento e in el)
             {
                 gs.Elementos.Add(e);
-                if (e.ProcesoDatos is ProcesoDatos pd)
-                {
-                    // The child rows take the element id before saving, so the element id must
-                    // already be set on the incoming object.
-                    pd.IdElemento = e.Id;
-                    gs.ProcesosDatos.Add(pd);
-                    await gs.SaveChangesAsync();
-                    gs.ProcesosDatos.Entry(pd).State = EntityState.Unchanged;
-                }
                 if (e.FlujoElementalFK is IEnumerable<FlujoElemental> fl)
                 {
                     foreach (FlujoElemental f in fl)
                     {
-                        // When only Decimales is given, DecVisibles defaults to the same value; an
-                        // explicit DecVisibles is kept.
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-
                         f.IdElemento = e.Id;
                     }
                     gs.FlujosElementales.AddRange(fl);
@@ -58,9 +40,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                 {
                     foreach (FlujoEcoinvent f in fc)
                     {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-
                         f.IdElemento = e.Id;
                     }
                     gs.FlujosEcoinvent.AddRange(fc);
@@ -74,9 +53,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                 {
                     foreach (FlujoDataset f in fd)
                     {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-
                         f.IdElemento = e.Id;
                     }
                     gs.FlujosDatasets.AddRange(fd);
@@ -86,12 +62,13 @@ namespace API_3_19_0_7.BasesDatos.ACV
                         gs.FlujosDatasets.Entry(f).State = EntityState.Unchanged;
                     }
                 }
-                gs.Elementos.Entry(e).State = EntityState.Unchanged;
+                await gs.SaveChangesAsync();
             }
 
             // Positions are stored under the environment of the first element, so el must not be
             // empty and all moved elements are taken to belong to that environment.
             ushort idEntorno = el.First().IdEntorno;
+            gs.ChangeTracker.Clear();
             foreach (KeyValuePair<ushort, Point> kvp in posiciones)
             {
                 // A stub entity with only key and coordinates is attached and just X and Y are
@@ -130,55 +107,16 @@ namespace API_3_19_0_7.BasesDatos.ACV
             // data and flows; otherwise everything is inserted as new.
             if (await gs.Elementos.AsNoTracking().AnyAsync(x => x.IdEntorno == el.IdEntorno && x.Id == el.Id))
             {
-                gs.Elementos.Update(el);
-                if (el.ProcesoDatos is ProcesoDatos pd)
-                    gs.ProcesosDatos.Update(pd);
-                if (el.FlujoElementalFK is IEnumerable<FlujoElemental> fl)
-                {
-                    foreach (FlujoElemental f in fl)
-                    {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-                    }
-                    gs.FlujosElementales.UpdateRange(fl);
-                }
-                if (el.FlujoEcoinventFK is IEnumerable<FlujoEcoinvent> fc)
-                {
-                    foreach (FlujoEcoinvent f in fc)
-                    {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-                    }
-                    gs.FlujosEcoinvent.UpdateRange(fc);
-                }
-                if (el.FlujoDatasetFK is IEnumerable<FlujoDataset> fd)
-                {
-                    foreach (FlujoDataset f in fd)
-                    {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-                    }
-                    gs.FlujosDatasets.UpdateRange(fd);
-                }
+                await Sobrescribir(el);
             }
             else
             {
                 gs.Elementos.Add(el);
-                if (el.ProcesoDatos is ProcesoDatos pd)
-                {
-                    pd.IdElemento = el.Id;
-                    gs.ProcesosDatos.Add(pd);
-                }
                 if (el.FlujoElementalFK is IEnumerable<FlujoElemental> fl)
                 {
                     foreach (FlujoElemental f in fl)
                     {
-                        // Flow ids are reset to 0 so the database assigns new keys instead of
-                        // reusing ids sent by the caller.
-                        f.Id = 0;
                         f.IdElemento = el.Id;
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
                     }
                     gs.FlujosElementales.AddRange(fl);
                     await gs.SaveChangesAsync();
@@ -191,9 +129,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                 {
                     foreach (FlujoEcoinvent f in fc)
                     {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-                        f.Id = 0;
                         f.IdElemento = el.Id;
                     }
                     gs.FlujosEcoinvent.AddRange(fc);
@@ -207,60 +142,16 @@ namespace API_3_19_0_7.BasesDatos.ACV
                 {
                     foreach (FlujoDataset f in fd)
                     {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-                        f.Id = 0;
                         f.IdElemento = el.Id;
                     }
                     gs.FlujosDatasets.AddRange(fd);
                     await gs.SaveChangesAsync();
-
                     foreach (FlujoDataset f in fd)
                     {
-                        // For each new dataset flow whose dataset exists, the dataset's category
-                        // rows are copied onto the flow, keyed by the flow id generated in the
-                        // save above.
-                        bool esta = await gs.Datasets.AnyAsync(x => x.Id == f.IdDataset!.Value);
-                        if (esta)
-                        {
-                            await using IAsyncEnumerator<C2Dataset> d = gs.Datasets2Categorias.AsNoTracking().Where(x => x.IdDataset == f.IdDataset!.Value).Select(x => new C2Dataset()
-                            {
-                                Norma = x.Norma.Value,
-                                IdDataset = x.IdDataset.Value,
-                                Pais = x.Pais.Value,
-                                Sector = x.Sector.Value
-                            }).AsAsyncEnumerable().GetAsyncEnumerator();
-                            while (await d.MoveNextAsync())
-                            {
-                                Datasets2Categorium e = new()
-                                {
-                                    IdFlujo = f.Id,
-                                    IdDataset = d.Current.IdDataset,
-                                    Norma = d.Current.Norma,
-                                    Pais = d.Current.Pais,
-                                    Sector = d.Current.Sector
-                                };
-                                gs.Datasets2Categorias.Add(e);
-                                await gs.SaveChangesAsync();
-                                gs.Datasets2Categorias.Entry(e).State = EntityState.Unchanged;
-                            }
-                        }
+                        gs.FlujosDatasets.Entry(f).State = EntityState.Unchanged;
                     }
                 }
-
-                gs.Elementos.Entry(el).State = EntityState.Unchanged;
             }
-            // The drawing is linked to the element and updated or inserted by whether its id
-            // exists in the environment.
-            if (el is { Dibujo: Dibujo dib })
-            {
-                dib.IdElemento = el.Id;
-                if (await gs.Dibujos.AsNoTracking().AnyAsync(x => x.IdEntorno == dib.IdEntorno && x.Id == dib.Id))
-                    gs.Dibujos.Update(dib);
-                else
-                    gs.Dibujos.Add(dib);
-            }
-
 
             // Every save of an element also stamps the environment's modification time; FirstAsync
             // throws if the environment does not exist.
@@ -279,22 +170,15 @@ namespace API_3_19_0_7.BasesDatos.ACV
         /// <returns></returns>
         public async Task BorrarElementos(List<Elemento> els)
         {
-            List<ushort> ids = [.. els.Select(x => x.Id)];
             await gs.Database.BeginTransactionAsync();
-            // Relations pointing at the deleted elements, their drawings, the elements and their
-            // labels are removed with direct deletes inside one transaction.
-            _ = await gs.RelacionesPatron.Where(x => ids.Contains(x.IdDestino)).ExecuteDeleteAsync();
-
-            List<uint> dibujos = await gs.ProcesosDatosAcv.Where(x => ids.Contains(x.Id))
-                                                          .Where(x => x.Dibujo != null)
-                                                          .Select(x => x.Dibujo!.Id)
-                                                          .ToListAsync();
-            //  Porque sino cuando borro con EF coge todos los dibujos.
-            _ = await gs.Dibujos.Where(x => dibujos.Contains(x.Id)).ExecuteDeleteAsync();
-            // ExecuteDeleteAsync here is not filtered by environment, so the ids are matched in
-            // every environment.
-            _ = await gs.Elementos.Where(x => ids.Contains(x.Id)).ExecuteDeleteAsync();
-            _ = await gs.Etiquetas.Where(x => ids.Contains(x.IdElemento)).ExecuteDeleteAsync();
+            // Relations from or to the deleted elements and the elements (their flows go with
+            // them) are removed with direct deletes inside one transaction, study by study.
+            foreach (var porEntorno in els.GroupBy(x => x.IdEntorno))
+            {
+                List<ushort> ids = [.. porEntorno.Select(x => x.Id)];
+                _ = await gs.Relaciones.Where(x => x.IdEntorno == porEntorno.Key && (ids.Contains(x.IdOrigen) || ids.Contains(x.IdDestino))).ExecuteDeleteAsync();
+                _ = await gs.Elementos.Where(x => x.IdEntorno == porEntorno.Key && ids.Contains(x.Id)).ExecuteDeleteAsync();
+            }
 
             await gs.SaveChangesAsync();
             await gs.Database.CommitTransactionAsync();
@@ -310,59 +194,17 @@ namespace API_3_19_0_7.BasesDatos.ACV
             await gs.Database.BeginTransactionAsync();
             if (await gs.Elementos.AsNoTracking().AnyAsync(x => x.IdEntorno == elEco.IdEntorno && x.Id == elEco.Id))
             {
-                gs.Elementos.Update(elEco);
-                if (elEco.ProcesoDatos is ProcesoDatos pd)
-                    gs.ProcesosDatos.Update(pd);
-                if (elEco.FlujoEcoinventFK is IEnumerable<FlujoEcoinvent> fc)
-                {
-                    foreach (FlujoEcoinvent f in fc)
-                    {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-                    }
-                    gs.FlujosEcoinvent.UpdateRange(fc);
-                }
-                if (elEco.FlujoDatasetFK is IEnumerable<FlujoDataset> fd)
-                {
-                    foreach (FlujoDataset f in fd)
-                    {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-                    }
-                    gs.FlujosDatasets.UpdateRange(fd);
-                }
-
-                // On update the flow collections are detached from the element before marking it
-                // Unchanged; FlujoElementalFK is cleared too, although this path never saves it.
-                elEco.FlujoElementalFK = null;
-                elEco.FlujoEcoinventFK = null;
-                elEco.FlujoDatasetFK = null;
-                gs.Elementos.Entry(elEco).State = EntityState.Unchanged;
+                await Sobrescribir(elEco);
             }
             else
             {
                 gs.Elementos.Add(elEco);
 
-                if (elEco.ProcesoDatos is ProcesoDatos p)
-                {
-                    p.IdElemento = elEco.Id;
-                    gs.ProcesosDatos.Add(p);
-                    await gs.SaveChangesAsync();
-                    gs.ProcesosDatos.Entry(p).State = EntityState.Unchanged;
-                }
-
                 if (elEco.FlujoEcoinventFK is IEnumerable<FlujoEcoinvent> fc)
                 {
                     foreach (FlujoEcoinvent f in fc)
                     {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-
                         f.IdElemento = elEco.Id;
-                        // Dependencies are cleared on newly inserted flows, so new inventory flows
-                        // start with no dependency links.
-                        f.DependenciasFP = null;
-                        f.DependenciasFV = null;
                     }
                     gs.FlujosEcoinvent.AddRange(fc);
                     await gs.SaveChangesAsync();
@@ -376,12 +218,7 @@ namespace API_3_19_0_7.BasesDatos.ACV
                 {
                     foreach (FlujoDataset f in fd)
                     {
-                        if (f.Decimales != null && f.DecVisibles == null)
-                            f.DecVisibles = f.Decimales.Value;
-
                         f.IdElemento = elEco.Id;
-                        f.DependenciasFP = null;
-                        f.DependenciasFV = null;
                     }
                     gs.FlujosDatasets.AddRange(fd);
                     await gs.SaveChangesAsync();
@@ -391,15 +228,35 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     }
                 }
 
-                gs.Elementos.Entry(elEco).State = EntityState.Unchanged;
             }
+            DataSetsBase.ACV.Entorno etn = await gs.Entornos.FirstAsync(x => x.Id == elEco.IdEntorno);
+            etn.FechaModificacion = DateTime.Now;
+            await gs.SaveChangesAsync();
             // The extra elements and their positions are saved inside this method's transaction,
             // which AñadirElementosYMover detects and reuses.
-            await AñadirElementosYMover(el, posiciones); // La posición es necesaria para las bajadas.
+            if (el.Count > 0) await AñadirElementosYMover(el, posiciones); // La posición es necesaria para las bajadas.
             await gs.Database.CommitTransactionAsync();
 
         }
 
+
+        /// <summary>
+        /// A stored element is overwritten: the rows that hang from it are deleted and added again
+        /// as given, so flows taken out in the program go too. Aggregated flows are kept: they are
+        /// saved on their own.
+        /// </summary>
+        private async Task Sobrescribir(Elemento el)
+        {
+            _ = await gs.FlujosDatasets.Where(x => x.IdEntorno == el.IdEntorno && x.IdElemento == el.Id).ExecuteDeleteAsync();
+            _ = await gs.FlujosElementales.Where(x => x.IdEntorno == el.IdEntorno && x.IdElemento == el.Id).ExecuteDeleteAsync();
+            _ = await gs.FlujosEcoinvent.Where(x => x.IdEntorno == el.IdEntorno && x.IdElemento == el.Id).ExecuteDeleteAsync();
+            _ = await gs.DocumentosAdjuntos.Where(x => x.IdEntorno == el.IdEntorno && x.IdElemento == el.Id).ExecuteDeleteAsync();
+            _ = await gs.Coproductos.Where(x => x.IdEntorno == el.IdEntorno && x.IdElemento == el.Id).ExecuteDeleteAsync();
+            _ = await gs.Subentornos.Where(x => x.IdEntorno == el.IdEntorno && x.IdElemento == el.Id).ExecuteDeleteAsync();
+            el.FlujoEcoinventAgregadoFK = null;
+            gs.Elementos.Add(el);
+            gs.Entry(el).State = EntityState.Modified;
+        }
 
         /// <summary>
         /// Se encarga de cambiar todos los flujos en los Elementos y sus dependencias 
@@ -407,26 +264,26 @@ namespace API_3_19_0_7.BasesDatos.ACV
         public async Task Reemplazar(List<FlujoElemental> cambiosEl, List<FlujoEcoinvent> cambiosEc, List<FlujoDataset> cambiosDa)
         {
             await gs.Database.BeginTransactionAsync();
+            short nula = Globales.Unidades.GCUnidades.UNIDADNULA;
 
             // Each changed flow is updated with a direct statement that writes only the listed
-            // columns, so other fields of the stored row are kept.
+            // columns, so other fields of the stored row are kept. A quantity unit other than
+            // UNIDADNULA replaces the stored one.
             foreach (FlujoElemental fe in cambiosEl)
-                await gs.FlujosElementales.Where(x => x.IdElemento == fe.IdElemento && x.Id == fe.Id).ExecuteUpdateAsync(x => x.SetProperty(y => y.Dependencias, fe.Dependencias));
+                await gs.FlujosElementales.Where(x => x.IdEntorno == fe.IdEntorno && x.IdElemento == fe.IdElemento && x.Id == fe.Id).ExecuteUpdateAsync(x => x.SetProperty(y => y.IdFlujoElemental, fe.IdFlujoElemental)
+                                                 .SetProperty(y => y.IduCantidad, y => fe.IduCantidad != nula ? fe.IduCantidad : y.IduCantidad));
 
             foreach (FlujoEcoinvent feco in cambiosEc)
-                await gs.FlujosEcoinvent.Where(x => x.IdElemento == feco.IdElemento && x.Id == feco.Id).ExecuteUpdateAsync(x => x
-                                                 .SetProperty(y => y.DependenciasFP, feco.DependenciasFP)
-                                                 .SetProperty(y => y.DependenciasFV, feco.DependenciasFV)
+                await gs.FlujosEcoinvent.Where(x => x.IdEntorno == feco.IdEntorno && x.IdElemento == feco.IdElemento && x.Id == feco.Id).ExecuteUpdateAsync(x => x
                                                  .SetProperty(y => y.IdEcoinvent, feco.IdEcoinvent)
-                                                 .SetProperty(y => y.IdLocalizacion, feco.IdLocalizacion)
-                                                 .SetProperty(y => y.IdUnidad, feco.IdUnidad));
+                                                 .SetProperty(y => y.IduCantidad, y => feco.IduCantidad != nula ? feco.IduCantidad : y.IduCantidad));
 
 
             foreach (FlujoDataset fl in cambiosDa)
-                await gs.FlujosDatasets.Where(x => x.IdElemento == fl.IdElemento && x.Id == fl.Id).ExecuteUpdateAsync(x => x
-                                                   .SetProperty(y => y.DependenciasFP, fl.DependenciasFP)
-                                                   .SetProperty(y => y.DependenciasFV, fl.DependenciasFV)
-                                                   .SetProperty(y => y.IdDataset, fl.IdDataset));
+                await gs.FlujosDatasets.Where(x => x.IdEntorno == fl.IdEntorno && x.IdElemento == fl.IdElemento && x.Id == fl.Id).ExecuteUpdateAsync(x => x
+                                                   .SetProperty(y => y.IdSytaLia, fl.IdSytaLia)
+                                                   .SetProperty(y => y.IdDataset, fl.IdDataset)
+                                                   .SetProperty(y => y.IduCantidad, y => fl.IduCantidad != nula ? fl.IduCantidad : y.IduCantidad));
 
             // The direct updates do not go through the change tracker, so this save only writes
             // changes tracked elsewhere on the context.

@@ -18,10 +18,6 @@ using System.Threading.Tasks;
 
 namespace API_3_19_0_7.BasesDatos.Fuentes
 {
-	/// <summary>
-	/// Deleting datasets; kept out of the build until GCUnidades holds EliminarImpuestosObjetos and
-	/// the grouped-delete helpers (CContextCA, DBContextBase) have a home.
-	/// </summary>
 	partial class CFuentes
 	{
         /// <summary>
@@ -42,12 +38,8 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                     // are not being removed.
                     var cats = await ctx.DatasetsDSsCategorias.AsNoTracking().Where(x => !ids.Contains(x.IdDataset)).Select(x => x.IdCategoria).Distinct().ToArrayAsync();
 
-                    // Taxes attached to these datasets are removed through the unit globals, keyed
-                    // by the id as a string.
-                    Globales.Unidades.GCUnidades.EliminarImpuestosObjetos(TipoSeccion.Dataset, ids.Select(x => x.ToString()).ToArray(), idioma);
                     // Each table below follows the same pattern. A single id uses an equality
-                    // filter. Several ids go through ElementosEliminarEnGruposIDSqlite, and an
-                    // empty result from it falls back to a plain Contains filter.
+                    // filter, several ids a Contains filter.
                     if (ids.Count == 1)
                     {
                         // Dependent rows are deleted before the dataset rows (flows, compounds,
@@ -57,21 +49,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                     }
                     else
                     {
-                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
-                        if (listaIdsTemporal.Count == 0)
-                        {
-                            await ctx.FlujosDatasets.AsNoTracking().Where(x => ids.Contains(x.IdDataset.Value)).ExecuteDeleteAsync();
-                        }
-                        else
-                        {
-                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
-                                ctx.FlujosDatasets.AsNoTracking().Where(x => ids.Contains(x.IdDataset.Value)),
-                                x => x.IdDataset,
-                                x => x,
-                                [x => x.IdDataset], idsEliminar: listaIdsTemporal, selValida: x => x
-                            );
-                            await ctx.FlujosDatasets.AsNoTracking().Where(x => idsBorrar.Contains(x.IdDataset.Value)).ExecuteDeleteAsync();
-                        }
+                        await ctx.FlujosDatasets.AsNoTracking().Where(x => ids.Contains(x.IdDataset.Value)).ExecuteDeleteAsync();
                     }
 
                     if (ids.Count == 1)
@@ -80,21 +58,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                     }
                     else
                     {
-                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
-                        if (listaIdsTemporal.Count == 0)
-                        {
-                            await ctx.DatasetsCompuestos.Where(x => ids.Contains(x.IdDataset)).ExecuteDeleteAsync();
-                        }
-                        else
-                        {
-                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
-                                ctx.DatasetsCompuestos,
-                                x => x.IdDataset,
-                                x => x,
-                                [x => x.IdDataset], idsEliminar: listaIdsTemporal, selValida: x => x
-                            );
-                            await ctx.DatasetsCompuestos.Where(x => idsBorrar.Contains(x.IdDataset)).ExecuteDeleteAsync();
-                        }
+                        await ctx.DatasetsCompuestos.Where(x => ids.Contains(x.IdDataset)).ExecuteDeleteAsync();
                     }
 
                     if (ids.Count == 1)
@@ -103,21 +67,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                     }
                     else
                     {
-                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
-                        if (listaIdsTemporal.Count == 0)
-                        {
-                            await ctx.DatasetsUPRs.Where(x => ids.Contains(x.IdPadre)).ExecuteDeleteAsync();
-                        }
-                        else
-                        {
-                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
-                                ctx.DatasetsUPRs,
-                                x => x.IdPadre,
-                                x => x,
-                                [x => x.IdPadre], idsEliminar: listaIdsTemporal, selValida: x => x
-                            );
-                            await ctx.DatasetsUPRs.Where(x => idsBorrar.Contains(x.IdPadre)).ExecuteDeleteAsync();
-                        }
+                        await ctx.DatasetsUPRs.Where(x => ids.Contains(x.IdPadre)).ExecuteDeleteAsync();
                     }
 
                     if (ids.Count == 1)
@@ -126,21 +76,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                     }
                     else
                     {
-                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
-                        if (listaIdsTemporal.Count == 0)
-                        {
-                            await ctx.DatasetsDSsCategorias.Where(x => ids.Contains(x.IdDataset)).ExecuteDeleteAsync();
-                        }
-                        else
-                        {
-                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
-                                ctx.DatasetsDSsCategorias,
-                                x => x.IdDataset,
-                                x => x,
-                                [x => x.IdDataset], idsEliminar: listaIdsTemporal, selValida: x => x
-                            );
-                            await ctx.DatasetsDSsCategorias.Where(x => idsBorrar.Contains(x.IdDataset)).ExecuteDeleteAsync();
-                        }
+                        await ctx.DatasetsDSsCategorias.Where(x => ids.Contains(x.IdDataset)).ExecuteDeleteAsync();
                     }
 
                     if (ids.Count == 1)
@@ -149,24 +85,10 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                     }
                     else
                     {
-                        var listaIdsTemporal = await ((CContextCA)ctx).ElementosEliminarEnGruposIDSqlite(ids);
-                        if (listaIdsTemporal.Count == 0)
-                        {
-                            await ctx.Datasets.Where(x => ids.Contains(x.Id)).ExecuteDeleteAsync();
-                        }
-                        else
-                        {
-                            var idsBorrar = await ((DBContextBase)ctx).ElementosAsync<uint, uint>(
-                                ctx.Datasets,
-                                x => x.Id,
-                                x => x,
-                                [x => x.Id], idsEliminar: listaIdsTemporal, selValida: x => x
-                            );
-                            await ctx.Datasets.Where(x => idsBorrar.Contains(x.Id)).ExecuteDeleteAsync();
-                        }
+                        await ctx.Datasets.Where(x => ids.Contains(x.Id)).ExecuteDeleteAsync();
                     }
 
-                    var catsBorrar = await ctx.DatasetsDSsCategorias.AsNoTracking().Where(x => cats.Contains(x.IdCategoria)).Select(x => x.IdCategoria).Distinct().ToListAsync();
+                    var catsBorrar = await ctx.DatasetsCategorias.AsNoTracking().Select(x => x.Id).ToListAsync();
                     var catsBorrar2 = catsBorrar.Where(x => !cats.Contains(x)).ToList();
                     if (catsBorrar2.Count > 0)
                     {

@@ -36,13 +36,11 @@ namespace API_3_19_0_7.Controladores.ACV
             {
                 switch (funcion.Substring("CDatasetAire".Length))
                 {
-#if MODELO_ACV_PROCESOS
 					case "AñadirElementosYMover":
 						await new CDatasetAireBD(dbContext).AñadirElementosYMover(
 							JsonSerializer.Deserialize<System.Collections.Generic.List<Elemento>>(entrada[0]),
 							JsonSerializer.Deserialize<System.Collections.Generic.Dictionary<ushort, Point>>(entrada[1]));
 						return true;
-#endif
 					case "GuardarCalculos":
 						await new CDatasetAireBD(dbContext).GuardarCalculos(
 							entrada[0].GetUInt16(),
@@ -50,7 +48,6 @@ namespace API_3_19_0_7.Controladores.ACV
 							JsonSerializer.Deserialize<System.Collections.Generic.List<Calculo>>(entrada[2]),
 							JsonSerializer.Deserialize<System.Collections.Generic.List<Calculo>>(entrada[3]));
 						return true;
-#if MODELO_ACV_PROCESOS
 					case "GuardarElemento":
 						await new CDatasetAireBD(dbContext).GuardarElemento(
 							JsonSerializer.Deserialize<Elemento>(entrada[0]), idioma);
@@ -60,21 +57,18 @@ namespace API_3_19_0_7.Controladores.ACV
 							JsonSerializer.Deserialize<System.Collections.Generic.List<Elemento>>(entrada[0])
 						);
 						return true;
-#endif
 					case "MoverElementos":
 						await new CDatasetAireBD(dbContext).MoverElementos(
 							entrada[0].GetUInt16(),
 							JsonSerializer.Deserialize<System.Collections.Generic.Dictionary<ushort, Point>>(entrada[1])
 						);
 						return true;
-#if MODELO_ACV_PROCESOS
 					case "GuardarElementoEcoinvent":
 						await new CDatasetAireBD(dbContext).GuardarElementoEcoinvent(
 							JsonSerializer.Deserialize<Elemento>(entrada[0]),
 							JsonSerializer.Deserialize<System.Collections.Generic.List<Elemento>>(entrada[1]),
 							JsonSerializer.Deserialize<System.Collections.Generic.Dictionary<ushort, Point>>(entrada[2]));
 						return true;
-#endif
 					case "GuardarDibujo":
 						await new CDatasetAireBD(dbContext).GuardarDibujo(JsonSerializer.Deserialize<Dibujo>(entrada[0]));
 						return true;
@@ -93,14 +87,12 @@ namespace API_3_19_0_7.Controladores.ACV
 					case "BorrarFlujoAgregado":
 						await new CDatasetAireBD(dbContext).BorrarFlujoAgregado(JsonSerializer.Deserialize<FlujoEcoinventAgregado>(entrada[0]));
 						return true;
-#if MODELO_ACV_PROCESOS
 					case "Reemplazar":
 						await new CDatasetAireBD(dbContext).Reemplazar(
 							JsonSerializer.Deserialize<System.Collections.Generic.List<FlujoElemental>>(entrada[0]),
 							JsonSerializer.Deserialize<System.Collections.Generic.List<FlujoEcoinvent>>(entrada[1]),
 							JsonSerializer.Deserialize<System.Collections.Generic.List<FlujoDataset>>(entrada[2]));
 						return true;
-#endif
 				}
 			}
 			return false;

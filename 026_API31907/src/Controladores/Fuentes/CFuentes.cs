@@ -36,9 +36,7 @@ internal static class CFuentes
             string res = funcion.Substring(nameof(CFuentes).Length);
             switch (res)
             {
-#if BORRADO_DATASETS
                 case "Borrar": await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).Borrar(JsonSerializer.Deserialize<List<uint>>(entrada[0])!); return true;
-#endif
                 case "Duplicar": await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).Duplicar(JsonSerializer.Deserialize<DataSetsBase.DatasetsUsuario>(entrada[0])!); return true;
                 case "GuardarComposicion": await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).GuardarComposicion(JsonSerializer.Deserialize<DataSetsBase.DatasetsUsuario>(entrada[0])!); return true;
                 case "RenombrarCategoria": await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).RenombrarCategoria(entrada[0].GetString()!, entrada[1].GetString()!); return true;
