@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using API_3_19_0_7.BasesDatos.EF.Aire;
 using API_3_19_0_7.Controladores;
 using API_3_19_0_7.Controladores.ACV;
+using API_3_19_0_7.Controladores.Ecoinvent;
 using API_3_19_0_7.Controladores.Entorno;
 using API_3_19_0_7.Controladores.Fuentes;
 using API_3_19_0_7.Controladores.IniciarAire;
@@ -44,6 +45,7 @@ public class AireOnline
         entrada = await CFuentes.Get(_context, funcion, idioma, "1", "1", _sesionContext); if (entrada.Item1) return entrada.Item2;
         entrada = await CEntorno.Get(_context, funcion); if (entrada.Item1) return entrada.Item2;
         entrada = await CDatasetAire.Get(_context, funcion); if (entrada.Item1) return entrada.Item2;
+        entrada = await CEcoinvent.Get(funcion); if (entrada.Item1) return entrada.Item2;
 
         // Reached only when no group recognised the name; the message is translated into the
         // requested language.
@@ -68,6 +70,7 @@ public class AireOnline
         entrada = await CFuentes.Post(_context, funcion, idioma, dto, "1", "1", _sesionContext); if (entrada.Item1) return entrada.Item2;
         entrada = await CDatasetAire.Post(_context, funcion, dto); if (entrada.Item1) return entrada.Item2;
         entrada = await CEntorno.Post(_context, funcion, idioma, dto, "1", "1", _sesionContext); if (entrada.Item1) return entrada.Item2;
+        entrada = await CEcoinvent.Post(funcion, dto); if (entrada.Item1) return entrada.Item2;
 
         throw new Exception($"{CTraducir.Get(idioma, "funcion_no_valida")}: {funcion}");
     }
