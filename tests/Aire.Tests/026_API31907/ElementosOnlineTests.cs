@@ -54,6 +54,22 @@ public class ElementosOnlineTests : ServidorOnlineTest
     }
 
     [MariaDbFact]
+    public void Flujo_SeReemplazaYConservaSuUnidadSiNoSeDaOtra()
+    {
+        Assert.True(Globales.Unidades.Crear());
+        ushort id = Servidor.Post<ushort>("CEntornoSQLNuevo", "es", [false]);
+        Elemento caja = Caja(id);
+        caja.FlujoDatasetFK = [new FlujoDataset { Id = 1, IdEntorno = id, IdElemento = 1, Nombre = "acero", IdDataset = 7, IduCantidad = 33 }];
+        Servidor.Put("CDatasetAireGuardarElemento", "es", [caja]);
+        FlujoDataset cambio = new() { Id = 1, IdEntorno = id, IdElemento = 1, Nombre = "acero", IdDataset = 8, IduCantidad = Globales.Unidades.GCUnidades.UNIDADNULA };
+
+        Servidor.Put("CDatasetAireReemplazar", "es", [new List<FlujoElemental>(), new List<FlujoEcoinvent>(), new List<FlujoDataset> { cambio }]);
+
+        FlujoDataset f = Assert.Single(Cargar(id).FlujosDatasets);
+        Assert.Equal((8u, (short)33), (f.IdDataset!.Value, f.IduCantidad));
+    }
+
+    [MariaDbFact]
     public void ElementoEcoinvent_SeGuardaSinCajasNuevas()
     {
         using (var db = new DBContextCifradoOnline())
@@ -99,5 +115,6 @@ public class ElementosOnlineTests : ServidorOnlineTest
         public DatasetACV ACV { get; set; }
         public List<FlujoElemental> FlujosElementales { get; set; }
         public List<FlujoEcoinvent> FlujosEcoinvent { get; set; }
+        public List<FlujoDataset> FlujosDatasets { get; set; }
     }
 }

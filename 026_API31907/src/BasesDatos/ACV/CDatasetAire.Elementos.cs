@@ -29,7 +29,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     {
                         f.IdElemento = e.Id;
                     }
-                    gs.FlujosElementales.AddRange(fl);
                     await gs.SaveChangesAsync();
                     foreach (FlujoElemental f in fl)
                     {
@@ -42,7 +41,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     {
                         f.IdElemento = e.Id;
                     }
-                    gs.FlujosEcoinvent.AddRange(fc);
                     await gs.SaveChangesAsync();
                     foreach (FlujoEcoinvent f in fc)
                     {
@@ -55,7 +53,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     {
                         f.IdElemento = e.Id;
                     }
-                    gs.FlujosDatasets.AddRange(fd);
                     await gs.SaveChangesAsync();
                     foreach (FlujoDataset f in fd)
                     {
@@ -118,7 +115,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     {
                         f.IdElemento = el.Id;
                     }
-                    gs.FlujosElementales.AddRange(fl);
                     await gs.SaveChangesAsync();
                     foreach (FlujoElemental f in fl)
                     {
@@ -131,7 +127,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     {
                         f.IdElemento = el.Id;
                     }
-                    gs.FlujosEcoinvent.AddRange(fc);
                     await gs.SaveChangesAsync();
                     foreach (FlujoEcoinvent f in fc)
                     {
@@ -144,7 +139,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     {
                         f.IdElemento = el.Id;
                     }
-                    gs.FlujosDatasets.AddRange(fd);
                     await gs.SaveChangesAsync();
                     foreach (FlujoDataset f in fd)
                     {
@@ -206,7 +200,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     {
                         f.IdElemento = elEco.Id;
                     }
-                    gs.FlujosEcoinvent.AddRange(fc);
                     await gs.SaveChangesAsync();
                     foreach (FlujoEcoinvent f in fc)
                     {
@@ -220,7 +213,6 @@ namespace API_3_19_0_7.BasesDatos.ACV
                     {
                         f.IdElemento = elEco.Id;
                     }
-                    gs.FlujosDatasets.AddRange(fd);
                     await gs.SaveChangesAsync();
                     foreach (FlujoDataset f in fd)
                     {
