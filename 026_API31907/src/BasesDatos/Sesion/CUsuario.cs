@@ -34,7 +34,7 @@ namespace API_3_19_0_7.BasesDatos.Sesion
                 await gn.Usuarios.AddAsync(usr);
             }
             else
-                gn.Usuarios.Update(usr);
+                gn.Usuarios.Update(usr).Property(x => x.Password).IsModified = usr.Password != null;
             await gn.SaveChangesAsync();
             await gn.Database.CommitTransactionAsync();
         }
