@@ -118,6 +118,33 @@ public class DS3PasosAntiguosTests
     }
 
     [Fact]
+    public void Un_combustible_de_3_0_0_3_llega_a_3_1_4_2_con_su_coste_por_consumo()
+    {
+        var ds = new DS3003();
+        Version(ds, "3.0.0.3");
+        var c = ds.COMBUSTIBLE.NewCOMBUSTIBLERow();
+        // 2 kg a year for 3 years at 1 per kg.
+        (c.id, c.consumo, c.idu_consumo_dividendo, c.idu_consumo_divisor, c.duracion, c.idu_duracion) = (1, 2, 33, 11, 3, 11);
+        (c.coste_consumo, c.idu_coste_consumo, c.coste_periodo, c.idu_coste_periodo, c.coste) = (1, 33, 0, 11, 0);
+        (c.asignacion, c.repeticiones, c.cantidad_ua, c.idu_cantidad_ua, c.descripcion) = (100, 1, 1, 0, "");
+        ds.COMBUSTIBLE.AddCOMBUSTIBLERow(c);
+
+        DS3_0_0_3DS3_0_0_4.ConvertirEntorno(ref ds);
+        var ds3031 = Releer<DS3031>(ds);
+        var ds3090 = new DS3090();
+        Assert.True(DS3_0_3_1DS3_0_9_0.ConvertirEntorno(null!, ref ds3031, ref ds3090));
+        ds3090 = Releer<DS3090>(ds3090);
+        DS3_0_9_0DS3_0_10_0.ConvertirEntorno(ref ds3090);
+        DS3_0_10_0DS3_1_0_0.ConvertirEntorno(ref ds3090);
+        var ds3100 = Releer<DS3100>(ds3090);
+        var ds3142 = new DS3142();
+        DS3_1_0_0DS3_1_4_2.ConvertirEntorno(ref ds3100, ref ds3142);
+
+        Assert.Equal((6.0, 3.0, 2.0), (ds3142.COMBUSTIBLE[0].coste, ds3142.COMBUSTIBLE[0].duracion, ds3142.COMBUSTIBLE[0].cantidad));
+        Assert.Equal("3.1.4.2", ds3142.VERSION[0].id);
+    }
+
+    [Fact]
     public void En_3_0_10_0_se_borran_los_flujos_retirados_antes_de_renumerar()
     {
         var ds = new DS3090();

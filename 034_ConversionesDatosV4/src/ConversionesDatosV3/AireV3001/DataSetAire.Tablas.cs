@@ -380,6 +380,13 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_materiaprima;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanging;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanged;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowDeleting;
@@ -437,6 +444,48 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_materiaprimaColumn {
+                get {
+                    return this.columnid_materiaprima;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -470,6 +519,13 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_materiaprima = base.Columns["id_materiaprima"];
             }
 
             private void InitClass() {
@@ -483,6 +539,20 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_asignacion);
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_materiaprima = new global::System.Data.DataColumn("id_materiaprima", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_materiaprima);
             }
 
             public MATERIAPRIMARow NewMATERIAPRIMARow() {
@@ -609,6 +679,104 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.descripcionColumn] = value;
+                }
+            }
+
+            public int id_materiaprima {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.id_materiaprimaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_materiaprima\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableMATERIAPRIMA.id_elementoColumn);
             }
@@ -647,6 +815,62 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setidt_cantidadNull() {
                 this[this.tableMATERIAPRIMA.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableMATERIAPRIMA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableMATERIAPRIMA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableMATERIAPRIMA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableMATERIAPRIMA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_materiaprimaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.id_materiaprimaColumn);
+            }
+
+            public void Setid_materiaprimaNull() {
+                this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -836,6 +1060,15 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidu_coste_consumo;
             private global::System.Data.DataColumn columncoste_periodo;
             private global::System.Data.DataColumn columnidu_coste_periodo;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnrepeticiones;
+            private global::System.Data.DataColumn columndescripcion;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanging;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanged;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowDeleting;
@@ -965,6 +1198,60 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn repeticionesColumn {
+                get {
+                    return this.columnrepeticiones;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1010,6 +1297,15 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidu_coste_consumo = base.Columns["idu_coste_consumo"];
                 this.columncoste_periodo = base.Columns["coste_periodo"];
                 this.columnidu_coste_periodo = base.Columns["idu_coste_periodo"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnrepeticiones = base.Columns["repeticiones"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
@@ -1047,6 +1343,24 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columncoste_periodo);
                 this.columnidu_coste_periodo = new global::System.Data.DataColumn("idu_coste_periodo", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste_periodo);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnrepeticiones = new global::System.Data.DataColumn("repeticiones", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrepeticiones);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public COMBUSTIBLERow NewCOMBUSTIBLERow() {
@@ -1341,6 +1655,132 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.asignacionColumn] = value;
+                }
+            }
+
+            public double repeticiones {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.repeticionesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'repeticiones\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.repeticionesColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.descripcionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE.id_elementoColumn);
             }
@@ -1475,6 +1915,78 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setidu_coste_periodoNull() {
                 this[this.tableCOMBUSTIBLE.idu_coste_periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableCOMBUSTIBLE.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableCOMBUSTIBLE.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableCOMBUSTIBLE.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableCOMBUSTIBLE.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableCOMBUSTIBLE.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsrepeticionesNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.repeticionesColumn);
+            }
+
+            public void SetrepeticionesNull() {
+                this[this.tableCOMBUSTIBLE.repeticionesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableCOMBUSTIBLE.descripcionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1964,6 +2476,22 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidu_consumo_divisor;
             private global::System.Data.DataColumn columncoste_consumo;
             private global::System.Data.DataColumn columnidu_coste_consumo;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_distancia;
+            private global::System.Data.DataColumn columndistancia;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columnidu_distancia_vuelta;
+            private global::System.Data.DataColumn columndistancia_vuelta;
+            private global::System.Data.DataColumn columnviajes;
+            private global::System.Data.DataColumn columncoste_distancia;
+            private global::System.Data.DataColumn columnidu_coste_distancia;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnid_vehiculo;
+            private global::System.Data.DataColumn columnpor_pasajero;
+            private global::System.Data.DataColumn columndescripcion;
             public event VEHICULORowChangeEventHandler VEHICULORowChanging;
             public event VEHICULORowChangeEventHandler VEHICULORowChanged;
             public event VEHICULORowChangeEventHandler VEHICULORowDeleting;
@@ -2081,6 +2609,102 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distanciaColumn {
+                get {
+                    return this.columnidu_distancia;
+                }
+            }
+
+            public global::System.Data.DataColumn distanciaColumn {
+                get {
+                    return this.columndistancia;
+                }
+            }
+
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distancia_vueltaColumn {
+                get {
+                    return this.columnidu_distancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn distancia_vueltaColumn {
+                get {
+                    return this.columndistancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn viajesColumn {
+                get {
+                    return this.columnviajes;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_distanciaColumn {
+                get {
+                    return this.columncoste_distancia;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_distanciaColumn {
+                get {
+                    return this.columnidu_coste_distancia;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_vehiculoColumn {
+                get {
+                    return this.columnid_vehiculo;
+                }
+            }
+
+            public global::System.Data.DataColumn por_pasajeroColumn {
+                get {
+                    return this.columnpor_pasajero;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2124,6 +2748,22 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidu_consumo_divisor = base.Columns["idu_consumo_divisor"];
                 this.columncoste_consumo = base.Columns["coste_consumo"];
                 this.columnidu_coste_consumo = base.Columns["idu_coste_consumo"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_distancia = base.Columns["idu_distancia"];
+                this.columndistancia = base.Columns["distancia"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columnidu_distancia_vuelta = base.Columns["idu_distancia_vuelta"];
+                this.columndistancia_vuelta = base.Columns["distancia_vuelta"];
+                this.columnviajes = base.Columns["viajes"];
+                this.columncoste_distancia = base.Columns["coste_distancia"];
+                this.columnidu_coste_distancia = base.Columns["idu_coste_distancia"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnid_vehiculo = base.Columns["id_vehiculo"];
+                this.columnpor_pasajero = base.Columns["por_pasajero"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
@@ -2157,6 +2797,38 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columncoste_consumo);
                 this.columnidu_coste_consumo = new global::System.Data.DataColumn("idu_coste_consumo", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste_consumo);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_distancia = new global::System.Data.DataColumn("idu_distancia", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia);
+                this.columndistancia = new global::System.Data.DataColumn("distancia", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columnidu_distancia_vuelta = new global::System.Data.DataColumn("idu_distancia_vuelta", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia_vuelta);
+                this.columndistancia_vuelta = new global::System.Data.DataColumn("distancia_vuelta", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia_vuelta);
+                this.columnviajes = new global::System.Data.DataColumn("viajes", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnviajes);
+                this.columncoste_distancia = new global::System.Data.DataColumn("coste_distancia", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_distancia);
+                this.columnidu_coste_distancia = new global::System.Data.DataColumn("idu_coste_distancia", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_distancia);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnid_vehiculo = new global::System.Data.DataColumn("id_vehiculo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_vehiculo);
+                this.columnpor_pasajero = new global::System.Data.DataColumn("por_pasajero", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpor_pasajero);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public VEHICULORow NewVEHICULORow() {
@@ -2423,6 +3095,230 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_distancia {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distanciaColumn] = value;
+                }
+            }
+
+            public double distancia {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distanciaColumn] = value;
+                }
+            }
+
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_combustibleColumn] = value;
+                }
+            }
+
+            public short idu_distancia_vuelta {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distancia_vueltaColumn] = value;
+                }
+            }
+
+            public double distancia_vuelta {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distancia_vueltaColumn] = value;
+                }
+            }
+
+            public double viajes {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.viajesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'viajes\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.viajesColumn] = value;
+                }
+            }
+
+            public double coste_distancia {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.coste_distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.coste_distanciaColumn] = value;
+                }
+            }
+
+            public short idu_coste_distancia {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_coste_distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_coste_distanciaColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.asignacionColumn] = value;
+                }
+            }
+
+            public int id_vehiculo {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_vehiculoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_vehiculo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_vehiculoColumn] = value;
+                }
+            }
+
+            public bool por_pasajero {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.por_pasajeroColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'por_pasajero\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.por_pasajeroColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.descripcionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableVEHICULO.id_elementoColumn);
             }
@@ -2543,6 +3439,134 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableVEHICULO.idu_coste_consumoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableVEHICULO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableVEHICULO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableVEHICULO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableVEHICULO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distanciaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distanciaColumn);
+            }
+
+            public void Setidu_distanciaNull() {
+                this[this.tableVEHICULO.idu_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdistanciaNull() {
+                return this.IsNull(this.tableVEHICULO.distanciaColumn);
+            }
+
+            public void SetdistanciaNull() {
+                this[this.tableVEHICULO.distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableVEHICULO.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableVEHICULO.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distancia_vueltaColumn);
+            }
+
+            public void Setidu_distancia_vueltaNull() {
+                this[this.tableVEHICULO.idu_distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isdistancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.distancia_vueltaColumn);
+            }
+
+            public void Setdistancia_vueltaNull() {
+                this[this.tableVEHICULO.distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsviajesNull() {
+                return this.IsNull(this.tableVEHICULO.viajesColumn);
+            }
+
+            public void SetviajesNull() {
+                this[this.tableVEHICULO.viajesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_distanciaNull() {
+                return this.IsNull(this.tableVEHICULO.coste_distanciaColumn);
+            }
+
+            public void Setcoste_distanciaNull() {
+                this[this.tableVEHICULO.coste_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_distanciaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_coste_distanciaColumn);
+            }
+
+            public void Setidu_coste_distanciaNull() {
+                this[this.tableVEHICULO.idu_coste_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableVEHICULO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableVEHICULO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableVEHICULO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableVEHICULO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_vehiculoNull() {
+                return this.IsNull(this.tableVEHICULO.id_vehiculoColumn);
+            }
+
+            public void Setid_vehiculoNull() {
+                this[this.tableVEHICULO.id_vehiculoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Ispor_pasajeroNull() {
+                return this.IsNull(this.tableVEHICULO.por_pasajeroColumn);
+            }
+
+            public void Setpor_pasajeroNull() {
+                this[this.tableVEHICULO.por_pasajeroColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableVEHICULO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableVEHICULO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class VEHICULORowChangeEvent : global::System.EventArgs {
@@ -2571,6 +3595,9 @@ namespace ConversionesDatosV3.AireV3001 {
 
         public partial class EQUIVALENCIAUNIDADESDataTable : global::System.Data.TypedTableBase<EQUIVALENCIAUNIDADESRow> {
 
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnunidades_funcionales;
+            private global::System.Data.DataColumn columncantidad;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanging;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanged;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowDeleting;
@@ -2596,6 +3623,24 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn unidades_funcionalesColumn {
+                get {
+                    return this.columnunidades_funcionales;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -2626,9 +3671,18 @@ namespace ConversionesDatosV3.AireV3001 {
             }
 
             internal void InitVars() {
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnunidades_funcionales = base.Columns["unidades_funcionales"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnunidades_funcionales = new global::System.Data.DataColumn("unidades_funcionales", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidades_funcionales);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public EQUIVALENCIAUNIDADESRow NewEQUIVALENCIAUNIDADESRow() {
@@ -2683,6 +3737,72 @@ namespace ConversionesDatosV3.AireV3001 {
             internal EQUIVALENCIAUNIDADESRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableEQUIVALENCIAUNIDADES = ((EQUIVALENCIAUNIDADESDataTable)(this.Table));
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double unidades_funcionales {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'unidades_funcionales\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = value;
+                }
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidades_funcionalesNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn);
+            }
+
+            public void Setunidades_funcionalesNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3046,6 +4166,15 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columncoste_periodo;
             private global::System.Data.DataColumn columnidu_coste_periodo;
             private global::System.Data.DataColumn columngenerada_on_site;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnrepeticiones;
+            private global::System.Data.DataColumn columndescripcion;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -3175,6 +4304,60 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn repeticionesColumn {
+                get {
+                    return this.columnrepeticiones;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3220,6 +4403,15 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columncoste_periodo = base.Columns["coste_periodo"];
                 this.columnidu_coste_periodo = base.Columns["idu_coste_periodo"];
                 this.columngenerada_on_site = base.Columns["generada_on_site"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnrepeticiones = base.Columns["repeticiones"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
@@ -3257,6 +4449,24 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidu_coste_periodo);
                 this.columngenerada_on_site = new global::System.Data.DataColumn("generada_on_site", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columngenerada_on_site);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnrepeticiones = new global::System.Data.DataColumn("repeticiones", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrepeticiones);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -3551,6 +4761,132 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.asignacionColumn] = value;
+                }
+            }
+
+            public double repeticiones {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.repeticionesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'repeticiones\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.repeticionesColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.descripcionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableENERGIA.id_elementoColumn);
             }
@@ -3687,6 +5023,78 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableENERGIA.generada_on_siteColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENERGIA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENERGIA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableENERGIA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableENERGIA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableENERGIA.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableENERGIA.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableENERGIA.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableENERGIA.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableENERGIA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableENERGIA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableENERGIA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableENERGIA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsrepeticionesNull() {
+                return this.IsNull(this.tableENERGIA.repeticionesColumn);
+            }
+
+            public void SetrepeticionesNull() {
+                this[this.tableENERGIA.repeticionesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableENERGIA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableENERGIA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENERGIARowChangeEvent : global::System.EventArgs {
@@ -3727,6 +5135,16 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidu_superficie;
             private global::System.Data.DataColumn columncoste_superficie;
             private global::System.Data.DataColumn columnidu_coste_superficie;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste_duracion;
+            private global::System.Data.DataColumn columnidu_coste_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanging;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanged;
             public event USOTERRENORowChangeEventHandler USOTERRENORowDeleting;
@@ -3826,6 +5244,66 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_duracionColumn {
+                get {
+                    return this.columncoste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_duracionColumn {
+                get {
+                    return this.columnidu_coste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3866,6 +5344,16 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidu_superficie = base.Columns["idu_superficie"];
                 this.columncoste_superficie = base.Columns["coste_superficie"];
                 this.columnidu_coste_superficie = base.Columns["idu_coste_superficie"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste_duracion = base.Columns["coste_duracion"];
+                this.columnidu_coste_duracion = base.Columns["idu_coste_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
@@ -3893,6 +5381,26 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columncoste_superficie);
                 this.columnidu_coste_superficie = new global::System.Data.DataColumn("idu_coste_superficie", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste_superficie);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste_duracion = new global::System.Data.DataColumn("coste_duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_duracion);
+                this.columnidu_coste_duracion = new global::System.Data.DataColumn("idu_coste_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public USOTERRENORow NewUSOTERRENORow() {
@@ -4117,6 +5625,146 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste_duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.coste_duracionColumn] = value;
+                }
+            }
+
+            public short idu_coste_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_coste_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.descripcionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableUSOTERRENO.id_elementoColumn);
             }
@@ -4213,6 +5861,86 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableUSOTERRENO.idu_coste_superficieColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUSOTERRENO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUSOTERRENO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableUSOTERRENO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableUSOTERRENO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableUSOTERRENO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.coste_duracionColumn);
+            }
+
+            public void Setcoste_duracionNull() {
+                this[this.tableUSOTERRENO.coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_coste_duracionColumn);
+            }
+
+            public void Setidu_coste_duracionNull() {
+                this[this.tableUSOTERRENO.idu_coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableUSOTERRENO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableUSOTERRENO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableUSOTERRENO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableUSOTERRENO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUSOTERRENO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUSOTERRENO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class USOTERRENORowChangeEvent : global::System.EventArgs {
@@ -4249,6 +5977,21 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_coste_duracion;
             private global::System.Data.DataColumn columnidt_coste_cantidad;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncoste_cantidad;
+            private global::System.Data.DataColumn columnidu_coste_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste_duracion;
+            private global::System.Data.DataColumn columnidu_coste_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columncalidad;
             public event SERVICIORowChangeEventHandler SERVICIORowChanging;
             public event SERVICIORowChangeEventHandler SERVICIORowChanged;
             public event SERVICIORowChangeEventHandler SERVICIORowDeleting;
@@ -4324,6 +6067,96 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_cantidadColumn {
+                get {
+                    return this.columncoste_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_cantidadColumn {
+                get {
+                    return this.columnidu_coste_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_duracionColumn {
+                get {
+                    return this.columncoste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_duracionColumn {
+                get {
+                    return this.columnidu_coste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4360,6 +6193,21 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_coste_duracion = base.Columns["idt_coste_duracion"];
                 this.columnidt_coste_cantidad = base.Columns["idt_coste_cantidad"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncoste_cantidad = base.Columns["coste_cantidad"];
+                this.columnidu_coste_cantidad = base.Columns["idu_coste_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste_duracion = base.Columns["coste_duracion"];
+                this.columnidu_coste_duracion = base.Columns["idu_coste_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -4379,6 +6227,36 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_coste_cantidad);
                 this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncoste_cantidad = new global::System.Data.DataColumn("coste_cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_cantidad);
+                this.columnidu_coste_cantidad = new global::System.Data.DataColumn("idu_coste_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste_duracion = new global::System.Data.DataColumn("coste_duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_duracion);
+                this.columnidu_coste_duracion = new global::System.Data.DataColumn("idu_coste_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public SERVICIORow NewSERVICIORow() {
@@ -4547,6 +6425,216 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double coste_cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.coste_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.coste_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_coste_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_coste_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_coste_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste_duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.coste_duracionColumn] = value;
+                }
+            }
+
+            public short idu_coste_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_coste_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.descripcionColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableSERVICIO.id_elementoColumn);
             }
@@ -4611,6 +6699,126 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableSERVICIO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableSERVICIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableSERVICIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableSERVICIO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableSERVICIO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableSERVICIO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableSERVICIO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableSERVICIO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_cantidadNull() {
+                return this.IsNull(this.tableSERVICIO.coste_cantidadColumn);
+            }
+
+            public void Setcoste_cantidadNull() {
+                this[this.tableSERVICIO.coste_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_cantidadNull() {
+                return this.IsNull(this.tableSERVICIO.idu_coste_cantidadColumn);
+            }
+
+            public void Setidu_coste_cantidadNull() {
+                this[this.tableSERVICIO.idu_coste_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableSERVICIO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableSERVICIO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableSERVICIO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableSERVICIO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_duracionNull() {
+                return this.IsNull(this.tableSERVICIO.coste_duracionColumn);
+            }
+
+            public void Setcoste_duracionNull() {
+                this[this.tableSERVICIO.coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_duracionNull() {
+                return this.IsNull(this.tableSERVICIO.idu_coste_duracionColumn);
+            }
+
+            public void Setidu_coste_duracionNull() {
+                this[this.tableSERVICIO.idu_coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableSERVICIO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableSERVICIO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableSERVICIO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableSERVICIO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableSERVICIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableSERVICIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableSERVICIO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableSERVICIO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class SERVICIORowChangeEvent : global::System.EventArgs {
@@ -4640,6 +6848,7 @@ namespace ConversionesDatosV3.AireV3001 {
         public partial class VERSIONDataTable : global::System.Data.TypedTableBase<VERSIONRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnhcarbono;
             public event VERSIONRowChangeEventHandler VERSIONRowChanging;
             public event VERSIONRowChangeEventHandler VERSIONRowChanged;
             public event VERSIONRowChangeEventHandler VERSIONRowDeleting;
@@ -4673,6 +6882,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn hcarbonoColumn {
+                get {
+                    return this.columnhcarbono;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4702,11 +6917,14 @@ namespace ConversionesDatosV3.AireV3001 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnhcarbono = base.Columns["hcarbono"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnhcarbono = new global::System.Data.DataColumn("hcarbono", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnhcarbono);
             }
 
             public VERSIONRow NewVERSIONRow() {
@@ -4777,12 +6995,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public bool hcarbono {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVERSION.hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'hcarbono\' in table \'VERSION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVERSION.hcarbonoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableVERSION.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableVERSION.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IshcarbonoNull() {
+                return this.IsNull(this.tableVERSION.hcarbonoColumn);
+            }
+
+            public void SethcarbonoNull() {
+                this[this.tableVERSION.hcarbonoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4818,6 +7058,14 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_repeticiones;
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnotas;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnrepeticiones;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanging;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanged;
             public event ELEMENTORowChangeEventHandler ELEMENTORowDeleting;
@@ -4875,6 +7123,54 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn notasColumn {
+                get {
+                    return this.columnnotas;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn repeticionesColumn {
+                get {
+                    return this.columnrepeticiones;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4913,6 +7209,14 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_repeticiones = base.Columns["idt_repeticiones"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columntipo = base.Columns["tipo"];
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columncolor = base.Columns["color"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnotas = base.Columns["notas"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnrepeticiones = base.Columns["repeticiones"];
             }
 
             private void InitClass() {
@@ -4926,6 +7230,22 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_asignacion);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntipo);
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnotas = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnotas);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnrepeticiones = new global::System.Data.DataColumn("repeticiones", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrepeticiones);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -5056,6 +7376,118 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.yColumn] = value;
+                }
+            }
+
+            public uint color {
+                get {
+                    try {
+                        return ((uint)(this[this.tableELEMENTO.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.colorColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.descripcionColumn] = value;
+                }
+            }
+
+            public string notas {
+                get {
+                    if (this.IsnotasNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.notasColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.notasColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.asignacionColumn] = value;
+                }
+            }
+
+            public double repeticiones {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.repeticionesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'repeticiones\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.repeticionesColumn] = value;
+                }
+            }
+
             public bool Isid_etapaNull() {
                 return this.IsNull(this.tableELEMENTO.id_etapaColumn);
             }
@@ -5088,6 +7520,70 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableELEMENTO.tipoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsxNull() {
+                return this.IsNull(this.tableELEMENTO.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableELEMENTO.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableELEMENTO.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableELEMENTO.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscolorNull() {
+                return this.IsNull(this.tableELEMENTO.colorColumn);
+            }
+
+            public void SetcolorNull() {
+                this[this.tableELEMENTO.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableELEMENTO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableELEMENTO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableELEMENTO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableELEMENTO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnotasNull() {
+                return this.IsNull(this.tableELEMENTO.notasColumn);
+            }
+
+            public void SetnotasNull() {
+                this[this.tableELEMENTO.notasColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableELEMENTO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableELEMENTO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsrepeticionesNull() {
+                return this.IsNull(this.tableELEMENTO.repeticionesColumn);
+            }
+
+            public void SetrepeticionesNull() {
+                this[this.tableELEMENTO.repeticionesColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ELEMENTORowChangeEvent : global::System.EventArgs {
@@ -5117,6 +7613,7 @@ namespace ConversionesDatosV3.AireV3001 {
         public partial class ENTORNODataTable : global::System.Data.TypedTableBase<ENTORNORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnunidad_coste;
             public event ENTORNORowChangeEventHandler ENTORNORowChanging;
             public event ENTORNORowChangeEventHandler ENTORNORowChanged;
             public event ENTORNORowChangeEventHandler ENTORNORowDeleting;
@@ -5147,6 +7644,12 @@ namespace ConversionesDatosV3.AireV3001 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn unidad_costeColumn {
+                get {
+                    return this.columnunidad_coste;
                 }
             }
 
@@ -5184,11 +7687,14 @@ namespace ConversionesDatosV3.AireV3001 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnunidad_coste = base.Columns["unidad_coste"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnunidad_coste = new global::System.Data.DataColumn("unidad_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidad_coste);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -5263,6 +7769,28 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int unidad_coste {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.unidad_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'unidad_coste\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.unidad_costeColumn] = value;
+                }
+            }
+
+            public bool Isunidad_costeNull() {
+                return this.IsNull(this.tableENTORNO.unidad_costeColumn);
+            }
+
+            public void Setunidad_costeNull() {
+                this[this.tableENTORNO.unidad_costeColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENTORNORowChangeEvent : global::System.EventArgs {
@@ -5292,6 +7820,43 @@ namespace ConversionesDatosV3.AireV3001 {
         public partial class HOJACALCULOSDataTable : global::System.Data.TypedTableBase<HOJACALCULOSRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columntotal;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnoperador1;
+            private global::System.Data.DataColumn columncantidad1;
+            private global::System.Data.DataColumn columnconcepto1;
+            private global::System.Data.DataColumn columnconcepto2;
+            private global::System.Data.DataColumn columnoperador2;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnconcepto3;
+            private global::System.Data.DataColumn columnoperador3;
+            private global::System.Data.DataColumn columncantidad3;
+            private global::System.Data.DataColumn columnconcepto4;
+            private global::System.Data.DataColumn columnoperador4;
+            private global::System.Data.DataColumn columncantidad4;
+            private global::System.Data.DataColumn columnconcepto5;
+            private global::System.Data.DataColumn columnoperador5;
+            private global::System.Data.DataColumn columncantidad5;
+            private global::System.Data.DataColumn columncantidad6;
+            private global::System.Data.DataColumn columnconcepto6;
+            private global::System.Data.DataColumn columnoperador6;
+            private global::System.Data.DataColumn columncantidad7;
+            private global::System.Data.DataColumn columnconcepto7;
+            private global::System.Data.DataColumn columnoperador7;
+            private global::System.Data.DataColumn columncantidad8;
+            private global::System.Data.DataColumn columnconcepto8;
+            private global::System.Data.DataColumn columnoperador8;
+            private global::System.Data.DataColumn columncantidad9;
+            private global::System.Data.DataColumn columnconcepto9;
+            private global::System.Data.DataColumn columnoperador9;
+            private global::System.Data.DataColumn columncantidad10;
+            private global::System.Data.DataColumn columnconcepto10;
+            private global::System.Data.DataColumn columnoperador10;
+            private global::System.Data.DataColumn columncantidad11;
+            private global::System.Data.DataColumn columnconcepto11;
+            private global::System.Data.DataColumn columnoperador11;
+            private global::System.Data.DataColumn columncantidad12;
+            private global::System.Data.DataColumn columnconcepto12;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanging;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanged;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowDeleting;
@@ -5322,6 +7887,228 @@ namespace ConversionesDatosV3.AireV3001 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn totalColumn {
+                get {
+                    return this.columntotal;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn operador1Column {
+                get {
+                    return this.columnoperador1;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad1Column {
+                get {
+                    return this.columncantidad1;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto1Column {
+                get {
+                    return this.columnconcepto1;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto2Column {
+                get {
+                    return this.columnconcepto2;
+                }
+            }
+
+            public global::System.Data.DataColumn operador2Column {
+                get {
+                    return this.columnoperador2;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto3Column {
+                get {
+                    return this.columnconcepto3;
+                }
+            }
+
+            public global::System.Data.DataColumn operador3Column {
+                get {
+                    return this.columnoperador3;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad3Column {
+                get {
+                    return this.columncantidad3;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto4Column {
+                get {
+                    return this.columnconcepto4;
+                }
+            }
+
+            public global::System.Data.DataColumn operador4Column {
+                get {
+                    return this.columnoperador4;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad4Column {
+                get {
+                    return this.columncantidad4;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto5Column {
+                get {
+                    return this.columnconcepto5;
+                }
+            }
+
+            public global::System.Data.DataColumn operador5Column {
+                get {
+                    return this.columnoperador5;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad5Column {
+                get {
+                    return this.columncantidad5;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad6Column {
+                get {
+                    return this.columncantidad6;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto6Column {
+                get {
+                    return this.columnconcepto6;
+                }
+            }
+
+            public global::System.Data.DataColumn operador6Column {
+                get {
+                    return this.columnoperador6;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad7Column {
+                get {
+                    return this.columncantidad7;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto7Column {
+                get {
+                    return this.columnconcepto7;
+                }
+            }
+
+            public global::System.Data.DataColumn operador7Column {
+                get {
+                    return this.columnoperador7;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad8Column {
+                get {
+                    return this.columncantidad8;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto8Column {
+                get {
+                    return this.columnconcepto8;
+                }
+            }
+
+            public global::System.Data.DataColumn operador8Column {
+                get {
+                    return this.columnoperador8;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad9Column {
+                get {
+                    return this.columncantidad9;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto9Column {
+                get {
+                    return this.columnconcepto9;
+                }
+            }
+
+            public global::System.Data.DataColumn operador9Column {
+                get {
+                    return this.columnoperador9;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad10Column {
+                get {
+                    return this.columncantidad10;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto10Column {
+                get {
+                    return this.columnconcepto10;
+                }
+            }
+
+            public global::System.Data.DataColumn operador10Column {
+                get {
+                    return this.columnoperador10;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad11Column {
+                get {
+                    return this.columncantidad11;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto11Column {
+                get {
+                    return this.columnconcepto11;
+                }
+            }
+
+            public global::System.Data.DataColumn operador11Column {
+                get {
+                    return this.columnoperador11;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad12Column {
+                get {
+                    return this.columncantidad12;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto12Column {
+                get {
+                    return this.columnconcepto12;
                 }
             }
 
@@ -5359,11 +8146,122 @@ namespace ConversionesDatosV3.AireV3001 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columntotal = base.Columns["total"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnoperador1 = base.Columns["operador1"];
+                this.columncantidad1 = base.Columns["cantidad1"];
+                this.columnconcepto1 = base.Columns["concepto1"];
+                this.columnconcepto2 = base.Columns["concepto2"];
+                this.columnoperador2 = base.Columns["operador2"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnconcepto3 = base.Columns["concepto3"];
+                this.columnoperador3 = base.Columns["operador3"];
+                this.columncantidad3 = base.Columns["cantidad3"];
+                this.columnconcepto4 = base.Columns["concepto4"];
+                this.columnoperador4 = base.Columns["operador4"];
+                this.columncantidad4 = base.Columns["cantidad4"];
+                this.columnconcepto5 = base.Columns["concepto5"];
+                this.columnoperador5 = base.Columns["operador5"];
+                this.columncantidad5 = base.Columns["cantidad5"];
+                this.columncantidad6 = base.Columns["cantidad6"];
+                this.columnconcepto6 = base.Columns["concepto6"];
+                this.columnoperador6 = base.Columns["operador6"];
+                this.columncantidad7 = base.Columns["cantidad7"];
+                this.columnconcepto7 = base.Columns["concepto7"];
+                this.columnoperador7 = base.Columns["operador7"];
+                this.columncantidad8 = base.Columns["cantidad8"];
+                this.columnconcepto8 = base.Columns["concepto8"];
+                this.columnoperador8 = base.Columns["operador8"];
+                this.columncantidad9 = base.Columns["cantidad9"];
+                this.columnconcepto9 = base.Columns["concepto9"];
+                this.columnoperador9 = base.Columns["operador9"];
+                this.columncantidad10 = base.Columns["cantidad10"];
+                this.columnconcepto10 = base.Columns["concepto10"];
+                this.columnoperador10 = base.Columns["operador10"];
+                this.columncantidad11 = base.Columns["cantidad11"];
+                this.columnconcepto11 = base.Columns["concepto11"];
+                this.columnoperador11 = base.Columns["operador11"];
+                this.columncantidad12 = base.Columns["cantidad12"];
+                this.columnconcepto12 = base.Columns["concepto12"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntotal);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnoperador1 = new global::System.Data.DataColumn("operador1", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador1);
+                this.columncantidad1 = new global::System.Data.DataColumn("cantidad1", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad1);
+                this.columnconcepto1 = new global::System.Data.DataColumn("concepto1", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto1);
+                this.columnconcepto2 = new global::System.Data.DataColumn("concepto2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto2);
+                this.columnoperador2 = new global::System.Data.DataColumn("operador2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador2);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnconcepto3 = new global::System.Data.DataColumn("concepto3", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto3);
+                this.columnoperador3 = new global::System.Data.DataColumn("operador3", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador3);
+                this.columncantidad3 = new global::System.Data.DataColumn("cantidad3", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad3);
+                this.columnconcepto4 = new global::System.Data.DataColumn("concepto4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto4);
+                this.columnoperador4 = new global::System.Data.DataColumn("operador4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador4);
+                this.columncantidad4 = new global::System.Data.DataColumn("cantidad4", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad4);
+                this.columnconcepto5 = new global::System.Data.DataColumn("concepto5", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto5);
+                this.columnoperador5 = new global::System.Data.DataColumn("operador5", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador5);
+                this.columncantidad5 = new global::System.Data.DataColumn("cantidad5", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad5);
+                this.columncantidad6 = new global::System.Data.DataColumn("cantidad6", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad6);
+                this.columnconcepto6 = new global::System.Data.DataColumn("concepto6", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto6);
+                this.columnoperador6 = new global::System.Data.DataColumn("operador6", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador6);
+                this.columncantidad7 = new global::System.Data.DataColumn("cantidad7", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad7);
+                this.columnconcepto7 = new global::System.Data.DataColumn("concepto7", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto7);
+                this.columnoperador7 = new global::System.Data.DataColumn("operador7", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador7);
+                this.columncantidad8 = new global::System.Data.DataColumn("cantidad8", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad8);
+                this.columnconcepto8 = new global::System.Data.DataColumn("concepto8", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto8);
+                this.columnoperador8 = new global::System.Data.DataColumn("operador8", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador8);
+                this.columncantidad9 = new global::System.Data.DataColumn("cantidad9", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad9);
+                this.columnconcepto9 = new global::System.Data.DataColumn("concepto9", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto9);
+                this.columnoperador9 = new global::System.Data.DataColumn("operador9", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador9);
+                this.columncantidad10 = new global::System.Data.DataColumn("cantidad10", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad10);
+                this.columnconcepto10 = new global::System.Data.DataColumn("concepto10", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto10);
+                this.columnoperador10 = new global::System.Data.DataColumn("operador10", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador10);
+                this.columncantidad11 = new global::System.Data.DataColumn("cantidad11", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad11);
+                this.columnconcepto11 = new global::System.Data.DataColumn("concepto11", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto11);
+                this.columnoperador11 = new global::System.Data.DataColumn("operador11", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador11);
+                this.columncantidad12 = new global::System.Data.DataColumn("cantidad12", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad12);
+                this.columnconcepto12 = new global::System.Data.DataColumn("concepto12", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto12);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -5438,6 +8336,820 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public double total {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.totalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'total\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.totalColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.descripcionColumn] = value;
+                }
+            }
+
+            public int operador1 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador1Column] = value;
+                }
+            }
+
+            public double cantidad1 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad1Column] = value;
+                }
+            }
+
+            public int concepto1 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto1Column] = value;
+                }
+            }
+
+            public int concepto2 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto2Column] = value;
+                }
+            }
+
+            public int operador2 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador2Column] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad2Column] = value;
+                }
+            }
+
+            public int concepto3 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto3Column] = value;
+                }
+            }
+
+            public int operador3 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador3Column] = value;
+                }
+            }
+
+            public double cantidad3 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad3Column] = value;
+                }
+            }
+
+            public int concepto4 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto4Column] = value;
+                }
+            }
+
+            public int operador4 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador4Column] = value;
+                }
+            }
+
+            public double cantidad4 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad4Column] = value;
+                }
+            }
+
+            public int concepto5 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto5Column] = value;
+                }
+            }
+
+            public int operador5 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador5Column] = value;
+                }
+            }
+
+            public double cantidad5 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad5Column] = value;
+                }
+            }
+
+            public double cantidad6 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad6Column] = value;
+                }
+            }
+
+            public int concepto6 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto6Column] = value;
+                }
+            }
+
+            public int operador6 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador6Column] = value;
+                }
+            }
+
+            public double cantidad7 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad7Column] = value;
+                }
+            }
+
+            public int concepto7 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto7Column] = value;
+                }
+            }
+
+            public int operador7 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador7Column] = value;
+                }
+            }
+
+            public double cantidad8 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad8Column] = value;
+                }
+            }
+
+            public int concepto8 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto8Column] = value;
+                }
+            }
+
+            public int operador8 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador8Column] = value;
+                }
+            }
+
+            public double cantidad9 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad9Column] = value;
+                }
+            }
+
+            public int concepto9 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto9Column] = value;
+                }
+            }
+
+            public int operador9 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador9Column] = value;
+                }
+            }
+
+            public double cantidad10 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad10Column] = value;
+                }
+            }
+
+            public int concepto10 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto10Column] = value;
+                }
+            }
+
+            public int operador10 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador10Column] = value;
+                }
+            }
+
+            public double cantidad11 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad11Column] = value;
+                }
+            }
+
+            public int concepto11 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto11Column] = value;
+                }
+            }
+
+            public int operador11 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador11Column] = value;
+                }
+            }
+
+            public double cantidad12 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad12\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad12Column] = value;
+                }
+            }
+
+            public int concepto12 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto12\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto12Column] = value;
+                }
+            }
+
+            public bool IstotalNull() {
+                return this.IsNull(this.tableHOJACALCULOS.totalColumn);
+            }
+
+            public void SettotalNull() {
+                this[this.tableHOJACALCULOS.totalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableHOJACALCULOS.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableHOJACALCULOS.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador1Column);
+            }
+
+            public void Setoperador1Null() {
+                this[this.tableHOJACALCULOS.operador1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad1Column);
+            }
+
+            public void Setcantidad1Null() {
+                this[this.tableHOJACALCULOS.cantidad1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto1Column);
+            }
+
+            public void Setconcepto1Null() {
+                this[this.tableHOJACALCULOS.concepto1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto2Column);
+            }
+
+            public void Setconcepto2Null() {
+                this[this.tableHOJACALCULOS.concepto2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador2Column);
+            }
+
+            public void Setoperador2Null() {
+                this[this.tableHOJACALCULOS.operador2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableHOJACALCULOS.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto3Column);
+            }
+
+            public void Setconcepto3Null() {
+                this[this.tableHOJACALCULOS.concepto3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador3Column);
+            }
+
+            public void Setoperador3Null() {
+                this[this.tableHOJACALCULOS.operador3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad3Column);
+            }
+
+            public void Setcantidad3Null() {
+                this[this.tableHOJACALCULOS.cantidad3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto4Column);
+            }
+
+            public void Setconcepto4Null() {
+                this[this.tableHOJACALCULOS.concepto4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador4Column);
+            }
+
+            public void Setoperador4Null() {
+                this[this.tableHOJACALCULOS.operador4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad4Column);
+            }
+
+            public void Setcantidad4Null() {
+                this[this.tableHOJACALCULOS.cantidad4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto5Column);
+            }
+
+            public void Setconcepto5Null() {
+                this[this.tableHOJACALCULOS.concepto5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador5Column);
+            }
+
+            public void Setoperador5Null() {
+                this[this.tableHOJACALCULOS.operador5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad5Column);
+            }
+
+            public void Setcantidad5Null() {
+                this[this.tableHOJACALCULOS.cantidad5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad6Column);
+            }
+
+            public void Setcantidad6Null() {
+                this[this.tableHOJACALCULOS.cantidad6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto6Column);
+            }
+
+            public void Setconcepto6Null() {
+                this[this.tableHOJACALCULOS.concepto6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador6Column);
+            }
+
+            public void Setoperador6Null() {
+                this[this.tableHOJACALCULOS.operador6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad7Column);
+            }
+
+            public void Setcantidad7Null() {
+                this[this.tableHOJACALCULOS.cantidad7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto7Column);
+            }
+
+            public void Setconcepto7Null() {
+                this[this.tableHOJACALCULOS.concepto7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador7Column);
+            }
+
+            public void Setoperador7Null() {
+                this[this.tableHOJACALCULOS.operador7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad8Column);
+            }
+
+            public void Setcantidad8Null() {
+                this[this.tableHOJACALCULOS.cantidad8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto8Column);
+            }
+
+            public void Setconcepto8Null() {
+                this[this.tableHOJACALCULOS.concepto8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador8Column);
+            }
+
+            public void Setoperador8Null() {
+                this[this.tableHOJACALCULOS.operador8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad9Column);
+            }
+
+            public void Setcantidad9Null() {
+                this[this.tableHOJACALCULOS.cantidad9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto9Column);
+            }
+
+            public void Setconcepto9Null() {
+                this[this.tableHOJACALCULOS.concepto9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador9Column);
+            }
+
+            public void Setoperador9Null() {
+                this[this.tableHOJACALCULOS.operador9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad10Column);
+            }
+
+            public void Setcantidad10Null() {
+                this[this.tableHOJACALCULOS.cantidad10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto10Column);
+            }
+
+            public void Setconcepto10Null() {
+                this[this.tableHOJACALCULOS.concepto10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador10Column);
+            }
+
+            public void Setoperador10Null() {
+                this[this.tableHOJACALCULOS.operador10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad11Column);
+            }
+
+            public void Setcantidad11Null() {
+                this[this.tableHOJACALCULOS.cantidad11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto11Column);
+            }
+
+            public void Setconcepto11Null() {
+                this[this.tableHOJACALCULOS.concepto11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador11Column);
+            }
+
+            public void Setoperador11Null() {
+                this[this.tableHOJACALCULOS.operador11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad12Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad12Column);
+            }
+
+            public void Setcantidad12Null() {
+                this[this.tableHOJACALCULOS.cantidad12Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto12Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto12Column);
+            }
+
+            public void Setconcepto12Null() {
+                this[this.tableHOJACALCULOS.concepto12Column] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class HOJACALCULOSRowChangeEvent : global::System.EventArgs {
@@ -5478,6 +9190,19 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnid_almacen;
             private global::System.Data.DataColumn columninterno;
             private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columnidu_coste_duracion;
+            private global::System.Data.DataColumn columncoste_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columncoste_cantidad;
+            private global::System.Data.DataColumn columnidu_coste_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
             public event ALMACENRowChangeEventHandler ALMACENRowChanging;
             public event ALMACENRowChangeEventHandler ALMACENRowChanged;
             public event ALMACENRowChangeEventHandler ALMACENRowDeleting;
@@ -5577,6 +9302,84 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_duracionColumn {
+                get {
+                    return this.columnidu_coste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_duracionColumn {
+                get {
+                    return this.columncoste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_cantidadColumn {
+                get {
+                    return this.columncoste_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_cantidadColumn {
+                get {
+                    return this.columnidu_coste_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5617,6 +9420,19 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnid_almacen = base.Columns["id_almacen"];
                 this.columninterno = base.Columns["interno"];
                 this.columncantidad = base.Columns["cantidad"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columnidu_coste_duracion = base.Columns["idu_coste_duracion"];
+                this.columncoste_duracion = base.Columns["coste_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columncoste_cantidad = base.Columns["coste_cantidad"];
+                this.columnidu_coste_cantidad = base.Columns["idu_coste_cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
             }
 
             private void InitClass() {
@@ -5644,6 +9460,32 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columninterno);
                 this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columnidu_coste_duracion = new global::System.Data.DataColumn("idu_coste_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_duracion);
+                this.columncoste_duracion = new global::System.Data.DataColumn("coste_duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columncoste_cantidad = new global::System.Data.DataColumn("coste_cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_cantidad);
+                this.columnidu_coste_cantidad = new global::System.Data.DataColumn("idu_coste_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_cantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
             }
 
             public ALMACENRow NewALMACENRow() {
@@ -5791,6 +9633,188 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_duracionColumn] = value;
+                }
+            }
+
+            public short idu_coste_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_coste_duracionColumn] = value;
+                }
+            }
+
+            public double coste_duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.coste_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.descripcionColumn] = value;
+                }
+            }
+
+            public double coste_cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.coste_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.coste_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_coste_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_coste_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_coste_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableALMACEN.id_elementoColumn);
             }
@@ -5885,6 +9909,110 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void SetcantidadNull() {
                 this[this.tableALMACEN.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableALMACEN.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableALMACEN.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableALMACEN.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableALMACEN.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableALMACEN.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableALMACEN.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableALMACEN.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableALMACEN.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_duracionNull() {
+                return this.IsNull(this.tableALMACEN.idu_coste_duracionColumn);
+            }
+
+            public void Setidu_coste_duracionNull() {
+                this[this.tableALMACEN.idu_coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_duracionNull() {
+                return this.IsNull(this.tableALMACEN.coste_duracionColumn);
+            }
+
+            public void Setcoste_duracionNull() {
+                this[this.tableALMACEN.coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableALMACEN.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableALMACEN.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableALMACEN.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableALMACEN.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableALMACEN.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableALMACEN.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_cantidadNull() {
+                return this.IsNull(this.tableALMACEN.coste_cantidadColumn);
+            }
+
+            public void Setcoste_cantidadNull() {
+                this[this.tableALMACEN.coste_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_cantidadNull() {
+                return this.IsNull(this.tableALMACEN.idu_coste_cantidadColumn);
+            }
+
+            public void Setidu_coste_cantidadNull() {
+                this[this.tableALMACEN.idu_coste_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableALMACEN.idu_cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6097,6 +10225,20 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_coste_cantidad;
             private global::System.Data.DataColumn columnidt_coste_duracion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncoste_cantidad;
+            private global::System.Data.DataColumn columnidu_coste_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncoste_duracion;
+            private global::System.Data.DataColumn columnidu_coste_duracion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
             public event RESIDUORowChangeEventHandler RESIDUORowChanging;
             public event RESIDUORowChangeEventHandler RESIDUORowChanged;
             public event RESIDUORowChangeEventHandler RESIDUORowDeleting;
@@ -6172,6 +10314,90 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_cantidadColumn {
+                get {
+                    return this.columncoste_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_cantidadColumn {
+                get {
+                    return this.columnidu_coste_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_duracionColumn {
+                get {
+                    return this.columncoste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_duracionColumn {
+                get {
+                    return this.columnidu_coste_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6208,6 +10434,20 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_coste_cantidad = base.Columns["idt_coste_cantidad"];
                 this.columnidt_coste_duracion = base.Columns["idt_coste_duracion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncoste_cantidad = base.Columns["coste_cantidad"];
+                this.columnidu_coste_cantidad = base.Columns["idu_coste_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncoste_duracion = base.Columns["coste_duracion"];
+                this.columnidu_coste_duracion = base.Columns["idu_coste_duracion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
@@ -6227,6 +10467,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_coste_cantidad);
                 this.columnidt_coste_duracion = new global::System.Data.DataColumn("idt_coste_duracion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste_duracion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncoste_cantidad = new global::System.Data.DataColumn("coste_cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_cantidad);
+                this.columnidu_coste_cantidad = new global::System.Data.DataColumn("idu_coste_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncoste_duracion = new global::System.Data.DataColumn("coste_duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_duracion);
+                this.columnidu_coste_duracion = new global::System.Data.DataColumn("idu_coste_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_duracion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public RESIDUORow NewRESIDUORow() {
@@ -6395,6 +10663,202 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double coste_cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.coste_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.coste_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_coste_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_coste_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_coste_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double coste_duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.coste_duracionColumn] = value;
+                }
+            }
+
+            public short idu_coste_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_coste_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_coste_duracionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.descripcionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableRESIDUO.id_elementoColumn);
             }
@@ -6457,6 +10921,118 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setidt_coste_duracionNull() {
                 this[this.tableRESIDUO.idt_coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRESIDUO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRESIDUO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableRESIDUO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableRESIDUO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableRESIDUO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableRESIDUO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableRESIDUO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_cantidadNull() {
+                return this.IsNull(this.tableRESIDUO.coste_cantidadColumn);
+            }
+
+            public void Setcoste_cantidadNull() {
+                this[this.tableRESIDUO.coste_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_cantidadNull() {
+                return this.IsNull(this.tableRESIDUO.idu_coste_cantidadColumn);
+            }
+
+            public void Setidu_coste_cantidadNull() {
+                this[this.tableRESIDUO.idu_coste_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableRESIDUO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableRESIDUO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableRESIDUO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableRESIDUO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_duracionNull() {
+                return this.IsNull(this.tableRESIDUO.coste_duracionColumn);
+            }
+
+            public void Setcoste_duracionNull() {
+                this[this.tableRESIDUO.coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_duracionNull() {
+                return this.IsNull(this.tableRESIDUO.idu_coste_duracionColumn);
+            }
+
+            public void Setidu_coste_duracionNull() {
+                this[this.tableRESIDUO.idu_coste_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableRESIDUO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableRESIDUO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableRESIDUO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableRESIDUO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRESIDUO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRESIDUO.descripcionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6666,6 +11242,13 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnid_compuesto;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -6723,6 +11306,48 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_compuestoColumn {
+                get {
+                    return this.columnid_compuesto;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6756,6 +11381,13 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnid_compuesto = base.Columns["id_compuesto"];
             }
 
             private void InitClass() {
@@ -6769,6 +11401,20 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnid_compuesto = new global::System.Data.DataColumn("id_compuesto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_compuesto);
             }
 
             public FLUJOELEMENTALRow NewFLUJOELEMENTALRow() {
@@ -6895,6 +11541,104 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.descripcionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.asignacionColumn] = value;
+                }
+            }
+
+            public int id_compuesto {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.id_compuestoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_compuesto\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.id_compuestoColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.id_elementoColumn);
             }
@@ -6933,6 +11677,62 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setidt_costeNull() {
                 this[this.tableFLUJOELEMENTAL.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableFLUJOELEMENTAL.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableFLUJOELEMENTAL.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableFLUJOELEMENTAL.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableFLUJOELEMENTAL.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_compuestoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.id_compuestoColumn);
+            }
+
+            public void Setid_compuestoNull() {
+                this[this.tableFLUJOELEMENTAL.id_compuestoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -7668,6 +12468,23 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_cantidad2;
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnid_tipo_agregado;
+            private global::System.Data.DataColumn columnid_agregado;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columncoste_cantidad;
+            private global::System.Data.DataColumn columnidu_coste_cantidad;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnidu_cantidad2;
+            private global::System.Data.DataColumn columncoste_cantidad2;
+            private global::System.Data.DataColumn columnidu_coste_cantidad2;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_agregado2;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanging;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanged;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowDeleting;
@@ -7749,6 +12566,108 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn id_tipo_agregadoColumn {
+                get {
+                    return this.columnid_tipo_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn id_agregadoColumn {
+                get {
+                    return this.columnid_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_cantidadColumn {
+                get {
+                    return this.columncoste_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_cantidadColumn {
+                get {
+                    return this.columnidu_coste_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad2Column {
+                get {
+                    return this.columnidu_cantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn coste_cantidad2Column {
+                get {
+                    return this.columncoste_cantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_coste_cantidad2Column {
+                get {
+                    return this.columnidu_coste_cantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_agregado2Column {
+                get {
+                    return this.columnidu_agregado2;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -7791,6 +12710,23 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_cantidad2 = base.Columns["idt_cantidad2"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnid_tipo_agregado = base.Columns["id_tipo_agregado"];
+                this.columnid_agregado = base.Columns["id_agregado"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columncoste_cantidad = base.Columns["coste_cantidad"];
+                this.columnidu_coste_cantidad = base.Columns["idu_coste_cantidad"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnidu_cantidad2 = base.Columns["idu_cantidad2"];
+                this.columncoste_cantidad2 = base.Columns["coste_cantidad2"];
+                this.columnidu_coste_cantidad2 = base.Columns["idu_coste_cantidad2"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_agregado2 = base.Columns["idu_agregado2"];
             }
 
             private void InitClass() {
@@ -7812,6 +12748,40 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_cantidad2);
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnid_tipo_agregado = new global::System.Data.DataColumn("id_tipo_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_tipo_agregado);
+                this.columnid_agregado = new global::System.Data.DataColumn("id_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_agregado);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columncoste_cantidad = new global::System.Data.DataColumn("coste_cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_cantidad);
+                this.columnidu_coste_cantidad = new global::System.Data.DataColumn("idu_coste_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_cantidad);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnidu_cantidad2 = new global::System.Data.DataColumn("idu_cantidad2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad2);
+                this.columncoste_cantidad2 = new global::System.Data.DataColumn("coste_cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste_cantidad2);
+                this.columnidu_coste_cantidad2 = new global::System.Data.DataColumn("idu_coste_cantidad2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste_cantidad2);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_agregado2 = new global::System.Data.DataColumn("idu_agregado2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_agregado2);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -7998,6 +12968,244 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad_uaColumn] = value;
+                }
+            }
+
+            public int id_tipo_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_tipo_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_tipo_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_tipo_agregadoColumn] = value;
+                }
+            }
+
+            public int id_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_agregadoColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidadColumn] = value;
+                }
+            }
+
+            public double coste_cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.coste_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.coste_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_coste_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_coste_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_coste_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad2Column] = value;
+                }
+            }
+
+            public short idu_cantidad2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad2Column] = value;
+                }
+            }
+
+            public double coste_cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.coste_cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.coste_cantidad2Column] = value;
+                }
+            }
+
+            public short idu_coste_cantidad2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_coste_cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_coste_cantidad2Column] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_agregado2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_agregado2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_agregado2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_agregado2Column] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableECOINVENT.id_elementoColumn);
             }
@@ -8060,6 +13268,142 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setidt_cantidadNull() {
                 this[this.tableECOINVENT.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableECOINVENT.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableECOINVENT.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableECOINVENT.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableECOINVENT.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_tipo_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_tipo_agregadoColumn);
+            }
+
+            public void Setid_tipo_agregadoNull() {
+                this[this.tableECOINVENT.id_tipo_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_agregadoColumn);
+            }
+
+            public void Setid_agregadoNull() {
+                this[this.tableECOINVENT.id_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableECOINVENT.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableECOINVENT.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableECOINVENT.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_cantidadNull() {
+                return this.IsNull(this.tableECOINVENT.coste_cantidadColumn);
+            }
+
+            public void Setcoste_cantidadNull() {
+                this[this.tableECOINVENT.coste_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_cantidadNull() {
+                return this.IsNull(this.tableECOINVENT.idu_coste_cantidadColumn);
+            }
+
+            public void Setidu_coste_cantidadNull() {
+                this[this.tableECOINVENT.idu_coste_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableECOINVENT.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad2Column);
+            }
+
+            public void Setidu_cantidad2Null() {
+                this[this.tableECOINVENT.idu_cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscoste_cantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.coste_cantidad2Column);
+            }
+
+            public void Setcoste_cantidad2Null() {
+                this[this.tableECOINVENT.coste_cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_coste_cantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_coste_cantidad2Column);
+            }
+
+            public void Setidu_coste_cantidad2Null() {
+                this[this.tableECOINVENT.idu_coste_cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableECOINVENT.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableECOINVENT.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableECOINVENT.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableECOINVENT.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableECOINVENT.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableECOINVENT.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_agregado2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_agregado2Column);
+            }
+
+            public void Setidu_agregado2Null() {
+                this[this.tableECOINVENT.idu_agregado2Column] = global::System.Convert.DBNull;
             }
 
         }

@@ -382,6 +382,7 @@ namespace ConversionesDatosV3.AireV3142 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columnid_materiaprima;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanging;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanged;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowDeleting;
@@ -481,6 +482,12 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public global::System.Data.DataColumn id_materiaprimaColumn {
+                get {
+                    return this.columnid_materiaprima;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -521,6 +528,7 @@ namespace ConversionesDatosV3.AireV3142 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columnid_materiaprima = base.Columns["id_materiaprima"];
             }
 
             private void InitClass() {
@@ -548,6 +556,8 @@ namespace ConversionesDatosV3.AireV3142 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columnid_materiaprima = new global::System.Data.DataColumn("id_materiaprima", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_materiaprima);
             }
 
             public MATERIAPRIMARow NewMATERIAPRIMARow() {
@@ -772,6 +782,20 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public int id_materiaprima {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.id_materiaprimaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_materiaprima\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableMATERIAPRIMA.id_elementoColumn);
             }
@@ -866,6 +890,14 @@ namespace ConversionesDatosV3.AireV3142 {
 
             public void Setidu_costeNull() {
                 this[this.tableMATERIAPRIMA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_materiaprimaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.id_materiaprimaColumn);
+            }
+
+            public void Setid_materiaprimaNull() {
+                this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3778,6 +3810,7 @@ namespace ConversionesDatosV3.AireV3142 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columninterno;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -3913,6 +3946,12 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3959,6 +3998,7 @@ namespace ConversionesDatosV3.AireV3142 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columninterno = base.Columns["interno"];
             }
 
             private void InitClass() {
@@ -3998,6 +4038,8 @@ namespace ConversionesDatosV3.AireV3142 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -4306,6 +4348,20 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.internoColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableENERGIA.id_elementoColumn);
             }
@@ -4448,6 +4504,14 @@ namespace ConversionesDatosV3.AireV3142 {
 
             public void Setidu_costeNull() {
                 this[this.tableENERGIA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableENERGIA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableENERGIA.internoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5181,6 +5245,7 @@ namespace ConversionesDatosV3.AireV3142 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event SERVICIORowChangeEventHandler SERVICIORowChanging;
             public event SERVICIORowChangeEventHandler SERVICIORowChanged;
             public event SERVICIORowChangeEventHandler SERVICIORowDeleting;
@@ -5310,6 +5375,12 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5355,6 +5426,7 @@ namespace ConversionesDatosV3.AireV3142 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -5392,6 +5464,8 @@ namespace ConversionesDatosV3.AireV3142 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public SERVICIORow NewSERVICIORow() {
@@ -5686,6 +5760,20 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableSERVICIO.id_elementoColumn);
             }
@@ -5822,6 +5910,14 @@ namespace ConversionesDatosV3.AireV3142 {
                 this[this.tableSERVICIO.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableSERVICIO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableSERVICIO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class SERVICIORowChangeEvent : global::System.EventArgs {
@@ -5851,6 +5947,7 @@ namespace ConversionesDatosV3.AireV3142 {
         public partial class VERSIONDataTable : global::System.Data.TypedTableBase<VERSIONRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnhcarbono;
             public event VERSIONRowChangeEventHandler VERSIONRowChanging;
             public event VERSIONRowChangeEventHandler VERSIONRowChanged;
             public event VERSIONRowChangeEventHandler VERSIONRowDeleting;
@@ -5884,6 +5981,12 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public global::System.Data.DataColumn hcarbonoColumn {
+                get {
+                    return this.columnhcarbono;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5913,11 +6016,14 @@ namespace ConversionesDatosV3.AireV3142 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnhcarbono = base.Columns["hcarbono"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnhcarbono = new global::System.Data.DataColumn("hcarbono", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnhcarbono);
             }
 
             public VERSIONRow NewVERSIONRow() {
@@ -5988,12 +6094,34 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public bool hcarbono {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVERSION.hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'hcarbono\' in table \'VERSION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVERSION.hcarbonoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableVERSION.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableVERSION.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IshcarbonoNull() {
+                return this.IsNull(this.tableVERSION.hcarbonoColumn);
+            }
+
+            public void SethcarbonoNull() {
+                this[this.tableVERSION.hcarbonoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6028,6 +6156,15 @@ namespace ConversionesDatosV3.AireV3142 {
             private global::System.Data.DataColumn columnid_etapa;
             private global::System.Data.DataColumn columnidt_repeticiones;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnotas;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnrepeticiones;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanging;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanged;
             public event ELEMENTORowChangeEventHandler ELEMENTORowDeleting;
@@ -6079,6 +6216,60 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public global::System.Data.DataColumn tipoColumn {
+                get {
+                    return this.columntipo;
+                }
+            }
+
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn notasColumn {
+                get {
+                    return this.columnnotas;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn repeticionesColumn {
+                get {
+                    return this.columnrepeticiones;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6116,6 +6307,15 @@ namespace ConversionesDatosV3.AireV3142 {
                 this.columnid_etapa = base.Columns["id_etapa"];
                 this.columnidt_repeticiones = base.Columns["idt_repeticiones"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columntipo = base.Columns["tipo"];
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columncolor = base.Columns["color"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnotas = base.Columns["notas"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnrepeticiones = base.Columns["repeticiones"];
             }
 
             private void InitClass() {
@@ -6127,6 +6327,24 @@ namespace ConversionesDatosV3.AireV3142 {
                 base.Columns.Add(this.columnidt_repeticiones);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntipo);
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnotas = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnotas);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnrepeticiones = new global::System.Data.DataColumn("repeticiones", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrepeticiones);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -6243,6 +6461,132 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public byte tipo {
+                get {
+                    try {
+                        return ((byte)(this[this.tableELEMENTO.tipoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'tipo\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.tipoColumn] = value;
+                }
+            }
+
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.yColumn] = value;
+                }
+            }
+
+            public uint color {
+                get {
+                    try {
+                        return ((uint)(this[this.tableELEMENTO.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.colorColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.descripcionColumn] = value;
+                }
+            }
+
+            public string notas {
+                get {
+                    if (this.IsnotasNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.notasColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.notasColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.asignacionColumn] = value;
+                }
+            }
+
+            public double repeticiones {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.repeticionesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'repeticiones\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.repeticionesColumn] = value;
+                }
+            }
+
             public bool Isid_etapaNull() {
                 return this.IsNull(this.tableELEMENTO.id_etapaColumn);
             }
@@ -6265,6 +6609,78 @@ namespace ConversionesDatosV3.AireV3142 {
 
             public void Setidt_asignacionNull() {
                 this[this.tableELEMENTO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstipoNull() {
+                return this.IsNull(this.tableELEMENTO.tipoColumn);
+            }
+
+            public void SettipoNull() {
+                this[this.tableELEMENTO.tipoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsxNull() {
+                return this.IsNull(this.tableELEMENTO.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableELEMENTO.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableELEMENTO.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableELEMENTO.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscolorNull() {
+                return this.IsNull(this.tableELEMENTO.colorColumn);
+            }
+
+            public void SetcolorNull() {
+                this[this.tableELEMENTO.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableELEMENTO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableELEMENTO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableELEMENTO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableELEMENTO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnotasNull() {
+                return this.IsNull(this.tableELEMENTO.notasColumn);
+            }
+
+            public void SetnotasNull() {
+                this[this.tableELEMENTO.notasColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableELEMENTO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableELEMENTO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsrepeticionesNull() {
+                return this.IsNull(this.tableELEMENTO.repeticionesColumn);
+            }
+
+            public void SetrepeticionesNull() {
+                this[this.tableELEMENTO.repeticionesColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6472,6 +6888,42 @@ namespace ConversionesDatosV3.AireV3142 {
 
             private global::System.Data.DataColumn columnid;
             private global::System.Data.DataColumn columntotal;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnoperador1;
+            private global::System.Data.DataColumn columncantidad1;
+            private global::System.Data.DataColumn columnconcepto1;
+            private global::System.Data.DataColumn columnconcepto2;
+            private global::System.Data.DataColumn columnoperador2;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnconcepto3;
+            private global::System.Data.DataColumn columnoperador3;
+            private global::System.Data.DataColumn columncantidad3;
+            private global::System.Data.DataColumn columnconcepto4;
+            private global::System.Data.DataColumn columnoperador4;
+            private global::System.Data.DataColumn columncantidad4;
+            private global::System.Data.DataColumn columnconcepto5;
+            private global::System.Data.DataColumn columnoperador5;
+            private global::System.Data.DataColumn columncantidad5;
+            private global::System.Data.DataColumn columncantidad6;
+            private global::System.Data.DataColumn columnconcepto6;
+            private global::System.Data.DataColumn columnoperador6;
+            private global::System.Data.DataColumn columncantidad7;
+            private global::System.Data.DataColumn columnconcepto7;
+            private global::System.Data.DataColumn columnoperador7;
+            private global::System.Data.DataColumn columncantidad8;
+            private global::System.Data.DataColumn columnconcepto8;
+            private global::System.Data.DataColumn columnoperador8;
+            private global::System.Data.DataColumn columncantidad9;
+            private global::System.Data.DataColumn columnconcepto9;
+            private global::System.Data.DataColumn columnoperador9;
+            private global::System.Data.DataColumn columncantidad10;
+            private global::System.Data.DataColumn columnconcepto10;
+            private global::System.Data.DataColumn columnoperador10;
+            private global::System.Data.DataColumn columncantidad11;
+            private global::System.Data.DataColumn columnconcepto11;
+            private global::System.Data.DataColumn columnoperador11;
+            private global::System.Data.DataColumn columncantidad12;
+            private global::System.Data.DataColumn columnconcepto12;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanging;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanged;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowDeleting;
@@ -6511,6 +6963,222 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn operador1Column {
+                get {
+                    return this.columnoperador1;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad1Column {
+                get {
+                    return this.columncantidad1;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto1Column {
+                get {
+                    return this.columnconcepto1;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto2Column {
+                get {
+                    return this.columnconcepto2;
+                }
+            }
+
+            public global::System.Data.DataColumn operador2Column {
+                get {
+                    return this.columnoperador2;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto3Column {
+                get {
+                    return this.columnconcepto3;
+                }
+            }
+
+            public global::System.Data.DataColumn operador3Column {
+                get {
+                    return this.columnoperador3;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad3Column {
+                get {
+                    return this.columncantidad3;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto4Column {
+                get {
+                    return this.columnconcepto4;
+                }
+            }
+
+            public global::System.Data.DataColumn operador4Column {
+                get {
+                    return this.columnoperador4;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad4Column {
+                get {
+                    return this.columncantidad4;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto5Column {
+                get {
+                    return this.columnconcepto5;
+                }
+            }
+
+            public global::System.Data.DataColumn operador5Column {
+                get {
+                    return this.columnoperador5;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad5Column {
+                get {
+                    return this.columncantidad5;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad6Column {
+                get {
+                    return this.columncantidad6;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto6Column {
+                get {
+                    return this.columnconcepto6;
+                }
+            }
+
+            public global::System.Data.DataColumn operador6Column {
+                get {
+                    return this.columnoperador6;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad7Column {
+                get {
+                    return this.columncantidad7;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto7Column {
+                get {
+                    return this.columnconcepto7;
+                }
+            }
+
+            public global::System.Data.DataColumn operador7Column {
+                get {
+                    return this.columnoperador7;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad8Column {
+                get {
+                    return this.columncantidad8;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto8Column {
+                get {
+                    return this.columnconcepto8;
+                }
+            }
+
+            public global::System.Data.DataColumn operador8Column {
+                get {
+                    return this.columnoperador8;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad9Column {
+                get {
+                    return this.columncantidad9;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto9Column {
+                get {
+                    return this.columnconcepto9;
+                }
+            }
+
+            public global::System.Data.DataColumn operador9Column {
+                get {
+                    return this.columnoperador9;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad10Column {
+                get {
+                    return this.columncantidad10;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto10Column {
+                get {
+                    return this.columnconcepto10;
+                }
+            }
+
+            public global::System.Data.DataColumn operador10Column {
+                get {
+                    return this.columnoperador10;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad11Column {
+                get {
+                    return this.columncantidad11;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto11Column {
+                get {
+                    return this.columnconcepto11;
+                }
+            }
+
+            public global::System.Data.DataColumn operador11Column {
+                get {
+                    return this.columnoperador11;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad12Column {
+                get {
+                    return this.columncantidad12;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto12Column {
+                get {
+                    return this.columnconcepto12;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6546,6 +7214,42 @@ namespace ConversionesDatosV3.AireV3142 {
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
                 this.columntotal = base.Columns["total"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnoperador1 = base.Columns["operador1"];
+                this.columncantidad1 = base.Columns["cantidad1"];
+                this.columnconcepto1 = base.Columns["concepto1"];
+                this.columnconcepto2 = base.Columns["concepto2"];
+                this.columnoperador2 = base.Columns["operador2"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnconcepto3 = base.Columns["concepto3"];
+                this.columnoperador3 = base.Columns["operador3"];
+                this.columncantidad3 = base.Columns["cantidad3"];
+                this.columnconcepto4 = base.Columns["concepto4"];
+                this.columnoperador4 = base.Columns["operador4"];
+                this.columncantidad4 = base.Columns["cantidad4"];
+                this.columnconcepto5 = base.Columns["concepto5"];
+                this.columnoperador5 = base.Columns["operador5"];
+                this.columncantidad5 = base.Columns["cantidad5"];
+                this.columncantidad6 = base.Columns["cantidad6"];
+                this.columnconcepto6 = base.Columns["concepto6"];
+                this.columnoperador6 = base.Columns["operador6"];
+                this.columncantidad7 = base.Columns["cantidad7"];
+                this.columnconcepto7 = base.Columns["concepto7"];
+                this.columnoperador7 = base.Columns["operador7"];
+                this.columncantidad8 = base.Columns["cantidad8"];
+                this.columnconcepto8 = base.Columns["concepto8"];
+                this.columnoperador8 = base.Columns["operador8"];
+                this.columncantidad9 = base.Columns["cantidad9"];
+                this.columnconcepto9 = base.Columns["concepto9"];
+                this.columnoperador9 = base.Columns["operador9"];
+                this.columncantidad10 = base.Columns["cantidad10"];
+                this.columnconcepto10 = base.Columns["concepto10"];
+                this.columnoperador10 = base.Columns["operador10"];
+                this.columncantidad11 = base.Columns["cantidad11"];
+                this.columnconcepto11 = base.Columns["concepto11"];
+                this.columnoperador11 = base.Columns["operador11"];
+                this.columncantidad12 = base.Columns["cantidad12"];
+                this.columnconcepto12 = base.Columns["concepto12"];
             }
 
             private void InitClass() {
@@ -6553,6 +7257,78 @@ namespace ConversionesDatosV3.AireV3142 {
                 base.Columns.Add(this.columnid);
                 this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntotal);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnoperador1 = new global::System.Data.DataColumn("operador1", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador1);
+                this.columncantidad1 = new global::System.Data.DataColumn("cantidad1", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad1);
+                this.columnconcepto1 = new global::System.Data.DataColumn("concepto1", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto1);
+                this.columnconcepto2 = new global::System.Data.DataColumn("concepto2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto2);
+                this.columnoperador2 = new global::System.Data.DataColumn("operador2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador2);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnconcepto3 = new global::System.Data.DataColumn("concepto3", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto3);
+                this.columnoperador3 = new global::System.Data.DataColumn("operador3", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador3);
+                this.columncantidad3 = new global::System.Data.DataColumn("cantidad3", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad3);
+                this.columnconcepto4 = new global::System.Data.DataColumn("concepto4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto4);
+                this.columnoperador4 = new global::System.Data.DataColumn("operador4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador4);
+                this.columncantidad4 = new global::System.Data.DataColumn("cantidad4", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad4);
+                this.columnconcepto5 = new global::System.Data.DataColumn("concepto5", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto5);
+                this.columnoperador5 = new global::System.Data.DataColumn("operador5", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador5);
+                this.columncantidad5 = new global::System.Data.DataColumn("cantidad5", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad5);
+                this.columncantidad6 = new global::System.Data.DataColumn("cantidad6", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad6);
+                this.columnconcepto6 = new global::System.Data.DataColumn("concepto6", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto6);
+                this.columnoperador6 = new global::System.Data.DataColumn("operador6", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador6);
+                this.columncantidad7 = new global::System.Data.DataColumn("cantidad7", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad7);
+                this.columnconcepto7 = new global::System.Data.DataColumn("concepto7", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto7);
+                this.columnoperador7 = new global::System.Data.DataColumn("operador7", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador7);
+                this.columncantidad8 = new global::System.Data.DataColumn("cantidad8", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad8);
+                this.columnconcepto8 = new global::System.Data.DataColumn("concepto8", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto8);
+                this.columnoperador8 = new global::System.Data.DataColumn("operador8", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador8);
+                this.columncantidad9 = new global::System.Data.DataColumn("cantidad9", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad9);
+                this.columnconcepto9 = new global::System.Data.DataColumn("concepto9", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto9);
+                this.columnoperador9 = new global::System.Data.DataColumn("operador9", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador9);
+                this.columncantidad10 = new global::System.Data.DataColumn("cantidad10", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad10);
+                this.columnconcepto10 = new global::System.Data.DataColumn("concepto10", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto10);
+                this.columnoperador10 = new global::System.Data.DataColumn("operador10", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador10);
+                this.columncantidad11 = new global::System.Data.DataColumn("cantidad11", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad11);
+                this.columnconcepto11 = new global::System.Data.DataColumn("concepto11", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto11);
+                this.columnoperador11 = new global::System.Data.DataColumn("operador11", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador11);
+                this.columncantidad12 = new global::System.Data.DataColumn("cantidad12", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad12);
+                this.columnconcepto12 = new global::System.Data.DataColumn("concepto12", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto12);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -6641,12 +7417,804 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.descripcionColumn] = value;
+                }
+            }
+
+            public int operador1 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador1Column] = value;
+                }
+            }
+
+            public double cantidad1 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad1Column] = value;
+                }
+            }
+
+            public int concepto1 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto1Column] = value;
+                }
+            }
+
+            public int concepto2 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto2Column] = value;
+                }
+            }
+
+            public int operador2 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador2Column] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad2Column] = value;
+                }
+            }
+
+            public int concepto3 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto3Column] = value;
+                }
+            }
+
+            public int operador3 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador3Column] = value;
+                }
+            }
+
+            public double cantidad3 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad3Column] = value;
+                }
+            }
+
+            public int concepto4 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto4Column] = value;
+                }
+            }
+
+            public int operador4 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador4Column] = value;
+                }
+            }
+
+            public double cantidad4 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad4Column] = value;
+                }
+            }
+
+            public int concepto5 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto5Column] = value;
+                }
+            }
+
+            public int operador5 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador5Column] = value;
+                }
+            }
+
+            public double cantidad5 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad5Column] = value;
+                }
+            }
+
+            public double cantidad6 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad6Column] = value;
+                }
+            }
+
+            public int concepto6 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto6Column] = value;
+                }
+            }
+
+            public int operador6 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador6Column] = value;
+                }
+            }
+
+            public double cantidad7 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad7Column] = value;
+                }
+            }
+
+            public int concepto7 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto7Column] = value;
+                }
+            }
+
+            public int operador7 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador7Column] = value;
+                }
+            }
+
+            public double cantidad8 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad8Column] = value;
+                }
+            }
+
+            public int concepto8 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto8Column] = value;
+                }
+            }
+
+            public int operador8 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador8Column] = value;
+                }
+            }
+
+            public double cantidad9 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad9Column] = value;
+                }
+            }
+
+            public int concepto9 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto9Column] = value;
+                }
+            }
+
+            public int operador9 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador9Column] = value;
+                }
+            }
+
+            public double cantidad10 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad10Column] = value;
+                }
+            }
+
+            public int concepto10 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto10Column] = value;
+                }
+            }
+
+            public int operador10 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador10Column] = value;
+                }
+            }
+
+            public double cantidad11 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad11Column] = value;
+                }
+            }
+
+            public int concepto11 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto11Column] = value;
+                }
+            }
+
+            public int operador11 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador11Column] = value;
+                }
+            }
+
+            public double cantidad12 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad12\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad12Column] = value;
+                }
+            }
+
+            public int concepto12 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto12\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto12Column] = value;
+                }
+            }
+
             public bool IstotalNull() {
                 return this.IsNull(this.tableHOJACALCULOS.totalColumn);
             }
 
             public void SettotalNull() {
                 this[this.tableHOJACALCULOS.totalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableHOJACALCULOS.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableHOJACALCULOS.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador1Column);
+            }
+
+            public void Setoperador1Null() {
+                this[this.tableHOJACALCULOS.operador1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad1Column);
+            }
+
+            public void Setcantidad1Null() {
+                this[this.tableHOJACALCULOS.cantidad1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto1Column);
+            }
+
+            public void Setconcepto1Null() {
+                this[this.tableHOJACALCULOS.concepto1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto2Column);
+            }
+
+            public void Setconcepto2Null() {
+                this[this.tableHOJACALCULOS.concepto2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador2Column);
+            }
+
+            public void Setoperador2Null() {
+                this[this.tableHOJACALCULOS.operador2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableHOJACALCULOS.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto3Column);
+            }
+
+            public void Setconcepto3Null() {
+                this[this.tableHOJACALCULOS.concepto3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador3Column);
+            }
+
+            public void Setoperador3Null() {
+                this[this.tableHOJACALCULOS.operador3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad3Column);
+            }
+
+            public void Setcantidad3Null() {
+                this[this.tableHOJACALCULOS.cantidad3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto4Column);
+            }
+
+            public void Setconcepto4Null() {
+                this[this.tableHOJACALCULOS.concepto4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador4Column);
+            }
+
+            public void Setoperador4Null() {
+                this[this.tableHOJACALCULOS.operador4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad4Column);
+            }
+
+            public void Setcantidad4Null() {
+                this[this.tableHOJACALCULOS.cantidad4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto5Column);
+            }
+
+            public void Setconcepto5Null() {
+                this[this.tableHOJACALCULOS.concepto5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador5Column);
+            }
+
+            public void Setoperador5Null() {
+                this[this.tableHOJACALCULOS.operador5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad5Column);
+            }
+
+            public void Setcantidad5Null() {
+                this[this.tableHOJACALCULOS.cantidad5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad6Column);
+            }
+
+            public void Setcantidad6Null() {
+                this[this.tableHOJACALCULOS.cantidad6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto6Column);
+            }
+
+            public void Setconcepto6Null() {
+                this[this.tableHOJACALCULOS.concepto6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador6Column);
+            }
+
+            public void Setoperador6Null() {
+                this[this.tableHOJACALCULOS.operador6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad7Column);
+            }
+
+            public void Setcantidad7Null() {
+                this[this.tableHOJACALCULOS.cantidad7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto7Column);
+            }
+
+            public void Setconcepto7Null() {
+                this[this.tableHOJACALCULOS.concepto7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador7Column);
+            }
+
+            public void Setoperador7Null() {
+                this[this.tableHOJACALCULOS.operador7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad8Column);
+            }
+
+            public void Setcantidad8Null() {
+                this[this.tableHOJACALCULOS.cantidad8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto8Column);
+            }
+
+            public void Setconcepto8Null() {
+                this[this.tableHOJACALCULOS.concepto8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador8Column);
+            }
+
+            public void Setoperador8Null() {
+                this[this.tableHOJACALCULOS.operador8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad9Column);
+            }
+
+            public void Setcantidad9Null() {
+                this[this.tableHOJACALCULOS.cantidad9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto9Column);
+            }
+
+            public void Setconcepto9Null() {
+                this[this.tableHOJACALCULOS.concepto9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador9Column);
+            }
+
+            public void Setoperador9Null() {
+                this[this.tableHOJACALCULOS.operador9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad10Column);
+            }
+
+            public void Setcantidad10Null() {
+                this[this.tableHOJACALCULOS.cantidad10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto10Column);
+            }
+
+            public void Setconcepto10Null() {
+                this[this.tableHOJACALCULOS.concepto10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador10Column);
+            }
+
+            public void Setoperador10Null() {
+                this[this.tableHOJACALCULOS.operador10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad11Column);
+            }
+
+            public void Setcantidad11Null() {
+                this[this.tableHOJACALCULOS.cantidad11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto11Column);
+            }
+
+            public void Setconcepto11Null() {
+                this[this.tableHOJACALCULOS.concepto11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador11Column);
+            }
+
+            public void Setoperador11Null() {
+                this[this.tableHOJACALCULOS.operador11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad12Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad12Column);
+            }
+
+            public void Setcantidad12Null() {
+                this[this.tableHOJACALCULOS.cantidad12Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto12Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto12Column);
+            }
+
+            public void Setconcepto12Null() {
+                this[this.tableHOJACALCULOS.concepto12Column] = global::System.Convert.DBNull;
             }
 
         }
@@ -8823,6 +10391,7 @@ namespace ConversionesDatosV3.AireV3142 {
 
         public partial class ENTORNO_NORMATIVADataTable : global::System.Data.TypedTableBase<ENTORNO_NORMATIVARow> {
 
+            private global::System.Data.DataColumn columnarchivo;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanging;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanged;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowDeleting;
@@ -8848,6 +10417,12 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn archivoColumn {
+                get {
+                    return this.columnarchivo;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -8878,9 +10453,12 @@ namespace ConversionesDatosV3.AireV3142 {
             }
 
             internal void InitVars() {
+                this.columnarchivo = base.Columns["archivo"];
             }
 
             private void InitClass() {
+                this.columnarchivo = new global::System.Data.DataColumn("archivo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnarchivo);
             }
 
             public ENTORNO_NORMATIVARow NewENTORNO_NORMATIVARow() {
@@ -8935,6 +10513,28 @@ namespace ConversionesDatosV3.AireV3142 {
             internal ENTORNO_NORMATIVARow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableENTORNO_NORMATIVA = ((ENTORNO_NORMATIVADataTable)(this.Table));
+            }
+
+            public string archivo {
+                get {
+                    if (this.IsarchivoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_NORMATIVA.archivoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.archivoColumn] = value;
+                }
+            }
+
+            public bool IsarchivoNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.archivoColumn);
+            }
+
+            public void SetarchivoNull() {
+                this[this.tableENTORNO_NORMATIVA.archivoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -10303,6 +11903,7 @@ namespace ConversionesDatosV3.AireV3142 {
         public partial class COPRODUCTODataTable : global::System.Data.TypedTableBase<COPRODUCTORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columncalidad;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanging;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanged;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowDeleting;
@@ -10336,6 +11937,12 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -10365,11 +11972,14 @@ namespace ConversionesDatosV3.AireV3142 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COPRODUCTORow NewCOPRODUCTORow() {
@@ -10440,12 +12050,34 @@ namespace ConversionesDatosV3.AireV3142 {
                 }
             }
 
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableCOPRODUCTO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COPRODUCTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOPRODUCTO.calidadColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableCOPRODUCTO.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableCOPRODUCTO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOPRODUCTO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOPRODUCTO.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
