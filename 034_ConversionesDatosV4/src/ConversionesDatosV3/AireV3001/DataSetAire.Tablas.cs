@@ -387,6 +387,10 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnid_materiaprima;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncalidad;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanging;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanged;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowDeleting;
@@ -486,6 +490,30 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -526,6 +554,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnid_materiaprima = base.Columns["id_materiaprima"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -553,6 +585,14 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnid_materiaprima = new global::System.Data.DataColumn("id_materiaprima", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_materiaprima);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public MATERIAPRIMARow NewMATERIAPRIMARow() {
@@ -777,6 +817,62 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMATERIAPRIMA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableMATERIAPRIMA.id_elementoColumn);
             }
@@ -873,6 +969,38 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableMATERIAPRIMA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableMATERIAPRIMA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableMATERIAPRIMA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class MATERIAPRIMARowChangeEvent : global::System.EventArgs {
@@ -901,6 +1029,12 @@ namespace ConversionesDatosV3.AireV3001 {
 
         public partial class DIBUJOSDataTable : global::System.Data.TypedTableBase<DIBUJOSRow> {
 
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columnancho;
+            private global::System.Data.DataColumn columnalto;
+            private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columntexto;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanging;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanged;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowDeleting;
@@ -926,6 +1060,42 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn anchoColumn {
+                get {
+                    return this.columnancho;
+                }
+            }
+
+            public global::System.Data.DataColumn altoColumn {
+                get {
+                    return this.columnalto;
+                }
+            }
+
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn textoColumn {
+                get {
+                    return this.columntexto;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -956,9 +1126,27 @@ namespace ConversionesDatosV3.AireV3001 {
             }
 
             internal void InitVars() {
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columnancho = base.Columns["ancho"];
+                this.columnalto = base.Columns["alto"];
+                this.columncolor = base.Columns["color"];
+                this.columntexto = base.Columns["texto"];
             }
 
             private void InitClass() {
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columnancho = new global::System.Data.DataColumn("ancho", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnancho);
+                this.columnalto = new global::System.Data.DataColumn("alto", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnalto);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
+                this.columntexto = new global::System.Data.DataColumn("texto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntexto);
             }
 
             public DIBUJOSRow NewDIBUJOSRow() {
@@ -1015,6 +1203,138 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.tableDIBUJOS = ((DIBUJOSDataTable)(this.Table));
             }
 
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.yColumn] = value;
+                }
+            }
+
+            public double ancho {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.anchoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ancho\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.anchoColumn] = value;
+                }
+            }
+
+            public double alto {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.altoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'alto\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.altoColumn] = value;
+                }
+            }
+
+            public int color {
+                get {
+                    try {
+                        return ((int)(this[this.tableDIBUJOS.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.colorColumn] = value;
+                }
+            }
+
+            public string texto {
+                get {
+                    if (this.IstextoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDIBUJOS.textoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.textoColumn] = value;
+                }
+            }
+
+            public bool IsxNull() {
+                return this.IsNull(this.tableDIBUJOS.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableDIBUJOS.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableDIBUJOS.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableDIBUJOS.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsanchoNull() {
+                return this.IsNull(this.tableDIBUJOS.anchoColumn);
+            }
+
+            public void SetanchoNull() {
+                this[this.tableDIBUJOS.anchoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsaltoNull() {
+                return this.IsNull(this.tableDIBUJOS.altoColumn);
+            }
+
+            public void SetaltoNull() {
+                this[this.tableDIBUJOS.altoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscolorNull() {
+                return this.IsNull(this.tableDIBUJOS.colorColumn);
+            }
+
+            public void SetcolorNull() {
+                this[this.tableDIBUJOS.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstextoNull() {
+                return this.IsNull(this.tableDIBUJOS.textoColumn);
+            }
+
+            public void SettextoNull() {
+                this[this.tableDIBUJOS.textoColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class DIBUJOSRowChangeEvent : global::System.EventArgs {
@@ -1069,6 +1389,9 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columnrepeticiones;
             private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncalidad;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanging;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanged;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowDeleting;
@@ -1252,6 +1575,24 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1306,6 +1647,9 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columnrepeticiones = base.Columns["repeticiones"];
                 this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columninterno = base.Columns["interno"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -1361,6 +1705,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnrepeticiones);
                 this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columndescripcion);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COMBUSTIBLERow NewCOMBUSTIBLERow() {
@@ -1781,6 +2131,48 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.id_combustibleColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCOMBUSTIBLE.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.internoColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE.id_elementoColumn);
             }
@@ -1989,6 +2381,30 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableCOMBUSTIBLE.descripcionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableCOMBUSTIBLE.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableCOMBUSTIBLE.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOMBUSTIBLE.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class COMBUSTIBLERowChangeEvent : global::System.EventArgs {
@@ -2019,6 +2435,8 @@ namespace ConversionesDatosV3.AireV3001 {
 
             private global::System.Data.DataColumn columnid_orig;
             private global::System.Data.DataColumn columnid_dest;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnombre;
             public event RELACIONRowChangeEventHandler RELACIONRowChanging;
             public event RELACIONRowChangeEventHandler RELACIONRowChanged;
             public event RELACIONRowChangeEventHandler RELACIONRowDeleting;
@@ -2058,6 +2476,18 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2088,6 +2518,8 @@ namespace ConversionesDatosV3.AireV3001 {
             internal void InitVars() {
                 this.columnid_orig = base.Columns["id_orig"];
                 this.columnid_dest = base.Columns["id_dest"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
@@ -2095,6 +2527,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnid_orig);
                 this.columnid_dest = new global::System.Data.DataColumn("id_dest", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_dest);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public RELACIONRow NewRELACIONRow() {
@@ -2179,6 +2615,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.descripcionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.nombreColumn] = value;
+                }
+            }
+
             public bool Isid_origNull() {
                 return this.IsNull(this.tableRELACION.id_origColumn);
             }
@@ -2193,6 +2657,22 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setid_destNull() {
                 this[this.tableRELACION.id_destColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRELACION.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRELACION.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRELACION.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRELACION.nombreColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2226,6 +2706,10 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnid;
             private global::System.Data.DataColumn columnidt_uf_entorno;
             private global::System.Data.DataColumn columnidt_uf_subentorno;
+            private global::System.Data.DataColumn columnid_entorno_apuntado;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnuf_entorno;
+            private global::System.Data.DataColumn columnuf_subentorno;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanging;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanged;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowDeleting;
@@ -2271,6 +2755,30 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn id_entorno_apuntadoColumn {
+                get {
+                    return this.columnid_entorno_apuntado;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_entornoColumn {
+                get {
+                    return this.columnuf_entorno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_subentornoColumn {
+                get {
+                    return this.columnuf_subentorno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2302,6 +2810,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnid = base.Columns["id"];
                 this.columnidt_uf_entorno = base.Columns["idt_uf_entorno"];
                 this.columnidt_uf_subentorno = base.Columns["idt_uf_subentorno"];
+                this.columnid_entorno_apuntado = base.Columns["id_entorno_apuntado"];
+                this.columninterno = base.Columns["interno"];
+                this.columnuf_entorno = base.Columns["uf_entorno"];
+                this.columnuf_subentorno = base.Columns["uf_subentorno"];
             }
 
             private void InitClass() {
@@ -2311,6 +2823,14 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnidt_uf_entorno);
                 this.columnidt_uf_subentorno = new global::System.Data.DataColumn("idt_uf_subentorno", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_uf_subentorno);
+                this.columnid_entorno_apuntado = new global::System.Data.DataColumn("id_entorno_apuntado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_entorno_apuntado);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnuf_entorno = new global::System.Data.DataColumn("uf_entorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_entorno);
+                this.columnuf_subentorno = new global::System.Data.DataColumn("uf_subentorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_subentorno);
             }
 
             public SUBENTORNORow NewSUBENTORNORow() {
@@ -2409,6 +2929,62 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int id_entorno_apuntado {
+                get {
+                    try {
+                        return ((int)(this[this.tableSUBENTORNO.id_entorno_apuntadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_entorno_apuntado\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSUBENTORNO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.internoColumn] = value;
+                }
+            }
+
+            public double uf_entorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_entornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_entorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_entornoColumn] = value;
+                }
+            }
+
+            public double uf_subentorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_subentornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_subentorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_subentornoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableSUBENTORNO.idColumn);
             }
@@ -2431,6 +3007,38 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void Setidt_uf_subentornoNull() {
                 this[this.tableSUBENTORNO.idt_uf_subentornoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_entorno_apuntadoNull() {
+                return this.IsNull(this.tableSUBENTORNO.id_entorno_apuntadoColumn);
+            }
+
+            public void Setid_entorno_apuntadoNull() {
+                this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSUBENTORNO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSUBENTORNO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_entornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_entornoColumn);
+            }
+
+            public void Setuf_entornoNull() {
+                this[this.tableSUBENTORNO.uf_entornoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_subentornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_subentornoColumn);
+            }
+
+            public void Setuf_subentornoNull() {
+                this[this.tableSUBENTORNO.uf_subentornoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2492,6 +3100,8 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnid_vehiculo;
             private global::System.Data.DataColumn columnpor_pasajero;
             private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncalidad;
             public event VEHICULORowChangeEventHandler VEHICULORowChanging;
             public event VEHICULORowChangeEventHandler VEHICULORowChanged;
             public event VEHICULORowChangeEventHandler VEHICULORowDeleting;
@@ -2705,6 +3315,18 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2764,6 +3386,8 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnid_vehiculo = base.Columns["id_vehiculo"];
                 this.columnpor_pasajero = base.Columns["por_pasajero"];
                 this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -2829,6 +3453,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnpor_pasajero);
                 this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public VEHICULORow NewVEHICULORow() {
@@ -3319,6 +3947,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.internoColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableVEHICULO.id_elementoColumn);
             }
@@ -3567,6 +4223,22 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableVEHICULO.descripcionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableVEHICULO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableVEHICULO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableVEHICULO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableVEHICULO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class VEHICULORowChangeEvent : global::System.EventArgs {
@@ -3598,6 +4270,8 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnidu_cantidad;
             private global::System.Data.DataColumn columnunidades_funcionales;
             private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columndescripcion;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanging;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanged;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowDeleting;
@@ -3643,6 +4317,18 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3674,6 +4360,8 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnidu_cantidad = base.Columns["idu_cantidad"];
                 this.columnunidades_funcionales = base.Columns["unidades_funcionales"];
                 this.columncantidad = base.Columns["cantidad"];
+                this.columnid = base.Columns["id"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
@@ -3683,6 +4371,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnunidades_funcionales);
                 this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public EQUIVALENCIAUNIDADESRow NewEQUIVALENCIAUNIDADESRow() {
@@ -3781,6 +4473,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public short id {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = value;
+                }
+            }
+
             public bool Isidu_cantidadNull() {
                 return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn);
             }
@@ -3803,6 +4523,22 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void SetcantidadNull() {
                 this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3834,6 +4570,7 @@ namespace ConversionesDatosV3.AireV3001 {
         public partial class DOCUMENTOSADJUNTOSDataTable : global::System.Data.TypedTableBase<DOCUMENTOSADJUNTOSRow> {
 
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columndireccion;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanging;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanged;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowDeleting;
@@ -3867,6 +4604,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn direccionColumn {
+                get {
+                    return this.columndireccion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3896,11 +4639,14 @@ namespace ConversionesDatosV3.AireV3001 {
 
             internal void InitVars() {
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columndireccion = base.Columns["direccion"];
             }
 
             private void InitClass() {
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columndireccion = new global::System.Data.DataColumn("direccion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndireccion);
             }
 
             public DOCUMENTOSADJUNTOSRow NewDOCUMENTOSADJUNTOSRow() {
@@ -3971,12 +4717,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string direccion {
+                get {
+                    if (this.IsdireccionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDOCUMENTOSADJUNTOS.direccionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableDOCUMENTOSADJUNTOS.id_elementoColumn);
             }
 
             public void Setid_elementoNull() {
                 this[this.tableDOCUMENTOSADJUNTOS.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdireccionNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.direccionColumn);
+            }
+
+            public void SetdireccionNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4007,6 +4775,9 @@ namespace ConversionesDatosV3.AireV3001 {
 
         public partial class UNIDADUSUARIODataTable : global::System.Data.TypedTableBase<UNIDADUSUARIORow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanging;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanged;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowDeleting;
@@ -4032,6 +4803,24 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -4062,9 +4851,18 @@ namespace ConversionesDatosV3.AireV3001 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public UNIDADUSUARIORow NewUNIDADUSUARIORow() {
@@ -4121,6 +4919,72 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.tableUNIDADUSUARIO = ((UNIDADUSUARIODataTable)(this.Table));
             }
 
+            public short id {
+                get {
+                    try {
+                        return ((short)(this[this.tableUNIDADUSUARIO.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'UNIDADUSUARIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.idColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.descripcionColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableUNIDADUSUARIO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUNIDADUSUARIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUNIDADUSUARIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class UNIDADUSUARIORowChangeEvent : global::System.EventArgs {
@@ -4175,6 +5039,8 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columnrepeticiones;
             private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_energia;
+            private global::System.Data.DataColumn columncalidad;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -4358,6 +5224,18 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn id_energiaColumn {
+                get {
+                    return this.columnid_energia;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4412,6 +5290,8 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columnrepeticiones = base.Columns["repeticiones"];
                 this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_energia = base.Columns["id_energia"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -4467,6 +5347,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnrepeticiones);
                 this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columndescripcion);
+                this.columnid_energia = new global::System.Data.DataColumn("id_energia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_energia);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -4887,6 +5771,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int id_energia {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.id_energiaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_energia\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.id_energiaColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableENERGIA.id_elementoColumn);
             }
@@ -5095,6 +6007,22 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableENERGIA.descripcionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_energiaNull() {
+                return this.IsNull(this.tableENERGIA.id_energiaColumn);
+            }
+
+            public void Setid_energiaNull() {
+                this[this.tableENERGIA.id_energiaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableENERGIA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableENERGIA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENERGIARowChangeEvent : global::System.EventArgs {
@@ -5145,6 +6073,9 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columncoste;
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_usoterreno;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncalidad;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanging;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanged;
             public event USOTERRENORowChangeEventHandler USOTERRENORowDeleting;
@@ -5304,6 +6235,24 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn id_usoterrenoColumn {
+                get {
+                    return this.columnid_usoterreno;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5354,6 +6303,9 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columncoste = base.Columns["coste"];
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_usoterreno = base.Columns["id_usoterreno"];
+                this.columninterno = base.Columns["interno"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -5401,6 +6353,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnasignacion);
                 this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columndescripcion);
+                this.columnid_usoterreno = new global::System.Data.DataColumn("id_usoterreno", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_usoterreno);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public USOTERRENORow NewUSOTERRENORow() {
@@ -5765,6 +6723,48 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int id_usoterreno {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.id_usoterrenoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_usoterreno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.id_usoterrenoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableUSOTERRENO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.internoColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableUSOTERRENO.id_elementoColumn);
             }
@@ -5941,6 +6941,30 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableUSOTERRENO.descripcionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_usoterrenoNull() {
+                return this.IsNull(this.tableUSOTERRENO.id_usoterrenoColumn);
+            }
+
+            public void Setid_usoterrenoNull() {
+                this[this.tableUSOTERRENO.id_usoterrenoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableUSOTERRENO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableUSOTERRENO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableUSOTERRENO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class USOTERRENORowChangeEvent : global::System.EventArgs {
@@ -5992,6 +7016,8 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columnid_servicio;
+            private global::System.Data.DataColumn columninterno;
             public event SERVICIORowChangeEventHandler SERVICIORowChanging;
             public event SERVICIORowChangeEventHandler SERVICIORowChanged;
             public event SERVICIORowChangeEventHandler SERVICIORowDeleting;
@@ -6157,6 +7183,18 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn id_servicioColumn {
+                get {
+                    return this.columnid_servicio;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6208,6 +7246,8 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columncalidad = base.Columns["calidad"];
+                this.columnid_servicio = base.Columns["id_servicio"];
+                this.columninterno = base.Columns["interno"];
             }
 
             private void InitClass() {
@@ -6257,6 +7297,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columndescripcion);
                 this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncalidad);
+                this.columnid_servicio = new global::System.Data.DataColumn("id_servicio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_servicio);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
             }
 
             public SERVICIORow NewSERVICIORow() {
@@ -6635,6 +7679,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int id_servicio {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.id_servicioColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_servicio\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.id_servicioColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSERVICIO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.internoColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableSERVICIO.id_elementoColumn);
             }
@@ -6817,6 +7889,22 @@ namespace ConversionesDatosV3.AireV3001 {
 
             public void SetcalidadNull() {
                 this[this.tableSERVICIO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_servicioNull() {
+                return this.IsNull(this.tableSERVICIO.id_servicioColumn);
+            }
+
+            public void Setid_servicioNull() {
+                this[this.tableSERVICIO.id_servicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSERVICIO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSERVICIO.internoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -7614,6 +8702,17 @@ namespace ConversionesDatosV3.AireV3001 {
 
             private global::System.Data.DataColumn columnid;
             private global::System.Data.DataColumn columnunidad_coste;
+            private global::System.Data.DataColumn columnversion;
+            private global::System.Data.DataColumn columnfecha;
+            private global::System.Data.DataColumn columnautor;
+            private global::System.Data.DataColumn columnubicacion;
+            private global::System.Data.DataColumn columnperiodo;
+            private global::System.Data.DataColumn columnidu_periodo;
+            private global::System.Data.DataColumn columnproductoservicio;
+            private global::System.Data.DataColumn columnunidad_funcional;
+            private global::System.Data.DataColumn columnid_hcarbono;
+            private global::System.Data.DataColumn columnid_hambiental;
+            private global::System.Data.DataColumn columnid_hagua;
             public event ENTORNORowChangeEventHandler ENTORNORowChanging;
             public event ENTORNORowChangeEventHandler ENTORNORowChanged;
             public event ENTORNORowChangeEventHandler ENTORNORowDeleting;
@@ -7653,6 +8752,72 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn versionColumn {
+                get {
+                    return this.columnversion;
+                }
+            }
+
+            public global::System.Data.DataColumn fechaColumn {
+                get {
+                    return this.columnfecha;
+                }
+            }
+
+            public global::System.Data.DataColumn autorColumn {
+                get {
+                    return this.columnautor;
+                }
+            }
+
+            public global::System.Data.DataColumn ubicacionColumn {
+                get {
+                    return this.columnubicacion;
+                }
+            }
+
+            public global::System.Data.DataColumn periodoColumn {
+                get {
+                    return this.columnperiodo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_periodoColumn {
+                get {
+                    return this.columnidu_periodo;
+                }
+            }
+
+            public global::System.Data.DataColumn productoservicioColumn {
+                get {
+                    return this.columnproductoservicio;
+                }
+            }
+
+            public global::System.Data.DataColumn unidad_funcionalColumn {
+                get {
+                    return this.columnunidad_funcional;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hcarbonoColumn {
+                get {
+                    return this.columnid_hcarbono;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hambientalColumn {
+                get {
+                    return this.columnid_hambiental;
+                }
+            }
+
+            public global::System.Data.DataColumn id_haguaColumn {
+                get {
+                    return this.columnid_hagua;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -7688,6 +8853,17 @@ namespace ConversionesDatosV3.AireV3001 {
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
                 this.columnunidad_coste = base.Columns["unidad_coste"];
+                this.columnversion = base.Columns["version"];
+                this.columnfecha = base.Columns["fecha"];
+                this.columnautor = base.Columns["autor"];
+                this.columnubicacion = base.Columns["ubicacion"];
+                this.columnperiodo = base.Columns["periodo"];
+                this.columnidu_periodo = base.Columns["idu_periodo"];
+                this.columnproductoservicio = base.Columns["productoservicio"];
+                this.columnunidad_funcional = base.Columns["unidad_funcional"];
+                this.columnid_hcarbono = base.Columns["id_hcarbono"];
+                this.columnid_hambiental = base.Columns["id_hambiental"];
+                this.columnid_hagua = base.Columns["id_hagua"];
             }
 
             private void InitClass() {
@@ -7695,6 +8871,28 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnid);
                 this.columnunidad_coste = new global::System.Data.DataColumn("unidad_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnunidad_coste);
+                this.columnversion = new global::System.Data.DataColumn("version", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnversion);
+                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfecha);
+                this.columnautor = new global::System.Data.DataColumn("autor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnautor);
+                this.columnubicacion = new global::System.Data.DataColumn("ubicacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnubicacion);
+                this.columnperiodo = new global::System.Data.DataColumn("periodo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnperiodo);
+                this.columnidu_periodo = new global::System.Data.DataColumn("idu_periodo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_periodo);
+                this.columnproductoservicio = new global::System.Data.DataColumn("productoservicio", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnproductoservicio);
+                this.columnunidad_funcional = new global::System.Data.DataColumn("unidad_funcional", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidad_funcional);
+                this.columnid_hcarbono = new global::System.Data.DataColumn("id_hcarbono", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hcarbono);
+                this.columnid_hambiental = new global::System.Data.DataColumn("id_hambiental", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hambiental);
+                this.columnid_hagua = new global::System.Data.DataColumn("id_hagua", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hagua);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -7783,12 +8981,254 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int version {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.versionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'version\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.versionColumn] = value;
+                }
+            }
+
+            public global::System.DateTime fecha {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableENTORNO.fechaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'fecha\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.fechaColumn] = value;
+                }
+            }
+
+            public string autor {
+                get {
+                    if (this.IsautorNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.autorColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.autorColumn] = value;
+                }
+            }
+
+            public string ubicacion {
+                get {
+                    if (this.IsubicacionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.ubicacionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.ubicacionColumn] = value;
+                }
+            }
+
+            public double periodo {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO.periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.periodoColumn] = value;
+                }
+            }
+
+            public short idu_periodo {
+                get {
+                    try {
+                        return ((short)(this[this.tableENTORNO.idu_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.idu_periodoColumn] = value;
+                }
+            }
+
+            public string productoservicio {
+                get {
+                    if (this.IsproductoservicioNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.productoservicioColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.productoservicioColumn] = value;
+                }
+            }
+
+            public string unidad_funcional {
+                get {
+                    if (this.Isunidad_funcionalNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.unidad_funcionalColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.unidad_funcionalColumn] = value;
+                }
+            }
+
+            public byte id_hcarbono {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hcarbono\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hcarbonoColumn] = value;
+                }
+            }
+
+            public byte id_hambiental {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_hambientalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hambiental\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hambientalColumn] = value;
+                }
+            }
+
+            public byte id_hagua {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_haguaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hagua\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_haguaColumn] = value;
+                }
+            }
+
             public bool Isunidad_costeNull() {
                 return this.IsNull(this.tableENTORNO.unidad_costeColumn);
             }
 
             public void Setunidad_costeNull() {
                 this[this.tableENTORNO.unidad_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsversionNull() {
+                return this.IsNull(this.tableENTORNO.versionColumn);
+            }
+
+            public void SetversionNull() {
+                this[this.tableENTORNO.versionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsfechaNull() {
+                return this.IsNull(this.tableENTORNO.fechaColumn);
+            }
+
+            public void SetfechaNull() {
+                this[this.tableENTORNO.fechaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsautorNull() {
+                return this.IsNull(this.tableENTORNO.autorColumn);
+            }
+
+            public void SetautorNull() {
+                this[this.tableENTORNO.autorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsubicacionNull() {
+                return this.IsNull(this.tableENTORNO.ubicacionColumn);
+            }
+
+            public void SetubicacionNull() {
+                this[this.tableENTORNO.ubicacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsperiodoNull() {
+                return this.IsNull(this.tableENTORNO.periodoColumn);
+            }
+
+            public void SetperiodoNull() {
+                this[this.tableENTORNO.periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_periodoNull() {
+                return this.IsNull(this.tableENTORNO.idu_periodoColumn);
+            }
+
+            public void Setidu_periodoNull() {
+                this[this.tableENTORNO.idu_periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsproductoservicioNull() {
+                return this.IsNull(this.tableENTORNO.productoservicioColumn);
+            }
+
+            public void SetproductoservicioNull() {
+                this[this.tableENTORNO.productoservicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidad_funcionalNull() {
+                return this.IsNull(this.tableENTORNO.unidad_funcionalColumn);
+            }
+
+            public void Setunidad_funcionalNull() {
+                this[this.tableENTORNO.unidad_funcionalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hcarbonoNull() {
+                return this.IsNull(this.tableENTORNO.id_hcarbonoColumn);
+            }
+
+            public void Setid_hcarbonoNull() {
+                this[this.tableENTORNO.id_hcarbonoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hambientalNull() {
+                return this.IsNull(this.tableENTORNO.id_hambientalColumn);
+            }
+
+            public void Setid_hambientalNull() {
+                this[this.tableENTORNO.id_hambientalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_haguaNull() {
+                return this.IsNull(this.tableENTORNO.id_haguaColumn);
+            }
+
+            public void Setid_haguaNull() {
+                this[this.tableENTORNO.id_haguaColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -10239,6 +11679,9 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columncoste;
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_residuo;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncalidad;
             public event RESIDUORowChangeEventHandler RESIDUORowChanging;
             public event RESIDUORowChangeEventHandler RESIDUORowChanged;
             public event RESIDUORowChangeEventHandler RESIDUORowDeleting;
@@ -10398,6 +11841,24 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn id_residuoColumn {
+                get {
+                    return this.columnid_residuo;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -10448,6 +11909,9 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columncoste = base.Columns["coste"];
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_residuo = base.Columns["id_residuo"];
+                this.columninterno = base.Columns["interno"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -10495,6 +11959,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnasignacion);
                 this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columndescripcion);
+                this.columnid_residuo = new global::System.Data.DataColumn("id_residuo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_residuo);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public RESIDUORow NewRESIDUORow() {
@@ -10859,6 +12329,48 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int id_residuo {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.id_residuoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_residuo\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.id_residuoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRESIDUO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.internoColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableRESIDUO.id_elementoColumn);
             }
@@ -11035,6 +12547,30 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableRESIDUO.descripcionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_residuoNull() {
+                return this.IsNull(this.tableRESIDUO.id_residuoColumn);
+            }
+
+            public void Setid_residuoNull() {
+                this[this.tableRESIDUO.id_residuoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableRESIDUO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableRESIDUO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableRESIDUO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableRESIDUO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class RESIDUORowChangeEvent : global::System.EventArgs {
@@ -11064,6 +12600,7 @@ namespace ConversionesDatosV3.AireV3001 {
         public partial class ALMACEN_CLIMADataTable : global::System.Data.TypedTableBase<ALMACEN_CLIMARow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnen_producto;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanging;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanged;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowDeleting;
@@ -11097,6 +12634,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn en_productoColumn {
+                get {
+                    return this.columnen_producto;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -11126,11 +12669,14 @@ namespace ConversionesDatosV3.AireV3001 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnen_producto = base.Columns["en_producto"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnen_producto = new global::System.Data.DataColumn("en_producto", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnen_producto);
             }
 
             public ALMACEN_CLIMARow NewALMACEN_CLIMARow() {
@@ -11201,12 +12747,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public bool en_producto {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN_CLIMA.en_productoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'en_producto\' in table \'ALMACEN_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN_CLIMA.en_productoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableALMACEN_CLIMA.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableALMACEN_CLIMA.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isen_productoNull() {
+                return this.IsNull(this.tableALMACEN_CLIMA.en_productoColumn);
+            }
+
+            public void Seten_productoNull() {
+                this[this.tableALMACEN_CLIMA.en_productoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -11249,6 +12817,10 @@ namespace ConversionesDatosV3.AireV3001 {
             private global::System.Data.DataColumn columncoste;
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columnid_compuesto;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncalidad;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -11348,6 +12920,30 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -11388,6 +12984,10 @@ namespace ConversionesDatosV3.AireV3001 {
                 this.columncoste = base.Columns["coste"];
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columnid_compuesto = base.Columns["id_compuesto"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -11415,6 +13015,14 @@ namespace ConversionesDatosV3.AireV3001 {
                 base.Columns.Add(this.columnasignacion);
                 this.columnid_compuesto = new global::System.Data.DataColumn("id_compuesto", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_compuesto);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public FLUJOELEMENTALRow NewFLUJOELEMENTALRow() {
@@ -11639,6 +13247,62 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFLUJOELEMENTAL.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.id_elementoColumn);
             }
@@ -11735,6 +13399,38 @@ namespace ConversionesDatosV3.AireV3001 {
                 this[this.tableFLUJOELEMENTAL.id_compuestoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableFLUJOELEMENTAL.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableFLUJOELEMENTAL.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableFLUJOELEMENTAL.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class FLUJOELEMENTALRowChangeEvent : global::System.EventArgs {
@@ -11764,6 +13460,7 @@ namespace ConversionesDatosV3.AireV3001 {
         public partial class ENTORNO_NORMATIVADataTable : global::System.Data.TypedTableBase<ENTORNO_NORMATIVARow> {
 
             private global::System.Data.DataColumn columnarchivo;
+            private global::System.Data.DataColumn columnid;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanging;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanged;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowDeleting;
@@ -11797,6 +13494,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -11826,11 +13529,14 @@ namespace ConversionesDatosV3.AireV3001 {
 
             internal void InitVars() {
                 this.columnarchivo = base.Columns["archivo"];
+                this.columnid = base.Columns["id"];
             }
 
             private void InitClass() {
                 this.columnarchivo = new global::System.Data.DataColumn("archivo", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnarchivo);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
             }
 
             public ENTORNO_NORMATIVARow NewENTORNO_NORMATIVARow() {
@@ -11901,12 +13607,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMATIVA.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ENTORNO_NORMATIVA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.idColumn] = value;
+                }
+            }
+
             public bool IsarchivoNull() {
                 return this.IsNull(this.tableENTORNO_NORMATIVA.archivoColumn);
             }
 
             public void SetarchivoNull() {
                 this[this.tableENTORNO_NORMATIVA.archivoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableENTORNO_NORMATIVA.idColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -11938,6 +13666,7 @@ namespace ConversionesDatosV3.AireV3001 {
         public partial class ENTORNO_ETAPASDataTable : global::System.Data.TypedTableBase<ENTORNO_ETAPASRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanging;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanged;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowDeleting;
@@ -11971,6 +13700,12 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -12000,11 +13735,14 @@ namespace ConversionesDatosV3.AireV3001 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public ENTORNO_ETAPASRow NewENTORNO_ETAPASRow() {
@@ -12075,12 +13813,34 @@ namespace ConversionesDatosV3.AireV3001 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_ETAPAS.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_ETAPAS.nombreColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableENTORNO_ETAPAS.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableENTORNO_ETAPAS.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENTORNO_ETAPAS.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENTORNO_ETAPAS.nombreColumn] = global::System.Convert.DBNull;
             }
 
         }
