@@ -314,6 +314,15 @@ internal class CDataset
             {
                 // Text drawings get full opacity, 0xFF.
                 icolor += unchecked((int)0xff000000);
+                ds3.DIBUJOS.AddDIBUJOSRow(r.x, r.y, r.ancho, r.alto, icolor, r.texto, FuenteV3(r));
+            }
+        }
+    }
+    /// <summary>
+    /// The LOGFONT of a V2 text drawing, resized for V3.
+    /// </summary>
+    private static byte[] FuenteV3(V2.DataSetAire.DIBUJOSRow r)
+    {
                 // This Verdana 16 fallback is used when the stored LOGFONT can't be read. The
                 // empty catch is what lets it through.
                 System.Drawing.Font font = new("Verdana", 16f);
@@ -331,10 +340,7 @@ internal class CDataset
                 byte[] fuente = new byte[92];
                 font18.ToLogFont(fuente);
                 font18.Dispose();
-
-                ds3.DIBUJOS.AddDIBUJOSRow(r.x, r.y, r.ancho, r.alto, icolor, r.texto, fuente);
-            }
-        }
+                return fuente;
     }
 	#endregion
 	#region Etapas

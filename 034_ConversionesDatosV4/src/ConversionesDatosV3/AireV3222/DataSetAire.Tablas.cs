@@ -12808,7 +12808,7 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public ENTORNO_ETAPASRow AddENTORNO_ETAPASRow(int id, string nombre) {
+            public ENTORNO_ETAPASRow AddENTORNO_ETAPASRow(byte id, string nombre) {
                 ENTORNO_ETAPASRow rowENTORNO_ETAPASRow = ((ENTORNO_ETAPASRow)(this.NewRow()));
                 object[] columnValuesArray = new object[this.Columns.Count];
                 columnValuesArray[this.columnid.Ordinal] = id;
@@ -12838,7 +12838,7 @@ namespace ConversionesDatosV3.AireV3222 {
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
                 this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnnombre);
@@ -12898,10 +12898,10 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.tableENTORNO_ETAPAS = ((ENTORNO_ETAPASDataTable)(this.Table));
             }
 
-            public int id {
+            public byte id {
                 get {
                     try {
-                        return ((int)(this[this.tableENTORNO_ETAPAS.idColumn]));
+                        return ((byte)(this[this.tableENTORNO_ETAPAS.idColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ENTORNO_ETAPAS\' is DBNull.", e);

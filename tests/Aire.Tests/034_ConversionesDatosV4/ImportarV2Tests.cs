@@ -1,0 +1,111 @@
+using System.Data;
+using V3222 = ConversionesDatosV3.AireV3222;
+
+namespace Aire.Tests.ConversionesDatosV4Tests;
+
+/// <summary>
+/// The V2-to-V3 import (V2aV3.CImportar) run without its progress dialog: a V2 file (XmlVersion,
+/// source tables and one study in ENTORNO.datos) comes out as V3 sources and a 3.2.2.2 study.
+/// </summary>
+public class ImportarV2Tests
+{
+    class Mensajes : V2aV3.IMensajes
+    {
+        public bool? Resultado;
+        public List<string> Errores = [];
+        public void Esperar() { }
+        public void SetTexto(string txt) { }
+        public void SetStatus() { }
+        public void SetTotal(int v) { }
+        public void Error(string mensaje) => Errores.Add(mensaje);
+        public void Cerrar(bool res) => Resultado = res;
+    }
+
+    // Every column gets a plain value (the typed rows refuse nulls), then the given ones.
+    static DataRow Fila(DataTable t, params (string c, object v)[] valores)
+    {
+        DataRow r = t.NewRow();
+        foreach (DataColumn c in t.Columns)
+        {
+            if (c.AutoIncrement) continue;
+            r[c] = c.DataType == typeof(string) ? "" : c.DataType == typeof(DateTime) ? new DateTime(2015, 1, 1)
+                : c.DataType == typeof(byte[]) ? DBNull.Value : Convert.ChangeType(0, c.DataType);
+        }
+        foreach (var (c, v) in valores) r[c] = v;
+        t.Rows.Add(r);
+        return r;
+    }
+
+    static byte[] Estudio()
+    {
+        using var est = new V2.DataSetAire();
+        Fila(est.VERSION, ("id", "2.3.3.0"));
+        Fila(est.ENTORNO, ("id", 5), ("nombre", "Estudio"), ("version", 1), ("periodo", "1"), ("idu_periodo", (short)11), ("id_pais", 16));
+        Fila(est.COMPONENTE, ("id", 1), ("nombre", "Pieza"), ("x", 10), ("y", 20), ("id_etapa", 1), ("id_pais", 16), ("repeticiones", 1d), ("factor_proporcion", 100d));
+        Fila(est.COMPONENTEMATERIA, ("id_componente", 1), ("id_materia_prima", 1), ("cantidad", 2d), ("idu_cantidad", (short)33), ("factor_proporcion", 100d));
+        using MemoryStream ms = new();
+        est.WriteXml(ms);
+        return ms.ToArray();
+    }
+
+    // The file as ImportarExportar.CImportar reads it: a plain DataSet with the schema written inline.
+    static DataSet ArchivoV2(byte[] datos)
+    {
+        using DataSet ds = new("DataSetV2");
+        DataTable ver = ds.Tables.Add("XmlVersion");
+        ver.Columns.Add("version", typeof(string));
+        ver.Rows.Add("2.3.4.0");
+        var mp = new V2.DataSetFuentes.MATERIAPRIMADataTable();
+        ds.Tables.Add(mp);
+        Fila(mp, ("id_materia_prima", 1), ("nombre", "Acero"), ("factor_emision", 2.5), ("factor_emision_dividendo", 33), ("factor_emision_divisor", 33), ("id_unidad_coste", 33));
+        DataTable ent = ds.Tables.Add("ENTORNO");
+        ent.Columns.Add("id_entorno", typeof(int));
+        ent.Columns.Add("id_entorno_origen", typeof(int));
+        ent.Columns.Add("datos", typeof(byte[]));
+        ent.Rows.Add(5, 5, datos);
+
+        string archivo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+        ds.WriteXml(archivo, XmlWriteMode.WriteSchema);
+        DataSet leido = new();
+        leido.ReadXml(archivo);
+        File.Delete(archivo);
+        return leido;
+    }
+
+    [Fact]
+    public void Un_archivo_V2_pasa_a_fuentes_V3_y_a_un_estudio_3_2_2_2()
+    {
+        using DataSet origen = ArchivoV2(Estudio());
+        var msj = new Mensajes();
+
+        new V2aV3.CImportar().HProcesar(msj, origen);
+
+        Assert.True(msj.Errores.Count == 0, string.Join("\n", msj.Errores));
+        Assert.True(msj.Resultado);
+        using var ds3 = new V3222.DataSetAire();
+        using (MemoryStream ms = new((byte[])origen.Tables["ENTORNO"].Rows[0]["datos"]))
+            ds3.ReadXml(ms);
+        Assert.Equal("3.2.2.2", ds3.VERSION[0].id);
+        // Element types of 3.2.2.2: 0 study, 2 component.
+        Assert.Contains(ds3.ELEMENTO, e => e.tipo == 0 && e.nombre == "Estudio");
+        Assert.Contains(ds3.ELEMENTO, e => e.tipo == 2 && e.nombre == "Pieza" && e.x == 10);
+        // The material keeps its link to the source, renumbered as -((id << 4) + 15) like the source itself.
+        Assert.Equal(-31, (int)ds3.MATERIAPRIMA.Rows[0]["id_materiaprima"]);
+        Assert.Equal(-31, (int)origen.Tables["MATERIAPRIMA"].Rows[0]["id"]);
+        Assert.All(origen.Tables["MATERIAPRIMA_COMPUESTO"].Rows.Cast<DataRow>(), r => Assert.Equal(-31, (int)r["id_dataset"]));
+        Assert.Contains(origen.Tables["MATERIAPRIMA_COMPUESTO"].Rows.Cast<DataRow>(), r => (int)r["id_compuesto"] == 7700 && (double)r["cantidad"] == 2.5);
+    }
+
+    [Fact]
+    public void Un_estudio_ilegible_cierra_con_error_y_sin_renumerar()
+    {
+        using DataSet origen = ArchivoV2([1, 2, 3]);
+        var msj = new Mensajes();
+
+        new V2aV3.CImportar().HProcesar(msj, origen);
+
+        Assert.False(msj.Resultado);
+        Assert.Single(msj.Errores);
+        Assert.Equal(1, (int)origen.Tables["MATERIAPRIMA"].Rows[0]["id_materia_prima"]);
+    }
+}
