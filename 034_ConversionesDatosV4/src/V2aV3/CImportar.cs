@@ -451,6 +451,12 @@ namespace V2aV3
             // highest id assigned here.
             int iId = 1;
 
+            // The file's table is untyped: its rows are read through a typed copy.
+            V2.DataSetFuentes.TIPOSUMIDERODataTable tipos = new();
+            tipos.Merge(origen.Tables["TIPOSUMIDERO"]);
+            origen.Tables.Remove("TIPOSUMIDERO");
+            origen.Tables.Add(tipos);
+
             while (origen.Tables["TIPOSUMIDERO"].Rows.Count > 0)
             {
                 wnd.SetStatus();

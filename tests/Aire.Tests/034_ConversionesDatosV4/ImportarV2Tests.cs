@@ -49,7 +49,7 @@ public class ImportarV2Tests
     }
 
     // The file as ImportarExportar.CImportar reads it: a plain DataSet with the schema written inline.
-    static DataSet ArchivoV2(byte[] datos)
+    static DataSet ArchivoV2(byte[] datos, bool sumidero = false)
     {
         using DataSet ds = new("DataSetV2");
         DataTable ver = ds.Tables.Add("XmlVersion");
@@ -58,6 +58,12 @@ public class ImportarV2Tests
         var mp = new V2.DataSetFuentes.MATERIAPRIMADataTable();
         ds.Tables.Add(mp);
         Fila(mp, ("id_materia_prima", 1), ("nombre", "Acero"), ("factor_emision", 2.5), ("factor_emision_dividendo", 33), ("factor_emision_divisor", 33), ("id_unidad_coste", 33));
+        if (sumidero)
+        {
+            var ts = new V2.DataSetFuentes.TIPOSUMIDERODataTable();
+            ds.Tables.Add(ts);
+            Fila(ts, ("id_tipo_sumidero", 4), ("nombre", "Bosque"), ("masa_co2", 3d), ("idu_masa_co2", 33), ("idu_cantidad", 50));
+        }
         DataTable ent = ds.Tables.Add("ENTORNO");
         ent.Columns.Add("id_entorno", typeof(int));
         ent.Columns.Add("id_entorno_origen", typeof(int));
@@ -107,5 +113,21 @@ public class ImportarV2Tests
         Assert.False(msj.Resultado);
         Assert.Single(msj.Errores);
         Assert.Equal(1, (int)origen.Tables["MATERIAPRIMA"].Rows[0]["id_materia_prima"]);
+    }
+
+    [Fact]
+    public void Un_tipo_de_sumidero_del_archivo_pasa_a_almacen()
+    {
+        using DataSet origen = ArchivoV2(Estudio(), sumidero: true);
+        var msj = new Mensajes();
+
+        new V2aV3.CImportar().HProcesar(msj, origen);
+
+        Assert.True(msj.Resultado);
+        Assert.Equal(-1, origen.Tables.IndexOf("TIPOSUMIDERO"));
+        DataRow alm = origen.Tables["ALMACEN"].Rows[0];
+        Assert.Equal(("Bosque", "Sumideros CO2", -31), ((string)alm["nombre"], (string)alm["categoria"], (int)alm["id"]));
+        DataRow comp = origen.Tables["ALMACEN_COMPUESTO"].Rows[0];
+        Assert.Equal((7700, 3d, -31), ((int)comp["id_compuesto"], (double)comp["cantidad"], (int)comp["id_dataset"]));
     }
 }
