@@ -26,8 +26,8 @@ namespace ConversionesDatosV2
                 if (ds.Tables.IndexOf("ENTORNO") != -1)
                 {
                     // A file with ENTORNO but no VERSION table is read with the oldest schema and
-                    // rewritten. The VERSION check below still reads ds, which was loaded before
-                    // this rewrite, so that file does not enter the numbered chain.
+                    // rewritten at 2.2.2.0; ds is read again so that the VERSION check below steps
+                    // it up through the numbered chain.
                     if (ds.Tables.IndexOf("VERSION") == -1)
                     {
                         aire_v2220 = new AireV2220.DataSetAire();
@@ -44,6 +44,10 @@ namespace ConversionesDatosV2
                         aire_v2220 = null;
                         aire_v2.Dispose();
                         aire_v2 = null;
+                        ds.Dispose();
+                        ds = new DataSet();
+                        ds.ReadXml(archivo);
+                        archivo.Seek(0, SeekOrigin.Begin);
                     }
                     if (ds.Tables.IndexOf("VERSION") != -1)
                     {
