@@ -3,6 +3,7 @@ using System.Data;
 using System.Reflection;
 using System.Threading;
 using DataSetsBase;
+using UNIDADES3031;
 
 namespace V2aV3
 {

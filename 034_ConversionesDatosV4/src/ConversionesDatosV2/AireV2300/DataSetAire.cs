@@ -526,8 +526,6 @@ namespace ConversionesDatosV2.AireV2300 {
             private global::System.Data.DataColumn columnadicional_directa;
             private global::System.Data.DataColumn columnx;
             private global::System.Data.DataColumn columny;
-            private global::System.Data.DataColumn columnes_b2b;
-            private global::System.Data.DataColumn columnes_b2c;
             private global::System.Data.DataColumn columnid_producto;
             private global::System.Data.DataColumn columnid_servicio;
             private global::System.Data.DataColumn columnid_normativa;
@@ -664,18 +662,6 @@ namespace ConversionesDatosV2.AireV2300 {
             public global::System.Data.DataColumn yColumn {
                 get {
                     return this.columny;
-                }
-            }
-
-            public global::System.Data.DataColumn es_b2bColumn {
-                get {
-                    return this.columnes_b2b;
-                }
-            }
-
-            public global::System.Data.DataColumn es_b2cColumn {
-                get {
-                    return this.columnes_b2c;
                 }
             }
 
@@ -824,8 +810,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 this.columnadicional_directa = base.Columns["adicional_directa"];
                 this.columnx = base.Columns["x"];
                 this.columny = base.Columns["y"];
-                this.columnes_b2b = base.Columns["es_b2b"];
-                this.columnes_b2c = base.Columns["es_b2c"];
                 this.columnid_producto = base.Columns["id_producto"];
                 this.columnid_servicio = base.Columns["id_servicio"];
                 this.columnid_normativa = base.Columns["id_normativa"];
@@ -877,10 +861,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 base.Columns.Add(this.columnx);
                 this.columny = new global::System.Data.DataColumn("y", typeof(uint), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columny);
-                this.columnes_b2b = new global::System.Data.DataColumn("es_b2b", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_b2b);
-                this.columnes_b2c = new global::System.Data.DataColumn("es_b2c", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_b2c);
                 this.columnid_producto = new global::System.Data.DataColumn("id_producto", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_producto);
                 this.columnid_servicio = new global::System.Data.DataColumn("id_servicio", typeof(int), null, global::System.Data.MappingType.Element);
@@ -1194,34 +1174,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
                 set {
                     this[this.tableENTORNO.yColumn] = value;
-                }
-            }
-
-            public bool es_b2b {
-                get {
-                    try {
-                        return ((bool)(this[this.tableENTORNO.es_b2bColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'es_b2b\' in table \'ENTORNO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableENTORNO.es_b2bColumn] = value;
-                }
-            }
-
-            public bool es_b2c {
-                get {
-                    try {
-                        return ((bool)(this[this.tableENTORNO.es_b2cColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'es_b2c\' in table \'ENTORNO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableENTORNO.es_b2cColumn] = value;
                 }
             }
 
@@ -1567,22 +1519,6 @@ namespace ConversionesDatosV2.AireV2300 {
 
             public void SetyNull() {
                 this[this.tableENTORNO.yColumn] = global::System.Convert.DBNull;
-            }
-
-            public bool Ises_b2bNull() {
-                return this.IsNull(this.tableENTORNO.es_b2bColumn);
-            }
-
-            public void Setes_b2bNull() {
-                this[this.tableENTORNO.es_b2bColumn] = global::System.Convert.DBNull;
-            }
-
-            public bool Ises_b2cNull() {
-                return this.IsNull(this.tableENTORNO.es_b2cColumn);
-            }
-
-            public void Setes_b2cNull() {
-                this[this.tableENTORNO.es_b2cColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isid_productoNull() {
@@ -10190,11 +10126,9 @@ namespace ConversionesDatosV2.AireV2300 {
             private global::System.Data.DataColumn columnidu_consumo_divisor;
             private global::System.Data.DataColumn columnduracion;
             private global::System.Data.DataColumn columnidu_duracion;
-            private global::System.Data.DataColumn columnemision_diferida;
             private global::System.Data.DataColumn columnporcentajes;
             private global::System.Data.DataColumn columncombustion_biomasa;
             private global::System.Data.DataColumn columncombustion_metano;
-            private global::System.Data.DataColumn columncombustion_no_biomasa;
             private global::System.Data.DataColumn columnidu_masa_co2e;
             private global::System.Data.DataColumn columncantidad_ua;
             private global::System.Data.DataColumn columnidu_cantidad_ua;
@@ -10319,12 +10253,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public global::System.Data.DataColumn emision_diferidaColumn {
-                get {
-                    return this.columnemision_diferida;
-                }
-            }
-
             public global::System.Data.DataColumn porcentajesColumn {
                 get {
                     return this.columnporcentajes;
@@ -10340,12 +10268,6 @@ namespace ConversionesDatosV2.AireV2300 {
             public global::System.Data.DataColumn combustion_metanoColumn {
                 get {
                     return this.columncombustion_metano;
-                }
-            }
-
-            public global::System.Data.DataColumn combustion_no_biomasaColumn {
-                get {
-                    return this.columncombustion_no_biomasa;
                 }
             }
 
@@ -10509,11 +10431,9 @@ namespace ConversionesDatosV2.AireV2300 {
                 this.columnidu_consumo_divisor = base.Columns["idu_consumo_divisor"];
                 this.columnduracion = base.Columns["duracion"];
                 this.columnidu_duracion = base.Columns["idu_duracion"];
-                this.columnemision_diferida = base.Columns["emision_diferida"];
                 this.columnporcentajes = base.Columns["porcentajes"];
                 this.columncombustion_biomasa = base.Columns["combustion_biomasa"];
                 this.columncombustion_metano = base.Columns["combustion_metano"];
-                this.columncombustion_no_biomasa = base.Columns["combustion_no_biomasa"];
                 this.columnidu_masa_co2e = base.Columns["idu_masa_co2e"];
                 this.columncantidad_ua = base.Columns["cantidad_ua"];
                 this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
@@ -10562,16 +10482,12 @@ namespace ConversionesDatosV2.AireV2300 {
                 base.Columns.Add(this.columnduracion);
                 this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_duracion);
-                this.columnemision_diferida = new global::System.Data.DataColumn("emision_diferida", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnemision_diferida);
                 this.columnporcentajes = new global::System.Data.DataColumn("porcentajes", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnporcentajes);
                 this.columncombustion_biomasa = new global::System.Data.DataColumn("combustion_biomasa", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncombustion_biomasa);
                 this.columncombustion_metano = new global::System.Data.DataColumn("combustion_metano", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncombustion_metano);
-                this.columncombustion_no_biomasa = new global::System.Data.DataColumn("combustion_no_biomasa", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncombustion_no_biomasa);
                 this.columnidu_masa_co2e = new global::System.Data.DataColumn("idu_masa_co2e", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_masa_co2e);
                 this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
@@ -10852,20 +10768,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public bool emision_diferida {
-                get {
-                    try {
-                        return ((bool)(this[this.tableEMISION.emision_diferidaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'emision_diferida\' in table \'EMISION\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableEMISION.emision_diferidaColumn] = value;
-                }
-            }
-
             public string porcentajes {
                 get {
                     if (this.IsporcentajesNull()) {
@@ -10905,20 +10807,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
                 set {
                     this[this.tableEMISION.combustion_metanoColumn] = value;
-                }
-            }
-
-            public bool combustion_no_biomasa {
-                get {
-                    try {
-                        return ((bool)(this[this.tableEMISION.combustion_no_biomasaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'combustion_no_biomasa\' in table \'EMISION\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableEMISION.combustion_no_biomasaColumn] = value;
                 }
             }
 
@@ -11284,14 +11172,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 this[this.tableEMISION.idu_duracionColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isemision_diferidaNull() {
-                return this.IsNull(this.tableEMISION.emision_diferidaColumn);
-            }
-
-            public void Setemision_diferidaNull() {
-                this[this.tableEMISION.emision_diferidaColumn] = global::System.Convert.DBNull;
-            }
-
             public bool IsporcentajesNull() {
                 return this.IsNull(this.tableEMISION.porcentajesColumn);
             }
@@ -11314,14 +11194,6 @@ namespace ConversionesDatosV2.AireV2300 {
 
             public void Setcombustion_metanoNull() {
                 this[this.tableEMISION.combustion_metanoColumn] = global::System.Convert.DBNull;
-            }
-
-            public bool Iscombustion_no_biomasaNull() {
-                return this.IsNull(this.tableEMISION.combustion_no_biomasaColumn);
-            }
-
-            public void Setcombustion_no_biomasaNull() {
-                this[this.tableEMISION.combustion_no_biomasaColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isidu_masa_co2eNull() {
@@ -14215,7 +14087,6 @@ namespace ConversionesDatosV2.AireV2300 {
             private global::System.Data.DataColumn columncontacto;
             private global::System.Data.DataColumn columnid_pais;
             private global::System.Data.DataColumn columnid_ubicacion;
-            private global::System.Data.DataColumn columnid_perfil_uso;
             private global::System.Data.DataColumn columnidu_adicional_cantidad_ua;
             private global::System.Data.DataColumn columnidu_adicional_masa_co2e;
             private global::System.Data.DataColumn columnadicional_cantidad_ua;
@@ -14225,7 +14096,6 @@ namespace ConversionesDatosV2.AireV2300 {
             private global::System.Data.DataColumn columnidu_cantidad_ua;
             private global::System.Data.DataColumn columnidu_masa_co2e;
             private global::System.Data.DataColumn columnfactor_proporcion;
-            private global::System.Data.DataColumn columnfavorito;
             private global::System.Data.DataColumn columncoste;
             private global::System.Data.DataColumn columnidu_coste;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
@@ -14320,12 +14190,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public global::System.Data.DataColumn id_perfil_usoColumn {
-                get {
-                    return this.columnid_perfil_uso;
-                }
-            }
-
             public global::System.Data.DataColumn idu_adicional_cantidad_uaColumn {
                 get {
                     return this.columnidu_adicional_cantidad_ua;
@@ -14377,12 +14241,6 @@ namespace ConversionesDatosV2.AireV2300 {
             public global::System.Data.DataColumn factor_proporcionColumn {
                 get {
                     return this.columnfactor_proporcion;
-                }
-            }
-
-            public global::System.Data.DataColumn favoritoColumn {
-                get {
-                    return this.columnfavorito;
                 }
             }
 
@@ -14471,7 +14329,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 this.columncontacto = base.Columns["contacto"];
                 this.columnid_pais = base.Columns["id_pais"];
                 this.columnid_ubicacion = base.Columns["id_ubicacion"];
-                this.columnid_perfil_uso = base.Columns["id_perfil_uso"];
                 this.columnidu_adicional_cantidad_ua = base.Columns["idu_adicional_cantidad_ua"];
                 this.columnidu_adicional_masa_co2e = base.Columns["idu_adicional_masa_co2e"];
                 this.columnadicional_cantidad_ua = base.Columns["adicional_cantidad_ua"];
@@ -14481,7 +14338,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
                 this.columnidu_masa_co2e = base.Columns["idu_masa_co2e"];
                 this.columnfactor_proporcion = base.Columns["factor_proporcion"];
-                this.columnfavorito = base.Columns["favorito"];
                 this.columncoste = base.Columns["coste"];
                 this.columnidu_coste = base.Columns["idu_coste"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
@@ -14512,8 +14368,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 base.Columns.Add(this.columnid_pais);
                 this.columnid_ubicacion = new global::System.Data.DataColumn("id_ubicacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_ubicacion);
-                this.columnid_perfil_uso = new global::System.Data.DataColumn("id_perfil_uso", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_perfil_uso);
                 this.columnidu_adicional_cantidad_ua = new global::System.Data.DataColumn("idu_adicional_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_adicional_cantidad_ua);
                 this.columnidu_adicional_masa_co2e = new global::System.Data.DataColumn("idu_adicional_masa_co2e", typeof(short), null, global::System.Data.MappingType.Element);
@@ -14532,8 +14386,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 base.Columns.Add(this.columnidu_masa_co2e);
                 this.columnfactor_proporcion = new global::System.Data.DataColumn("factor_proporcion", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnfactor_proporcion);
-                this.columnfavorito = new global::System.Data.DataColumn("favorito", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfavorito);
                 this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncoste);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(byte), null, global::System.Data.MappingType.Element);
@@ -14748,20 +14600,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public int id_perfil_uso {
-                get {
-                    try {
-                        return ((int)(this[this.tableTRANSPORTE.id_perfil_usoColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_perfil_uso\' in table \'TRANSPORTE\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTRANSPORTE.id_perfil_usoColumn] = value;
-                }
-            }
-
             public int idu_adicional_cantidad_ua {
                 get {
                     try {
@@ -14885,20 +14723,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
                 set {
                     this[this.tableTRANSPORTE.factor_proporcionColumn] = value;
-                }
-            }
-
-            public bool favorito {
-                get {
-                    try {
-                        return ((bool)(this[this.tableTRANSPORTE.favoritoColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'favorito\' in table \'TRANSPORTE\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableTRANSPORTE.favoritoColumn] = value;
                 }
             }
 
@@ -15072,14 +14896,6 @@ namespace ConversionesDatosV2.AireV2300 {
                 this[this.tableTRANSPORTE.id_ubicacionColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isid_perfil_usoNull() {
-                return this.IsNull(this.tableTRANSPORTE.id_perfil_usoColumn);
-            }
-
-            public void Setid_perfil_usoNull() {
-                this[this.tableTRANSPORTE.id_perfil_usoColumn] = global::System.Convert.DBNull;
-            }
-
             public bool Isidu_adicional_cantidad_uaNull() {
                 return this.IsNull(this.tableTRANSPORTE.idu_adicional_cantidad_uaColumn);
             }
@@ -15150,14 +14966,6 @@ namespace ConversionesDatosV2.AireV2300 {
 
             public void Setfactor_proporcionNull() {
                 this[this.tableTRANSPORTE.factor_proporcionColumn] = global::System.Convert.DBNull;
-            }
-
-            public bool IsfavoritoNull() {
-                return this.IsNull(this.tableTRANSPORTE.favoritoColumn);
-            }
-
-            public void SetfavoritoNull() {
-                this[this.tableTRANSPORTE.favoritoColumn] = global::System.Convert.DBNull;
             }
 
             public bool IscosteNull() {
