@@ -6,16 +6,16 @@ using DS2300 = ConversionesDatosV2.AireV2300.DataSetAire;
 namespace Aire.Tests.ConversionesDatosV4Tests;
 
 /// <summary>
-/// The V2 study chain (ConversionesDatosV2.CDeteccion.ConvertirEntorno): the steps read the V2
+/// The V2 chains (ConversionesDatosV2.CDeteccion): the study steps read the V2
 /// units (unidades.en.dat) from the working directory, so these tests run in the output folder.
 /// </summary>
 [Collection("DirectorioDeTrabajo")]
-public class V2EntornoTests : IDisposable
+public class CDeteccionV2Tests : IDisposable
 {
     private const short KG = 1, H = 2, T = 22;
     private readonly string anterior = Directory.GetCurrentDirectory();
 
-    public V2EntornoTests() => Directory.SetCurrentDirectory(AppContext.BaseDirectory);
+    public CDeteccionV2Tests() => Directory.SetCurrentDirectory(AppContext.BaseDirectory);
 
     public void Dispose()
     {
@@ -123,5 +123,28 @@ public class V2EntornoTests : IDisposable
 
         Assert.True(esV3);
         Assert.Equal(original.ToArray(), archivo.ToArray());
+    }
+
+    [Fact]
+    public void Las_fuentes_anteriores_a_2_3_1_0_pasan_a_unidades_por_viaje_y_categorias_por_nombre()
+    {
+        using var datos = new DataSet();
+        datos.Tables.Add("XmlVersion").Columns.Add("version");
+        datos.Tables["XmlVersion"].Rows.Add("2.3.0.0");
+        var tipos = datos.Tables.Add("TIPOTRANSPORTE");
+        foreach (var c in new[] { "id_unidad_capacidad", "id_unidad_coste_capacidad", "id_categoria" })
+            tipos.Columns.Add(c, typeof(int));
+        tipos.Rows.Add(-3, -3, 2);
+        tipos.Rows.Add(22, 9, 0);
+        var categorias = datos.Tables.Add("CATEGORIATRANSPORTE");
+        categorias.Columns.Add("id_categoria", typeof(int));
+        categorias.Columns.Add("nombre");
+        categorias.Rows.Add(2, "carretera");
+
+        CDeteccion.ConvertirFuentes(datos);
+
+        Assert.Equal(-1, tipos.Columns.IndexOf("id_categoria"));
+        Assert.Equal(new object[] { -2, -2, "carretera" }, tipos.Rows[0].ItemArray);
+        Assert.Equal(new object[] { 22, 9, "" }, tipos.Rows[1].ItemArray);
     }
 }
