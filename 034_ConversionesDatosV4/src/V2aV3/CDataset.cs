@@ -1,4 +1,5 @@
 namespace V2aV3;
+using V3 = ConversionesDatosV3.AireV3222;
 using System.Data;
 using System.IO;
 using System.Reflection;
@@ -103,7 +104,7 @@ internal class CDataset
         }
         catch (Exception ex)
         {
-    		GMsj.MsgBox.Ver(ex.Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
+    		VerError(ex.Message);
             return false;
         }
         finally
@@ -113,6 +114,10 @@ internal class CDataset
 
 		return true;
 	}
+    /// <summary>
+    /// Shows a conversion error to the user.
+    /// </summary>
+    private static void VerError(string mensaje) => GMsj.MsgBox.Ver(mensaje, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
     /// <summary>
     /// Writes each standard text as an RTF file under userdata\cvdocs\&lt;id_entorno&gt;, relative
     /// to the working directory. On success it replaces the row's archivo, which held XAML content,
@@ -309,6 +314,15 @@ internal class CDataset
             {
                 // Text drawings get full opacity, 0xFF.
                 icolor += unchecked((int)0xff000000);
+                ds3.DIBUJOS.AddDIBUJOSRow(r.x, r.y, r.ancho, r.alto, icolor, r.texto, FuenteV3(r));
+            }
+        }
+    }
+    /// <summary>
+    /// The LOGFONT of a V2 text drawing, resized for V3.
+    /// </summary>
+    private static byte[] FuenteV3(V2.DataSetAire.DIBUJOSRow r)
+    {
                 // This Verdana 16 fallback is used when the stored LOGFONT can't be read. The
                 // empty catch is what lets it through.
                 System.Drawing.Font font = new("Verdana", 16f);
@@ -326,10 +340,7 @@ internal class CDataset
                 byte[] fuente = new byte[92];
                 font18.ToLogFont(fuente);
                 font18.Dispose();
-
-                ds3.DIBUJOS.AddDIBUJOSRow(r.x, r.y, r.ancho, r.alto, icolor, r.texto, fuente);
-            }
-        }
+                return fuente;
     }
 	#endregion
 	#region Etapas
