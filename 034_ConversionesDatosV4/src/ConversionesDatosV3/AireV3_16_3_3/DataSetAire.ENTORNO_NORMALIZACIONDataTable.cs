@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Xml.Schema;
 
-namespace ConversionesDatosV3.AireV3_16_3_3;
+namespace V3aV4;
 
 public partial class DataSetAire {
 

@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace ConversionesDatosV3.AireV3_16_3_3 {
+namespace V3aV4 {
 
     [Serializable]
     [DesignerCategory("code")]
@@ -246,6 +246,12 @@ namespace ConversionesDatosV3.AireV3_16_3_3 {
             CollectionChangeEventHandler schemaChangedHandler = new CollectionChangeEventHandler(SchemaChanged);
             base.Tables.CollectionChanged += schemaChangedHandler;
             Relations.CollectionChanged += schemaChangedHandler;
+        }
+
+        private void SchemaChanged(object sender, CollectionChangeEventArgs e) {
+            if ((e.Action == CollectionChangeAction.Remove)) {
+                InitVars();
+            }
         }
 
         /// <summary>
