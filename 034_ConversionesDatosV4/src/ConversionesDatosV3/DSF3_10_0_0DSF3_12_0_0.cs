@@ -79,7 +79,7 @@ namespace ConversionesDatosV3
                 {
                     // Only rows of the "other" composition type are recoded. Every other row goes
                     // back unchanged.
-                    if (upr.id_tipo == (int)ModeloDatos3.COMPO.OTROS)
+                    if (upr.id_tipo == (int)InternalGEnums.TipoFlujo.EcoInvent)
                     {
                         // Each code falls into one of four groups. The first group is kept as it
                         // is. The second is rescaled and loses its composition rows while keeping

@@ -32,5 +32,27 @@ namespace ConversionesDatosV3
                 CambiarTablas(ref importado, nombreSubversion);
             }
         }
+
+        /// <summary>
+        /// Widens id_otros_sin_fk of the family's _UPR table from Int32 to Int64, keeping each value
+        /// (a null stays null), since the 3.13.0.0 sources read that column as a long. A family
+        /// without the table is skipped.
+        /// </summary>
+        static void CambiarTablas(ref System.Data.DataSet dsnuevo, string tabla)
+        {
+            if (dsnuevo.Tables.IndexOf(tabla + "_UPR") == -1) return;
+
+            System.Data.DataTable upr = dsnuevo.Tables[tabla + "_UPR"];
+            // A column's type cannot change once the table holds rows, so the new column is filled
+            // beside the old one and takes its name afterwards.
+            upr.Columns.Add("id_otros_sin_fk2", typeof(System.Int64));
+            foreach (System.Data.DataRow dr in upr.Rows)
+            {
+                if (!dr.IsNull("id_otros_sin_fk"))
+                    dr["id_otros_sin_fk2"] = (System.Int64)(int)dr["id_otros_sin_fk"];
+            }
+            upr.Columns.Remove("id_otros_sin_fk");
+            upr.Columns["id_otros_sin_fk2"].ColumnName = "id_otros_sin_fk";
+        }
     }
 }

@@ -4106,6 +4106,7 @@ namespace ConversionesDatosV3.AireV31200 {
         public partial class HOJACALCULOSDataTable : global::System.Data.TypedTableBase<HOJACALCULOSRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columntotal;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanging;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanged;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowDeleting;
@@ -4136,6 +4137,12 @@ namespace ConversionesDatosV3.AireV31200 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn totalColumn {
+                get {
+                    return this.columntotal;
                 }
             }
 
@@ -4173,11 +4180,14 @@ namespace ConversionesDatosV3.AireV31200 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columntotal = base.Columns["total"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntotal);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -4250,6 +4260,28 @@ namespace ConversionesDatosV3.AireV31200 {
                 set {
                     this[this.tableHOJACALCULOS.idColumn] = value;
                 }
+            }
+
+            public double total {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.totalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'total\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.totalColumn] = value;
+                }
+            }
+
+            public bool IstotalNull() {
+                return this.IsNull(this.tableHOJACALCULOS.totalColumn);
+            }
+
+            public void SettotalNull() {
+                this[this.tableHOJACALCULOS.totalColumn] = global::System.Convert.DBNull;
             }
 
         }
