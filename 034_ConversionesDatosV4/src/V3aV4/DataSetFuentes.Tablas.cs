@@ -2748,7 +2748,7 @@ namespace V3aV4 {
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(ulong), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
                 this.columnid_dataset = new global::System.Data.DataColumn("id_dataset", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_dataset);
@@ -2814,10 +2814,10 @@ namespace V3aV4 {
                 this.tableCOMPUESTO = ((COMPUESTODataTable)(this.Table));
             }
 
-            public int id {
+            public ulong id {
                 get {
                     try {
-                        return ((int)(this[this.tableCOMPUESTO.idColumn]));
+                        return ((ulong)(this[this.tableCOMPUESTO.idColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'COMPUESTO\' is DBNull.", e);
