@@ -10,18 +10,12 @@ namespace ConversionesDatosV3
     partial class DS3_12_2_2DS3_13_0_0
     {
         /// <summary>
-        /// Every quantity still linked to a spreadsheet takes the sheet's total and loses the link,
-        /// in each table with an idt_cantidad column.
+        /// Stamps 3.13.0.0. The study schema is the same in 3.12.2.2 and 3.13.0.0 (same tables and
+        /// relations), so nothing else is derivable here: spreadsheet links stay as they are, as the
+        /// later schemas still hold them.
         /// </summary>
         public static void ConvertirEntorno(ref AireV31200.DataSetAire dsantiguo)
         {
-            foreach (DataTable t in dsantiguo.Tables)
-            {
-                if (t.TableName == "HOJACALCULOS" || t.Columns.IndexOf("idt_cantidad") == -1)
-                    continue;
-                foreach (DataRow r in t.Rows)
-                    ConvertirHojaCalculo(dsantiguo, r);
-            }
             dsantiguo.VERSION.Rows[0][0] = "3.13.0.0";
         }
 
