@@ -2852,65 +2852,65 @@ namespace ConversionesDatosV2.AireV2300 {
                 base.Columns.Add(this.columncantidad1);
                 this.columnconcepto1 = new global::System.Data.DataColumn("concepto1", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto1);
-                this.columnoperador1 = new global::System.Data.DataColumn("operador1", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador1 = new global::System.Data.DataColumn("operador1", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador1);
                 this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad2);
                 this.columnconcepto2 = new global::System.Data.DataColumn("concepto2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto2);
-                this.columnoperador2 = new global::System.Data.DataColumn("operador2", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador2 = new global::System.Data.DataColumn("operador2", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador2);
                 this.columncantidad3 = new global::System.Data.DataColumn("cantidad3", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad3);
                 this.columnconcepto3 = new global::System.Data.DataColumn("concepto3", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto3);
-                this.columnoperador3 = new global::System.Data.DataColumn("operador3", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador3 = new global::System.Data.DataColumn("operador3", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador3);
                 this.columncantidad4 = new global::System.Data.DataColumn("cantidad4", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad4);
                 this.columnconcepto4 = new global::System.Data.DataColumn("concepto4", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto4);
-                this.columnoperador4 = new global::System.Data.DataColumn("operador4", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador4 = new global::System.Data.DataColumn("operador4", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador4);
                 this.columncantidad5 = new global::System.Data.DataColumn("cantidad5", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad5);
                 this.columnconcepto5 = new global::System.Data.DataColumn("concepto5", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto5);
-                this.columnoperador5 = new global::System.Data.DataColumn("operador5", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador5 = new global::System.Data.DataColumn("operador5", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador5);
                 this.columncantidad6 = new global::System.Data.DataColumn("cantidad6", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad6);
                 this.columnconcepto6 = new global::System.Data.DataColumn("concepto6", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto6);
-                this.columnoperador6 = new global::System.Data.DataColumn("operador6", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador6 = new global::System.Data.DataColumn("operador6", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador6);
                 this.columncantidad7 = new global::System.Data.DataColumn("cantidad7", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad7);
                 this.columnconcepto7 = new global::System.Data.DataColumn("concepto7", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto7);
-                this.columnoperador7 = new global::System.Data.DataColumn("operador7", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador7 = new global::System.Data.DataColumn("operador7", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador7);
                 this.columncantidad8 = new global::System.Data.DataColumn("cantidad8", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad8);
                 this.columnconcepto8 = new global::System.Data.DataColumn("concepto8", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto8);
-                this.columnoperador8 = new global::System.Data.DataColumn("operador8", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador8 = new global::System.Data.DataColumn("operador8", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador8);
                 this.columncantidad9 = new global::System.Data.DataColumn("cantidad9", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad9);
                 this.columnconcepto9 = new global::System.Data.DataColumn("concepto9", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto9);
-                this.columnoperador9 = new global::System.Data.DataColumn("operador9", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador9 = new global::System.Data.DataColumn("operador9", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador9);
                 this.columnconcepto10 = new global::System.Data.DataColumn("concepto10", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto10);
-                this.columnoperador10 = new global::System.Data.DataColumn("operador10", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador10 = new global::System.Data.DataColumn("operador10", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador10);
                 this.columncantidad10 = new global::System.Data.DataColumn("cantidad10", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad10);
                 this.columnconcepto11 = new global::System.Data.DataColumn("concepto11", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto11);
-                this.columnoperador11 = new global::System.Data.DataColumn("operador11", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador11 = new global::System.Data.DataColumn("operador11", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador11);
                 this.columncantidad11 = new global::System.Data.DataColumn("cantidad11", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad11);
@@ -3048,13 +3048,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador1 {
+            public int operador1 {
                 get {
-                    if (this.Isoperador1Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador1Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador1Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador1\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3090,13 +3090,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador2 {
+            public int operador2 {
                 get {
-                    if (this.Isoperador2Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador2Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador2Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador2\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3132,13 +3132,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador3 {
+            public int operador3 {
                 get {
-                    if (this.Isoperador3Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador3Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador3Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador3\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3174,13 +3174,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador4 {
+            public int operador4 {
                 get {
-                    if (this.Isoperador4Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador4Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador4Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador4\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3216,13 +3216,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador5 {
+            public int operador5 {
                 get {
-                    if (this.Isoperador5Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador5Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador5Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador5\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3258,13 +3258,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador6 {
+            public int operador6 {
                 get {
-                    if (this.Isoperador6Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador6Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador6Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador6\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3300,13 +3300,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador7 {
+            public int operador7 {
                 get {
-                    if (this.Isoperador7Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador7Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador7Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador7\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3342,13 +3342,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador8 {
+            public int operador8 {
                 get {
-                    if (this.Isoperador8Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador8Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador8Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador8\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3384,13 +3384,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador9 {
+            public int operador9 {
                 get {
-                    if (this.Isoperador9Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador9Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador9Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador9\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3412,13 +3412,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador10 {
+            public int operador10 {
                 get {
-                    if (this.Isoperador10Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador10Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador10Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador10\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -3454,13 +3454,13 @@ namespace ConversionesDatosV2.AireV2300 {
                 }
             }
 
-            public string operador11 {
+            public int operador11 {
                 get {
-                    if (this.Isoperador11Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador11Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador11Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador11\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {

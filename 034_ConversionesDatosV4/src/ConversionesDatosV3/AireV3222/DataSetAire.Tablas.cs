@@ -8601,7 +8601,7 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public HOJACALCULOSRow AddHOJACALCULOSRow(string descripcion, double total, double cantidad1, string concepto1, string operador1, double cantidad2, string concepto2, string operador2, double cantidad3, string concepto3, string operador3, double cantidad4, string concepto4, string operador4, double cantidad5, string concepto5, string operador5, double cantidad6, string concepto6, string operador6, double cantidad7, string concepto7, string operador7, double cantidad8, string concepto8, string operador8, double cantidad9, string concepto9, string operador9, double cantidad10, string concepto10, string operador10, double cantidad11, string concepto11, string operador11, double cantidad12, string concepto12) {
+            public HOJACALCULOSRow AddHOJACALCULOSRow(string descripcion, double total, double cantidad1, string concepto1, int operador1, double cantidad2, string concepto2, int operador2, double cantidad3, string concepto3, int operador3, double cantidad4, string concepto4, int operador4, double cantidad5, string concepto5, int operador5, double cantidad6, string concepto6, int operador6, double cantidad7, string concepto7, int operador7, double cantidad8, string concepto8, int operador8, double cantidad9, string concepto9, int operador9, double cantidad10, string concepto10, int operador10, double cantidad11, string concepto11, int operador11, double cantidad12, string concepto12) {
                 HOJACALCULOSRow rowHOJACALCULOSRow = ((HOJACALCULOSRow)(this.NewRow()));
                 object[] columnValuesArray = new object[this.Columns.Count];
                 columnValuesArray[this.columndescripcion.Ordinal] = descripcion;
@@ -8713,7 +8713,7 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columndescripcion);
                 this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntotal);
-                this.columnoperador1 = new global::System.Data.DataColumn("operador1", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador1 = new global::System.Data.DataColumn("operador1", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador1);
                 this.columncantidad1 = new global::System.Data.DataColumn("cantidad1", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad1);
@@ -8721,25 +8721,25 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnconcepto1);
                 this.columnconcepto2 = new global::System.Data.DataColumn("concepto2", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto2);
-                this.columnoperador2 = new global::System.Data.DataColumn("operador2", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador2 = new global::System.Data.DataColumn("operador2", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador2);
                 this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad2);
                 this.columnconcepto3 = new global::System.Data.DataColumn("concepto3", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto3);
-                this.columnoperador3 = new global::System.Data.DataColumn("operador3", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador3 = new global::System.Data.DataColumn("operador3", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador3);
                 this.columncantidad3 = new global::System.Data.DataColumn("cantidad3", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad3);
                 this.columnconcepto4 = new global::System.Data.DataColumn("concepto4", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto4);
-                this.columnoperador4 = new global::System.Data.DataColumn("operador4", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador4 = new global::System.Data.DataColumn("operador4", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador4);
                 this.columncantidad4 = new global::System.Data.DataColumn("cantidad4", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad4);
                 this.columnconcepto5 = new global::System.Data.DataColumn("concepto5", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto5);
-                this.columnoperador5 = new global::System.Data.DataColumn("operador5", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador5 = new global::System.Data.DataColumn("operador5", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador5);
                 this.columncantidad5 = new global::System.Data.DataColumn("cantidad5", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad5);
@@ -8747,37 +8747,37 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columncantidad6);
                 this.columnconcepto6 = new global::System.Data.DataColumn("concepto6", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto6);
-                this.columnoperador6 = new global::System.Data.DataColumn("operador6", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador6 = new global::System.Data.DataColumn("operador6", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador6);
                 this.columncantidad7 = new global::System.Data.DataColumn("cantidad7", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad7);
                 this.columnconcepto7 = new global::System.Data.DataColumn("concepto7", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto7);
-                this.columnoperador7 = new global::System.Data.DataColumn("operador7", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador7 = new global::System.Data.DataColumn("operador7", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador7);
                 this.columncantidad8 = new global::System.Data.DataColumn("cantidad8", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad8);
                 this.columnconcepto8 = new global::System.Data.DataColumn("concepto8", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto8);
-                this.columnoperador8 = new global::System.Data.DataColumn("operador8", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador8 = new global::System.Data.DataColumn("operador8", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador8);
                 this.columncantidad9 = new global::System.Data.DataColumn("cantidad9", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad9);
                 this.columnconcepto9 = new global::System.Data.DataColumn("concepto9", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto9);
-                this.columnoperador9 = new global::System.Data.DataColumn("operador9", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador9 = new global::System.Data.DataColumn("operador9", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador9);
                 this.columncantidad10 = new global::System.Data.DataColumn("cantidad10", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad10);
                 this.columnconcepto10 = new global::System.Data.DataColumn("concepto10", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto10);
-                this.columnoperador10 = new global::System.Data.DataColumn("operador10", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador10 = new global::System.Data.DataColumn("operador10", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador10);
                 this.columncantidad11 = new global::System.Data.DataColumn("cantidad11", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad11);
                 this.columnconcepto11 = new global::System.Data.DataColumn("concepto11", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnconcepto11);
-                this.columnoperador11 = new global::System.Data.DataColumn("operador11", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnoperador11 = new global::System.Data.DataColumn("operador11", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnoperador11);
                 this.columncantidad12 = new global::System.Data.DataColumn("cantidad12", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad12);
@@ -8888,13 +8888,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador1 {
+            public int operador1 {
                 get {
-                    if (this.Isoperador1Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador1Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador1Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador1\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -8944,13 +8944,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador2 {
+            public int operador2 {
                 get {
-                    if (this.Isoperador2Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador2Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador2Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador2\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -8986,13 +8986,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador3 {
+            public int operador3 {
                 get {
-                    if (this.Isoperador3Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador3Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador3Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador3\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -9028,13 +9028,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador4 {
+            public int operador4 {
                 get {
-                    if (this.Isoperador4Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador4Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador4Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador4\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -9070,13 +9070,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador5 {
+            public int operador5 {
                 get {
-                    if (this.Isoperador5Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador5Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador5Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador5\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -9126,13 +9126,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador6 {
+            public int operador6 {
                 get {
-                    if (this.Isoperador6Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador6Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador6Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador6\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -9168,13 +9168,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador7 {
+            public int operador7 {
                 get {
-                    if (this.Isoperador7Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador7Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador7Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador7\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -9210,13 +9210,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador8 {
+            public int operador8 {
                 get {
-                    if (this.Isoperador8Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador8Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador8Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador8\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -9252,13 +9252,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador9 {
+            public int operador9 {
                 get {
-                    if (this.Isoperador9Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador9Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador9Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador9\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -9294,13 +9294,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador10 {
+            public int operador10 {
                 get {
-                    if (this.Isoperador10Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador10Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador10Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador10\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {
@@ -9336,13 +9336,13 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public string operador11 {
+            public int operador11 {
                 get {
-                    if (this.Isoperador11Null()) {
-                        return string.Empty;
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador11Column]));
                     }
-                    else {
-                        return ((string)(this[this.tableHOJACALCULOS.operador11Column]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador11\' in table \'HOJACALCULOS\' is DBNull.", e);
                     }
                 }
                 set {

@@ -5988,6 +5988,10 @@ namespace ConversionesDatosV3.AireV3280 {
         public partial class HOJACALCULOS_CELDADataTable : global::System.Data.TypedTableBase<HOJACALCULOS_CELDARow> {
 
             private global::System.Data.DataColumn columnid_calculo;
+            private global::System.Data.DataColumn columnidx;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnconcepto;
+            private global::System.Data.DataColumn columnoperador;
             public event HOJACALCULOS_CELDARowChangeEventHandler HOJACALCULOS_CELDARowChanging;
             public event HOJACALCULOS_CELDARowChangeEventHandler HOJACALCULOS_CELDARowChanged;
             public event HOJACALCULOS_CELDARowChangeEventHandler HOJACALCULOS_CELDARowDeleting;
@@ -6021,6 +6025,30 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn idxColumn {
+                get {
+                    return this.columnidx;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn conceptoColumn {
+                get {
+                    return this.columnconcepto;
+                }
+            }
+
+            public global::System.Data.DataColumn operadorColumn {
+                get {
+                    return this.columnoperador;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6038,6 +6066,12 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.Rows.Add(row);
             }
 
+            public HOJACALCULOS_CELDARow FindByid_calculoidx(int id_calculo, int idx) {
+                return ((HOJACALCULOS_CELDARow)(this.Rows.Find(new object[] {
+                            id_calculo,
+                            idx})));
+            }
+
             public override global::System.Data.DataTable Clone() {
                 HOJACALCULOS_CELDADataTable cln = ((HOJACALCULOS_CELDADataTable)(base.Clone()));
                 cln.InitVars();
@@ -6050,11 +6084,28 @@ namespace ConversionesDatosV3.AireV3280 {
 
             internal void InitVars() {
                 this.columnid_calculo = base.Columns["id_calculo"];
+                this.columnidx = base.Columns["idx"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnconcepto = base.Columns["concepto"];
+                this.columnoperador = base.Columns["operador"];
             }
 
             private void InitClass() {
                 this.columnid_calculo = new global::System.Data.DataColumn("id_calculo", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_calculo);
+                this.columnidx = new global::System.Data.DataColumn("idx", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidx);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnconcepto = new global::System.Data.DataColumn("concepto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto);
+                this.columnoperador = new global::System.Data.DataColumn("operador", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnid_calculo,
+                                this.columnidx}, true));
+                this.columnid_calculo.AllowDBNull = false;
+                this.columnidx.AllowDBNull = false;
             }
 
             public HOJACALCULOS_CELDARow NewHOJACALCULOS_CELDARow() {
@@ -6097,6 +6148,22 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public HOJACALCULOS_CELDARow AddHOJACALCULOS_CELDARow(HOJACALCULOSRow parentHOJACALCULOSRowByFK_HOJACALCULOS_HOJACALCULO_CELDA, int idx, double cantidad, string concepto, byte operador) {
+                HOJACALCULOS_CELDARow rowHOJACALCULOS_CELDARow = ((HOJACALCULOS_CELDARow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        null,
+                        idx,
+                        cantidad,
+                        concepto,
+                        operador};
+                if ((parentHOJACALCULOSRowByFK_HOJACALCULOS_HOJACALCULO_CELDA != null)) {
+                    columnValuesArray[0] = parentHOJACALCULOSRowByFK_HOJACALCULOS_HOJACALCULO_CELDA[0];
+                }
+                rowHOJACALCULOS_CELDARow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHOJACALCULOS_CELDARow);
+                return rowHOJACALCULOS_CELDARow;
+            }
+
             public void RemoveHOJACALCULOS_CELDARow(HOJACALCULOS_CELDARow row) {
                 this.Rows.Remove(row);
             }
@@ -6125,12 +6192,84 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
-            public bool Isid_calculoNull() {
-                return this.IsNull(this.tableHOJACALCULOS_CELDA.id_calculoColumn);
+            public int idx {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS_CELDA.idxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idx\' in table \'HOJACALCULOS_CELDA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS_CELDA.idxColumn] = value;
+                }
             }
 
-            public void Setid_calculoNull() {
-                this[this.tableHOJACALCULOS_CELDA.id_calculoColumn] = global::System.Convert.DBNull;
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS_CELDA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'HOJACALCULOS_CELDA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS_CELDA.cantidadColumn] = value;
+                }
+            }
+
+            public string concepto {
+                get {
+                    if (this.IsconceptoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS_CELDA.conceptoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS_CELDA.conceptoColumn] = value;
+                }
+            }
+
+            public byte operador {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS_CELDA.operadorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador\' in table \'HOJACALCULOS_CELDA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS_CELDA.operadorColumn] = value;
+                }
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableHOJACALCULOS_CELDA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableHOJACALCULOS_CELDA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsconceptoNull() {
+                return this.IsNull(this.tableHOJACALCULOS_CELDA.conceptoColumn);
+            }
+
+            public void SetconceptoNull() {
+                this[this.tableHOJACALCULOS_CELDA.conceptoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsoperadorNull() {
+                return this.IsNull(this.tableHOJACALCULOS_CELDA.operadorColumn);
+            }
+
+            public void SetoperadorNull() {
+                this[this.tableHOJACALCULOS_CELDA.operadorColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6162,6 +6301,8 @@ namespace ConversionesDatosV3.AireV3280 {
         public partial class HOJACALCULOSDataTable : global::System.Data.TypedTableBase<HOJACALCULOSRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columntotal;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanging;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanged;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowDeleting;
@@ -6192,6 +6333,18 @@ namespace ConversionesDatosV3.AireV3280 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn totalColumn {
+                get {
+                    return this.columntotal;
                 }
             }
 
@@ -6229,11 +6382,20 @@ namespace ConversionesDatosV3.AireV3280 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columntotal = base.Columns["total"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntotal);
+                this.columnid.AutoIncrement = true;
+                this.columnid.AutoIncrementSeed = -1;
+                this.columnid.AutoIncrementStep = -1;
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -6280,6 +6442,17 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public HOJACALCULOSRow AddHOJACALCULOSRow(string descripcion, double total) {
+                HOJACALCULOSRow rowHOJACALCULOSRow = ((HOJACALCULOSRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        null,
+                        descripcion,
+                        total};
+                rowHOJACALCULOSRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowHOJACALCULOSRow);
+                return rowHOJACALCULOSRow;
+            }
+
             public void RemoveHOJACALCULOSRow(HOJACALCULOSRow row) {
                 this.Rows.Remove(row);
             }
@@ -6306,6 +6479,50 @@ namespace ConversionesDatosV3.AireV3280 {
                 set {
                     this[this.tableHOJACALCULOS.idColumn] = value;
                 }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.descripcionColumn] = value;
+                }
+            }
+
+            public double total {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.totalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'total\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.totalColumn] = value;
+                }
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableHOJACALCULOS.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableHOJACALCULOS.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstotalNull() {
+                return this.IsNull(this.tableHOJACALCULOS.totalColumn);
+            }
+
+            public void SettotalNull() {
+                this[this.tableHOJACALCULOS.totalColumn] = global::System.Convert.DBNull;
             }
 
         }
