@@ -6,54 +6,49 @@ using DS3161 = ConversionesDatosV3.AireV3_16_1_2.DataSetAire;
 namespace Aire.Tests.ConversionesDatosV4Tests;
 
 /// <summary>
-/// The V3 import below its windows: a study saved by Aire 3.16.0.0 climbs the V3 chain to 3.16.3.3
+/// The V3 import below its windows: a study saved by Aire 3.14 climbs the V3 chain to 3.16.3.3
 /// and migrates to the 3.18 model; the sources climb their own chain; data newer than the program
 /// is refused.
 /// </summary>
 public class CDeteccionV3Tests
 {
     /// <summary>
-    /// A 3.16.0.0 study: the study element and one part holding 2.5 kg of the user material -17;
-    /// with conAgregado the part also holds 3 units of the aggregated element 2.
+    /// A study of the given version in the schema that reads it: the study element and one part
+    /// holding 2.5 kg of the user material -17; with conAgregado the part also holds 3 units of the
+    /// aggregated element 2. Before 3.16.0.0 the two labels are named ubicacion and productoservicio.
     /// </summary>
-    static byte[] Estudio3160(string version, bool conAgregado = false)
+    static byte[] Estudio(DataSet ds, string version, bool conAgregado = false)
     {
-        var ds = new DS3161();
-        var en = ds.ENTORNO.NewENTORNORow();
-        en.id = 4; en.fecha = new DateTime(2020, 1, 2); en.unidad_funcional = "1 kg"; en.version = 1;
-        en.id_hcarbono = 0; en.id_hagua = 0; en.id_hambiental = 0; en.etiqueta1 = ""; en.etiqueta2 = ""; en.autor = "";
-        ds.ENTORNO.AddENTORNORow(en);
-        var v = ds.VERSION.NewVERSIONRow(); v.id = version; v.hcarbono = false; ds.VERSION.AddVERSIONRow(v);
+        bool v314 = ds is ConversionesDatosV3.AireV31300.DataSetAire;
+        Fila(ds, "ENTORNO", ("id", 4), ("fecha", new DateTime(2020, 1, 2)), ("unidad_funcional", "1 kg"), ("version", 1), ("id_hcarbono", 0),
+            ("id_hagua", 0), ("id_hambiental", 0), (v314 ? "ubicacion" : "etiqueta1", ""), (v314 ? "productoservicio" : "etiqueta2", ""), ("autor", ""));
+        Fila(ds, "VERSION", ("id", version), ("hcarbono", false));
         foreach (int id in conAgregado ? new[] { 0, 1, 2 } : new[] { 0, 1 })
-        {
-            var el = ds.ELEMENTO.NewELEMENTORow();
-            el.id = id; el.tipo = 1; el.x = 0; el.y = 0; el.color = 0; el.nombre = id == 0 ? "Estudio" : "Pieza";
-            el.descripcion = ""; el.notas = ""; el.asignacion = 1; el.repeticiones = 1;
-            ds.ELEMENTO.AddELEMENTORow(el);
-        }
-        var eq = ds.EQUIVALENCIAUNIDADES.NewEQUIVALENCIAUNIDADESRow();
-        eq.unidades_funcionales = 1; eq.cantidad = 1; eq.idu_cantidad = 33; eq.descripcion = "";
-        ds.EQUIVALENCIAUNIDADES.AddEQUIVALENCIAUNIDADESRow(eq);
-        var mp = ds.MATERIAPRIMA.NewMATERIAPRIMARow();
-        mp.id_elemento = 1; mp.id_materiaprima = -17; mp.nombre = "Acero"; mp.descripcion = ""; mp.interno = false;
-        mp.cantidad = 2.5; mp.idu_cantidad = 33; mp.cantidad_ua = 0; mp.idu_cantidad_ua = 33;
-        mp.asignacion = 1; mp.coste = 0; mp.idu_coste = 9; mp.calidad = 0;
-        ds.MATERIAPRIMA.AddMATERIAPRIMARow(mp);
+            Fila(ds, "ELEMENTO", ("id", id), ("tipo", 1), ("x", 0), ("y", 0), ("color", 0), ("nombre", id == 0 ? "Estudio" : "Pieza"),
+                ("descripcion", ""), ("notas", ""), ("asignacion", 1), ("repeticiones", 1));
+        Fila(ds, "EQUIVALENCIAUNIDADES", ("unidades_funcionales", 1), ("cantidad", 1), ("idu_cantidad", 33), ("descripcion", ""));
+        Fila(ds, "MATERIAPRIMA", ("id_elemento", 1), ("id_materiaprima", -17), ("nombre", "Acero"), ("descripcion", ""), ("interno", false),
+            ("cantidad", 2.5), ("idu_cantidad", 33), ("cantidad_ua", 0), ("idu_cantidad_ua", 33), ("asignacion", 1), ("coste", 0),
+            ("idu_coste", 9), ("calidad", 0));
         if (conAgregado)
-        {
-            var ec = ds.ECOINVENT.NewECOINVENTRow();
-            ec.id = 0; ec.id_elemento = 1; ec.id_agregado = 2; ec.id_tipo_agregado = 1; ec.nombre = ""; ec.descripcion = "";
-            ec.interno = false; ec.electricidad = true; ec.cantidad = 3; ec.idu_cantidad = 33; ec.cantidad_ua = 0;
-            ec.idu_cantidad_ua = 33; ec.asignacion = 1; ec.coste = 0; ec.idu_coste = 9; ec.calidad = 0;
-            ds.ECOINVENT.AddECOINVENTRow(ec);
-        }
+            Fila(ds, "ECOINVENT", ("id", 0), ("id_elemento", 1), ("id_agregado", 2), ("id_tipo_agregado", 1), ("nombre", ""), ("descripcion", ""),
+                ("interno", false), ("electricidad", true), ("cantidad", 3), ("idu_cantidad", 33), ("cantidad_ua", 0), ("idu_cantidad_ua", 33),
+                ("asignacion", 1), ("coste", 0), ("idu_coste", 9), ("calidad", 0));
         using var ms = new MemoryStream();
         ds.WriteXml(ms);
         return ms.ToArray();
     }
 
+    static void Fila(DataSet ds, string tabla, params (string columna, object valor)[] valores)
+    {
+        DataRow r = ds.Tables[tabla]!.NewRow();
+        foreach (var (columna, valor) in valores)
+            r[columna] = valor;
+        ds.Tables[tabla]!.Rows.Add(r);
+    }
+
     [Fact]
-    public void Un_estudio_3_16_0_0_sube_a_3_16_3_3_y_pasa_al_modelo_318_con_su_material()
+    public void Un_estudio_3_14_0_0_sube_a_3_16_3_3_y_pasa_al_modelo_318_con_su_material()
     {
         var fuentes = new V3aV4.DataSetFuentes();
         fuentes.CompletarEsquema();
@@ -64,11 +59,11 @@ public class CDeteccionV3Tests
         mpf.AddFUENTE_NORMALRow(f);
         DataSet datos = fuentes;
         datos.Tables.Add("ENTORNO").Columns.Add("datos", typeof(byte[]));
-        datos.Tables["ENTORNO"]!.Rows.Add(new object[] { Estudio3160("3.16.0.0") });
+        datos.Tables["ENTORNO"]!.Rows.Add(new object[] { Estudio(new ConversionesDatosV3.AireV31300.DataSetAire(), "3.14.0.0") });
         List<V3aV4.DataSetAire> entornos = [];
 
         V3aV4.CImportar.PrecargarEntornos(datos, ref entornos);
-        CDeteccion.ConvertirFuentes(ref datos, "3.16.0.0", "3.16.3.3");
+        CDeteccion.ConvertirFuentes(ref datos, "3.14.0.0", "3.16.3.3");
         var v4 = new DataSetsBase.ModeloExportar();
         new V3aV4.CModificarBD(entornos, datos, v4).Procesar();
 
@@ -83,7 +78,7 @@ public class CDeteccionV3Tests
     public void Un_ecoinvent_agregado_de_3_16_0_0_pasa_a_la_tabla_de_agregados_con_su_unidad()
     {
         var archivo = new MemoryStream();
-        archivo.Write(Estudio3160("3.16.0.0", conAgregado: true));
+        archivo.Write(Estudio(new DS3161(), "3.16.0.0", conAgregado: true));
         archivo.Seek(0, SeekOrigin.Begin);
 
         CDeteccion.ConvertirEntorno(archivo, "3.16.3.3");
@@ -128,7 +123,7 @@ public class CDeteccionV3Tests
     [Fact]
     public void Un_estudio_de_una_version_posterior_al_programa_se_rechaza()
     {
-        var archivo = new MemoryStream(Estudio3160("3.17.0.0"));
+        var archivo = new MemoryStream(Estudio(new DS3161(), "3.17.0.0"));
 
         Assert.Throws<Exception>(() => CDeteccion.ConvertirEntorno(archivo, "3.16.3.3"));
     }

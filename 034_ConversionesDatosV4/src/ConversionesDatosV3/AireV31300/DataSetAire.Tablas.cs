@@ -373,11 +373,23 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class MATERIAPRIMADataTable : global::System.Data.TypedTableBase<MATERIAPRIMARow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_cantidad;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_materiaprima;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanging;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanged;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowDeleting;
@@ -405,21 +417,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_asignacionColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidadColumn {
-                get {
-                    return this.columnidt_cantidad;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
-                get {
-                    return this.columnidt_cantidad_ua;
+                    return this.columnidt_asignacion;
                 }
             }
 
@@ -429,9 +429,93 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_asignacionColumn {
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
                 get {
-                    return this.columnidt_asignacion;
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidadColumn {
+                get {
+                    return this.columnidt_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn id_materiaprimaColumn {
+                get {
+                    return this.columnid_materiaprima;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
                 }
             }
 
@@ -463,24 +547,60 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_materiaprima = base.Columns["id_materiaprima"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid_materiaprima = new global::System.Data.DataColumn("id_materiaprima", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_materiaprima);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public MATERIAPRIMARow NewMATERIAPRIMARow() {
@@ -537,45 +657,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableMATERIAPRIMA = ((MATERIAPRIMADataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_asignacion {
                 get {
                     try {
-                        return ((int)(this[this.tableMATERIAPRIMA.id_elementoColumn]));
+                        return ((int)(this[this.tableMATERIAPRIMA.idt_asignacionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'MATERIAPRIMA\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableMATERIAPRIMA.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_cantidad {
-                get {
-                    try {
-                        return ((int)(this[this.tableMATERIAPRIMA.idt_cantidadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableMATERIAPRIMA.idt_cantidadColumn] = value;
-                }
-            }
-
-            public int idt_cantidad_ua {
-                get {
-                    try {
-                        return ((int)(this[this.tableMATERIAPRIMA.idt_cantidad_uaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableMATERIAPRIMA.idt_cantidad_uaColumn] = value;
+                    this[this.tableMATERIAPRIMA.idt_asignacionColumn] = value;
                 }
             }
 
@@ -593,42 +685,222 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_asignacion {
+            public int idt_cantidad_ua {
                 get {
                     try {
-                        return ((int)(this[this.tableMATERIAPRIMA.idt_asignacionColumn]));
+                        return ((int)(this[this.tableMATERIAPRIMA.idt_cantidad_uaColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableMATERIAPRIMA.idt_asignacionColumn] = value;
+                    this[this.tableMATERIAPRIMA.idt_cantidad_uaColumn] = value;
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableMATERIAPRIMA.id_elementoColumn);
+            public int idt_cantidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.idt_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idt_cantidadColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableMATERIAPRIMA.id_elementoColumn] = global::System.Convert.DBNull;
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.id_elementoColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableMATERIAPRIMA.idt_cantidadColumn);
+            public int id_materiaprima {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.id_materiaprimaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_materiaprima\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = value;
+                }
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableMATERIAPRIMA.idt_cantidadColumn] = global::System.Convert.DBNull;
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.nombreColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableMATERIAPRIMA.idt_cantidad_uaColumn);
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.descripcionColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableMATERIAPRIMA.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMATERIAPRIMA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableMATERIAPRIMA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.calidadColumn] = value;
+                }
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableMATERIAPRIMA.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isidt_costeNull() {
@@ -639,12 +911,124 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableMATERIAPRIMA.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_asignacionNull() {
-                return this.IsNull(this.tableMATERIAPRIMA.idt_asignacionColumn);
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idt_cantidad_uaColumn);
             }
 
-            public void Setidt_asignacionNull() {
-                this[this.tableMATERIAPRIMA.idt_asignacionColumn] = global::System.Convert.DBNull;
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableMATERIAPRIMA.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableMATERIAPRIMA.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_materiaprimaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.id_materiaprimaColumn);
+            }
+
+            public void Setid_materiaprimaNull() {
+                this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableMATERIAPRIMA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableMATERIAPRIMA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableMATERIAPRIMA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableMATERIAPRIMA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableMATERIAPRIMA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableMATERIAPRIMA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableMATERIAPRIMA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableMATERIAPRIMA.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -675,6 +1059,16 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class DIBUJOSDataTable : global::System.Data.TypedTableBase<DIBUJOSRow> {
 
+            private global::System.Data.DataColumn columnancho;
+            private global::System.Data.DataColumn columnalto;
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnfondo;
+            private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columntexto;
+            private global::System.Data.DataColumn columnfuente;
+            private global::System.Data.DataColumn columnposicion;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanging;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanged;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowDeleting;
@@ -700,6 +1094,66 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn anchoColumn {
+                get {
+                    return this.columnancho;
+                }
+            }
+
+            public global::System.Data.DataColumn altoColumn {
+                get {
+                    return this.columnalto;
+                }
+            }
+
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn fondoColumn {
+                get {
+                    return this.columnfondo;
+                }
+            }
+
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn textoColumn {
+                get {
+                    return this.columntexto;
+                }
+            }
+
+            public global::System.Data.DataColumn fuenteColumn {
+                get {
+                    return this.columnfuente;
+                }
+            }
+
+            public global::System.Data.DataColumn posicionColumn {
+                get {
+                    return this.columnposicion;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -730,9 +1184,39 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
+                this.columnancho = base.Columns["ancho"];
+                this.columnalto = base.Columns["alto"];
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columnid = base.Columns["id"];
+                this.columnfondo = base.Columns["fondo"];
+                this.columncolor = base.Columns["color"];
+                this.columntexto = base.Columns["texto"];
+                this.columnfuente = base.Columns["fuente"];
+                this.columnposicion = base.Columns["posicion"];
             }
 
             private void InitClass() {
+                this.columnancho = new global::System.Data.DataColumn("ancho", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnancho);
+                this.columnalto = new global::System.Data.DataColumn("alto", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnalto);
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnfondo = new global::System.Data.DataColumn("fondo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfondo);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
+                this.columntexto = new global::System.Data.DataColumn("texto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntexto);
+                this.columnfuente = new global::System.Data.DataColumn("fuente", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfuente);
+                this.columnposicion = new global::System.Data.DataColumn("posicion", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnposicion);
             }
 
             public DIBUJOSRow NewDIBUJOSRow() {
@@ -789,6 +1273,226 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableDIBUJOS = ((DIBUJOSDataTable)(this.Table));
             }
 
+            public double ancho {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.anchoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ancho\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.anchoColumn] = value;
+                }
+            }
+
+            public double alto {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.altoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'alto\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.altoColumn] = value;
+                }
+            }
+
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.yColumn] = value;
+                }
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableDIBUJOS.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.idColumn] = value;
+                }
+            }
+
+            public int fondo {
+                get {
+                    try {
+                        return ((int)(this[this.tableDIBUJOS.fondoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'fondo\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.fondoColumn] = value;
+                }
+            }
+
+            public uint color {
+                get {
+                    try {
+                        return ((uint)(this[this.tableDIBUJOS.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.colorColumn] = value;
+                }
+            }
+
+            public string texto {
+                get {
+                    if (this.IstextoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDIBUJOS.textoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.textoColumn] = value;
+                }
+            }
+
+            public string fuente {
+                get {
+                    if (this.IsfuenteNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDIBUJOS.fuenteColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.fuenteColumn] = value;
+                }
+            }
+
+            public byte posicion {
+                get {
+                    try {
+                        return ((byte)(this[this.tableDIBUJOS.posicionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'posicion\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.posicionColumn] = value;
+                }
+            }
+
+            public bool IsanchoNull() {
+                return this.IsNull(this.tableDIBUJOS.anchoColumn);
+            }
+
+            public void SetanchoNull() {
+                this[this.tableDIBUJOS.anchoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsaltoNull() {
+                return this.IsNull(this.tableDIBUJOS.altoColumn);
+            }
+
+            public void SetaltoNull() {
+                this[this.tableDIBUJOS.altoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsxNull() {
+                return this.IsNull(this.tableDIBUJOS.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableDIBUJOS.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableDIBUJOS.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableDIBUJOS.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableDIBUJOS.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableDIBUJOS.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsfondoNull() {
+                return this.IsNull(this.tableDIBUJOS.fondoColumn);
+            }
+
+            public void SetfondoNull() {
+                this[this.tableDIBUJOS.fondoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscolorNull() {
+                return this.IsNull(this.tableDIBUJOS.colorColumn);
+            }
+
+            public void SetcolorNull() {
+                this[this.tableDIBUJOS.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstextoNull() {
+                return this.IsNull(this.tableDIBUJOS.textoColumn);
+            }
+
+            public void SettextoNull() {
+                this[this.tableDIBUJOS.textoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsfuenteNull() {
+                return this.IsNull(this.tableDIBUJOS.fuenteColumn);
+            }
+
+            public void SetfuenteNull() {
+                this[this.tableDIBUJOS.fuenteColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsposicionNull() {
+                return this.IsNull(this.tableDIBUJOS.posicionColumn);
+            }
+
+            public void SetposicionNull() {
+                this[this.tableDIBUJOS.posicionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class DIBUJOSRowChangeEvent : global::System.EventArgs {
@@ -817,13 +1521,28 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class COMBUSTIBLEDataTable : global::System.Data.TypedTableBase<COMBUSTIBLERow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_asignacion;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_coste;
-            private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnid_elemento;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanging;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanged;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowDeleting;
@@ -851,27 +1570,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_duracionColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_asignacionColumn {
-                get {
-                    return this.columnidt_asignacion;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
-                get {
-                    return this.columnidt_cantidad_ua;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_costeColumn {
-                get {
-                    return this.columnidt_coste;
+                    return this.columnidt_duracion;
                 }
             }
 
@@ -881,15 +1582,123 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_duracionColumn {
+            public global::System.Data.DataColumn idt_costeColumn {
                 get {
-                    return this.columnidt_duracion;
+                    return this.columnidt_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
+                get {
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
                 }
             }
 
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
                 }
             }
 
@@ -921,30 +1730,75 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_asignacion = base.Columns["idt_asignacion"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_coste = base.Columns["idt_coste"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnid_elemento = base.Columns["id_elemento"];
                 this.columnid = base.Columns["id"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_asignacion);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
                 this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_duracion);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COMBUSTIBLERow NewCOMBUSTIBLERow() {
@@ -1001,59 +1855,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableCOMBUSTIBLE = ((COMBUSTIBLEDataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_duracion {
                 get {
                     try {
-                        return ((int)(this[this.tableCOMBUSTIBLE.id_elementoColumn]));
+                        return ((int)(this[this.tableCOMBUSTIBLE.idt_duracionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCOMBUSTIBLE.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_asignacion {
-                get {
-                    try {
-                        return ((int)(this[this.tableCOMBUSTIBLE.idt_asignacionColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'COMBUSTIBLE\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCOMBUSTIBLE.idt_asignacionColumn] = value;
-                }
-            }
-
-            public int idt_cantidad_ua {
-                get {
-                    try {
-                        return ((int)(this[this.tableCOMBUSTIBLE.idt_cantidad_uaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCOMBUSTIBLE.idt_cantidad_uaColumn] = value;
-                }
-            }
-
-            public int idt_coste {
-                get {
-                    try {
-                        return ((int)(this[this.tableCOMBUSTIBLE.idt_costeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableCOMBUSTIBLE.idt_costeColumn] = value;
+                    this[this.tableCOMBUSTIBLE.idt_duracionColumn] = value;
                 }
             }
 
@@ -1071,17 +1883,59 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_duracion {
+            public int idt_coste {
                 get {
                     try {
-                        return ((int)(this[this.tableCOMBUSTIBLE.idt_duracionColumn]));
+                        return ((int)(this[this.tableCOMBUSTIBLE.idt_costeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableCOMBUSTIBLE.idt_duracionColumn] = value;
+                    this[this.tableCOMBUSTIBLE.idt_costeColumn] = value;
+                }
+            }
+
+            public int idt_cantidad_ua {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.idt_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idt_cantidad_uaColumn] = value;
+                }
+            }
+
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idt_asignacionColumn] = value;
+                }
+            }
+
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.id_elementoColumn] = value;
                 }
             }
 
@@ -1099,44 +1953,214 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableCOMBUSTIBLE.id_elementoColumn);
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.id_combustibleColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableCOMBUSTIBLE.id_elementoColumn] = global::System.Convert.DBNull;
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.nombreColumn] = value;
+                }
             }
 
-            public bool Isidt_asignacionNull() {
-                return this.IsNull(this.tableCOMBUSTIBLE.idt_asignacionColumn);
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.descripcionColumn] = value;
+                }
             }
 
-            public void Setidt_asignacionNull() {
-                this[this.tableCOMBUSTIBLE.idt_asignacionColumn] = global::System.Convert.DBNull;
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCOMBUSTIBLE.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.internoColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableCOMBUSTIBLE.idt_cantidad_uaColumn);
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidadColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableCOMBUSTIBLE.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidadColumn] = value;
+                }
             }
 
-            public bool Isidt_costeNull() {
-                return this.IsNull(this.tableCOMBUSTIBLE.idt_costeColumn);
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn] = value;
+                }
             }
 
-            public void Setidt_costeNull() {
-                this[this.tableCOMBUSTIBLE.idt_costeColumn] = global::System.Convert.DBNull;
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.duracionColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableCOMBUSTIBLE.idt_cantidadColumn);
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_duracionColumn] = value;
+                }
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableCOMBUSTIBLE.idt_cantidadColumn] = global::System.Convert.DBNull;
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableCOMBUSTIBLE.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.calidadColumn] = value;
+                }
             }
 
             public bool Isidt_duracionNull() {
@@ -1147,12 +2171,172 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableCOMBUSTIBLE.idt_duracionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableCOMBUSTIBLE.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_costeNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idt_costeColumn);
+            }
+
+            public void Setidt_costeNull() {
+                this[this.tableCOMBUSTIBLE.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idt_cantidad_uaColumn);
+            }
+
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableCOMBUSTIBLE.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableCOMBUSTIBLE.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableCOMBUSTIBLE.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableCOMBUSTIBLE.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableCOMBUSTIBLE.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableCOMBUSTIBLE.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableCOMBUSTIBLE.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableCOMBUSTIBLE.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableCOMBUSTIBLE.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableCOMBUSTIBLE.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableCOMBUSTIBLE.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableCOMBUSTIBLE.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableCOMBUSTIBLE.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOMBUSTIBLE.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1183,8 +2367,10 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class RELACIONDataTable : global::System.Data.TypedTableBase<RELACIONRow> {
 
-            private global::System.Data.DataColumn columnid_orig;
             private global::System.Data.DataColumn columnid_dest;
+            private global::System.Data.DataColumn columnid_orig;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
             public event RELACIONRowChangeEventHandler RELACIONRowChanging;
             public event RELACIONRowChangeEventHandler RELACIONRowChanged;
             public event RELACIONRowChangeEventHandler RELACIONRowDeleting;
@@ -1212,15 +2398,27 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
+            public global::System.Data.DataColumn id_destColumn {
+                get {
+                    return this.columnid_dest;
+                }
+            }
+
             public global::System.Data.DataColumn id_origColumn {
                 get {
                     return this.columnid_orig;
                 }
             }
 
-            public global::System.Data.DataColumn id_destColumn {
+            public global::System.Data.DataColumn nombreColumn {
                 get {
-                    return this.columnid_dest;
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
                 }
             }
 
@@ -1252,15 +2450,21 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_orig = base.Columns["id_orig"];
                 this.columnid_dest = base.Columns["id_dest"];
+                this.columnid_orig = base.Columns["id_orig"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
-                this.columnid_orig = new global::System.Data.DataColumn("id_orig", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_orig);
                 this.columnid_dest = new global::System.Data.DataColumn("id_dest", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_dest);
+                this.columnid_orig = new global::System.Data.DataColumn("id_orig", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_orig);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public RELACIONRow NewRELACIONRow() {
@@ -1317,20 +2521,6 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableRELACION = ((RELACIONDataTable)(this.Table));
             }
 
-            public int id_orig {
-                get {
-                    try {
-                        return ((int)(this[this.tableRELACION.id_origColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_orig\' in table \'RELACION\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRELACION.id_origColumn] = value;
-                }
-            }
-
             public int id_dest {
                 get {
                     try {
@@ -1345,12 +2535,46 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public bool Isid_origNull() {
-                return this.IsNull(this.tableRELACION.id_origColumn);
+            public int id_orig {
+                get {
+                    try {
+                        return ((int)(this[this.tableRELACION.id_origColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_orig\' in table \'RELACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRELACION.id_origColumn] = value;
+                }
             }
 
-            public void Setid_origNull() {
-                this[this.tableRELACION.id_origColumn] = global::System.Convert.DBNull;
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.descripcionColumn] = value;
+                }
             }
 
             public bool Isid_destNull() {
@@ -1359,6 +2583,30 @@ namespace ConversionesDatosV3.AireV31300 {
 
             public void Setid_destNull() {
                 this[this.tableRELACION.id_destColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_origNull() {
+                return this.IsNull(this.tableRELACION.id_origColumn);
+            }
+
+            public void Setid_origNull() {
+                this[this.tableRELACION.id_origColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRELACION.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRELACION.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRELACION.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRELACION.descripcionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1389,9 +2637,13 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class SUBENTORNODataTable : global::System.Data.TypedTableBase<SUBENTORNORow> {
 
-            private global::System.Data.DataColumn columnid;
-            private global::System.Data.DataColumn columnidt_uf_subentorno;
             private global::System.Data.DataColumn columnidt_uf_entorno;
+            private global::System.Data.DataColumn columnidt_uf_subentorno;
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnid_entorno_apuntado;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnuf_entorno;
+            private global::System.Data.DataColumn columnuf_subentorno;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanging;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanged;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowDeleting;
@@ -1419,9 +2671,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn idColumn {
+            public global::System.Data.DataColumn idt_uf_entornoColumn {
                 get {
-                    return this.columnid;
+                    return this.columnidt_uf_entorno;
                 }
             }
 
@@ -1431,9 +2683,33 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_uf_entornoColumn {
+            public global::System.Data.DataColumn idColumn {
                 get {
-                    return this.columnidt_uf_entorno;
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn id_entorno_apuntadoColumn {
+                get {
+                    return this.columnid_entorno_apuntado;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_entornoColumn {
+                get {
+                    return this.columnuf_entorno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_subentornoColumn {
+                get {
+                    return this.columnuf_subentorno;
                 }
             }
 
@@ -1465,18 +2741,30 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid = base.Columns["id"];
-                this.columnidt_uf_subentorno = base.Columns["idt_uf_subentorno"];
                 this.columnidt_uf_entorno = base.Columns["idt_uf_entorno"];
+                this.columnidt_uf_subentorno = base.Columns["idt_uf_subentorno"];
+                this.columnid = base.Columns["id"];
+                this.columnid_entorno_apuntado = base.Columns["id_entorno_apuntado"];
+                this.columninterno = base.Columns["interno"];
+                this.columnuf_entorno = base.Columns["uf_entorno"];
+                this.columnuf_subentorno = base.Columns["uf_subentorno"];
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid);
-                this.columnidt_uf_subentorno = new global::System.Data.DataColumn("idt_uf_subentorno", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_uf_subentorno);
                 this.columnidt_uf_entorno = new global::System.Data.DataColumn("idt_uf_entorno", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_uf_entorno);
+                this.columnidt_uf_subentorno = new global::System.Data.DataColumn("idt_uf_subentorno", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_uf_subentorno);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnid_entorno_apuntado = new global::System.Data.DataColumn("id_entorno_apuntado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_entorno_apuntado);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnuf_entorno = new global::System.Data.DataColumn("uf_entorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_entorno);
+                this.columnuf_subentorno = new global::System.Data.DataColumn("uf_subentorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_subentorno);
             }
 
             public SUBENTORNORow NewSUBENTORNORow() {
@@ -1533,17 +2821,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableSUBENTORNO = ((SUBENTORNODataTable)(this.Table));
             }
 
-            public int id {
+            public int idt_uf_entorno {
                 get {
                     try {
-                        return ((int)(this[this.tableSUBENTORNO.idColumn]));
+                        return ((int)(this[this.tableSUBENTORNO.idt_uf_entornoColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'SUBENTORNO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_uf_entorno\' in table \'SUBENTORNO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableSUBENTORNO.idColumn] = value;
+                    this[this.tableSUBENTORNO.idt_uf_entornoColumn] = value;
                 }
             }
 
@@ -1561,26 +2849,82 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_uf_entorno {
+            public int id {
                 get {
                     try {
-                        return ((int)(this[this.tableSUBENTORNO.idt_uf_entornoColumn]));
+                        return ((int)(this[this.tableSUBENTORNO.idColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_uf_entorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'SUBENTORNO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableSUBENTORNO.idt_uf_entornoColumn] = value;
+                    this[this.tableSUBENTORNO.idColumn] = value;
                 }
             }
 
-            public bool IsidNull() {
-                return this.IsNull(this.tableSUBENTORNO.idColumn);
+            public int id_entorno_apuntado {
+                get {
+                    try {
+                        return ((int)(this[this.tableSUBENTORNO.id_entorno_apuntadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_entorno_apuntado\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = value;
+                }
             }
 
-            public void SetidNull() {
-                this[this.tableSUBENTORNO.idColumn] = global::System.Convert.DBNull;
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSUBENTORNO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.internoColumn] = value;
+                }
+            }
+
+            public double uf_entorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_entornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_entorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_entornoColumn] = value;
+                }
+            }
+
+            public double uf_subentorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_subentornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_subentorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_subentornoColumn] = value;
+                }
+            }
+
+            public bool Isidt_uf_entornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.idt_uf_entornoColumn);
+            }
+
+            public void Setidt_uf_entornoNull() {
+                this[this.tableSUBENTORNO.idt_uf_entornoColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isidt_uf_subentornoNull() {
@@ -1591,12 +2935,44 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableSUBENTORNO.idt_uf_subentornoColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_uf_entornoNull() {
-                return this.IsNull(this.tableSUBENTORNO.idt_uf_entornoColumn);
+            public bool IsidNull() {
+                return this.IsNull(this.tableSUBENTORNO.idColumn);
             }
 
-            public void Setidt_uf_entornoNull() {
-                this[this.tableSUBENTORNO.idt_uf_entornoColumn] = global::System.Convert.DBNull;
+            public void SetidNull() {
+                this[this.tableSUBENTORNO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_entorno_apuntadoNull() {
+                return this.IsNull(this.tableSUBENTORNO.id_entorno_apuntadoColumn);
+            }
+
+            public void Setid_entorno_apuntadoNull() {
+                this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSUBENTORNO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSUBENTORNO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_entornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_entornoColumn);
+            }
+
+            public void Setuf_entornoNull() {
+                this[this.tableSUBENTORNO.uf_entornoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_subentornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_subentornoColumn);
+            }
+
+            public void Setuf_subentornoNull() {
+                this[this.tableSUBENTORNO.uf_subentornoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1627,14 +3003,34 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class VEHICULODataTable : global::System.Data.TypedTableBase<VEHICULORow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_coste;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_viajes;
-            private global::System.Data.DataColumn columnidt_distancia_vuelta;
-            private global::System.Data.DataColumn columnidt_distancia;
-            private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnidt_distancia;
+            private global::System.Data.DataColumn columnidt_distancia_vuelta;
+            private global::System.Data.DataColumn columnidt_viajes;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_vehiculo;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columndistancia;
+            private global::System.Data.DataColumn columnidu_distancia;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columndistancia_vuelta;
+            private global::System.Data.DataColumn columnidu_distancia_vuelta;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnpor_pasajero;
+            private global::System.Data.DataColumn columnviajes;
             public event VEHICULORowChangeEventHandler VEHICULORowChanging;
             public event VEHICULORowChangeEventHandler VEHICULORowChanged;
             public event VEHICULORowChangeEventHandler VEHICULORowDeleting;
@@ -1662,39 +3058,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_asignacionColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_costeColumn {
-                get {
-                    return this.columnidt_coste;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
-                get {
-                    return this.columnidt_cantidad_ua;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_viajesColumn {
-                get {
-                    return this.columnidt_viajes;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_distancia_vueltaColumn {
-                get {
-                    return this.columnidt_distancia_vuelta;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_distanciaColumn {
-                get {
-                    return this.columnidt_distancia;
+                    return this.columnidt_asignacion;
                 }
             }
 
@@ -1704,9 +3070,159 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_asignacionColumn {
+            public global::System.Data.DataColumn idt_distanciaColumn {
                 get {
-                    return this.columnidt_asignacion;
+                    return this.columnidt_distancia;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_distancia_vueltaColumn {
+                get {
+                    return this.columnidt_distancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_viajesColumn {
+                get {
+                    return this.columnidt_viajes;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
+                get {
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_costeColumn {
+                get {
+                    return this.columnidt_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn id_vehiculoColumn {
+                get {
+                    return this.columnid_vehiculo;
+                }
+            }
+
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn distanciaColumn {
+                get {
+                    return this.columndistancia;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distanciaColumn {
+                get {
+                    return this.columnidu_distancia;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn distancia_vueltaColumn {
+                get {
+                    return this.columndistancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distancia_vueltaColumn {
+                get {
+                    return this.columnidu_distancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn por_pasajeroColumn {
+                get {
+                    return this.columnpor_pasajero;
+                }
+            }
+
+            public global::System.Data.DataColumn viajesColumn {
+                get {
+                    return this.columnviajes;
                 }
             }
 
@@ -1738,33 +3254,93 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_coste = base.Columns["idt_coste"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_viajes = base.Columns["idt_viajes"];
-                this.columnidt_distancia_vuelta = base.Columns["idt_distancia_vuelta"];
-                this.columnidt_distancia = base.Columns["idt_distancia"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnidt_distancia = base.Columns["idt_distancia"];
+                this.columnidt_distancia_vuelta = base.Columns["idt_distancia_vuelta"];
+                this.columnidt_viajes = base.Columns["idt_viajes"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_vehiculo = base.Columns["id_vehiculo"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columndistancia = base.Columns["distancia"];
+                this.columnidu_distancia = base.Columns["idu_distancia"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columndistancia_vuelta = base.Columns["distancia_vuelta"];
+                this.columnidu_distancia_vuelta = base.Columns["idu_distancia_vuelta"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnpor_pasajero = base.Columns["por_pasajero"];
+                this.columnviajes = base.Columns["viajes"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_viajes = new global::System.Data.DataColumn("idt_viajes", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_viajes);
-                this.columnidt_distancia_vuelta = new global::System.Data.DataColumn("idt_distancia_vuelta", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_distancia_vuelta);
-                this.columnidt_distancia = new global::System.Data.DataColumn("idt_distancia", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_distancia);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnidt_distancia = new global::System.Data.DataColumn("idt_distancia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_distancia);
+                this.columnidt_distancia_vuelta = new global::System.Data.DataColumn("idt_distancia_vuelta", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_distancia_vuelta);
+                this.columnidt_viajes = new global::System.Data.DataColumn("idt_viajes", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_viajes);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid_vehiculo = new global::System.Data.DataColumn("id_vehiculo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_vehiculo);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columndistancia = new global::System.Data.DataColumn("distancia", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia);
+                this.columnidu_distancia = new global::System.Data.DataColumn("idu_distancia", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columndistancia_vuelta = new global::System.Data.DataColumn("distancia_vuelta", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia_vuelta);
+                this.columnidu_distancia_vuelta = new global::System.Data.DataColumn("idu_distancia_vuelta", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia_vuelta);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnpor_pasajero = new global::System.Data.DataColumn("por_pasajero", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpor_pasajero);
+                this.columnviajes = new global::System.Data.DataColumn("viajes", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnviajes);
             }
 
             public VEHICULORow NewVEHICULORow() {
@@ -1821,87 +3397,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableVEHICULO = ((VEHICULODataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_asignacion {
                 get {
                     try {
-                        return ((int)(this[this.tableVEHICULO.id_elementoColumn]));
+                        return ((int)(this[this.tableVEHICULO.idt_asignacionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'VEHICULO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'VEHICULO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableVEHICULO.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_coste {
-                get {
-                    try {
-                        return ((int)(this[this.tableVEHICULO.idt_costeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'VEHICULO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableVEHICULO.idt_costeColumn] = value;
-                }
-            }
-
-            public int idt_cantidad_ua {
-                get {
-                    try {
-                        return ((int)(this[this.tableVEHICULO.idt_cantidad_uaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableVEHICULO.idt_cantidad_uaColumn] = value;
-                }
-            }
-
-            public int idt_viajes {
-                get {
-                    try {
-                        return ((int)(this[this.tableVEHICULO.idt_viajesColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_viajes\' in table \'VEHICULO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableVEHICULO.idt_viajesColumn] = value;
-                }
-            }
-
-            public int idt_distancia_vuelta {
-                get {
-                    try {
-                        return ((int)(this[this.tableVEHICULO.idt_distancia_vueltaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableVEHICULO.idt_distancia_vueltaColumn] = value;
-                }
-            }
-
-            public int idt_distancia {
-                get {
-                    try {
-                        return ((int)(this[this.tableVEHICULO.idt_distanciaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_distancia\' in table \'VEHICULO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableVEHICULO.idt_distanciaColumn] = value;
+                    this[this.tableVEHICULO.idt_asignacionColumn] = value;
                 }
             }
 
@@ -1919,66 +3425,376 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_asignacion {
+            public int idt_distancia {
                 get {
                     try {
-                        return ((int)(this[this.tableVEHICULO.idt_asignacionColumn]));
+                        return ((int)(this[this.tableVEHICULO.idt_distanciaColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'VEHICULO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_distancia\' in table \'VEHICULO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableVEHICULO.idt_asignacionColumn] = value;
+                    this[this.tableVEHICULO.idt_distanciaColumn] = value;
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableVEHICULO.id_elementoColumn);
+            public int idt_distancia_vuelta {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.idt_distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idt_distancia_vueltaColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableVEHICULO.id_elementoColumn] = global::System.Convert.DBNull;
+            public int idt_viajes {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.idt_viajesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_viajes\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idt_viajesColumn] = value;
+                }
             }
 
-            public bool Isidt_costeNull() {
-                return this.IsNull(this.tableVEHICULO.idt_costeColumn);
+            public int idt_cantidad_ua {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.idt_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idt_cantidad_uaColumn] = value;
+                }
             }
 
-            public void Setidt_costeNull() {
-                this[this.tableVEHICULO.idt_costeColumn] = global::System.Convert.DBNull;
+            public int idt_coste {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.idt_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idt_costeColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableVEHICULO.idt_cantidad_uaColumn);
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_elementoColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableVEHICULO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public int id_vehiculo {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_vehiculoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_vehiculo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_vehiculoColumn] = value;
+                }
             }
 
-            public bool Isidt_viajesNull() {
-                return this.IsNull(this.tableVEHICULO.idt_viajesColumn);
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_combustibleColumn] = value;
+                }
             }
 
-            public void Setidt_viajesNull() {
-                this[this.tableVEHICULO.idt_viajesColumn] = global::System.Convert.DBNull;
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.nombreColumn] = value;
+                }
             }
 
-            public bool Isidt_distancia_vueltaNull() {
-                return this.IsNull(this.tableVEHICULO.idt_distancia_vueltaColumn);
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.descripcionColumn] = value;
+                }
             }
 
-            public void Setidt_distancia_vueltaNull() {
-                this[this.tableVEHICULO.idt_distancia_vueltaColumn] = global::System.Convert.DBNull;
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.internoColumn] = value;
+                }
             }
 
-            public bool Isidt_distanciaNull() {
-                return this.IsNull(this.tableVEHICULO.idt_distanciaColumn);
+            public double distancia {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distanciaColumn] = value;
+                }
             }
 
-            public void Setidt_distanciaNull() {
-                this[this.tableVEHICULO.idt_distanciaColumn] = global::System.Convert.DBNull;
+            public short idu_distancia {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distanciaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double distancia_vuelta {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distancia_vueltaColumn] = value;
+                }
+            }
+
+            public short idu_distancia_vuelta {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distancia_vueltaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableVEHICULO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.calidadColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public bool por_pasajero {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.por_pasajeroColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'por_pasajero\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.por_pasajeroColumn] = value;
+                }
+            }
+
+            public double viajes {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.viajesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'viajes\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.viajesColumn] = value;
+                }
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableVEHICULO.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableVEHICULO.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isidt_cantidadNull() {
@@ -1989,12 +3805,212 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableVEHICULO.idt_cantidadColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_asignacionNull() {
-                return this.IsNull(this.tableVEHICULO.idt_asignacionColumn);
+            public bool Isidt_distanciaNull() {
+                return this.IsNull(this.tableVEHICULO.idt_distanciaColumn);
             }
 
-            public void Setidt_asignacionNull() {
-                this[this.tableVEHICULO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            public void Setidt_distanciaNull() {
+                this[this.tableVEHICULO.idt_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_distancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.idt_distancia_vueltaColumn);
+            }
+
+            public void Setidt_distancia_vueltaNull() {
+                this[this.tableVEHICULO.idt_distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_viajesNull() {
+                return this.IsNull(this.tableVEHICULO.idt_viajesColumn);
+            }
+
+            public void Setidt_viajesNull() {
+                this[this.tableVEHICULO.idt_viajesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.idt_cantidad_uaColumn);
+            }
+
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableVEHICULO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_costeNull() {
+                return this.IsNull(this.tableVEHICULO.idt_costeColumn);
+            }
+
+            public void Setidt_costeNull() {
+                this[this.tableVEHICULO.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableVEHICULO.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableVEHICULO.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_vehiculoNull() {
+                return this.IsNull(this.tableVEHICULO.id_vehiculoColumn);
+            }
+
+            public void Setid_vehiculoNull() {
+                this[this.tableVEHICULO.id_vehiculoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableVEHICULO.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableVEHICULO.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableVEHICULO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableVEHICULO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableVEHICULO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableVEHICULO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableVEHICULO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableVEHICULO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdistanciaNull() {
+                return this.IsNull(this.tableVEHICULO.distanciaColumn);
+            }
+
+            public void SetdistanciaNull() {
+                this[this.tableVEHICULO.distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distanciaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distanciaColumn);
+            }
+
+            public void Setidu_distanciaNull() {
+                this[this.tableVEHICULO.idu_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableVEHICULO.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isdistancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.distancia_vueltaColumn);
+            }
+
+            public void Setdistancia_vueltaNull() {
+                this[this.tableVEHICULO.distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distancia_vueltaColumn);
+            }
+
+            public void Setidu_distancia_vueltaNull() {
+                this[this.tableVEHICULO.idu_distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableVEHICULO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableVEHICULO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableVEHICULO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableVEHICULO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableVEHICULO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableVEHICULO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableVEHICULO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableVEHICULO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableVEHICULO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableVEHICULO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableVEHICULO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableVEHICULO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableVEHICULO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Ispor_pasajeroNull() {
+                return this.IsNull(this.tableVEHICULO.por_pasajeroColumn);
+            }
+
+            public void Setpor_pasajeroNull() {
+                this[this.tableVEHICULO.por_pasajeroColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsviajesNull() {
+                return this.IsNull(this.tableVEHICULO.viajesColumn);
+            }
+
+            public void SetviajesNull() {
+                this[this.tableVEHICULO.viajesColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2025,6 +4041,10 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class EQUIVALENCIAUNIDADESDataTable : global::System.Data.TypedTableBase<EQUIVALENCIAUNIDADESRow> {
 
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnunidades_funcionales;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columndescripcion;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanging;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanged;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowDeleting;
@@ -2050,6 +4070,30 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn unidades_funcionalesColumn {
+                get {
+                    return this.columnunidades_funcionales;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -2080,9 +4124,21 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnunidades_funcionales = base.Columns["unidades_funcionales"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnunidades_funcionales = new global::System.Data.DataColumn("unidades_funcionales", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidades_funcionales);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public EQUIVALENCIAUNIDADESRow NewEQUIVALENCIAUNIDADESRow() {
@@ -2139,6 +4195,94 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableEQUIVALENCIAUNIDADES = ((EQUIVALENCIAUNIDADESDataTable)(this.Table));
             }
 
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double unidades_funcionales {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'unidades_funcionales\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = value;
+                }
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidades_funcionalesNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn);
+            }
+
+            public void Setunidades_funcionalesNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class EQUIVALENCIAUNIDADESRowChangeEvent : global::System.EventArgs {
@@ -2168,6 +4312,8 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class DOCUMENTOSADJUNTOSDataTable : global::System.Data.TypedTableBase<DOCUMENTOSADJUNTOSRow> {
 
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columndireccion;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanging;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanged;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowDeleting;
@@ -2201,6 +4347,18 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn direccionColumn {
+                get {
+                    return this.columndireccion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2230,11 +4388,17 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid = base.Columns["id"];
+                this.columndireccion = base.Columns["direccion"];
             }
 
             private void InitClass() {
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columndireccion = new global::System.Data.DataColumn("direccion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndireccion);
             }
 
             public DOCUMENTOSADJUNTOSRow NewDOCUMENTOSADJUNTOSRow() {
@@ -2305,12 +4469,56 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableDOCUMENTOSADJUNTOS.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'DOCUMENTOSADJUNTOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.idColumn] = value;
+                }
+            }
+
+            public string direccion {
+                get {
+                    if (this.IsdireccionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDOCUMENTOSADJUNTOS.direccionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableDOCUMENTOSADJUNTOS.id_elementoColumn);
             }
 
             public void Setid_elementoNull() {
                 this[this.tableDOCUMENTOSADJUNTOS.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdireccionNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.direccionColumn);
+            }
+
+            public void SetdireccionNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2341,6 +4549,9 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class UNIDADUSUARIODataTable : global::System.Data.TypedTableBase<UNIDADUSUARIORow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanging;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanged;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowDeleting;
@@ -2366,6 +4577,24 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -2396,9 +4625,18 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public UNIDADUSUARIORow NewUNIDADUSUARIORow() {
@@ -2455,6 +4693,72 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableUNIDADUSUARIO = ((UNIDADUSUARIODataTable)(this.Table));
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableUNIDADUSUARIO.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'UNIDADUSUARIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.idColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.descripcionColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableUNIDADUSUARIO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUNIDADUSUARIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUNIDADUSUARIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class UNIDADUSUARIORowChangeEvent : global::System.EventArgs {
@@ -2483,12 +4787,29 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class ENERGIADataTable : global::System.Data.TypedTableBase<ENERGIARow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_cantidad;
-            private global::System.Data.DataColumn columnidt_duracion;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_energia;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnpor_acv;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columnexterno;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -2516,27 +4837,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_costeColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidadColumn {
-                get {
-                    return this.columnidt_cantidad;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_duracionColumn {
-                get {
-                    return this.columnidt_duracion;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
-                get {
-                    return this.columnidt_cantidad_ua;
+                    return this.columnidt_coste;
                 }
             }
 
@@ -2546,9 +4849,129 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_costeColumn {
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
                 get {
-                    return this.columnidt_coste;
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_duracionColumn {
+                get {
+                    return this.columnidt_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidadColumn {
+                get {
+                    return this.columnidt_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn id_energiaColumn {
+                get {
+                    return this.columnid_energia;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn por_acvColumn {
+                get {
+                    return this.columnpor_acv;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
+            public global::System.Data.DataColumn externoColumn {
+                get {
+                    return this.columnexterno;
                 }
             }
 
@@ -2580,27 +5003,78 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
-                this.columnidt_duracion = base.Columns["idt_duracion"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_energia = base.Columns["id_energia"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnpor_acv = base.Columns["por_acv"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
+                this.columnexterno = base.Columns["externo"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
-                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_duracion);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_asignacion);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_duracion);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid_energia = new global::System.Data.DataColumn("id_energia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_energia);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnpor_acv = new global::System.Data.DataColumn("por_acv", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpor_acv);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
+                this.columnexterno = new global::System.Data.DataColumn("externo", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnexterno);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -2657,59 +5131,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableENERGIA = ((ENERGIADataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_coste {
                 get {
                     try {
-                        return ((int)(this[this.tableENERGIA.id_elementoColumn]));
+                        return ((int)(this[this.tableENERGIA.idt_costeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'ENERGIA\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'ENERGIA\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableENERGIA.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_cantidad {
-                get {
-                    try {
-                        return ((int)(this[this.tableENERGIA.idt_cantidadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'ENERGIA\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableENERGIA.idt_cantidadColumn] = value;
-                }
-            }
-
-            public int idt_duracion {
-                get {
-                    try {
-                        return ((int)(this[this.tableENERGIA.idt_duracionColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'ENERGIA\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableENERGIA.idt_duracionColumn] = value;
-                }
-            }
-
-            public int idt_cantidad_ua {
-                get {
-                    try {
-                        return ((int)(this[this.tableENERGIA.idt_cantidad_uaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableENERGIA.idt_cantidad_uaColumn] = value;
+                    this[this.tableENERGIA.idt_costeColumn] = value;
                 }
             }
 
@@ -2727,50 +5159,306 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_coste {
+            public int idt_cantidad_ua {
                 get {
                     try {
-                        return ((int)(this[this.tableENERGIA.idt_costeColumn]));
+                        return ((int)(this[this.tableENERGIA.idt_cantidad_uaColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'ENERGIA\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableENERGIA.idt_costeColumn] = value;
+                    this[this.tableENERGIA.idt_cantidad_uaColumn] = value;
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableENERGIA.id_elementoColumn);
+            public int idt_duracion {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.idt_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idt_duracionColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableENERGIA.id_elementoColumn] = global::System.Convert.DBNull;
+            public int idt_cantidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.idt_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idt_cantidadColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableENERGIA.idt_cantidadColumn);
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.id_elementoColumn] = value;
+                }
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableENERGIA.idt_cantidadColumn] = global::System.Convert.DBNull;
+            public int id_energia {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.id_energiaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_energia\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.id_energiaColumn] = value;
+                }
             }
 
-            public bool Isidt_duracionNull() {
-                return this.IsNull(this.tableENERGIA.idt_duracionColumn);
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.nombreColumn] = value;
+                }
             }
 
-            public void Setidt_duracionNull() {
-                this[this.tableENERGIA.idt_duracionColumn] = global::System.Convert.DBNull;
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.descripcionColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableENERGIA.idt_cantidad_uaColumn);
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.internoColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableENERGIA.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public bool por_acv {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.por_acvColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'por_acv\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.por_acvColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableENERGIA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.calidadColumn] = value;
+                }
+            }
+
+            public bool externo {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.externoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'externo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.externoColumn] = value;
+                }
+            }
+
+            public bool Isidt_costeNull() {
+                return this.IsNull(this.tableENERGIA.idt_costeColumn);
+            }
+
+            public void Setidt_costeNull() {
+                this[this.tableENERGIA.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isidt_asignacionNull() {
@@ -2781,12 +5469,172 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableENERGIA.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_costeNull() {
-                return this.IsNull(this.tableENERGIA.idt_costeColumn);
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.idt_cantidad_uaColumn);
             }
 
-            public void Setidt_costeNull() {
-                this[this.tableENERGIA.idt_costeColumn] = global::System.Convert.DBNull;
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableENERGIA.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_duracionNull() {
+                return this.IsNull(this.tableENERGIA.idt_duracionColumn);
+            }
+
+            public void Setidt_duracionNull() {
+                this[this.tableENERGIA.idt_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableENERGIA.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableENERGIA.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableENERGIA.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableENERGIA.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_energiaNull() {
+                return this.IsNull(this.tableENERGIA.id_energiaColumn);
+            }
+
+            public void Setid_energiaNull() {
+                this[this.tableENERGIA.id_energiaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENERGIA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENERGIA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableENERGIA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableENERGIA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableENERGIA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableENERGIA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENERGIA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENERGIA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableENERGIA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Ispor_acvNull() {
+                return this.IsNull(this.tableENERGIA.por_acvColumn);
+            }
+
+            public void Setpor_acvNull() {
+                this[this.tableENERGIA.por_acvColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableENERGIA.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableENERGIA.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableENERGIA.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableENERGIA.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableENERGIA.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableENERGIA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableENERGIA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableENERGIA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableENERGIA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableENERGIA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableENERGIA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableENERGIA.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableENERGIA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableENERGIA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableENERGIA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsexternoNull() {
+                return this.IsNull(this.tableENERGIA.externoColumn);
+            }
+
+            public void SetexternoNull() {
+                this[this.tableENERGIA.externoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2817,12 +5665,26 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class USOTERRENODataTable : global::System.Data.TypedTableBase<USOTERRENORow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_cantidad;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_coste;
-            private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_usoterreno;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanging;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanged;
             public event USOTERRENORowChangeEventHandler USOTERRENORowDeleting;
@@ -2850,27 +5712,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_duracionColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidadColumn {
-                get {
-                    return this.columnidt_cantidad;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
-                get {
-                    return this.columnidt_cantidad_ua;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_costeColumn {
-                get {
-                    return this.columnidt_coste;
+                    return this.columnidt_duracion;
                 }
             }
 
@@ -2880,9 +5724,111 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_duracionColumn {
+            public global::System.Data.DataColumn idt_costeColumn {
                 get {
-                    return this.columnidt_duracion;
+                    return this.columnidt_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
+                get {
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidadColumn {
+                get {
+                    return this.columnidt_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn id_usoterrenoColumn {
+                get {
+                    return this.columnid_usoterreno;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
                 }
             }
 
@@ -2914,27 +5860,69 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_coste = base.Columns["idt_coste"];
-                this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_usoterreno = base.Columns["id_usoterreno"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
-                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_asignacion);
                 this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_duracion);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid_usoterreno = new global::System.Data.DataColumn("id_usoterreno", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_usoterreno);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public USOTERRENORow NewUSOTERRENORow() {
@@ -2991,59 +5979,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableUSOTERRENO = ((USOTERRENODataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_duracion {
                 get {
                     try {
-                        return ((int)(this[this.tableUSOTERRENO.id_elementoColumn]));
+                        return ((int)(this[this.tableUSOTERRENO.idt_duracionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'USOTERRENO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'USOTERRENO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableUSOTERRENO.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_cantidad {
-                get {
-                    try {
-                        return ((int)(this[this.tableUSOTERRENO.idt_cantidadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'USOTERRENO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableUSOTERRENO.idt_cantidadColumn] = value;
-                }
-            }
-
-            public int idt_cantidad_ua {
-                get {
-                    try {
-                        return ((int)(this[this.tableUSOTERRENO.idt_cantidad_uaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableUSOTERRENO.idt_cantidad_uaColumn] = value;
-                }
-            }
-
-            public int idt_coste {
-                get {
-                    try {
-                        return ((int)(this[this.tableUSOTERRENO.idt_costeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'USOTERRENO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableUSOTERRENO.idt_costeColumn] = value;
+                    this[this.tableUSOTERRENO.idt_duracionColumn] = value;
                 }
             }
 
@@ -3061,50 +6007,264 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_duracion {
+            public int idt_coste {
                 get {
                     try {
-                        return ((int)(this[this.tableUSOTERRENO.idt_duracionColumn]));
+                        return ((int)(this[this.tableUSOTERRENO.idt_costeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'USOTERRENO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableUSOTERRENO.idt_duracionColumn] = value;
+                    this[this.tableUSOTERRENO.idt_costeColumn] = value;
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableUSOTERRENO.id_elementoColumn);
+            public int idt_cantidad_ua {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.idt_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idt_cantidad_uaColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableUSOTERRENO.id_elementoColumn] = global::System.Convert.DBNull;
+            public int idt_cantidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.idt_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idt_cantidadColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableUSOTERRENO.idt_cantidadColumn);
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.id_elementoColumn] = value;
+                }
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableUSOTERRENO.idt_cantidadColumn] = global::System.Convert.DBNull;
+            public int id_usoterreno {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.id_usoterrenoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_usoterreno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.id_usoterrenoColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableUSOTERRENO.idt_cantidad_uaColumn);
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.nombreColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableUSOTERRENO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.descripcionColumn] = value;
+                }
             }
 
-            public bool Isidt_costeNull() {
-                return this.IsNull(this.tableUSOTERRENO.idt_costeColumn);
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableUSOTERRENO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.internoColumn] = value;
+                }
             }
 
-            public void Setidt_costeNull() {
-                this[this.tableUSOTERRENO.idt_costeColumn] = global::System.Convert.DBNull;
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableUSOTERRENO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.calidadColumn] = value;
+                }
+            }
+
+            public bool Isidt_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idt_duracionColumn);
+            }
+
+            public void Setidt_duracionNull() {
+                this[this.tableUSOTERRENO.idt_duracionColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isidt_asignacionNull() {
@@ -3115,12 +6275,148 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableUSOTERRENO.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_duracionNull() {
-                return this.IsNull(this.tableUSOTERRENO.idt_duracionColumn);
+            public bool Isidt_costeNull() {
+                return this.IsNull(this.tableUSOTERRENO.idt_costeColumn);
             }
 
-            public void Setidt_duracionNull() {
-                this[this.tableUSOTERRENO.idt_duracionColumn] = global::System.Convert.DBNull;
+            public void Setidt_costeNull() {
+                this[this.tableUSOTERRENO.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.idt_cantidad_uaColumn);
+            }
+
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableUSOTERRENO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableUSOTERRENO.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableUSOTERRENO.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableUSOTERRENO.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_usoterrenoNull() {
+                return this.IsNull(this.tableUSOTERRENO.id_usoterrenoColumn);
+            }
+
+            public void Setid_usoterrenoNull() {
+                this[this.tableUSOTERRENO.id_usoterrenoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUSOTERRENO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUSOTERRENO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUSOTERRENO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUSOTERRENO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableUSOTERRENO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableUSOTERRENO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableUSOTERRENO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableUSOTERRENO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableUSOTERRENO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableUSOTERRENO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableUSOTERRENO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableUSOTERRENO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableUSOTERRENO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableUSOTERRENO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableUSOTERRENO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableUSOTERRENO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableUSOTERRENO.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3151,12 +6447,26 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class SERVICIODataTable : global::System.Data.TypedTableBase<SERVICIORow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_duracion;
-            private global::System.Data.DataColumn columnidt_asignacion;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_servicio;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event SERVICIORowChangeEventHandler SERVICIORowChanging;
             public event SERVICIORowChangeEventHandler SERVICIORowChanged;
             public event SERVICIORowChangeEventHandler SERVICIORowDeleting;
@@ -3184,27 +6494,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_cantidadColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_duracionColumn {
-                get {
-                    return this.columnidt_duracion;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_asignacionColumn {
-                get {
-                    return this.columnidt_asignacion;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
-                get {
-                    return this.columnidt_cantidad_ua;
+                    return this.columnidt_cantidad;
                 }
             }
 
@@ -3214,9 +6506,111 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_cantidadColumn {
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
                 get {
-                    return this.columnidt_cantidad;
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_duracionColumn {
+                get {
+                    return this.columnidt_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn id_servicioColumn {
+                get {
+                    return this.columnid_servicio;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
                 }
             }
 
@@ -3248,27 +6642,69 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_duracion = base.Columns["idt_duracion"];
-                this.columnidt_asignacion = base.Columns["idt_asignacion"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_servicio = base.Columns["id_servicio"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_duracion);
-                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_asignacion);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_duracion);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid_servicio = new global::System.Data.DataColumn("id_servicio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_servicio);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public SERVICIORow NewSERVICIORow() {
@@ -3325,59 +6761,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableSERVICIO = ((SERVICIODataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_cantidad {
                 get {
                     try {
-                        return ((int)(this[this.tableSERVICIO.id_elementoColumn]));
+                        return ((int)(this[this.tableSERVICIO.idt_cantidadColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'SERVICIO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'SERVICIO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableSERVICIO.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_duracion {
-                get {
-                    try {
-                        return ((int)(this[this.tableSERVICIO.idt_duracionColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'SERVICIO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableSERVICIO.idt_duracionColumn] = value;
-                }
-            }
-
-            public int idt_asignacion {
-                get {
-                    try {
-                        return ((int)(this[this.tableSERVICIO.idt_asignacionColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'SERVICIO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableSERVICIO.idt_asignacionColumn] = value;
-                }
-            }
-
-            public int idt_cantidad_ua {
-                get {
-                    try {
-                        return ((int)(this[this.tableSERVICIO.idt_cantidad_uaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableSERVICIO.idt_cantidad_uaColumn] = value;
+                    this[this.tableSERVICIO.idt_cantidadColumn] = value;
                 }
             }
 
@@ -3395,50 +6789,264 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_cantidad {
+            public int idt_cantidad_ua {
                 get {
                     try {
-                        return ((int)(this[this.tableSERVICIO.idt_cantidadColumn]));
+                        return ((int)(this[this.tableSERVICIO.idt_cantidad_uaColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableSERVICIO.idt_cantidadColumn] = value;
+                    this[this.tableSERVICIO.idt_cantidad_uaColumn] = value;
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableSERVICIO.id_elementoColumn);
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idt_asignacionColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableSERVICIO.id_elementoColumn] = global::System.Convert.DBNull;
+            public int idt_duracion {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.idt_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idt_duracionColumn] = value;
+                }
             }
 
-            public bool Isidt_duracionNull() {
-                return this.IsNull(this.tableSERVICIO.idt_duracionColumn);
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.id_elementoColumn] = value;
+                }
             }
 
-            public void Setidt_duracionNull() {
-                this[this.tableSERVICIO.idt_duracionColumn] = global::System.Convert.DBNull;
+            public int id_servicio {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.id_servicioColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_servicio\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.id_servicioColumn] = value;
+                }
             }
 
-            public bool Isidt_asignacionNull() {
-                return this.IsNull(this.tableSERVICIO.idt_asignacionColumn);
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.nombreColumn] = value;
+                }
             }
 
-            public void Setidt_asignacionNull() {
-                this[this.tableSERVICIO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.descripcionColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableSERVICIO.idt_cantidad_uaColumn);
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSERVICIO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.internoColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableSERVICIO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableSERVICIO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.calidadColumn] = value;
+                }
+            }
+
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableSERVICIO.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableSERVICIO.idt_cantidadColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isidt_costeNull() {
@@ -3449,12 +7057,148 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableSERVICIO.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableSERVICIO.idt_cantidadColumn);
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.idt_cantidad_uaColumn);
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableSERVICIO.idt_cantidadColumn] = global::System.Convert.DBNull;
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableSERVICIO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableSERVICIO.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableSERVICIO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_duracionNull() {
+                return this.IsNull(this.tableSERVICIO.idt_duracionColumn);
+            }
+
+            public void Setidt_duracionNull() {
+                this[this.tableSERVICIO.idt_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableSERVICIO.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableSERVICIO.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_servicioNull() {
+                return this.IsNull(this.tableSERVICIO.id_servicioColumn);
+            }
+
+            public void Setid_servicioNull() {
+                this[this.tableSERVICIO.id_servicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableSERVICIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableSERVICIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableSERVICIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableSERVICIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSERVICIO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSERVICIO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableSERVICIO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableSERVICIO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableSERVICIO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableSERVICIO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableSERVICIO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableSERVICIO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableSERVICIO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableSERVICIO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableSERVICIO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableSERVICIO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableSERVICIO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableSERVICIO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableSERVICIO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableSERVICIO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableSERVICIO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableSERVICIO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableSERVICIO.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3486,6 +7230,7 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class VERSIONDataTable : global::System.Data.TypedTableBase<VERSIONRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnhcarbono;
             public event VERSIONRowChangeEventHandler VERSIONRowChanging;
             public event VERSIONRowChangeEventHandler VERSIONRowChanged;
             public event VERSIONRowChangeEventHandler VERSIONRowDeleting;
@@ -3519,6 +7264,12 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn hcarbonoColumn {
+                get {
+                    return this.columnhcarbono;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3548,11 +7299,14 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnhcarbono = base.Columns["hcarbono"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnhcarbono = new global::System.Data.DataColumn("hcarbono", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnhcarbono);
             }
 
             public VERSIONRow NewVERSIONRow() {
@@ -3623,12 +7377,34 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public bool hcarbono {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVERSION.hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'hcarbono\' in table \'VERSION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVERSION.hcarbonoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableVERSION.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableVERSION.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IshcarbonoNull() {
+                return this.IsNull(this.tableVERSION.hcarbonoColumn);
+            }
+
+            public void SethcarbonoNull() {
+                this[this.tableVERSION.hcarbonoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3660,11 +7436,18 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class ELEMENTODataTable : global::System.Data.TypedTableBase<ELEMENTORow> {
 
             private global::System.Data.DataColumn columnid;
-            private global::System.Data.DataColumn columnid_etapa;
-            private global::System.Data.DataColumn columnidt_repeticiones;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_repeticiones;
+            private global::System.Data.DataColumn columnid_etapa;
+            private global::System.Data.DataColumn columnnombre;
             private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
             private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnotas;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnrepeticiones;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanging;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanged;
             public event ELEMENTORowChangeEventHandler ELEMENTORowDeleting;
@@ -3698,9 +7481,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn id_etapaColumn {
+            public global::System.Data.DataColumn idt_asignacionColumn {
                 get {
-                    return this.columnid_etapa;
+                    return this.columnidt_asignacion;
                 }
             }
 
@@ -3710,9 +7493,15 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_asignacionColumn {
+            public global::System.Data.DataColumn id_etapaColumn {
                 get {
-                    return this.columnidt_asignacion;
+                    return this.columnid_etapa;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
                 }
             }
 
@@ -3722,9 +7511,45 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
             public global::System.Data.DataColumn colorColumn {
                 get {
                     return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn notasColumn {
+                get {
+                    return this.columnnotas;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn repeticionesColumn {
+                get {
+                    return this.columnrepeticiones;
                 }
             }
 
@@ -3762,26 +7587,47 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
-                this.columnid_etapa = base.Columns["id_etapa"];
-                this.columnidt_repeticiones = base.Columns["idt_repeticiones"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_repeticiones = base.Columns["idt_repeticiones"];
+                this.columnid_etapa = base.Columns["id_etapa"];
+                this.columnnombre = base.Columns["nombre"];
                 this.columntipo = base.Columns["tipo"];
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
                 this.columncolor = base.Columns["color"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnotas = base.Columns["notas"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnrepeticiones = base.Columns["repeticiones"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
-                this.columnid_etapa = new global::System.Data.DataColumn("id_etapa", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_etapa);
-                this.columnidt_repeticiones = new global::System.Data.DataColumn("idt_repeticiones", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_repeticiones);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_repeticiones = new global::System.Data.DataColumn("idt_repeticiones", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_repeticiones);
+                this.columnid_etapa = new global::System.Data.DataColumn("id_etapa", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_etapa);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
                 this.columntipo = new global::System.Data.DataColumn("tipo", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntipo);
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
                 this.columncolor = new global::System.Data.DataColumn("color", typeof(uint), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncolor);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnotas = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnotas);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnrepeticiones = new global::System.Data.DataColumn("repeticiones", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrepeticiones);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -3856,17 +7702,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int id_etapa {
+            public int idt_asignacion {
                 get {
                     try {
-                        return ((int)(this[this.tableELEMENTO.id_etapaColumn]));
+                        return ((int)(this[this.tableELEMENTO.idt_asignacionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_etapa\' in table \'ELEMENTO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ELEMENTO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableELEMENTO.id_etapaColumn] = value;
+                    this[this.tableELEMENTO.idt_asignacionColumn] = value;
                 }
             }
 
@@ -3884,17 +7730,31 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_asignacion {
+            public byte id_etapa {
                 get {
                     try {
-                        return ((int)(this[this.tableELEMENTO.idt_asignacionColumn]));
+                        return ((byte)(this[this.tableELEMENTO.id_etapaColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ELEMENTO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_etapa\' in table \'ELEMENTO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableELEMENTO.idt_asignacionColumn] = value;
+                    this[this.tableELEMENTO.id_etapaColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.nombreColumn] = value;
                 }
             }
 
@@ -3912,6 +7772,34 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.yColumn] = value;
+                }
+            }
+
             public uint color {
                 get {
                     try {
@@ -3926,20 +7814,60 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public bool Isid_etapaNull() {
-                return this.IsNull(this.tableELEMENTO.id_etapaColumn);
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.descripcionColumn] = value;
+                }
             }
 
-            public void Setid_etapaNull() {
-                this[this.tableELEMENTO.id_etapaColumn] = global::System.Convert.DBNull;
+            public string notas {
+                get {
+                    if (this.IsnotasNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.notasColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.notasColumn] = value;
+                }
             }
 
-            public bool Isidt_repeticionesNull() {
-                return this.IsNull(this.tableELEMENTO.idt_repeticionesColumn);
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.asignacionColumn] = value;
+                }
             }
 
-            public void Setidt_repeticionesNull() {
-                this[this.tableELEMENTO.idt_repeticionesColumn] = global::System.Convert.DBNull;
+            public double repeticiones {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.repeticionesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'repeticiones\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.repeticionesColumn] = value;
+                }
             }
 
             public bool Isidt_asignacionNull() {
@@ -3950,6 +7878,30 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableELEMENTO.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isidt_repeticionesNull() {
+                return this.IsNull(this.tableELEMENTO.idt_repeticionesColumn);
+            }
+
+            public void Setidt_repeticionesNull() {
+                this[this.tableELEMENTO.idt_repeticionesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_etapaNull() {
+                return this.IsNull(this.tableELEMENTO.id_etapaColumn);
+            }
+
+            public void Setid_etapaNull() {
+                this[this.tableELEMENTO.id_etapaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableELEMENTO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableELEMENTO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
             public bool IstipoNull() {
                 return this.IsNull(this.tableELEMENTO.tipoColumn);
             }
@@ -3958,12 +7910,60 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableELEMENTO.tipoColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsxNull() {
+                return this.IsNull(this.tableELEMENTO.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableELEMENTO.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableELEMENTO.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableELEMENTO.yColumn] = global::System.Convert.DBNull;
+            }
+
             public bool IscolorNull() {
                 return this.IsNull(this.tableELEMENTO.colorColumn);
             }
 
             public void SetcolorNull() {
                 this[this.tableELEMENTO.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableELEMENTO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableELEMENTO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnotasNull() {
+                return this.IsNull(this.tableELEMENTO.notasColumn);
+            }
+
+            public void SetnotasNull() {
+                this[this.tableELEMENTO.notasColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableELEMENTO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableELEMENTO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsrepeticionesNull() {
+                return this.IsNull(this.tableELEMENTO.repeticionesColumn);
+            }
+
+            public void SetrepeticionesNull() {
+                this[this.tableELEMENTO.repeticionesColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3995,6 +7995,13 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class ENTORNODataTable : global::System.Data.TypedTableBase<ENTORNORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnfecha;
+            private global::System.Data.DataColumn columnunidad_funcional;
+            private global::System.Data.DataColumn columnversion;
+            private global::System.Data.DataColumn columnid_hcarbono;
+            private global::System.Data.DataColumn columnid_hagua;
+            private global::System.Data.DataColumn columnid_hambiental;
+            private global::System.Data.DataColumn columnautor;
             private global::System.Data.DataColumn columnubicacion;
             private global::System.Data.DataColumn columnproductoservicio;
             private global::System.Data.DataColumn columnperiodo;
@@ -4029,6 +8036,48 @@ namespace ConversionesDatosV3.AireV31300 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn fechaColumn {
+                get {
+                    return this.columnfecha;
+                }
+            }
+
+            public global::System.Data.DataColumn unidad_funcionalColumn {
+                get {
+                    return this.columnunidad_funcional;
+                }
+            }
+
+            public global::System.Data.DataColumn versionColumn {
+                get {
+                    return this.columnversion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hcarbonoColumn {
+                get {
+                    return this.columnid_hcarbono;
+                }
+            }
+
+            public global::System.Data.DataColumn id_haguaColumn {
+                get {
+                    return this.columnid_hagua;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hambientalColumn {
+                get {
+                    return this.columnid_hambiental;
+                }
+            }
+
+            public global::System.Data.DataColumn autorColumn {
+                get {
+                    return this.columnautor;
                 }
             }
 
@@ -4090,6 +8139,13 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnfecha = base.Columns["fecha"];
+                this.columnunidad_funcional = base.Columns["unidad_funcional"];
+                this.columnversion = base.Columns["version"];
+                this.columnid_hcarbono = base.Columns["id_hcarbono"];
+                this.columnid_hagua = base.Columns["id_hagua"];
+                this.columnid_hambiental = base.Columns["id_hambiental"];
+                this.columnautor = base.Columns["autor"];
                 this.columnubicacion = base.Columns["ubicacion"];
                 this.columnproductoservicio = base.Columns["productoservicio"];
                 this.columnperiodo = base.Columns["periodo"];
@@ -4099,6 +8155,20 @@ namespace ConversionesDatosV3.AireV31300 {
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfecha);
+                this.columnunidad_funcional = new global::System.Data.DataColumn("unidad_funcional", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidad_funcional);
+                this.columnversion = new global::System.Data.DataColumn("version", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnversion);
+                this.columnid_hcarbono = new global::System.Data.DataColumn("id_hcarbono", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hcarbono);
+                this.columnid_hagua = new global::System.Data.DataColumn("id_hagua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hagua);
+                this.columnid_hambiental = new global::System.Data.DataColumn("id_hambiental", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hambiental);
+                this.columnautor = new global::System.Data.DataColumn("autor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnautor);
                 this.columnubicacion = new global::System.Data.DataColumn("ubicacion", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnubicacion);
                 this.columnproductoservicio = new global::System.Data.DataColumn("productoservicio", typeof(string), null, global::System.Data.MappingType.Element);
@@ -4181,6 +8251,104 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.DateTime fecha {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableENTORNO.fechaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'fecha\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.fechaColumn] = value;
+                }
+            }
+
+            public string unidad_funcional {
+                get {
+                    if (this.Isunidad_funcionalNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.unidad_funcionalColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.unidad_funcionalColumn] = value;
+                }
+            }
+
+            public int version {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.versionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'version\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.versionColumn] = value;
+                }
+            }
+
+            public int id_hcarbono {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.id_hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hcarbono\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hcarbonoColumn] = value;
+                }
+            }
+
+            public int id_hagua {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.id_haguaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hagua\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_haguaColumn] = value;
+                }
+            }
+
+            public int id_hambiental {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.id_hambientalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hambiental\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hambientalColumn] = value;
+                }
+            }
+
+            public string autor {
+                get {
+                    if (this.IsautorNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.autorColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.autorColumn] = value;
+                }
+            }
+
             public string ubicacion {
                 get {
                     if (this.IsubicacionNull()) {
@@ -4235,6 +8403,62 @@ namespace ConversionesDatosV3.AireV31300 {
                 set {
                     this[this.tableENTORNO.idu_periodoColumn] = value;
                 }
+            }
+
+            public bool IsfechaNull() {
+                return this.IsNull(this.tableENTORNO.fechaColumn);
+            }
+
+            public void SetfechaNull() {
+                this[this.tableENTORNO.fechaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidad_funcionalNull() {
+                return this.IsNull(this.tableENTORNO.unidad_funcionalColumn);
+            }
+
+            public void Setunidad_funcionalNull() {
+                this[this.tableENTORNO.unidad_funcionalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsversionNull() {
+                return this.IsNull(this.tableENTORNO.versionColumn);
+            }
+
+            public void SetversionNull() {
+                this[this.tableENTORNO.versionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hcarbonoNull() {
+                return this.IsNull(this.tableENTORNO.id_hcarbonoColumn);
+            }
+
+            public void Setid_hcarbonoNull() {
+                this[this.tableENTORNO.id_hcarbonoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_haguaNull() {
+                return this.IsNull(this.tableENTORNO.id_haguaColumn);
+            }
+
+            public void Setid_haguaNull() {
+                this[this.tableENTORNO.id_haguaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hambientalNull() {
+                return this.IsNull(this.tableENTORNO.id_hambientalColumn);
+            }
+
+            public void Setid_hambientalNull() {
+                this[this.tableENTORNO.id_hambientalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsautorNull() {
+                return this.IsNull(this.tableENTORNO.autorColumn);
+            }
+
+            public void SetautorNull() {
+                this[this.tableENTORNO.autorColumn] = global::System.Convert.DBNull;
             }
 
             public bool IsubicacionNull() {
@@ -4298,6 +8522,7 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class HOJACALCULOSDataTable : global::System.Data.TypedTableBase<HOJACALCULOSRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columndescripcion;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanging;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanged;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowDeleting;
@@ -4328,6 +8553,12 @@ namespace ConversionesDatosV3.AireV31300 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
                 }
             }
 
@@ -4365,11 +8596,14 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -4444,6 +8678,28 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.descripcionColumn] = value;
+                }
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableHOJACALCULOS.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableHOJACALCULOS.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class HOJACALCULOSRowChangeEvent : global::System.EventArgs {
@@ -4472,13 +8728,27 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class ALMACENDataTable : global::System.Data.TypedTableBase<ALMACENRow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_coste;
-            private global::System.Data.DataColumn columnidt_cantidad;
-            private global::System.Data.DataColumn columnidt_duracion;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnid_elemento;
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnid_almacen;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event ALMACENRowChangeEventHandler ALMACENRowChanging;
             public event ALMACENRowChangeEventHandler ALMACENRowChanged;
             public event ALMACENRowChangeEventHandler ALMACENRowDeleting;
@@ -4506,27 +8776,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_asignacionColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_costeColumn {
-                get {
-                    return this.columnidt_coste;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidadColumn {
-                get {
-                    return this.columnidt_cantidad;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_duracionColumn {
-                get {
-                    return this.columnidt_duracion;
+                    return this.columnidt_asignacion;
                 }
             }
 
@@ -4536,15 +8788,117 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_asignacionColumn {
+            public global::System.Data.DataColumn idt_duracionColumn {
                 get {
-                    return this.columnidt_asignacion;
+                    return this.columnidt_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidadColumn {
+                get {
+                    return this.columnidt_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_costeColumn {
+                get {
+                    return this.columnidt_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
                 }
             }
 
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn id_almacenColumn {
+                get {
+                    return this.columnid_almacen;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
                 }
             }
 
@@ -4576,30 +8930,72 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_coste = base.Columns["idt_coste"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
-                this.columnidt_duracion = base.Columns["idt_duracion"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnid_elemento = base.Columns["id_elemento"];
                 this.columnid = base.Columns["id"];
+                this.columnid_almacen = base.Columns["id_almacen"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
-                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_duracion);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_duracion);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnid_almacen = new global::System.Data.DataColumn("id_almacen", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_almacen);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public ALMACENRow NewALMACENRow() {
@@ -4656,59 +9052,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableALMACEN = ((ALMACENDataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_asignacion {
                 get {
                     try {
-                        return ((int)(this[this.tableALMACEN.id_elementoColumn]));
+                        return ((int)(this[this.tableALMACEN.idt_asignacionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'ALMACEN\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ALMACEN\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableALMACEN.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_coste {
-                get {
-                    try {
-                        return ((int)(this[this.tableALMACEN.idt_costeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'ALMACEN\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableALMACEN.idt_costeColumn] = value;
-                }
-            }
-
-            public int idt_cantidad {
-                get {
-                    try {
-                        return ((int)(this[this.tableALMACEN.idt_cantidadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'ALMACEN\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableALMACEN.idt_cantidadColumn] = value;
-                }
-            }
-
-            public int idt_duracion {
-                get {
-                    try {
-                        return ((int)(this[this.tableALMACEN.idt_duracionColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'ALMACEN\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableALMACEN.idt_duracionColumn] = value;
+                    this[this.tableALMACEN.idt_asignacionColumn] = value;
                 }
             }
 
@@ -4726,17 +9080,59 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_asignacion {
+            public int idt_duracion {
                 get {
                     try {
-                        return ((int)(this[this.tableALMACEN.idt_asignacionColumn]));
+                        return ((int)(this[this.tableALMACEN.idt_duracionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ALMACEN\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'ALMACEN\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableALMACEN.idt_asignacionColumn] = value;
+                    this[this.tableALMACEN.idt_duracionColumn] = value;
+                }
+            }
+
+            public int idt_cantidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.idt_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idt_cantidadColumn] = value;
+                }
+            }
+
+            public int idt_coste {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.idt_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idt_costeColumn] = value;
+                }
+            }
+
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.id_elementoColumn] = value;
                 }
             }
 
@@ -4754,44 +9150,200 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableALMACEN.id_elementoColumn);
+            public int id_almacen {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.id_almacenColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_almacen\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.id_almacenColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableALMACEN.id_elementoColumn] = global::System.Convert.DBNull;
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.nombreColumn] = value;
+                }
             }
 
-            public bool Isidt_costeNull() {
-                return this.IsNull(this.tableALMACEN.idt_costeColumn);
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.descripcionColumn] = value;
+                }
             }
 
-            public void Setidt_costeNull() {
-                this[this.tableALMACEN.idt_costeColumn] = global::System.Convert.DBNull;
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.internoColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableALMACEN.idt_cantidadColumn);
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidadColumn] = value;
+                }
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableALMACEN.idt_cantidadColumn] = global::System.Convert.DBNull;
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidadColumn] = value;
+                }
             }
 
-            public bool Isidt_duracionNull() {
-                return this.IsNull(this.tableALMACEN.idt_duracionColumn);
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.duracionColumn] = value;
+                }
             }
 
-            public void Setidt_duracionNull() {
-                this[this.tableALMACEN.idt_duracionColumn] = global::System.Convert.DBNull;
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_duracionColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableALMACEN.idt_cantidad_uaColumn);
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidad_uaColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableALMACEN.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableALMACEN.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.calidadColumn] = value;
+                }
             }
 
             public bool Isidt_asignacionNull() {
@@ -4802,12 +9354,164 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableALMACEN.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.idt_cantidad_uaColumn);
+            }
+
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableALMACEN.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_duracionNull() {
+                return this.IsNull(this.tableALMACEN.idt_duracionColumn);
+            }
+
+            public void Setidt_duracionNull() {
+                this[this.tableALMACEN.idt_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableALMACEN.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableALMACEN.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_costeNull() {
+                return this.IsNull(this.tableALMACEN.idt_costeColumn);
+            }
+
+            public void Setidt_costeNull() {
+                this[this.tableALMACEN.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableALMACEN.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableALMACEN.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableALMACEN.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableALMACEN.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_almacenNull() {
+                return this.IsNull(this.tableALMACEN.id_almacenColumn);
+            }
+
+            public void Setid_almacenNull() {
+                this[this.tableALMACEN.id_almacenColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableALMACEN.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableALMACEN.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableALMACEN.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableALMACEN.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableALMACEN.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableALMACEN.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableALMACEN.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableALMACEN.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableALMACEN.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableALMACEN.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableALMACEN.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableALMACEN.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableALMACEN.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableALMACEN.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableALMACEN.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableALMACEN.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableALMACEN.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableALMACEN.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableALMACEN.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableALMACEN.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableALMACEN.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableALMACEN.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableALMACEN.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4839,6 +9543,7 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class COMBUSTIBLE_CLIMADataTable : global::System.Data.TypedTableBase<COMBUSTIBLE_CLIMARow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columncombustion_metano;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowChanging;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowChanged;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowDeleting;
@@ -4872,6 +9577,12 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn combustion_metanoColumn {
+                get {
+                    return this.columncombustion_metano;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4889,6 +9600,11 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.Rows.Add(row);
             }
 
+            public COMBUSTIBLE_CLIMARow FindByid(int id) {
+                return ((COMBUSTIBLE_CLIMARow)(this.Rows.Find(new object[] {
+                            id})));
+            }
+
             public override global::System.Data.DataTable Clone() {
                 COMBUSTIBLE_CLIMADataTable cln = ((COMBUSTIBLE_CLIMADataTable)(base.Clone()));
                 cln.InitVars();
@@ -4901,11 +9617,18 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columncombustion_metano = base.Columns["combustion_metano"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columncombustion_metano = new global::System.Data.DataColumn("combustion_metano", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncombustion_metano);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnid}, true));
+                this.columnid.AllowDBNull = false;
+                this.columnid.Unique = true;
             }
 
             public COMBUSTIBLE_CLIMARow NewCOMBUSTIBLE_CLIMARow() {
@@ -4976,12 +9699,26 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public bool IsidNull() {
-                return this.IsNull(this.tableCOMBUSTIBLE_CLIMA.idColumn);
+            public bool combustion_metano {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'combustion_metano\' in table \'COMBUSTIBLE_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn] = value;
+                }
             }
 
-            public void SetidNull() {
-                this[this.tableCOMBUSTIBLE_CLIMA.idColumn] = global::System.Convert.DBNull;
+            public bool Iscombustion_metanoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn);
+            }
+
+            public void Setcombustion_metanoNull() {
+                this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5012,12 +9749,26 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class RESIDUODataTable : global::System.Data.TypedTableBase<RESIDUORow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_cantidad;
-            private global::System.Data.DataColumn columnidt_duracion;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_residuo;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event RESIDUORowChangeEventHandler RESIDUORowChanging;
             public event RESIDUORowChangeEventHandler RESIDUORowChanged;
             public event RESIDUORowChangeEventHandler RESIDUORowDeleting;
@@ -5045,27 +9796,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_asignacionColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidadColumn {
-                get {
-                    return this.columnidt_cantidad;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_duracionColumn {
-                get {
-                    return this.columnidt_duracion;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
-                get {
-                    return this.columnidt_cantidad_ua;
+                    return this.columnidt_asignacion;
                 }
             }
 
@@ -5075,9 +9808,111 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_asignacionColumn {
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
                 get {
-                    return this.columnidt_asignacion;
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_duracionColumn {
+                get {
+                    return this.columnidt_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidadColumn {
+                get {
+                    return this.columnidt_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn id_residuoColumn {
+                get {
+                    return this.columnid_residuo;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
                 }
             }
 
@@ -5109,27 +9944,69 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
-                this.columnidt_duracion = base.Columns["idt_duracion"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_residuo = base.Columns["id_residuo"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
-                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_duracion);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_duracion);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid_residuo = new global::System.Data.DataColumn("id_residuo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_residuo);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public RESIDUORow NewRESIDUORow() {
@@ -5186,59 +10063,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableRESIDUO = ((RESIDUODataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_asignacion {
                 get {
                     try {
-                        return ((int)(this[this.tableRESIDUO.id_elementoColumn]));
+                        return ((int)(this[this.tableRESIDUO.idt_asignacionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'RESIDUO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'RESIDUO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRESIDUO.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_cantidad {
-                get {
-                    try {
-                        return ((int)(this[this.tableRESIDUO.idt_cantidadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'RESIDUO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRESIDUO.idt_cantidadColumn] = value;
-                }
-            }
-
-            public int idt_duracion {
-                get {
-                    try {
-                        return ((int)(this[this.tableRESIDUO.idt_duracionColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'RESIDUO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRESIDUO.idt_duracionColumn] = value;
-                }
-            }
-
-            public int idt_cantidad_ua {
-                get {
-                    try {
-                        return ((int)(this[this.tableRESIDUO.idt_cantidad_uaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableRESIDUO.idt_cantidad_uaColumn] = value;
+                    this[this.tableRESIDUO.idt_asignacionColumn] = value;
                 }
             }
 
@@ -5256,50 +10091,264 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_asignacion {
+            public int idt_cantidad_ua {
                 get {
                     try {
-                        return ((int)(this[this.tableRESIDUO.idt_asignacionColumn]));
+                        return ((int)(this[this.tableRESIDUO.idt_cantidad_uaColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'RESIDUO\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableRESIDUO.idt_asignacionColumn] = value;
+                    this[this.tableRESIDUO.idt_cantidad_uaColumn] = value;
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableRESIDUO.id_elementoColumn);
+            public int idt_duracion {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.idt_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idt_duracionColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableRESIDUO.id_elementoColumn] = global::System.Convert.DBNull;
+            public int idt_cantidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.idt_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idt_cantidadColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableRESIDUO.idt_cantidadColumn);
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.id_elementoColumn] = value;
+                }
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableRESIDUO.idt_cantidadColumn] = global::System.Convert.DBNull;
+            public int id_residuo {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.id_residuoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_residuo\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.id_residuoColumn] = value;
+                }
             }
 
-            public bool Isidt_duracionNull() {
-                return this.IsNull(this.tableRESIDUO.idt_duracionColumn);
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.nombreColumn] = value;
+                }
             }
 
-            public void Setidt_duracionNull() {
-                this[this.tableRESIDUO.idt_duracionColumn] = global::System.Convert.DBNull;
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.descripcionColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableRESIDUO.idt_cantidad_uaColumn);
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRESIDUO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.internoColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableRESIDUO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableRESIDUO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.calidadColumn] = value;
+                }
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableRESIDUO.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableRESIDUO.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isidt_costeNull() {
@@ -5310,12 +10359,148 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableRESIDUO.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_asignacionNull() {
-                return this.IsNull(this.tableRESIDUO.idt_asignacionColumn);
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.idt_cantidad_uaColumn);
             }
 
-            public void Setidt_asignacionNull() {
-                this[this.tableRESIDUO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableRESIDUO.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_duracionNull() {
+                return this.IsNull(this.tableRESIDUO.idt_duracionColumn);
+            }
+
+            public void Setidt_duracionNull() {
+                this[this.tableRESIDUO.idt_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableRESIDUO.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableRESIDUO.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableRESIDUO.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableRESIDUO.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_residuoNull() {
+                return this.IsNull(this.tableRESIDUO.id_residuoColumn);
+            }
+
+            public void Setid_residuoNull() {
+                this[this.tableRESIDUO.id_residuoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRESIDUO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRESIDUO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRESIDUO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRESIDUO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableRESIDUO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableRESIDUO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableRESIDUO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableRESIDUO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableRESIDUO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableRESIDUO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableRESIDUO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableRESIDUO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableRESIDUO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableRESIDUO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableRESIDUO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableRESIDUO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableRESIDUO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableRESIDUO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableRESIDUO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableRESIDUO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableRESIDUO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableRESIDUO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableRESIDUO.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5347,6 +10532,7 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class ALMACEN_CLIMADataTable : global::System.Data.TypedTableBase<ALMACEN_CLIMARow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnen_producto;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanging;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanged;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowDeleting;
@@ -5380,6 +10566,12 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn en_productoColumn {
+                get {
+                    return this.columnen_producto;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5397,6 +10589,11 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.Rows.Add(row);
             }
 
+            public ALMACEN_CLIMARow FindByid(int id) {
+                return ((ALMACEN_CLIMARow)(this.Rows.Find(new object[] {
+                            id})));
+            }
+
             public override global::System.Data.DataTable Clone() {
                 ALMACEN_CLIMADataTable cln = ((ALMACEN_CLIMADataTable)(base.Clone()));
                 cln.InitVars();
@@ -5409,11 +10606,18 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnen_producto = base.Columns["en_producto"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnen_producto = new global::System.Data.DataColumn("en_producto", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnen_producto);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnid}, true));
+                this.columnid.AllowDBNull = false;
+                this.columnid.Unique = true;
             }
 
             public ALMACEN_CLIMARow NewALMACEN_CLIMARow() {
@@ -5484,12 +10688,26 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public bool IsidNull() {
-                return this.IsNull(this.tableALMACEN_CLIMA.idColumn);
+            public bool en_producto {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN_CLIMA.en_productoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'en_producto\' in table \'ALMACEN_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN_CLIMA.en_productoColumn] = value;
+                }
             }
 
-            public void SetidNull() {
-                this[this.tableALMACEN_CLIMA.idColumn] = global::System.Convert.DBNull;
+            public bool Isen_productoNull() {
+                return this.IsNull(this.tableALMACEN_CLIMA.en_productoColumn);
+            }
+
+            public void Seten_productoNull() {
+                this[this.tableALMACEN_CLIMA.en_productoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5520,12 +10738,24 @@ namespace ConversionesDatosV3.AireV31300 {
 
         public partial class FLUJOELEMENTALDataTable : global::System.Data.TypedTableBase<FLUJOELEMENTALRow> {
 
-            private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_coste;
-            private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid;
             private global::System.Data.DataColumn columnid_flujoelemental;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -5553,21 +10783,9 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.MinimumCapacity = table.MinimumCapacity;
             }
 
-            public global::System.Data.DataColumn id_elementoColumn {
+            public global::System.Data.DataColumn idt_asignacionColumn {
                 get {
-                    return this.columnid_elemento;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
-                get {
-                    return this.columnidt_cantidad_ua;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_costeColumn {
-                get {
-                    return this.columnidt_coste;
+                    return this.columnidt_asignacion;
                 }
             }
 
@@ -5577,15 +10795,99 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_asignacionColumn {
+            public global::System.Data.DataColumn idt_costeColumn {
                 get {
-                    return this.columnidt_asignacion;
+                    return this.columnidt_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
+                get {
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
                 }
             }
 
             public global::System.Data.DataColumn id_flujoelementalColumn {
                 get {
                     return this.columnid_flujoelemental;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
                 }
             }
 
@@ -5617,27 +10919,63 @@ namespace ConversionesDatosV3.AireV31300 {
             }
 
             internal void InitVars() {
-                this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_coste = base.Columns["idt_coste"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid = base.Columns["id"];
                 this.columnid_flujoelemental = base.Columns["id_flujoelemental"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
-                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_elemento);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
-                this.columnid_flujoelemental = new global::System.Data.DataColumn("id_flujoelemental", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnid_flujoelemental = new global::System.Data.DataColumn("id_flujoelemental", typeof(uint), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_flujoelemental);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public FLUJOELEMENTALRow NewFLUJOELEMENTALRow() {
@@ -5694,45 +11032,17 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableFLUJOELEMENTAL = ((FLUJOELEMENTALDataTable)(this.Table));
             }
 
-            public int id_elemento {
+            public int idt_asignacion {
                 get {
                     try {
-                        return ((int)(this[this.tableFLUJOELEMENTAL.id_elementoColumn]));
+                        return ((int)(this[this.tableFLUJOELEMENTAL.idt_asignacionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableFLUJOELEMENTAL.id_elementoColumn] = value;
-                }
-            }
-
-            public int idt_cantidad_ua {
-                get {
-                    try {
-                        return ((int)(this[this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn] = value;
-                }
-            }
-
-            public int idt_coste {
-                get {
-                    try {
-                        return ((int)(this[this.tableFLUJOELEMENTAL.idt_costeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableFLUJOELEMENTAL.idt_costeColumn] = value;
+                    this[this.tableFLUJOELEMENTAL.idt_asignacionColumn] = value;
                 }
             }
 
@@ -5750,24 +11060,66 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_asignacion {
+            public int idt_coste {
                 get {
                     try {
-                        return ((int)(this[this.tableFLUJOELEMENTAL.idt_asignacionColumn]));
+                        return ((int)(this[this.tableFLUJOELEMENTAL.idt_costeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableFLUJOELEMENTAL.idt_asignacionColumn] = value;
+                    this[this.tableFLUJOELEMENTAL.idt_costeColumn] = value;
                 }
             }
 
-            public int id_flujoelemental {
+            public int idt_cantidad_ua {
                 get {
                     try {
-                        return ((int)(this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn]));
+                        return ((int)(this[this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn] = value;
+                }
+            }
+
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.id_elementoColumn] = value;
+                }
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idColumn] = value;
+                }
+            }
+
+            public uint id_flujoelemental {
+                get {
+                    try {
+                        return ((uint)(this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'id_flujoelemental\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
@@ -5778,36 +11130,158 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public bool Isid_elementoNull() {
-                return this.IsNull(this.tableFLUJOELEMENTAL.id_elementoColumn);
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.nombreColumn] = value;
+                }
             }
 
-            public void Setid_elementoNull() {
-                this[this.tableFLUJOELEMENTAL.id_elementoColumn] = global::System.Convert.DBNull;
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.descripcionColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn);
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFLUJOELEMENTAL.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.internoColumn] = value;
+                }
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidadColumn] = value;
+                }
             }
 
-            public bool Isidt_costeNull() {
-                return this.IsNull(this.tableFLUJOELEMENTAL.idt_costeColumn);
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = value;
+                }
             }
 
-            public void Setidt_costeNull() {
-                this[this.tableFLUJOELEMENTAL.idt_costeColumn] = global::System.Convert.DBNull;
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = value;
+                }
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableFLUJOELEMENTAL.idt_cantidadColumn);
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = value;
+                }
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableFLUJOELEMENTAL.idt_cantidadColumn] = global::System.Convert.DBNull;
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableFLUJOELEMENTAL.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.calidadColumn] = value;
+                }
             }
 
             public bool Isidt_asignacionNull() {
@@ -5818,12 +11292,140 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableFLUJOELEMENTAL.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableFLUJOELEMENTAL.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_costeNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idt_costeColumn);
+            }
+
+            public void Setidt_costeNull() {
+                this[this.tableFLUJOELEMENTAL.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn);
+            }
+
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableFLUJOELEMENTAL.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableFLUJOELEMENTAL.idColumn] = global::System.Convert.DBNull;
+            }
+
             public bool Isid_flujoelementalNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.id_flujoelementalColumn);
             }
 
             public void Setid_flujoelementalNull() {
                 this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableFLUJOELEMENTAL.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableFLUJOELEMENTAL.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableFLUJOELEMENTAL.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableFLUJOELEMENTAL.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableFLUJOELEMENTAL.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableFLUJOELEMENTAL.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableFLUJOELEMENTAL.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableFLUJOELEMENTAL.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5855,6 +11457,7 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class ENTORNO_ETAPASDataTable : global::System.Data.TypedTableBase<ENTORNO_ETAPASRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanging;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanged;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowDeleting;
@@ -5888,6 +11491,12 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5917,11 +11526,14 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public ENTORNO_ETAPASRow NewENTORNO_ETAPASRow() {
@@ -5978,10 +11590,10 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.tableENTORNO_ETAPAS = ((ENTORNO_ETAPASDataTable)(this.Table));
             }
 
-            public int id {
+            public byte id {
                 get {
                     try {
-                        return ((int)(this[this.tableENTORNO_ETAPAS.idColumn]));
+                        return ((byte)(this[this.tableENTORNO_ETAPAS.idColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ENTORNO_ETAPAS\' is DBNull.", e);
@@ -5992,12 +11604,34 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_ETAPAS.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_ETAPAS.nombreColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableENTORNO_ETAPAS.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableENTORNO_ETAPAS.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENTORNO_ETAPAS.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENTORNO_ETAPAS.nombreColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6029,6 +11663,9 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class ENTORNO_PONDERACIONDataTable : global::System.Data.TypedTableBase<ENTORNO_PONDERACIONRow> {
 
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnmetodo;
+            private global::System.Data.DataColumn columnimpacto;
+            private global::System.Data.DataColumn columncantidad;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowChanging;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowChanged;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowDeleting;
@@ -6062,6 +11699,24 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn metodoColumn {
+                get {
+                    return this.columnmetodo;
+                }
+            }
+
+            public global::System.Data.DataColumn impactoColumn {
+                get {
+                    return this.columnimpacto;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6091,11 +11746,20 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnmetodo = base.Columns["metodo"];
+                this.columnimpacto = base.Columns["impacto"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnmetodo = new global::System.Data.DataColumn("metodo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnmetodo);
+                this.columnimpacto = new global::System.Data.DataColumn("impacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnimpacto);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public ENTORNO_PONDERACIONRow NewENTORNO_PONDERACIONRow() {
@@ -6166,12 +11830,78 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public int metodo {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_PONDERACION.metodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'metodo\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.metodoColumn] = value;
+                }
+            }
+
+            public int impacto {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_PONDERACION.impactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'impacto\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.impactoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO_PONDERACION.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.cantidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableENTORNO_PONDERACION.idt_cantidadColumn);
             }
 
             public void Setidt_cantidadNull() {
                 this[this.tableENTORNO_PONDERACION.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsmetodoNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.metodoColumn);
+            }
+
+            public void SetmetodoNull() {
+                this[this.tableENTORNO_PONDERACION.metodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsimpactoNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.impactoColumn);
+            }
+
+            public void SetimpactoNull() {
+                this[this.tableENTORNO_PONDERACION.impactoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENTORNO_PONDERACION.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6203,6 +11933,9 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class ENTORNO_NORMALIZACIONDataTable : global::System.Data.TypedTableBase<ENTORNO_NORMALIZACIONRow> {
 
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnmetodo;
+            private global::System.Data.DataColumn columnimpacto;
+            private global::System.Data.DataColumn columncantidad;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowChanging;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowChanged;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowDeleting;
@@ -6236,6 +11969,24 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn metodoColumn {
+                get {
+                    return this.columnmetodo;
+                }
+            }
+
+            public global::System.Data.DataColumn impactoColumn {
+                get {
+                    return this.columnimpacto;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6265,11 +12016,20 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnmetodo = base.Columns["metodo"];
+                this.columnimpacto = base.Columns["impacto"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnmetodo = new global::System.Data.DataColumn("metodo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnmetodo);
+                this.columnimpacto = new global::System.Data.DataColumn("impacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnimpacto);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public ENTORNO_NORMALIZACIONRow NewENTORNO_NORMALIZACIONRow() {
@@ -6340,12 +12100,78 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public int metodo {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMALIZACION.metodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'metodo\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.metodoColumn] = value;
+                }
+            }
+
+            public int impacto {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMALIZACION.impactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'impacto\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.impactoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO_NORMALIZACION.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.cantidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableENTORNO_NORMALIZACION.idt_cantidadColumn);
             }
 
             public void Setidt_cantidadNull() {
                 this[this.tableENTORNO_NORMALIZACION.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsmetodoNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.metodoColumn);
+            }
+
+            public void SetmetodoNull() {
+                this[this.tableENTORNO_NORMALIZACION.metodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsimpactoNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.impactoColumn);
+            }
+
+            public void SetimpactoNull() {
+                this[this.tableENTORNO_NORMALIZACION.impactoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENTORNO_NORMALIZACION.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6378,12 +12204,31 @@ namespace ConversionesDatosV3.AireV31300 {
 
             private global::System.Data.DataColumn columnid;
             private global::System.Data.DataColumn columnid_elemento;
-            private global::System.Data.DataColumn columnidt_cantidad_ua;
-            private global::System.Data.DataColumn columnidt_cantidad2;
-            private global::System.Data.DataColumn columnidt_cantidad;
-            private global::System.Data.DataColumn columnidt_coste;
-            private global::System.Data.DataColumn columnid_tipo_agregado;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnid_agregado;
+            private global::System.Data.DataColumn columnid_tipo_agregado;
+            private global::System.Data.DataColumn columnnombre_agregado;
+            private global::System.Data.DataColumn columndescripcion_agregado;
+            private global::System.Data.DataColumn columnidu_agregado;
+            private global::System.Data.DataColumn columnidu_agregado2;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnelectricidad;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnidt_cantidad2;
+            private global::System.Data.DataColumn columnidu_cantidad2;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidt_cantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanging;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanged;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowDeleting;
@@ -6423,27 +12268,21 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn idt_cantidad_uaColumn {
+            public global::System.Data.DataColumn nombreColumn {
                 get {
-                    return this.columnidt_cantidad_ua;
+                    return this.columnnombre;
                 }
             }
 
-            public global::System.Data.DataColumn idt_cantidad2Column {
+            public global::System.Data.DataColumn descripcionColumn {
                 get {
-                    return this.columnidt_cantidad2;
+                    return this.columndescripcion;
                 }
             }
 
-            public global::System.Data.DataColumn idt_cantidadColumn {
+            public global::System.Data.DataColumn id_agregadoColumn {
                 get {
-                    return this.columnidt_cantidad;
-                }
-            }
-
-            public global::System.Data.DataColumn idt_costeColumn {
-                get {
-                    return this.columnidt_coste;
+                    return this.columnid_agregado;
                 }
             }
 
@@ -6453,9 +12292,129 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public global::System.Data.DataColumn id_agregadoColumn {
+            public global::System.Data.DataColumn nombre_agregadoColumn {
                 get {
-                    return this.columnid_agregado;
+                    return this.columnnombre_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcion_agregadoColumn {
+                get {
+                    return this.columndescripcion_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_agregadoColumn {
+                get {
+                    return this.columnidu_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_agregado2Column {
+                get {
+                    return this.columnidu_agregado2;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn electricidadColumn {
+                get {
+                    return this.columnelectricidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidadColumn {
+                get {
+                    return this.columnidt_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidad2Column {
+                get {
+                    return this.columnidt_cantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad2Column {
+                get {
+                    return this.columnidu_cantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_cantidad_uaColumn {
+                get {
+                    return this.columnidt_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_costeColumn {
+                get {
+                    return this.columnidt_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
                 }
             }
 
@@ -6494,12 +12453,31 @@ namespace ConversionesDatosV3.AireV31300 {
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
                 this.columnid_elemento = base.Columns["id_elemento"];
-                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
-                this.columnidt_cantidad2 = base.Columns["idt_cantidad2"];
-                this.columnidt_cantidad = base.Columns["idt_cantidad"];
-                this.columnidt_coste = base.Columns["idt_coste"];
-                this.columnid_tipo_agregado = base.Columns["id_tipo_agregado"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
                 this.columnid_agregado = base.Columns["id_agregado"];
+                this.columnid_tipo_agregado = base.Columns["id_tipo_agregado"];
+                this.columnnombre_agregado = base.Columns["nombre_agregado"];
+                this.columndescripcion_agregado = base.Columns["descripcion_agregado"];
+                this.columnidu_agregado = base.Columns["idu_agregado"];
+                this.columnidu_agregado2 = base.Columns["idu_agregado2"];
+                this.columninterno = base.Columns["interno"];
+                this.columnelectricidad = base.Columns["electricidad"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnidt_cantidad2 = base.Columns["idt_cantidad2"];
+                this.columnidu_cantidad2 = base.Columns["idu_cantidad2"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columnidt_coste = base.Columns["idt_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -6507,18 +12485,56 @@ namespace ConversionesDatosV3.AireV31300 {
                 base.Columns.Add(this.columnid);
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
-                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad_ua);
-                this.columnidt_cantidad2 = new global::System.Data.DataColumn("idt_cantidad2", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad2);
-                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_cantidad);
-                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidt_coste);
-                this.columnid_tipo_agregado = new global::System.Data.DataColumn("id_tipo_agregado", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_tipo_agregado);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
                 this.columnid_agregado = new global::System.Data.DataColumn("id_agregado", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_agregado);
+                this.columnid_tipo_agregado = new global::System.Data.DataColumn("id_tipo_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_tipo_agregado);
+                this.columnnombre_agregado = new global::System.Data.DataColumn("nombre_agregado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre_agregado);
+                this.columndescripcion_agregado = new global::System.Data.DataColumn("descripcion_agregado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion_agregado);
+                this.columnidu_agregado = new global::System.Data.DataColumn("idu_agregado", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_agregado);
+                this.columnidu_agregado2 = new global::System.Data.DataColumn("idu_agregado2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_agregado2);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnelectricidad = new global::System.Data.DataColumn("electricidad", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnelectricidad);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnidt_cantidad2 = new global::System.Data.DataColumn("idt_cantidad2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad2);
+                this.columnidu_cantidad2 = new global::System.Data.DataColumn("idu_cantidad2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad2);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidt_cantidad_ua = new global::System.Data.DataColumn("idt_cantidad_ua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_cantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -6607,73 +12623,31 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public int idt_cantidad_ua {
+            public string nombre {
                 get {
-                    try {
-                        return ((int)(this[this.tableECOINVENT.idt_cantidad_uaColumn]));
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
                     }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    else {
+                        return ((string)(this[this.tableECOINVENT.nombreColumn]));
                     }
                 }
                 set {
-                    this[this.tableECOINVENT.idt_cantidad_uaColumn] = value;
+                    this[this.tableECOINVENT.nombreColumn] = value;
                 }
             }
 
-            public int idt_cantidad2 {
+            public string descripcion {
                 get {
-                    try {
-                        return ((int)(this[this.tableECOINVENT.idt_cantidad2Column]));
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
                     }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    else {
+                        return ((string)(this[this.tableECOINVENT.descripcionColumn]));
                     }
                 }
                 set {
-                    this[this.tableECOINVENT.idt_cantidad2Column] = value;
-                }
-            }
-
-            public int idt_cantidad {
-                get {
-                    try {
-                        return ((int)(this[this.tableECOINVENT.idt_cantidadColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableECOINVENT.idt_cantidadColumn] = value;
-                }
-            }
-
-            public int idt_coste {
-                get {
-                    try {
-                        return ((int)(this[this.tableECOINVENT.idt_costeColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'ECOINVENT\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableECOINVENT.idt_costeColumn] = value;
-                }
-            }
-
-            public int id_tipo_agregado {
-                get {
-                    try {
-                        return ((int)(this[this.tableECOINVENT.id_tipo_agregadoColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'id_tipo_agregado\' in table \'ECOINVENT\' is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableECOINVENT.id_tipo_agregadoColumn] = value;
+                    this[this.tableECOINVENT.descripcionColumn] = value;
                 }
             }
 
@@ -6691,6 +12665,314 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public int id_tipo_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_tipo_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_tipo_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_tipo_agregadoColumn] = value;
+                }
+            }
+
+            public string nombre_agregado {
+                get {
+                    if (this.Isnombre_agregadoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.nombre_agregadoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.nombre_agregadoColumn] = value;
+                }
+            }
+
+            public string descripcion_agregado {
+                get {
+                    if (this.Isdescripcion_agregadoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.descripcion_agregadoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.descripcion_agregadoColumn] = value;
+                }
+            }
+
+            public short idu_agregado {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_agregadoColumn] = value;
+                }
+            }
+
+            public short idu_agregado2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_agregado2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_agregado2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_agregado2Column] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableECOINVENT.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.internoColumn] = value;
+                }
+            }
+
+            public bool electricidad {
+                get {
+                    try {
+                        return ((bool)(this[this.tableECOINVENT.electricidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'electricidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.electricidadColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidadColumn] = value;
+                }
+            }
+
+            public int idt_cantidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.idt_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idt_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad2Column] = value;
+                }
+            }
+
+            public int idt_cantidad2 {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.idt_cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idt_cantidad2Column] = value;
+                }
+            }
+
+            public short idu_cantidad2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad2Column] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad_uaColumn] = value;
+                }
+            }
+
+            public int idt_cantidad_ua {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.idt_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idt_cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.asignacionColumn] = value;
+                }
+            }
+
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idt_asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_costeColumn] = value;
+                }
+            }
+
+            public int idt_coste {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.idt_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idt_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableECOINVENT.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableECOINVENT.id_elementoColumn);
             }
@@ -6699,36 +12981,28 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableECOINVENT.id_elementoColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_cantidad_uaNull() {
-                return this.IsNull(this.tableECOINVENT.idt_cantidad_uaColumn);
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableECOINVENT.nombreColumn);
             }
 
-            public void Setidt_cantidad_uaNull() {
-                this[this.tableECOINVENT.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            public void SetnombreNull() {
+                this[this.tableECOINVENT.nombreColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_cantidad2Null() {
-                return this.IsNull(this.tableECOINVENT.idt_cantidad2Column);
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableECOINVENT.descripcionColumn);
             }
 
-            public void Setidt_cantidad2Null() {
-                this[this.tableECOINVENT.idt_cantidad2Column] = global::System.Convert.DBNull;
+            public void SetdescripcionNull() {
+                this[this.tableECOINVENT.descripcionColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isidt_cantidadNull() {
-                return this.IsNull(this.tableECOINVENT.idt_cantidadColumn);
+            public bool Isid_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_agregadoColumn);
             }
 
-            public void Setidt_cantidadNull() {
-                this[this.tableECOINVENT.idt_cantidadColumn] = global::System.Convert.DBNull;
-            }
-
-            public bool Isidt_costeNull() {
-                return this.IsNull(this.tableECOINVENT.idt_costeColumn);
-            }
-
-            public void Setidt_costeNull() {
-                this[this.tableECOINVENT.idt_costeColumn] = global::System.Convert.DBNull;
+            public void Setid_agregadoNull() {
+                this[this.tableECOINVENT.id_agregadoColumn] = global::System.Convert.DBNull;
             }
 
             public bool Isid_tipo_agregadoNull() {
@@ -6739,12 +13013,172 @@ namespace ConversionesDatosV3.AireV31300 {
                 this[this.tableECOINVENT.id_tipo_agregadoColumn] = global::System.Convert.DBNull;
             }
 
-            public bool Isid_agregadoNull() {
-                return this.IsNull(this.tableECOINVENT.id_agregadoColumn);
+            public bool Isnombre_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.nombre_agregadoColumn);
             }
 
-            public void Setid_agregadoNull() {
-                this[this.tableECOINVENT.id_agregadoColumn] = global::System.Convert.DBNull;
+            public void Setnombre_agregadoNull() {
+                this[this.tableECOINVENT.nombre_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isdescripcion_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.descripcion_agregadoColumn);
+            }
+
+            public void Setdescripcion_agregadoNull() {
+                this[this.tableECOINVENT.descripcion_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.idu_agregadoColumn);
+            }
+
+            public void Setidu_agregadoNull() {
+                this[this.tableECOINVENT.idu_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_agregado2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_agregado2Column);
+            }
+
+            public void Setidu_agregado2Null() {
+                this[this.tableECOINVENT.idu_agregado2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableECOINVENT.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableECOINVENT.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IselectricidadNull() {
+                return this.IsNull(this.tableECOINVENT.electricidadColumn);
+            }
+
+            public void SetelectricidadNull() {
+                this[this.tableECOINVENT.electricidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableECOINVENT.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableECOINVENT.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidadNull() {
+                return this.IsNull(this.tableECOINVENT.idt_cantidadColumn);
+            }
+
+            public void Setidt_cantidadNull() {
+                this[this.tableECOINVENT.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableECOINVENT.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableECOINVENT.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.idt_cantidad2Column);
+            }
+
+            public void Setidt_cantidad2Null() {
+                this[this.tableECOINVENT.idt_cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad2Column);
+            }
+
+            public void Setidu_cantidad2Null() {
+                this[this.tableECOINVENT.idu_cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableECOINVENT.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_cantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.idt_cantidad_uaColumn);
+            }
+
+            public void Setidt_cantidad_uaNull() {
+                this[this.tableECOINVENT.idt_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableECOINVENT.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableECOINVENT.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableECOINVENT.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableECOINVENT.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableECOINVENT.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableECOINVENT.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableECOINVENT.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableECOINVENT.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableECOINVENT.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_costeNull() {
+                return this.IsNull(this.tableECOINVENT.idt_costeColumn);
+            }
+
+            public void Setidt_costeNull() {
+                this[this.tableECOINVENT.idt_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableECOINVENT.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableECOINVENT.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6776,6 +13210,7 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class COPRODUCTODataTable : global::System.Data.TypedTableBase<COPRODUCTORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columncalidad;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanging;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanged;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowDeleting;
@@ -6809,6 +13244,12 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6838,11 +13279,14 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COPRODUCTORow NewCOPRODUCTORow() {
@@ -6913,12 +13357,34 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableCOPRODUCTO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COPRODUCTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOPRODUCTO.calidadColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableCOPRODUCTO.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableCOPRODUCTO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOPRODUCTO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOPRODUCTO.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6950,6 +13416,9 @@ namespace ConversionesDatosV3.AireV31300 {
         public partial class HOJACALCULOS_CELDADataTable : global::System.Data.TypedTableBase<HOJACALCULOS_CELDARow> {
 
             private global::System.Data.DataColumn columnid_calculo;
+            private global::System.Data.DataColumn columnidx;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnoperador;
             public event HOJACALCULOS_CELDARowChangeEventHandler HOJACALCULOS_CELDARowChanging;
             public event HOJACALCULOS_CELDARowChangeEventHandler HOJACALCULOS_CELDARowChanged;
             public event HOJACALCULOS_CELDARowChangeEventHandler HOJACALCULOS_CELDARowDeleting;
@@ -6983,6 +13452,24 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
+            public global::System.Data.DataColumn idxColumn {
+                get {
+                    return this.columnidx;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn operadorColumn {
+                get {
+                    return this.columnoperador;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -7000,6 +13487,12 @@ namespace ConversionesDatosV3.AireV31300 {
                 this.Rows.Add(row);
             }
 
+            public HOJACALCULOS_CELDARow FindByid_calculoidx(int id_calculo, int idx) {
+                return ((HOJACALCULOS_CELDARow)(this.Rows.Find(new object[] {
+                            id_calculo,
+                            idx})));
+            }
+
             public override global::System.Data.DataTable Clone() {
                 HOJACALCULOS_CELDADataTable cln = ((HOJACALCULOS_CELDADataTable)(base.Clone()));
                 cln.InitVars();
@@ -7012,11 +13505,25 @@ namespace ConversionesDatosV3.AireV31300 {
 
             internal void InitVars() {
                 this.columnid_calculo = base.Columns["id_calculo"];
+                this.columnidx = base.Columns["idx"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnoperador = base.Columns["operador"];
             }
 
             private void InitClass() {
                 this.columnid_calculo = new global::System.Data.DataColumn("id_calculo", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_calculo);
+                this.columnidx = new global::System.Data.DataColumn("idx", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidx);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnoperador = new global::System.Data.DataColumn("operador", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                this.columnid_calculo,
+                                this.columnidx}, true));
+                this.columnid_calculo.AllowDBNull = false;
+                this.columnidx.AllowDBNull = false;
             }
 
             public HOJACALCULOS_CELDARow NewHOJACALCULOS_CELDARow() {
@@ -7087,12 +13594,62 @@ namespace ConversionesDatosV3.AireV31300 {
                 }
             }
 
-            public bool Isid_calculoNull() {
-                return this.IsNull(this.tableHOJACALCULOS_CELDA.id_calculoColumn);
+            public int idx {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS_CELDA.idxColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idx\' in table \'HOJACALCULOS_CELDA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS_CELDA.idxColumn] = value;
+                }
             }
 
-            public void Setid_calculoNull() {
-                this[this.tableHOJACALCULOS_CELDA.id_calculoColumn] = global::System.Convert.DBNull;
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS_CELDA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'HOJACALCULOS_CELDA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS_CELDA.cantidadColumn] = value;
+                }
+            }
+
+            public byte operador {
+                get {
+                    try {
+                        return ((byte)(this[this.tableHOJACALCULOS_CELDA.operadorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador\' in table \'HOJACALCULOS_CELDA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS_CELDA.operadorColumn] = value;
+                }
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableHOJACALCULOS_CELDA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableHOJACALCULOS_CELDA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsoperadorNull() {
+                return this.IsNull(this.tableHOJACALCULOS_CELDA.operadorColumn);
+            }
+
+            public void SetoperadorNull() {
+                this[this.tableHOJACALCULOS_CELDA.operadorColumn] = global::System.Convert.DBNull;
             }
 
         }
