@@ -187,31 +187,16 @@ namespace ImportarExportar
                     string vActual;
                     try
                     {
-                        Uri uri = PackUriHelper.CreatePartUri(new Uri("/VERSION", UriKind.Relative));
-                        PackagePart versionPackage = zip.GetPart(uri);
-                        byte[] version = new byte[4];
-                        // The /VERSION part holds four bytes, one per version number, most
-                        // significant first.
-                        versionPackage.GetStream().ReadExactly(version, 0, 4);
-                        var aux2 = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText("versionaire.json"));
-
-                        string[] aux = aux2["Version"].Split('.');
-                        var vAux = (uint.Parse(aux[0]) << 24) | (uint.Parse(aux[1]) << 16) | (uint.Parse(aux[2]) << 8) | uint.Parse(aux[3]);
-                        uint ver = (uint)(version[0] << 24) + (uint)(version[1] << 16) + (uint)(version[2] << 8) + version[3];
-                        if (ver > vAux)
+                        if (!LeerVersion(zip, out vDatos, out vActual))
                         {
                             MsgBox.Ver(ResC.Cadena("s233"), "Air.e", MessageBoxButton.OK, MessageBoxImage.Warning);
                             throw new NotImplementedException();
                         }
-
-                        vActual = aux2["Version"];
-                        vDatos = string.Format("{0}.{1}.{2}.{3}", version[0], version[1], version[2], version[3]);
                     }
-                    catch (Exception ex)
+                    catch (Exception ex) when (ex is not NotImplementedException)
                     {
                         MsgBox.Ver(ex.Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
-                        // Any failure while reading the version, including the newer-version abort
-                        // just above, ends here and reports ex.Message.
+                        // Any failure while reading the version ends here and reports ex.Message.
                         throw new NotImplementedException();
                     }
 
@@ -270,6 +255,35 @@ namespace ImportarExportar
                 MsgBox.Ver(ex.Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
                 return false;
             }
+            return true;
+        }
+
+        /// <summary>
+        /// Reads the package version from /VERSION and the program version from versionaire.json,
+        /// both as "a.b.c.d"; false when the package is newer than the program.
+        /// </summary>
+        internal static bool LeerVersion(Package zip, out string vDatos, out string vActual)
+        {
+            vDatos = null;
+            vActual = null;
+            Uri uri = PackUriHelper.CreatePartUri(new Uri("/VERSION", UriKind.Relative));
+            PackagePart versionPackage = zip.GetPart(uri);
+            byte[] version = new byte[4];
+            // The /VERSION part holds four bytes, one per version number, most
+            // significant first.
+            versionPackage.GetStream().ReadExactly(version, 0, 4);
+            var aux2 = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText("versionaire.json"));
+
+            string[] aux = aux2["Version"].Split('.');
+            var vAux = (uint.Parse(aux[0]) << 24) | (uint.Parse(aux[1]) << 16) | (uint.Parse(aux[2]) << 8) | uint.Parse(aux[3]);
+            uint ver = (uint)(version[0] << 24) + (uint)(version[1] << 16) + (uint)(version[2] << 8) + version[3];
+            if (ver > vAux)
+            {
+                return false;
+            }
+
+            vActual = aux2["Version"];
+            vDatos = string.Format("{0}.{1}.{2}.{3}", version[0], version[1], version[2], version[3]);
             return true;
         }
         #endregion

@@ -28,8 +28,8 @@ namespace ImportarExportar{
         public static bool GetRutaDestino(Package zip, ref string ruta){
 			bool haveAdjuntos = false;
             foreach(var parts in zip.GetParts()){
-				// Attachment parts live under the /externo and /interno part URIs.
-				if(parts.Uri.OriginalString.StartsWith("/externo") || parts.Uri.OriginalString.StartsWith("/interno")){
+				// Attachment parts live under the /adjuntos, /externo and /interno part URIs.
+				if(parts.Uri.OriginalString.StartsWith("/adjuntos") || parts.Uri.OriginalString.StartsWith("/externo") || parts.Uri.OriginalString.StartsWith("/interno")){
 					haveAdjuntos = true;
                     break;
 				}
