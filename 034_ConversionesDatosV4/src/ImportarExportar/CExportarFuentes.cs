@@ -160,7 +160,7 @@ internal static class CExportarFuentes{
                 if(upr.Tipo == TipoFlujo.EcoInvent && upr.IdEcoinvent.HasValue){
                     if(!GCFuentes.Ecoinvent.TieneEcoinvent(GEnums.VersionEcoinvent.GetVersion(upr.IdEcoinvent.Value)))
                     {
-                        GMsj.MsgBox.Ver(Traductor.ResC.Cadena("Cannot export, Ecoinvent must be installed") + " (v." + GEnums.VersionEcoinvent.GetTxtVersion(upr.IdEcoinvent.Value) + "):" + "\n\n" + datos.Datasets[upr.IdPadre].Nombre, "Air.e", MessageBoxButton.OK, MessageBoxImage.Warning);
+                        AvisarSinEcoinvent(upr.IdEcoinvent.Value, datos.Datasets[upr.IdPadre].Nombre);
                         return false;
                     }
 
@@ -179,6 +179,10 @@ internal static class CExportarFuentes{
             }
         }
         return true;
+	}
+
+	static void AvisarSinEcoinvent(ulong idEcoinvent, string nombre){
+		GMsj.MsgBox.Ver(Traductor.ResC.Cadena("Cannot export, Ecoinvent must be installed") + " (v." + GEnums.VersionEcoinvent.GetTxtVersion(idEcoinvent) + "):" + "\n\n" + nombre, "Air.e", MessageBoxButton.OK, MessageBoxImage.Warning);
 	}
 
     /// <summary>
