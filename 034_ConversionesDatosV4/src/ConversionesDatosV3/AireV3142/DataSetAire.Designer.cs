@@ -1,9 +1,16 @@
-namespace ConversionesDatosV3.AireV3003 {
+namespace ConversionesDatosV3.AireV3142 {
+    
+    
     /// <summary>
-    ///Represents a strongly typed in-memory cache of data.
+    /// The 3.1.4.2 schema: the 3.1.0.0 one without the store duration cost columns (and their
+    /// spreadsheet link), which the 3.1.0.0 to 3.1.4.2 step drops before copying the rows here.
     ///</summary>
+    [global::System.Serializable()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    [global::System.Xml.Serialization.XmlRootAttribute("DataSetAire")]
+    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     internal partial class DataSetAire : global::System.Data.DataSet {
-        
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         private void InitClass() {
@@ -88,13 +95,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
             fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_MATERIAPRIMA1", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableMATERIAPRIMA.idt_asignacionColumn});
-            this.tableMATERIAPRIMA.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_MATERIAPRIMA", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableMATERIAPRIMA.idt_cantidadColumn});
@@ -118,21 +118,7 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_COMBUSTIBLE", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableCOMBUSTIBLE.idt_consumoColumn});
-            this.tableCOMBUSTIBLE.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_COMBUSTIBLE7", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableCOMBUSTIBLE.idt_coste_periodoColumn});
-            this.tableCOMBUSTIBLE.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_COMBUSTIBLE6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableCOMBUSTIBLE.idt_coste_consumoColumn});
+                        this.tableCOMBUSTIBLE.idt_cantidadColumn});
             this.tableCOMBUSTIBLE.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -154,13 +140,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_COMBUSTIBLE3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableCOMBUSTIBLE.idt_asignacionColumn});
-            this.tableCOMBUSTIBLE.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_COMBUSTIBLE4", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableCOMBUSTIBLE.idt_repeticionesColumn});
             this.tableCOMBUSTIBLE.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -209,14 +188,7 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.UpdateRule = global::System.Data.Rule.Cascade;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_VEHICULO", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableVEHICULO.idt_consumoColumn});
-            this.tableVEHICULO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_VEHICULO1", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableVEHICULO.idt_asignacionColumn});
+                        this.tableVEHICULO.idt_cantidadColumn});
             this.tableVEHICULO.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -256,20 +228,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
             fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_VEHICULO7", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableVEHICULO.idt_coste_consumoColumn});
-            this.tableVEHICULO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_VEHICULO8", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableVEHICULO.idt_coste_distanciaColumn});
-            this.tableVEHICULO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_ELEMENTO_DOCUMENTOSADJUNTOS", new global::System.Data.DataColumn[] {
                         this.tableELEMENTO.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableDOCUMENTOSADJUNTOS.id_elementoColumn});
@@ -286,7 +244,7 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.UpdateRule = global::System.Data.Rule.Cascade;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ENERGIA", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableENERGIA.idt_consumoColumn});
+                        this.tableENERGIA.idt_cantidadColumn});
             this.tableENERGIA.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -312,30 +270,9 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
             fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ENERGIA4", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableENERGIA.idt_repeticionesColumn});
-            this.tableENERGIA.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ENERGIA5", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableENERGIA.idt_costeColumn});
-            this.tableENERGIA.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ENERGIA6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableENERGIA.idt_coste_consumoColumn});
-            this.tableENERGIA.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ENERGIA7", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableENERGIA.idt_coste_periodoColumn});
             this.tableENERGIA.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -347,23 +284,9 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.Cascade;
             fkc.UpdateRule = global::System.Data.Rule.Cascade;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_USOTERRENO", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_duracionColumn});
-            this.tableUSOTERRENO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_USOTERRENO1", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_superficieColumn});
-            this.tableUSOTERRENO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_USOTERRENO2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_asignacionColumn});
+                        this.tableUSOTERRENO.idt_cantidadColumn});
             this.tableUSOTERRENO.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -371,20 +294,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_USOTERRENO3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableUSOTERRENO.idt_cantidad_uaColumn});
-            this.tableUSOTERRENO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_USOTERRENO4", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_coste_duracionColumn});
-            this.tableUSOTERRENO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_USOTERRENO5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_coste_superficieColumn});
             this.tableUSOTERRENO.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -417,30 +326,9 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
             fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_SERVICIO2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableSERVICIO.idt_asignacionColumn});
-            this.tableSERVICIO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_SERVICIO4", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableSERVICIO.idt_costeColumn});
-            this.tableSERVICIO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_SERVICIO6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableSERVICIO.idt_coste_duracionColumn});
-            this.tableSERVICIO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_SERVICIO5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableSERVICIO.idt_coste_cantidadColumn});
             this.tableSERVICIO.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -480,20 +368,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.Cascade;
             fkc.UpdateRule = global::System.Data.Rule.Cascade;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ALMACEN6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableALMACEN.idt_coste_duracionColumn});
-            this.tableALMACEN.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ALMACEN5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableALMACEN.idt_coste_cantidadColumn});
-            this.tableALMACEN.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ALMACEN4", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableALMACEN.idt_costeColumn});
@@ -504,13 +378,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ALMACEN3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableALMACEN.idt_cantidad_uaColumn});
-            this.tableALMACEN.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ALMACEN2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableALMACEN.idt_asignacionColumn});
             this.tableALMACEN.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -557,13 +424,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
             fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_RESIDUO2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableRESIDUO.idt_asignacionColumn});
-            this.tableRESIDUO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_RESIDUO3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableRESIDUO.idt_cantidad_uaColumn});
@@ -574,20 +434,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_RESIDUO4", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableRESIDUO.idt_costeColumn});
-            this.tableRESIDUO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_RESIDUO5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableRESIDUO.idt_coste_cantidadColumn});
-            this.tableRESIDUO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_RESIDUO6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableRESIDUO.idt_coste_duracionColumn});
             this.tableRESIDUO.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -609,13 +455,6 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_FLUJOELEMENTAL2", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn});
-            this.tableFLUJOELEMENTAL.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_FLUJOELEMENTAL1", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableFLUJOELEMENTAL.idt_asignacionColumn});
             this.tableFLUJOELEMENTAL.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -662,30 +501,9 @@ namespace ConversionesDatosV3.AireV3003 {
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
             fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ECOINVENT5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableECOINVENT.idt_coste_cantidad2Column});
-            this.tableECOINVENT.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ECOINVENT4", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableECOINVENT.idt_coste_cantidadColumn});
-            this.tableECOINVENT.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ECOINVENT3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableECOINVENT.idt_cantidad_uaColumn});
-            this.tableECOINVENT.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = global::System.Data.Rule.None;
-            fkc.UpdateRule = global::System.Data.Rule.None;
-            fkc = new global::System.Data.ForeignKeyConstraint("FK_HOJACALCULOS_ECOINVENT2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableECOINVENT.idt_asignacionColumn});
             this.tableECOINVENT.Constraints.Add(fkc);
             fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
             fkc.DeleteRule = global::System.Data.Rule.None;
@@ -723,10 +541,6 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableMATERIAPRIMA.idt_cantidad_uaColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_MATERIAPRIMA2);
-            this.relationFK_HOJACALCULOS_MATERIAPRIMA1 = new global::System.Data.DataRelation("FK_HOJACALCULOS_MATERIAPRIMA1", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableMATERIAPRIMA.idt_asignacionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_MATERIAPRIMA1);
             this.relationFK_HOJACALCULOS_MATERIAPRIMA = new global::System.Data.DataRelation("FK_HOJACALCULOS_MATERIAPRIMA", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableMATERIAPRIMA.idt_cantidadColumn}, false);
@@ -741,16 +555,8 @@ namespace ConversionesDatosV3.AireV3003 {
             this.Relations.Add(this.relationFK_HOJACALCULOS_COMBUSTIBLE1);
             this.relationFK_HOJACALCULOS_COMBUSTIBLE = new global::System.Data.DataRelation("FK_HOJACALCULOS_COMBUSTIBLE", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableCOMBUSTIBLE.idt_consumoColumn}, false);
+                        this.tableCOMBUSTIBLE.idt_cantidadColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_COMBUSTIBLE);
-            this.relationFK_HOJACALCULOS_COMBUSTIBLE7 = new global::System.Data.DataRelation("FK_HOJACALCULOS_COMBUSTIBLE7", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableCOMBUSTIBLE.idt_coste_periodoColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_COMBUSTIBLE7);
-            this.relationFK_HOJACALCULOS_COMBUSTIBLE6 = new global::System.Data.DataRelation("FK_HOJACALCULOS_COMBUSTIBLE6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableCOMBUSTIBLE.idt_coste_consumoColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_COMBUSTIBLE6);
             this.relationFK_HOJACALCULOS_COMBUSTIBLE5 = new global::System.Data.DataRelation("FK_HOJACALCULOS_COMBUSTIBLE5", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableCOMBUSTIBLE.idt_costeColumn}, false);
@@ -763,10 +569,6 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableCOMBUSTIBLE.idt_asignacionColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_COMBUSTIBLE3);
-            this.relationFK_HOJACALCULOS_COMBUSTIBLE4 = new global::System.Data.DataRelation("FK_HOJACALCULOS_COMBUSTIBLE4", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableCOMBUSTIBLE.idt_repeticionesColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_COMBUSTIBLE4);
             this.relationFK_ELEMENTO_RELACION = new global::System.Data.DataRelation("FK_ELEMENTO_RELACION", new global::System.Data.DataColumn[] {
                         this.tableELEMENTO.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableRELACION.id_origColumn}, false);
@@ -793,12 +595,8 @@ namespace ConversionesDatosV3.AireV3003 {
             this.Relations.Add(this.relationELEMENTO_VEHICULO);
             this.relationFK_HOJACALCULOS_VEHICULO = new global::System.Data.DataRelation("FK_HOJACALCULOS_VEHICULO", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableVEHICULO.idt_consumoColumn}, false);
+                        this.tableVEHICULO.idt_cantidadColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_VEHICULO);
-            this.relationFK_HOJACALCULOS_VEHICULO1 = new global::System.Data.DataRelation("FK_HOJACALCULOS_VEHICULO1", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableVEHICULO.idt_asignacionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_VEHICULO1);
             this.relationFK_HOJACALCULOS_VEHICULO2 = new global::System.Data.DataRelation("FK_HOJACALCULOS_VEHICULO2", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableVEHICULO.idt_distanciaColumn}, false);
@@ -819,14 +617,6 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableVEHICULO.idt_costeColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_VEHICULO6);
-            this.relationFK_HOJACALCULOS_VEHICULO7 = new global::System.Data.DataRelation("FK_HOJACALCULOS_VEHICULO7", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableVEHICULO.idt_coste_consumoColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_VEHICULO7);
-            this.relationFK_HOJACALCULOS_VEHICULO8 = new global::System.Data.DataRelation("FK_HOJACALCULOS_VEHICULO8", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableVEHICULO.idt_coste_distanciaColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_VEHICULO8);
             this.relationFK_ELEMENTO_DOCUMENTOSADJUNTOS = new global::System.Data.DataRelation("FK_ELEMENTO_DOCUMENTOSADJUNTOS", new global::System.Data.DataColumn[] {
                         this.tableELEMENTO.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableDOCUMENTOSADJUNTOS.id_elementoColumn}, false);
@@ -837,7 +627,7 @@ namespace ConversionesDatosV3.AireV3003 {
             this.Relations.Add(this.relationFK_ELEMENTO_CONSUMOENERGIA);
             this.relationFK_HOJACALCULOS_ENERGIA = new global::System.Data.DataRelation("FK_HOJACALCULOS_ENERGIA", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableENERGIA.idt_consumoColumn}, false);
+                        this.tableENERGIA.idt_cantidadColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_ENERGIA);
             this.relationFK_HOJACALCULOS_ENERGIA1 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ENERGIA1", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
@@ -851,50 +641,22 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableENERGIA.idt_asignacionColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_ENERGIA3);
-            this.relationFK_HOJACALCULOS_ENERGIA4 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ENERGIA4", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableENERGIA.idt_repeticionesColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ENERGIA4);
             this.relationFK_HOJACALCULOS_ENERGIA5 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ENERGIA5", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableENERGIA.idt_costeColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_ENERGIA5);
-            this.relationFK_HOJACALCULOS_ENERGIA6 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ENERGIA6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableENERGIA.idt_coste_consumoColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ENERGIA6);
-            this.relationFK_HOJACALCULOS_ENERGIA7 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ENERGIA7", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableENERGIA.idt_coste_periodoColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ENERGIA7);
             this.relationELEMENTO_USOTERRENO = new global::System.Data.DataRelation("ELEMENTO_USOTERRENO", new global::System.Data.DataColumn[] {
                         this.tableELEMENTO.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableUSOTERRENO.id_elementoColumn}, false);
             this.Relations.Add(this.relationELEMENTO_USOTERRENO);
-            this.relationFK_HOJACALCULOS_USOTERRENO = new global::System.Data.DataRelation("FK_HOJACALCULOS_USOTERRENO", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_duracionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_USOTERRENO);
             this.relationFK_HOJACALCULOS_USOTERRENO1 = new global::System.Data.DataRelation("FK_HOJACALCULOS_USOTERRENO1", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_superficieColumn}, false);
+                        this.tableUSOTERRENO.idt_cantidadColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_USOTERRENO1);
-            this.relationFK_HOJACALCULOS_USOTERRENO2 = new global::System.Data.DataRelation("FK_HOJACALCULOS_USOTERRENO2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_asignacionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_USOTERRENO2);
             this.relationFK_HOJACALCULOS_USOTERRENO3 = new global::System.Data.DataRelation("FK_HOJACALCULOS_USOTERRENO3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableUSOTERRENO.idt_cantidad_uaColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_USOTERRENO3);
-            this.relationFK_HOJACALCULOS_USOTERRENO4 = new global::System.Data.DataRelation("FK_HOJACALCULOS_USOTERRENO4", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_coste_duracionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_USOTERRENO4);
-            this.relationFK_HOJACALCULOS_USOTERRENO5 = new global::System.Data.DataRelation("FK_HOJACALCULOS_USOTERRENO5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableUSOTERRENO.idt_coste_superficieColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_USOTERRENO5);
             this.relationFK_HOJACALCULOS_USOTERRENO6 = new global::System.Data.DataRelation("FK_HOJACALCULOS_USOTERRENO6", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableUSOTERRENO.idt_costeColumn}, false);
@@ -911,22 +673,10 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableSERVICIO.idt_duracionColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_SERVICIO1);
-            this.relationFK_HOJACALCULOS_SERVICIO2 = new global::System.Data.DataRelation("FK_HOJACALCULOS_SERVICIO2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableSERVICIO.idt_asignacionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_SERVICIO2);
             this.relationFK_HOJACALCULOS_SERVICIO4 = new global::System.Data.DataRelation("FK_HOJACALCULOS_SERVICIO4", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableSERVICIO.idt_costeColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_SERVICIO4);
-            this.relationFK_HOJACALCULOS_SERVICIO6 = new global::System.Data.DataRelation("FK_HOJACALCULOS_SERVICIO6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableSERVICIO.idt_coste_duracionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_SERVICIO6);
-            this.relationFK_HOJACALCULOS_SERVICIO5 = new global::System.Data.DataRelation("FK_HOJACALCULOS_SERVICIO5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableSERVICIO.idt_coste_cantidadColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_SERVICIO5);
             this.relationFK_HOJACALCULOS_SERVICIO3 = new global::System.Data.DataRelation("FK_HOJACALCULOS_SERVICIO3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableSERVICIO.idt_cantidad_uaColumn}, false);
@@ -947,14 +697,6 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableELEMENTO.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableALMACEN.id_elementoColumn}, false);
             this.Relations.Add(this.relationFK_ELEMENTO_ALMACEN);
-            this.relationFK_HOJACALCULOS_ALMACEN6 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ALMACEN6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableALMACEN.idt_coste_duracionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ALMACEN6);
-            this.relationFK_HOJACALCULOS_ALMACEN5 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ALMACEN5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableALMACEN.idt_coste_cantidadColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ALMACEN5);
             this.relationFK_HOJACALCULOS_ALMACEN4 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ALMACEN4", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableALMACEN.idt_costeColumn}, false);
@@ -963,10 +705,6 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableALMACEN.idt_cantidad_uaColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_ALMACEN3);
-            this.relationFK_HOJACALCULOS_ALMACEN2 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ALMACEN2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableALMACEN.idt_asignacionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ALMACEN2);
             this.relationFK_HOJACALCULOS_ALMACEN1 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ALMACEN1", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableALMACEN.idt_duracionColumn}, false);
@@ -991,10 +729,6 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableRESIDUO.idt_duracionColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_RESIDUO1);
-            this.relationFK_HOJACALCULOS_RESIDUO2 = new global::System.Data.DataRelation("FK_HOJACALCULOS_RESIDUO2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableRESIDUO.idt_asignacionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_RESIDUO2);
             this.relationFK_HOJACALCULOS_RESIDUO3 = new global::System.Data.DataRelation("FK_HOJACALCULOS_RESIDUO3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableRESIDUO.idt_cantidad_uaColumn}, false);
@@ -1003,14 +737,6 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableRESIDUO.idt_costeColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_RESIDUO4);
-            this.relationFK_HOJACALCULOS_RESIDUO5 = new global::System.Data.DataRelation("FK_HOJACALCULOS_RESIDUO5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableRESIDUO.idt_coste_cantidadColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_RESIDUO5);
-            this.relationFK_HOJACALCULOS_RESIDUO6 = new global::System.Data.DataRelation("FK_HOJACALCULOS_RESIDUO6", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableRESIDUO.idt_coste_duracionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_RESIDUO6);
             this.relationFK_ALMACEN_ALMACEN_CLIMA = new global::System.Data.DataRelation("FK_ALMACEN_ALMACEN_CLIMA", new global::System.Data.DataColumn[] {
                         this.tableALMACEN.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableALMACEN_CLIMA.idColumn}, false);
@@ -1023,10 +749,6 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableFLUJOELEMENTAL.idt_cantidad_uaColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_FLUJOELEMENTAL2);
-            this.relationFK_HOJACALCULOS_FLUJOELEMENTAL1 = new global::System.Data.DataRelation("FK_HOJACALCULOS_FLUJOELEMENTAL1", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableFLUJOELEMENTAL.idt_asignacionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_FLUJOELEMENTAL1);
             this.relationFK_HOJACALCULOS_FLUJOELEMENTAL = new global::System.Data.DataRelation("FK_HOJACALCULOS_FLUJOELEMENTAL", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableFLUJOELEMENTAL.idt_cantidadColumn}, false);
@@ -1051,22 +773,10 @@ namespace ConversionesDatosV3.AireV3003 {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableECOINVENT.idt_costeColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_ECOINVENT6);
-            this.relationFK_HOJACALCULOS_ECOINVENT5 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ECOINVENT5", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableECOINVENT.idt_coste_cantidad2Column}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ECOINVENT5);
-            this.relationFK_HOJACALCULOS_ECOINVENT4 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ECOINVENT4", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableECOINVENT.idt_coste_cantidadColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ECOINVENT4);
             this.relationFK_HOJACALCULOS_ECOINVENT3 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ECOINVENT3", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableECOINVENT.idt_cantidad_uaColumn}, false);
             this.Relations.Add(this.relationFK_HOJACALCULOS_ECOINVENT3);
-            this.relationFK_HOJACALCULOS_ECOINVENT2 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ECOINVENT2", new global::System.Data.DataColumn[] {
-                        this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
-                        this.tableECOINVENT.idt_asignacionColumn}, false);
-            this.Relations.Add(this.relationFK_HOJACALCULOS_ECOINVENT2);
             this.relationFK_HOJACALCULOS_ECOINVENT1 = new global::System.Data.DataRelation("FK_HOJACALCULOS_ECOINVENT1", new global::System.Data.DataColumn[] {
                         this.tableHOJACALCULOS.idColumn}, new global::System.Data.DataColumn[] {
                         this.tableECOINVENT.idt_cantidad2Column}, false);
