@@ -30,7 +30,7 @@ namespace ConversionesDatosV3
                 // kept as ghost rows by the next step.
                 if (dr["id_tipo"].ToString() == "12") //Fantasma
                 {
-                    if (dr["id_otros_sin_fk"] is int valor)
+                    if (dr["id_otros_sin_fk"] is long valor)
                     {
                         switch (valor)
                         {
@@ -55,7 +55,7 @@ namespace ConversionesDatosV3
                 // positive identifiers under type 10.
                 if ((byte)dr["id_tipo"] > 9)
                 {
-                    if (dr["id_otros_sin_fk"] is int valor)
+                    if (dr["id_otros_sin_fk"] is long valor)
                     {
                         switch (valor)
                         {
