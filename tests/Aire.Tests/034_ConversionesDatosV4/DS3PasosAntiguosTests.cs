@@ -252,9 +252,9 @@ public class DS3PasosAntiguosTests
         Flujos(ds, 17);
 
         DS3_1_6_1DS3_2_2_2.ConvertirEntorno(ref ds);
-        var leido = Releer<DataSet>(ds);
+        var leido = Releer<ConversionesDatosV3.AireV3222.DataSetAire>(ds);
 
-        Assert.Equal([17], leido.Tables["FLUJOELEMENTAL"]!.Rows.Cast<DataRow>().Select(r => int.Parse((string)r["id_flujoelemental"])));
-        Assert.Equal("3.2.2.2", leido.Tables["VERSION"]!.Rows[0][0]);
+        Assert.Equal([17], IdsFlujos(leido, "id_flujoelemental"));
+        Assert.Equal("3.2.2.2", leido.VERSION[0].id);
     }
 }
