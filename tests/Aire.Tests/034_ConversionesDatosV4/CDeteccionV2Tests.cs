@@ -12,7 +12,7 @@ namespace Aire.Tests.ConversionesDatosV4Tests;
 [Collection("DirectorioDeTrabajo")]
 public class CDeteccionV2Tests : IDisposable
 {
-    private const short KG = 1, H = 2, T = 22;
+    private const short KG = 1, ANO = 11, T = 22;
     private readonly string anterior = Directory.GetCurrentDirectory();
 
     public CDeteccionV2Tests() => Directory.SetCurrentDirectory(AppContext.BaseDirectory);
@@ -92,7 +92,7 @@ public class CDeteccionV2Tests : IDisposable
         // -3 (per unit) stays out of the rescaling and becomes -2.
         Transportador(ds, 2, -3, 10, -3, 4, 0, -3);
         var sumidero = (DS2300.SUMIDERODataTable)ds.Tables["SUMIDERO"];
-        foreach (var (id, idu) in new[] { (1, H), (2, T) })
+        foreach (var (id, idu) in new[] { (1, ANO), (2, T) })
         {
             var f = sumidero.NewSUMIDERORow();
             (f.id, f.idu_coste_co2) = (id, idu);

@@ -42,7 +42,7 @@ public class ImportarV2Tests
         Fila(est.VERSION, ("id", "2.3.3.0"));
         Fila(est.ENTORNO, ("id", 5), ("nombre", "Estudio"), ("version", 1), ("periodo", "1"), ("idu_periodo", (short)11), ("id_pais", 16));
         Fila(est.COMPONENTE, ("id", 1), ("nombre", "Pieza"), ("x", 10), ("y", 20), ("id_etapa", 1), ("id_pais", 16), ("repeticiones", 1d), ("factor_proporcion", 100d));
-        Fila(est.COMPONENTEMATERIA, ("id_componente", 1), ("id_materia_prima", 1), ("cantidad", 2d), ("idu_cantidad", (short)33), ("factor_proporcion", 100d));
+        Fila(est.COMPONENTEMATERIA, ("id_componente", 1), ("id_materia_prima", 1), ("cantidad", 2d), ("idu_cantidad", (short)1), ("factor_proporcion", 100d));
         using MemoryStream ms = new();
         est.WriteXml(ms);
         return ms.ToArray();
@@ -57,12 +57,12 @@ public class ImportarV2Tests
         ver.Rows.Add("2.3.4.0");
         var mp = new V2.DataSetFuentes.MATERIAPRIMADataTable();
         ds.Tables.Add(mp);
-        Fila(mp, ("id_materia_prima", 1), ("nombre", "Acero"), ("factor_emision", 2.5), ("factor_emision_dividendo", 33), ("factor_emision_divisor", 33), ("id_unidad_coste", 33));
+        Fila(mp, ("id_materia_prima", 1), ("nombre", "Acero"), ("factor_emision", 2.5), ("factor_emision_dividendo", 1), ("factor_emision_divisor", 1), ("id_unidad_coste", 1));
         if (sumidero)
         {
             var ts = new V2.DataSetFuentes.TIPOSUMIDERODataTable();
             ds.Tables.Add(ts);
-            Fila(ts, ("id_tipo_sumidero", 4), ("nombre", "Bosque"), ("masa_co2", 3d), ("idu_masa_co2", 33), ("idu_cantidad", 50));
+            Fila(ts, ("id_tipo_sumidero", 4), ("nombre", "Bosque"), ("masa_co2", 3d), ("idu_masa_co2", 1), ("idu_cantidad", 14));
         }
         DataTable ent = ds.Tables.Add("ENTORNO");
         ent.Columns.Add("id_entorno", typeof(int));
