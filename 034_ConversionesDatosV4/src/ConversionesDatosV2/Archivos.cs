@@ -76,7 +76,7 @@ class DS2_2_3_0DS2_2_6_1
 			int idsi = 0;
 			foreach (DataSetUnidades.UNIDADRow fila in dsUnidades.UNIDAD.Rows)
 				{
-				if (!fila.IsreferenciaNull() && referencia.masa == fila.masa && referencia.volumen == fila.volumen && referencia.superficie == fila.superficie && referencia.distancia == fila.distancia && referencia.energia == fila.energia && referencia.tiempo == fila.tiempo && referencia.potencia == fila.potencia)
+				if (!fila.IsreferenciaNull() && referencia.IsmasaNull() == fila.IsmasaNull() && referencia.IsvolumenNull() == fila.IsvolumenNull() && referencia.IssuperficieNull() == fila.IssuperficieNull() && referencia.IsdistanciaNull() == fila.IsdistanciaNull() && referencia.IsenergiaNull() == fila.IsenergiaNull() && referencia.IstiempoNull() == fila.IstiempoNull() && referencia.IspotenciaNull() == fila.IspotenciaNull())
 					{
 					idsi = fila.id;
 					break;
@@ -108,7 +108,7 @@ class DS2_2_6_1DS2_2_8_0
 				{
 				// Only mass units are valid for CO2 cost. Any other unit falls back to id 1. The
 				// id must exist in UNIDAD.
-				if (!(bool)unidades.GetTablaUnidades().Rows.Find(fila.idu_coste_co2)["masa"])
+				if (unidades.GetTablaUnidades().Rows.Find(fila.idu_coste_co2).IsNull("masa"))
 					{
 					fila.idu_coste_co2 = 1;
 					}
