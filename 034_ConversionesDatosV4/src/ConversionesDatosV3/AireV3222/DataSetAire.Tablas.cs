@@ -1100,6 +1100,7 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columncolor;
             private global::System.Data.DataColumn columntexto;
             private global::System.Data.DataColumn columnfuente;
+            private global::System.Data.DataColumn columnid;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanging;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanged;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowDeleting;
@@ -1169,6 +1170,12 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1219,6 +1226,7 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columncolor = base.Columns["color"];
                 this.columntexto = base.Columns["texto"];
                 this.columnfuente = base.Columns["fuente"];
+                this.columnid = base.Columns["id"];
             }
 
             private void InitClass() {
@@ -1236,6 +1244,8 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columntexto);
                 this.columnfuente = new global::System.Data.DataColumn("fuente", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnfuente);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
             }
 
             public DIBUJOSRow NewDIBUJOSRow() {
@@ -1390,6 +1400,20 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableDIBUJOS.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.idColumn] = value;
+                }
+            }
+
             public bool IsxNull() {
                 return this.IsNull(this.tableDIBUJOS.xColumn);
             }
@@ -1444,6 +1468,14 @@ namespace ConversionesDatosV3.AireV3222 {
 
             public void SetfuenteNull() {
                 this[this.tableDIBUJOS.fuenteColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableDIBUJOS.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableDIBUJOS.idColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4444,6 +4476,7 @@ namespace ConversionesDatosV3.AireV3222 {
 
             private global::System.Data.DataColumn columnid_elemento;
             private global::System.Data.DataColumn columndireccion;
+            private global::System.Data.DataColumn columnid;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanging;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanged;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowDeleting;
@@ -4480,6 +4513,12 @@ namespace ConversionesDatosV3.AireV3222 {
             public global::System.Data.DataColumn direccionColumn {
                 get {
                     return this.columndireccion;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
                 }
             }
 
@@ -4525,6 +4564,7 @@ namespace ConversionesDatosV3.AireV3222 {
             internal void InitVars() {
                 this.columnid_elemento = base.Columns["id_elemento"];
                 this.columndireccion = base.Columns["direccion"];
+                this.columnid = base.Columns["id"];
             }
 
             private void InitClass() {
@@ -4532,6 +4572,8 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnid_elemento);
                 this.columndireccion = new global::System.Data.DataColumn("direccion", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columndireccion);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
             }
 
             public DOCUMENTOSADJUNTOSRow NewDOCUMENTOSADJUNTOSRow() {
@@ -4616,6 +4658,20 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableDOCUMENTOSADJUNTOS.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'DOCUMENTOSADJUNTOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.idColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableDOCUMENTOSADJUNTOS.id_elementoColumn);
             }
@@ -4630,6 +4686,14 @@ namespace ConversionesDatosV3.AireV3222 {
 
             public void SetdireccionNull() {
                 this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.idColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -4930,6 +4994,8 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columncoste;
             private global::System.Data.DataColumn columnidu_coste;
             private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columnpor_acv;
+            private global::System.Data.DataColumn columnexterno;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -5083,6 +5149,18 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn por_acvColumn {
+                get {
+                    return this.columnpor_acv;
+                }
+            }
+
+            public global::System.Data.DataColumn externoColumn {
+                get {
+                    return this.columnexterno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5173,6 +5251,8 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columncoste = base.Columns["coste"];
                 this.columnidu_coste = base.Columns["idu_coste"];
                 this.columncalidad = base.Columns["calidad"];
+                this.columnpor_acv = base.Columns["por_acv"];
+                this.columnexterno = base.Columns["externo"];
             }
 
             private void InitClass() {
@@ -5218,6 +5298,10 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidu_coste);
                 this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncalidad);
+                this.columnpor_acv = new global::System.Data.DataColumn("por_acv", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpor_acv);
+                this.columnexterno = new global::System.Data.DataColumn("externo", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnexterno);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -5568,6 +5652,34 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public bool por_acv {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.por_acvColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'por_acv\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.por_acvColumn] = value;
+                }
+            }
+
+            public bool externo {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.externoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'externo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.externoColumn] = value;
+                }
+            }
+
             public bool Isidt_costeNull() {
                 return this.IsNull(this.tableENERGIA.idt_costeColumn);
             }
@@ -5734,6 +5846,22 @@ namespace ConversionesDatosV3.AireV3222 {
 
             public void SetcalidadNull() {
                 this[this.tableENERGIA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Ispor_acvNull() {
+                return this.IsNull(this.tableENERGIA.por_acvColumn);
+            }
+
+            public void Setpor_acvNull() {
+                this[this.tableENERGIA.por_acvColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsexternoNull() {
+                return this.IsNull(this.tableENERGIA.externoColumn);
+            }
+
+            public void SetexternoNull() {
+                this[this.tableENERGIA.externoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6766,7 +6894,7 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public SERVICIORow AddSERVICIORow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_servicio, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, int duracion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_duracion, short idu_duracion, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
+            public SERVICIORow AddSERVICIORow(ELEMENTORow parentELEMENTORowByid_elemento, string nombre, string descripcion, int id_servicio, bool interno, double cantidad, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad, short idu_cantidad, double duracion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_duracion, short idu_duracion, double cantidad_ua, HOJACALCULOSRow parentHOJACALCULOSRowByidt_cantidad_ua, short idu_cantidad_ua, double asignacion, HOJACALCULOSRow parentHOJACALCULOSRowByidt_asignacion, double coste, short idu_coste, HOJACALCULOSRow parentHOJACALCULOSRowByidt_coste, int calidad) {
                 SERVICIORow rowSERVICIORow = ((SERVICIORow)(this.NewRow()));
                 object[] columnValuesArray = new object[this.Columns.Count];
                 if ((parentELEMENTORowByid_elemento != null)) {
@@ -6870,7 +6998,7 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidu_coste);
                 this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncalidad);
-                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnduracion);
                 this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnnombre);
@@ -6982,10 +7110,10 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
-            public int duracion {
+            public double duracion {
                 get {
                     try {
-                        return ((int)(this[this.tableSERVICIO.duracionColumn]));
+                        return ((double)(this[this.tableSERVICIO.duracionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'SERVICIO\' is DBNull.", e);
@@ -11834,6 +11962,7 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columncoste;
             private global::System.Data.DataColumn columnidu_coste;
             private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columnid;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -11963,6 +12092,12 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -12043,6 +12178,7 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columncoste = base.Columns["coste"];
                 this.columnidu_coste = base.Columns["idu_coste"];
                 this.columncalidad = base.Columns["calidad"];
+                this.columnid = base.Columns["id"];
             }
 
             private void InitClass() {
@@ -12080,6 +12216,8 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidu_coste);
                 this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncalidad);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
             }
 
             public FLUJOELEMENTALRow NewFLUJOELEMENTALRow() {
@@ -12374,6 +12512,20 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idColumn] = value;
+                }
+            }
+
             public bool Isidt_asignacionNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.idt_asignacionColumn);
             }
@@ -12508,6 +12660,14 @@ namespace ConversionesDatosV3.AireV3222 {
 
             public void SetcalidadNull() {
                 this[this.tableFLUJOELEMENTAL.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableFLUJOELEMENTAL.idColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -12971,6 +13131,9 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class ENTORNO_PONDERACIONDataTable : global::System.Data.TypedTableBase<ENTORNO_PONDERACIONRow> {
 
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnmetodo;
+            private global::System.Data.DataColumn columnimpacto;
+            private global::System.Data.DataColumn columncantidad;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowChanging;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowChanged;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowDeleting;
@@ -13004,6 +13167,24 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn metodoColumn {
+                get {
+                    return this.columnmetodo;
+                }
+            }
+
+            public global::System.Data.DataColumn impactoColumn {
+                get {
+                    return this.columnimpacto;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -13033,11 +13214,20 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnmetodo = base.Columns["metodo"];
+                this.columnimpacto = base.Columns["impacto"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnmetodo = new global::System.Data.DataColumn("metodo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnmetodo);
+                this.columnimpacto = new global::System.Data.DataColumn("impacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnimpacto);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public ENTORNO_PONDERACIONRow NewENTORNO_PONDERACIONRow() {
@@ -13108,12 +13298,78 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int metodo {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_PONDERACION.metodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'metodo\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.metodoColumn] = value;
+                }
+            }
+
+            public int impacto {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_PONDERACION.impactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'impacto\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.impactoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO_PONDERACION.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.cantidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableENTORNO_PONDERACION.idt_cantidadColumn);
             }
 
             public void Setidt_cantidadNull() {
                 this[this.tableENTORNO_PONDERACION.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsmetodoNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.metodoColumn);
+            }
+
+            public void SetmetodoNull() {
+                this[this.tableENTORNO_PONDERACION.metodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsimpactoNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.impactoColumn);
+            }
+
+            public void SetimpactoNull() {
+                this[this.tableENTORNO_PONDERACION.impactoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENTORNO_PONDERACION.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -13145,6 +13401,9 @@ namespace ConversionesDatosV3.AireV3222 {
         public partial class ENTORNO_NORMALIZACIONDataTable : global::System.Data.TypedTableBase<ENTORNO_NORMALIZACIONRow> {
 
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnmetodo;
+            private global::System.Data.DataColumn columnimpacto;
+            private global::System.Data.DataColumn columncantidad;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowChanging;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowChanged;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowDeleting;
@@ -13178,6 +13437,24 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn metodoColumn {
+                get {
+                    return this.columnmetodo;
+                }
+            }
+
+            public global::System.Data.DataColumn impactoColumn {
+                get {
+                    return this.columnimpacto;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -13207,11 +13484,20 @@ namespace ConversionesDatosV3.AireV3222 {
 
             internal void InitVars() {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnmetodo = base.Columns["metodo"];
+                this.columnimpacto = base.Columns["impacto"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnmetodo = new global::System.Data.DataColumn("metodo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnmetodo);
+                this.columnimpacto = new global::System.Data.DataColumn("impacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnimpacto);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public ENTORNO_NORMALIZACIONRow NewENTORNO_NORMALIZACIONRow() {
@@ -13282,12 +13568,78 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int metodo {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMALIZACION.metodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'metodo\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.metodoColumn] = value;
+                }
+            }
+
+            public int impacto {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMALIZACION.impactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'impacto\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.impactoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO_NORMALIZACION.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.cantidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableENTORNO_NORMALIZACION.idt_cantidadColumn);
             }
 
             public void Setidt_cantidadNull() {
                 this[this.tableENTORNO_NORMALIZACION.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsmetodoNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.metodoColumn);
+            }
+
+            public void SetmetodoNull() {
+                this[this.tableENTORNO_NORMALIZACION.metodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsimpactoNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.impactoColumn);
+            }
+
+            public void SetimpactoNull() {
+                this[this.tableENTORNO_NORMALIZACION.impactoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENTORNO_NORMALIZACION.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -13324,6 +13676,27 @@ namespace ConversionesDatosV3.AireV3222 {
             private global::System.Data.DataColumn columnidt_cantidad2;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_tipo_agregado;
+            private global::System.Data.DataColumn columnid_agregado;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad2;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnidu_agregado2;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columnnombre_agregado;
+            private global::System.Data.DataColumn columndescripcion_agregado;
+            private global::System.Data.DataColumn columnidu_agregado;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnelectricidad;
+            private global::System.Data.DataColumn columncalidad;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanging;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanged;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowDeleting;
@@ -13387,6 +13760,132 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public global::System.Data.DataColumn id_tipo_agregadoColumn {
+                get {
+                    return this.columnid_tipo_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn id_agregadoColumn {
+                get {
+                    return this.columnid_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad2Column {
+                get {
+                    return this.columnidu_cantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_agregado2Column {
+                get {
+                    return this.columnidu_agregado2;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn nombre_agregadoColumn {
+                get {
+                    return this.columnnombre_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcion_agregadoColumn {
+                get {
+                    return this.columndescripcion_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_agregadoColumn {
+                get {
+                    return this.columnidu_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn electricidadColumn {
+                get {
+                    return this.columnelectricidad;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -13426,6 +13925,27 @@ namespace ConversionesDatosV3.AireV3222 {
                 this.columnidt_cantidad2 = base.Columns["idt_cantidad2"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_tipo_agregado = base.Columns["id_tipo_agregado"];
+                this.columnid_agregado = base.Columns["id_agregado"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad2 = base.Columns["idu_cantidad2"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnidu_agregado2 = base.Columns["idu_agregado2"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columnnombre_agregado = base.Columns["nombre_agregado"];
+                this.columndescripcion_agregado = base.Columns["descripcion_agregado"];
+                this.columnidu_agregado = base.Columns["idu_agregado"];
+                this.columninterno = base.Columns["interno"];
+                this.columnelectricidad = base.Columns["electricidad"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -13441,6 +13961,48 @@ namespace ConversionesDatosV3.AireV3222 {
                 base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columnid_tipo_agregado = new global::System.Data.DataColumn("id_tipo_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_tipo_agregado);
+                this.columnid_agregado = new global::System.Data.DataColumn("id_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_agregado);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad2 = new global::System.Data.DataColumn("idu_cantidad2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad2);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnidu_agregado2 = new global::System.Data.DataColumn("idu_agregado2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_agregado2);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columnnombre_agregado = new global::System.Data.DataColumn("nombre_agregado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre_agregado);
+                this.columndescripcion_agregado = new global::System.Data.DataColumn("descripcion_agregado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion_agregado);
+                this.columnidu_agregado = new global::System.Data.DataColumn("idu_agregado", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_agregado);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnelectricidad = new global::System.Data.DataColumn("electricidad", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnelectricidad);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -13585,6 +14147,300 @@ namespace ConversionesDatosV3.AireV3222 {
                 }
             }
 
+            public int id_tipo_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_tipo_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_tipo_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_tipo_agregadoColumn] = value;
+                }
+            }
+
+            public int id_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_agregadoColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad2Column] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad2Column] = value;
+                }
+            }
+
+            public short idu_agregado2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_agregado2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_agregado2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_agregado2Column] = value;
+                }
+            }
+
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidadColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_costeColumn] = value;
+                }
+            }
+
+            public string nombre_agregado {
+                get {
+                    if (this.Isnombre_agregadoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.nombre_agregadoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.nombre_agregadoColumn] = value;
+                }
+            }
+
+            public string descripcion_agregado {
+                get {
+                    if (this.Isdescripcion_agregadoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.descripcion_agregadoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.descripcion_agregadoColumn] = value;
+                }
+            }
+
+            public short idu_agregado {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_agregadoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableECOINVENT.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.internoColumn] = value;
+                }
+            }
+
+            public bool electricidad {
+                get {
+                    try {
+                        return ((bool)(this[this.tableECOINVENT.electricidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'electricidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.electricidadColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableECOINVENT.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_costeNull() {
                 return this.IsNull(this.tableECOINVENT.idt_costeColumn);
             }
@@ -13623,6 +14479,174 @@ namespace ConversionesDatosV3.AireV3222 {
 
             public void Setid_elementoNull() {
                 this[this.tableECOINVENT.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_tipo_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_tipo_agregadoColumn);
+            }
+
+            public void Setid_tipo_agregadoNull() {
+                this[this.tableECOINVENT.id_tipo_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_agregadoColumn);
+            }
+
+            public void Setid_agregadoNull() {
+                this[this.tableECOINVENT.id_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableECOINVENT.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad2Column);
+            }
+
+            public void Setidu_cantidad2Null() {
+                this[this.tableECOINVENT.idu_cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableECOINVENT.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_agregado2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_agregado2Column);
+            }
+
+            public void Setidu_agregado2Null() {
+                this[this.tableECOINVENT.idu_agregado2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableECOINVENT.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableECOINVENT.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableECOINVENT.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableECOINVENT.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableECOINVENT.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableECOINVENT.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableECOINVENT.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableECOINVENT.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableECOINVENT.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableECOINVENT.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableECOINVENT.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableECOINVENT.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableECOINVENT.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableECOINVENT.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableECOINVENT.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableECOINVENT.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isnombre_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.nombre_agregadoColumn);
+            }
+
+            public void Setnombre_agregadoNull() {
+                this[this.tableECOINVENT.nombre_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isdescripcion_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.descripcion_agregadoColumn);
+            }
+
+            public void Setdescripcion_agregadoNull() {
+                this[this.tableECOINVENT.descripcion_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.idu_agregadoColumn);
+            }
+
+            public void Setidu_agregadoNull() {
+                this[this.tableECOINVENT.idu_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableECOINVENT.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableECOINVENT.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IselectricidadNull() {
+                return this.IsNull(this.tableECOINVENT.electricidadColumn);
+            }
+
+            public void SetelectricidadNull() {
+                this[this.tableECOINVENT.electricidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableECOINVENT.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableECOINVENT.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }

@@ -376,6 +376,19 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_materiaprima;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanging;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanged;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowDeleting;
@@ -427,6 +440,84 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn id_materiaprimaColumn {
+                get {
+                    return this.columnid_materiaprima;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -459,6 +550,19 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_materiaprima = base.Columns["id_materiaprima"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -470,6 +574,32 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_asignacion);
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid_materiaprima = new global::System.Data.DataColumn("id_materiaprima", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_materiaprima);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public MATERIAPRIMARow NewMATERIAPRIMARow() {
@@ -582,6 +712,188 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.id_elementoColumn] = value;
+                }
+            }
+
+            public int id_materiaprima {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.id_materiaprimaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_materiaprima\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableMATERIAPRIMA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.descripcionColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMATERIAPRIMA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableMATERIAPRIMA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidad_uaNull() {
                 return this.IsNull(this.tableMATERIAPRIMA.idt_cantidad_uaColumn);
             }
@@ -612,6 +924,110 @@ namespace ConversionesDatosV3.AireV3280 {
 
             public void Setidt_cantidadNull() {
                 this[this.tableMATERIAPRIMA.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableMATERIAPRIMA.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_materiaprimaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.id_materiaprimaColumn);
+            }
+
+            public void Setid_materiaprimaNull() {
+                this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableMATERIAPRIMA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableMATERIAPRIMA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableMATERIAPRIMA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableMATERIAPRIMA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableMATERIAPRIMA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableMATERIAPRIMA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableMATERIAPRIMA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableMATERIAPRIMA.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -645,6 +1061,11 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columntexto;
             private global::System.Data.DataColumn columncolor;
             private global::System.Data.DataColumn columnfuente;
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columnancho;
+            private global::System.Data.DataColumn columnalto;
+            private global::System.Data.DataColumn columnid;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanging;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanged;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowDeleting;
@@ -690,6 +1111,36 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn anchoColumn {
+                get {
+                    return this.columnancho;
+                }
+            }
+
+            public global::System.Data.DataColumn altoColumn {
+                get {
+                    return this.columnalto;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -721,6 +1172,11 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columntexto = base.Columns["texto"];
                 this.columncolor = base.Columns["color"];
                 this.columnfuente = base.Columns["fuente"];
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columnancho = base.Columns["ancho"];
+                this.columnalto = base.Columns["alto"];
+                this.columnid = base.Columns["id"];
             }
 
             private void InitClass() {
@@ -728,8 +1184,18 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columntexto);
                 this.columncolor = new global::System.Data.DataColumn("color", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncolor);
-                this.columnfuente = new global::System.Data.DataColumn("fuente", typeof(string), null, global::System.Data.MappingType.Element);
+                this.columnfuente = new global::System.Data.DataColumn("fuente", typeof(byte[]), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnfuente);
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columnancho = new global::System.Data.DataColumn("ancho", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnancho);
+                this.columnalto = new global::System.Data.DataColumn("alto", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnalto);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
             }
 
             public DIBUJOSRow NewDIBUJOSRow() {
@@ -814,17 +1280,87 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
-            public string fuente {
+            public byte[] fuente {
                 get {
-                    if (this.IsfuenteNull()) {
-                        return string.Empty;
+                    try {
+                        return ((byte[])(this[this.tableDIBUJOS.fuenteColumn]));
                     }
-                    else {
-                        return ((string)(this[this.tableDIBUJOS.fuenteColumn]));
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'fuente\' in table \'DIBUJOS\' is DBNull.", e);
                     }
                 }
                 set {
                     this[this.tableDIBUJOS.fuenteColumn] = value;
+                }
+            }
+
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.yColumn] = value;
+                }
+            }
+
+            public double ancho {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.anchoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ancho\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.anchoColumn] = value;
+                }
+            }
+
+            public double alto {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.altoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'alto\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.altoColumn] = value;
+                }
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableDIBUJOS.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.idColumn] = value;
                 }
             }
 
@@ -850,6 +1386,46 @@ namespace ConversionesDatosV3.AireV3280 {
 
             public void SetfuenteNull() {
                 this[this.tableDIBUJOS.fuenteColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsxNull() {
+                return this.IsNull(this.tableDIBUJOS.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableDIBUJOS.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableDIBUJOS.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableDIBUJOS.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsanchoNull() {
+                return this.IsNull(this.tableDIBUJOS.anchoColumn);
+            }
+
+            public void SetanchoNull() {
+                this[this.tableDIBUJOS.anchoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsaltoNull() {
+                return this.IsNull(this.tableDIBUJOS.altoColumn);
+            }
+
+            public void SetaltoNull() {
+                this[this.tableDIBUJOS.altoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableDIBUJOS.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableDIBUJOS.idColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -885,6 +1461,23 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanging;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanged;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowDeleting;
@@ -942,6 +1535,108 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -975,6 +1670,23 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -988,6 +1700,40 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_cantidad);
                 this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_duracion);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COMBUSTIBLERow NewCOMBUSTIBLERow() {
@@ -1114,6 +1860,244 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.id_elementoColumn] = value;
+                }
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableCOMBUSTIBLE.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.descripcionColumn] = value;
+                }
+            }
+
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.id_combustibleColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCOMBUSTIBLE.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableCOMBUSTIBLE.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableCOMBUSTIBLE.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableCOMBUSTIBLE.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_asignacionNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE.idt_asignacionColumn);
             }
@@ -1154,6 +2138,142 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableCOMBUSTIBLE.idt_duracionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableCOMBUSTIBLE.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableCOMBUSTIBLE.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableCOMBUSTIBLE.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableCOMBUSTIBLE.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableCOMBUSTIBLE.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableCOMBUSTIBLE.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableCOMBUSTIBLE.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableCOMBUSTIBLE.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableCOMBUSTIBLE.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableCOMBUSTIBLE.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableCOMBUSTIBLE.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableCOMBUSTIBLE.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableCOMBUSTIBLE.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOMBUSTIBLE.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class COMBUSTIBLERowChangeEvent : global::System.EventArgs {
@@ -1182,6 +2302,10 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class RELACIONDataTable : global::System.Data.TypedTableBase<RELACIONRow> {
 
+            private global::System.Data.DataColumn columnid_dest;
+            private global::System.Data.DataColumn columnid_orig;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnombre;
             public event RELACIONRowChangeEventHandler RELACIONRowChanging;
             public event RELACIONRowChangeEventHandler RELACIONRowChanged;
             public event RELACIONRowChangeEventHandler RELACIONRowDeleting;
@@ -1207,6 +2331,30 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn id_destColumn {
+                get {
+                    return this.columnid_dest;
+                }
+            }
+
+            public global::System.Data.DataColumn id_origColumn {
+                get {
+                    return this.columnid_orig;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -1237,9 +2385,21 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid_dest = base.Columns["id_dest"];
+                this.columnid_orig = base.Columns["id_orig"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
+                this.columnid_dest = new global::System.Data.DataColumn("id_dest", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_dest);
+                this.columnid_orig = new global::System.Data.DataColumn("id_orig", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_orig);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public RELACIONRow NewRELACIONRow() {
@@ -1296,6 +2456,94 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.tableRELACION = ((RELACIONDataTable)(this.Table));
             }
 
+            public int id_dest {
+                get {
+                    try {
+                        return ((int)(this[this.tableRELACION.id_destColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_dest\' in table \'RELACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRELACION.id_destColumn] = value;
+                }
+            }
+
+            public int id_orig {
+                get {
+                    try {
+                        return ((int)(this[this.tableRELACION.id_origColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_orig\' in table \'RELACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRELACION.id_origColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.descripcionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.nombreColumn] = value;
+                }
+            }
+
+            public bool Isid_destNull() {
+                return this.IsNull(this.tableRELACION.id_destColumn);
+            }
+
+            public void Setid_destNull() {
+                this[this.tableRELACION.id_destColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_origNull() {
+                return this.IsNull(this.tableRELACION.id_origColumn);
+            }
+
+            public void Setid_origNull() {
+                this[this.tableRELACION.id_origColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRELACION.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRELACION.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRELACION.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRELACION.nombreColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class RELACIONRowChangeEvent : global::System.EventArgs {
@@ -1326,6 +2574,11 @@ namespace ConversionesDatosV3.AireV3280 {
 
             private global::System.Data.DataColumn columnidt_uf_subentorno;
             private global::System.Data.DataColumn columnidt_uf_entorno;
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnid_entorno_apuntado;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnuf_entorno;
+            private global::System.Data.DataColumn columnuf_subentorno;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanging;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanged;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowDeleting;
@@ -1365,6 +2618,36 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn id_entorno_apuntadoColumn {
+                get {
+                    return this.columnid_entorno_apuntado;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_entornoColumn {
+                get {
+                    return this.columnuf_entorno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_subentornoColumn {
+                get {
+                    return this.columnuf_subentorno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1395,6 +2678,11 @@ namespace ConversionesDatosV3.AireV3280 {
             internal void InitVars() {
                 this.columnidt_uf_subentorno = base.Columns["idt_uf_subentorno"];
                 this.columnidt_uf_entorno = base.Columns["idt_uf_entorno"];
+                this.columnid = base.Columns["id"];
+                this.columnid_entorno_apuntado = base.Columns["id_entorno_apuntado"];
+                this.columninterno = base.Columns["interno"];
+                this.columnuf_entorno = base.Columns["uf_entorno"];
+                this.columnuf_subentorno = base.Columns["uf_subentorno"];
             }
 
             private void InitClass() {
@@ -1402,6 +2690,16 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_uf_subentorno);
                 this.columnidt_uf_entorno = new global::System.Data.DataColumn("idt_uf_entorno", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_uf_entorno);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnid_entorno_apuntado = new global::System.Data.DataColumn("id_entorno_apuntado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_entorno_apuntado);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnuf_entorno = new global::System.Data.DataColumn("uf_entorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_entorno);
+                this.columnuf_subentorno = new global::System.Data.DataColumn("uf_subentorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_subentorno);
             }
 
             public SUBENTORNORow NewSUBENTORNORow() {
@@ -1486,6 +2784,76 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableSUBENTORNO.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.idColumn] = value;
+                }
+            }
+
+            public int id_entorno_apuntado {
+                get {
+                    try {
+                        return ((int)(this[this.tableSUBENTORNO.id_entorno_apuntadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_entorno_apuntado\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSUBENTORNO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.internoColumn] = value;
+                }
+            }
+
+            public double uf_entorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_entornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_entorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_entornoColumn] = value;
+                }
+            }
+
+            public double uf_subentorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_subentornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_subentorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_subentornoColumn] = value;
+                }
+            }
+
             public bool Isidt_uf_subentornoNull() {
                 return this.IsNull(this.tableSUBENTORNO.idt_uf_subentornoColumn);
             }
@@ -1500,6 +2868,46 @@ namespace ConversionesDatosV3.AireV3280 {
 
             public void Setidt_uf_entornoNull() {
                 this[this.tableSUBENTORNO.idt_uf_entornoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableSUBENTORNO.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableSUBENTORNO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_entorno_apuntadoNull() {
+                return this.IsNull(this.tableSUBENTORNO.id_entorno_apuntadoColumn);
+            }
+
+            public void Setid_entorno_apuntadoNull() {
+                this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSUBENTORNO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSUBENTORNO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_entornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_entornoColumn);
+            }
+
+            public void Setuf_entornoNull() {
+                this[this.tableSUBENTORNO.uf_entornoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_subentornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_subentornoColumn);
+            }
+
+            public void Setuf_subentornoNull() {
+                this[this.tableSUBENTORNO.uf_subentornoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -1537,6 +2945,27 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_viajes;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_vehiculo;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnpor_pasajero;
+            private global::System.Data.DataColumn columndistancia;
+            private global::System.Data.DataColumn columnidu_distancia;
+            private global::System.Data.DataColumn columndistancia_vuelta;
+            private global::System.Data.DataColumn columnidu_distancia_vuelta;
+            private global::System.Data.DataColumn columnviajes;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event VEHICULORowChangeEventHandler VEHICULORowChanging;
             public event VEHICULORowChangeEventHandler VEHICULORowChanged;
             public event VEHICULORowChangeEventHandler VEHICULORowDeleting;
@@ -1606,6 +3035,132 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_vehiculoColumn {
+                get {
+                    return this.columnid_vehiculo;
+                }
+            }
+
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn por_pasajeroColumn {
+                get {
+                    return this.columnpor_pasajero;
+                }
+            }
+
+            public global::System.Data.DataColumn distanciaColumn {
+                get {
+                    return this.columndistancia;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distanciaColumn {
+                get {
+                    return this.columnidu_distancia;
+                }
+            }
+
+            public global::System.Data.DataColumn distancia_vueltaColumn {
+                get {
+                    return this.columndistancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_distancia_vueltaColumn {
+                get {
+                    return this.columnidu_distancia_vuelta;
+                }
+            }
+
+            public global::System.Data.DataColumn viajesColumn {
+                get {
+                    return this.columnviajes;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1641,6 +3196,27 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_viajes = base.Columns["idt_viajes"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_vehiculo = base.Columns["id_vehiculo"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnpor_pasajero = base.Columns["por_pasajero"];
+                this.columndistancia = base.Columns["distancia"];
+                this.columnidu_distancia = base.Columns["idu_distancia"];
+                this.columndistancia_vuelta = base.Columns["distancia_vuelta"];
+                this.columnidu_distancia_vuelta = base.Columns["idu_distancia_vuelta"];
+                this.columnviajes = base.Columns["viajes"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -1658,6 +3234,48 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_vehiculo = new global::System.Data.DataColumn("id_vehiculo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_vehiculo);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnpor_pasajero = new global::System.Data.DataColumn("por_pasajero", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpor_pasajero);
+                this.columndistancia = new global::System.Data.DataColumn("distancia", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia);
+                this.columnidu_distancia = new global::System.Data.DataColumn("idu_distancia", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia);
+                this.columndistancia_vuelta = new global::System.Data.DataColumn("distancia_vuelta", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndistancia_vuelta);
+                this.columnidu_distancia_vuelta = new global::System.Data.DataColumn("idu_distancia_vuelta", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_distancia_vuelta);
+                this.columnviajes = new global::System.Data.DataColumn("viajes", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnviajes);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public VEHICULORow NewVEHICULORow() {
@@ -1812,6 +3430,300 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_elementoColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableVEHICULO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.descripcionColumn] = value;
+                }
+            }
+
+            public int id_vehiculo {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_vehiculoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_vehiculo\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_vehiculoColumn] = value;
+                }
+            }
+
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.id_combustibleColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public bool por_pasajero {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.por_pasajeroColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'por_pasajero\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.por_pasajeroColumn] = value;
+                }
+            }
+
+            public double distancia {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distanciaColumn] = value;
+                }
+            }
+
+            public short idu_distancia {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distanciaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distanciaColumn] = value;
+                }
+            }
+
+            public double distancia_vuelta {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.distancia_vueltaColumn] = value;
+                }
+            }
+
+            public short idu_distancia_vuelta {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_distancia_vueltaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_distancia_vuelta\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_distancia_vueltaColumn] = value;
+                }
+            }
+
+            public double viajes {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.viajesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'viajes\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.viajesColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableVEHICULO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableVEHICULO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableVEHICULO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableVEHICULO.idt_cantidadColumn);
             }
@@ -1868,6 +3780,174 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableVEHICULO.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableVEHICULO.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableVEHICULO.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableVEHICULO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableVEHICULO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableVEHICULO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableVEHICULO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_vehiculoNull() {
+                return this.IsNull(this.tableVEHICULO.id_vehiculoColumn);
+            }
+
+            public void Setid_vehiculoNull() {
+                this[this.tableVEHICULO.id_vehiculoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableVEHICULO.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableVEHICULO.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableVEHICULO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableVEHICULO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableVEHICULO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableVEHICULO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableVEHICULO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableVEHICULO.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Ispor_pasajeroNull() {
+                return this.IsNull(this.tableVEHICULO.por_pasajeroColumn);
+            }
+
+            public void Setpor_pasajeroNull() {
+                this[this.tableVEHICULO.por_pasajeroColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdistanciaNull() {
+                return this.IsNull(this.tableVEHICULO.distanciaColumn);
+            }
+
+            public void SetdistanciaNull() {
+                this[this.tableVEHICULO.distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distanciaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distanciaColumn);
+            }
+
+            public void Setidu_distanciaNull() {
+                this[this.tableVEHICULO.idu_distanciaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isdistancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.distancia_vueltaColumn);
+            }
+
+            public void Setdistancia_vueltaNull() {
+                this[this.tableVEHICULO.distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_distancia_vueltaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_distancia_vueltaColumn);
+            }
+
+            public void Setidu_distancia_vueltaNull() {
+                this[this.tableVEHICULO.idu_distancia_vueltaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsviajesNull() {
+                return this.IsNull(this.tableVEHICULO.viajesColumn);
+            }
+
+            public void SetviajesNull() {
+                this[this.tableVEHICULO.viajesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableVEHICULO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableVEHICULO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableVEHICULO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableVEHICULO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableVEHICULO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableVEHICULO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableVEHICULO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableVEHICULO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableVEHICULO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableVEHICULO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableVEHICULO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class VEHICULORowChangeEvent : global::System.EventArgs {
@@ -1896,6 +3976,11 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class EQUIVALENCIAUNIDADESDataTable : global::System.Data.TypedTableBase<EQUIVALENCIAUNIDADESRow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnunidades_funcionales;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columndescripcion;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanging;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanged;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowDeleting;
@@ -1921,6 +4006,36 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn unidades_funcionalesColumn {
+                get {
+                    return this.columnunidades_funcionales;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -1951,9 +4066,24 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnunidades_funcionales = base.Columns["unidades_funcionales"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnunidades_funcionales = new global::System.Data.DataColumn("unidades_funcionales", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidades_funcionales);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public EQUIVALENCIAUNIDADESRow NewEQUIVALENCIAUNIDADESRow() {
@@ -2010,6 +4140,116 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.tableEQUIVALENCIAUNIDADES = ((EQUIVALENCIAUNIDADESDataTable)(this.Table));
             }
 
+            public short id {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idColumn] = value;
+                }
+            }
+
+            public double unidades_funcionales {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'unidades_funcionales\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidades_funcionalesNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn);
+            }
+
+            public void Setunidades_funcionalesNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.unidades_funcionalesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class EQUIVALENCIAUNIDADESRowChangeEvent : global::System.EventArgs {
@@ -2038,6 +4278,9 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class DOCUMENTOSADJUNTOSDataTable : global::System.Data.TypedTableBase<DOCUMENTOSADJUNTOSRow> {
 
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columndireccion;
+            private global::System.Data.DataColumn columnid;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanging;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanged;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowDeleting;
@@ -2063,6 +4306,24 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn direccionColumn {
+                get {
+                    return this.columndireccion;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -2093,9 +4354,18 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columndireccion = base.Columns["direccion"];
+                this.columnid = base.Columns["id"];
             }
 
             private void InitClass() {
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columndireccion = new global::System.Data.DataColumn("direccion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndireccion);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
             }
 
             public DOCUMENTOSADJUNTOSRow NewDOCUMENTOSADJUNTOSRow() {
@@ -2152,6 +4422,72 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.tableDOCUMENTOSADJUNTOS = ((DOCUMENTOSADJUNTOSDataTable)(this.Table));
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableDOCUMENTOSADJUNTOS.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'DOCUMENTOSADJUNTOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.id_elementoColumn] = value;
+                }
+            }
+
+            public string direccion {
+                get {
+                    if (this.IsdireccionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDOCUMENTOSADJUNTOS.direccionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = value;
+                }
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableDOCUMENTOSADJUNTOS.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'DOCUMENTOSADJUNTOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.idColumn] = value;
+                }
+            }
+
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdireccionNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.direccionColumn);
+            }
+
+            public void SetdireccionNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.idColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class DOCUMENTOSADJUNTOSRowChangeEvent : global::System.EventArgs {
@@ -2180,6 +4516,9 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class UNIDADUSUARIODataTable : global::System.Data.TypedTableBase<UNIDADUSUARIORow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanging;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanged;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowDeleting;
@@ -2205,6 +4544,24 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -2235,9 +4592,18 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public UNIDADUSUARIORow NewUNIDADUSUARIORow() {
@@ -2294,6 +4660,72 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.tableUNIDADUSUARIO = ((UNIDADUSUARIODataTable)(this.Table));
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableUNIDADUSUARIO.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'UNIDADUSUARIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.idColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.descripcionColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableUNIDADUSUARIO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUNIDADUSUARIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUNIDADUSUARIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class UNIDADUSUARIORowChangeEvent : global::System.EventArgs {
@@ -2327,6 +4759,24 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_energia;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad_divisor;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columnpor_acv;
+            private global::System.Data.DataColumn columnexterno;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -2384,6 +4834,114 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_energiaColumn {
+                get {
+                    return this.columnid_energia;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_divisorColumn {
+                get {
+                    return this.columnidu_cantidad_divisor;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
+            public global::System.Data.DataColumn por_acvColumn {
+                get {
+                    return this.columnpor_acv;
+                }
+            }
+
+            public global::System.Data.DataColumn externoColumn {
+                get {
+                    return this.columnexterno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2417,6 +4975,24 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_energia = base.Columns["id_energia"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad_divisor = base.Columns["idu_cantidad_divisor"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
+                this.columnpor_acv = base.Columns["por_acv"];
+                this.columnexterno = base.Columns["externo"];
             }
 
             private void InitClass() {
@@ -2430,6 +5006,42 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_coste);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_energia = new global::System.Data.DataColumn("id_energia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_energia);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad_divisor = new global::System.Data.DataColumn("idu_cantidad_divisor", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_divisor);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
+                this.columnpor_acv = new global::System.Data.DataColumn("por_acv", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnpor_acv);
+                this.columnexterno = new global::System.Data.DataColumn("externo", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnexterno);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -2556,6 +5168,258 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.id_elementoColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENERGIA.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.descripcionColumn] = value;
+                }
+            }
+
+            public int id_energia {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.id_energiaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_energia\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.id_energiaColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_divisor {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_divisorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_divisor\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_divisorColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableENERGIA.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableENERGIA.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableENERGIA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.calidadColumn] = value;
+                }
+            }
+
+            public bool por_acv {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.por_acvColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'por_acv\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.por_acvColumn] = value;
+                }
+            }
+
+            public bool externo {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.externoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'externo\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.externoColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableENERGIA.idt_cantidadColumn);
             }
@@ -2596,6 +5460,150 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableENERGIA.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableENERGIA.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableENERGIA.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENERGIA.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENERGIA.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableENERGIA.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableENERGIA.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_energiaNull() {
+                return this.IsNull(this.tableENERGIA.id_energiaColumn);
+            }
+
+            public void Setid_energiaNull() {
+                this[this.tableENERGIA.id_energiaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableENERGIA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableENERGIA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENERGIA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENERGIA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableENERGIA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_divisorNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_divisorColumn);
+            }
+
+            public void Setidu_cantidad_divisorNull() {
+                this[this.tableENERGIA.idu_cantidad_divisorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableENERGIA.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableENERGIA.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableENERGIA.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableENERGIA.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableENERGIA.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableENERGIA.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableENERGIA.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableENERGIA.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableENERGIA.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableENERGIA.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableENERGIA.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableENERGIA.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableENERGIA.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableENERGIA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableENERGIA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Ispor_acvNull() {
+                return this.IsNull(this.tableENERGIA.por_acvColumn);
+            }
+
+            public void Setpor_acvNull() {
+                this[this.tableENERGIA.por_acvColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsexternoNull() {
+                return this.IsNull(this.tableENERGIA.externoColumn);
+            }
+
+            public void SetexternoNull() {
+                this[this.tableENERGIA.externoColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENERGIARowChangeEvent : global::System.EventArgs {
@@ -2629,6 +5637,21 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_duracion;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_usoterreno;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanging;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanged;
             public event USOTERRENORowChangeEventHandler USOTERRENORowDeleting;
@@ -2686,6 +5709,96 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_usoterrenoColumn {
+                get {
+                    return this.columnid_usoterreno;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2719,6 +5832,21 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_duracion = base.Columns["idt_duracion"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_usoterreno = base.Columns["id_usoterreno"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -2732,6 +5860,36 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_asignacion);
                 this.columnidt_duracion = new global::System.Data.DataColumn("idt_duracion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_duracion);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_usoterreno = new global::System.Data.DataColumn("id_usoterreno", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_usoterreno);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public USOTERRENORow NewUSOTERRENORow() {
@@ -2858,6 +6016,216 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.id_elementoColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUSOTERRENO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.descripcionColumn] = value;
+                }
+            }
+
+            public int id_usoterreno {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.id_usoterrenoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_usoterreno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.id_usoterrenoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableUSOTERRENO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableUSOTERRENO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableUSOTERRENO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableUSOTERRENO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableUSOTERRENO.idt_cantidadColumn);
             }
@@ -2898,6 +6266,126 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableUSOTERRENO.idt_duracionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableUSOTERRENO.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableUSOTERRENO.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUSOTERRENO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUSOTERRENO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUSOTERRENO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUSOTERRENO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_usoterrenoNull() {
+                return this.IsNull(this.tableUSOTERRENO.id_usoterrenoColumn);
+            }
+
+            public void Setid_usoterrenoNull() {
+                this[this.tableUSOTERRENO.id_usoterrenoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableUSOTERRENO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableUSOTERRENO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableUSOTERRENO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableUSOTERRENO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableUSOTERRENO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableUSOTERRENO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableUSOTERRENO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableUSOTERRENO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableUSOTERRENO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableUSOTERRENO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableUSOTERRENO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableUSOTERRENO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableUSOTERRENO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableUSOTERRENO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableUSOTERRENO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class USOTERRENORowChangeEvent : global::System.EventArgs {
@@ -2931,6 +6419,21 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_servicio;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
             public event SERVICIORowChangeEventHandler SERVICIORowChanging;
             public event SERVICIORowChangeEventHandler SERVICIORowChanged;
             public event SERVICIORowChangeEventHandler SERVICIORowDeleting;
@@ -2988,6 +6491,96 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_servicioColumn {
+                get {
+                    return this.columnid_servicio;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3021,6 +6614,21 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_servicio = base.Columns["id_servicio"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
             }
 
             private void InitClass() {
@@ -3034,6 +6642,36 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_coste);
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_servicio = new global::System.Data.DataColumn("id_servicio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_servicio);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
             }
 
             public SERVICIORow NewSERVICIORow() {
@@ -3160,6 +6798,216 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.id_elementoColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableSERVICIO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.calidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.duracionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableSERVICIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.descripcionColumn] = value;
+                }
+            }
+
+            public int id_servicio {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.id_servicioColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_servicio\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.id_servicioColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSERVICIO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableSERVICIO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableSERVICIO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.idu_cantidadColumn] = value;
+                }
+            }
+
             public bool Isidt_duracionNull() {
                 return this.IsNull(this.tableSERVICIO.idt_duracionColumn);
             }
@@ -3200,6 +7048,126 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableSERVICIO.idt_cantidadColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableSERVICIO.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableSERVICIO.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableSERVICIO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableSERVICIO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableSERVICIO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableSERVICIO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableSERVICIO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableSERVICIO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableSERVICIO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableSERVICIO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableSERVICIO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableSERVICIO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableSERVICIO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableSERVICIO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableSERVICIO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableSERVICIO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableSERVICIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableSERVICIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableSERVICIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableSERVICIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_servicioNull() {
+                return this.IsNull(this.tableSERVICIO.id_servicioColumn);
+            }
+
+            public void Setid_servicioNull() {
+                this[this.tableSERVICIO.id_servicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSERVICIO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSERVICIO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableSERVICIO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableSERVICIO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableSERVICIO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableSERVICIO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class SERVICIORowChangeEvent : global::System.EventArgs {
@@ -3229,6 +7197,7 @@ namespace ConversionesDatosV3.AireV3280 {
         public partial class VERSIONDataTable : global::System.Data.TypedTableBase<VERSIONRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnhcarbono;
             public event VERSIONRowChangeEventHandler VERSIONRowChanging;
             public event VERSIONRowChangeEventHandler VERSIONRowChanged;
             public event VERSIONRowChangeEventHandler VERSIONRowDeleting;
@@ -3262,6 +7231,12 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn hcarbonoColumn {
+                get {
+                    return this.columnhcarbono;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3291,11 +7266,14 @@ namespace ConversionesDatosV3.AireV3280 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnhcarbono = base.Columns["hcarbono"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnhcarbono = new global::System.Data.DataColumn("hcarbono", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnhcarbono);
             }
 
             public VERSIONRow NewVERSIONRow() {
@@ -3366,12 +7344,34 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public bool hcarbono {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVERSION.hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'hcarbono\' in table \'VERSION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVERSION.hcarbonoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableVERSION.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableVERSION.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IshcarbonoNull() {
+                return this.IsNull(this.tableVERSION.hcarbonoColumn);
+            }
+
+            public void SethcarbonoNull() {
+                this[this.tableVERSION.hcarbonoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3403,6 +7403,18 @@ namespace ConversionesDatosV3.AireV3280 {
         public partial class ELEMENTODataTable : global::System.Data.TypedTableBase<ELEMENTORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnidt_repeticiones;
+            private global::System.Data.DataColumn columnid_etapa;
+            private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnotas;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnrepeticiones;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanging;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanged;
             public event ELEMENTORowChangeEventHandler ELEMENTORowDeleting;
@@ -3433,6 +7445,78 @@ namespace ConversionesDatosV3.AireV3280 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_repeticionesColumn {
+                get {
+                    return this.columnidt_repeticiones;
+                }
+            }
+
+            public global::System.Data.DataColumn id_etapaColumn {
+                get {
+                    return this.columnid_etapa;
+                }
+            }
+
+            public global::System.Data.DataColumn tipoColumn {
+                get {
+                    return this.columntipo;
+                }
+            }
+
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn notasColumn {
+                get {
+                    return this.columnnotas;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn repeticionesColumn {
+                get {
+                    return this.columnrepeticiones;
                 }
             }
 
@@ -3470,11 +7554,47 @@ namespace ConversionesDatosV3.AireV3280 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnidt_repeticiones = base.Columns["idt_repeticiones"];
+                this.columnid_etapa = base.Columns["id_etapa"];
+                this.columntipo = base.Columns["tipo"];
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columncolor = base.Columns["color"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnotas = base.Columns["notas"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnrepeticiones = base.Columns["repeticiones"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnidt_repeticiones = new global::System.Data.DataColumn("idt_repeticiones", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_repeticiones);
+                this.columnid_etapa = new global::System.Data.DataColumn("id_etapa", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_etapa);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntipo);
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnotas = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnotas);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnrepeticiones = new global::System.Data.DataColumn("repeticiones", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrepeticiones);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -3549,6 +7669,270 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableELEMENTO.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.idt_asignacionColumn] = value;
+                }
+            }
+
+            public int idt_repeticiones {
+                get {
+                    try {
+                        return ((int)(this[this.tableELEMENTO.idt_repeticionesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_repeticiones\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.idt_repeticionesColumn] = value;
+                }
+            }
+
+            public byte id_etapa {
+                get {
+                    try {
+                        return ((byte)(this[this.tableELEMENTO.id_etapaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_etapa\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.id_etapaColumn] = value;
+                }
+            }
+
+            public byte tipo {
+                get {
+                    try {
+                        return ((byte)(this[this.tableELEMENTO.tipoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'tipo\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.tipoColumn] = value;
+                }
+            }
+
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.yColumn] = value;
+                }
+            }
+
+            public uint color {
+                get {
+                    try {
+                        return ((uint)(this[this.tableELEMENTO.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.colorColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.descripcionColumn] = value;
+                }
+            }
+
+            public string notas {
+                get {
+                    if (this.IsnotasNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.notasColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.notasColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.asignacionColumn] = value;
+                }
+            }
+
+            public double repeticiones {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.repeticionesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'repeticiones\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.repeticionesColumn] = value;
+                }
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableELEMENTO.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableELEMENTO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_repeticionesNull() {
+                return this.IsNull(this.tableELEMENTO.idt_repeticionesColumn);
+            }
+
+            public void Setidt_repeticionesNull() {
+                this[this.tableELEMENTO.idt_repeticionesColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_etapaNull() {
+                return this.IsNull(this.tableELEMENTO.id_etapaColumn);
+            }
+
+            public void Setid_etapaNull() {
+                this[this.tableELEMENTO.id_etapaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstipoNull() {
+                return this.IsNull(this.tableELEMENTO.tipoColumn);
+            }
+
+            public void SettipoNull() {
+                this[this.tableELEMENTO.tipoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsxNull() {
+                return this.IsNull(this.tableELEMENTO.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableELEMENTO.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableELEMENTO.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableELEMENTO.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscolorNull() {
+                return this.IsNull(this.tableELEMENTO.colorColumn);
+            }
+
+            public void SetcolorNull() {
+                this[this.tableELEMENTO.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableELEMENTO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableELEMENTO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableELEMENTO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableELEMENTO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnotasNull() {
+                return this.IsNull(this.tableELEMENTO.notasColumn);
+            }
+
+            public void SetnotasNull() {
+                this[this.tableELEMENTO.notasColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableELEMENTO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableELEMENTO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsrepeticionesNull() {
+                return this.IsNull(this.tableELEMENTO.repeticionesColumn);
+            }
+
+            public void SetrepeticionesNull() {
+                this[this.tableELEMENTO.repeticionesColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ELEMENTORowChangeEvent : global::System.EventArgs {
@@ -3578,6 +7962,17 @@ namespace ConversionesDatosV3.AireV3280 {
         public partial class ENTORNODataTable : global::System.Data.TypedTableBase<ENTORNORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnversion;
+            private global::System.Data.DataColumn columnfecha;
+            private global::System.Data.DataColumn columnautor;
+            private global::System.Data.DataColumn columnubicacion;
+            private global::System.Data.DataColumn columnperiodo;
+            private global::System.Data.DataColumn columnidu_periodo;
+            private global::System.Data.DataColumn columnproductoservicio;
+            private global::System.Data.DataColumn columnunidad_funcional;
+            private global::System.Data.DataColumn columnid_hcarbono;
+            private global::System.Data.DataColumn columnid_hambiental;
+            private global::System.Data.DataColumn columnid_hagua;
             public event ENTORNORowChangeEventHandler ENTORNORowChanging;
             public event ENTORNORowChangeEventHandler ENTORNORowChanged;
             public event ENTORNORowChangeEventHandler ENTORNORowDeleting;
@@ -3608,6 +8003,72 @@ namespace ConversionesDatosV3.AireV3280 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn versionColumn {
+                get {
+                    return this.columnversion;
+                }
+            }
+
+            public global::System.Data.DataColumn fechaColumn {
+                get {
+                    return this.columnfecha;
+                }
+            }
+
+            public global::System.Data.DataColumn autorColumn {
+                get {
+                    return this.columnautor;
+                }
+            }
+
+            public global::System.Data.DataColumn ubicacionColumn {
+                get {
+                    return this.columnubicacion;
+                }
+            }
+
+            public global::System.Data.DataColumn periodoColumn {
+                get {
+                    return this.columnperiodo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_periodoColumn {
+                get {
+                    return this.columnidu_periodo;
+                }
+            }
+
+            public global::System.Data.DataColumn productoservicioColumn {
+                get {
+                    return this.columnproductoservicio;
+                }
+            }
+
+            public global::System.Data.DataColumn unidad_funcionalColumn {
+                get {
+                    return this.columnunidad_funcional;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hcarbonoColumn {
+                get {
+                    return this.columnid_hcarbono;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hambientalColumn {
+                get {
+                    return this.columnid_hambiental;
+                }
+            }
+
+            public global::System.Data.DataColumn id_haguaColumn {
+                get {
+                    return this.columnid_hagua;
                 }
             }
 
@@ -3645,11 +8106,44 @@ namespace ConversionesDatosV3.AireV3280 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnversion = base.Columns["version"];
+                this.columnfecha = base.Columns["fecha"];
+                this.columnautor = base.Columns["autor"];
+                this.columnubicacion = base.Columns["ubicacion"];
+                this.columnperiodo = base.Columns["periodo"];
+                this.columnidu_periodo = base.Columns["idu_periodo"];
+                this.columnproductoservicio = base.Columns["productoservicio"];
+                this.columnunidad_funcional = base.Columns["unidad_funcional"];
+                this.columnid_hcarbono = base.Columns["id_hcarbono"];
+                this.columnid_hambiental = base.Columns["id_hambiental"];
+                this.columnid_hagua = base.Columns["id_hagua"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnversion = new global::System.Data.DataColumn("version", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnversion);
+                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfecha);
+                this.columnautor = new global::System.Data.DataColumn("autor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnautor);
+                this.columnubicacion = new global::System.Data.DataColumn("ubicacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnubicacion);
+                this.columnperiodo = new global::System.Data.DataColumn("periodo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnperiodo);
+                this.columnidu_periodo = new global::System.Data.DataColumn("idu_periodo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_periodo);
+                this.columnproductoservicio = new global::System.Data.DataColumn("productoservicio", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnproductoservicio);
+                this.columnunidad_funcional = new global::System.Data.DataColumn("unidad_funcional", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidad_funcional);
+                this.columnid_hcarbono = new global::System.Data.DataColumn("id_hcarbono", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hcarbono);
+                this.columnid_hambiental = new global::System.Data.DataColumn("id_hambiental", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hambiental);
+                this.columnid_hagua = new global::System.Data.DataColumn("id_hagua", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hagua);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -3724,6 +8218,248 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int version {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.versionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'version\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.versionColumn] = value;
+                }
+            }
+
+            public global::System.DateTime fecha {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableENTORNO.fechaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'fecha\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.fechaColumn] = value;
+                }
+            }
+
+            public string autor {
+                get {
+                    if (this.IsautorNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.autorColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.autorColumn] = value;
+                }
+            }
+
+            public string ubicacion {
+                get {
+                    if (this.IsubicacionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.ubicacionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.ubicacionColumn] = value;
+                }
+            }
+
+            public double periodo {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO.periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.periodoColumn] = value;
+                }
+            }
+
+            public short idu_periodo {
+                get {
+                    try {
+                        return ((short)(this[this.tableENTORNO.idu_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.idu_periodoColumn] = value;
+                }
+            }
+
+            public string productoservicio {
+                get {
+                    if (this.IsproductoservicioNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.productoservicioColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.productoservicioColumn] = value;
+                }
+            }
+
+            public string unidad_funcional {
+                get {
+                    if (this.Isunidad_funcionalNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.unidad_funcionalColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.unidad_funcionalColumn] = value;
+                }
+            }
+
+            public int id_hcarbono {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.id_hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hcarbono\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hcarbonoColumn] = value;
+                }
+            }
+
+            public int id_hambiental {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.id_hambientalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hambiental\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hambientalColumn] = value;
+                }
+            }
+
+            public int id_hagua {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.id_haguaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hagua\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_haguaColumn] = value;
+                }
+            }
+
+            public bool IsversionNull() {
+                return this.IsNull(this.tableENTORNO.versionColumn);
+            }
+
+            public void SetversionNull() {
+                this[this.tableENTORNO.versionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsfechaNull() {
+                return this.IsNull(this.tableENTORNO.fechaColumn);
+            }
+
+            public void SetfechaNull() {
+                this[this.tableENTORNO.fechaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsautorNull() {
+                return this.IsNull(this.tableENTORNO.autorColumn);
+            }
+
+            public void SetautorNull() {
+                this[this.tableENTORNO.autorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsubicacionNull() {
+                return this.IsNull(this.tableENTORNO.ubicacionColumn);
+            }
+
+            public void SetubicacionNull() {
+                this[this.tableENTORNO.ubicacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsperiodoNull() {
+                return this.IsNull(this.tableENTORNO.periodoColumn);
+            }
+
+            public void SetperiodoNull() {
+                this[this.tableENTORNO.periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_periodoNull() {
+                return this.IsNull(this.tableENTORNO.idu_periodoColumn);
+            }
+
+            public void Setidu_periodoNull() {
+                this[this.tableENTORNO.idu_periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsproductoservicioNull() {
+                return this.IsNull(this.tableENTORNO.productoservicioColumn);
+            }
+
+            public void SetproductoservicioNull() {
+                this[this.tableENTORNO.productoservicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidad_funcionalNull() {
+                return this.IsNull(this.tableENTORNO.unidad_funcionalColumn);
+            }
+
+            public void Setunidad_funcionalNull() {
+                this[this.tableENTORNO.unidad_funcionalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hcarbonoNull() {
+                return this.IsNull(this.tableENTORNO.id_hcarbonoColumn);
+            }
+
+            public void Setid_hcarbonoNull() {
+                this[this.tableENTORNO.id_hcarbonoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hambientalNull() {
+                return this.IsNull(this.tableENTORNO.id_hambientalColumn);
+            }
+
+            public void Setid_hambientalNull() {
+                this[this.tableENTORNO.id_hambientalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_haguaNull() {
+                return this.IsNull(this.tableENTORNO.id_haguaColumn);
+            }
+
+            public void Setid_haguaNull() {
+                this[this.tableENTORNO.id_haguaColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENTORNORowChangeEvent : global::System.EventArgs {
@@ -3757,6 +8493,22 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_asignacion;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_almacen;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event ALMACENRowChangeEventHandler ALMACENRowChanging;
             public event ALMACENRowChangeEventHandler ALMACENRowChanged;
             public event ALMACENRowChangeEventHandler ALMACENRowDeleting;
@@ -3814,6 +8566,102 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_almacenColumn {
+                get {
+                    return this.columnid_almacen;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3847,6 +8695,22 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_almacen = base.Columns["id_almacen"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -3860,6 +8724,38 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_asignacion);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_almacen = new global::System.Data.DataColumn("id_almacen", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_almacen);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public ALMACENRow NewALMACENRow() {
@@ -3986,6 +8882,230 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.id_elementoColumn] = value;
+                }
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableALMACEN.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.descripcionColumn] = value;
+                }
+            }
+
+            public int id_almacen {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN.id_almacenColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_almacen\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.id_almacenColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableALMACEN.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableALMACEN.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableALMACEN.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ALMACEN\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableALMACEN.idt_cantidadColumn);
             }
@@ -4026,6 +9146,134 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableALMACEN.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableALMACEN.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableALMACEN.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableALMACEN.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableALMACEN.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableALMACEN.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableALMACEN.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableALMACEN.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableALMACEN.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_almacenNull() {
+                return this.IsNull(this.tableALMACEN.id_almacenColumn);
+            }
+
+            public void Setid_almacenNull() {
+                this[this.tableALMACEN.id_almacenColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableALMACEN.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableALMACEN.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableALMACEN.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableALMACEN.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableALMACEN.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableALMACEN.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableALMACEN.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableALMACEN.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableALMACEN.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableALMACEN.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableALMACEN.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableALMACEN.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableALMACEN.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableALMACEN.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableALMACEN.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableALMACEN.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableALMACEN.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableALMACEN.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableALMACEN.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableALMACEN.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ALMACENRowChangeEvent : global::System.EventArgs {
@@ -4054,6 +9302,8 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class COMBUSTIBLE_CLIMADataTable : global::System.Data.TypedTableBase<COMBUSTIBLE_CLIMARow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columncombustion_metano;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowChanging;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowChanged;
             public event COMBUSTIBLE_CLIMARowChangeEventHandler COMBUSTIBLE_CLIMARowDeleting;
@@ -4079,6 +9329,18 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn combustion_metanoColumn {
+                get {
+                    return this.columncombustion_metano;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -4109,9 +9371,15 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columncombustion_metano = base.Columns["combustion_metano"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columncombustion_metano = new global::System.Data.DataColumn("combustion_metano", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncombustion_metano);
             }
 
             public COMBUSTIBLE_CLIMARow NewCOMBUSTIBLE_CLIMARow() {
@@ -4168,6 +9436,50 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.tableCOMBUSTIBLE_CLIMA = ((COMBUSTIBLE_CLIMADataTable)(this.Table));
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE_CLIMA.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'COMBUSTIBLE_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE_CLIMA.idColumn] = value;
+                }
+            }
+
+            public bool combustion_metano {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'combustion_metano\' in table \'COMBUSTIBLE_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE_CLIMA.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableCOMBUSTIBLE_CLIMA.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscombustion_metanoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn);
+            }
+
+            public void Setcombustion_metanoNull() {
+                this[this.tableCOMBUSTIBLE_CLIMA.combustion_metanoColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class COMBUSTIBLE_CLIMARowChangeEvent : global::System.EventArgs {
@@ -4201,6 +9513,21 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_residuo;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnduracion;
+            private global::System.Data.DataColumn columnidu_duracion;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
             public event RESIDUORowChangeEventHandler RESIDUORowChanging;
             public event RESIDUORowChangeEventHandler RESIDUORowChanged;
             public event RESIDUORowChangeEventHandler RESIDUORowDeleting;
@@ -4258,6 +9585,96 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_residuoColumn {
+                get {
+                    return this.columnid_residuo;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn duracionColumn {
+                get {
+                    return this.columnduracion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_duracionColumn {
+                get {
+                    return this.columnidu_duracion;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4291,6 +9708,21 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_residuo = base.Columns["id_residuo"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnduracion = base.Columns["duracion"];
+                this.columnidu_duracion = base.Columns["idu_duracion"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -4304,6 +9736,36 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_coste);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_residuo = new global::System.Data.DataColumn("id_residuo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_residuo);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnduracion = new global::System.Data.DataColumn("duracion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnduracion);
+                this.columnidu_duracion = new global::System.Data.DataColumn("idu_duracion", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_duracion);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public RESIDUORow NewRESIDUORow() {
@@ -4430,6 +9892,216 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.id_elementoColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRESIDUO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.descripcionColumn] = value;
+                }
+            }
+
+            public int id_residuo {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.id_residuoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_residuo\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.id_residuoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRESIDUO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double duracion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.duracionColumn] = value;
+                }
+            }
+
+            public short idu_duracion {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_duracionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_duracion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_duracionColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableRESIDUO.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableRESIDUO.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableRESIDUO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableRESIDUO.idt_cantidadColumn);
             }
@@ -4470,6 +10142,126 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableRESIDUO.idt_asignacionColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableRESIDUO.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableRESIDUO.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRESIDUO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRESIDUO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRESIDUO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRESIDUO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_residuoNull() {
+                return this.IsNull(this.tableRESIDUO.id_residuoColumn);
+            }
+
+            public void Setid_residuoNull() {
+                this[this.tableRESIDUO.id_residuoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableRESIDUO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableRESIDUO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableRESIDUO.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableRESIDUO.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableRESIDUO.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsduracionNull() {
+                return this.IsNull(this.tableRESIDUO.duracionColumn);
+            }
+
+            public void SetduracionNull() {
+                this[this.tableRESIDUO.duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_duracionNull() {
+                return this.IsNull(this.tableRESIDUO.idu_duracionColumn);
+            }
+
+            public void Setidu_duracionNull() {
+                this[this.tableRESIDUO.idu_duracionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableRESIDUO.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableRESIDUO.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableRESIDUO.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableRESIDUO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableRESIDUO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableRESIDUO.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableRESIDUO.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableRESIDUO.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableRESIDUO.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableRESIDUO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableRESIDUO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class RESIDUORowChangeEvent : global::System.EventArgs {
@@ -4498,6 +10290,8 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class ALMACEN_CLIMADataTable : global::System.Data.TypedTableBase<ALMACEN_CLIMARow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnen_producto;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanging;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanged;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowDeleting;
@@ -4523,6 +10317,18 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn en_productoColumn {
+                get {
+                    return this.columnen_producto;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -4553,9 +10359,15 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnen_producto = base.Columns["en_producto"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnen_producto = new global::System.Data.DataColumn("en_producto", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnen_producto);
             }
 
             public ALMACEN_CLIMARow NewALMACEN_CLIMARow() {
@@ -4612,6 +10424,50 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.tableALMACEN_CLIMA = ((ALMACEN_CLIMADataTable)(this.Table));
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableALMACEN_CLIMA.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ALMACEN_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN_CLIMA.idColumn] = value;
+                }
+            }
+
+            public bool en_producto {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN_CLIMA.en_productoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'en_producto\' in table \'ALMACEN_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN_CLIMA.en_productoColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableALMACEN_CLIMA.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableALMACEN_CLIMA.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isen_productoNull() {
+                return this.IsNull(this.tableALMACEN_CLIMA.en_productoColumn);
+            }
+
+            public void Seten_productoNull() {
+                this[this.tableALMACEN_CLIMA.en_productoColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ALMACEN_CLIMARowChangeEvent : global::System.EventArgs {
@@ -4644,6 +10500,20 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnid_flujoelemental;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columnid;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -4695,6 +10565,90 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn id_flujoelementalColumn {
+                get {
+                    return this.columnid_flujoelemental;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4727,6 +10681,20 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnid_flujoelemental = base.Columns["id_flujoelemental"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columncoste = base.Columns["coste"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
+                this.columnid = base.Columns["id"];
             }
 
             private void InitClass() {
@@ -4738,6 +10706,34 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_coste);
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnid_flujoelemental = new global::System.Data.DataColumn("id_flujoelemental", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_flujoelemental);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
             }
 
             public FLUJOELEMENTALRow NewFLUJOELEMENTALRow() {
@@ -4850,6 +10846,202 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.id_elementoColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableFLUJOELEMENTAL.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.descripcionColumn] = value;
+                }
+            }
+
+            public uint id_flujoelemental {
+                get {
+                    try {
+                        return ((uint)(this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_flujoelemental\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFLUJOELEMENTAL.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.asignacionColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.costeColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_costeColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableFLUJOELEMENTAL.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.calidadColumn] = value;
+                }
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idColumn] = value;
+                }
+            }
+
             public bool Isidt_asignacionNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.idt_asignacionColumn);
             }
@@ -4882,6 +11074,118 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableFLUJOELEMENTAL.idt_cantidadColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableFLUJOELEMENTAL.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableFLUJOELEMENTAL.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableFLUJOELEMENTAL.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_flujoelementalNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.id_flujoelementalColumn);
+            }
+
+            public void Setid_flujoelementalNull() {
+                this[this.tableFLUJOELEMENTAL.id_flujoelementalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableFLUJOELEMENTAL.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableFLUJOELEMENTAL.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableFLUJOELEMENTAL.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableFLUJOELEMENTAL.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableFLUJOELEMENTAL.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableFLUJOELEMENTAL.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableFLUJOELEMENTAL.idColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class FLUJOELEMENTALRowChangeEvent : global::System.EventArgs {
@@ -4910,6 +11214,8 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class ENTORNO_NORMATIVADataTable : global::System.Data.TypedTableBase<ENTORNO_NORMATIVARow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnarchivo;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanging;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanged;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowDeleting;
@@ -4935,6 +11241,18 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn archivoColumn {
+                get {
+                    return this.columnarchivo;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -4965,9 +11283,15 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnarchivo = base.Columns["archivo"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnarchivo = new global::System.Data.DataColumn("archivo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnarchivo);
             }
 
             public ENTORNO_NORMATIVARow NewENTORNO_NORMATIVARow() {
@@ -5024,6 +11348,50 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.tableENTORNO_NORMATIVA = ((ENTORNO_NORMATIVADataTable)(this.Table));
             }
 
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMATIVA.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ENTORNO_NORMATIVA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.idColumn] = value;
+                }
+            }
+
+            public string archivo {
+                get {
+                    if (this.IsarchivoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_NORMATIVA.archivoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.archivoColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableENTORNO_NORMATIVA.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsarchivoNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.archivoColumn);
+            }
+
+            public void SetarchivoNull() {
+                this[this.tableENTORNO_NORMATIVA.archivoColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENTORNO_NORMATIVARowChangeEvent : global::System.EventArgs {
@@ -5052,6 +11420,8 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class ENTORNO_ETAPASDataTable : global::System.Data.TypedTableBase<ENTORNO_ETAPASRow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanging;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanged;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowDeleting;
@@ -5077,6 +11447,18 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -5107,9 +11489,15 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public ENTORNO_ETAPASRow NewENTORNO_ETAPASRow() {
@@ -5166,6 +11554,50 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.tableENTORNO_ETAPAS = ((ENTORNO_ETAPASDataTable)(this.Table));
             }
 
+            public byte id {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO_ETAPAS.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ENTORNO_ETAPAS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_ETAPAS.idColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_ETAPAS.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_ETAPAS.nombreColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableENTORNO_ETAPAS.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableENTORNO_ETAPAS.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENTORNO_ETAPAS.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENTORNO_ETAPAS.nombreColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENTORNO_ETAPASRowChangeEvent : global::System.EventArgs {
@@ -5195,6 +11627,9 @@ namespace ConversionesDatosV3.AireV3280 {
         public partial class ENTORNO_PONDERACIONDataTable : global::System.Data.TypedTableBase<ENTORNO_PONDERACIONRow> {
 
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnmetodo;
+            private global::System.Data.DataColumn columnimpacto;
+            private global::System.Data.DataColumn columncantidad;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowChanging;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowChanged;
             public event ENTORNO_PONDERACIONRowChangeEventHandler ENTORNO_PONDERACIONRowDeleting;
@@ -5228,6 +11663,24 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn metodoColumn {
+                get {
+                    return this.columnmetodo;
+                }
+            }
+
+            public global::System.Data.DataColumn impactoColumn {
+                get {
+                    return this.columnimpacto;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5257,11 +11710,20 @@ namespace ConversionesDatosV3.AireV3280 {
 
             internal void InitVars() {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnmetodo = base.Columns["metodo"];
+                this.columnimpacto = base.Columns["impacto"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnmetodo = new global::System.Data.DataColumn("metodo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnmetodo);
+                this.columnimpacto = new global::System.Data.DataColumn("impacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnimpacto);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public ENTORNO_PONDERACIONRow NewENTORNO_PONDERACIONRow() {
@@ -5332,12 +11794,78 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int metodo {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_PONDERACION.metodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'metodo\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.metodoColumn] = value;
+                }
+            }
+
+            public int impacto {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_PONDERACION.impactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'impacto\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.impactoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO_PONDERACION.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENTORNO_PONDERACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_PONDERACION.cantidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableENTORNO_PONDERACION.idt_cantidadColumn);
             }
 
             public void Setidt_cantidadNull() {
                 this[this.tableENTORNO_PONDERACION.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsmetodoNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.metodoColumn);
+            }
+
+            public void SetmetodoNull() {
+                this[this.tableENTORNO_PONDERACION.metodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsimpactoNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.impactoColumn);
+            }
+
+            public void SetimpactoNull() {
+                this[this.tableENTORNO_PONDERACION.impactoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENTORNO_PONDERACION.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENTORNO_PONDERACION.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5369,6 +11897,9 @@ namespace ConversionesDatosV3.AireV3280 {
         public partial class ENTORNO_NORMALIZACIONDataTable : global::System.Data.TypedTableBase<ENTORNO_NORMALIZACIONRow> {
 
             private global::System.Data.DataColumn columnidt_cantidad;
+            private global::System.Data.DataColumn columnmetodo;
+            private global::System.Data.DataColumn columnimpacto;
+            private global::System.Data.DataColumn columncantidad;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowChanging;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowChanged;
             public event ENTORNO_NORMALIZACIONRowChangeEventHandler ENTORNO_NORMALIZACIONRowDeleting;
@@ -5402,6 +11933,24 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn metodoColumn {
+                get {
+                    return this.columnmetodo;
+                }
+            }
+
+            public global::System.Data.DataColumn impactoColumn {
+                get {
+                    return this.columnimpacto;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5431,11 +11980,20 @@ namespace ConversionesDatosV3.AireV3280 {
 
             internal void InitVars() {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
+                this.columnmetodo = base.Columns["metodo"];
+                this.columnimpacto = base.Columns["impacto"];
+                this.columncantidad = base.Columns["cantidad"];
             }
 
             private void InitClass() {
                 this.columnidt_cantidad = new global::System.Data.DataColumn("idt_cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_cantidad);
+                this.columnmetodo = new global::System.Data.DataColumn("metodo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnmetodo);
+                this.columnimpacto = new global::System.Data.DataColumn("impacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnimpacto);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
             }
 
             public ENTORNO_NORMALIZACIONRow NewENTORNO_NORMALIZACIONRow() {
@@ -5506,12 +12064,78 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int metodo {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMALIZACION.metodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'metodo\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.metodoColumn] = value;
+                }
+            }
+
+            public int impacto {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMALIZACION.impactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'impacto\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.impactoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO_NORMALIZACION.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ENTORNO_NORMALIZACION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMALIZACION.cantidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidadNull() {
                 return this.IsNull(this.tableENTORNO_NORMALIZACION.idt_cantidadColumn);
             }
 
             public void Setidt_cantidadNull() {
                 this[this.tableENTORNO_NORMALIZACION.idt_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsmetodoNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.metodoColumn);
+            }
+
+            public void SetmetodoNull() {
+                this[this.tableENTORNO_NORMALIZACION.metodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsimpactoNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.impactoColumn);
+            }
+
+            public void SetimpactoNull() {
+                this[this.tableENTORNO_NORMALIZACION.impactoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableENTORNO_NORMALIZACION.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableENTORNO_NORMALIZACION.cantidadColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -5547,6 +12171,28 @@ namespace ConversionesDatosV3.AireV3280 {
             private global::System.Data.DataColumn columnidt_cantidad;
             private global::System.Data.DataColumn columnidt_cantidad_ua;
             private global::System.Data.DataColumn columnidt_coste;
+            private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columnid_tipo_agregado;
+            private global::System.Data.DataColumn columnid_agregado;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columnidu_cantidad2;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnidu_agregado2;
+            private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columnidu_cantidad_ua;
+            private global::System.Data.DataColumn columncantidad_ua;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columncoste;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columnnombre_agregado;
+            private global::System.Data.DataColumn columndescripcion_agregado;
+            private global::System.Data.DataColumn columnidu_agregado;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnelectricidad;
+            private global::System.Data.DataColumn columncalidad;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanging;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowChanged;
             public event ECOINVENTRowChangeEventHandler ECOINVENTRowDeleting;
@@ -5604,6 +12250,138 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public global::System.Data.DataColumn id_elementoColumn {
+                get {
+                    return this.columnid_elemento;
+                }
+            }
+
+            public global::System.Data.DataColumn id_tipo_agregadoColumn {
+                get {
+                    return this.columnid_tipo_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn id_agregadoColumn {
+                get {
+                    return this.columnid_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad2Column {
+                get {
+                    return this.columnidu_cantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_agregado2Column {
+                get {
+                    return this.columnidu_agregado2;
+                }
+            }
+
+            public global::System.Data.DataColumn idt_asignacionColumn {
+                get {
+                    return this.columnidt_asignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidad_uaColumn {
+                get {
+                    return this.columnidu_cantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad_uaColumn {
+                get {
+                    return this.columncantidad_ua;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn costeColumn {
+                get {
+                    return this.columncoste;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_costeColumn {
+                get {
+                    return this.columnidu_coste;
+                }
+            }
+
+            public global::System.Data.DataColumn nombre_agregadoColumn {
+                get {
+                    return this.columnnombre_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcion_agregadoColumn {
+                get {
+                    return this.columndescripcion_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_agregadoColumn {
+                get {
+                    return this.columnidu_agregado;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn electricidadColumn {
+                get {
+                    return this.columnelectricidad;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5642,6 +12420,28 @@ namespace ConversionesDatosV3.AireV3280 {
                 this.columnidt_cantidad = base.Columns["idt_cantidad"];
                 this.columnidt_cantidad_ua = base.Columns["idt_cantidad_ua"];
                 this.columnidt_coste = base.Columns["idt_coste"];
+                this.columnid_elemento = base.Columns["id_elemento"];
+                this.columnid_tipo_agregado = base.Columns["id_tipo_agregado"];
+                this.columnid_agregado = base.Columns["id_agregado"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columnidu_cantidad2 = base.Columns["idu_cantidad2"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnidu_agregado2 = base.Columns["idu_agregado2"];
+                this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columnidu_cantidad_ua = base.Columns["idu_cantidad_ua"];
+                this.columncantidad_ua = base.Columns["cantidad_ua"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columncoste = base.Columns["coste"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnidu_coste = base.Columns["idu_coste"];
+                this.columnnombre_agregado = base.Columns["nombre_agregado"];
+                this.columndescripcion_agregado = base.Columns["descripcion_agregado"];
+                this.columnidu_agregado = base.Columns["idu_agregado"];
+                this.columninterno = base.Columns["interno"];
+                this.columnelectricidad = base.Columns["electricidad"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -5655,6 +12455,50 @@ namespace ConversionesDatosV3.AireV3280 {
                 base.Columns.Add(this.columnidt_cantidad_ua);
                 this.columnidt_coste = new global::System.Data.DataColumn("idt_coste", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_coste);
+                this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_elemento);
+                this.columnid_tipo_agregado = new global::System.Data.DataColumn("id_tipo_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_tipo_agregado);
+                this.columnid_agregado = new global::System.Data.DataColumn("id_agregado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_agregado);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columnidu_cantidad2 = new global::System.Data.DataColumn("idu_cantidad2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad2);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnidu_agregado2 = new global::System.Data.DataColumn("idu_agregado2", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_agregado2);
+                this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidt_asignacion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columnidu_cantidad_ua = new global::System.Data.DataColumn("idu_cantidad_ua", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad_ua);
+                this.columncantidad_ua = new global::System.Data.DataColumn("cantidad_ua", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad_ua);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columncoste = new global::System.Data.DataColumn("coste", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncoste);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_coste);
+                this.columnnombre_agregado = new global::System.Data.DataColumn("nombre_agregado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre_agregado);
+                this.columndescripcion_agregado = new global::System.Data.DataColumn("descripcion_agregado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion_agregado);
+                this.columnidu_agregado = new global::System.Data.DataColumn("idu_agregado", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_agregado);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnelectricidad = new global::System.Data.DataColumn("electricidad", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnelectricidad);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -5785,6 +12629,314 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
             }
 
+            public int id_elemento {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_elementoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_elemento\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_elementoColumn] = value;
+                }
+            }
+
+            public int id_tipo_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_tipo_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_tipo_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_tipo_agregadoColumn] = value;
+                }
+            }
+
+            public int id_agregado {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.id_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.id_agregadoColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad2Column] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad2Column] = value;
+                }
+            }
+
+            public short idu_agregado2 {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_agregado2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_agregado2\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_agregado2Column] = value;
+                }
+            }
+
+            public int idt_asignacion {
+                get {
+                    try {
+                        return ((int)(this[this.tableECOINVENT.idt_asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idt_asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idt_asignacionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.nombreColumn] = value;
+                }
+            }
+
+            public short idu_cantidad_ua {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad_ua {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidad_uaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad_ua\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidad_uaColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.cantidadColumn] = value;
+                }
+            }
+
+            public double coste {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.costeColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableECOINVENT.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.asignacionColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.descripcionColumn] = value;
+                }
+            }
+
+            public short idu_coste {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_costeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_coste\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_costeColumn] = value;
+                }
+            }
+
+            public string nombre_agregado {
+                get {
+                    if (this.Isnombre_agregadoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.nombre_agregadoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.nombre_agregadoColumn] = value;
+                }
+            }
+
+            public string descripcion_agregado {
+                get {
+                    if (this.Isdescripcion_agregadoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableECOINVENT.descripcion_agregadoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.descripcion_agregadoColumn] = value;
+                }
+            }
+
+            public short idu_agregado {
+                get {
+                    try {
+                        return ((short)(this[this.tableECOINVENT.idu_agregadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_agregado\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.idu_agregadoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableECOINVENT.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.internoColumn] = value;
+                }
+            }
+
+            public bool electricidad {
+                get {
+                    try {
+                        return ((bool)(this[this.tableECOINVENT.electricidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'electricidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.electricidadColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableECOINVENT.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ECOINVENT\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableECOINVENT.calidadColumn] = value;
+                }
+            }
+
             public bool Isidt_cantidad2Null() {
                 return this.IsNull(this.tableECOINVENT.idt_cantidad2Column);
             }
@@ -5817,6 +12969,182 @@ namespace ConversionesDatosV3.AireV3280 {
                 this[this.tableECOINVENT.idt_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_elementoNull() {
+                return this.IsNull(this.tableECOINVENT.id_elementoColumn);
+            }
+
+            public void Setid_elementoNull() {
+                this[this.tableECOINVENT.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_tipo_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_tipo_agregadoColumn);
+            }
+
+            public void Setid_tipo_agregadoNull() {
+                this[this.tableECOINVENT.id_tipo_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.id_agregadoColumn);
+            }
+
+            public void Setid_agregadoNull() {
+                this[this.tableECOINVENT.id_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableECOINVENT.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad2Column);
+            }
+
+            public void Setidu_cantidad2Null() {
+                this[this.tableECOINVENT.idu_cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableECOINVENT.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableECOINVENT.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_agregado2Null() {
+                return this.IsNull(this.tableECOINVENT.idu_agregado2Column);
+            }
+
+            public void Setidu_agregado2Null() {
+                this[this.tableECOINVENT.idu_agregado2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidt_asignacionNull() {
+                return this.IsNull(this.tableECOINVENT.idt_asignacionColumn);
+            }
+
+            public void Setidt_asignacionNull() {
+                this[this.tableECOINVENT.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableECOINVENT.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableECOINVENT.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.idu_cantidad_uaColumn);
+            }
+
+            public void Setidu_cantidad_uaNull() {
+                this[this.tableECOINVENT.idu_cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad_uaNull() {
+                return this.IsNull(this.tableECOINVENT.cantidad_uaColumn);
+            }
+
+            public void Setcantidad_uaNull() {
+                this[this.tableECOINVENT.cantidad_uaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableECOINVENT.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableECOINVENT.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscosteNull() {
+                return this.IsNull(this.tableECOINVENT.costeColumn);
+            }
+
+            public void SetcosteNull() {
+                this[this.tableECOINVENT.costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableECOINVENT.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableECOINVENT.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableECOINVENT.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableECOINVENT.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_costeNull() {
+                return this.IsNull(this.tableECOINVENT.idu_costeColumn);
+            }
+
+            public void Setidu_costeNull() {
+                this[this.tableECOINVENT.idu_costeColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isnombre_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.nombre_agregadoColumn);
+            }
+
+            public void Setnombre_agregadoNull() {
+                this[this.tableECOINVENT.nombre_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isdescripcion_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.descripcion_agregadoColumn);
+            }
+
+            public void Setdescripcion_agregadoNull() {
+                this[this.tableECOINVENT.descripcion_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_agregadoNull() {
+                return this.IsNull(this.tableECOINVENT.idu_agregadoColumn);
+            }
+
+            public void Setidu_agregadoNull() {
+                this[this.tableECOINVENT.idu_agregadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableECOINVENT.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableECOINVENT.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IselectricidadNull() {
+                return this.IsNull(this.tableECOINVENT.electricidadColumn);
+            }
+
+            public void SetelectricidadNull() {
+                this[this.tableECOINVENT.electricidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableECOINVENT.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableECOINVENT.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ECOINVENTRowChangeEvent : global::System.EventArgs {
@@ -5845,6 +13173,8 @@ namespace ConversionesDatosV3.AireV3280 {
 
         public partial class COPRODUCTODataTable : global::System.Data.TypedTableBase<COPRODUCTORow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columncalidad;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanging;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanged;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowDeleting;
@@ -5870,6 +13200,18 @@ namespace ConversionesDatosV3.AireV3280 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -5900,9 +13242,15 @@ namespace ConversionesDatosV3.AireV3280 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COPRODUCTORow NewCOPRODUCTORow() {
@@ -5957,6 +13305,50 @@ namespace ConversionesDatosV3.AireV3280 {
             internal COPRODUCTORow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 this.tableCOPRODUCTO = ((COPRODUCTODataTable)(this.Table));
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOPRODUCTO.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'COPRODUCTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOPRODUCTO.idColumn] = value;
+                }
+            }
+
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableCOPRODUCTO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COPRODUCTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOPRODUCTO.calidadColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableCOPRODUCTO.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableCOPRODUCTO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOPRODUCTO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOPRODUCTO.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
