@@ -1,6 +1,7 @@
 using System.Data;
 using ConversionesDatosV3;
 using DS3003 = ConversionesDatosV3.AireV3003.DataSetAire;
+using DS3031 = ConversionesDatosV3.AireV3031.DataSetAire;
 using DS3090 = ConversionesDatosV3.AireV3090.DataSetAire;
 using DS3100 = ConversionesDatosV3.AireV3100.DataSetAire;
 using DS3142 = ConversionesDatosV3.AireV3142.DataSetAire;
@@ -76,6 +77,71 @@ public class DS3PasosAntiguosTests
         Assert.Equal(5, ds3031.COMBUSTIBLE[0].cantidad);
         Assert.Equal(11, ds3031.COMBUSTIBLE[0].idu_cantidad_divisor);
         Assert.Equal("3.0.0.4", ds3031.VERSION[0].id);
+    }
+
+    [Fact]
+    public void En_3_0_9_0_el_coste_por_cantidad_se_suma_al_coste_en_unidades_SI()
+    {
+        var ds = new DS3031();
+        Version(ds, "3.0.3.1");
+        var a = ds.ALMACEN.NewALMACENRow();
+        // 2 t at 0.5 per kg, no duration, the whole amount (100 %) for one functional unit.
+        (a.id, a.cantidad, a.idu_cantidad, a.coste_cantidad, a.idu_coste_cantidad) = (1, 2, 22, 0.5, 33);
+        (a.coste, a.asignacion, a.cantidad_ua, a.idu_cantidad_ua, a.descripcion) = (0, 100, 1, 0, "");
+        ds.ALMACEN.AddALMACENRow(a);
+        ds = Releer<DS3031>(ds);
+        var nueva = new DS3090();
+
+        Assert.True(DS3_0_3_1DS3_0_9_0.ConvertirEntorno(null!, ref ds, ref nueva));
+
+        Assert.Equal(1000, nueva.ALMACEN[0].coste);
+        Assert.Equal((short)9, nueva.ALMACEN[0]["idu_coste"]);
+        Assert.Equal(-1, ds.ALMACEN.Columns.IndexOf("coste_cantidad"));
+        Assert.Equal("3.0.9.0", nueva.VERSION[0].id);
+    }
+
+    [Fact]
+    public void En_3_0_9_0_un_vehiculo_de_la_base_sin_pasajeros_conocidos_detiene_la_conversion()
+    {
+        var ds = new DS3031();
+        Version(ds, "3.0.3.1");
+        var v = ds.VEHICULO.NewVEHICULORow();
+        (v.distancia, v.idu_distancia, v.distancia_vuelta, v.idu_distancia_vuelta, v.viajes) = (10, 40, 10, 40, 1);
+        (v.coste_distancia, v.idu_coste_distancia, v.coste, v.asignacion, v.descripcion) = (1, 40, 0, 100, "");
+        v.id_vehiculo = -1;
+        ds.VEHICULO.AddVEHICULORow(v);
+        ds = Releer<DS3031>(ds);
+        var nueva = new DS3090();
+
+        Assert.False(DS3_0_3_1DS3_0_9_0.ConvertirEntorno(null!, ref ds, ref nueva));
+        Assert.Empty(nueva.VEHICULO);
+    }
+
+    [Fact]
+    public void Un_combustible_de_3_0_0_3_llega_a_3_1_4_2_con_su_coste_por_consumo()
+    {
+        var ds = new DS3003();
+        Version(ds, "3.0.0.3");
+        var c = ds.COMBUSTIBLE.NewCOMBUSTIBLERow();
+        // 2 kg a year for 3 years at 1 per kg.
+        (c.id, c.consumo, c.idu_consumo_dividendo, c.idu_consumo_divisor, c.duracion, c.idu_duracion) = (1, 2, 33, 11, 3, 11);
+        (c.coste_consumo, c.idu_coste_consumo, c.coste_periodo, c.idu_coste_periodo, c.coste) = (1, 33, 0, 11, 0);
+        (c.asignacion, c.repeticiones, c.cantidad_ua, c.idu_cantidad_ua, c.descripcion) = (100, 1, 1, 0, "");
+        ds.COMBUSTIBLE.AddCOMBUSTIBLERow(c);
+
+        DS3_0_0_3DS3_0_0_4.ConvertirEntorno(ref ds);
+        var ds3031 = Releer<DS3031>(ds);
+        var ds3090 = new DS3090();
+        Assert.True(DS3_0_3_1DS3_0_9_0.ConvertirEntorno(null!, ref ds3031, ref ds3090));
+        ds3090 = Releer<DS3090>(ds3090);
+        DS3_0_9_0DS3_0_10_0.ConvertirEntorno(ref ds3090);
+        DS3_0_10_0DS3_1_0_0.ConvertirEntorno(ref ds3090);
+        var ds3100 = Releer<DS3100>(ds3090);
+        var ds3142 = new DS3142();
+        DS3_1_0_0DS3_1_4_2.ConvertirEntorno(ref ds3100, ref ds3142);
+
+        Assert.Equal((6.0, 3.0, 2.0), (ds3142.COMBUSTIBLE[0].coste, ds3142.COMBUSTIBLE[0].duracion, ds3142.COMBUSTIBLE[0].cantidad));
+        Assert.Equal("3.1.4.2", ds3142.VERSION[0].id);
     }
 
     [Fact]

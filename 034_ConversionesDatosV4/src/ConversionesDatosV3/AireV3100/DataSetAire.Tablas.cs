@@ -385,6 +385,11 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columnid_materiaprima;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncalidad;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanging;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowChanged;
             public event MATERIAPRIMARowChangeEventHandler MATERIAPRIMARowDeleting;
@@ -484,6 +489,36 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn id_materiaprimaColumn {
+                get {
+                    return this.columnid_materiaprima;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -524,6 +559,11 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columnid_materiaprima = base.Columns["id_materiaprima"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -551,6 +591,16 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columnid_materiaprima = new global::System.Data.DataColumn("id_materiaprima", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_materiaprima);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public MATERIAPRIMARow NewMATERIAPRIMARow() {
@@ -775,6 +825,76 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int id_materiaprima {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.id_materiaprimaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_materiaprima\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableMATERIAPRIMA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableMATERIAPRIMA.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableMATERIAPRIMA.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.idu_cantidadColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableMATERIAPRIMA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'MATERIAPRIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableMATERIAPRIMA.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableMATERIAPRIMA.id_elementoColumn);
             }
@@ -871,6 +991,46 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableMATERIAPRIMA.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_materiaprimaNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.id_materiaprimaColumn);
+            }
+
+            public void Setid_materiaprimaNull() {
+                this[this.tableMATERIAPRIMA.id_materiaprimaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableMATERIAPRIMA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableMATERIAPRIMA.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableMATERIAPRIMA.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableMATERIAPRIMA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableMATERIAPRIMA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class MATERIAPRIMARowChangeEvent : global::System.EventArgs {
@@ -899,6 +1059,12 @@ namespace ConversionesDatosV3.AireV3100 {
 
         public partial class DIBUJOSDataTable : global::System.Data.TypedTableBase<DIBUJOSRow> {
 
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columnancho;
+            private global::System.Data.DataColumn columnalto;
+            private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columntexto;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanging;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowChanged;
             public event DIBUJOSRowChangeEventHandler DIBUJOSRowDeleting;
@@ -924,6 +1090,42 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn anchoColumn {
+                get {
+                    return this.columnancho;
+                }
+            }
+
+            public global::System.Data.DataColumn altoColumn {
+                get {
+                    return this.columnalto;
+                }
+            }
+
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn textoColumn {
+                get {
+                    return this.columntexto;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -954,9 +1156,27 @@ namespace ConversionesDatosV3.AireV3100 {
             }
 
             internal void InitVars() {
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columnancho = base.Columns["ancho"];
+                this.columnalto = base.Columns["alto"];
+                this.columncolor = base.Columns["color"];
+                this.columntexto = base.Columns["texto"];
             }
 
             private void InitClass() {
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columnancho = new global::System.Data.DataColumn("ancho", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnancho);
+                this.columnalto = new global::System.Data.DataColumn("alto", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnalto);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
+                this.columntexto = new global::System.Data.DataColumn("texto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntexto);
             }
 
             public DIBUJOSRow NewDIBUJOSRow() {
@@ -1013,6 +1233,138 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.tableDIBUJOS = ((DIBUJOSDataTable)(this.Table));
             }
 
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.yColumn] = value;
+                }
+            }
+
+            public double ancho {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.anchoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ancho\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.anchoColumn] = value;
+                }
+            }
+
+            public double alto {
+                get {
+                    try {
+                        return ((double)(this[this.tableDIBUJOS.altoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'alto\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.altoColumn] = value;
+                }
+            }
+
+            public int color {
+                get {
+                    try {
+                        return ((int)(this[this.tableDIBUJOS.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'DIBUJOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.colorColumn] = value;
+                }
+            }
+
+            public string texto {
+                get {
+                    if (this.IstextoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDIBUJOS.textoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDIBUJOS.textoColumn] = value;
+                }
+            }
+
+            public bool IsxNull() {
+                return this.IsNull(this.tableDIBUJOS.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableDIBUJOS.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableDIBUJOS.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableDIBUJOS.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsanchoNull() {
+                return this.IsNull(this.tableDIBUJOS.anchoColumn);
+            }
+
+            public void SetanchoNull() {
+                this[this.tableDIBUJOS.anchoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsaltoNull() {
+                return this.IsNull(this.tableDIBUJOS.altoColumn);
+            }
+
+            public void SetaltoNull() {
+                this[this.tableDIBUJOS.altoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscolorNull() {
+                return this.IsNull(this.tableDIBUJOS.colorColumn);
+            }
+
+            public void SetcolorNull() {
+                this[this.tableDIBUJOS.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstextoNull() {
+                return this.IsNull(this.tableDIBUJOS.textoColumn);
+            }
+
+            public void SettextoNull() {
+                this[this.tableDIBUJOS.textoColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class DIBUJOSRowChangeEvent : global::System.EventArgs {
@@ -1060,6 +1412,9 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columnid_combustible;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncalidad;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanging;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowChanged;
             public event COMBUSTIBLERowChangeEventHandler COMBUSTIBLERowDeleting;
@@ -1201,6 +1556,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn id_combustibleColumn {
+                get {
+                    return this.columnid_combustible;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1248,6 +1621,9 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columnid_combustible = base.Columns["id_combustible"];
+                this.columninterno = base.Columns["interno"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -1289,6 +1665,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columnid_combustible = new global::System.Data.DataColumn("id_combustible", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_combustible);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COMBUSTIBLERow NewCOMBUSTIBLERow() {
@@ -1611,6 +1993,48 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int id_combustible {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.id_combustibleColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_combustible\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.id_combustibleColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableCOMBUSTIBLE.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.internoColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableCOMBUSTIBLE.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COMBUSTIBLE\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOMBUSTIBLE.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableCOMBUSTIBLE.id_elementoColumn);
             }
@@ -1763,6 +2187,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableCOMBUSTIBLE.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_combustibleNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.id_combustibleColumn);
+            }
+
+            public void Setid_combustibleNull() {
+                this[this.tableCOMBUSTIBLE.id_combustibleColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableCOMBUSTIBLE.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOMBUSTIBLE.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOMBUSTIBLE.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class COMBUSTIBLERowChangeEvent : global::System.EventArgs {
@@ -1793,6 +2241,8 @@ namespace ConversionesDatosV3.AireV3100 {
 
             private global::System.Data.DataColumn columnid_orig;
             private global::System.Data.DataColumn columnid_dest;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnombre;
             public event RELACIONRowChangeEventHandler RELACIONRowChanging;
             public event RELACIONRowChangeEventHandler RELACIONRowChanged;
             public event RELACIONRowChangeEventHandler RELACIONRowDeleting;
@@ -1832,6 +2282,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1862,6 +2324,8 @@ namespace ConversionesDatosV3.AireV3100 {
             internal void InitVars() {
                 this.columnid_orig = base.Columns["id_orig"];
                 this.columnid_dest = base.Columns["id_dest"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
@@ -1869,6 +2333,10 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnid_orig);
                 this.columnid_dest = new global::System.Data.DataColumn("id_dest", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_dest);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public RELACIONRow NewRELACIONRow() {
@@ -1953,6 +2421,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.descripcionColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableRELACION.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableRELACION.nombreColumn] = value;
+                }
+            }
+
             public bool Isid_origNull() {
                 return this.IsNull(this.tableRELACION.id_origColumn);
             }
@@ -1967,6 +2463,22 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setid_destNull() {
                 this[this.tableRELACION.id_destColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableRELACION.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableRELACION.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableRELACION.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableRELACION.nombreColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2000,6 +2512,10 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnid;
             private global::System.Data.DataColumn columnidt_uf_entorno;
             private global::System.Data.DataColumn columnidt_uf_subentorno;
+            private global::System.Data.DataColumn columnid_entorno_apuntado;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnuf_entorno;
+            private global::System.Data.DataColumn columnuf_subentorno;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanging;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowChanged;
             public event SUBENTORNORowChangeEventHandler SUBENTORNORowDeleting;
@@ -2045,6 +2561,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn id_entorno_apuntadoColumn {
+                get {
+                    return this.columnid_entorno_apuntado;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_entornoColumn {
+                get {
+                    return this.columnuf_entorno;
+                }
+            }
+
+            public global::System.Data.DataColumn uf_subentornoColumn {
+                get {
+                    return this.columnuf_subentorno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2076,6 +2616,10 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnid = base.Columns["id"];
                 this.columnidt_uf_entorno = base.Columns["idt_uf_entorno"];
                 this.columnidt_uf_subentorno = base.Columns["idt_uf_subentorno"];
+                this.columnid_entorno_apuntado = base.Columns["id_entorno_apuntado"];
+                this.columninterno = base.Columns["interno"];
+                this.columnuf_entorno = base.Columns["uf_entorno"];
+                this.columnuf_subentorno = base.Columns["uf_subentorno"];
             }
 
             private void InitClass() {
@@ -2085,6 +2629,14 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_uf_entorno);
                 this.columnidt_uf_subentorno = new global::System.Data.DataColumn("idt_uf_subentorno", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_uf_subentorno);
+                this.columnid_entorno_apuntado = new global::System.Data.DataColumn("id_entorno_apuntado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_entorno_apuntado);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnuf_entorno = new global::System.Data.DataColumn("uf_entorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_entorno);
+                this.columnuf_subentorno = new global::System.Data.DataColumn("uf_subentorno", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnuf_subentorno);
             }
 
             public SUBENTORNORow NewSUBENTORNORow() {
@@ -2183,6 +2735,62 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int id_entorno_apuntado {
+                get {
+                    try {
+                        return ((int)(this[this.tableSUBENTORNO.id_entorno_apuntadoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_entorno_apuntado\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSUBENTORNO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.internoColumn] = value;
+                }
+            }
+
+            public double uf_entorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_entornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_entorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_entornoColumn] = value;
+                }
+            }
+
+            public double uf_subentorno {
+                get {
+                    try {
+                        return ((double)(this[this.tableSUBENTORNO.uf_subentornoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'uf_subentorno\' in table \'SUBENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSUBENTORNO.uf_subentornoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableSUBENTORNO.idColumn);
             }
@@ -2205,6 +2813,38 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidt_uf_subentornoNull() {
                 this[this.tableSUBENTORNO.idt_uf_subentornoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_entorno_apuntadoNull() {
+                return this.IsNull(this.tableSUBENTORNO.id_entorno_apuntadoColumn);
+            }
+
+            public void Setid_entorno_apuntadoNull() {
+                this[this.tableSUBENTORNO.id_entorno_apuntadoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSUBENTORNO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSUBENTORNO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_entornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_entornoColumn);
+            }
+
+            public void Setuf_entornoNull() {
+                this[this.tableSUBENTORNO.uf_entornoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isuf_subentornoNull() {
+                return this.IsNull(this.tableSUBENTORNO.uf_subentornoColumn);
+            }
+
+            public void Setuf_subentornoNull() {
+                this[this.tableSUBENTORNO.uf_subentornoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -2261,6 +2901,8 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnpor_pasajero;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncalidad;
             public event VEHICULORowChangeEventHandler VEHICULORowChanging;
             public event VEHICULORowChangeEventHandler VEHICULORowChanged;
             public event VEHICULORowChangeEventHandler VEHICULORowDeleting;
@@ -2444,6 +3086,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2498,6 +3152,8 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnpor_pasajero = base.Columns["por_pasajero"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columninterno = base.Columns["interno"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -2553,6 +3209,10 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public VEHICULORow NewVEHICULORow() {
@@ -2973,6 +3633,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVEHICULO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.internoColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableVEHICULO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'VEHICULO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVEHICULO.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableVEHICULO.id_elementoColumn);
             }
@@ -3181,6 +3869,22 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableVEHICULO.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableVEHICULO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableVEHICULO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableVEHICULO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableVEHICULO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class VEHICULORowChangeEvent : global::System.EventArgs {
@@ -3212,6 +3916,8 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnidu_cantidad;
             private global::System.Data.DataColumn columnunidades_funcionales;
             private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columndescripcion;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanging;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowChanged;
             public event EQUIVALENCIAUNIDADESRowChangeEventHandler EQUIVALENCIAUNIDADESRowDeleting;
@@ -3257,6 +3963,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3288,6 +4006,8 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnidu_cantidad = base.Columns["idu_cantidad"];
                 this.columnunidades_funcionales = base.Columns["unidades_funcionales"];
                 this.columncantidad = base.Columns["cantidad"];
+                this.columnid = base.Columns["id"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
@@ -3297,6 +4017,10 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnunidades_funcionales);
                 this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncantidad);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public EQUIVALENCIAUNIDADESRow NewEQUIVALENCIAUNIDADESRow() {
@@ -3395,6 +4119,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public short id {
+                get {
+                    try {
+                        return ((short)(this[this.tableEQUIVALENCIAUNIDADES.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'EQUIVALENCIAUNIDADES\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.idColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = value;
+                }
+            }
+
             public bool Isidu_cantidadNull() {
                 return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idu_cantidadColumn);
             }
@@ -3417,6 +4169,22 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void SetcantidadNull() {
                 this[this.tableEQUIVALENCIAUNIDADES.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableEQUIVALENCIAUNIDADES.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableEQUIVALENCIAUNIDADES.descripcionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3448,6 +4216,7 @@ namespace ConversionesDatosV3.AireV3100 {
         public partial class DOCUMENTOSADJUNTOSDataTable : global::System.Data.TypedTableBase<DOCUMENTOSADJUNTOSRow> {
 
             private global::System.Data.DataColumn columnid_elemento;
+            private global::System.Data.DataColumn columndireccion;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanging;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowChanged;
             public event DOCUMENTOSADJUNTOSRowChangeEventHandler DOCUMENTOSADJUNTOSRowDeleting;
@@ -3481,6 +4250,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn direccionColumn {
+                get {
+                    return this.columndireccion;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3510,11 +4285,14 @@ namespace ConversionesDatosV3.AireV3100 {
 
             internal void InitVars() {
                 this.columnid_elemento = base.Columns["id_elemento"];
+                this.columndireccion = base.Columns["direccion"];
             }
 
             private void InitClass() {
                 this.columnid_elemento = new global::System.Data.DataColumn("id_elemento", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_elemento);
+                this.columndireccion = new global::System.Data.DataColumn("direccion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndireccion);
             }
 
             public DOCUMENTOSADJUNTOSRow NewDOCUMENTOSADJUNTOSRow() {
@@ -3585,12 +4363,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public string direccion {
+                get {
+                    if (this.IsdireccionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableDOCUMENTOSADJUNTOS.direccionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableDOCUMENTOSADJUNTOS.id_elementoColumn);
             }
 
             public void Setid_elementoNull() {
                 this[this.tableDOCUMENTOSADJUNTOS.id_elementoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdireccionNull() {
+                return this.IsNull(this.tableDOCUMENTOSADJUNTOS.direccionColumn);
+            }
+
+            public void SetdireccionNull() {
+                this[this.tableDOCUMENTOSADJUNTOS.direccionColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -3621,6 +4421,9 @@ namespace ConversionesDatosV3.AireV3100 {
 
         public partial class UNIDADUSUARIODataTable : global::System.Data.TypedTableBase<UNIDADUSUARIORow> {
 
+            private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanging;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowChanged;
             public event UNIDADUSUARIORowChangeEventHandler UNIDADUSUARIORowDeleting;
@@ -3646,6 +4449,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -3676,9 +4497,18 @@ namespace ConversionesDatosV3.AireV3100 {
             }
 
             internal void InitVars() {
+                this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
             }
 
             private void InitClass() {
+                this.columnid = new global::System.Data.DataColumn("id", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
             }
 
             public UNIDADUSUARIORow NewUNIDADUSUARIORow() {
@@ -3735,6 +4565,72 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.tableUNIDADUSUARIO = ((UNIDADUSUARIODataTable)(this.Table));
             }
 
+            public short id {
+                get {
+                    try {
+                        return ((short)(this[this.tableUNIDADUSUARIO.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'UNIDADUSUARIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.idColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableUNIDADUSUARIO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableUNIDADUSUARIO.descripcionColumn] = value;
+                }
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableUNIDADUSUARIO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableUNIDADUSUARIO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableUNIDADUSUARIO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableUNIDADUSUARIO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class UNIDADUSUARIORowChangeEvent : global::System.EventArgs {
@@ -3781,6 +4677,9 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columnid_energia;
+            private global::System.Data.DataColumn columncalidad;
             public event ENERGIARowChangeEventHandler ENERGIARowChanging;
             public event ENERGIARowChangeEventHandler ENERGIARowChanged;
             public event ENERGIARowChangeEventHandler ENERGIARowDeleting;
@@ -3916,6 +4815,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn id_energiaColumn {
+                get {
+                    return this.columnid_energia;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -3962,6 +4879,9 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columninterno = base.Columns["interno"];
+                this.columnid_energia = base.Columns["id_energia"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -4001,6 +4921,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columnid_energia = new global::System.Data.DataColumn("id_energia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_energia);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public ENERGIARow NewENERGIARow() {
@@ -4309,6 +5235,48 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableENERGIA.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.internoColumn] = value;
+                }
+            }
+
+            public int id_energia {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.id_energiaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_energia\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.id_energiaColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableENERGIA.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'ENERGIA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENERGIA.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableENERGIA.id_elementoColumn);
             }
@@ -4453,6 +5421,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableENERGIA.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableENERGIA.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableENERGIA.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_energiaNull() {
+                return this.IsNull(this.tableENERGIA.id_energiaColumn);
+            }
+
+            public void Setid_energiaNull() {
+                this[this.tableENERGIA.id_energiaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableENERGIA.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableENERGIA.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENERGIARowChangeEvent : global::System.EventArgs {
@@ -4498,6 +5490,9 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columnid_usoterreno;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncalidad;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanging;
             public event USOTERRENORowChangeEventHandler USOTERRENORowChanged;
             public event USOTERRENORowChangeEventHandler USOTERRENORowDeleting;
@@ -4627,6 +5622,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn id_usoterrenoColumn {
+                get {
+                    return this.columnid_usoterreno;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -4672,6 +5685,9 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columnid_usoterreno = base.Columns["id_usoterreno"];
+                this.columninterno = base.Columns["interno"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -4709,6 +5725,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columnid_usoterreno = new global::System.Data.DataColumn("id_usoterreno", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_usoterreno);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public USOTERRENORow NewUSOTERRENORow() {
@@ -5003,6 +6025,48 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int id_usoterreno {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.id_usoterrenoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_usoterreno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.id_usoterrenoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableUSOTERRENO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.internoColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableUSOTERRENO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'USOTERRENO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableUSOTERRENO.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableUSOTERRENO.id_elementoColumn);
             }
@@ -5139,6 +6203,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableUSOTERRENO.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_usoterrenoNull() {
+                return this.IsNull(this.tableUSOTERRENO.id_usoterrenoColumn);
+            }
+
+            public void Setid_usoterrenoNull() {
+                this[this.tableUSOTERRENO.id_usoterrenoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableUSOTERRENO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableUSOTERRENO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableUSOTERRENO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableUSOTERRENO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class USOTERRENORowChangeEvent : global::System.EventArgs {
@@ -5184,6 +6272,9 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columncalidad;
+            private global::System.Data.DataColumn columnid_servicio;
+            private global::System.Data.DataColumn columninterno;
             public event SERVICIORowChangeEventHandler SERVICIORowChanging;
             public event SERVICIORowChangeEventHandler SERVICIORowChanged;
             public event SERVICIORowChangeEventHandler SERVICIORowDeleting;
@@ -5313,6 +6404,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
+            public global::System.Data.DataColumn id_servicioColumn {
+                get {
+                    return this.columnid_servicio;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5358,6 +6467,9 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columncalidad = base.Columns["calidad"];
+                this.columnid_servicio = base.Columns["id_servicio"];
+                this.columninterno = base.Columns["interno"];
             }
 
             private void InitClass() {
@@ -5395,6 +6507,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
+                this.columnid_servicio = new global::System.Data.DataColumn("id_servicio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_servicio);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
             }
 
             public SERVICIORow NewSERVICIORow() {
@@ -5689,6 +6807,48 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.calidadColumn] = value;
+                }
+            }
+
+            public int id_servicio {
+                get {
+                    try {
+                        return ((int)(this[this.tableSERVICIO.id_servicioColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_servicio\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.id_servicioColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableSERVICIO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'SERVICIO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableSERVICIO.internoColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableSERVICIO.id_elementoColumn);
             }
@@ -5825,6 +6985,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableSERVICIO.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableSERVICIO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableSERVICIO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_servicioNull() {
+                return this.IsNull(this.tableSERVICIO.id_servicioColumn);
+            }
+
+            public void Setid_servicioNull() {
+                this[this.tableSERVICIO.id_servicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableSERVICIO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableSERVICIO.internoColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class SERVICIORowChangeEvent : global::System.EventArgs {
@@ -5854,6 +7038,7 @@ namespace ConversionesDatosV3.AireV3100 {
         public partial class VERSIONDataTable : global::System.Data.TypedTableBase<VERSIONRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnhcarbono;
             public event VERSIONRowChangeEventHandler VERSIONRowChanging;
             public event VERSIONRowChangeEventHandler VERSIONRowChanged;
             public event VERSIONRowChangeEventHandler VERSIONRowDeleting;
@@ -5887,6 +7072,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn hcarbonoColumn {
+                get {
+                    return this.columnhcarbono;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -5916,11 +7107,14 @@ namespace ConversionesDatosV3.AireV3100 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnhcarbono = base.Columns["hcarbono"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnhcarbono = new global::System.Data.DataColumn("hcarbono", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnhcarbono);
             }
 
             public VERSIONRow NewVERSIONRow() {
@@ -5991,12 +7185,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public bool hcarbono {
+                get {
+                    try {
+                        return ((bool)(this[this.tableVERSION.hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'hcarbono\' in table \'VERSION\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableVERSION.hcarbonoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableVERSION.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableVERSION.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IshcarbonoNull() {
+                return this.IsNull(this.tableVERSION.hcarbonoColumn);
+            }
+
+            public void SethcarbonoNull() {
+                this[this.tableVERSION.hcarbonoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6031,6 +7247,15 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnid_etapa;
             private global::System.Data.DataColumn columnidt_repeticiones;
             private global::System.Data.DataColumn columnidt_asignacion;
+            private global::System.Data.DataColumn columntipo;
+            private global::System.Data.DataColumn columnx;
+            private global::System.Data.DataColumn columny;
+            private global::System.Data.DataColumn columncolor;
+            private global::System.Data.DataColumn columnnombre;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnnotas;
+            private global::System.Data.DataColumn columnasignacion;
+            private global::System.Data.DataColumn columnrepeticiones;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanging;
             public event ELEMENTORowChangeEventHandler ELEMENTORowChanged;
             public event ELEMENTORowChangeEventHandler ELEMENTORowDeleting;
@@ -6082,6 +7307,60 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn tipoColumn {
+                get {
+                    return this.columntipo;
+                }
+            }
+
+            public global::System.Data.DataColumn xColumn {
+                get {
+                    return this.columnx;
+                }
+            }
+
+            public global::System.Data.DataColumn yColumn {
+                get {
+                    return this.columny;
+                }
+            }
+
+            public global::System.Data.DataColumn colorColumn {
+                get {
+                    return this.columncolor;
+                }
+            }
+
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn notasColumn {
+                get {
+                    return this.columnnotas;
+                }
+            }
+
+            public global::System.Data.DataColumn asignacionColumn {
+                get {
+                    return this.columnasignacion;
+                }
+            }
+
+            public global::System.Data.DataColumn repeticionesColumn {
+                get {
+                    return this.columnrepeticiones;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6119,6 +7398,15 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnid_etapa = base.Columns["id_etapa"];
                 this.columnidt_repeticiones = base.Columns["idt_repeticiones"];
                 this.columnidt_asignacion = base.Columns["idt_asignacion"];
+                this.columntipo = base.Columns["tipo"];
+                this.columnx = base.Columns["x"];
+                this.columny = base.Columns["y"];
+                this.columncolor = base.Columns["color"];
+                this.columnnombre = base.Columns["nombre"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnnotas = base.Columns["notas"];
+                this.columnasignacion = base.Columns["asignacion"];
+                this.columnrepeticiones = base.Columns["repeticiones"];
             }
 
             private void InitClass() {
@@ -6130,6 +7418,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnidt_repeticiones);
                 this.columnidt_asignacion = new global::System.Data.DataColumn("idt_asignacion", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidt_asignacion);
+                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntipo);
+                this.columnx = new global::System.Data.DataColumn("x", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnx);
+                this.columny = new global::System.Data.DataColumn("y", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columny);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncolor);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnnotas = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnotas);
+                this.columnasignacion = new global::System.Data.DataColumn("asignacion", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnasignacion);
+                this.columnrepeticiones = new global::System.Data.DataColumn("repeticiones", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnrepeticiones);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -6246,6 +7552,132 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public byte tipo {
+                get {
+                    try {
+                        return ((byte)(this[this.tableELEMENTO.tipoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'tipo\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.tipoColumn] = value;
+                }
+            }
+
+            public double x {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.xColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'x\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.xColumn] = value;
+                }
+            }
+
+            public double y {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.yColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'y\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.yColumn] = value;
+                }
+            }
+
+            public uint color {
+                get {
+                    try {
+                        return ((uint)(this[this.tableELEMENTO.colorColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.colorColumn] = value;
+                }
+            }
+
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.nombreColumn] = value;
+                }
+            }
+
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.descripcionColumn] = value;
+                }
+            }
+
+            public string notas {
+                get {
+                    if (this.IsnotasNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableELEMENTO.notasColumn]));
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.notasColumn] = value;
+                }
+            }
+
+            public double asignacion {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.asignacionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'asignacion\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.asignacionColumn] = value;
+                }
+            }
+
+            public double repeticiones {
+                get {
+                    try {
+                        return ((double)(this[this.tableELEMENTO.repeticionesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'repeticiones\' in table \'ELEMENTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableELEMENTO.repeticionesColumn] = value;
+                }
+            }
+
             public bool Isid_etapaNull() {
                 return this.IsNull(this.tableELEMENTO.id_etapaColumn);
             }
@@ -6268,6 +7700,78 @@ namespace ConversionesDatosV3.AireV3100 {
 
             public void Setidt_asignacionNull() {
                 this[this.tableELEMENTO.idt_asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IstipoNull() {
+                return this.IsNull(this.tableELEMENTO.tipoColumn);
+            }
+
+            public void SettipoNull() {
+                this[this.tableELEMENTO.tipoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsxNull() {
+                return this.IsNull(this.tableELEMENTO.xColumn);
+            }
+
+            public void SetxNull() {
+                this[this.tableELEMENTO.xColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsyNull() {
+                return this.IsNull(this.tableELEMENTO.yColumn);
+            }
+
+            public void SetyNull() {
+                this[this.tableELEMENTO.yColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscolorNull() {
+                return this.IsNull(this.tableELEMENTO.colorColumn);
+            }
+
+            public void SetcolorNull() {
+                this[this.tableELEMENTO.colorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableELEMENTO.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableELEMENTO.nombreColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableELEMENTO.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableELEMENTO.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnotasNull() {
+                return this.IsNull(this.tableELEMENTO.notasColumn);
+            }
+
+            public void SetnotasNull() {
+                this[this.tableELEMENTO.notasColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsasignacionNull() {
+                return this.IsNull(this.tableELEMENTO.asignacionColumn);
+            }
+
+            public void SetasignacionNull() {
+                this[this.tableELEMENTO.asignacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsrepeticionesNull() {
+                return this.IsNull(this.tableELEMENTO.repeticionesColumn);
+            }
+
+            public void SetrepeticionesNull() {
+                this[this.tableELEMENTO.repeticionesColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -6299,6 +7803,17 @@ namespace ConversionesDatosV3.AireV3100 {
         public partial class ENTORNODataTable : global::System.Data.TypedTableBase<ENTORNORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnversion;
+            private global::System.Data.DataColumn columnfecha;
+            private global::System.Data.DataColumn columnautor;
+            private global::System.Data.DataColumn columnubicacion;
+            private global::System.Data.DataColumn columnperiodo;
+            private global::System.Data.DataColumn columnidu_periodo;
+            private global::System.Data.DataColumn columnproductoservicio;
+            private global::System.Data.DataColumn columnunidad_funcional;
+            private global::System.Data.DataColumn columnid_hcarbono;
+            private global::System.Data.DataColumn columnid_hambiental;
+            private global::System.Data.DataColumn columnid_hagua;
             public event ENTORNORowChangeEventHandler ENTORNORowChanging;
             public event ENTORNORowChangeEventHandler ENTORNORowChanged;
             public event ENTORNORowChangeEventHandler ENTORNORowDeleting;
@@ -6329,6 +7844,72 @@ namespace ConversionesDatosV3.AireV3100 {
             public global::System.Data.DataColumn idColumn {
                 get {
                     return this.columnid;
+                }
+            }
+
+            public global::System.Data.DataColumn versionColumn {
+                get {
+                    return this.columnversion;
+                }
+            }
+
+            public global::System.Data.DataColumn fechaColumn {
+                get {
+                    return this.columnfecha;
+                }
+            }
+
+            public global::System.Data.DataColumn autorColumn {
+                get {
+                    return this.columnautor;
+                }
+            }
+
+            public global::System.Data.DataColumn ubicacionColumn {
+                get {
+                    return this.columnubicacion;
+                }
+            }
+
+            public global::System.Data.DataColumn periodoColumn {
+                get {
+                    return this.columnperiodo;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_periodoColumn {
+                get {
+                    return this.columnidu_periodo;
+                }
+            }
+
+            public global::System.Data.DataColumn productoservicioColumn {
+                get {
+                    return this.columnproductoservicio;
+                }
+            }
+
+            public global::System.Data.DataColumn unidad_funcionalColumn {
+                get {
+                    return this.columnunidad_funcional;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hcarbonoColumn {
+                get {
+                    return this.columnid_hcarbono;
+                }
+            }
+
+            public global::System.Data.DataColumn id_hambientalColumn {
+                get {
+                    return this.columnid_hambiental;
+                }
+            }
+
+            public global::System.Data.DataColumn id_haguaColumn {
+                get {
+                    return this.columnid_hagua;
                 }
             }
 
@@ -6366,11 +7947,44 @@ namespace ConversionesDatosV3.AireV3100 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnversion = base.Columns["version"];
+                this.columnfecha = base.Columns["fecha"];
+                this.columnautor = base.Columns["autor"];
+                this.columnubicacion = base.Columns["ubicacion"];
+                this.columnperiodo = base.Columns["periodo"];
+                this.columnidu_periodo = base.Columns["idu_periodo"];
+                this.columnproductoservicio = base.Columns["productoservicio"];
+                this.columnunidad_funcional = base.Columns["unidad_funcional"];
+                this.columnid_hcarbono = base.Columns["id_hcarbono"];
+                this.columnid_hambiental = base.Columns["id_hambiental"];
+                this.columnid_hagua = base.Columns["id_hagua"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnversion = new global::System.Data.DataColumn("version", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnversion);
+                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfecha);
+                this.columnautor = new global::System.Data.DataColumn("autor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnautor);
+                this.columnubicacion = new global::System.Data.DataColumn("ubicacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnubicacion);
+                this.columnperiodo = new global::System.Data.DataColumn("periodo", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnperiodo);
+                this.columnidu_periodo = new global::System.Data.DataColumn("idu_periodo", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_periodo);
+                this.columnproductoservicio = new global::System.Data.DataColumn("productoservicio", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnproductoservicio);
+                this.columnunidad_funcional = new global::System.Data.DataColumn("unidad_funcional", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnunidad_funcional);
+                this.columnid_hcarbono = new global::System.Data.DataColumn("id_hcarbono", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hcarbono);
+                this.columnid_hambiental = new global::System.Data.DataColumn("id_hambiental", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hambiental);
+                this.columnid_hagua = new global::System.Data.DataColumn("id_hagua", typeof(byte), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_hagua);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -6445,6 +8059,248 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int version {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO.versionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'version\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.versionColumn] = value;
+                }
+            }
+
+            public global::System.DateTime fecha {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.tableENTORNO.fechaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'fecha\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.fechaColumn] = value;
+                }
+            }
+
+            public string autor {
+                get {
+                    if (this.IsautorNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.autorColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.autorColumn] = value;
+                }
+            }
+
+            public string ubicacion {
+                get {
+                    if (this.IsubicacionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.ubicacionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.ubicacionColumn] = value;
+                }
+            }
+
+            public double periodo {
+                get {
+                    try {
+                        return ((double)(this[this.tableENTORNO.periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.periodoColumn] = value;
+                }
+            }
+
+            public short idu_periodo {
+                get {
+                    try {
+                        return ((short)(this[this.tableENTORNO.idu_periodoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_periodo\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.idu_periodoColumn] = value;
+                }
+            }
+
+            public string productoservicio {
+                get {
+                    if (this.IsproductoservicioNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.productoservicioColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.productoservicioColumn] = value;
+                }
+            }
+
+            public string unidad_funcional {
+                get {
+                    if (this.Isunidad_funcionalNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO.unidad_funcionalColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.unidad_funcionalColumn] = value;
+                }
+            }
+
+            public byte id_hcarbono {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_hcarbonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hcarbono\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hcarbonoColumn] = value;
+                }
+            }
+
+            public byte id_hambiental {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_hambientalColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hambiental\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_hambientalColumn] = value;
+                }
+            }
+
+            public byte id_hagua {
+                get {
+                    try {
+                        return ((byte)(this[this.tableENTORNO.id_haguaColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_hagua\' in table \'ENTORNO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO.id_haguaColumn] = value;
+                }
+            }
+
+            public bool IsversionNull() {
+                return this.IsNull(this.tableENTORNO.versionColumn);
+            }
+
+            public void SetversionNull() {
+                this[this.tableENTORNO.versionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsfechaNull() {
+                return this.IsNull(this.tableENTORNO.fechaColumn);
+            }
+
+            public void SetfechaNull() {
+                this[this.tableENTORNO.fechaColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsautorNull() {
+                return this.IsNull(this.tableENTORNO.autorColumn);
+            }
+
+            public void SetautorNull() {
+                this[this.tableENTORNO.autorColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsubicacionNull() {
+                return this.IsNull(this.tableENTORNO.ubicacionColumn);
+            }
+
+            public void SetubicacionNull() {
+                this[this.tableENTORNO.ubicacionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsperiodoNull() {
+                return this.IsNull(this.tableENTORNO.periodoColumn);
+            }
+
+            public void SetperiodoNull() {
+                this[this.tableENTORNO.periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_periodoNull() {
+                return this.IsNull(this.tableENTORNO.idu_periodoColumn);
+            }
+
+            public void Setidu_periodoNull() {
+                this[this.tableENTORNO.idu_periodoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsproductoservicioNull() {
+                return this.IsNull(this.tableENTORNO.productoservicioColumn);
+            }
+
+            public void SetproductoservicioNull() {
+                this[this.tableENTORNO.productoservicioColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isunidad_funcionalNull() {
+                return this.IsNull(this.tableENTORNO.unidad_funcionalColumn);
+            }
+
+            public void Setunidad_funcionalNull() {
+                this[this.tableENTORNO.unidad_funcionalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hcarbonoNull() {
+                return this.IsNull(this.tableENTORNO.id_hcarbonoColumn);
+            }
+
+            public void Setid_hcarbonoNull() {
+                this[this.tableENTORNO.id_hcarbonoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_hambientalNull() {
+                return this.IsNull(this.tableENTORNO.id_hambientalColumn);
+            }
+
+            public void Setid_hambientalNull() {
+                this[this.tableENTORNO.id_hambientalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isid_haguaNull() {
+                return this.IsNull(this.tableENTORNO.id_haguaColumn);
+            }
+
+            public void Setid_haguaNull() {
+                this[this.tableENTORNO.id_haguaColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENTORNORowChangeEvent : global::System.EventArgs {
@@ -6475,6 +8331,42 @@ namespace ConversionesDatosV3.AireV3100 {
 
             private global::System.Data.DataColumn columnid;
             private global::System.Data.DataColumn columntotal;
+            private global::System.Data.DataColumn columndescripcion;
+            private global::System.Data.DataColumn columnoperador1;
+            private global::System.Data.DataColumn columncantidad1;
+            private global::System.Data.DataColumn columnconcepto1;
+            private global::System.Data.DataColumn columnconcepto2;
+            private global::System.Data.DataColumn columnoperador2;
+            private global::System.Data.DataColumn columncantidad2;
+            private global::System.Data.DataColumn columnconcepto3;
+            private global::System.Data.DataColumn columnoperador3;
+            private global::System.Data.DataColumn columncantidad3;
+            private global::System.Data.DataColumn columnconcepto4;
+            private global::System.Data.DataColumn columnoperador4;
+            private global::System.Data.DataColumn columncantidad4;
+            private global::System.Data.DataColumn columnconcepto5;
+            private global::System.Data.DataColumn columnoperador5;
+            private global::System.Data.DataColumn columncantidad5;
+            private global::System.Data.DataColumn columncantidad6;
+            private global::System.Data.DataColumn columnconcepto6;
+            private global::System.Data.DataColumn columnoperador6;
+            private global::System.Data.DataColumn columncantidad7;
+            private global::System.Data.DataColumn columnconcepto7;
+            private global::System.Data.DataColumn columnoperador7;
+            private global::System.Data.DataColumn columncantidad8;
+            private global::System.Data.DataColumn columnconcepto8;
+            private global::System.Data.DataColumn columnoperador8;
+            private global::System.Data.DataColumn columncantidad9;
+            private global::System.Data.DataColumn columnconcepto9;
+            private global::System.Data.DataColumn columnoperador9;
+            private global::System.Data.DataColumn columncantidad10;
+            private global::System.Data.DataColumn columnconcepto10;
+            private global::System.Data.DataColumn columnoperador10;
+            private global::System.Data.DataColumn columncantidad11;
+            private global::System.Data.DataColumn columnconcepto11;
+            private global::System.Data.DataColumn columnoperador11;
+            private global::System.Data.DataColumn columncantidad12;
+            private global::System.Data.DataColumn columnconcepto12;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanging;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowChanged;
             public event HOJACALCULOSRowChangeEventHandler HOJACALCULOSRowDeleting;
@@ -6514,6 +8406,222 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+
+            public global::System.Data.DataColumn operador1Column {
+                get {
+                    return this.columnoperador1;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad1Column {
+                get {
+                    return this.columncantidad1;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto1Column {
+                get {
+                    return this.columnconcepto1;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto2Column {
+                get {
+                    return this.columnconcepto2;
+                }
+            }
+
+            public global::System.Data.DataColumn operador2Column {
+                get {
+                    return this.columnoperador2;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad2Column {
+                get {
+                    return this.columncantidad2;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto3Column {
+                get {
+                    return this.columnconcepto3;
+                }
+            }
+
+            public global::System.Data.DataColumn operador3Column {
+                get {
+                    return this.columnoperador3;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad3Column {
+                get {
+                    return this.columncantidad3;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto4Column {
+                get {
+                    return this.columnconcepto4;
+                }
+            }
+
+            public global::System.Data.DataColumn operador4Column {
+                get {
+                    return this.columnoperador4;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad4Column {
+                get {
+                    return this.columncantidad4;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto5Column {
+                get {
+                    return this.columnconcepto5;
+                }
+            }
+
+            public global::System.Data.DataColumn operador5Column {
+                get {
+                    return this.columnoperador5;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad5Column {
+                get {
+                    return this.columncantidad5;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad6Column {
+                get {
+                    return this.columncantidad6;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto6Column {
+                get {
+                    return this.columnconcepto6;
+                }
+            }
+
+            public global::System.Data.DataColumn operador6Column {
+                get {
+                    return this.columnoperador6;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad7Column {
+                get {
+                    return this.columncantidad7;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto7Column {
+                get {
+                    return this.columnconcepto7;
+                }
+            }
+
+            public global::System.Data.DataColumn operador7Column {
+                get {
+                    return this.columnoperador7;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad8Column {
+                get {
+                    return this.columncantidad8;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto8Column {
+                get {
+                    return this.columnconcepto8;
+                }
+            }
+
+            public global::System.Data.DataColumn operador8Column {
+                get {
+                    return this.columnoperador8;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad9Column {
+                get {
+                    return this.columncantidad9;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto9Column {
+                get {
+                    return this.columnconcepto9;
+                }
+            }
+
+            public global::System.Data.DataColumn operador9Column {
+                get {
+                    return this.columnoperador9;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad10Column {
+                get {
+                    return this.columncantidad10;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto10Column {
+                get {
+                    return this.columnconcepto10;
+                }
+            }
+
+            public global::System.Data.DataColumn operador10Column {
+                get {
+                    return this.columnoperador10;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad11Column {
+                get {
+                    return this.columncantidad11;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto11Column {
+                get {
+                    return this.columnconcepto11;
+                }
+            }
+
+            public global::System.Data.DataColumn operador11Column {
+                get {
+                    return this.columnoperador11;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidad12Column {
+                get {
+                    return this.columncantidad12;
+                }
+            }
+
+            public global::System.Data.DataColumn concepto12Column {
+                get {
+                    return this.columnconcepto12;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -6549,6 +8657,42 @@ namespace ConversionesDatosV3.AireV3100 {
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
                 this.columntotal = base.Columns["total"];
+                this.columndescripcion = base.Columns["descripcion"];
+                this.columnoperador1 = base.Columns["operador1"];
+                this.columncantidad1 = base.Columns["cantidad1"];
+                this.columnconcepto1 = base.Columns["concepto1"];
+                this.columnconcepto2 = base.Columns["concepto2"];
+                this.columnoperador2 = base.Columns["operador2"];
+                this.columncantidad2 = base.Columns["cantidad2"];
+                this.columnconcepto3 = base.Columns["concepto3"];
+                this.columnoperador3 = base.Columns["operador3"];
+                this.columncantidad3 = base.Columns["cantidad3"];
+                this.columnconcepto4 = base.Columns["concepto4"];
+                this.columnoperador4 = base.Columns["operador4"];
+                this.columncantidad4 = base.Columns["cantidad4"];
+                this.columnconcepto5 = base.Columns["concepto5"];
+                this.columnoperador5 = base.Columns["operador5"];
+                this.columncantidad5 = base.Columns["cantidad5"];
+                this.columncantidad6 = base.Columns["cantidad6"];
+                this.columnconcepto6 = base.Columns["concepto6"];
+                this.columnoperador6 = base.Columns["operador6"];
+                this.columncantidad7 = base.Columns["cantidad7"];
+                this.columnconcepto7 = base.Columns["concepto7"];
+                this.columnoperador7 = base.Columns["operador7"];
+                this.columncantidad8 = base.Columns["cantidad8"];
+                this.columnconcepto8 = base.Columns["concepto8"];
+                this.columnoperador8 = base.Columns["operador8"];
+                this.columncantidad9 = base.Columns["cantidad9"];
+                this.columnconcepto9 = base.Columns["concepto9"];
+                this.columnoperador9 = base.Columns["operador9"];
+                this.columncantidad10 = base.Columns["cantidad10"];
+                this.columnconcepto10 = base.Columns["concepto10"];
+                this.columnoperador10 = base.Columns["operador10"];
+                this.columncantidad11 = base.Columns["cantidad11"];
+                this.columnconcepto11 = base.Columns["concepto11"];
+                this.columnoperador11 = base.Columns["operador11"];
+                this.columncantidad12 = base.Columns["cantidad12"];
+                this.columnconcepto12 = base.Columns["concepto12"];
             }
 
             private void InitClass() {
@@ -6556,6 +8700,78 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnid);
                 this.columntotal = new global::System.Data.DataColumn("total", typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntotal);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+                this.columnoperador1 = new global::System.Data.DataColumn("operador1", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador1);
+                this.columncantidad1 = new global::System.Data.DataColumn("cantidad1", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad1);
+                this.columnconcepto1 = new global::System.Data.DataColumn("concepto1", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto1);
+                this.columnconcepto2 = new global::System.Data.DataColumn("concepto2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto2);
+                this.columnoperador2 = new global::System.Data.DataColumn("operador2", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador2);
+                this.columncantidad2 = new global::System.Data.DataColumn("cantidad2", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad2);
+                this.columnconcepto3 = new global::System.Data.DataColumn("concepto3", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto3);
+                this.columnoperador3 = new global::System.Data.DataColumn("operador3", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador3);
+                this.columncantidad3 = new global::System.Data.DataColumn("cantidad3", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad3);
+                this.columnconcepto4 = new global::System.Data.DataColumn("concepto4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto4);
+                this.columnoperador4 = new global::System.Data.DataColumn("operador4", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador4);
+                this.columncantidad4 = new global::System.Data.DataColumn("cantidad4", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad4);
+                this.columnconcepto5 = new global::System.Data.DataColumn("concepto5", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto5);
+                this.columnoperador5 = new global::System.Data.DataColumn("operador5", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador5);
+                this.columncantidad5 = new global::System.Data.DataColumn("cantidad5", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad5);
+                this.columncantidad6 = new global::System.Data.DataColumn("cantidad6", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad6);
+                this.columnconcepto6 = new global::System.Data.DataColumn("concepto6", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto6);
+                this.columnoperador6 = new global::System.Data.DataColumn("operador6", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador6);
+                this.columncantidad7 = new global::System.Data.DataColumn("cantidad7", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad7);
+                this.columnconcepto7 = new global::System.Data.DataColumn("concepto7", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto7);
+                this.columnoperador7 = new global::System.Data.DataColumn("operador7", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador7);
+                this.columncantidad8 = new global::System.Data.DataColumn("cantidad8", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad8);
+                this.columnconcepto8 = new global::System.Data.DataColumn("concepto8", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto8);
+                this.columnoperador8 = new global::System.Data.DataColumn("operador8", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador8);
+                this.columncantidad9 = new global::System.Data.DataColumn("cantidad9", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad9);
+                this.columnconcepto9 = new global::System.Data.DataColumn("concepto9", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto9);
+                this.columnoperador9 = new global::System.Data.DataColumn("operador9", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador9);
+                this.columncantidad10 = new global::System.Data.DataColumn("cantidad10", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad10);
+                this.columnconcepto10 = new global::System.Data.DataColumn("concepto10", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto10);
+                this.columnoperador10 = new global::System.Data.DataColumn("operador10", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador10);
+                this.columncantidad11 = new global::System.Data.DataColumn("cantidad11", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad11);
+                this.columnconcepto11 = new global::System.Data.DataColumn("concepto11", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto11);
+                this.columnoperador11 = new global::System.Data.DataColumn("operador11", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnoperador11);
+                this.columncantidad12 = new global::System.Data.DataColumn("cantidad12", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad12);
+                this.columnconcepto12 = new global::System.Data.DataColumn("concepto12", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnconcepto12);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnid}, true));
                 this.columnid.AllowDBNull = false;
@@ -6644,12 +8860,804 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public string descripcion {
+                get {
+                    if (this.IsdescripcionNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableHOJACALCULOS.descripcionColumn]));
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.descripcionColumn] = value;
+                }
+            }
+
+            public int operador1 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador1Column] = value;
+                }
+            }
+
+            public double cantidad1 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad1Column] = value;
+                }
+            }
+
+            public int concepto1 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto1Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto1\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto1Column] = value;
+                }
+            }
+
+            public int concepto2 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto2Column] = value;
+                }
+            }
+
+            public int operador2 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador2Column] = value;
+                }
+            }
+
+            public double cantidad2 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad2Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad2\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad2Column] = value;
+                }
+            }
+
+            public int concepto3 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto3Column] = value;
+                }
+            }
+
+            public int operador3 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador3Column] = value;
+                }
+            }
+
+            public double cantidad3 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad3Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad3\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad3Column] = value;
+                }
+            }
+
+            public int concepto4 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto4Column] = value;
+                }
+            }
+
+            public int operador4 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador4Column] = value;
+                }
+            }
+
+            public double cantidad4 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad4Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad4\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad4Column] = value;
+                }
+            }
+
+            public int concepto5 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto5Column] = value;
+                }
+            }
+
+            public int operador5 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador5Column] = value;
+                }
+            }
+
+            public double cantidad5 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad5Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad5\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad5Column] = value;
+                }
+            }
+
+            public double cantidad6 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad6Column] = value;
+                }
+            }
+
+            public int concepto6 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto6Column] = value;
+                }
+            }
+
+            public int operador6 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador6Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador6\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador6Column] = value;
+                }
+            }
+
+            public double cantidad7 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad7Column] = value;
+                }
+            }
+
+            public int concepto7 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto7Column] = value;
+                }
+            }
+
+            public int operador7 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador7Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador7\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador7Column] = value;
+                }
+            }
+
+            public double cantidad8 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad8Column] = value;
+                }
+            }
+
+            public int concepto8 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto8Column] = value;
+                }
+            }
+
+            public int operador8 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador8Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador8\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador8Column] = value;
+                }
+            }
+
+            public double cantidad9 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad9Column] = value;
+                }
+            }
+
+            public int concepto9 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto9Column] = value;
+                }
+            }
+
+            public int operador9 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador9Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador9\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador9Column] = value;
+                }
+            }
+
+            public double cantidad10 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad10Column] = value;
+                }
+            }
+
+            public int concepto10 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto10Column] = value;
+                }
+            }
+
+            public int operador10 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador10Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador10\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador10Column] = value;
+                }
+            }
+
+            public double cantidad11 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad11Column] = value;
+                }
+            }
+
+            public int concepto11 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto11Column] = value;
+                }
+            }
+
+            public int operador11 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.operador11Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'operador11\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.operador11Column] = value;
+                }
+            }
+
+            public double cantidad12 {
+                get {
+                    try {
+                        return ((double)(this[this.tableHOJACALCULOS.cantidad12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad12\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.cantidad12Column] = value;
+                }
+            }
+
+            public int concepto12 {
+                get {
+                    try {
+                        return ((int)(this[this.tableHOJACALCULOS.concepto12Column]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'concepto12\' in table \'HOJACALCULOS\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableHOJACALCULOS.concepto12Column] = value;
+                }
+            }
+
             public bool IstotalNull() {
                 return this.IsNull(this.tableHOJACALCULOS.totalColumn);
             }
 
             public void SettotalNull() {
                 this[this.tableHOJACALCULOS.totalColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsdescripcionNull() {
+                return this.IsNull(this.tableHOJACALCULOS.descripcionColumn);
+            }
+
+            public void SetdescripcionNull() {
+                this[this.tableHOJACALCULOS.descripcionColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador1Column);
+            }
+
+            public void Setoperador1Null() {
+                this[this.tableHOJACALCULOS.operador1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad1Column);
+            }
+
+            public void Setcantidad1Null() {
+                this[this.tableHOJACALCULOS.cantidad1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto1Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto1Column);
+            }
+
+            public void Setconcepto1Null() {
+                this[this.tableHOJACALCULOS.concepto1Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto2Column);
+            }
+
+            public void Setconcepto2Null() {
+                this[this.tableHOJACALCULOS.concepto2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador2Column);
+            }
+
+            public void Setoperador2Null() {
+                this[this.tableHOJACALCULOS.operador2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad2Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad2Column);
+            }
+
+            public void Setcantidad2Null() {
+                this[this.tableHOJACALCULOS.cantidad2Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto3Column);
+            }
+
+            public void Setconcepto3Null() {
+                this[this.tableHOJACALCULOS.concepto3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador3Column);
+            }
+
+            public void Setoperador3Null() {
+                this[this.tableHOJACALCULOS.operador3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad3Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad3Column);
+            }
+
+            public void Setcantidad3Null() {
+                this[this.tableHOJACALCULOS.cantidad3Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto4Column);
+            }
+
+            public void Setconcepto4Null() {
+                this[this.tableHOJACALCULOS.concepto4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador4Column);
+            }
+
+            public void Setoperador4Null() {
+                this[this.tableHOJACALCULOS.operador4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad4Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad4Column);
+            }
+
+            public void Setcantidad4Null() {
+                this[this.tableHOJACALCULOS.cantidad4Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto5Column);
+            }
+
+            public void Setconcepto5Null() {
+                this[this.tableHOJACALCULOS.concepto5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador5Column);
+            }
+
+            public void Setoperador5Null() {
+                this[this.tableHOJACALCULOS.operador5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad5Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad5Column);
+            }
+
+            public void Setcantidad5Null() {
+                this[this.tableHOJACALCULOS.cantidad5Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad6Column);
+            }
+
+            public void Setcantidad6Null() {
+                this[this.tableHOJACALCULOS.cantidad6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto6Column);
+            }
+
+            public void Setconcepto6Null() {
+                this[this.tableHOJACALCULOS.concepto6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador6Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador6Column);
+            }
+
+            public void Setoperador6Null() {
+                this[this.tableHOJACALCULOS.operador6Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad7Column);
+            }
+
+            public void Setcantidad7Null() {
+                this[this.tableHOJACALCULOS.cantidad7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto7Column);
+            }
+
+            public void Setconcepto7Null() {
+                this[this.tableHOJACALCULOS.concepto7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador7Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador7Column);
+            }
+
+            public void Setoperador7Null() {
+                this[this.tableHOJACALCULOS.operador7Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad8Column);
+            }
+
+            public void Setcantidad8Null() {
+                this[this.tableHOJACALCULOS.cantidad8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto8Column);
+            }
+
+            public void Setconcepto8Null() {
+                this[this.tableHOJACALCULOS.concepto8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador8Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador8Column);
+            }
+
+            public void Setoperador8Null() {
+                this[this.tableHOJACALCULOS.operador8Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad9Column);
+            }
+
+            public void Setcantidad9Null() {
+                this[this.tableHOJACALCULOS.cantidad9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto9Column);
+            }
+
+            public void Setconcepto9Null() {
+                this[this.tableHOJACALCULOS.concepto9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador9Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador9Column);
+            }
+
+            public void Setoperador9Null() {
+                this[this.tableHOJACALCULOS.operador9Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad10Column);
+            }
+
+            public void Setcantidad10Null() {
+                this[this.tableHOJACALCULOS.cantidad10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto10Column);
+            }
+
+            public void Setconcepto10Null() {
+                this[this.tableHOJACALCULOS.concepto10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador10Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador10Column);
+            }
+
+            public void Setoperador10Null() {
+                this[this.tableHOJACALCULOS.operador10Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad11Column);
+            }
+
+            public void Setcantidad11Null() {
+                this[this.tableHOJACALCULOS.cantidad11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto11Column);
+            }
+
+            public void Setconcepto11Null() {
+                this[this.tableHOJACALCULOS.concepto11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isoperador11Null() {
+                return this.IsNull(this.tableHOJACALCULOS.operador11Column);
+            }
+
+            public void Setoperador11Null() {
+                this[this.tableHOJACALCULOS.operador11Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Iscantidad12Null() {
+                return this.IsNull(this.tableHOJACALCULOS.cantidad12Column);
+            }
+
+            public void Setcantidad12Null() {
+                this[this.tableHOJACALCULOS.cantidad12Column] = global::System.Convert.DBNull;
+            }
+
+            public bool Isconcepto12Null() {
+                return this.IsNull(this.tableHOJACALCULOS.concepto12Column);
+            }
+
+            public void Setconcepto12Null() {
+                this[this.tableHOJACALCULOS.concepto12Column] = global::System.Convert.DBNull;
             }
 
         }
@@ -7749,6 +10757,9 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columndescripcion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columnid_residuo;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncalidad;
             public event RESIDUORowChangeEventHandler RESIDUORowChanging;
             public event RESIDUORowChangeEventHandler RESIDUORowChanged;
             public event RESIDUORowChangeEventHandler RESIDUORowDeleting;
@@ -7878,6 +10889,24 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn id_residuoColumn {
+                get {
+                    return this.columnid_residuo;
+                }
+            }
+
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -7923,6 +10952,9 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columndescripcion = base.Columns["descripcion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columnid_residuo = base.Columns["id_residuo"];
+                this.columninterno = base.Columns["interno"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -7960,6 +10992,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columndescripcion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columnid_residuo = new global::System.Data.DataColumn("id_residuo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_residuo);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public RESIDUORow NewRESIDUORow() {
@@ -8254,6 +11292,48 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public int id_residuo {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.id_residuoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id_residuo\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.id_residuoColumn] = value;
+                }
+            }
+
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableRESIDUO.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.internoColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableRESIDUO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'RESIDUO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableRESIDUO.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableRESIDUO.id_elementoColumn);
             }
@@ -8390,6 +11470,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableRESIDUO.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool Isid_residuoNull() {
+                return this.IsNull(this.tableRESIDUO.id_residuoColumn);
+            }
+
+            public void Setid_residuoNull() {
+                this[this.tableRESIDUO.id_residuoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableRESIDUO.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableRESIDUO.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableRESIDUO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableRESIDUO.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class RESIDUORowChangeEvent : global::System.EventArgs {
@@ -8419,6 +11523,7 @@ namespace ConversionesDatosV3.AireV3100 {
         public partial class ALMACEN_CLIMADataTable : global::System.Data.TypedTableBase<ALMACEN_CLIMARow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnen_producto;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanging;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowChanged;
             public event ALMACEN_CLIMARowChangeEventHandler ALMACEN_CLIMARowDeleting;
@@ -8452,6 +11557,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn en_productoColumn {
+                get {
+                    return this.columnen_producto;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -8481,11 +11592,14 @@ namespace ConversionesDatosV3.AireV3100 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnen_producto = base.Columns["en_producto"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnen_producto = new global::System.Data.DataColumn("en_producto", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnen_producto);
             }
 
             public ALMACEN_CLIMARow NewALMACEN_CLIMARow() {
@@ -8556,12 +11670,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public bool en_producto {
+                get {
+                    try {
+                        return ((bool)(this[this.tableALMACEN_CLIMA.en_productoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'en_producto\' in table \'ALMACEN_CLIMA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableALMACEN_CLIMA.en_productoColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableALMACEN_CLIMA.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableALMACEN_CLIMA.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isen_productoNull() {
+                return this.IsNull(this.tableALMACEN_CLIMA.en_productoColumn);
+            }
+
+            public void Seten_productoNull() {
+                this[this.tableALMACEN_CLIMA.en_productoColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -8605,6 +11741,10 @@ namespace ConversionesDatosV3.AireV3100 {
             private global::System.Data.DataColumn columncoste;
             private global::System.Data.DataColumn columnasignacion;
             private global::System.Data.DataColumn columnidu_coste;
+            private global::System.Data.DataColumn columninterno;
+            private global::System.Data.DataColumn columncantidad;
+            private global::System.Data.DataColumn columnidu_cantidad;
+            private global::System.Data.DataColumn columncalidad;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanging;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowChanged;
             public event FLUJOELEMENTALRowChangeEventHandler FLUJOELEMENTALRowDeleting;
@@ -8710,6 +11850,30 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn internoColumn {
+                get {
+                    return this.columninterno;
+                }
+            }
+
+            public global::System.Data.DataColumn cantidadColumn {
+                get {
+                    return this.columncantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn idu_cantidadColumn {
+                get {
+                    return this.columnidu_cantidad;
+                }
+            }
+
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -8751,6 +11915,10 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.columncoste = base.Columns["coste"];
                 this.columnasignacion = base.Columns["asignacion"];
                 this.columnidu_coste = base.Columns["idu_coste"];
+                this.columninterno = base.Columns["interno"];
+                this.columncantidad = base.Columns["cantidad"];
+                this.columnidu_cantidad = base.Columns["idu_cantidad"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
@@ -8780,6 +11948,14 @@ namespace ConversionesDatosV3.AireV3100 {
                 base.Columns.Add(this.columnasignacion);
                 this.columnidu_coste = new global::System.Data.DataColumn("idu_coste", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnidu_coste);
+                this.columninterno = new global::System.Data.DataColumn("interno", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columninterno);
+                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncantidad);
+                this.columnidu_cantidad = new global::System.Data.DataColumn("idu_cantidad", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidu_cantidad);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public FLUJOELEMENTALRow NewFLUJOELEMENTALRow() {
@@ -9018,6 +12194,62 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public bool interno {
+                get {
+                    try {
+                        return ((bool)(this[this.tableFLUJOELEMENTAL.internoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'interno\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.internoColumn] = value;
+                }
+            }
+
+            public double cantidad {
+                get {
+                    try {
+                        return ((double)(this[this.tableFLUJOELEMENTAL.cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.cantidadColumn] = value;
+                }
+            }
+
+            public short idu_cantidad {
+                get {
+                    try {
+                        return ((short)(this[this.tableFLUJOELEMENTAL.idu_cantidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'idu_cantidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = value;
+                }
+            }
+
+            public int calidad {
+                get {
+                    try {
+                        return ((int)(this[this.tableFLUJOELEMENTAL.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'FLUJOELEMENTAL\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableFLUJOELEMENTAL.calidadColumn] = value;
+                }
+            }
+
             public bool Isid_elementoNull() {
                 return this.IsNull(this.tableFLUJOELEMENTAL.id_elementoColumn);
             }
@@ -9122,6 +12354,38 @@ namespace ConversionesDatosV3.AireV3100 {
                 this[this.tableFLUJOELEMENTAL.idu_costeColumn] = global::System.Convert.DBNull;
             }
 
+            public bool IsinternoNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.internoColumn);
+            }
+
+            public void SetinternoNull() {
+                this[this.tableFLUJOELEMENTAL.internoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.cantidadColumn);
+            }
+
+            public void SetcantidadNull() {
+                this[this.tableFLUJOELEMENTAL.cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool Isidu_cantidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.idu_cantidadColumn);
+            }
+
+            public void Setidu_cantidadNull() {
+                this[this.tableFLUJOELEMENTAL.idu_cantidadColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableFLUJOELEMENTAL.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableFLUJOELEMENTAL.calidadColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class FLUJOELEMENTALRowChangeEvent : global::System.EventArgs {
@@ -9150,6 +12414,8 @@ namespace ConversionesDatosV3.AireV3100 {
 
         public partial class ENTORNO_NORMATIVADataTable : global::System.Data.TypedTableBase<ENTORNO_NORMATIVARow> {
 
+            private global::System.Data.DataColumn columnarchivo;
+            private global::System.Data.DataColumn columnid;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanging;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowChanged;
             public event ENTORNO_NORMATIVARowChangeEventHandler ENTORNO_NORMATIVARowDeleting;
@@ -9175,6 +12441,18 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
+            }
+
+            public global::System.Data.DataColumn archivoColumn {
+                get {
+                    return this.columnarchivo;
+                }
+            }
+
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
             }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -9205,9 +12483,15 @@ namespace ConversionesDatosV3.AireV3100 {
             }
 
             internal void InitVars() {
+                this.columnarchivo = base.Columns["archivo"];
+                this.columnid = base.Columns["id"];
             }
 
             private void InitClass() {
+                this.columnarchivo = new global::System.Data.DataColumn("archivo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnarchivo);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
             }
 
             public ENTORNO_NORMATIVARow NewENTORNO_NORMATIVARow() {
@@ -9264,6 +12548,50 @@ namespace ConversionesDatosV3.AireV3100 {
                 this.tableENTORNO_NORMATIVA = ((ENTORNO_NORMATIVADataTable)(this.Table));
             }
 
+            public string archivo {
+                get {
+                    if (this.IsarchivoNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_NORMATIVA.archivoColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.archivoColumn] = value;
+                }
+            }
+
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableENTORNO_NORMATIVA.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'ENTORNO_NORMATIVA\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_NORMATIVA.idColumn] = value;
+                }
+            }
+
+            public bool IsarchivoNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.archivoColumn);
+            }
+
+            public void SetarchivoNull() {
+                this[this.tableENTORNO_NORMATIVA.archivoColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsidNull() {
+                return this.IsNull(this.tableENTORNO_NORMATIVA.idColumn);
+            }
+
+            public void SetidNull() {
+                this[this.tableENTORNO_NORMATIVA.idColumn] = global::System.Convert.DBNull;
+            }
+
         }
 
         public class ENTORNO_NORMATIVARowChangeEvent : global::System.EventArgs {
@@ -9293,6 +12621,7 @@ namespace ConversionesDatosV3.AireV3100 {
         public partial class ENTORNO_ETAPASDataTable : global::System.Data.TypedTableBase<ENTORNO_ETAPASRow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columnnombre;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanging;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowChanged;
             public event ENTORNO_ETAPASRowChangeEventHandler ENTORNO_ETAPASRowDeleting;
@@ -9326,6 +12655,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -9355,11 +12690,14 @@ namespace ConversionesDatosV3.AireV3100 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columnnombre = base.Columns["nombre"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
             }
 
             public ENTORNO_ETAPASRow NewENTORNO_ETAPASRow() {
@@ -9430,12 +12768,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public string nombre {
+                get {
+                    if (this.IsnombreNull()) {
+                        return string.Empty;
+                    }
+                    else {
+                        return ((string)(this[this.tableENTORNO_ETAPAS.nombreColumn]));
+                    }
+                }
+                set {
+                    this[this.tableENTORNO_ETAPAS.nombreColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableENTORNO_ETAPAS.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableENTORNO_ETAPAS.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IsnombreNull() {
+                return this.IsNull(this.tableENTORNO_ETAPAS.nombreColumn);
+            }
+
+            public void SetnombreNull() {
+                this[this.tableENTORNO_ETAPAS.nombreColumn] = global::System.Convert.DBNull;
             }
 
         }
@@ -10630,6 +13990,7 @@ namespace ConversionesDatosV3.AireV3100 {
         public partial class COPRODUCTODataTable : global::System.Data.TypedTableBase<COPRODUCTORow> {
 
             private global::System.Data.DataColumn columnid;
+            private global::System.Data.DataColumn columncalidad;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanging;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowChanged;
             public event COPRODUCTORowChangeEventHandler COPRODUCTORowDeleting;
@@ -10663,6 +14024,12 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public global::System.Data.DataColumn calidadColumn {
+                get {
+                    return this.columncalidad;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -10692,11 +14059,14 @@ namespace ConversionesDatosV3.AireV3100 {
 
             internal void InitVars() {
                 this.columnid = base.Columns["id"];
+                this.columncalidad = base.Columns["calidad"];
             }
 
             private void InitClass() {
                 this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
+                this.columncalidad = new global::System.Data.DataColumn("calidad", typeof(uint), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncalidad);
             }
 
             public COPRODUCTORow NewCOPRODUCTORow() {
@@ -10767,12 +14137,34 @@ namespace ConversionesDatosV3.AireV3100 {
                 }
             }
 
+            public uint calidad {
+                get {
+                    try {
+                        return ((uint)(this[this.tableCOPRODUCTO.calidadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'calidad\' in table \'COPRODUCTO\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableCOPRODUCTO.calidadColumn] = value;
+                }
+            }
+
             public bool IsidNull() {
                 return this.IsNull(this.tableCOPRODUCTO.idColumn);
             }
 
             public void SetidNull() {
                 this[this.tableCOPRODUCTO.idColumn] = global::System.Convert.DBNull;
+            }
+
+            public bool IscalidadNull() {
+                return this.IsNull(this.tableCOPRODUCTO.calidadColumn);
+            }
+
+            public void SetcalidadNull() {
+                this[this.tableCOPRODUCTO.calidadColumn] = global::System.Convert.DBNull;
             }
 
         }
