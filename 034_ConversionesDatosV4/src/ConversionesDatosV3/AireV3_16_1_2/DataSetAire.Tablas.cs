@@ -1209,7 +1209,7 @@ namespace ConversionesDatosV3.AireV3_16_1_2 {
                 base.Columns.Add(this.columnid);
                 this.columnfondo = new global::System.Data.DataColumn("fondo", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnfondo);
-                this.columncolor = new global::System.Data.DataColumn("color", typeof(uint), null, global::System.Data.MappingType.Element);
+                this.columncolor = new global::System.Data.DataColumn("color", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columncolor);
                 this.columntexto = new global::System.Data.DataColumn("texto", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntexto);
@@ -1357,10 +1357,10 @@ namespace ConversionesDatosV3.AireV3_16_1_2 {
                 }
             }
 
-            public uint color {
+            public int color {
                 get {
                     try {
-                        return ((uint)(this[this.tableDIBUJOS.colorColumn]));
+                        return ((int)(this[this.tableDIBUJOS.colorColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'color\' in table \'DIBUJOS\' is DBNull.", e);
