@@ -15,7 +15,7 @@ public class CDeteccionV3Tests
     /// <summary>
     /// A study of the given version in the schema that reads it: the study element and one part
     /// holding 2.5 kg of the user material -17; with conAgregado the part also holds 3 units of the
-    /// aggregated element 2. Before 3.16.0.0 the two labels are named ubicacion and productoservicio.
+    /// aggregated element 2; a black note as the 3.2.11.0 step leaves it (a signed ARGB colour). Before 3.16.0.0 the two labels are named ubicacion and productoservicio.
     /// </summary>
     static byte[] Estudio(DataSet ds, string version, bool conAgregado = false)
     {
@@ -26,6 +26,7 @@ public class CDeteccionV3Tests
         foreach (int id in conAgregado ? new[] { 0, 1, 2 } : new[] { 0, 1 })
             Fila(ds, "ELEMENTO", ("id", id), ("tipo", 1), ("x", 0), ("y", 0), ("color", 0), ("nombre", id == 0 ? "Estudio" : "Pieza"),
                 ("descripcion", ""), ("notas", ""), ("asignacion", 1), ("repeticiones", 1));
+        Fila(ds, "DIBUJOS", ("id", 0), ("x", 0), ("y", 0), ("ancho", 10), ("alto", 10), ("color", -16777216), ("texto", "Nota"));
         Fila(ds, "EQUIVALENCIAUNIDADES", ("unidades_funcionales", 1), ("cantidad", 1), ("idu_cantidad", 33), ("descripcion", ""));
         Fila(ds, "MATERIAPRIMA", ("id_elemento", 1), ("id_materiaprima", -17), ("nombre", "Acero"), ("descripcion", ""), ("interno", false),
             ("cantidad", 2.5), ("idu_cantidad", 33), ("cantidad_ua", 0), ("idu_cantidad_ua", 33), ("asignacion", 1), ("coste", 0),
@@ -72,6 +73,7 @@ public class CDeteccionV3Tests
         var flujo = Assert.Single(pieza.FlujoDatasetFK);
         Assert.Equal(dataset.Id, flujo.IdDataset);
         Assert.Equal(2.5, flujo.Cantidad);
+        Assert.Equal(0xFF000000u, Assert.Single(((V318.DatasetACV)v4.ACVs[0]).Dibujos).Color);
     }
 
     [Fact]
