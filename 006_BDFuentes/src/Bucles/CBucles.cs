@@ -456,17 +456,16 @@ namespace BDFuentes.Bucles {
 								if (upr.IdDataset != idBase) {
 									short? para2 = null;
 									short upru = CBucles.GetUnidad(dsu, upr, ref para2);
-									try {
+									if (!dsCalculos.Bases.Any(x => x.Id == upr.IdDataset.Value)) {
 										dsCalculos.Bases.Add(new DSCalculosLCI.Base {
 											Id = upr.IdDataset.Value,
 											IdUnidadCantidad = upru,
 											IdUnidadCandidad2 = para2,
 											SoloElemental = true
 										});
-										// A ConstraintException means this base already exists, so
-										// it is neither added nor explored again.
+										// The guard skips a base that already exists, so it is
+										// neither added nor explored again.
 										lista.AddLast(dsCalculos.Bases[dsCalculos.Bases.Count - 1]);
-									} catch (ConstraintException) {
 									}
 									// A base with any link to another dataset is no longer purely
 									// elementary.

@@ -76,4 +76,34 @@ public class BuclesTests
         Assert.Equal(2.2 / 0.9, EnKg(calculo.Compuestos.Single(x => x.IdDataset == 2)), 9);
         Assert.All(calculo.Bases, b => Assert.True(b.SoloElemental));
     }
+
+    /// <summary>
+    /// The same two datasets taken through Calcular's steps (its self-link step names WPF types
+    /// and does not load here): A's 0.5 kg of B, on one row or split over two, gives A 2/0.9 kg.
+    /// </summary>
+    [Theory]
+    [InlineData(0.5)]
+    [InlineData(0.25, 0.25)]
+    public void Calcular_UnDatasetEnVariasFilasAportaLoMismoQueEnUna(params double[] filas)
+    {
+        var dsu = new DatasetsUsuario();
+        dsu.Datasets.Añadir(2, new Dataset { Id = 2, Nombre = "B", IdUnidadPara = KG });
+        dsu.Flujos.UPRs.Add(new DatasetUPR { IdPadre = 2, Tipo = TipoFlujo.Elemental, IdCompuesto = CO2, Cantidad = 2, IduCantidad = KG });
+        dsu.Flujos.UPRs.Add(Enlace(2, 1, 0.2));
+        var ndsu = new DatasetsUsuario();
+        ndsu.Datasets.Añadir(1, new Dataset { Id = 1, Nombre = "A", IdUnidadPara = KG });
+        var calculo = new DSCalculosLCI();
+        calculo.Bases.Add(new DSCalculosLCI.Base { Id = 1, IdUnidadCantidad = KG, SoloElemental = true });
+        calculo.UPRs.Add(new DatasetUPR { IdPadre = 1, Tipo = TipoFlujo.Elemental, IdCompuesto = CO2, Cantidad = 1, IduCantidad = KG });
+        calculo.UPRs.AddRange(filas.Select(x => Enlace(1, 2, x)));
+
+        object? Paso(Type t, string paso, params object[] args) =>
+            t.GetMethod(paso, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, args);
+        Paso(typeof(CBucles).GetNestedType("Arbol", BindingFlags.NonPublic)!, "BuscarNodosMatriz", dsu, ndsu, calculo, 1u);
+        Paso(typeof(CBucles), "AgruparUPR", calculo);
+        Assert.True(CBucles.SinBucles.Procesar(dsu, ndsu, calculo));
+        Assert.True((bool)Paso(typeof(CBucles).GetNestedType("ConBucles", BindingFlags.NonPublic)!, "Procesar", calculo)!);
+
+        Assert.Equal(2 / 0.9, EnKg(calculo.Compuestos.Single(x => x.IdDataset == 1)), 9);
+    }
 }
