@@ -1,3 +1,4 @@
+using System.Text.Json;
 using BasesDatos.EF.Aire;
 
 namespace BasesDatos;
@@ -44,7 +45,7 @@ internal partial class CBaseDatos : IDisposable
 			using DBContext c = Sqlite.GetContext();
 			if (c.Database.EnsureCreated())
 			{
-				c.Contadoress.Add(new DataSetsBase.Base.Contadores { Idx = 1, Datos = "", NumLicencia = "", Version = "" });
+				c.Contadoress.Add(new DataSetsBase.Base.Contadores { Idx = 1, Datos = "", NumLicencia = "", Version = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText("versionaire.json"))!["VersionBD"] });
 				c.Configuraciones.Add(new DataSetsBase.Base.Configuracion { Idx = 1, BaseDatos = DominioLocal });
 				c.Usuarios.Add(new DataSetsBase.Base.Usuario { Id = 1, Login = DominioLocal, Password = "" });
 				c.SaveChanges();

@@ -41,7 +41,7 @@ namespace Globales
             private static ushort maxUsuarios;
 
             private static ushort? idConectado;
-            private static TipoUsuario tipoConectado = TipoUsuario.Normal;
+            private static TipoUsuario tipoConectado;
 
             public static TipoLicencia TipoLicencia { get; private set; } = TipoLicencia.SinLicencia;
             public static string NumeroLicencia { get; internal set; } = "";
@@ -53,7 +53,7 @@ namespace Globales
                 QuitarLicencia();
                 NumeroLicencia = "";
                 idConectado = null;
-                tipoConectado = TipoUsuario.Normal;
+                tipoConectado = default;
             }
 
             /// <summary>

@@ -8,7 +8,8 @@ public class BaseDatosLocal
 }
 
 /// <summary>
-/// Each test starts the database service as the login does, over a new working folder, so
+/// Each test starts the database service as the login does, over a new working folder that holds
+/// versionaire.json as the program's folder does, so
 /// userdata/aire.db is made by the code; it is closed as the main window closes it.
 /// </summary>
 public abstract class BaseDatosLocalTest : IDisposable
@@ -19,6 +20,7 @@ public abstract class BaseDatosLocalTest : IDisposable
     protected BaseDatosLocalTest()
     {
         Directory.SetCurrentDirectory(carpeta);
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "versionaire.json"), "versionaire.json");
         Assert.True(global::PasarelaBD.CEstado.IniciarDllBaseDatos());
         global::PasarelaBD.CEstado.SetDominio("LOCAL", false);
     }
