@@ -27,7 +27,20 @@ namespace V3aV4
             //Copiamos las tablas relevantes del datset original en el nuevo
             foreach (DataTable tabla in dsFuentes.Tables)
                 if (datos.Tables.IndexOf(tabla.TableName) != -1)
+                {
+                    // The V2 import leaves its unit ids as Int32 where these tables hold Int16, and
+                    // Merge refuses a column of another type: such a column is retyped first.
+                    foreach (DataColumn c in tabla.Columns)
+                        if (datos.Tables[tabla.TableName].Columns[c.ColumnName] is DataColumn o && o.DataType != c.DataType)
+                        {
+                            DataColumn n = datos.Tables[tabla.TableName].Columns.Add(c.ColumnName + "2", c.DataType);
+                            foreach (DataRow r in datos.Tables[tabla.TableName].Rows)
+                                r[n] = r[o];
+                            datos.Tables[tabla.TableName].Columns.Remove(o);
+                            n.ColumnName = c.ColumnName;
+                        }
                     tabla.Merge(datos.Tables[tabla.TableName]);
+                }
             ctxV4 = v4;
             // The conversion starts from an empty user dataset container; later phases fill it.
             ctxV4.Datasets = new ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.DatasetsUsuario();

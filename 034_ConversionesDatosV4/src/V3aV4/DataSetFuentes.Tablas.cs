@@ -3162,11 +3162,11 @@ namespace V3aV4 {
             }
 
             private void InitClass() {
-                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(ulong), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid);
                 this.columnnueva = new global::System.Data.DataColumn("nueva", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnnueva);
-                this.columnid_tipo = new global::System.Data.DataColumn("id_tipo", typeof(short), null, global::System.Data.MappingType.Element);
+                this.columnid_tipo = new global::System.Data.DataColumn("id_tipo", typeof(byte), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_tipo);
                 this.columnid_dataset = new global::System.Data.DataColumn("id_dataset", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnid_dataset);
@@ -3256,10 +3256,10 @@ namespace V3aV4 {
                 this.tableUPR = ((UPRDataTable)(this.Table));
             }
 
-            public int id {
+            public ulong id {
                 get {
                     try {
-                        return ((int)(this[this.tableUPR.idColumn]));
+                        return ((ulong)(this[this.tableUPR.idColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'id\' in table \'UPR\' is DBNull.", e);
@@ -3284,10 +3284,10 @@ namespace V3aV4 {
                 }
             }
 
-            public short id_tipo {
+            public byte id_tipo {
                 get {
                     try {
-                        return ((short)(this[this.tableUPR.id_tipoColumn]));
+                        return ((byte)(this[this.tableUPR.id_tipoColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'id_tipo\' in table \'UPR\' is DBNull.", e);

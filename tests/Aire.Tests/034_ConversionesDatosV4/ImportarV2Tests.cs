@@ -43,6 +43,7 @@ public class ImportarV2Tests
         Fila(est.ENTORNO, ("id", 5), ("nombre", "Estudio"), ("version", 1), ("periodo", "1"), ("idu_periodo", (short)11), ("id_pais", 16));
         Fila(est.COMPONENTE, ("id", 1), ("nombre", "Pieza"), ("x", 10), ("y", 20), ("id_etapa", 1), ("id_pais", 16), ("repeticiones", 1d), ("factor_proporcion", 100d));
         Fila(est.COMPONENTEMATERIA, ("id_componente", 1), ("id_materia_prima", 1), ("cantidad", 2d), ("idu_cantidad", (short)1), ("factor_proporcion", 100d));
+        Fila(est.EQUIVALENCIAUNIDADES, ("id", 1), ("unidades_funcionales", 1d), ("cantidad", 1d), ("idu_cantidad", (short)1));
         using MemoryStream ms = new();
         est.WriteXml(ms);
         return ms.ToArray();
@@ -129,5 +130,35 @@ public class ImportarV2Tests
         Assert.Equal(("Bosque", "Sumideros CO2", -31), ((string)alm["nombre"], (string)alm["categoria"], (int)alm["id"]));
         DataRow comp = origen.Tables["ALMACEN_COMPUESTO"].Rows[0];
         Assert.Equal((7700, 3d, -31), ((int)comp["id_compuesto"], (double)comp["cantidad"], (int)comp["id_dataset"]));
+    }
+
+    // The rest of ImportarExportar.CImportar.ImportarV2 (through ImportarV3 into ImportarV4), up to
+    // where the import asks the licence quota: the V3 sources climb through the 3.13 -> 3.14 step.
+    [Fact]
+    public void Un_archivo_V2_con_factor_de_emision_cruza_el_paso_3_14_y_su_pieza_guarda_su_cantidad()
+    {
+        using DataSet origen = ArchivoV2(Estudio());
+        var msj = new Mensajes();
+        new V2aV3.CImportar().HProcesar(msj, origen);
+        Assert.True(msj.Resultado);
+
+        // V3aV4.CActualizar.Importar's body (its message boxes need WPF).
+        DataSet datos = origen;
+        List<V3aV4.DataSetAire> v3 = [];
+        V3aV4.CImportar.PrecargarEntornos(datos, ref v3);
+        ConversionesDatosV3.CDeteccion.ConvertirFuentes(ref datos, "3.2.2.2", "3.16.3.3");
+        // The material's CO2 (7700, 7725 from 3.3) passes the 3.14 step; the part keeps its 2 kg of it.
+        Assert.Contains(datos.Tables["MATERIAPRIMA_UPR"]!.Rows.Cast<DataRow>(), r => (uint)r["id_compuesto"] == 7725 && (double)r["cantidad"] == 2.5);
+        Assert.Equal(2, Assert.Single(Assert.Single(v3).MATERIAPRIMA).cantidad);
+        var v4 = new DataSetsBase.ModeloExportar();
+        new V3aV4.CModificarBD(v3, datos, v4).Procesar();
+        var leido = System.Text.Json.JsonSerializer.Deserialize<DataSetsBase.ModeloExportar>(System.Text.Json.JsonSerializer.Serialize(v4))!;
+        List<DataSetsBase.DatasetACV> entornos = [];
+        ImportarExportar.CImportarEntornos.PrecargarEntornos(leido, "3.18.0.0", "3.24.0.0", entornos);
+        global::ConversionesDatosV4.CDeteccion.ConvertirFuentes(out _, leido.Datasets!, "3.18.0.0", "3.24.0.0");
+
+        // A V2 source (id -((id << 4) + 15)) goes on only through the fixed conversions list, empty
+        // here: the part reaches the current model without its material.
+        Assert.Equal("Pieza", Assert.Single(Assert.Single(entornos).Elementos).Nombre);
     }
 }
