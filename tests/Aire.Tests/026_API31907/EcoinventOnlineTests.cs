@@ -1,7 +1,11 @@
+using System.Linq.Expressions;
 using System.Text.Json;
 using DataSetsBase.Ecoinvent;
 using GEnums;
+using Globales;
 using Microsoft.EntityFrameworkCore;
+using Serialize.Linq.Factories;
+using Serialize.Linq.Serializers;
 
 namespace Aire.Tests.API31907Tests;
 
@@ -69,5 +73,30 @@ public class EcoinventOnlineTests : ServidorOnlineTest
         Assert.Equal("ES", eco.UbicacionNav!.Nombre);
         Assert.True(Servidor.Post<bool>($"{V:x6}/CEcoinventComprobarEnUsoEN15804", "es", [new List<ulong> { Id }]));
         Assert.Equal(2.5m, ipcc.GetProperty("ClimaDirectas").GetDecimal());
+    }
+
+    [MariaDbFact]
+    public void Busqueda_SeFiltraYOrdenaEnElServidorComoEnLocal()
+    {
+        CrearVersion();
+        using (var c = new Cifrado())
+        {
+            c.Categoria.Add(new Categoria { Id = 3, Nombre = "Siderurgia" });
+            c.Ecoinvent.Add(new DataSetsBase.Ecoinvent.Ecoinvent { Id = Id + 1, IdCategoria = 3, IdUbicacion = 2, Nombre = "Acero bruto", Comment = "", ProductoReferencia = "acero", Fuente = TipoModelo.EN15804 });
+            c.Ecoinvent.Add(new DataSetsBase.Ecoinvent.Ecoinvent { Id = Id + 2, IdCategoria = 1, IdUbicacion = 2, Nombre = "acero reciclado", Comment = "", ProductoReferencia = "acero", Fuente = TipoModelo.CutOff });
+            c.SaveChanges();
+        }
+        string nombre = "ACERO";
+        Expression<Func<DataSetsBase.Ecoinvent.Ecoinvent, bool>> filtro = x => x.Nombre.Contiene(nombre) && (int)x.Fuente == 3;
+        // As the grid's sort builds it: a nested property on an unnamed parameter.
+        var p = Expression.Parameter(typeof(DataSetsBase.Ecoinvent.Ecoinvent));
+        var orden = Expression.Lambda<Func<DataSetsBase.Ecoinvent.Ecoinvent, string>>(Expression.Property(Expression.Property(p, "CategoriaNav"), "Nombre"), p);
+        // The text that 016's Eco_FiltrarYOrdenar posts (its client names the language through the translator, which needs WPF).
+        var serializer = new ExpressionSerializer(new Serialize.Linq.Serializers.JsonSerializer(), new FactorySettings { UseRelaxedTypeNames = false });
+        List<ulong> Buscar(string? sorden) => Servidor.Post<List<ulong>>($"{V:x6}/CEcoinventEco_FiltrarYOrdenar", "es",
+            [typeof(string).FullName!, serializer.SerializeText(filtro), sorden!, true]);
+
+        Assert.Equal([Id + 1, Id], Buscar(serializer.SerializeText(orden)));
+        Assert.Equal([Id, Id + 1], Buscar(null));
     }
 }

@@ -1,9 +1,12 @@
 using System.Data.Common;
+using System.Linq.Expressions;
 using DataSetsBase.Ecoinvent;
 using GEnums;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Diagnostics;
+using Serialize.Linq.Factories;
+using Serialize.Linq.Serializers;
 
 namespace API_3_19_0_7.BasesDatos.Ecoinvent;
 
@@ -45,6 +48,27 @@ internal class CEcoinvent(uint version)
     {
         using var c = new DBContextEcoinventC(Ruta("ecoinventc"));
         return await c.Ecoinvent.Where(x => ids.Contains(x.Id)).Include(cat => cat.CategoriaNav).Include(ubi => ubi.UbicacionNav).ToListAsync();
+    }
+
+    /// <summary>
+    /// The ids of the datasets that pass the client's filter, ordered as the client orders its own copy: by name
+    /// with no order, otherwise by the order lambda (key type tipoOrden) after loading category and location.
+    /// </summary>
+    public List<ulong> Eco_FiltrarYOrdenar(string tipoOrden, string where, string? order, bool desc)
+    {
+        ExpressionSerializer serializer = new(new JsonSerializer(), new FactorySettings { UseRelaxedTypeNames = false });
+        var fwhere = ((Expression<Func<DataSetsBase.Ecoinvent.Ecoinvent, bool>>)serializer.DeserializeText(where)).Compile();
+        using var c = new DBContextEcoinventC(Ruta("ecoinventc"));
+        if (order == null)
+        {
+            return [.. c.Ecoinvent.Where(fwhere).OrderBy(x => x.Nombre).Select(x => x.Id)];
+        }
+        Type clave = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(tipoOrden)).First(t => t != null)!;
+        var ordenar = typeof(Enumerable).GetMethods().Single(m => m.Name == (desc ? nameof(Enumerable.OrderByDescending) : nameof(Enumerable.OrderBy)) && m.GetParameters().Length == 2)
+            .MakeGenericMethod(typeof(DataSetsBase.Ecoinvent.Ecoinvent), clave);
+        var q = c.Ecoinvent.Include(cat => cat.CategoriaNav).Include(ubi => ubi.UbicacionNav).Where(fwhere);
+        var ordenados = (IEnumerable<DataSetsBase.Ecoinvent.Ecoinvent>)ordenar.Invoke(null, [q, ((LambdaExpression)serializer.DeserializeText(order)).Compile()])!;
+        return [.. ordenados.Select(x => x.Id)];
     }
 
     public async Task<bool> ComprobarEnUsoEN15804(List<ulong> ids)

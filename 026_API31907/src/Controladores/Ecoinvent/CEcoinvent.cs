@@ -44,6 +44,7 @@ internal static class CEcoinvent
                 case "CEcoinventComprobarEnUsoEN15804": return (true, new DtoSalida { Datos = await bd.ComprobarEnUsoEN15804(JsonSerializer.Deserialize<List<ulong>>(entrada[0])!) });
                 case "CFactoresCargarMetodo": return (true, new DtoSalida { Datos = await bd.CargarMetodo(entrada[0].GetUInt64(), (Metodos)entrada[1].GetByte()) });
                 case "CFlujosCargarCompuestos": return (true, new DtoSalida { Datos = await bd.CargarCompuestos(entrada[0].GetUInt64()) });
+                case "CEcoinventEco_FiltrarYOrdenar": return (true, new DtoSalida { Datos = bd.Eco_FiltrarYOrdenar(entrada[0].GetString()!, entrada[1].GetString()!, entrada[2].GetString(), entrada[3].GetBoolean()) });
                 case "CFlujosCargarUPRs": return (true, new DtoSalida { Datos = await bd.CargarUPRs(entrada[0].GetUInt64()) });
             }
         }
