@@ -307,17 +307,20 @@ namespace InformeEcoinvent
 
                     // comprobar si es agregado:
                     nos = false;    // not agregado
-                    foreach (FlujoEcoinventAgregado fea in elemento.FlujoEcoinventAgregadoFK)
+                    foreach (Elemento otro in origen.Elementos)
                     {
-                        if (fea.IdElementoAgregado == elemento.Id)
+                        foreach (FlujoEcoinventAgregado fea in otro.FlujoEcoinventAgregadoFK)
                         {
-                            nos = true;
-                            break;
+                            if (fea.IdElementoAgregado == elemento.Id)
+                            {
+                                nos = true;
+                                break;
+                            }
                         }
                     }
 
-                    // Processes that list themselves as an aggregated element are left out, so
-                    // their land use is not counted twice in the totals.
+                    // Processes aggregated into another element are left out, so their land use
+                    // is not counted twice in the totals.
                     if (!nos)
                     {
                         // obtener suelo de los flujos ecoinvent:
