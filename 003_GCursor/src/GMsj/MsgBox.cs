@@ -26,12 +26,15 @@ namespace GMsj {
             var wnd = GetVentana();
             // Invoke runs the dialog on the window's UI thread, which allows calls from worker
             // threads.
-            wnd.Dispatcher.Invoke(() => {
-                if (porDefecto != null)
-                    MessageBox.Show(wnd, msj, titulo, bt, img, (MessageBoxResult)porDefecto);
-                else
-                    MessageBox.Show(wnd, msj, titulo, bt, img);
-            });
+            if (wnd is not null)
+                wnd.Dispatcher.Invoke(() => {
+                    if (porDefecto != null)
+                        MessageBox.Show(wnd, msj, titulo, bt, img, (MessageBoxResult)porDefecto);
+                    else
+                        MessageBox.Show(wnd, msj, titulo, bt, img);
+                });
+            else
+                MessageBox.Show(msj, titulo, bt, img);
             semErrorConexion.Release();
         }
 
