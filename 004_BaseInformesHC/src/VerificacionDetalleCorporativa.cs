@@ -204,7 +204,7 @@ namespace BaseInformesHC
 
         /// <summary>
         /// Mirrors the base Limpiar so that this class's own iGenerico, iEcoinvent and iEntorno,
-        /// and its own handler, are released. repRef must be set, so Dispose before Cargar throws.
+        /// and its own handler, are released. The handler is detached only if Cargar was called.
         /// </summary>
         protected override void Limpiar()
         {
@@ -225,7 +225,8 @@ namespace BaseInformesHC
             iAdjuntos.Dispose();
             iEntorno.Dispose();
             portada.Dispose();
-            repRef.LocalReport.SubreportProcessing -= DemoSubreportProcessingEventHandler;
+            if (repRef != null)
+                repRef.LocalReport.SubreportProcessing -= DemoSubreportProcessingEventHandler;
         }
     }
 }

@@ -88,7 +88,7 @@ namespace BaseInformesHC
         }
 
         /// <summary>
-        /// Uses repRef, so this throws if Cargar was never called. The handler removed here is this
+        /// Uses repRef only if Cargar was called. The handler removed here is this
         /// class's private one.
         /// </summary>
         protected virtual void Limpiar()
@@ -110,7 +110,8 @@ namespace BaseInformesHC
             iAdjuntos.Dispose();
             iEntorno.Dispose();
             portada.Dispose();
-            repRef.LocalReport.SubreportProcessing -= DemoSubreportProcessingEventHandler;
+            if (repRef != null)
+                repRef.LocalReport.SubreportProcessing -= DemoSubreportProcessingEventHandler;
         }
 
         /// <summary>

@@ -76,7 +76,8 @@ namespace InformeSuelo
             iAlmacenes.Dispose();
             iSuelos.Dispose();
             Entorno.Dispose();
-            repRef.LocalReport.SubreportProcessing -= SubreportProcessingEventHandler;
+            if (repRef != null)
+                repRef.LocalReport.SubreportProcessing -= SubreportProcessingEventHandler;
         }
 
         #endregion
