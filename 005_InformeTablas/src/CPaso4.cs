@@ -247,7 +247,7 @@ namespace InformeTablas
         /// </summary>
         private bool GetEndpoint(Metodos metodo, TipoImpacto impacto)
         {
-            if (((CI)wnd.cbPonderacion.SelectedItem).metodo != -2)
+            if (((CI)wnd.cbPonderacion.SelectedItem).metodo != -2 && ((CI)wnd.cbNormalizacion.SelectedItem).metodo != -2)
                 return GetPonderacion(metodo, impacto) && GetNormalizacion(metodo, impacto);
 
             if (((CI)wnd.cbNormalizacion.SelectedItem).metodo == -2)
