@@ -63,8 +63,8 @@ namespace InformeTablas.Paso5 {
                     resultado.Sumar(resultadoElemento);
                 }
                 // Average DQR of the area's elements with nonzero DQR, e.g. 2 and 4 give
-                // (24·2+24·4)/48 = 3. With none, 0/0 gives NaN.
-                dqr /= numDqr;
+                // (24·2+24·4)/48 = 3. With none, the DQR stays 0.
+                if (numDqr != 0) dqr /= numDqr;
 
                 foreach (DSListaImpactos.LISTARow fila in wnd.Paso4.GetListaImpactos().Rows) {
                     if (!fila.sino) continue;
