@@ -151,8 +151,9 @@ namespace InformeTablas.Paso5
 
             if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) == ResultadoBDOnline.Error)
             {
-                // If the user's datasets cannot be read, this path returns before queuing
-                // FinFlujos1a1, so the progress window stays open and the window stays disabled.
+                // If the user's datasets cannot be read, FinFlujos1a1 is queued with no rows, so
+                // the progress window closes and the window is enabled again.
+                Task.Factory.StartNew(FinFlujos1a1, CancellationToken.None, TaskCreationOptions.None, uiContext);
                 return;
             }
 
