@@ -89,6 +89,7 @@ namespace InformeTablas.Paso5
         {
             Dictionary<uint, CResultado> dicResultado = [];
             Dictionary<uint, double> dicDQR = [];
+            Dictionary<uint, int> dicDQRn = [];
 
             foreach (CElemento el in wnd.ACV.GetElementos())
             {
@@ -113,17 +114,21 @@ namespace InformeTablas.Paso5
                     res2.Sumar(resAux);
                 }
                 res.Sumar(res2);
-                // A DQR of 0 means none. The first nonzero value is kept, and each later one is
-                // averaged with the running value, for example 2, 4 and 4 give 3 and then 3.5,
-                // which is not the true mean.
+                // A DQR of 0 means none. The first nonzero value is kept, and each later nonzero
+                // one updates the running mean of all nonzero values for the colour.
                 if (dicDQR[el.GetDatosBase().Color] == 0)
                 {
                     dicDQR[el.GetDatosBase().Color] = el.GetDQR();
+                    dicDQRn[el.GetDatosBase().Color] = 1;
                 }
                 else
                 {
                     double dqr = el.GetDQR();
-                    dicDQR[el.GetDatosBase().Color] = dqr == 0 ? dicDQR[el.GetDatosBase().Color] : (dicDQR[el.GetDatosBase().Color] + dqr) / 2;
+                    if (dqr != 0)
+                    {
+                        dicDQRn[el.GetDatosBase().Color]++;
+                        dicDQR[el.GetDatosBase().Color] += (dqr - dicDQR[el.GetDatosBase().Color]) / dicDQRn[el.GetDatosBase().Color];
+                    }
                 }
             }
             foreach (var pairColor in dicResultado)
