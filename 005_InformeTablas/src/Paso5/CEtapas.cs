@@ -54,6 +54,7 @@ namespace InformeTablas.Paso5
 			ushort ne = (ushort)wnd.ACV.GetDataset().Entorno.EtapaFK.Count;
 			CResultado[] rs = new CResultado[ne + 1];
 			double[] dqrs = new double[ne + 1];
+			int[] ndqrs = new int[ne + 1];
 
 			for (int i = 0; i < ne + 1; i++)
 				rs[i] = new CResultado();
@@ -76,10 +77,10 @@ namespace InformeTablas.Paso5
 				{
 					rs[ne].Sumar(res);
 					double dqr = el.GetDQR();
-					// Running pairwise average that ignores zero DQRs; for 2, then 4, then 0 the
-					// slot holds 2, then 3, then stays 3. Only the undefined-stage slot gets a
-					// DQR, so stage rows carry 0.
-					dqrs[ne] = dqrs[ne] == 0 ? dqr : (dqr == 0 ? dqrs[ne] : (dqrs[ne] + dqr) / 2); //Se ignoran aquellos resultados cuyo DQR sea 0.
+					// Running mean that ignores zero DQRs; for 2, then 4, then 0, then 6 the slot
+					// holds 2, then 3, then stays 3, then 4. Each stage slot averages its DQR the
+					// same way.
+					if (dqr != 0) dqrs[ne] += (dqr - dqrs[ne]) / ++ndqrs[ne]; //Se ignoran aquellos resultados cuyo DQR sea 0.
 				}
 				else
 				{
@@ -93,6 +94,8 @@ namespace InformeTablas.Paso5
 						m++;
 					}
 					rs[m].Sumar(res);
+					double dqr = el.GetDQR();
+					if (dqr != 0) dqrs[m] += (dqr - dqrs[m]) / ++ndqrs[m]; //Se ignoran aquellos resultados cuyo DQR sea 0.
 				}
 			}
 
