@@ -44,16 +44,23 @@ namespace InformeTablas.Paso5
 
             if (wnd.chk1por1.IsChecked.GetValueOrDefault())
             {
-                Task.Factory.StartNew(HIniciarFlujos1a1);
+                Task.Factory.StartNew(HIniciarFlujos1a1).ContinueWith(ErrorFlujos, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
             else
             {
-                Task.Factory.StartNew(HIniciarFlujos);
+                Task.Factory.StartNew(HIniciarFlujos).ContinueWith(ErrorFlujos, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
 
-            // The window stays disabled until FinFlujos or FinFlujos1a1 enables it again. If a
-            // worker throws before it can queue its Fin* method, the window is never re-enabled.
+            // The window stays disabled until FinFlujos, FinFlujos1a1 or ErrorFlujos enables it again.
             wnd.IsEnabled = false;
+        }
+
+        private void ErrorFlujos(Task t)
+        {
+            vcalc?.Close();
+            vcalc = null;
+            wnd.IsEnabled = true;
+            MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
         }
 
         /// <summary>

@@ -40,12 +40,21 @@ namespace InformeTablas.Paso5
             // The check box chooses between flows totalled over all selected elements and flows
             // listed separately per element.
             if (wnd.chk1por1.IsChecked.GetValueOrDefault())
-                Task.Factory.StartNew(() => HIniciarFlujos1a1());
+                Task.Factory.StartNew(() => HIniciarFlujos1a1()).ContinueWith(ErrorFlujos,
+                    System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             else
-                Task.Factory.StartNew(() => HIniciarFlujos());
+                Task.Factory.StartNew(() => HIniciarFlujos()).ContinueWith(ErrorFlujos,
+                    System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
 
-            // The window stays disabled until FinFlujos or FinFlujos1a1 enables it again.
+            // The window stays disabled until FinFlujos, FinFlujos1a1 or ErrorFlujos enables it again.
             wnd.IsEnabled = false;
+        }
+        private void ErrorFlujos(Task t)
+        {
+            vcalc?.Close();
+            vcalc = null;
+            wnd.IsEnabled = true;
+            GMsj.MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
         }
         void HIniciarFlujos()
         {
@@ -683,7 +692,7 @@ namespace InformeTablas.Paso5
                         FactorGeneral(el, ref r_p, r);
                         r_p.MultiplicarPor(factor);
                         flujos.TryGetValue((GetIdPorTipoFlujo(rowUPR), rowUPR.Tipo), out C_iCFlujo v);
-                        v.res.Sumar(r_p);
+                        v?.res.Sumar(r_p);
                         if (vcalc.GetCancelado()) break;
                     }
                     // Progress advances once per matching section row, not once per UPR.
@@ -725,7 +734,7 @@ namespace InformeTablas.Paso5
                         FactorCombustible(el, ref r_p, r);
                         r_p.MultiplicarPor(factor);
                         flujos.TryGetValue((GetIdPorTipoFlujo(rowUPR), rowUPR.Tipo), out C_iCFlujo v);
-                        v.res.Sumar(r_p);
+                        v?.res.Sumar(r_p);
                         if (vcalc.GetCancelado()) break;
                     }
                     vcalc.Añadir();
@@ -774,7 +783,7 @@ namespace InformeTablas.Paso5
                         FactorAlmacen(el, ref r_p, r);
                         r_p.MultiplicarPor(factor);
                         flujos.TryGetValue((GetIdPorTipoFlujo(rowUPR), rowUPR.Tipo), out C_iCFlujo v);
-                        v.res.Sumar(r_p);
+                        v?.res.Sumar(r_p);
                         if (vcalc.GetCancelado()) break;
                     }
                     vcalc.Añadir();
@@ -862,7 +871,7 @@ namespace InformeTablas.Paso5
                         FactorVehiculo(el, ref r_p, r);
                         r_p.MultiplicarPor(factor);
                         flujos.TryGetValue((GetIdPorTipoFlujo(rowUPR), rowUPR.Tipo), out C_iCFlujo v);
-                        v.res.Sumar(r_p);
+                        v?.res.Sumar(r_p);
                         if (vcalc.GetCancelado()) break;
                     }
                     vcalc.Añadir();
@@ -903,7 +912,7 @@ namespace InformeTablas.Paso5
                         FactorEnergia(el, ref r_p, r);
                         r_p.MultiplicarPor(factor);
                         flujos.TryGetValue((GetIdPorTipoFlujo(rowUPR), rowUPR.Tipo), out C_iCFlujo v);
-                        v.res.Sumar(r_p);
+                        v?.res.Sumar(r_p);
                         if (vcalc.GetCancelado()) break;
                     }
                     vcalc.Añadir();
