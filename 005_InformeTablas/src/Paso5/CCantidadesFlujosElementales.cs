@@ -39,16 +39,27 @@ namespace InformeTablas.Paso5
 
             if (wnd.chk1por1.IsChecked.GetValueOrDefault())
             {
-                Task.Factory.StartNew(HIniciarFlujosElementales1a1);
+                Task.Factory.StartNew(HIniciarFlujosElementales1a1).ContinueWith(FinConError, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
             else
             {
-                Task.Factory.StartNew(HIniciarFlujosElementales);
+                Task.Factory.StartNew(HIniciarFlujosElementales).ContinueWith(FinConError, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
 
-            // The window stays disabled until the matching finishing method turns it back on. Both
-            // finishing paths always set it back to enabled.
+            // The window stays disabled until the matching finishing method, or FinConError when
+            // the worker throws, turns it back on.
             wnd.IsEnabled = false;
+        }
+
+        private void FinConError(Task t)
+        {
+            if (vcalc != null)
+            {
+                vcalc.Close();
+                vcalc = null;
+            }
+            wnd.IsEnabled = true;
+            GMsj.MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
         }
 
         //========================================================================================
