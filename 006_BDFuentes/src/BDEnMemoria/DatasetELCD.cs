@@ -122,7 +122,7 @@ namespace BDFuentes.BDEnMemoria
 
                 // Averages four 3-bit quality fields at bit offsets 0, 3, 6 and 12, and adds the
                 // result up over all UPRs. For example, fields 2, 2, 2, 2 give 8 / 4 = 2.
-                dsQR += ((upr.Calidad & 7) + (upr.Calidad >> 3 & 7) + (upr.Calidad >> 6 & 7) + (upr.Calidad >> 12 & 7)) / 4;
+                dsQR += ((upr.Calidad & 7) + (upr.Calidad >> 3 & 7) + (upr.Calidad >> 6 & 7) + (upr.Calidad >> 12 & 7)) / 4.0;
 
             }
 
