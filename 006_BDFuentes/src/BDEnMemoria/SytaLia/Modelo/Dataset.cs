@@ -19,8 +19,8 @@ namespace BDFuentes.BDEnMemoria.SytaLia.Modelo
 	public class Dataset : FuenteBase
 	{
 		/// <summary>
-		/// When the interface is not in Spanish the English text comes from Traduccion_FK, so that
-		/// navigation must be loaded first or reading this throws.
+		/// When the interface is not in Spanish the English text comes from Traduccion_FK; if that
+		/// navigation is not loaded or has no row, the Spanish value is returned.
 		/// </summary>
 		[Column("nombre")]
 		[StringLength(255)]
@@ -29,7 +29,7 @@ namespace BDFuentes.BDEnMemoria.SytaLia.Modelo
 		{
 			get
 			{
-				if (!ResC.EnEspañol)
+				if (!ResC.EnEspañol && Traduccion_FK != null)
 					return Traduccion_FK.NombreEn;
 
 				return base.Nombre;
@@ -45,7 +45,7 @@ namespace BDFuentes.BDEnMemoria.SytaLia.Modelo
 		{
 			get
 			{
-				if (!ResC.EnEspañol)
+				if (!ResC.EnEspañol && Traduccion_FK != null)
 					return Traduccion_FK.DescripcionEn;
 
 				return base.Descripcion;
@@ -60,7 +60,7 @@ namespace BDFuentes.BDEnMemoria.SytaLia.Modelo
 		{
 			get
 			{
-				if (!ResC.EnEspañol)
+				if (!ResC.EnEspañol && Traduccion_FK != null)
 					return Traduccion_FK.FuenteEn;
 
 				return base.Fuente;
@@ -75,7 +75,7 @@ namespace BDFuentes.BDEnMemoria.SytaLia.Modelo
 		{
 			get
 			{
-				if (!ResC.EnEspañol)
+				if (!ResC.EnEspañol && Traduccion_FK != null)
 					return Traduccion_FK.UbicacionEn;
 
 				return base.Ubicacion;
