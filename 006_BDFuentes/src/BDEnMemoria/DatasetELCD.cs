@@ -121,7 +121,8 @@ namespace BDFuentes.BDEnMemoria
                     vehiculo = true;
 
                 // Averages four 3-bit quality fields at bit offsets 0, 3, 6 and 12, and adds the
-                // result up over all UPRs. For example, fields 2, 2, 2, 2 give 8 / 4 = 2.
+                // result up over all UPRs; Dqr is that sum over the UPR count. For example, fields
+                // 2, 2, 2, 2 give 8 / 4 = 2.
                 dsQR += ((upr.Calidad & 7) + (upr.Calidad >> 3 & 7) + (upr.Calidad >> 6 & 7) + (upr.Calidad >> 12 & 7)) / 4.0;
 
             }
@@ -137,7 +138,7 @@ namespace BDFuentes.BDEnMemoria
                 Seccion = dsBase.Seccion,
                 Nombre = (dsBase.Nombre.Length>= 255) ? dsBase.Nombre[..254]: dsBase.Nombre, 
                 Descripcion = dsBase.Descripcion,
-                Dqr = dsQR,
+                Dqr = j > 1 ? dsQR / (j - 1) : dsQR,
                 Fuente = dsBase.Fuente,
 
                 IdUnidadPara = (dsBase.IdUnidadPara == -2) ? (short)24 : dsBase.IdUnidadPara,

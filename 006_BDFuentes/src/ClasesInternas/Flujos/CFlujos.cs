@@ -129,13 +129,14 @@ namespace BDFuentes.ClasesInternas.Flujos
                         esComposiciónRapida = true;
                     iteradorId++;
                     // Each field of Calidad is 3 bits (0–7), taken at bit offsets 0, 3, 6 and 12;
-                    // bits 9–11 are skipped. The sum is an int divided by 4, so the integer
-                    // division truncates: fields 3,4,5,7 give 19/4 = 4, not 4.75.
+                    // bits 9–11 are skipped. Fields 3,4,5,7 give 19/4 = 4.75, and each row adds
+                    // its share, so Dqr is the average over the rows.
                     dqrPromedio += ((item.Calidad & 7)
                         + (item.Calidad >> 3 & 7)
                         + (item.Calidad >> 6 & 7)
                         + (item.Calidad >> 12 & 7))
-                        / 4;
+                        / 4.0
+                        / (double)lista.Count;
                 }
 
                 // This runs after the rows were already added to ndsu. A false return leaves them
