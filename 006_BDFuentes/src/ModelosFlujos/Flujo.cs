@@ -107,8 +107,8 @@ namespace BDFuentes.ModelosFlujos
         /// </summary>
         public string ListaUnidad => Globales.Unidades.GCUnidades.GetNombreUnidad(IduCantidad) + (IduCantidad2!=null?" * "+Globales.Unidades.GCUnidades.GetNombreUnidad((short)IduCantidad2):""); 
         /// <summary>
-        /// Calidad packs four 3-bit fields: bits 9-11, 6-8, 3-5 and 0-2. For example,
-        /// 0b011_010_001_100 (1676) shows as ":3 Tp:2 Ge:1 Te:4". The first label is the first two
+        /// Calidad packs four 3-bit fields: bits 12-14, 6-8, 3-5 and 0-2. For example,
+        /// 0b011_000_010_001_100 (12428) shows as ":3 Tp:2 Ge:1 Te:4". The first label is the first two
         /// characters of sf300, so that text must be at least two characters long.
         /// </summary>
         public string ListaCalidad
@@ -116,7 +116,7 @@ namespace BDFuentes.ModelosFlujos
             //Versión:xxxxxx Tp:xxx Ge:xxx Te:xxx
             get
             {
-                return Traductor.ResC.CadenaV("sf300")[..2] + ":" + ((Calidad >> 9) & 0b111).ToString() + " Tp:" + ((Calidad >> 6) & 0b111).ToString() + " Ge:" + ((Calidad >> 3) & 0b111).ToString() + " Te:" + (Calidad & 0b111).ToString();
+                return Traductor.ResC.CadenaV("sf300")[..2] + ":" + ((Calidad >> 12) & 0b111).ToString() + " Tp:" + ((Calidad >> 6) & 0b111).ToString() + " Ge:" + ((Calidad >> 3) & 0b111).ToString() + " Te:" + (Calidad & 0b111).ToString();
             }
         }
         public bool ListaError { get; set; } = false;

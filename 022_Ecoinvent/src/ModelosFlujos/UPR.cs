@@ -23,10 +23,10 @@ public class UPR : DataSetsBase.Ecoinvent.UPR
 
 	public string ListaUnidad =>Globales.Unidades.GCUnidades.GetNombreUnidad(this.IdU_Cantidad)+(this.IdU_Cantidad2!=null?" * "+Globales.Unidades.GCUnidades.GetNombreUnidad(this.IdU_Cantidad2.Value):"");
 	/// <summary>
-	/// Calidad packs four 3-bit scores: bits 9–11, 6–8, 3–5, 0–2. For 0b011_010_001_100 it shows 3,
-	/// 2, 1, 4.
+	/// Calidad packs four 3-bit scores: bits 12–14, 6–8, 3–5, 0–2. For 0b011_000_010_001_100 it
+	/// shows 3, 2, 1, 4.
 	/// </summary>
-	public string ListaCalidad=>Traductor.UILocal.Cadena<CtlEcoinvent>("sf300").Substring(0,2)+":"+((this.Calidad>>9)&7).ToString()+" Tp:"+((this.Calidad>>6)&7).ToString()+" Ge:"+((this.Calidad>>3)&7).ToString()+" Te:"+((this.Calidad)&7).ToString();
+	public string ListaCalidad=>Traductor.UILocal.Cadena<CtlEcoinvent>("sf300").Substring(0,2)+":"+((this.Calidad>>12)&7).ToString()+" Tp:"+((this.Calidad>>6)&7).ToString()+" Ge:"+((this.Calidad>>3)&7).ToString()+" Te:"+((this.Calidad)&7).ToString();
 	public bool ListaError{get;set;}
 
 	public string ProductoReferencia{get;set;}
