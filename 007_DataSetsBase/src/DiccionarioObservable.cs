@@ -212,10 +212,15 @@ public class DiccionarioObservable<TKey, TValue> : ICollection<KeyValuePair<TKey
 	public TValue this[TKey key]
 	{
 		get => dict[key];
-		// Setting a missing key adds it but is still reported as Replace, with idx -1 and a
-		// default old pair.
+		// Setting a missing key adds it and is reported as Add; an existing key is reported as Replace.
 		set
 		{
+			if (!dict.ContainsKey(key))
+			{
+				Añadir(key, value);
+				return;
+			}
+
 			CheckReentrancy();
 
 			//se mira cual es el índice del elemento cambiado
@@ -243,8 +248,12 @@ public class DiccionarioObservable<TKey, TValue> : ICollection<KeyValuePair<TKey
 	/// </summary>
 	public void Limpiar()
 	{
-		// Raises no events, so bound listeners are not told the collection was emptied.
+		// Listeners are told the collection was emptied through a Reset.
+		CheckReentrancy();
 		dict.Clear();
+		PropertyChanged?.Invoke(this, EventArgsCache.CountPropertyChanged);
+		PropertyChanged?.Invoke(this, EventArgsCache.IndexerPropertyChanged);
+		OnCollectionChanged(EventArgsCache.ResetCollectionChanged);
 	}
 
 	/// <summary>
