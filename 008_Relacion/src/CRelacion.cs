@@ -871,9 +871,9 @@ namespace Relacion
             LinkedListNode<Point> n2 = lineas.AddAfter(n, new Point(x-5*signo, n.Value.Y));
             n2 = lineas.AddAfter(n2, new Point(x - 5 * signo, n.Value.Y-5*signo));
             n2 = lineas.AddAfter(n2, new Point(x + 5 * signo, n.Value.Y - 5 * signo));
-            // If the following point is already back on the left of the bump, it is moved to close
+            // If the following point is already back behind the end of the bump, it is moved to close
             // it. Otherwise a new point is added to bring the line back to its row.
-            if (n2.Next.Value.X < n2.Value.X) n2.Next.Value = new Point(x + 5 * signo, n.Value.Y);
+            if ((n2.Next.Value.X - n2.Value.X) * signo < 0) n2.Next.Value = new Point(x + 5 * signo, n.Value.Y);
             else
             {
                 lineas.AddAfter(n2, new Point(x + 5 * signo, n.Value.Y));
