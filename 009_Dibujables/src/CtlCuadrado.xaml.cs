@@ -144,9 +144,9 @@ namespace Dibujables
             this.txt.Text = this.dRow.Texto;
 
             Font fuente = new("Verdana", 12);
-            // An unreadable or empty Fuente leaves the Verdana 12 default in place; the catch is
-            // what makes that fallback work.
-            try { fuente = (Font)new FontConverter().ConvertFromInvariantString(this.dRow.Fuente); }
+            // An unreadable or empty Fuente leaves the Verdana 12 default in place; the catch and
+            // the null fallback are what make that work.
+            try { fuente = (Font?)new FontConverter().ConvertFromInvariantString(this.dRow.Fuente) ?? fuente; }
             catch { }
             if (fuente.Italic) { this.txt.FontStyle = FontStyles.Italic; }
             else { this.txt.FontStyle = FontStyles.Normal; }

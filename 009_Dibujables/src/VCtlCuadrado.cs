@@ -29,7 +29,7 @@ namespace Dibujables
             try
             {
                 FontConverter fc = new();
-                font = (Font)fc.ConvertFromInvariantString(dRow.Fuente)!;
+                font = (Font?)fc.ConvertFromInvariantString(dRow.Fuente) ?? font;
             }
             catch
             {
