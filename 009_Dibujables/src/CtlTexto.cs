@@ -166,7 +166,7 @@ namespace Dibujables
             try
             {
                 FontConverter fc = new();
-                font = (Font)fc.ConvertFromInvariantString(dRow.Fuente)!;
+                font = (Font?)fc.ConvertFromInvariantString(dRow.Fuente) ?? font;
             }
             catch
             {
