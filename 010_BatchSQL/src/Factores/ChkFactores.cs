@@ -353,14 +353,14 @@ namespace BatchSQL.Factores
                     int idx_kgs = 0;
                     foreach (DataSetsBase.Fuentes_Comunes.DatasetCompuesto subc in filtro_id_compuestos)
                     {
-                        List<Globales.CDSFactor> factores_subs = fsCompuestos[subc.IdCompuesto];
+                        List<Globales.CDSFactor> factores_subs = [.. fsCompuestos[subc.IdCompuesto]];
 
                         double kgs = sn_subcs[idx_kgs++];
 
                         // A negative quantity under these IPCC methods replaces the biogenic
-                        // factor with a copy of the GWP value. The list being changed belongs to
-                        // the shared dictionary, so a repeated compound gets the same change
-                        // again. The break after Remove and after Add is needed, because changing
+                        // factor with a copy of the GWP value. The list being changed is a copy of
+                        // the shared dictionary entry, so other rows of the same compound keep the
+                        // original factors. The break after Remove and after Add is needed, because changing
                         // a list while a foreach runs over it throws.
                         if (subc.Cantidad < 0 &&
                            (metodo == GEnums.Metodos.IPCC2001 ||
