@@ -81,8 +81,9 @@ namespace InformeCSV
                 Procesar procesar = new(cva, lista, wnd.txtDecimal.Text.Length == 0 ? "." : wnd.txtDecimal.Text);
                 wnd.DialogResult = procesar.Iniciar();
             }
-            catch
+            catch (Exception ex)
             {
+                GMsj.MsgBox.Ver(ex.Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             // Close runs whether processing succeeded or threw; after an exception DialogResult
             // stays unset.
