@@ -690,8 +690,8 @@ namespace ElEcoinvent
 			if (mutexCalculos || !IsLoaded)
 				return;
 			CResultado res = new();
-			if (cbEcoinvent.Visibility == Visibility.Visible)
-				if (cbEcoinvent.GetIdActual() is null || lista.SelectedIndex == -1)
+			if (lista.SelectedIndex == -1 || cbEcoinvent.Visibility == Visibility.Visible)
+				if (cbEcoinvent.Visibility != Visibility.Visible || cbEcoinvent.GetIdActual() is null || lista.SelectedIndex == -1)
 				{
 					ctlTotalesSel.SetAdvertencia(true);
 					ctlTotalesSel.SetTotales(res, 0, padre.GetDataset());
@@ -781,7 +781,7 @@ namespace ElEcoinvent
 							}
 						}
 					}
-					ea.CalcularImpactos(ref totales, ctlTotalesSel.Metodo);
+					ea.CalcularImpactos(ref totales, ctlTotales.Metodo);
 					totalDQR += ea.CalcularDQR();
 					if (!padre.EstaAgregado())
 					{
