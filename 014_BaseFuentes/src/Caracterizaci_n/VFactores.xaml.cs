@@ -1230,7 +1230,7 @@ namespace BaseFuentes.Caracterización
                     }
 
                     string ubi = sf.Value.Ubicacion;
-                    if (ubi != null && !cbFUbicacion.Items.OfType<ComplementosInterfaz.ComboDatos.CItem>().Any(x => (string?)x.Valor == ubi))
+                    if (ubi != null && !cbFUbicacion.Items.OfType<ComplementosInterfaz.ComboDatos.CItem>().Any(x => x.Nombre == ubi))
                     {
                         cbFUbicacion.AñadirItem(null, ubi);
                     }
@@ -1257,7 +1257,7 @@ namespace BaseFuentes.Caracterización
                         }
 
                         string ubi = ds.Value.Ubicacion;
-                        if (ubi != null && !cbFUbicacion.Items.OfType<ComplementosInterfaz.ComboDatos.CItem>().AsParallel().Any(x => (string?)x.Valor == ubi))
+                        if (ubi != null && !cbFUbicacion.Items.OfType<ComplementosInterfaz.ComboDatos.CItem>().AsParallel().Any(x => x.Nombre == ubi))
                         {
                             cbFUbicacion.AñadirItem(null, ds.Value.Ubicacion);
                         }
@@ -1508,6 +1508,7 @@ namespace BaseFuentes.Caracterización
                 var eco = cbFlujoEco.GetValorActual();
                 upr.Tipo = GEnums.TipoFlujo.EcoInvent;
                 upr.IdEcoinvent = eco.Id;
+                upr.Cantidad = cantidad * eco.ValorReferencia;
                 upr.Nombre = eco.Nombre;
                 upr.Categorias = eco.CategoriaNav.Nombre;
                 upr.Ubicacion = eco.UbicacionNav.Nombre;
@@ -1800,7 +1801,7 @@ namespace BaseFuentes.Caracterización
                 {
                     // du is the value from the call above; when that call failed, the first
                     // condition short-circuits and du may be null here.
-                    if (!du.Datasets.ExisteId((uint)f.IdDataset))
+                    if (du != null && !du.Datasets.ExisteId((uint)f.IdDataset))
                     {
                         f.ListaError = true;
                         if (!idBorrado.ContainsKey((uint)f.IdDataset))
