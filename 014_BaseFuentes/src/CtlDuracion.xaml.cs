@@ -106,8 +106,9 @@ namespace BaseFuentes
                 // A control that never finished its first load keeps its timer and helper.
                 if (disposing && !init)
                 {
-                    // The timer is only dereferenced, not stopped; a pending Tick could still call
+                    // The timer is stopped before being dereferenced, so no pending Tick can call
                     // BuscarHashtag after metodos is released.
+                    buscarCatTimer.Stop();
                     buscarCatTimer = null;
                     if (metodos != null)
                     {
