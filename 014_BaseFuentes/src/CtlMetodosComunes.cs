@@ -645,7 +645,7 @@ namespace BaseFuentes
                 {
                     categorias.RemoveAt(pos);
                 }
-                else if (txtDescripcion.Text.Contains(categorias[pos])) //CATEGORIAS SIN ESPACIOS
+                else if (ContieneHashtag(txtDescripcion.Text.Trim(), categorias[pos])) //CATEGORIAS SIN ESPACIOS
                 {
                     categorias.RemoveAt(pos);
                 }
@@ -680,6 +680,17 @@ namespace BaseFuentes
 
             Iniciando = false;
             btGuardar.Visibility = lista.SelectedItem is Dataset ? Visibility.Visible : Visibility.Hidden;
+        }
+        private static bool ContieneHashtag(string texto, string hashtag)
+        {
+            int pos = texto.IndexOf(hashtag);
+            while (pos != -1)
+            {
+                int fin = pos + hashtag.Length;
+                if (fin == texto.Length || texto[fin] == ' ' || texto[fin] == '#') return true;
+                pos = texto.IndexOf(hashtag, pos + 1);
+            }
+            return false;
         }
         public virtual void VentanaFactores()
         {
