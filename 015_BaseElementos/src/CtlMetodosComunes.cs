@@ -203,12 +203,13 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 		cbFCategoria.Items.SortDescriptions.Add(new SortDescription("", ListSortDirection.Ascending));
 		cbFUbicacion.Items.SortDescriptions.Add(new SortDescription("", ListSortDirection.Ascending));
 
-		// A previous selection that no longer exists is still assigned, then filtroCorregido
-		// forces a refilter. Null falls back to "(All)".
+		// A previous source that no longer exists falls back to "(All)"; other previous selections
+		// that no longer exist are still assigned. Either way filtroCorregido forces a refilter.
+		// Null falls back to "(All)".
 		if (flFuenteActual != null && cbFFuente.Items.Contains(flFuenteActual))
 			cbFFuente.SelectedItem = flFuenteActual;
 		else {
-			cbFFuente.SelectedItem = flFuenteActual ?? Traductor.ResC.Cadena("(All)");
+			cbFFuente.SelectedItem = Traductor.ResC.Cadena("(All)");
 			filtroCorregido = true;
 		}
 		if (flUbicacionActual != null && cbFUbicacion.Items.Contains(flUbicacionActual))
@@ -294,7 +295,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 		if (flFuenteActual != null && cbFFuente.Items.Contains(flFuenteActual))
 			cbFFuente.SelectedItem = (string)flFuenteActual;
 		else {
-			cbFFuente.SelectedItem = flFuenteActual ?? Traductor.ResC.Cadena("(All)");
+			cbFFuente.SelectedItem = Traductor.ResC.Cadena("(All)");
 			filtroCorregido = true;
 		}
 
@@ -567,10 +568,10 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 			}
 		}
 
-		// txtDuracion is used without a null check here, unlike above, so this path needs it to be
-		// present.
+		// txtDuracion may be absent, so it is only touched when present.
 		if (cbFuente.GetValorActual().IdUnidadPara2 == null) {
-			txtDuracion.Visibility = System.Windows.Visibility.Collapsed;
+			if (txtDuracion != null)
+				txtDuracion.Visibility = System.Windows.Visibility.Collapsed;
 			//Si estoy usando 2 unidades, dejo visible la segunda
 			if (spPor != null) {
 				spPor.Visibility = System.Windows.Visibility.Visible;
@@ -580,11 +581,12 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 				// unit id 33; the previous index is restored, or 0 if nothing was selected.
 				cbUnidad2Cantidad.Cargar((short)33);
 				cbUnidad2Cantidad.SelectedIndex = (sel == -1 ? 0 : sel);
-				if (chkPor.IsChecked.GetValueOrDefault())
+				if (chkPor.IsChecked.GetValueOrDefault() && txtDuracion != null)
 					txtDuracion.Visibility = System.Windows.Visibility.Visible;
 			}
 		} else {
-			txtDuracion.Visibility = System.Windows.Visibility.Visible;
+			if (txtDuracion != null)
+				txtDuracion.Visibility = System.Windows.Visibility.Visible;
 			//Si estoy usando 1 unidad, oculto la segunda
 			if (spPor != null) {
 				spPor.Visibility = System.Windows.Visibility.Collapsed;

@@ -155,16 +155,17 @@ namespace BaseElementos.Vehículos
             vctl.ctlFiltrar.cbFFuente.Items.SortDescriptions.Add(new("", ListSortDirection.Ascending));
             vctl.ctlFiltrar.cbFUbicacion.Items.SortDescriptions.Add(new("", ListSortDirection.Ascending));
             vctl.ctlFiltrar.cbFCategoria.Items.SortDescriptions.Add(new("", ListSortDirection.Ascending));
-            // Earlier selections are restored when they still exist. A value that has gone is
-            // still assigned, and limpiar is set so the filter is run again once the lists are
-            // rebuilt. During initialisation the filter is not run again.
+            // Earlier selections are restored when they still exist. A source that has gone falls
+            // back to "(All)", another value that has gone is still assigned, and limpiar is set so
+            // the filter is run again once the lists are rebuilt. During initialisation the filter
+            // is not run again.
             if (fuenteCombo != null && vctl.ctlFiltrar.cbFFuente.Items.Contains(fuenteCombo))
             {
                 vctl.ctlFiltrar.cbFFuente.SelectedItem = fuenteCombo;
             }
             else
             {
-                vctl.ctlFiltrar.cbFFuente.SelectedItem = fuenteCombo ?? ResC.Cadena("(All)");
+                vctl.ctlFiltrar.cbFFuente.SelectedItem = ResC.Cadena("(All)");
                 limpiar = true;
             }
             if (location != null && vctl.ctlFiltrar.cbFUbicacion.Items.Contains(location))
