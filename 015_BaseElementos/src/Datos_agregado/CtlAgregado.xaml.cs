@@ -195,12 +195,17 @@ namespace BaseElementos.Datos_agregado
             flujoAgregado.IdElementoAgregado = ecor.IdElementoAgregado;
             flujoAgregado.IdEcoinventBase = ecor.IdEcoinventBase;
 
-            // Parent units are written only for flows with a reference dataset, matching the
-            // disabled unit panel otherwise.
-            if (flujoAgregado.IdEcoinventBase != null)
+            // Parent units are read from the panel only for flows without a reference dataset;
+            // otherwise the panel is disabled and the stored units are kept.
+            if (flujoAgregado.IdEcoinventBase == null)
             {
                 flujoAgregado.IduElementoAgregado = cbUnidadPadre1.ID;
                 if (chkUnidadPadre2.IsChecked == true) flujoAgregado.IduElementoAgregado2 = (short)cbUnidadPadre2.ID;
+            }
+            else
+            {
+                flujoAgregado.IduElementoAgregado = ecor.IduElementoAgregado;
+                flujoAgregado.IduElementoAgregado2 = ecor.IduElementoAgregado2;
             }
 
             txtCantidad.Guardar(flujoAgregado, () => flujoAgregado.Cantidad, () => flujoAgregado.IdtCantidad);
