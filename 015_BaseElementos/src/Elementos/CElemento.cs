@@ -51,6 +51,7 @@ namespace BaseElementos.Elementos
             Elemento e = dsa.Elementos.Find(x => x.Id == idN);
             e.FlujoDatasetFK = [];
             e.FlujoElementalFK = [];
+            e.FlujoEcoinventFK = [];
             e.FlujoEcoinventAgregadoFK = [];
             return new(dsa, soloLectura, evClip, idN);
         }
