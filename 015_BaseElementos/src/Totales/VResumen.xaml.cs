@@ -226,10 +226,10 @@ namespace BaseElementos.Totales
             Grid.SetRow(lbl, linea);
             Grid.SetColumn(lbl, 3);
             // The formatted text is "number unit"; the unit part moves to the next column so
-            // numbers line up right-aligned. Only the first two space-separated tokens are used.
+            // numbers line up right-aligned. The text is split at the first space only.
             if (lbl.Content != null && ((string)lbl.Content).Contains(' '))
             {
-                string und = ((string)lbl.Content).Split(' ')[1];
+                string und = ((string)lbl.Content).Split(' ', 2)[1];
                 lbl.Content = ((string)lbl.Content).Split(' ')[0];
                 lbl = new Label { HorizontalContentAlignment = HorizontalAlignment.Right, Content = und };
                 grid1.Children.Add(lbl);
@@ -248,7 +248,7 @@ namespace BaseElementos.Totales
                 Grid.SetColumn(lbl, 5);
                 if (lbl.Content != null && ((string)lbl.Content).Contains(' '))
                 {
-                    string und = ((string)lbl.Content).Split(' ')[1];
+                    string und = ((string)lbl.Content).Split(' ', 2)[1];
                     lbl.Content = ((string)lbl.Content).Split(' ')[0];
                     lbl = new Label { HorizontalContentAlignment = HorizontalAlignment.Right, Content = und };
                     grid1.Children.Add(lbl);
@@ -268,7 +268,7 @@ namespace BaseElementos.Totales
                 Grid.SetColumn(lbl, 7);
                 if (lbl.Content != null && ((string)lbl.Content).Contains(' '))
                 {
-                    string und = ((string)lbl.Content).Split(' ')[1];
+                    string und = ((string)lbl.Content).Split(' ', 2)[1];
                     lbl.Content = ((string)lbl.Content).Split(' ')[0];
                     lbl = new Label { HorizontalContentAlignment = HorizontalAlignment.Right, Content = und };
                     grid1.Children.Add(lbl);

@@ -381,7 +381,7 @@ namespace BaseElementos.Totales
             lbHuella.Content = n.Split(' ')[0];
             if (idUnidad != Globales.Unidades.GCUnidades.UNIDADNULA)
             {
-                lbUnidadHuella.Content = n.Split(' ')[1] + " " + Globales.FlujosElementales.GCFactores.GetNombreUnidadIndicador(me, cbImpacto.GetImpacto());
+                lbUnidadHuella.Content = n.Split(' ', 2)[1] + " " + Globales.FlujosElementales.GCFactores.GetNombreUnidadIndicador(me, cbImpacto.GetImpacto());
             }
             else
             {
