@@ -52,7 +52,12 @@ namespace BaseElementos.Totales
         /// <summary>
         /// Si NO se cuenta de forma fósil y biogénica.
         /// </summary>
-        public bool SoloHC { get; set; }
+        public bool SoloHC
+        {
+            get { return soloHC; }
+            set { soloHC = value; Iniciar(); }
+        }
+        private bool soloHC;
 
         /// <summary>
         /// Pone el método e impacto.
@@ -93,11 +98,13 @@ namespace BaseElementos.Totales
         /// </summary>
         private void Iniciar()
         {
+            GEnums.TipoImpacto impacto = impactoActivo;
             //Mira el metodo activo y lo pone
             cbMetodo.Seleccionar(metodoActivo);
             // The handler is called directly to fill the impact combo for the active method before
             // the control is loaded; it never reads the event args, so null is passed.
             FcbMetodo_SelectionChanged(cbMetodo, null!);
+            impactoActivo = impacto;
             //Mira el impacto activo y lo pone
             for (int i = 0; i < cbImpacto.Items.Count; i++)
             {
@@ -158,8 +165,10 @@ namespace BaseElementos.Totales
         {   //Se asegura que coincida el metodo
             // Seleccionar raises the method SelectionChanged, which refills the impacts and
             // selects the first one. The impact check below then restores the active impact.
+            GEnums.TipoImpacto impacto = impactoActivo;
             if (cbMetodo.SelectedIndex == -1) { cbMetodo.Seleccionar(metodoActivo); }
             else if (cbMetodo.GetMetodo() != metodoActivo) { cbMetodo.Seleccionar(metodoActivo); }
+            impactoActivo = impacto;
             //Se asegura que coincida el impacto
             if (cbImpacto.SelectedIndex != -1 && cbImpacto.GetImpacto() == impactoActivo) { return; }
             else
