@@ -47,9 +47,9 @@ namespace BaseElementos.Vehículos
         {
             get
             {
-                // When fuel is given per a non-mass unit, the distance already appears in
+                // When fuel is given per a gas volume unit, the distance already appears in
                 // ncantidad, so the column stays blank to avoid showing it twice.
-                if (VehiculoFK.CantidadCombustible != null && Globales.Unidades.GCUnidades.GetTipoUnidad(Idu2Cantidad!.Value) != Globales.TipoUnidad.Masa)
+                if (VehiculoFK.CantidadCombustible != null && Globales.Unidades.GCUnidades.GetTipoUnidad(Idu2Cantidad!.Value) == Globales.TipoUnidad.Volumen)
                     return "";
 
                 return dsa!.GetValor(Cantidad, IdtCantidad)
@@ -62,7 +62,7 @@ namespace BaseElementos.Vehículos
             {
                 // Same rule as the outbound distance, so both columns are blank or filled
                 // together.
-                if (VehiculoFK.CantidadCombustible != null && Globales.Unidades.GCUnidades.GetTipoUnidad(Idu2Cantidad!.Value) != Globales.TipoUnidad.Masa)
+                if (VehiculoFK.CantidadCombustible != null && Globales.Unidades.GCUnidades.GetTipoUnidad(Idu2Cantidad!.Value) == Globales.TipoUnidad.Volumen)
                     return "";
 
                 return dsa.GetValor(Cantidad2!.Value, IdtCantidad2)
