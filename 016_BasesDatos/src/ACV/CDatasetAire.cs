@@ -180,7 +180,11 @@ namespace BasesDatos.ACV
 
             ctx.SaveChanges();
             ctx.EquivalenciasUnidades.Where(x => x.IdEntorno == etn.Id).ExecuteDelete();
-            ctx.EquivalenciasUnidades.AddRange(etn.EquivalenciaUnidadFK);
+            if (etn.EquivalenciaUnidadFK != null)
+            {
+                ctx.EquivalenciasUnidades.AddRange(etn.EquivalenciaUnidadFK);
+            }
+
             ctx.SaveChanges();
 
             {

@@ -113,9 +113,8 @@ namespace API_3_19_0_7.BasesDatos.ACV
                 ctx.UnidadesUsuario.AddRange(etn.UnidadUsuarioFK);
             await ctx.SaveChangesAsync();
             await ctx.EquivalenciasUnidades.Where(x => x.IdEntorno == etn.Id).ExecuteDeleteAsync();
-            // The null-forgiving operator means this step expects EquivalenciaUnidadFK to be set;
-            // unlike the other collections here it has no null check.
-            ctx.EquivalenciasUnidades.AddRange(etn.EquivalenciaUnidadFK!);
+            if (etn.EquivalenciaUnidadFK != null)
+                ctx.EquivalenciasUnidades.AddRange(etn.EquivalenciaUnidadFK);
 
             await ctx.SaveChangesAsync();
 
