@@ -131,6 +131,9 @@ namespace BasesDatos.EF.Aire
                 // stripped, not just the outer ones; "_" and escapes are taken literally. With no
                 // '%' at either end the text must both start and end with the pattern, so "abc"
                 // matches "abc" but also "abcabc".
+                if (match == null || str == null)
+                    return false;
+
                 if (match.StartsWith('%'))
                     res = str.Contains(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
                 else
