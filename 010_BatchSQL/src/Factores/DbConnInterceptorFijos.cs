@@ -3,6 +3,7 @@ using DataSetsBase.Base;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Diagnostics;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 
 namespace BatchSQL.Factores
 {
@@ -15,24 +16,14 @@ namespace BatchSQL.Factores
         [DbFunction("like")]
         public static bool Like2(string match, string str)
         {
-            bool res;
-
-            // Only a leading and/or trailing % is honoured, and every % is removed before
-            // matching. Example: "%ab" tests EndsWith("ab"), "ab%" tests StartsWith, "%a%b%" tests
-            // Contains("ab"). '_' gets no special meaning.
-            if (match.StartsWith('%'))
+            // As in LIKE, '%' stands for any run of characters and '_' for one, anywhere in the
+            // pattern; a NULL value or pattern matches nothing.
+            if (match == null || str == null)
             {
-                res = str.Contains(match.Replace("%", (string?)null), StringComparison.CurrentCultureIgnoreCase);
+                return false;
             }
-            else
-            {
-                res = str.StartsWith(match.Replace("%", (string?)null), StringComparison.CurrentCultureIgnoreCase);
-            }
-            if (!match.EndsWith('%'))
-            {
-                res &= str.EndsWith(match.Replace("%", (string?)null), StringComparison.CurrentCultureIgnoreCase);
-            }
-            return res;
+            string patron = "^" + Regex.Escape(match).Replace("%", ".*").Replace("_", ".") + "$";
+            return Regex.IsMatch(str, patron, RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
     }
 }

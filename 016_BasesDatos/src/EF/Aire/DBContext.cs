@@ -1,5 +1,6 @@
 using System;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 using DataSetsBase.ACV;
 using DataSetsBase.Base;
 using Microsoft.Data.Sqlite;
@@ -125,26 +126,14 @@ namespace BasesDatos.EF.Aire
             [DbFunction("like")]
             public static bool Like2(string match, string str)
             {
-                bool res;
-
-                // SQLite calls this for every LIKE, so x LIKE p arrives as (p, x). All '%' are
-                // stripped, not just the outer ones; "_" and escapes are taken literally. With no
-                // '%' at either end the text must both start and end with the pattern, so "abc"
-                // matches "abc" but also "abcabc".
+                // SQLite calls this for every LIKE, so x LIKE p arrives as (p, x). As in LIKE, '%'
+                // stands for any run of characters and '_' for one, anywhere in the pattern, and
+                // case is ignored; "abc" matches "ABC" but not "abcabc".
                 if (match == null || str == null)
                     return false;
 
-                if (match.StartsWith('%'))
-                    res = str.Contains(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
-                else
-                    res = str.StartsWith(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
-
-                // A pattern with '%' only at the start, such as "%kg", checks Contains and then
-                // EndsWith, which behaves as a suffix match.
-                if (!match.EndsWith('%'))
-                    res &= str.EndsWith(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
-
-                return res;
+                string patron = "^" + Regex.Escape(match).Replace("%", ".*").Replace("_", ".") + "$";
+                return Regex.IsMatch(str, patron, RegexOptions.IgnoreCase | RegexOptions.Singleline);
             }
 
             /// <summary>

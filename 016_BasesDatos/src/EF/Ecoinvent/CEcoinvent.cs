@@ -8,6 +8,7 @@ using System.Data.Common;
 using System.Globalization;
 using System.IO;
 using System.Linq.Expressions;
+using System.Text.RegularExpressions;
 #pragma warning disable IDE1006, CS1591, CA1811
 
 namespace BasesDatos.EF.Ecoinvent;
@@ -60,20 +61,12 @@ class DbConnInterceptorFijos : DbConnectionInterceptor
 	[DbFunction("like")]
 	public static bool Like2(string match, string str)
 	{
-		bool valor;
-		if (match.StartsWith('%'))
+		if (match == null || str == null)
 		{
-			valor = str.Contains(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
+			return false;
 		}
-		else
-		{
-			valor = str.StartsWith(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
-		}
-
-		if (!match.EndsWith('%'))
-		{
-			valor = valor && str.EndsWith(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
-		}
+		string patron = "^" + Regex.Escape(match).Replace("%", ".*").Replace("_", ".") + "$";
+		bool valor = Regex.IsMatch(str, patron, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 		return valor;
 	}
 }
