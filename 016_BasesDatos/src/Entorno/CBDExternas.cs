@@ -54,11 +54,13 @@ namespace BasesDatos.Entorno {
 			bd.WaitLock();
 			try {
 				using DBContext k = bd.Sqlite.GetContext();
+				using var tx = k.Database.BeginTransaction();
 				// ExecuteDelete runs against the database at once, outside SaveChanges, so the old
 				// composites of idBase are gone before the new ones are inserted.
 				k.DatasetsCompuestos.Where(x => x.IdDataset == idBase).ExecuteDelete();
 				k.DatasetsCompuestos.AddRange(compuestos);
 				k.SaveChanges();
+				tx.Commit();
 				// The in-memory list is only touched after SaveChanges succeeds, so memory follows
 				// what was actually stored.
 				dsf.Flujos.Compuestos.RemoveAll(x => x.IdDataset == idBase);
