@@ -156,11 +156,13 @@ namespace BasesDatos.Fuentes._Ecoinvent {
 				}
 				// Generar
 				if (bd.Ecoinvent.EstaListo(version, out bool online)) {
-					// The online answer is returned right away, so versions still left in the list
-					// are not checked.
+					// An online answer of in use is returned right away; otherwise the versions still
+					// left in the list are checked.
 					if (online) {
 						if (bd.Online.Post($"{version:x6}/{"CEcoinvent"}{"ComprobarEnUsoEN15804"}", out bool q, new object[] { ids })) {
-							return q;
+							if (q) {
+								return true;
+							}
 						} else {
 							// A failed online query is treated as in use, as is a version that is
 							// not ready.
