@@ -331,13 +331,14 @@ namespace InformeGraficos
         }
 
         /// <summary>
-        /// Decides whether a category can be listed: with weighting selected it needs both a
-        /// weighting and a normalization factor; otherwise it needs only normalization, if any is
-        /// chosen.
+        /// Decides whether a category can be listed: with weighting selected and some
+        /// normalization chosen it needs both a weighting and a normalization factor; otherwise
+        /// it needs only normalization, if any is chosen.
         /// </summary>
         private bool GetEndpoint(GEnums.Metodos metodo, GEnums.TipoImpacto impacto)
         {
-            if (((CI)wnd.cbPonderacion.SelectedItem).metodo != -2)
+            if (((CI)wnd.cbPonderacion.SelectedItem).metodo != -2 &&
+                ((CI)wnd.cbNormalizacion.SelectedItem).metodo != -2)
             {
                 return GetPonderacion(metodo, impacto) && GetNormalizacion(metodo, impacto);
             }
