@@ -52,7 +52,7 @@ namespace InformeGraficos
 		}
 		public void CheckBox_SourceUpdated(object sender, DataTransferEventArgs e)
 		{
-			if (((CheckBox)sender).IsChecked == false)
+			if (((CheckBox)sender).IsChecked == true)
 			{
 				// With no item limit the cap is 201 rows; with a limit it is the limit plus one,
 				// plus 5 more when the rest is grouped. Example: limit 20 gives 21, or 26 with
@@ -67,9 +67,9 @@ namespace InformeGraficos
 				foreach (DataRowView r in wnd.dgSeleccion.Items)
 					if (((DSSeleccion.SELECCIONRow)r.Row).seleccionado)
 						cont++;
-				// Unticking is refused once the count of ticked rows equals the cap, and the event
+				// Ticking is refused once the count of ticked rows exceeds the cap, and the event
 				// is marked handled so the chart is not redrawn.
-				if (cont == max)
+				if (cont > max)
 				{
 					((CheckBox)sender).IsChecked = false;
 					e.Handled = true;
