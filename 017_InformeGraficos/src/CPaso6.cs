@@ -91,6 +91,7 @@ static class CPaso6 {
         // The chart is rendered to BMP in memory and loaded as a WPF bitmap for the clipboard.
         using ( MemoryStream memoryStream = new MemoryStream() ) {
             wnd.grafico.SaveImage(memoryStream,ChartImageFormat.Bmp);
+            memoryStream.Position = 0;
 
             BitmapImage bitmapImage = new BitmapImage();
             bitmapImage.BeginInit();
