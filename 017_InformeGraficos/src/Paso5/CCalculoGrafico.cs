@@ -445,10 +445,10 @@ namespace InformeGraficos.Paso5
 
         private void ConfigurarBarrasH(string unidad)
         {
-            wnd.grafico.ChartAreas[0].AxisX.Enabled = wnd.p3rb3.IsChecked.GetValueOrDefault() ? AxisEnabled.True : AxisEnabled.False;
+            wnd.grafico.ChartAreas[0].AxisX.Enabled = wnd.p3rb3.IsChecked.GetValueOrDefault() || wnd.p3rb4.IsChecked.GetValueOrDefault() ? AxisEnabled.True : AxisEnabled.False;
             wnd.grafico.ChartAreas[0].AxisY.Title = unidad;
             wnd.grafico.ChartAreas[0].AxisY.TitleFont = new Font("Segoe UI", 8.25f, GraphicsUnit.Point);
-            wnd.grafico.ChartAreas[0].AxisX.LabelStyle.Enabled = wnd.p3rb3.IsChecked.GetValueOrDefault();
+            wnd.grafico.ChartAreas[0].AxisX.LabelStyle.Enabled = wnd.p3rb3.IsChecked.GetValueOrDefault() || wnd.p3rb4.IsChecked.GetValueOrDefault();
             wnd.grafico.ChartAreas[0].AxisX.IsLabelAutoFit = false;
             wnd.grafico.ChartAreas[0].AxisX.MaximumAutoSize = 25;
             // With several series, the axis margin is dropped so the bars fill the category.
@@ -467,10 +467,10 @@ namespace InformeGraficos.Paso5
 
         private void ConfigurarBarrasV(string unidad)
         {
-            wnd.grafico.ChartAreas[0].AxisX.Enabled = wnd.p3rb3.IsChecked.GetValueOrDefault() ? AxisEnabled.True : AxisEnabled.False;
+            wnd.grafico.ChartAreas[0].AxisX.Enabled = wnd.p3rb3.IsChecked.GetValueOrDefault() || wnd.p3rb4.IsChecked.GetValueOrDefault() ? AxisEnabled.True : AxisEnabled.False;
             wnd.grafico.ChartAreas[0].AxisY.Title = unidad;
             wnd.grafico.ChartAreas[0].AxisY.TitleFont = new Font("Segoe UI", 8.25f, GraphicsUnit.Point);
-            wnd.grafico.ChartAreas[0].AxisX.LabelStyle.Enabled = wnd.p3rb3.IsChecked.GetValueOrDefault();
+            wnd.grafico.ChartAreas[0].AxisX.LabelStyle.Enabled = wnd.p3rb3.IsChecked.GetValueOrDefault() || wnd.p3rb4.IsChecked.GetValueOrDefault();
             wnd.grafico.ChartAreas[0].AxisX.IsLabelAutoFit = false;
             wnd.grafico.ChartAreas[0].AxisX.MaximumAutoSize = 30;
             if (wnd.grafico.Series.Count > 1)
