@@ -33,9 +33,13 @@ namespace InformeGraficos.Paso5
             // The totals are computed off the UI thread so the progress dialog stays responsive.
             Task.Factory.StartNew(() => { 
                 HIniciarFlujos(); 
-            });
-            // The window stays disabled until FinFlujos re-enables it, which prevents new input
-            // while the calculation runs.
+            }).ContinueWith(t => {
+                vcalc.Close();
+                wnd.IsEnabled = true;
+                MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
+            }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
+            // The window stays disabled until FinFlujos, or the fault handler above, re-enables
+            // it, which prevents new input while the calculation runs.
             wnd.IsEnabled = false;
         }
 
