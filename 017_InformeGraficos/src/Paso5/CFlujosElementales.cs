@@ -45,7 +45,16 @@ namespace InformeGraficos.Paso5
         private void HIniciarFlujosElementales()
         {
             Dictionary<uint, CiCFlujoEl> flujos = [];
-            CalcularElementosFlujosElementales(wnd.ACV, ref flujos, 1);
+            try
+            {
+                CalcularElementosFlujosElementales(wnd.ACV, ref flujos, 1);
+            }
+            catch (System.Exception)
+            {
+                // A failed calculation is treated as a cancellation so the completion step
+                // still closes the progress window and re-enables the window.
+                vcalc.Cancelar();
+            }
             // The completion step touches WPF controls and the table, so it must run on the UI
             // scheduler captured in Iniciar.
             Task.Factory.StartNew(() =>
