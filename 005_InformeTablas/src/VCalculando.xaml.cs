@@ -81,9 +81,9 @@ namespace InformeTablas {
             // Hours are floored from TotalHours so times beyond a day still show, e.g. 26:05:00.
             txtTiempo.Text = Math.Floor(ts.TotalHours).ToString("00") + ":" + ts.Minutes.ToString("00") + ":" + ts.Seconds.ToString("00");
 
-            // Counts down one second (10,000,000 ticks) per tick and stops at zero; contador only
-            // lands on exactly zero when it was a whole number of seconds.
-            if (contador == 0)
+            // Counts down one second (10,000,000 ticks) per tick and stops once less than a full
+            // second remains, so the countdown never goes below zero.
+            if (contador < 10000000)
                 timer.Stop();
             else
                 contador -= 10000000;

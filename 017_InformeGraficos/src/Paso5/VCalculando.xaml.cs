@@ -39,7 +39,9 @@ namespace InformeGraficos.Paso5
 		void Button_Click(object sender, RoutedEventArgs e)
 		{
 			cancelar = true;
-			((Button)sender).IsEnabled = false;
+			Button boton = sender as Button;
+			if (boton != null)
+				boton.IsEnabled = false;
 			txt.Text = UILocal.Cadena<VInforme>("Cancelling...");
 		}
 
@@ -72,8 +74,8 @@ namespace InformeGraficos.Paso5
 			}, CancellationToken.None, TaskCreationOptions.None, uiContext);
 		}
 		/// <summary>
-		/// Sets the flag at once so GetCancelado sees it from any thread, then updates the button
-		/// and text on the UI thread.
+		/// Sets the flag at once so GetCancelado sees it from any thread, then updates the text on
+		/// the UI thread; only a click on the button disables it.
 		/// </summary>
 		public new void Cancelar()
 		{
@@ -104,9 +106,9 @@ namespace InformeGraficos.Paso5
 			TimeSpan t = new TimeSpan(contador);
 			txtTiempo.Text = Math.Floor(t.TotalHours).ToString("00") + ":" + t.Minutes.ToString("00") + ":" + t.Seconds.ToString("00");
 
-			// A countdown that does not land exactly on zero keeps going below it; only an exact
-			// zero stops the timer.
-			if (contador == 0)
+			// The timer stops once less than a full second remains, so the countdown never goes
+			// below zero.
+			if (contador < 10000000)
 				timer.Stop();
 			else contador -= 10000000;
 		}
