@@ -426,6 +426,7 @@ namespace CicloVida {
 				var local = elementos[^1];
 
 				if (!local.ClipboardPegar(elemento, mantenerMAño)) {
+					ok.Add(local);
 					DeshacerPegar(ok);
 					return;
 				}
@@ -656,6 +657,9 @@ namespace CicloVida {
 		/// </summary>
 		/// <param name="id">Identificador del Ciclo de Vida</param>
 		public void AsignarCicloVida(ushort id) {
+			Grid vistaActual = vista;
+			Limpiar();
+			vista = vistaActual;
 			this.id = id;
 			CargarElementos();
 		}
