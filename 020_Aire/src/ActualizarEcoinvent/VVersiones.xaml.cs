@@ -504,7 +504,7 @@ namespace Aire.ActualizarEcoinvent
             // is replaced, not only the first.
             string version = " {" + cbVersiones.GetNombreItem().Replace('v', 'e') + "}";
 
-            if (await Task.Run(() => ActualizarEcoinvent(acv, version)))
+            if (await ActualizarEcoinvent(acv, version))
             {
                 btCancelar.Content = UILocal.Cadena<App>("sf85");
                 dg.SelectAll();
