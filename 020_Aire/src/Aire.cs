@@ -28,11 +28,12 @@ namespace Aire
             set
             {
                 enEspañol = value;
-                // Keeps the region part of the current UI culture name, e.g. "es-ES" gives "ES",
-                // so only the language switches; this assumes a name of at least four characters
-                // in "xx-YY" form.
-                string sufijo = System.Threading.Thread.CurrentThread.CurrentUICulture.Name[3..];
-                System.Threading.Thread.CurrentThread.CurrentUICulture = (!enEspañol) ? new CultureInfo("en-" + sufijo) : new CultureInfo("es-" + sufijo);
+                // Keeps the region part of the current UI culture name, e.g. "es-ES" gives "-ES",
+                // so only the language switches; a name without a region gives the neutral
+                // language.
+                string[] partes = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.Split('-', 2);
+                string sufijo = (partes.Length > 1) ? "-" + partes[1] : "";
+                System.Threading.Thread.CurrentThread.CurrentUICulture = (!enEspañol) ? new CultureInfo("en" + sufijo) : new CultureInfo("es" + sufijo);
                 // Runs after the culture change so that the resources are reloaded in the new
                 // language.
                 ResC.CambiarIdioma();
