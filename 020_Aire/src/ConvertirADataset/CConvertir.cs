@@ -395,8 +395,8 @@ namespace Aire.ConvertirADataset
         void HcIniciarFlujosElementales()
         {
             Dictionary<long, CFlujo> flujos = new Dictionary<long, CFlujo>(); // Diccionario que almacena los flujos elementales agrupados por id del flujo.
-            // CalcularElementos returns true when cancelled. It also returns false when reading
-            // the compounds or a factor fails, and the result is then saved as if complete.
+            // CalcularElementos returns true when cancelled. It also returns true when reading
+            // the compounds or a factor fails, and the result is then not saved.
             bool cancelado = CalcularElementos(acv, ref flujos, 1);
             double dqr = 0;
             ushort cEl = 0;
@@ -421,7 +421,7 @@ namespace Aire.ConvertirADataset
             // Each level, including subenvironments, reinitialises the progress counter.
             HIniciarContadorFlujos(cv);
             if (GCFuentes.Usuario.Flujos.GetCompuestos(out List<DatasetCompuesto> compuestos) == ResultadoBDOnline.Error)
-                return false;
+                return true;
 
             foreach (CElemento el in cv.GetElementos())
             {
@@ -436,14 +436,14 @@ namespace Aire.ConvertirADataset
                         // everything else uses the general one.
                         if (r.Tipo == TipoSeccion.Almacen)
                         {
-                            if(!CantidadFlujoElementalAlmacen(cv,el,r,compuestos, ref flujos, factor)) return false;
+                            if(!CantidadFlujoElementalAlmacen(cv,el,r,compuestos, ref flujos, factor)) return true;
                         }
                         else if (r.Tipo == TipoSeccion.Vehiculo)
                         {
-                            if (!CantidadFlujoElementalVehiculo(cv, el, r, compuestos, ref flujos, factor)) return false;
+                            if (!CantidadFlujoElementalVehiculo(cv, el, r, compuestos, ref flujos, factor)) return true;
                         }
                         else
-                            if (!CantidadFlujoElementalGeneral(cv, el, r, compuestos, ref flujos, factor)) return false;
+                            if (!CantidadFlujoElementalGeneral(cv, el, r, compuestos, ref flujos, factor)) return true;
                         if (vcalc.GetCancelado())
                             return true;
                     }
@@ -463,7 +463,7 @@ namespace Aire.ConvertirADataset
                 // Tipo Ecoinvent
                 if (el.GetDatosBase().Tipo == TipoElemento.Ecoinvent)
                 {
-                    if (!CantidadFlujoElementalEcoinvent(cv, el, ref flujos,factor)) return false;
+                    if (!CantidadFlujoElementalEcoinvent(cv, el, ref flujos,factor)) return true;
                     if (vcalc.GetCancelado())
                         return true;
                 }
