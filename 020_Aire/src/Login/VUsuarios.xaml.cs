@@ -84,7 +84,7 @@ namespace Aire.Login {
 		}
 
 		private void Borrar_Click(object sender, RoutedEventArgs e) {
-			if(this.cbUsuarios.SelectedIndex != -1 && ((CModeloCombo)this.cbUsuarios.SelectedItem).id != GCSesion.Usuarios_GetIdConectado() && PasarelaBD.CUsuario.Borrar(((CModeloCombo)this.cbUsuarios.SelectedItem).id.Value)) {
+			if(this.cbUsuarios.SelectedIndex != -1 && ((CModeloCombo)this.cbUsuarios.SelectedItem).id != null && ((CModeloCombo)this.cbUsuarios.SelectedItem).id != GCSesion.Usuarios_GetIdConectado() && PasarelaBD.CUsuario.Borrar(((CModeloCombo)this.cbUsuarios.SelectedItem).id.Value)) {
 				MsgBox.Ver(UILocal.Cadena<App>("User deleted."), "Aire.e", MessageBoxButton.OK, MessageBoxImage.Information);
 				this.LeerUsuarios();
 
