@@ -813,6 +813,10 @@ namespace Aire.Reemplazar
                             if (eb.IdEcoinvent == cbBuscaEco.GetValorActual().Id)
                             {
                                 var ec = (FlujoEcoinvent)cambios.Find(x => x.Id == eb.Id && x.IdElemento == eb.IdElemento);
+                                if (ec == null)
+                                {
+                                    continue;
+                                }
                                 eb.IdEcoinvent = ec.IdEcoinvent;
                                 if (ec.IduCantidad != GCUnidades.UNIDADNULA)
                                 {
@@ -832,6 +836,10 @@ namespace Aire.Reemplazar
                                 (cbBuscar.GetValorActual() is not Dataset && eb.IdSytaLia != null && cbBuscar.GetValorActual().Id == eb.IdSytaLia))
                             {
                                 var ec = (FlujoDataset)cambios.Find(x => x.Id == eb.Id && x.IdElemento == eb.IdElemento);
+                                if (ec == null)
+                                {
+                                    continue;
+                                }
                                 // Both keys are written because the replacement may belong to the
                                 // other store; the key that does not apply stays null in the
                                 // change, so the old reference is cleared.
