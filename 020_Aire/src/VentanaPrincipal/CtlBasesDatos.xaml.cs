@@ -246,7 +246,7 @@ namespace Aire.VentanaPrincipal
             }
             else
             {
-                ctl.Foreground = null;
+                ctl.ClearValue(Control.ForegroundProperty);
             }
         }
 
