@@ -352,6 +352,7 @@ internal class CMetodosVEcoinvent
 				// Filters are cleared so the target record is sure to be in the result.
 				txtFNombre.Text = "";
 				txtFProducto.Text = "";
+				txtFDescripcion.Text = "";
 				cbFCategoria.SelectedIndex = 0;
 				cbFUbicacion.SelectedIndex = 0;
 				lista.SelectedIndex = -1;
