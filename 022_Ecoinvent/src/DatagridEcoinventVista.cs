@@ -20,8 +20,14 @@ internal class DatagridEcoinventVista : ComboFuenteEcoinventVista
 	private void CargarIdsEcoinvent<TOrden>(uint version, Expression<Func<DataSetsBase.Ecoinvent.Ecoinvent, bool>> filtros, Expression<Func<DataSetsBase.Ecoinvent.Ecoinvent, TOrden>> orden, bool descendente)
 	{
 		// Releasing idsLock here hands the new id list to whoever is waiting on it.
-		this.idsEcoinvent = Globales.Fuentes.GCFuentes.Ecoinvent.FiltrarYOrdenarPor(version, filtros, orden, descendente);
-		this.idsLock.Release();
+		try
+		{
+			this.idsEcoinvent = Globales.Fuentes.GCFuentes.Ecoinvent.FiltrarYOrdenarPor(version, filtros, orden, descendente);
+		}
+		finally
+		{
+			this.idsLock.Release();
+		}
 	}
 
 	public void Ordenar(string path, ListSortDirection? direccion)

@@ -99,8 +99,14 @@ namespace ComplementosInterfaz.Combos
 
         void CargarIdsEcoinvent(uint version, Expression<Func<Ecoinvent, bool>> filtros)
         {
-            idsEcoinvent = Globales.Fuentes.GCFuentes.Ecoinvent.FiltrarYOrdenarPor<bool>(version, filtros, null);
-            idsLock.Release();
+            try
+            {
+                idsEcoinvent = Globales.Fuentes.GCFuentes.Ecoinvent.FiltrarYOrdenarPor<bool>(version, filtros, null);
+            }
+            finally
+            {
+                idsLock.Release();
+            }
         }
         #endregion
 
