@@ -111,7 +111,7 @@ namespace InternalUnidades
         /// </summary>
         public void GetValorNormalizado(ref double valor, ref short idUnidad)
         {
-            if (idUnidad < UNIDADNORMALPRIMERA)
+            if (idUnidad < UNIDADNORMALPRIMERA || idUnidad > UNIDADESPREDEFINIDAS)
                 return;
 
             double normalizado = ConvertirSI(idUnidad, valor);
