@@ -28,6 +28,7 @@ internal partial class VCoproducto : ComplementosInterfaz.Ventana, IDisposable, 
     private void Ventana_Loaded(object sender, RoutedEventArgs e)
     {
         tabDocs.Content = new CtlDocumentos(padre);
+        Recalcular();
     }
 
     private void Txt_LostFocus(object sender, RoutedEventArgs e)
