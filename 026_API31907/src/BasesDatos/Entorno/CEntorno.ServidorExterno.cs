@@ -12,8 +12,14 @@ internal partial class CEntorno(DBContextCifradoOnline ctx) {
 		// users cannot claim the same study at once.
 		UsuarioConectado? usr = ctxSesion.GetUsuariosConectados(dominio).FirstOrDefault(x => x.ACVs.Contains(idEntorno));
 		// First throws if idUsuario is not among the connected users of the domain.
-		if (usr is null)
-			ctxSesion.GetUsuariosConectados(dominio).First(x => x.IdUsuario == idUsuario).ACVs.Add(idEntorno);
+		if (usr is null) {
+			try {
+				ctxSesion.GetUsuariosConectados(dominio).First(x => x.IdUsuario == idUsuario).ACVs.Add(idEntorno);
+			} catch {
+				ctxSesion.SoltarLockConexiones(dominio);
+				throw;
+			}
+		}
 		else if (usr.IdUsuario != idUsuario) {
 			var user = await ctx.Usuarios.Select(x => new { x.Id, x.Login }).FirstOrDefaultAsync(x => x.Id == usr.IdUsuario);
 			string usuario = user is null ? CTraducir.Get(idioma, "Deleted user") : user.Login;
