@@ -18,6 +18,9 @@ namespace BasesDatos.Fuentes {
 				if (catDb == null)
 					return;
 				var cat = c.DatasetsCategorias.AsNoTracking().FirstOrDefault(x => x.Nombre == nuevo);
+				// The same category (the name compares without case): nothing to change.
+				if (cat?.Id == catDb.Id)
+					return;
 				if (cat == null) {
 					// The lowest free id, e.g. with 1, 2 and 4 in use the new category gets 3.
 					ushort id = 1;

@@ -318,9 +318,9 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             {
                 if (x.IdUsuario != idUsuario)
                 {
-                    // GroupBy on Id deduplicates the ids before they are added to each user's
-                    // flags.
-                    var upr = datosNuevos.Flujos.UPRs.GroupBy(x => x.Id).Select(x => x.Key);
+                    // GroupBy on the dataset id deduplicates the ids before they are added to each
+                    // user's flags.
+                    var upr = datosNuevos.Flujos.UPRs.GroupBy(x => x.IdPadre).Select(x => x.Key);
                     foreach (var upr2 in upr)
                     {
                         if (!x.CambiosDatasets.UPRs.Contains(upr2))
@@ -329,7 +329,7 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                         }
                     }
 
-                    var compuestos = datosNuevos.Flujos.Compuestos.GroupBy(x => x.Id).Select(x => x.Key);
+                    var compuestos = datosNuevos.Flujos.Compuestos.GroupBy(x => x.IdDataset).Select(x => x.Key);
                     foreach (var id in compuestos)
                     {
                         if (!x.CambiosDatasets.CompuestosYFactores.Contains(id))
@@ -618,7 +618,11 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                     // la busco entre las cats creadas
                     var cat = await ctx.DatasetsCategorias.AsNoTracking().FirstOrDefaultAsync(x => x.Nombre == nuevo);
 
-                    if (cat != null)
+                    if (cat != null && cat.Id == catDb.Id)
+                    {
+                        // es la misma categoría, no hay nada que cambiar
+                    }
+                    else if (cat != null)
                     {
                         // si la cat exite ya, asigino los id de la nueva a las ds antiguas
                         var ids_antiguo = await ctx.DatasetsDSsCategorias.AsNoTracking().Where(x => x.IdCategoria == catDb.Id).Select(x => x.IdDataset).ToListAsync();
