@@ -86,7 +86,7 @@ public class Main
             var tsk = Task.Run(() => aire.Get(funcion, idioma, 0), cancellation.Token);
             // Waits at most 180000 ms (three minutes); the token only signals cancellation and
             // does not stop work already running.
-            if (!tsk.Wait(httpTimeout)) cancellation.Cancel();
+            if (!tsk.Wait(httpTimeout)) { cancellation.Cancel(); throw new AggregateException(new TaskCanceledException()); }
             // Serializing and deserializing again maps the dispatcher's untyped result onto T
             // through its Datos property; a null "Datos" yields default(T).
             return (JsonSerializer.Deserialize<DtoSalida<T>>(JsonSerializer.Serialize(tsk.Result)) ?? throw new Exception("Null result")).Datos;
@@ -120,7 +120,7 @@ public class Main
             // policy), so the handlers receive the same shape whatever the caller's types.
             var dto = JsonSerializer.Deserialize<JsonElement[]>(JsonSerializer.Serialize(entrada, jOpt));
             var tsk = Task.Run(() => aire.Put(funcion, idioma, dto), cancellation.Token);
-            if (!tsk.Wait(httpTimeout)) cancellation.Cancel();
+            if (!tsk.Wait(httpTimeout)) { cancellation.Cancel(); throw new AggregateException(new TaskCanceledException()); }
         }
         catch (AggregateException e) when (e.InnerException is TaskCanceledException)
         {
@@ -145,7 +145,7 @@ public class Main
             CancellationTokenSource cancellation = new();
             var dto = JsonSerializer.Deserialize<JsonElement[]>(JsonSerializer.Serialize(entrada, jOpt));
             var tsk = Task.Run(() => aire.Post(funcion, idioma, dto), cancellation.Token);
-            if (!tsk.Wait(httpTimeout)) cancellation.Cancel();
+            if (!tsk.Wait(httpTimeout)) { cancellation.Cancel(); throw new AggregateException(new TaskCanceledException()); }
             return (JsonSerializer.Deserialize<DtoSalida<T>>(JsonSerializer.Serialize(tsk.Result)) ?? throw new Exception("Null result")).Datos;
         }
         catch (AggregateException e) when (e.InnerException is TaskCanceledException)
