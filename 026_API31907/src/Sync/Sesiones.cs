@@ -31,8 +31,14 @@ public class Sesiones : ISesiones
             return false;
         }
 
-        dom.conexiones.Add(connId, new UsuarioConectado { Dominio = dominio, IdUsuario = id });
-        dom.semaforo.Release();
+        try
+        {
+            dom.conexiones.Add(connId, new UsuarioConectado { Dominio = dominio, IdUsuario = id });
+        }
+        finally
+        {
+            dom.semaforo.Release();
+        }
         return true;
     }
     public async Task QuitarAsync(string connId)
