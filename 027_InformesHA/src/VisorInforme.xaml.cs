@@ -182,6 +182,7 @@ public partial class VisorInforme : VentanaBase
 			// normalisation. Any other value is cast to a method id.
 			if (metodon != (short)-1) {
 				double? normaliz = GCFactores.GetNormalizacion((Metodos)metodon, impacto, regionn);
+				if (normaliz == null) return false;
 				// Divides by the normalisation factor converted to SI units and clears the unit,
 				// since the result is dimensionless. Example: value 50 with a factor of 200
 				// becomes 0.25.
@@ -210,6 +211,7 @@ public partial class VisorInforme : VentanaBase
 		if (metodop != -2) {
 			if (metodop != (short)-1) {
 				double? pond = GCFactores.GetPonderacion((Metodos)metodop, impacto, regionp);
+				if (pond == null) return false;
 				// The weighting factor multiplies directly, with no unit conversion, and the unit
 				// is left unchanged.
 				valor *= (double)pond;
