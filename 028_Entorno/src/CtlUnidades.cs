@@ -151,8 +151,7 @@ namespace Entorno
             foreach (UnidadUsuario u in datosUU)
             {
                 // The combo is keyed by name, so a user unit whose name matches a predefined unit
-                // name makes Add throw; the add and save handlers only compare user names with
-                // each other.
+                // name makes Add throw; the add and save handlers reject such names.
                 combo.Add(u.Nombre, (short)u.Id);
             }
 
@@ -163,6 +162,20 @@ namespace Entorno
 
             // Selecting index 0 resets any earlier combo choice each time the list is rebuilt.
             cbUnidadUA.SelectedIndex = 0;
+        }
+
+        private static bool EsNombrePredefinido(string nombre)
+        {
+            foreach (KeyValuePair<short, DSUnidades.ModeloUnidad> kvp in GCUnidades.GetTablaUnidades)
+            {
+                if (kvp.Key >= GCUnidades.UNIDADNORMALPRIMERA && kvp.Key <= GCUnidades.UNIDADESPREDEFINIDAS &&
+                    GCUnidades.GetTipoUnidad(kvp.Key) != TipoUnidad.NINGUNA &&
+                    Comparer<string>.Default.Compare(GCUnidades.GetNombreUnidad(kvp.Key), nombre) == 0)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
         /// <summary>
         /// Se ha elegido una unidad en la que se quiere cambiar las equivalencias
@@ -416,6 +429,7 @@ namespace Entorno
             // No more than 100 user units are allowed.
             if (datosUU.Count > 99) return;  //Maximo permitido
             if (txtNombre.Text.Trim().Length == 0) return;
+            if (EsNombrePredefinido(txtNombre.Text.Trim())) return;
             foreach (UnidadUsuario uu in datosUU)
             {
                 if (txtNombre.Text.Trim().EsIgual(uu.Nombre))
@@ -444,6 +458,7 @@ namespace Entorno
         {
             if (dgUnidades.SelectedIndex > -1 && txtNombre.Text.Trim().Length != 0)
             {
+                if (EsNombrePredefinido(txtNombre.Text)) return;
                 foreach (UnidadUsuario uu in datosUU)
                 {
                     // ReferenceEquals skips the edited unit itself, so keeping its own name passes
