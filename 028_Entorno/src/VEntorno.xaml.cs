@@ -148,10 +148,10 @@ namespace Entorno
             this.cbEtiqueta1.Items.SortDescriptions.Add(new SortDescription("Nombre", ListSortDirection.Ascending));
             this.cbEtiqueta1.DataContext = etiquetas;
 
-            // Each linked tag takes its name from the tags just read. Find returns null when no
-            // tag has that id.
+            // Each linked tag takes its name from the tags just read. When no tag there has that
+            // id, the name comes from the link's own tag, so a save keeps the link by name.
             foreach (Entorno2Etiqueta e2e in elem.EntornoACVEtiquetaFK)
-                etiquetasEntorno.Add(new Etiqueta() { Id = e2e.IdEtiqueta, Nombre = etqs.Find(x => x.Id == e2e.IdEtiqueta).Nombre });
+                etiquetasEntorno.Add(new Etiqueta() { Id = e2e.IdEtiqueta, Nombre = (etqs.Find(x => x.Id == e2e.IdEtiqueta) ?? e2e.EtiquetaNav)?.Nombre ?? string.Empty });
 
             this.lbEtiquetas.Items.SortDescriptions.Add(new SortDescription("Nombre", ListSortDirection.Ascending));
             this.lbEtiquetas.DataContext = etiquetasEntorno;
