@@ -20,7 +20,8 @@ class CPipe : IDisposable
             {
                 // Sent before closing so the monitor can tell a normal shutdown from a dropped
                 // link.
-                salida?.WriteLine("PONG");
+                var s = salida;
+                try { if (s != null) Task.Run(() => s.WriteLine("PONG")).Wait(TIMEOUT); } catch { }
                 CerrarLog();
             }
 
