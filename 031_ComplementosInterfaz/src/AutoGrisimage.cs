@@ -8,6 +8,8 @@ namespace ComplementosInterfaz;
 /// </summary>
 public class AutoGrisImage : Image
 {
+    private ImageSource? _fuenteOriginal;
+
     static AutoGrisImage()
     {
         // Replaces the IsEnabled metadata for this type only, so every enable/disable change
@@ -23,6 +25,7 @@ public class AutoGrisImage : Image
         {
             if (!valor)
             {
+                img._fuenteOriginal = img.Source;
                 var imagenOriginal = ImageSourceToBitmapSource(img);
                 // Converting to Gray32Float drops the alpha channel, so transparent areas would
                 // turn solid.
@@ -37,10 +40,11 @@ public class AutoGrisImage : Image
                 // is left as it is.
                 if (img.Source is FormatConvertedBitmap imagenPixelada)
                 {
-                    // The converter keeps the original bitmap as its Source, so enabling returns
-                    // exactly what was there before.
-                    img.Source = imagenPixelada.Source;
+                    // The source kept when disabling is put back, so enabling returns exactly
+                    // what was there before.
+                    img.Source = img._fuenteOriginal ?? imagenPixelada.Source;
                 }
+                img._fuenteOriginal = null;
                 img.OpacityMask = null;
             }
         }
