@@ -60,7 +60,7 @@ public class ComboCalidad : ComboBox
 	protected override void OnSelectionChanged(SelectionChangedEventArgs e)
 	{
 		if (SelectedItem != null &&
-			Template.FindName("toggleButton", this) != null)
+			Template?.FindName("toggleButton", this) != null)
 		{
 			ToggleButton toggleButton = (ToggleButton)Template.FindName("toggleButton", this);
 			var border = ((Border)toggleButton.Template.FindName("templateRoot", toggleButton));
