@@ -35,8 +35,8 @@ namespace ComplementosInterfaz
                     ((IUnidadReferenciada) ComboRef).SeleccionCambiada -= ComboRef_SelectionChanged;
                     }
                 // Before load, the subscription is left to EndInit or OnLoad to avoid subscribing
-                // twice.
-                if (value != null && IsLoaded)
+                // twice, except between EndInit and the first Loaded, when neither of them will.
+                if (value != null && (IsLoaded || (IsInitialized && iniciando)))
                     {
                     ((IUnidadReferenciada) value).SeleccionCambiada += ComboRef_SelectionChanged;
                     }
