@@ -53,7 +53,7 @@ namespace ComplementosInterfaz.Combos
 		{
 			if (sfiltro != filtroAntiguo) {
 				filtroAntiguo = sfiltro;
-				var item = padre.SelectedItem as FlujosElementalesDS.Compuesto;
+				var item = padre.SelectedItem;
 
 				Recargar(func is null ? x => true : func.Compile());
 				// Restores the previous selection by key in the new list, or -1 if it was filtered
