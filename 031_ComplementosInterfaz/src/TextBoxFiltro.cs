@@ -6,8 +6,8 @@ using System.Windows.Threading;
 namespace ComplementosInterfaz
 {
     /// <summary>
-    /// Text box that delays TextChanged until 750 ms pass with no key released, so filters do not
-    /// rerun on every keystroke.
+    /// Text box that delays TextChanged until 750 ms pass with no change and no key released, so
+    /// filters do not rerun on every keystroke.
     /// </summary>
     public class TextBoxFiltro : TextBox
     {
@@ -40,6 +40,10 @@ namespace ComplementosInterfaz
             {
                 tceArgs = e;
                 e.Handled = true;
+                if (timer == null)
+                    timer = new DispatcherTimer(new TimeSpan(0, 0, 0, 0, 750), System.Windows.Threading.DispatcherPriority.Normal, Tick, this.Dispatcher);
+                timer.Stop();
+                timer.Start();
                 return;
             }
             else
@@ -52,7 +56,8 @@ namespace ComplementosInterfaz
         }
 
         /// <summary>
-        /// The timer is dropped after firing, so the next key release creates a fresh one.
+        /// The timer is dropped after firing, so the next change or key release creates a fresh
+        /// one.
         /// </summary>
         private void Tick(object? sender, EventArgs e)
         {
