@@ -192,11 +192,13 @@ namespace ComplementosInterfaz
                 texto = texto.Remove(0, 1);
                 i = -1;
             }
+            int desde = 0;
             foreach (string u in cats)
             {
-                // IndexOf finds the first copy, so a tag repeated in the text always resolves to
-                // its first position.
-                int stringHashtag = txt.Text.IndexOf(u);
+                // Each search starts after the previous tag, so a repeated tag resolves to its own
+                // position.
+                int stringHashtag = txt.Text.IndexOf(u, desde, StringComparison.Ordinal);
+                desde = stringHashtag + u.Length;
                 // The caret counts as inside when it is after the "#" and at most at the end, e.g.
                 // tag "#ab" at 3 matches caret 4 to 6.
                 if (txt.CaretIndex > stringHashtag && txt.CaretIndex <= stringHashtag + u.Length)
@@ -212,7 +214,7 @@ namespace ComplementosInterfaz
             (int stringHashtag, string u) = BuscarPosicionHashtag();
             if (stringHashtag != -1)
             {
-                SacarPopup(u);
+                SacarPopup(stringHashtag, u);
             }
             else
             {
@@ -223,12 +225,12 @@ namespace ComplementosInterfaz
         /// Fills the popup with up to 11 categories matching the tag, prefix matches first, then
         /// ones only containing it, and places it under the tag.
         /// </summary>
-        private void SacarPopup(string cat)
+        private void SacarPopup(int inicio, string cat)
         {
             var items = (DataContext as ObservableCollection<string>);
             listaCats.Items.Clear();
             // Middle of the tag, used to center the popup under it.
-            int pos = txt.Text.IndexOf(cat) + cat.Length / 2;
+            int pos = inicio + cat.Length / 2;
             double maxWidth = 0;
             byte indice = 0;
             if (cat.StartsWith("#{"))
