@@ -85,13 +85,13 @@ namespace ComplementosInterfaz
 					 e.Handled = true;
 					 return;
 				}
-				// The numeric keypad decimal key always inserts the culture separator. It does
-				// nothing when the text already has one.
+				// The numeric keypad decimal key inserts the culture separator unless SoloEnteros
+				// is set. It does nothing when the text already has one.
 				if(e.Key == Key.Decimal)
 				{
 					 e.Handled = true;
 					 String signoDecTmp = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-					 if(!txtBox1.Text.Contains(signoDecTmp))
+					 if(!SoloEnteros && !txtBox1.Text.Contains(signoDecTmp))
 					 {
 						  var t = txtBox1.CaretIndex;
 						  txtBox1.Text = txtBox1.Text.Insert(t, signoDecTmp);
