@@ -6,7 +6,7 @@ namespace ComplementosInterfaz
 	 {
 		  #region Cantidad
 		  public static readonly DependencyProperty CantidadProperty =	DependencyProperty.Register("Cantidad", typeof(double), typeof(TextBoxNumericoBinded),
-			  new FrameworkPropertyMetadata(CantidadPropertyChanged));
+			  new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, CantidadPropertyChanged));
 
 		  private static void CantidadPropertyChanged(DependencyObject source, DependencyPropertyChangedEventArgs args)
 		  {
@@ -27,7 +27,7 @@ namespace ComplementosInterfaz
 				// base, such as an allowed empty value or a calculated selection, leaves the
 				// previous value.
 				if(double.TryParse(txtBox1.Text, out double cantidad))
-					 SetValue(CantidadProperty, cantidad);
+					 SetCurrentValue(CantidadProperty, cantidad);
 		  }
 	 }
 }
