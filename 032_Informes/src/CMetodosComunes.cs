@@ -184,6 +184,13 @@ internal partial class CMetodosComunes : IDisposable
         if (wnd.IsLoaded)
         {
             cbPonderacion.IsEnabled = ((CI)cbNormalizacion.SelectedItem).metodo > -2;
+            if (!cbPonderacion.IsEnabled)
+            {
+                foreach (CI ci in cbPonderacion.Items)
+                {
+                    if (ci.metodo == -2) { cbPonderacion.SelectedItem = ci; }
+                }
+            }
             ((IGenerar)wnd).GenerarCompleta();
         }
     }
