@@ -136,7 +136,7 @@ static class DS2_2_8_0DS2_3_0_0
 		if (dsnuevo.Tables.IndexOf("TRANSPORTADOR") != -1)
 			{
 			foreach (ConversionesDatosV2.AireV2300.DataSetAire.TRANSPORTADORRow fila in dsnuevo.TRANSPORTADOR.Rows)
-				{if (fila.idu_capacidad != -3) fila.capacidad_util = fila.capacidad_util * 100 / fila.capacidad;}
+				{if (fila.idu_capacidad_util != -3) fila.capacidad_util = fila.capacidad_util * 100 / fila.capacidad;}
 			}
 		dsnuevo.VERSION.Rows[0][0] = "2.3.0.0";
 		}
