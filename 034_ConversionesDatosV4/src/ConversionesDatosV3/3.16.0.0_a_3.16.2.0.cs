@@ -148,7 +148,10 @@ namespace ConversionesDatosV3
                                         baseeco = ecosencontrados.Values.First();
                                 }
                             }
-                            ECOINVENT_AGREGADO.Setid_ecoinvent_baseNull();
+                            if (baseeco != null)
+                                ECOINVENT_AGREGADO["id_ecoinvent_base"] = baseeco.Id;
+                            else
+                                ECOINVENT_AGREGADO.Setid_ecoinvent_baseNull();
                             //Convertir agregado en flujo elemental en entorno
                             DataSetAire.FLUJOELEMENTALRow fe = dsantiguo.FLUJOELEMENTAL.NewFLUJOELEMENTALRow();
                             // The new id is one more than the largest existing id, or 0 when the
