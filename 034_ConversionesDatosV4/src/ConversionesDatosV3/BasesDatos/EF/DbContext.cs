@@ -1,5 +1,6 @@
 using BasesDatos;
 using System.Linq.Expressions;
+using System.Text.RegularExpressions;
 using Ecoinvent = DataSetsBase3_17_3_2.Ecoinvent.Ecoinvent;
 using Categoria = DataSetsBase3_17_3_2.Ecoinvent.Categoria;
 using Ubicacion = DataSetsBase3_17_3_2.Ecoinvent.Ubicacion;
@@ -33,18 +34,14 @@ class DbConnInterceptor : DbConnectionInterceptor
     [DbFunction("like")]
     public static bool Like2(string match, string str)
     {
-        // Only a leading and a trailing % are treated as wildcards. Every % is removed before
-        // comparing, and "_" has no special meaning. "%abc" matches text ending in "abc", "abc%"
-        // matches text starting with it, and "%abc%" matches any text containing it.
-        var s = (match.StartsWith('%')) ?
-            str.Contains(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase) :
-            str.StartsWith(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
-
-        s &= (match.EndsWith('%')) ?
-            true :
-            str.EndsWith(match.Replace("%", null), StringComparison.CurrentCultureIgnoreCase);
-
-        return s;
+        // As in LIKE, '%' stands for any run of characters and '_' for one, anywhere in the
+        // pattern; a NULL value or pattern matches nothing.
+        if (match == null || str == null)
+        {
+            return false;
+        }
+        string patron = "^" + Regex.Escape(match).Replace("%", ".*").Replace("_", ".") + "$";
+        return Regex.IsMatch(str, patron, RegexOptions.IgnoreCase | RegexOptions.Singleline);
     }
 }
 /// <summary>
