@@ -12,6 +12,7 @@ internal class CConversiones : IDisposable
 {
     CSQLite bd = new();
     EF.CEcoinvent bdEco;
+    bool bdEcoCompleto;
     #region dispose
 
     private bool disposedValue;
@@ -64,9 +65,13 @@ internal class CConversiones : IDisposable
         }
         if (bdEco.EstaListo(vE, out _))
         {
-            // Find returns null for an unknown id, and reading Nombre then throws instead of
-            // returning false.
-            nombre = bdEco.CtxC[vE].Ecoinvent.Find(id_agregado).Nombre;
+            // Find returns null for an unknown id, and then false is returned.
+            var agregado = bdEco.CtxC[vE].Ecoinvent.Find(id_agregado);
+            if (agregado == null)
+            {
+                return false;
+            }
+            nombre = agregado.Nombre;
             return true;
         }
         return false;
@@ -131,13 +136,15 @@ internal class CConversiones : IDisposable
     {
         // Opening every listed version is required here, so if any one fails to open, the whole
         // load stops.
-        if (bdEco == null)
+        if (bdEco == null || !bdEcoCompleto)
         {
+            bdEco?.Dispose();
             bdEco = new EF.CEcoinvent();
             if (!bdEco.Iniciar())
             {
                 throw new Exception("CConversiones [126]: Ecoinvent not available");
             }
+            bdEcoCompleto = true;
         }
         uint[] versiones = ConversionesDatosV3.InternalGEnums.VersionEcoinvent.GetLista();
         for (int x = 0; x < versiones.Length; x++)
