@@ -375,7 +375,7 @@ namespace ConversionesDatosV3
                 v *= unidades.ConvertirSI(r.idu_cantidad, 1.0);
 
                 //calculamos el nuevo coste
-                double dCoste = v * GetValor(r, dsnuevo.RESIDUO.coste_cantidadColumn) *
+                double dCoste = v * GetValor(r, dsnuevo.RESIDUO.coste_cantidadColumn) /
                                 unidades.ConvertirSI(r.idu_coste_cantidad, 1.0);
 
                 if (!r.IsduracionNull())
@@ -384,7 +384,7 @@ namespace ConversionesDatosV3
                     // duration. Example: quantity 2 and duration 4 give 8.
                     v *= GetValor(r, dsnuevo.RESIDUO.duracionColumn);
                     v *= unidades.ConvertirSI(r.idu_duracion, 1.0);
-                    dCoste += v * GetValor(r, dsnuevo.RESIDUO.coste_duracionColumn) *
+                    dCoste += v * GetValor(r, dsnuevo.RESIDUO.coste_duracionColumn) /
                                     unidades.ConvertirSI(r.idu_coste_duracion, 1.0);
                 }
 
@@ -437,14 +437,14 @@ namespace ConversionesDatosV3
                 v *= unidades.ConvertirSI(r.idu_cantidad, 1.0);
 
                 //calculamos el nuevo coste
-                double dCoste = v * GetValor(r, dsnuevo.SERVICIO.coste_cantidadColumn) *
+                double dCoste = v * GetValor(r, dsnuevo.SERVICIO.coste_cantidadColumn) /
                                 unidades.ConvertirSI(r.idu_coste_cantidad, 1.0);
 
                 if (!r.IsduracionNull())
                 {
                     v *= GetValor(r, dsnuevo.SERVICIO.duracionColumn);
                     v *= unidades.ConvertirSI(r.idu_duracion, 1.0);
-                    dCoste += v * GetValor(r, dsnuevo.SERVICIO.coste_duracionColumn) *
+                    dCoste += v * GetValor(r, dsnuevo.SERVICIO.coste_duracionColumn) /
                                     unidades.ConvertirSI(r.idu_coste_duracion, 1.0);
                 }
 
@@ -502,7 +502,7 @@ namespace ConversionesDatosV3
 
                 if (!r.IsduracionNull())
                 {
-                    // The duration cost grows with quantity times duration, but here the cost unit
+                    // The duration cost grows with quantity times duration, and the cost unit
                     // factor divides the cost.
                     v *= GetValor(r, dsnuevo.USOTERRENO.duracionColumn);
                     v *= unidades.ConvertirSI(r.idu_duracion, 1.0);
