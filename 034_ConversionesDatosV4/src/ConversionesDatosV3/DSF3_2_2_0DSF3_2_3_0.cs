@@ -24,7 +24,7 @@ namespace ConversionesDatosV3
             {
                 foreach (DataRow dr in dsnuevo.Tables[tabla].Rows)
                 {
-                    if (dr["id_tipo"].ToString() == "5" && (-(int)dr["id_elemento"] & 15) == 1)//SERVICIO_UPR
+                    if (dr["id_tipo"].ToString() == "5" && (int)dr["id_elemento"] < 0 && (-(int)dr["id_elemento"] & 15) == 1)//SERVICIO_UPR
                     {
                         // Keeps the magnitude's bits above the low four, shifts them into place
                         // above bit 8 and sets the low byte to 17. For example, -33 gives
@@ -34,7 +34,7 @@ namespace ConversionesDatosV3
                         // column does not reject it.
                         dr["id_tipo"] = (short)11;
                     }
-                    else if (dr["id_tipo"].ToString() == "6" && (-(int)dr["id_elemento"] & 15) == 1)//USOTERRENO_UPR
+                    else if (dr["id_tipo"].ToString() == "6" && (int)dr["id_elemento"] < 0 && (-(int)dr["id_elemento"] & 15) == 1)//USOTERRENO_UPR
                     {
                         dr["id_elemento"] = -((-(int)dr["id_elemento"] >> 4) << 8 | 17); ;
                         dr["id_tipo"] = (short)10;
