@@ -185,12 +185,19 @@ namespace ConversionesDatosV4.AireV3_18_0_0.DataSetsBase
         }
 
         /// <summary>
-        /// Raises no events, so bound views keep showing the old items until another change
-        /// arrives.
+        /// Raises Count and Item[] property notifications and a Reset so bound views re-read the
+        /// collection.
         /// </summary>
         public void Limpiar()
         {
+            CheckReentrancy();
             dict.Clear();
+            if (PropertyChanged is not null)
+            {
+                PropertyChanged(this, EventArgsCache.CountPropertyChanged);
+                PropertyChanged(this, EventArgsCache.IndexerPropertyChanged);
+            }
+            OnCollectionChanged(EventArgsCache.ResetCollectionChanged);
         }
 
         //
