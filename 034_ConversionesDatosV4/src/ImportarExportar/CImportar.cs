@@ -303,6 +303,9 @@ namespace ImportarExportar
             }
 
             List<DatasetACV> entornos = new List<DatasetACV>();
+            VImportar? wnd = null;
+            SemaphoreSlim sem = new(0);
+            Thread? thread = null;
             try
             {
                 CImportarEntornos.PrecargarEntornos(datos, vDatos, vActual, entornos);
@@ -314,12 +317,10 @@ namespace ImportarExportar
                     throw new NotImplementedException();
                 }
 
-                VImportar? wnd = null;
                 // The progress window runs on its own STA thread with a dispatcher. The first
                 // Release tells this thread the window exists, and the second signals that the
                 // dispatcher has ended.
-                SemaphoreSlim sem = new(0);
-                Thread thread = new Thread(() =>
+                thread = new Thread(() =>
                 {
                     wnd = new VImportar();
                     wnd.Show();
@@ -336,6 +337,7 @@ namespace ImportarExportar
                 if (!CImportarFuentes.Importar(wnd, datosUsu, idAntiguoNuevo))
                 {
                     wnd.SafeClose(sem, thread);
+                    wnd = null;
                     throw new NotImplementedException();
                 }
 
@@ -347,6 +349,7 @@ namespace ImportarExportar
                 if (!CImportarAdjuntos.GuardarAdjuntos(entornos, adjArchivos, zip, ruta))
                 {
                     wnd.SafeClose(sem, thread);
+                    wnd = null;
                     throw new NotImplementedException();
                 }
 
@@ -354,6 +357,7 @@ namespace ImportarExportar
                 {
                     CImportarAdjuntos.Limpiar(adjArchivos);
                     wnd.SafeClose(sem, thread);
+                    wnd = null;
                     throw new NotImplementedException();
                 }
 
@@ -368,6 +372,7 @@ namespace ImportarExportar
                     CImportarAdjuntos.Limpiar(adjArchivos);
                     CImportarEntornos.Limpiar(entornos);
                     wnd.SafeClose(sem, thread);
+                    wnd = null;
                     throw new NotImplementedException();
                 }
 
@@ -381,6 +386,10 @@ namespace ImportarExportar
             }
             catch
             {
+                if (wnd != null && thread != null)
+                {
+                    wnd.SafeClose(sem, thread);
+                }
                 throw;
             }
             return true;
