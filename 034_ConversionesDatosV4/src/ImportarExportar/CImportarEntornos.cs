@@ -35,6 +35,7 @@ namespace ImportarExportar {
             // Añade los entornos a la base de datos, preguntando qué hacer si hay un nombre repetido.
             bool primerAvisoRepetidos = true;
             List<ushort> ignorados = [];
+            List<(ushort, ushort)> mezclados = [];
             foreach (DatasetACV r in entornos) {
                 bool mezclar = false;
                 bool demandaEnCurso = false;
@@ -65,7 +66,7 @@ namespace ImportarExportar {
                             // When merging, the imported id maps to the existing environment's id.
                             // The dataset is dropped before saving, but this entry still lets
                             // Reemplazar redirect subenvironments that point at it.
-                            mapa.Add((r.Entorno.Id, idEntActual.Value));
+                            mezclados.Add((r.Entorno.Id, idEntActual.Value));
                             break;
                         }
                     }
@@ -116,6 +117,7 @@ namespace ImportarExportar {
                 entornos.Remove(entornos.Find(x => x.Entorno.Id == ignorados[0]));
                 ignorados.RemoveAt(0);
             }
+            mapa.AddRange(mezclados);
             return true;
         }
 
@@ -324,9 +326,9 @@ namespace ImportarExportar {
 
             // Guarda en la base de datos los entornos importados
             if (!GuardarEnBD(entornos)) {
-                // The map and counters from the creation step are reused, so a failed save undoes
+                // The counters and the created entries of the map are reused, so a failed save undoes
                 // both the records and the quota.
-                Limpiar(limEtn, limCuadros, mapa);
+                Limpiar(limEtn, limCuadros, mapa.FindAll(m => entornos.Exists(e => e.Entorno.Id == m.Item2)));
                 return false;
             }
 
