@@ -95,8 +95,8 @@ namespace ImportarExportar
 
 				}).ContinueWith(p =>
 				{
-					// If Descomprimir throws, reading Result rethrows here on the UI thread.
-					if (p.Result)
+					// If Descomprimir throws, the faulted task closes the window as cancelled.
+					if (p.Status == TaskStatus.RanToCompletion && p.Result)
 						Terminar();
 					else
 						Cancelar();
