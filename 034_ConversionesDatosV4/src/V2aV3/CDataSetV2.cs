@@ -136,13 +136,13 @@ namespace V2aV3
                         dtMaterial = origen.Tables["MATERIAPRIMA"];
                         dtMaterial.PrimaryKey = new DataColumn[] { dtMaterial.Columns["id_materia_prima"] };
                     }
-                    // The loop runs when either table exists, yet it reads dtMaterial on every row
-                    // and dtTransp whenever id_tipo_transporte is not 0.
+                    // The loop runs when either table exists; each catalogue is read only when
+                    // it is present.
                     if (dtTransp != null || dtMaterial != null)
                     {
                         foreach (V2.DataSetAire.TRANSPORTADORRow row in ds.TRANSPORTADOR)
                         {
-                            DataRow r = dtMaterial.Rows.Find(row.id_materia_prima);
+                            DataRow r = dtMaterial != null ? dtMaterial.Rows.Find(row.id_materia_prima) : null;
                             if (row.idu_coste == 0)
                             {
                                 // id_tipo_transporte 0 takes its consumption price from the
@@ -150,14 +150,14 @@ namespace V2aV3
                                 // price and capacity from the transport catalogue.
                                 if (row.id_tipo_transporte == 0)
                                 {
-                                    if (row.idt_coste_consumo == 1)
+                                    if (row.idt_coste_consumo == 1 && dtMaterial != null)
                                     {
                                         row.idt_coste_consumo = 0;
                                         row.coste_consumo = (double)r["coste"];
                                         row.idu_coste_consumo = (short)(int)r["id_unidad_coste"];
                                     }
                                 }
-                                else
+                                else if (dtTransp != null)
                                 {
                                     DataRow rt = dtTransp.Rows.Find(row.id_tipo_transporte);
 
