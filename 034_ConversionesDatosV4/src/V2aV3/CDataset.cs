@@ -540,7 +540,7 @@ internal class CDataset
 					ParValor cantidad2 = new ParValor(dsa2, ds3, r2.cantidad, r2.idt_cantidad);
 					ParValor factGen = new ParValor(dsa2, ds3, r2.factor_proporcion, r2.idt_factor_proporcion);
 					ParValor uf = new ParValor(dsa2, ds3, r.cantidad_ua, r.idt_cantidad_ua);
-					ParValor coste = new ParValor(dsa2, ds3, r.coste, r.idt_coste);
+					ParValor coste = new ParValor(dsa2, ds3, r2.coste, r2.idt_coste);
 					ds3.MATERIAPRIMA.AddMATERIAPRIMARow(re, "", r2.descripcion, r2.id_materia_prima, r2.interno,
 						cantidad2.valor, cantidad2.idt, (short)r2.idu_cantidad,
 						uf.valor, uf.idt, (short)r.idu_cantidad_ua,
