@@ -522,7 +522,7 @@ namespace V2aV3
             wnd.SetTexto(CTraductor.st08);
             wnd.SetStatus();
 
-            if (mapaBiogenicas.Count > 0)
+            if (biogenicas.Count > 0)
             {
                 // New ids for the biogenic copies start one above the largest id_materia_prima.
                 // Example: if the largest id is 40, the copies get 41, 42 and so on, so they never
@@ -561,6 +561,7 @@ namespace V2aV3
                             // marker to pick IDCO2BIOG instead of IDCO2. Fase3_3 then drops the
                             // GWP_20 column, so the marker exists only inside Fase3_2.
                             r1["GWP_20"] = -10000d;
+                            r1["id_materia_prima"] = iIdMat;
                             origen.Tables["COMBUSTIBLE"].Rows.Add(r1);
                             // Each pair is {old material id, id of the biogenic copy}. Fase6 uses
                             // these pairs to redirect emissions that burned biomass to the copy.
@@ -844,14 +845,19 @@ namespace V2aV3
                 }
 
                 {
-                    // iMatPa ends one above the largest material id, or at 1 for an empty table.
-                    // The recycling CO2 fuel takes that id.
+                    // iMatPa ends one above the largest material id and biogenic copy id, or at 1
+                    // for an empty table. The recycling CO2 fuel takes that id.
                     int iMatPa = 1;
 
                     foreach (DataRow r in origen.Tables["MATERIAPRIMA"].Rows)
                     {
                         if ((int)r["id_materia_prima"] >= iMatPa)
                             iMatPa = (int)r["id_materia_prima"] + 1;
+                    }
+                    foreach (int[] map in mapaBiogenicas)
+                    {
+                        if (map[1] >= iMatPa)
+                            iMatPa = map[1] + 1;
                     }
 
                     {
@@ -1933,7 +1939,7 @@ namespace V2aV3
                 {
                     int iIdCO2 = -1;
 
-                    foreach (DataRow c in origen.Tables["MATERIAPRIMA"].Rows)
+                    foreach (DataRow c in origen.Tables["COMBUSTIBLE"].Rows)
                     {
                         if ((string)c["nombre"] == "CO2 para reciclado")
                         {
