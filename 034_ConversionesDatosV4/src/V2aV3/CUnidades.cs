@@ -145,6 +145,9 @@ namespace V2aV3
         //Convierte de SI a unidades de las listas despkegables
         public static double ConvertirSIaUnidad(int id_unidad, double valor)
         {
+            if (id_unidad <= 0)
+                return valor;
+
             DataSetUnidades.UNIDADRow uR = (DataSetUnidades.UNIDADRow)dsUnidades.UNIDAD.Rows.Find(id_unidad);
             short id_unidadSI = (short)id_unidad;
 
