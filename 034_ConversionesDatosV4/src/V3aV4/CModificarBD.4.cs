@@ -4,6 +4,7 @@ using DataSetsBase;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel.Design;
 using System.Text.Json;
 using ConversionesDatosV4.AireV3_18_0_0.GEnums;
@@ -53,7 +54,7 @@ namespace V3aV4
 
                 // Creo o añado la etiqueta
                 if (!string.IsNullOrEmpty(etn.ENTORNO[0].etiqueta1.Trim())) {
-                    AireV3_18_0_0.DataSetsBase.ACV.Etiqueta? etq1 = LstEtiquetas.Find(x => x.Nombre.ToLower() == etn.ENTORNO[0].etiqueta1.ToLower());
+                    AireV3_18_0_0.DataSetsBase.ACV.Etiqueta? etq1 = LstEtiquetas.Find(x => x.Nombre.ToLower() == etn.ENTORNO[0].etiqueta1.Trim().ToLower());
 
                     if(etq1 == null)
                     {
@@ -86,7 +87,7 @@ namespace V3aV4
                 // also reuse a label created just above.
                 if (!string.IsNullOrEmpty(etn.ENTORNO[0].etiqueta2.Trim()))
                 {
-                    AireV3_18_0_0.DataSetsBase.ACV.Etiqueta? etq2 = LstEtiquetas.Find(x => x.Nombre.ToLower() == etn.ENTORNO[0].etiqueta2.ToLower());
+                    AireV3_18_0_0.DataSetsBase.ACV.Etiqueta? etq2 = LstEtiquetas.Find(x => x.Nombre.ToLower() == etn.ENTORNO[0].etiqueta2.Trim().ToLower());
 
                     if (etq2 == null)
                     {
@@ -99,7 +100,7 @@ namespace V3aV4
                             EtiquetaNav = LstEtiquetas[^1]
                         });
                     }
-                    else
+                    else if (!dsACV.Entorno.EntornoACVEtiquetaFK.Any(x => x.IdEtiqueta == etq2.Id))
                     {
                         dsACV.Entorno.EntornoACVEtiquetaFK.Add(new AireV3_18_0_0.DataSetsBase.ACV.Entorno2Etiqueta()
                         {
