@@ -198,8 +198,8 @@ public partial class VHojaCalculo : Ventana
 
         /// <summary>
         /// Evaluates the formula with DataTable.Compute. A parse or evaluation failure sets Error
-        /// and leaves the total at 0. Results of other types, such as bool or long, also give 0 but
-        /// without Error.
+        /// and leaves the total at 0. Results of other types, such as bool, also give 0 but without
+        /// Error.
         /// </summary>
         private void ActualizarTotal()
         {
@@ -224,6 +224,11 @@ public partial class VHojaCalculo : Ventana
                 {
                     int resi = (int)res;
                     v = (double)resi;
+                }
+                else if (res is long)
+                {
+                    long resl = (long)res;
+                    v = (double)resl;
                 }
             }
             catch

@@ -209,13 +209,13 @@ namespace V3aV4
 						if (b) break;
 					}
 					DataTable dataTable = new();
-					// DataTable.Compute may return decimal, int or double depending on the
+					// DataTable.Compute may return decimal, int, long or double depending on the
 					// literals, which is why the result is normalised to double below.
 					var v = dataTable.Compute(formula, null);
 					double t;
 					if (v is Decimal) t = (double)(decimal)v;
 					else if (v is int) t = (int)v;
-					else t = (double)v;
+					else t = Convert.ToDouble(v, CultureInfo.InvariantCulture);
 					acv.Calculos.Añadir((ushort)dr.id, new()
 					{
 						IdEntorno = an.Id,
