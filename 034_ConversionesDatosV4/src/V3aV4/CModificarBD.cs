@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.Json;
 
@@ -170,7 +171,7 @@ namespace V3aV4
 
 
             //Recorremos todas las tablas de enlace actualizando los ids con las nuevas conversiones
-            foreach ((Tablas, string) tabla in tablasConvertir)
+            foreach ((Tablas, string) tabla in tablasConvertir.Append((Tablas.COMBUSTIBLE, "COMBUSTIBLE")))
                 foreach (DataSetFuentes.UPRRow drE in dsFuentes.Tables[tabla.Item2 + "_UPR"].Rows)
                 {
                     // A missing match leaves the value unchanged. This covers ids that were not
