@@ -459,10 +459,11 @@ namespace ComunesInformes.EcoinventProducto
 							{
 								CResultado res = new();
 								el3.GetImpactos(ref res, metodo);
-								// The total factor is not divided by the first quantity's unit,
-								// unlike the first- and third-scope parts; only the
-								// second-quantity division applies to all three.
+								// The total factor and the first- and third-scope parts are all
+								// divided by the first quantity's unit; the second-quantity
+								// division also applies to all three.
 								ff = res.Get()[System.Convert.ToInt32(metodo), 1];
+								ff /= GCUnidades.ConvertirSI(fl.IduCantidad, 1);
 								ffa1 = res.GetA1()[System.Convert.ToInt32(metodo), 1];
 								ffa1 /= GCUnidades.ConvertirSI(fl.IduCantidad, 1);
 								ffa3 = res.GetA3()[System.Convert.ToInt32(metodo), 1];
