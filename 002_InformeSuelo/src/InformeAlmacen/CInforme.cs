@@ -165,10 +165,9 @@ namespace InformeAlmacen
                                 string ud = "";
                                 if (Factor_Cantidad.Calcular(metodo, origen, flujoori, el_almacen, ref ud, ref entrada, ref cantidad) == false)
                                 {
-                                    // A failed quantity factor ends the whole load, not just this
-                                    // flow, so rows already added for earlier elements stay and
-                                    // the remaining elements get none.
-                                    return;
+                                    // A failed quantity factor skips only this flow; the
+                                    // remaining flows are still processed.
+                                    continue;
                                 }
 
                                 //Añadimos un flujo de resultado para la entrada de almacen

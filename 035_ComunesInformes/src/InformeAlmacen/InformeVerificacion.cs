@@ -388,10 +388,9 @@ namespace ComunesInformes.InformeAlmacen
                                     double valor = 0, valor1 = 0, valor3 = 0, T = 0, T1 = 0, T3 = 0, aCantidad = 0, aCantidadUP = 0; string aunidad = null, aTcantidad = null;
                                     if (!Factor_Cantidad.Calcular(metodo, origen, F, D, ref valor, ref valor1, ref valor3, ref T, ref T1, ref T3, ref aunidad, ref aCantidad, ref aTcantidad, ref aCantidadUP, ref unidadalt))
                                     {
-                                        // One failed calculation ends the whole load. Rows already
-                                        // added stay in the table, and the remaining inputs are
-                                        // never processed.
-                                        return;
+                                        // A failed calculation skips only this input; the
+                                        // remaining inputs are still processed.
+                                        continue;
                                     }
 
                                     // A stored-in-product input has need factor 0. Its emissions
