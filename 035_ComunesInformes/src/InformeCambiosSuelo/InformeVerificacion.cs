@@ -182,6 +182,8 @@ public class InformeVerificacion : IDisposable
                                 continue;
                             fuente = GCFuentes.SytaLia.GetDS.Datasets[element.IdSytaLia.Value];
                         }
+                        if (fuente == null)
+                            continue;
                         // The scope labels are stored on every row so the report can show the
                         // wording that fits the chosen standard.
                         ds.iCambioSuelo.AddiCambioSueloRow((int)element.IdElemento, Tipo, fuente.Nombre, element.Descripcion, element.Interno, str4, str1, upper1);
@@ -264,8 +266,8 @@ public class InformeVerificacion : IDisposable
                             }
                             else if (flujoDataset.IdSytaLia.HasValue)
                                 fuente = GCFuentes.SytaLia.GetDS.Datasets[flujoDataset.IdSytaLia.Value];
-                            // Unlike CargarDataset, a flow whose source cannot be resolved is
-                            // skipped here.
+                            // As in CargarDataset, a flow whose source cannot be resolved is
+                            // skipped.
                             if (fuente != null)
                             {
                                 string str3 = "";

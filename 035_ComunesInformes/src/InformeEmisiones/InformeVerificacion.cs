@@ -255,6 +255,9 @@ public class InformeVerificacion : IDisposable
 						else
 							continue;
 
+						if (fuente == null)
+							continue;
+
 						// The same elements and flows as in CargarCalculos are listed here, so the
 						// emission rows and the calculation rows match by IdElemento.
 						ds.iEmision.AddiEmisionRow((int)seccion.IdElemento, elem_type, seccion.Descripcion, fuente.Nombre, Conversions.ToString(Interaction.IIf(tipo.CombustionMetano, ResC.Cadena("Yes"), ResC.Cadena("No"))), seccion.Interno, t_elemento, t_a1, t_a3);
@@ -357,8 +360,8 @@ public class InformeVerificacion : IDisposable
 							fuente = GCFuentes.SytaLia.GetDS.Datasets[item.IdSytaLia.Value];
 
 						// A missing dataset or source leaves fuente null, and that flow gets no
-						// calculation rows. Its iEmision row may still have been written, because
-						// CargarDataset only skips flows that have neither id.
+						// calculation rows. CargarDataset skips it the same way, so it has no
+						// iEmision row either.
 						if (fuente == null)
 							continue;
 

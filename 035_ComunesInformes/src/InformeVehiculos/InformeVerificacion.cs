@@ -254,8 +254,6 @@ namespace ComunesInformes.InformeVehiculos
 							if (hijo.IdDataset.HasValue)
 							{
 								DataSetsBase.Fuentes.Dataset itemLocal = null;
-								// If the id is not found, itemLocal stays null and reading
-								// Item.Nombre below throws.
 								dsUsuario.Datasets.TryCogerValor(hijo.IdDataset.Value, out itemLocal);
 								Item = itemLocal;
 							}
@@ -269,6 +267,10 @@ namespace ComunesInformes.InformeVehiculos
 								// vehicle row.
 								continue;
 							}
+
+							// A missing dataset gets no vehicle row, as in CargarCalculos.
+							if (Item == null)
+								continue;
 
 							string nombre = Item.Nombre;
 
