@@ -200,6 +200,9 @@ namespace ComunesInformes.InformeResiduos
                                 else
                                     continue;
 
+                                if (dataset == null)
+                                    continue;
+
                                 ds.iResiduo.AddiResiduoRow((int)flujoDataset.IdElemento, tipo, dataset.Nombre, flujoDataset.Descripcion, flujoDataset.Interno, text2, titulo, titulo2);
                             }
                         }
