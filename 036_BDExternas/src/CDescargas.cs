@@ -152,7 +152,12 @@ public class CDescargas
 					$"https://downloads.example/licencias/bdexternas{version:x6}{REVISIONES[version]}.7z",
 					HttpCompletionOption.ResponseHeadersRead);
 				// Any other status is accepted on a first request; on a resume only 200 or 206 is
-				// accepted.
+				// accepted, and 416 means the partial file already holds the whole package.
+				if (inicio > 0 && response.StatusCode == HttpStatusCode.RequestedRangeNotSatisfiable)
+				{
+					tam = inicio;
+					break;
+				}
 				if (response.StatusCode != HttpStatusCode.OK && inicio > 0 && response.StatusCode != HttpStatusCode.PartialContent)
 					throw new Exception(response.ReasonPhrase);
 				using FileStream fileStream = new($".\\dbdata\\bde{version:x6}_new.7z.parcial", FileMode.Append, FileAccess.Write);
@@ -187,7 +192,7 @@ public class CDescargas
 				// the length check below decides what to do with the file.
 				if (iOE.Message.Contains("(416) Requested Range Not Satisfiable"))
 					break;
-				throw;
+				return false;
 			}
 			catch
 			{
