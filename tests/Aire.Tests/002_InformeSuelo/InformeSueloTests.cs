@@ -163,6 +163,56 @@ public class InformeSueloTests : BaseDatosLocalTest, IDisposable
     }
 
     /// <summary>
+    /// An ecoinvent process aggregated into another is left out of the ecoinvent land-use totals,
+    /// because its land use reaches them through the process that holds it. Each holds 3 kg of
+    /// aluminium, whose EF 3.1 land-use factor is 5: only the holder's row is listed, with 15.
+    /// </summary>
+    [Fact]
+    public void Ecoinvent_ElProcesoAgregadoNoSeSumaEnLosTotales()
+    {
+        using (var bd = new InternalFlujosElementales.BaseDatos.DBContext())
+        {
+            bd.Add(new InternalFlujosElementales.EF.EF31 { Id = ALUMINIO, UsoTerreno = 5m });
+            bd.SaveChanges();
+        }
+        // The EF 3.1 factors loaded as the constructor loads IPCC 2013's.
+        var ef31 = new InternalFlujosElementales.CFactoresEF31();
+        object cache = null!;
+        using (var bd = new InternalFlujosElementales.BaseDatos.DBContext())
+            bd.CargarFactores<InternalFlujosElementales.EF.EF31>(ref cache);
+        const BindingFlags privado = BindingFlags.NonPublic | BindingFlags.Instance;
+        Type factores = typeof(InternalFlujosElementales.IFactores);
+        factores.GetField("cacheFactores", privado)!.SetValue(ef31, cache);
+        var mapa = (object[])factores.GetField("MAPA_FACTORES", privado)!.GetValue(ef31)!;
+        var impactos = (byte[])factores.GetField("MAPA_IMPACTOS", privado)!.GetValue(ef31)!;
+        for (int i = 0; i < mapa.Length; i++)
+            mapa[i] = factores.GetMethod("GetPropiedadImpacto", privado)!.Invoke(ef31, [typeof(InternalFlujosElementales.EF.EF31), (TipoImpacto)impactos[i]])!;
+        ((InternalFlujosElementales.IFactores[])typeof(InternalFlujosElementales.CFactores)
+            .GetField("DATOS", privado)!.GetValue(Globales.FlujosElementales.GCFactores)!)[(int)Metodos.EF31] = ef31;
+
+        static FlujoElemental Aluminio(ushort elemento) => new()
+        {
+            IdElemento = elemento, IdFlujoElemental = ALUMINIO, Cantidad = 3, IduCantidad = KG, Asignacion = 100, CantidadUA = 1, IduCantidadUA = 0,
+        };
+        DatasetACV estudio = new()
+        {
+            Entorno = new Entorno(),
+            Elementos =
+            [
+                new Elemento { Id = 1, Tipo = TipoElemento.Ecoinvent, Nombre = "Proceso", FlujoElementalFK = [Aluminio(1)],
+                    FlujoEcoinventAgregadoFK = [new FlujoEcoinventAgregado { IdElemento = 1, IdElementoAgregado = 2 }] },
+                new Elemento { Id = 2, Tipo = TipoElemento.Ecoinvent, Nombre = "Agregado", FlujoElementalFK = [Aluminio(2)], FlujoEcoinventAgregadoFK = [] },
+            ],
+        };
+        var ds = new InformeEcoinvent.DataSetVerificacion();
+        typeof(InformeEcoinvent.CInforme).GetMethod("CargarCalculosTotales", BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, [Metodos.EF31, estudio, ds]);
+
+        var fila = Assert.Single(ds.EcoinventCalculos.Rows.Cast<DataRow>());
+        Assert.Equal(1, fila["id"]);
+        Assert.Equal(15, (double)fila["total"], 9);
+    }
+
+    /// <summary>
     /// The generic element's row gathers its sections and scales them by repetitions and
     /// allocation: (12 - 12) + 12 = 12, × 2 × 50 % = 12. Through the viewer, the main report's
     /// subreports are handed the builders' tables.
