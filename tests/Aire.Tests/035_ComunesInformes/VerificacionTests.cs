@@ -181,6 +181,26 @@ public class VerificacionTests : BaseDatosLocalTest, IDisposable
         Assert.Equal(Calculo(1).GetA3()[(int)IPCC, (int)TipoImpacto.clima], a3, 9);
     }
 
+    /// <summary>
+    /// A waste flow whose user dataset is gone (id 99) is left out of the report; the other
+    /// flows still load.
+    /// </summary>
+    [Fact]
+    public void Residuos_FlujoSinDatasetSeOmite()
+    {
+        foreach (Elemento el in dsa.Elementos)
+            el.FlujoDatasetFK!.First().Tipo = TipoSeccion.Residuo;
+        dsa.Elementos[1].FlujoDatasetFK!.First().IdDataset = 99;
+        using var residuos = new ComunesInformes.InformeResiduos.InformeVerificacion();
+
+        residuos.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        double total = 0, a1 = 0, a3 = 0;
+        residuos.GetTotales(7, "generico", ref total, ref a1, ref a3);
+        Assert.Equal(Calculo(0).Get()[(int)IPCC, (int)TipoImpacto.clima], total, 9);
+        Assert.Single((DataSetVerificacion.iResiduoDataTable)residuos.GetReportDataSource("DataSetVerificacion_iResiduo")!.Value);
+    }
+
     void IDisposable.Dispose()
     {
         Globales.Fuentes.Cerrar();
