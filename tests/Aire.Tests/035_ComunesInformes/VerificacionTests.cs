@@ -201,6 +201,24 @@ public class VerificacionTests : BaseDatosLocalTest, IDisposable
         Assert.Single((DataSetVerificacion.iResiduoDataTable)residuos.GetReportDataSource("DataSetVerificacion_iResiduo")!.Value);
     }
 
+    /// <summary>
+    /// The same for a fuel flow in the emissions section (the only one here: a listed fuel row
+    /// names its combustion through the translator, which needs WPF).
+    /// </summary>
+    [Fact]
+    public void Emisiones_FlujoSinDatasetSeOmite()
+    {
+        FlujoDataset flujo = dsa.Elementos[1].FlujoDatasetFK!.First();
+        flujo.Tipo = TipoSeccion.Combustible;
+        flujo.CombustibleFK = new Combustible();
+        flujo.IdDataset = 99;
+        using var emisiones = new ComunesInformes.InformeEmisiones.InformeVerificacion();
+
+        emisiones.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        Assert.Empty((DataSetVerificacion.iEmisionDataTable)emisiones.GetReportDataSource("DataSetVerificacion_Emision")!.Value);
+    }
+
     void IDisposable.Dispose()
     {
         Globales.Fuentes.Cerrar();
