@@ -57,6 +57,41 @@ public class FuentesEnMemoriaTests : BaseDatosLocalTest
         Assert.Equal(2, fantasmas.Count);
     }
 
+    /// <summary>
+    /// A personalised ELCD dataset is rated with the mean of its flows' ratings: 1, 2, 2, 2 is
+    /// 1.75 and 2, 2, 2, 2 is 2.
+    /// </summary>
+    [Fact]
+    public void ELCD_PersonalizarDaLaMediaDeLaCalidadDeSusFlujos()
+    {
+        // As RegenerarComposicionTests starts the sources: the bundled ELCD file is not made here.
+        try { Assert.False(Globales.Fuentes.Crear(null!, false, false)); } catch (FileNotFoundException) { }
+        var dsu = Globales.Fuentes.GCFuentes.Usuario.GetDatasetsYCategoriasSinRefresco();
+        try
+        {
+            Assert.True(global::PasarelaBD.CFuentes.IniciarCache(ref dsu));
+            Sql("INSERT INTO FLUJOELEMENTAL_ID (id) VALUES (10)");
+            Globales.FlujosElementales.GCFactores = new InternalFlujosElementales.CFactores();
+            var acero = new BDFuentes.BDEnMemoria.ELCD.Modelo.ELCD { Id = 1, Uuid = "u1", Categoria = "metal", Nombre = "Acero", Fuente = "ELCD", Seccion = TipoSeccion.MateriaPrima, IdUnidadPara = 33 };
+            var ds = new DatasetELCD
+            {
+                ELCDs = [acero],
+                ELCD_UPRs =
+                [
+                    new() { Id = 1, IdPadre = 1, Tipo = TipoFlujo.Elemental, IdCompuesto = 10, Cantidad = 1, IduCantidad = 33, Calidad = 1 | 2 << 3 | 2 << 6 | 2 << 12 },
+                    new() { Id = 2, IdPadre = 1, Tipo = TipoFlujo.Elemental, IdCompuesto = 10, Cantidad = 2, IduCantidad = 33, Calidad = 2 | 2 << 3 | 2 << 6 | 2 << 12 },
+                ],
+            };
+
+            Assert.Equal(1.875, ds.Personalizar(acero).Dqr, 9);
+        }
+        finally
+        {
+            Globales.FlujosElementales.GCFactores = null;
+            Globales.Fuentes.Cerrar();
+        }
+    }
+
     [Fact]
     public void ELCD_SinFicheroFallaYNoCreaUnaBaseVacia()
     {
