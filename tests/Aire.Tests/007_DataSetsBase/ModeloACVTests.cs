@@ -214,4 +214,22 @@ public class ModeloACVTests : IDisposable
         Assert.Equal(1.5m, agua.AguaAzul);
         Assert.Empty(copia.GetMetodo(Metodos.TRACI));
     }
+
+    /// <summary>
+    /// Setting a key the dictionary lacks adds it, and bound views are told of an Add.
+    /// </summary>
+    [Fact]
+    public void DiccionarioObservable_UnaClaveNuevaPorElIndizadorSeAvisaComoAñadida()
+    {
+        DiccionarioObservable<uint, string> dic = new();
+        dic.Añadir(1, "a");
+        List<System.Collections.Specialized.NotifyCollectionChangedEventArgs> avisos = [];
+        dic.CollectionChanged += (_, e) => avisos.Add(e);
+
+        dic[2] = "b";
+
+        var aviso = Assert.Single(avisos);
+        Assert.Equal(System.Collections.Specialized.NotifyCollectionChangedAction.Add, aviso.Action);
+        Assert.Equal(1, aviso.NewStartingIndex);
+    }
 }
