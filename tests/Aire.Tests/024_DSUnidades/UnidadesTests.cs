@@ -73,6 +73,17 @@ public class UnidadesTests
     }
 
     [Fact]
+    public void GetValorNormalizado_DejaLaUnidadDeUsuarioComoEsta()
+    {
+        // User units (ids above 99) are not in the catalogue and are never converted.
+        double valor = 3;
+        short id = 150;
+        Catalogo().GetValorNormalizado(ref valor, ref id);
+        Assert.Equal(150, id);
+        Assert.Equal(3, valor);
+    }
+
+    [Fact]
     public void GetTipoUnidad_DevuelveElTipoDeLaUnidad()
     {
         var u = Catalogo();
