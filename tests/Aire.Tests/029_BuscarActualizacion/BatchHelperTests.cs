@@ -40,6 +40,19 @@ public class BatchHelperTests
     }
 
     [Fact]
+    public void CBatchHelper_SeCierraAunqueElMonitorSeHayaCerrado()
+    {
+        var monitor = new NamedPipeClientStream(".", "AireBatchPipe", PipeDirection.In);
+        var conexion = monitor.ConnectAsync(10000);
+        var helper = new CBatchHelper();
+        conexion.Wait();
+        using (var lector = new StreamReader(monitor))
+            Assert.Equal("PING", lector.ReadLine());
+
+        helper.Dispose();
+    }
+
+    [Fact]
     public void CBatchHelper_FallaSinMonitor()
     {
         var ex = Assert.ThrowsAny<Exception>(() => new CBatchHelper());
