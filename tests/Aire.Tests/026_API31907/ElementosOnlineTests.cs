@@ -107,6 +107,24 @@ public class ElementosOnlineTests : ServidorOnlineTest
         Assert.Equal("Metales", Assert.Single(cache.Categorias).Value.Nombre);
     }
 
+    [MariaDbFact]
+    public void Categoria_RenombradaConSuMismoNombreSeConserva()
+    {
+        Dataset acero = Servidor.Post<Dataset>("CFuentesCrear1", "es", [(byte)TipoSeccion.MateriaPrima, (byte)TipoFuente.HuellaCarbono, "Acero"]);
+        using (var db = new DBContextCifradoOnline())
+        {
+            db.DatasetsCategorias.Add(new Categoria { Id = 1, Nombre = "Metales" });
+            db.DatasetsDSsCategorias.Add(new DatasetCategoria { IdDataset = acero.Id, IdCategoria = 1 });
+            db.SaveChanges();
+        }
+
+        Servidor.Put("CFuentesRenombrarCategoria", "es", ["Metales", "Metales"]);
+
+        DatasetsUsuario cache = Servidor.Get<DatasetsUsuario>("CFuentesIniciarCache", "es");
+        Assert.Equal("Metales", Assert.Single(cache.Categorias).Value.Nombre);
+        Assert.Equal(1, Assert.Single(cache.Datasets[acero.Id].DatasetCategorias_FK).IdCategoria);
+    }
+
     /// <summary>
     /// The shape of the server's SQLCargar answer, as the client reads it.
     /// </summary>
