@@ -86,6 +86,28 @@ public class AireOnlineTests : ServidorOnlineTest
     }
 
     [MariaDbFact]
+    public async Task Composicion_SeAvisaAOtroUsuarioConElIdDelDataset()
+    {
+        Dataset acero = Servidor.Post<Dataset>("CFuentesCrear1", "es", [(byte)TipoSeccion.MateriaPrima, (byte)TipoFuente.HuellaCarbono, "Acero"]);
+        // A second user of the server's domain ("1", as the dispatcher names it) connects after the dataset is made.
+        var sesiones = new API_3_19_0_7.Sync.Sesiones();
+        Assert.True(await sesiones.AñadirAsync("2", "1", "2"));
+        try
+        {
+            DatasetsUsuario factores = Servidor.Get<DatasetsUsuario>("CFactoresIniciarCache", "es");
+            factores.Flujos.Compuestos = [new DatasetCompuesto { IdDataset = acero.Id, Id = 5, IdCompuesto = 7725, Cantidad = 2, IduCantidad = 1 }];
+            factores.OnlineCambios.CompuestosYFactores = [acero.Id];
+            Servidor.Put("CFuentesGuardarComposicion", "es", [factores]);
+
+            Assert.Equal([acero.Id], sesiones.GetCambiosDatasets("1", 2)!.CompuestosYFactores);
+        }
+        finally
+        {
+            await sesiones.QuitarAsync("2");
+        }
+    }
+
+    [MariaDbFact]
     public void Usuario_ConClaveErroneaOYaConectadoNoRecibeId()
     {
         JsonElement mala = Servidor.Post<JsonElement>("CUsuarioConectar", "es", ["ana", "otra"]);
