@@ -108,6 +108,18 @@ public class AireOnlineTests : ServidorOnlineTest
     }
 
     [MariaDbFact]
+    public async Task Sesion_UnaConexionRepetidaNoDejaElDominioBloqueado()
+    {
+        // Connection "1" of domain "1" is the one Main.AsignarUsuario registered for user 1.
+        var sesiones = new API_3_19_0_7.Sync.Sesiones();
+        await Assert.ThrowsAsync<ArgumentException>(() => sesiones.AñadirAsync("1", "1", "2"));
+
+        Task<bool> conectado = sesiones.EstaConectadoAsync("1", 1);
+        Assert.Same(conectado, await Task.WhenAny(conectado, Task.Delay(5000)));
+        Assert.True(await conectado);
+    }
+
+    [MariaDbFact]
     public void Usuario_ConClaveErroneaOYaConectadoNoRecibeId()
     {
         JsonElement mala = Servidor.Post<JsonElement>("CUsuarioConectar", "es", ["ana", "otra"]);
