@@ -161,4 +161,23 @@ public class ImportarV2Tests
         // here: the part reaches the current model without its material.
         Assert.Equal("Pieza", Assert.Single(Assert.Single(entornos).Elementos).Nombre);
     }
+
+    [Fact]
+    public void Una_emision_de_biomasa_pasa_a_una_copia_del_combustible_con_CO2_biogenico()
+    {
+        using var est = new V2.DataSetAire();
+        est.ReadXml(new MemoryStream(Estudio()));
+        Fila(est.EMISION, ("id", 1), ("id_elemento", 1), ("tipo", "componente"), ("id_materia_prima", 1), ("combustion_biomasa", true),
+            ("consumo", 1d), ("idu_consumo_dividendo", (short)1), ("repeticiones", 1d), ("factor_proporcion", 100d));
+        using MemoryStream ms = new();
+        est.WriteXml(ms);
+        using DataSet origen = ArchivoV2(ms.ToArray());
+        var msj = new Mensajes();
+
+        new V2aV3.CImportar().HProcesar(msj, origen);
+
+        Assert.True(msj.Resultado, string.Join("\n", msj.Errores));
+        // The burnt material gets a fuel copy whose CO2 is the biogenic one (7713).
+        Assert.Contains(origen.Tables["COMBUSTIBLE_COMPUESTO"].Rows.Cast<DataRow>(), r => (int)r["id_compuesto"] == 7713);
+    }
 }
