@@ -180,4 +180,25 @@ public class ImportarV2Tests
         // The burnt material gets a fuel copy whose CO2 is the biogenic one (7713).
         Assert.Contains(origen.Tables["COMBUSTIBLE_COMPUESTO"].Rows.Cast<DataRow>(), r => (int)r["id_compuesto"] == 7713);
     }
+
+    [Fact]
+    public void Cada_material_de_una_pieza_guarda_su_propio_coste()
+    {
+        using var est = new V2.DataSetAire();
+        est.ReadXml(new MemoryStream(Estudio()));
+        est.COMPONENTE[0].coste = 4;
+        est.COMPONENTEMATERIA[0].coste = 3;
+        using MemoryStream ms = new();
+        est.WriteXml(ms);
+        using DataSet origen = ArchivoV2(ms.ToArray());
+        var msj = new Mensajes();
+
+        new V2aV3.CImportar().HProcesar(msj, origen);
+
+        Assert.True(msj.Resultado, string.Join("\n", msj.Errores));
+        using var ds3 = new V3222.DataSetAire();
+        using (MemoryStream leido = new((byte[])origen.Tables["ENTORNO"].Rows[0]["datos"]))
+            ds3.ReadXml(leido);
+        Assert.Equal(3d, (double)ds3.MATERIAPRIMA.Rows[0]["coste"]);
+    }
 }
