@@ -101,6 +101,27 @@ public class DS3PasosAntiguosTests
     }
 
     [Fact]
+    public void En_3_0_9_0_el_coste_por_cantidad_de_un_residuo_se_divide_por_la_unidad_del_coste()
+    {
+        var ds = new DS3031();
+        Version(ds, "3.0.3.1");
+        var el = ds.ELEMENTO.NewELEMENTORow();
+        el.id = 1;
+        ds.ELEMENTO.AddELEMENTORow(el);
+        var r = ds.RESIDUO.NewRESIDUORow();
+        // 2 t at 500 per t (unit 22), no duration, the whole amount for one functional unit.
+        (r.id_elemento, r.cantidad, r.idu_cantidad, r.coste_cantidad, r.idu_coste_cantidad) = (1, 2, 22, 500, 22);
+        (r.coste, r.asignacion, r.cantidad_ua, r.idu_cantidad_ua, r.descripcion) = (0, 100, 1, 0, "");
+        ds.RESIDUO.AddRESIDUORow(r);
+        ds = Releer<DS3031>(ds);
+        var nueva = new DS3090();
+
+        Assert.True(DS3_0_3_1DS3_0_9_0.ConvertirEntorno(null!, ref ds, ref nueva));
+
+        Assert.Equal(1000, nueva.RESIDUO[0].coste);
+    }
+
+    [Fact]
     public void En_3_0_9_0_un_vehiculo_de_la_base_sin_pasajeros_conocidos_detiene_la_conversion()
     {
         var ds = new DS3031();
