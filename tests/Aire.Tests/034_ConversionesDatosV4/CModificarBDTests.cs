@@ -71,4 +71,26 @@ public class CModificarBDTests
         Assert.Equal(dataset.Id, flujo.IdDataset);
         Assert.Equal(2.5, flujo.Cantidad);
     }
+
+    [Fact]
+    public void Un_combustible_de_usuario_renumerado_conserva_sus_flujos()
+    {
+        var fuentes = FuentesV3();
+        var cb = (V3aV4.DataSetFuentes.COMBUSTIBLEDataTable)fuentes.Tables["COMBUSTIBLE"]!;
+        var c = cb.NewCOMBUSTIBLERow();
+        (c.id, c.tipo, c.nombre, c.descripcion, c.fuente, c.categoria, c.idu_para, c.dqr) = (-17, 3, "Gasoil", "", "Usuario", "Combustibles", 33, 1);
+        cb.AddCOMBUSTIBLERow(c);
+        var upr = (V3aV4.DataSetFuentes.UPRDataTable)fuentes.Tables["COMBUSTIBLE_UPR"]!;
+        var u = upr.NewUPRRow();
+        (u.id, u.nueva, u.id_tipo, u.id_dataset, u.id_compuesto, u.cantidad, u.idu_cantidad, u.calidad) = (1, false, 0, -17, 7725, 3, 33, 0);
+        upr.AddUPRRow(u);
+        var v4 = new DataSetsBase.ModeloExportar();
+
+        new V3aV4.CModificarBD([Estudio()], fuentes, v4).Procesar();
+
+        var usu = (V318.DatasetsUsuario)v4.Datasets!;
+        var gasoil = usu.Datasets.Select(x => x.Value).Single(x => x.Nombre == "Gasoil");
+        var flujo = Assert.Single(usu.Flujos.UPRs);
+        Assert.Equal((gasoil.Id, 7725u, 3d), (flujo.IdPadre, flujo.IdCompuesto!.Value, flujo.Cantidad));
+    }
 }
