@@ -6,6 +6,7 @@ namespace Aire.Tests.ConversionesDatosV4Tests;
 /// <summary>
 /// The 3.1.4.2 -> 3.1.6.0 step of the version-3 sources: rows of dropped compounds go, renamed
 /// compounds take their new id, and in UPR tables only compound rows (id_tipo 0) are touched.
+/// The 3.2.2.0 -> 3.2.3.0 step re-encodes only negative service and land-use ids.
 /// </summary>
 public class DSFV3Tests
 {
@@ -28,5 +29,20 @@ public class DSFV3Tests
 
         Assert.Equal([3891, 5], comp.Rows.Cast<DataRow>().Select(r => (int)r["id_compuesto"]));
         Assert.Equal([(20536, 1), (950, 0)], upr.Rows.Cast<DataRow>().Select(r => ((int)r["id_elemento"], (int)(byte)r["id_tipo"])));
+    }
+
+    [Fact]
+    public void Las_fuentes_3_2_2_0_mueven_solo_los_servicios_de_id_negativo()
+    {
+        DataSet ds = new();
+        DataTable upr = ds.Tables.Add("SERVICIO_UPR");
+        upr.Columns.Add("id_elemento", typeof(int));
+        upr.Columns.Add("id_tipo", typeof(short));
+        upr.Rows.Add(-33, (short)5);
+        upr.Rows.Add(47, (short)5);
+
+        DSF3_2_2_0DSF3_2_3_0.ConvertirFuentes(ref ds);
+
+        Assert.Equal([(-529, 11), (47, 5)], upr.Rows.Cast<DataRow>().Select(r => ((int)r["id_elemento"], (int)(short)r["id_tipo"])));
     }
 }
