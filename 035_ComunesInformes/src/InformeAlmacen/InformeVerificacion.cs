@@ -201,7 +201,7 @@ namespace ComunesInformes.InformeAlmacen
             DatasetsUsuario DSUsuario = null;
             // Without a connection to the user's datasets, no storage rows are written.
             // CargarCalculos is also skipped, so both tables stay empty.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DSUsuario) != ResultadoBDOnline.Error)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DSUsuario) == ResultadoBDOnline.Error)
             {
                 return;
             }
@@ -335,7 +335,7 @@ namespace ComunesInformes.InformeAlmacen
             DatasetsUsuario DSUsuario = null;
             // Same guard as in CargarDataset. If the connection is lost here, the listing exists
             // but the calculations table stays empty.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out DSUsuario) != ResultadoBDOnline.Error)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out DSUsuario) == ResultadoBDOnline.Error)
             {
                 return;
             }

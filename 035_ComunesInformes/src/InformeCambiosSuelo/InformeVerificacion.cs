@@ -143,7 +143,7 @@ public class InformeVerificacion : IDisposable
         DatasetsUsuario pDatasets = null;
         // If the user's datasets cannot be fetched online, the report tables stay empty and no
         // error is raised.
-        if (GCFuentes.Usuario.GetDatasetsUsuario(out pDatasets) != GEnums.ResultadoBDOnline.Error)
+        if (GCFuentes.Usuario.GetDatasetsUsuario(out pDatasets) == GEnums.ResultadoBDOnline.Error)
             return;
         foreach (Elemento elemento in origen.Elementos)
         {
