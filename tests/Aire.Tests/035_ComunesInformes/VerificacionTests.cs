@@ -219,6 +219,26 @@ public class VerificacionTests : BaseDatosLocalTest, IDisposable
         Assert.Empty((DataSetVerificacion.iEmisionDataTable)emisiones.GetReportDataSource("DataSetVerificacion_Emision")!.Value);
     }
 
+    /// <summary>
+    /// The storage section lists its inputs and their calculations once the user's datasets are
+    /// read.
+    /// </summary>
+    [Fact]
+    public void Almacen_ConLosDatasetsLeidosSeListanSusEntradas()
+    {
+        foreach (Elemento el in dsa.Elementos)
+        {
+            el.FlujoDatasetFK!.First().Tipo = TipoSeccion.Almacen;
+            el.FlujoDatasetFK!.First().AlmacenFK = new Almacen();
+        }
+        using var almacen = new ComunesInformes.InformeAlmacen.InformeVerificacion();
+
+        almacen.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        Assert.Equal(2, ((DataTable)almacen.GetReportDataSource("DataSetVerificacion_Almacen").Value).Rows.Count);
+        Assert.NotEqual(0, ((DataTable)almacen.GetReportDataSource("DataSetVerificacion_AlmacenCalculos").Value).Rows.Count);
+    }
+
     void IDisposable.Dispose()
     {
         Globales.Fuentes.Cerrar();
