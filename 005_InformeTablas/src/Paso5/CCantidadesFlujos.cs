@@ -44,16 +44,23 @@ namespace InformeTablas.Paso5
 
             if (wnd.chk1por1.IsChecked.GetValueOrDefault())
             {
-                Task.Factory.StartNew(HIniciarFlujos1a1);
+                Task.Factory.StartNew(HIniciarFlujos1a1).ContinueWith(ErrorFlujos, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
             else
             {
-                Task.Factory.StartNew(HIniciarFlujos);
+                Task.Factory.StartNew(HIniciarFlujos).ContinueWith(ErrorFlujos, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
 
-            // The window stays disabled until FinFlujos or FinFlujos1a1 enables it again. If a
-            // worker throws before it can queue its Fin* method, the window is never re-enabled.
+            // The window stays disabled until FinFlujos, FinFlujos1a1 or ErrorFlujos enables it again.
             wnd.IsEnabled = false;
+        }
+
+        private void ErrorFlujos(Task t)
+        {
+            vcalc?.Close();
+            vcalc = null;
+            wnd.IsEnabled = true;
+            MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
         }
 
         /// <summary>
@@ -151,8 +158,9 @@ namespace InformeTablas.Paso5
 
             if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) == ResultadoBDOnline.Error)
             {
-                // If the user's datasets cannot be read, this path returns before queuing
-                // FinFlujos1a1, so the progress window stays open and the window stays disabled.
+                // If the user's datasets cannot be read, FinFlujos1a1 is queued with no rows, so
+                // the progress window closes and the window is enabled again.
+                Task.Factory.StartNew(FinFlujos1a1, CancellationToken.None, TaskCreationOptions.None, uiContext);
                 return;
             }
 

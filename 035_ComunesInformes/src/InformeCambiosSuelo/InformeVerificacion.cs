@@ -143,7 +143,7 @@ public class InformeVerificacion : IDisposable
         DatasetsUsuario pDatasets = null;
         // If the user's datasets cannot be fetched online, the report tables stay empty and no
         // error is raised.
-        if (GCFuentes.Usuario.GetDatasetsUsuario(out pDatasets) != GEnums.ResultadoBDOnline.Error)
+        if (GCFuentes.Usuario.GetDatasetsUsuario(out pDatasets) == GEnums.ResultadoBDOnline.Error)
             return;
         foreach (Elemento elemento in origen.Elementos)
         {
@@ -182,6 +182,8 @@ public class InformeVerificacion : IDisposable
                                 continue;
                             fuente = GCFuentes.SytaLia.GetDS.Datasets[element.IdSytaLia.Value];
                         }
+                        if (fuente == null)
+                            continue;
                         // The scope labels are stored on every row so the report can show the
                         // wording that fits the chosen standard.
                         ds.iCambioSuelo.AddiCambioSueloRow((int)element.IdElemento, Tipo, fuente.Nombre, element.Descripcion, element.Interno, str4, str1, upper1);
@@ -264,8 +266,8 @@ public class InformeVerificacion : IDisposable
                             }
                             else if (flujoDataset.IdSytaLia.HasValue)
                                 fuente = GCFuentes.SytaLia.GetDS.Datasets[flujoDataset.IdSytaLia.Value];
-                            // Unlike CargarDataset, a flow whose source cannot be resolved is
-                            // skipped here.
+                            // As in CargarDataset, a flow whose source cannot be resolved is
+                            // skipped.
                             if (fuente != null)
                             {
                                 string str3 = "";

@@ -181,6 +181,64 @@ public class VerificacionTests : BaseDatosLocalTest, IDisposable
         Assert.Equal(Calculo(1).GetA3()[(int)IPCC, (int)TipoImpacto.clima], a3, 9);
     }
 
+    /// <summary>
+    /// A waste flow whose user dataset is gone (id 99) is left out of the report; the other
+    /// flows still load.
+    /// </summary>
+    [Fact]
+    public void Residuos_FlujoSinDatasetSeOmite()
+    {
+        foreach (Elemento el in dsa.Elementos)
+            el.FlujoDatasetFK!.First().Tipo = TipoSeccion.Residuo;
+        dsa.Elementos[1].FlujoDatasetFK!.First().IdDataset = 99;
+        using var residuos = new ComunesInformes.InformeResiduos.InformeVerificacion();
+
+        residuos.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        double total = 0, a1 = 0, a3 = 0;
+        residuos.GetTotales(7, "generico", ref total, ref a1, ref a3);
+        Assert.Equal(Calculo(0).Get()[(int)IPCC, (int)TipoImpacto.clima], total, 9);
+        Assert.Single((DataSetVerificacion.iResiduoDataTable)residuos.GetReportDataSource("DataSetVerificacion_iResiduo")!.Value);
+    }
+
+    /// <summary>
+    /// The same for a fuel flow in the emissions section (the only one here: a listed fuel row
+    /// names its combustion through the translator, which needs WPF).
+    /// </summary>
+    [Fact]
+    public void Emisiones_FlujoSinDatasetSeOmite()
+    {
+        FlujoDataset flujo = dsa.Elementos[1].FlujoDatasetFK!.First();
+        flujo.Tipo = TipoSeccion.Combustible;
+        flujo.CombustibleFK = new Combustible();
+        flujo.IdDataset = 99;
+        using var emisiones = new ComunesInformes.InformeEmisiones.InformeVerificacion();
+
+        emisiones.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        Assert.Empty((DataSetVerificacion.iEmisionDataTable)emisiones.GetReportDataSource("DataSetVerificacion_Emision")!.Value);
+    }
+
+    /// <summary>
+    /// The storage section lists its inputs and their calculations once the user's datasets are
+    /// read.
+    /// </summary>
+    [Fact]
+    public void Almacen_ConLosDatasetsLeidosSeListanSusEntradas()
+    {
+        foreach (Elemento el in dsa.Elementos)
+        {
+            el.FlujoDatasetFK!.First().Tipo = TipoSeccion.Almacen;
+            el.FlujoDatasetFK!.First().AlmacenFK = new Almacen();
+        }
+        using var almacen = new ComunesInformes.InformeAlmacen.InformeVerificacion();
+
+        almacen.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        Assert.Equal(2, ((DataTable)almacen.GetReportDataSource("DataSetVerificacion_Almacen").Value).Rows.Count);
+        Assert.NotEqual(0, ((DataTable)almacen.GetReportDataSource("DataSetVerificacion_AlmacenCalculos").Value).Rows.Count);
+    }
+
     void IDisposable.Dispose()
     {
         Globales.Fuentes.Cerrar();
