@@ -158,7 +158,7 @@ namespace ConversionesDatosV3
                             // table is empty.
                             fe.id = 1 + (dsantiguo.FLUJOELEMENTAL.Max(x => (int?)x.id) ?? -1);
                             // The flow is linked to the element through the aggregate id.
-                            fe.id_elemento = (int)ECOINVENT.id_agregado;
+                            fe.id_elemento = ECOINVENT.id_agregado;
                             fe.nombre = "#" + CTraductor.Getsf32() + "#";
                             fe.descripcion = "";
                             // Every converted aggregate uses this same fixed flow id.

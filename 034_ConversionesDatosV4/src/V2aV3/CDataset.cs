@@ -411,7 +411,7 @@ internal class CDataset
 			V3.DataSetAire.ELEMENTORow re2 = ds3.ELEMENTO.AddELEMENTORow((byte)TipoElemento.Proceso, 0, 0, 0xFFDEC98A, "Ajuste ciclo de vida", "", ds3.ENTORNO_ETAPAS[1], "", 100, null, 1, null);
 			ParValor co2 = new ParValor(dsa2, ds3, r2.adicional_masa_co2e, r2.idt_adicional_masa_co2e);
 			ParValor uf = new ParValor(dsa2, ds3, r2.adicional_cantidad_ua, r2.idt_adicional_cantidad_ua);
-			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(re2, "CO2", "", IDCO2, r2.adicional_directa, co2.valor, co2.idt, (short)r2.idu_adicional_masa_co2e, uf.valor, uf.idt, (short)r2.idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
+			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(re2, "CO2", "", IDCO2, r2.adicional_directa, co2.valor, co2.idt, r2.idu_adicional_masa_co2e, uf.valor, uf.idt, (short)r2.idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
 		}
 
 		// periodo is stored as text and parsed with the current culture. A value written with
@@ -529,7 +529,7 @@ internal class CDataset
 							ParValor factGenAlmacen = new ParValor(dsa2, ds3, r2.factor_proporcion, r2.idt_factor_proporcion);
 							ParValor ufAlmacen = new ParValor(dsa2, ds3, r.cantidad_ua, r.idt_cantidad_ua);
 							V3.DataSetAire.ALMACENRow r4 = ds3.ALMACEN.AddALMACENRow(re, "", r2.descripcion, rred[1], r2.interno,
-								cantidad.valor, cantidad.idt, (short)r2.idu_cantidad, dctreduccion, null, 11, ufAlmacen.valor, ufAlmacen.idt, (short)r.idu_cantidad_ua, factGenAlmacen.valor, factGenAlmacen.idt, 0, (short)9, null, 14043);
+								cantidad.valor, cantidad.idt, r2.idu_cantidad, dctreduccion, null, 11, ufAlmacen.valor, ufAlmacen.idt, (short)r.idu_cantidad_ua, factGenAlmacen.valor, factGenAlmacen.idt, 0, (short)9, null, 14043);
 							// Component storage rows are marked true in ALMACEN_CLIMA. Residue and
 							// sink storage rows use false.
 							ds3.ALMACEN_CLIMA.AddALMACEN_CLIMARow(r4, true);
@@ -542,7 +542,7 @@ internal class CDataset
 					ParValor uf = new ParValor(dsa2, ds3, r.cantidad_ua, r.idt_cantidad_ua);
 					ParValor coste = new ParValor(dsa2, ds3, r2.coste, r2.idt_coste);
 					ds3.MATERIAPRIMA.AddMATERIAPRIMARow(re, "", r2.descripcion, r2.id_materia_prima, r2.interno,
-						cantidad2.valor, cantidad2.idt, (short)r2.idu_cantidad,
+						cantidad2.valor, cantidad2.idt, r2.idu_cantidad,
 						uf.valor, uf.idt, (short)r.idu_cantidad_ua,
 						factGen.valor, factGen.idt,
 						coste.valor, (short)9, coste.idt, 14043);
@@ -570,7 +570,7 @@ internal class CDataset
 
 					ParValor s = new ParValor(dsa2, ds3, ru.superficie, ru.idt_superficie);
 					ParValor uf = new ParValor(dsa2, ds3, r.cantidad_ua, r.idt_cantidad_ua);
-					ds3.USOTERRENO.AddUSOTERRENORow(re, "", "", ru.id_landusechange, ru.interno, s.valor, s.idt, (short)ru.idu_superficie, dias, null, (short)11, uf.valor, uf.idt, (short)r.idu_cantidad_ua, 100, null,
+					ds3.USOTERRENO.AddUSOTERRENORow(re, "", "", ru.id_landusechange, ru.interno, s.valor, s.idt, ru.idu_superficie, dias, null, (short)11, uf.valor, uf.idt, (short)r.idu_cantidad_ua, 100, null,
 						0, (short)9, null, 14043);
                 }
 			}
@@ -799,7 +799,7 @@ internal class CDataset
                 {
                     ParValor cantidad = new ParValor(dsa2, ds3, r.cantidad_retenido, r.idt_cantidad_retenido);
 					V3.DataSetAire.ALMACENRow r4 = ds3.ALMACEN.AddALMACENRow(re, "Retención de CO2", "", rred[1], r.retenido_interno,
-                        cantidad.valor, cantidad.idt, (short)r.idu_cantidad_retenido, r.años_retenido, null, 11,
+                        cantidad.valor, cantidad.idt, r.idu_cantidad_retenido, r.años_retenido, null, 11,
                         1, null, (short)-1, 100, null, 0, (short)9, null, 14043);
                     ds3.ALMACEN_CLIMA.AddALMACEN_CLIMARow(r4, false);
 					break;
@@ -925,7 +925,7 @@ internal class CDataset
                         coste.idt = null;
 					}
                     V3.DataSetAire.ALMACENRow r2 = ds3.ALMACEN.AddALMACENRow(re, CTraductor.st103, "", rsum[1], r.interno,
-						co2.valor, co2.idt, (short)r.idu_masa_co2e, 0, null, 0,
+						co2.valor, co2.idt, r.idu_masa_co2e, 0, null, 0,
 						uf.valor, uf.idt, (short)r.idu_cantidad_ua, 100, null, coste.valor, (short)9, coste.idt, 14043);
                     r2.SetduracionNull();
                     r2.Setidt_duracionNull();
@@ -1243,26 +1243,26 @@ internal class CDataset
         {
 			ParValor co2 = new ParValor(dsa2, ds3, adicional_masa_co2e, idt_adicional_masa_co2e);
 			ParValor uf = new ParValor(dsa2, ds3, adicional_cantidad_ua, idt_adicional_cantidad_ua);
-			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(er, "CO2", "", IDCO2, adicional_directa, co2.valor, co2.idt, (short)idu_adicional_masa_co2e, uf.valor, uf.idt, (short)idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
+			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(er, "CO2", "", IDCO2, adicional_directa, co2.valor, co2.idt, idu_adicional_masa_co2e, uf.valor, uf.idt, (short)idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
 		}
         // The water flows reuse the unit of the CO2 mass, because V2 keeps no separate water unit.
         if(agua_azul != 0 || idt_agua_azul != 0)
         {
 			ParValor aguaAzul = new ParValor(dsa2, ds3, agua_azul, idt_agua_azul);
 			ParValor uf = new ParValor(dsa2, ds3, adicional_cantidad_ua, idt_adicional_cantidad_ua);
-			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(er, "Agua azul", "", IDAGUAA, adicional_directa, aguaAzul.valor, aguaAzul.idt, (short)idu_adicional_masa_co2e, uf.valor, uf.idt, (short)idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
+			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(er, "Agua azul", "", IDAGUAA, adicional_directa, aguaAzul.valor, aguaAzul.idt, idu_adicional_masa_co2e, uf.valor, uf.idt, (short)idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
 		}
         if(agua_gris != 0 || idt_agua_gris != 0)
         {
 			ParValor aguaGris = new ParValor(dsa2, ds3, agua_gris, idt_agua_gris);
 			ParValor uf = new ParValor(dsa2, ds3, adicional_cantidad_ua, idt_adicional_cantidad_ua);
-			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(er, "Agua gris", "", IDAGUAG, adicional_directa, aguaGris.valor, aguaGris.idt, (short)idu_adicional_masa_co2e, uf.valor, uf.idt, (short)idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
+			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(er, "Agua gris", "", IDAGUAG, adicional_directa, aguaGris.valor, aguaGris.idt, idu_adicional_masa_co2e, uf.valor, uf.idt, (short)idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
 		}
         if(agua_verde != 0 || idt_agua_verde != 0)
         {
 			ParValor aguaVerde = new ParValor(dsa2, ds3, agua_verde, idt_agua_verde);
 			ParValor uf = new ParValor(dsa2, ds3, adicional_cantidad_ua, idt_adicional_cantidad_ua);
-			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(er, "Agua verde", "", IDAGUAV, adicional_directa, aguaVerde.valor, aguaVerde.idt, (short)idu_adicional_masa_co2e, uf.valor, uf.idt, (short)idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
+			ds3.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(er, "Agua verde", "", IDAGUAV, adicional_directa, aguaVerde.valor, aguaVerde.idt, idu_adicional_masa_co2e, uf.valor, uf.idt, (short)idu_adicional_cantidad_ua, 100, null, 0, (short)9, null, 14043);
 		}
         // Cost becomes its own flow, with zero quantity and unit 1, carrying only the cost.
         if(coste != 0 || idt_coste != 0)
@@ -1321,7 +1321,7 @@ internal class CDataset
 
                 ParValor superficie = new ParValor(dsa2, ds3, r.superficie, r.idt_superficie);
 
-                ds3.USOTERRENO.AddUSOTERRENORow(re, "", "", r.id_landusechange, r.interno, superficie.valor, superficie.idt, (short)r.idu_superficie, r.duracion, null, (short)r.idu_duracion,
+                ds3.USOTERRENO.AddUSOTERRENORow(re, "", "", r.id_landusechange, r.interno, superficie.valor, superficie.idt, r.idu_superficie, r.duracion, null, r.idu_duracion,
                     1, null, (short)-1, 100, null, 0, (short)9, null, 14043);
             }
         }
@@ -1385,8 +1385,8 @@ internal class CDataset
                 ParValor uf = new ParValor(dsa2, ds3, r.cantidad_ua, r.idt_cantidad_ua);
                 // The cost is passed as the folded plain value, with no sheet reference.
                 V3.DataSetAire.COMBUSTIBLERow r3 = ds3.COMBUSTIBLE.AddCOMBUSTIBLERow(re, "", r.descripcion,
-					r.id_materia_prima, r.interno, consumo.valor, consumo.idt, (short)r.idu_consumo_dividendo, (short)r.idu_consumo_divisor,
-                    duracion.valor, duracion.idt, (short)r.idu_duracion, uf.valor, uf.idt, (short)r.idu_cantidad_ua, factor_propor.valor, factor_propor.idt, r.coste, (short)9, null, 14043);
+					r.id_materia_prima, r.interno, consumo.valor, consumo.idt, r.idu_consumo_dividendo, r.idu_consumo_divisor,
+                    duracion.valor, duracion.idt, r.idu_duracion, uf.valor, uf.idt, (short)r.idu_cantidad_ua, factor_propor.valor, factor_propor.idt, r.coste, (short)9, null, 14043);
 
 				ds3.COMBUSTIBLE_CLIMA.AddCOMBUSTIBLE_CLIMARow(r3, r.combustion_metano);
 			}
@@ -1457,13 +1457,13 @@ internal class CDataset
                 return;
 
             if(r.IsNull("idt_" + campo))
-                valor = (double)((r[campo] is int) ? (int)r[campo] : (double)r[campo]);
+                valor = (r[campo] is int) ? (int)r[campo] : (double)r[campo];
             else
             {
                 // An idt of 0 means the field holds the value itself. Any other idt means the
                 // field holds a sheet id, which is cut to an int.
                 if((byte)r["idt_" + campo] == (byte)0)
-                    valor = (double)((r[campo] is int) ? (int)r[campo] : (double)r[campo]);
+                    valor = (r[campo] is int) ? (int)r[campo] : (double)r[campo];
                 else
                 {
 					idt = ds3.HOJACALCULOS.FindByid((int)((r[campo] is int) ? (int)r[campo] : (double)r[campo]));

@@ -156,7 +156,7 @@ namespace V3aV4
 					an.EtapaFK.Add(new()
 					{
 						IdEntorno = an.Id,
-						Id = (byte)dr.id,
+						Id = dr.id,
 						Nombre = dr.nombre,
 					});
 				}
@@ -310,7 +310,7 @@ namespace V3aV4
 					{
 						IdEntorno = an.Id,
 						IdElemento = (ushort)dr.id,
-						Calidad = (uint)dr.calidad,
+						Calidad = dr.calidad,
 					};
 				}
 
@@ -388,7 +388,7 @@ namespace V3aV4
 							Coste = dr.coste,
 							IduCoste = dr.idu_coste,
 							IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-							Calidad = (uint)dr.calidad,
+							Calidad = dr.calidad,
 							AlmacenFK = new() // ALMACEN
 							{
 								IdEntorno = an.Id,
@@ -436,7 +436,7 @@ namespace V3aV4
 							Coste = dr.coste,
 							IduCoste = dr.idu_coste,
 							IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-							Calidad = (uint)dr.calidad,
+							Calidad = dr.calidad,
 							CombustibleFK = new() // COMBUSTIBLE
 							{
 								IdEntorno = an.Id,
@@ -484,7 +484,7 @@ namespace V3aV4
 							Coste = dr.coste,
 							IduCoste = dr.idu_coste,
 							IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-							Calidad = (uint)dr.calidad,
+							Calidad = dr.calidad,
 							EnergiaFK = new() // ENERGÍA
 							{
 								IdEntorno = an.Id,
@@ -528,7 +528,7 @@ namespace V3aV4
 							Coste = dr.coste,
 							IduCoste = dr.idu_coste,
 							IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-							Calidad = (uint)dr.calidad,
+							Calidad = dr.calidad,
 						});
 					}
 				}
@@ -568,7 +568,7 @@ namespace V3aV4
 							Coste = dr.coste,
 							IduCoste = dr.idu_coste,
 							IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-							Calidad = (uint)dr.calidad,
+							Calidad = dr.calidad,
 						});
 					}
 				}
@@ -608,7 +608,7 @@ namespace V3aV4
 							Coste = dr.coste,
 							IduCoste = dr.idu_coste,
 							IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-							Calidad = (uint)dr.calidad,
+							Calidad = dr.calidad,
 						});
 					}
 				}
@@ -648,7 +648,7 @@ namespace V3aV4
 							Coste = dr.coste,
 							IduCoste = dr.idu_coste,
 							IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-							Calidad = (uint)dr.calidad,
+							Calidad = dr.calidad,
 						});
 					}
 				}
@@ -702,7 +702,7 @@ namespace V3aV4
 							Coste = dr.coste,
 							IduCoste = dr.idu_coste,
 							IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-							Calidad = (uint)dr.calidad,
+							Calidad = dr.calidad,
 							VehiculoFK = new() // VEHICULO
 							{
 								IdEntorno = an.Id,
@@ -744,7 +744,7 @@ namespace V3aV4
 						Coste = dr.coste,
 						IduCoste = dr.idu_coste,
 						IdtCoste = dr.Isidt_costeNull() ? null : (ushort)dr.idt_coste,
-						Calidad = (uint)dr.calidad,
+						Calidad = dr.calidad,
 					});
 				}
 

@@ -78,7 +78,7 @@ namespace V3aV4
         {
             //Recorremos todas las tablas borrando los registros nuevos USUARIO
             foreach (var tabla in tablas)
-                for (int i = (int)dsFuentes.Tables[tabla + "_UPR"].Rows.Count - 1; i >= 0; i--)
+                for (int i = dsFuentes.Tables[tabla + "_UPR"].Rows.Count - 1; i >= 0; i--)
                     if (((DataSetFuentes.UPRRow)dsFuentes.Tables[$"{tabla}_UPR"].Rows[i]).nueva)
                         dsFuentes.Tables[tabla + "_UPR"].Rows.RemoveAt(i);
 
