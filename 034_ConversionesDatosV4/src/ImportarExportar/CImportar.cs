@@ -155,20 +155,20 @@ namespace ImportarExportar
         /// </summary>
         static bool ImportarV3(DataSet datos, string vDatos, string vActual, string? ruta, Package? zip, ref ushort? idNuevo)
         {
-            if (V3aV4.CActualizar.Importar(datos, vDatos, Globales.Sesion.GCSesion.LicenciaConEcoinventEN15804(), ref idNuevo, out ModeloExportar magic))
+            if (V3aV4.CActualizar.Importar(datos, vDatos, Globales.Sesion.GCSesion.LicenciaConEcoinventEN15804(), ref idNuevo, out ModeloExportar modelo))
             {
                 // The V4 path expects Datasets and each ACV entry as JsonElement, the same shape
                 // it gets from deserializing a package, so they are re-serialized here.
-                magic.Datasets = JsonSerializer.SerializeToElement(magic.Datasets);
+                modelo.Datasets = JsonSerializer.SerializeToElement(modelo.Datasets);
 
-                if (magic.ACVs != null)
+                if (modelo.ACVs != null)
                 {
-                    for (int i = 0; i < magic.ACVs.Count; i++)
+                    for (int i = 0; i < modelo.ACVs.Count; i++)
                     {
-                        magic.ACVs[i] = JsonSerializer.SerializeToElement(magic.ACVs[i]);
+                        modelo.ACVs[i] = JsonSerializer.SerializeToElement(modelo.ACVs[i]);
                     }
                 }
-                return ImportarV4(magic, "3.18.0.0", vActual, ruta, zip, ref idNuevo);
+                return ImportarV4(modelo, "3.18.0.0", vActual, ruta, zip, ref idNuevo);
             }
             return false;
         }
@@ -212,10 +212,10 @@ namespace ImportarExportar
                     {
                         if (part.ContentType == "application/json")
                         {
-                            ModeloExportar? auxModelo;
+                            ModeloExportar? modelo;
                             try
                             {
-                                auxModelo = JsonSerializer.Deserialize<ModeloExportar>(part.GetStream());
+                                modelo = JsonSerializer.Deserialize<ModeloExportar>(part.GetStream());
                             }
                             catch
                             {
@@ -223,7 +223,7 @@ namespace ImportarExportar
                                 throw new NotImplementedException();
                             }
 
-                            return ImportarV4(auxModelo, vDatos, vActual, ruta, zip, ref idNuevo);
+                            return ImportarV4(modelo, vDatos, vActual, ruta, zip, ref idNuevo);
                         }
                         else if (part.ContentType == "text/xml")
                         {
@@ -272,9 +272,9 @@ namespace ImportarExportar
             // The /VERSION part holds four bytes, one per version number, most
             // significant first.
             versionPackage.GetStream().ReadExactly(version, 0, 4);
-            var aux2 = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText("versionaire.json"));
+            var configuracionVersionAire = JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText("versionaire.json"));
 
-            string[] aux = aux2["Version"].Split('.');
+            string[] aux = configuracionVersionAire["Version"].Split('.');
             var vAux = (uint.Parse(aux[0]) << 24) | (uint.Parse(aux[1]) << 16) | (uint.Parse(aux[2]) << 8) | uint.Parse(aux[3]);
             uint ver = (uint)(version[0] << 24) + (uint)(version[1] << 16) + (uint)(version[2] << 8) + version[3];
             if (ver > vAux)
@@ -282,7 +282,7 @@ namespace ImportarExportar
                 return false;
             }
 
-            vActual = aux2["Version"];
+            vActual = configuracionVersionAire["Version"];
             vDatos = string.Format("{0}.{1}.{2}.{3}", version[0], version[1], version[2], version[3]);
             return true;
         }
