@@ -27,9 +27,9 @@ namespace ImportarExportar{
         /// </summary>
         public static bool GetRutaDestino(Package zip, ref string ruta){
 			bool haveAdjuntos = false;
-            foreach(var parts in zip.GetParts()){
+            foreach(var part in zip.GetParts()){
 				// Attachment parts live under the /adjuntos, /externo and /interno part URIs.
-				if(parts.Uri.OriginalString.StartsWith("/adjuntos") || parts.Uri.OriginalString.StartsWith("/externo") || parts.Uri.OriginalString.StartsWith("/interno")){
+				if(part.Uri.OriginalString.StartsWith("/adjuntos") || part.Uri.OriginalString.StartsWith("/externo") || part.Uri.OriginalString.StartsWith("/interno")){
 					haveAdjuntos = true;
                     break;
 				}
@@ -75,14 +75,14 @@ namespace ImportarExportar{
 			bool red = false;
 
 			try{
-				string aux2 = System.IO.Directory.GetDirectoryRoot(ruta).ToLower();
-				foreach(var aux in System.IO.DriveInfo.GetDrives()) {
-					if(aux.DriveType == System.IO.DriveType.Network && aux.RootDirectory.FullName.ToLower() == aux2){
+				string raiz = System.IO.Directory.GetDirectoryRoot(ruta).ToLower();
+				foreach(var unidad in System.IO.DriveInfo.GetDrives()) {
+					if(unidad.DriveType == System.IO.DriveType.Network && unidad.RootDirectory.FullName.ToLower() == raiz){
 						using(ManagementObject mo = new ManagementObject()){ 
 							// The WMI key needs the drive without its backslash, so "z:\" becomes
 							// "z:".
-							mo.Path = new ManagementPath(@"Win32_LogicalDisk='" + aux2.Replace(@"\", "") + "'");
-							ruta = Convert.ToString(mo["ProviderName"]) + @"\" + ruta.Substring(aux2.Length); 
+							mo.Path = new ManagementPath(@"Win32_LogicalDisk='" + raiz.Replace(@"\", "") + "'");
+							ruta = Convert.ToString(mo["ProviderName"]) + @"\" + ruta.Substring(raiz.Length); 
 						}
 						red = true;
 						break;
@@ -104,9 +104,9 @@ namespace ImportarExportar{
 		}
 
 		public static bool GuardarAdjuntos(List<DatasetACV> entornos, List<string> archivos, Package zip, string rutaAdjuntos){
-			Window aux = new VPaquetes(entornos, archivos, zip, rutaAdjuntos);
-			aux.Owner = System.Windows.Application.Current.MainWindow;
-			return aux.ShowDialog().GetValueOrDefault();
+			Window wnd = new VPaquetes(entornos, archivos, zip, rutaAdjuntos);
+			wnd.Owner = System.Windows.Application.Current.MainWindow;
+			return wnd.ShowDialog().GetValueOrDefault();
         }
 		
 		/// <summary>
