@@ -147,10 +147,10 @@ namespace ImportarExportar
 				{
 					// uris, tams and archivos are matched by index and must have the same length.
 					Uri ruta = PackUriHelper.CreatePartUri(uris[i]);
-					PackagePart zipItem = zip.CreatePart(ruta, "application/octet-stream", CompressionOption.NotCompressed);
+					PackagePart part = zip.CreatePart(ruta, "application/octet-stream", CompressionOption.NotCompressed);
 					// A false result means cancel; stop and leave the parts already written in the
 					// package.
-					if (!Empaquetar(archivos[i], tams[i], ref zipItem))
+					if (!Empaquetar(archivos[i], tams[i], ref part))
 						break;
 				}
 			}
@@ -161,14 +161,14 @@ namespace ImportarExportar
 			}
 		}
 
-		private bool Empaquetar(FileInfo archivo, long tam, ref PackagePart zip)
+		private bool Empaquetar(FileInfo archivo, long tam, ref PackagePart part)
 		{
 			stIni.Report(new object[] { tam, ResC.CadenaV("sf388"), archivo.Name });
 
 			byte[] buffer = new byte[8192];
 			int bytesRead;
 			using FileStream tStream = new(archivo.FullName, FileMode.Open, FileAccess.Read);
-			using (var outStream = zip.GetStream())
+			using (var outStream = part.GetStream())
 			{
 				while ((bytesRead = tStream.Read(buffer, 0, buffer.Length)) > 0)
 				{
@@ -187,38 +187,38 @@ namespace ImportarExportar
 		/// </summary>
 		private bool DescomprimirAntiguo()
 		{
-			foreach (var item in zip.GetParts().Cast<ZipPackagePart>())
+			foreach (var part in zip.GetParts().Cast<ZipPackagePart>())
 			{
-				if (item.Uri.OriginalString.StartsWith("/interno/") || item.Uri.OriginalString.StartsWith("/externo/"))
+				if (part.Uri.OriginalString.StartsWith("/interno/") || part.Uri.OriginalString.StartsWith("/externo/"))
 				{
 					// Both prefixes are 9 characters long, so Substring(9) leaves the file name
 					// for either one.
-					string name = item.Uri.OriginalString.Substring(9);
+					string name = part.Uri.OriginalString.Substring(9);
 					_ = Path.GetExtension(name);
 					string nameWithoutExtension = Path.GetFileNameWithoutExtension(name);
 					// The file name is expected to be "dataset,table" and anything else throws;
 					// narrowing to ushort keeps only the low 16 bits.
 					ushort idDataset = (ushort)int.Parse(nameWithoutExtension.Split(',')[0]);
 					int idTabla = int.Parse(nameWithoutExtension.Split(',')[1]);
-					if (item.Uri.OriginalString.StartsWith("/interno/"))
+					if (part.Uri.OriginalString.StartsWith("/interno/"))
 						idTabla = -idTabla - 1;
 					ushort idItem = (ushort)idTabla;
-					if (item.Uri.OriginalString.StartsWith("/externo/") || item.Uri.OriginalString.StartsWith("/interno/"))
+					if (part.Uri.OriginalString.StartsWith("/externo/") || part.Uri.OriginalString.StartsWith("/interno/"))
 					{
-						foreach (var itemE in entornos!)
+						foreach (var acv in entornos!)
 						{
-							if (itemE.Entorno.Id == idDataset)
+							if (acv.Entorno.Id == idDataset)
 							{
 								bool fin = false;
-								if (itemE.Entorno.EntornoDocumentoAdjuntoFK is not null)
+								if (acv.Entorno.EntornoDocumentoAdjuntoFK is not null)
 								{
-									foreach (var item2 in itemE.Entorno.EntornoDocumentoAdjuntoFK)
+									foreach (var doc in acv.Entorno.EntornoDocumentoAdjuntoFK)
 									{
-										if (item2.Id == idItem)
+										if (doc.Id == idItem)
 										{
 											// One failed extraction undoes every file written so
 											// far in this pass.
-											if (!GetArchivo(archivosOK!, item2, item))
+											if (!GetArchivo(archivosOK!, doc, part))
 												goto fin; // para salir por completo de todos los for, si no hay que borrar
 											fin = true;
 											break;
@@ -229,15 +229,15 @@ namespace ImportarExportar
 									if (fin)
 										break;//si ya encontrado, salir
 								}
-								foreach (var item1 in itemE.Elementos)
+								foreach (var elemento in acv.Elementos)
 								{
-									if (item1.DocumentoAdjuntoFK is not null)
+									if (elemento.DocumentoAdjuntoFK is not null)
 									{
-										foreach (var item2 in item1.DocumentoAdjuntoFK)
+										foreach (var doc in elemento.DocumentoAdjuntoFK)
 										{
-											if (item2.Id == idItem)
+											if (doc.Id == idItem)
 											{
-												if (!GetArchivo(archivosOK!, item2, item))
+												if (!GetArchivo(archivosOK!, doc, part))
 													goto fin; // para salir por completo de todos los for, si no hay que borrar
 												fin = true;
 												break;
@@ -258,11 +258,11 @@ namespace ImportarExportar
 			}
 			return true;
 		fin: // un error al añadir archivo, borrar archivos creados y salir
-			foreach (var item in archivosOK!)
+			foreach (var archivo in archivosOK!)
 			{
 				try
 				{
-					File.Delete(item);
+					File.Delete(archivo);
 				}
 				catch
 				{ }
@@ -282,11 +282,11 @@ namespace ImportarExportar
 			// Collision names for attachments are tracked on their own, separate from the source
 			// files in archivosOK.
 			List<string> archivosOK2 = new();
-			foreach (var item in zip.GetParts().Cast<ZipPackagePart>())
+			foreach (var part in zip.GetParts().Cast<ZipPackagePart>())
 			{
-				if (item.Uri.OriginalString.StartsWith("/adjuntos/"))
+				if (part.Uri.OriginalString.StartsWith("/adjuntos/"))
 				{
-					string name = item.Uri.OriginalString.Substring(10);
+					string name = part.Uri.OriginalString.Substring(10);
 					_ = Path.GetExtension(name);
 					string nameWithoutExtension = Path.GetFileNameWithoutExtension(name);
 					ushort idEntorno = (ushort)int.Parse(nameWithoutExtension.Split(',')[0]);
@@ -295,20 +295,20 @@ namespace ImportarExportar
 					// marks an attachment that belongs to the dataset itself and not to one of its
 					// elements.
 					ushort idElemento = ushort.Parse(nameWithoutExtension.Split(',')[2]);
-					if (item.Uri.OriginalString.StartsWith("/adjuntos/"))
+					if (part.Uri.OriginalString.StartsWith("/adjuntos/"))
 					{
-						foreach (var itemE in entornos!)
+						foreach (var acv in entornos!)
 						{
-							if (itemE.Entorno.Id == idEntorno)
+							if (acv.Entorno.Id == idEntorno)
 							{
 								bool fin = false;
-								if (itemE.Entorno.EntornoDocumentoAdjuntoFK is not null)
+								if (acv.Entorno.EntornoDocumentoAdjuntoFK is not null)
 								{
-									foreach (var item2 in itemE.Entorno.EntornoDocumentoAdjuntoFK)
+									foreach (var doc in acv.Entorno.EntornoDocumentoAdjuntoFK)
 									{
-										if (item2.Id == idAdjunto && idElemento == ushort.MaxValue)
+										if (doc.Id == idAdjunto && idElemento == ushort.MaxValue)
 										{
-											if (!GetArchivo(archivosOK2, item2, item))
+											if (!GetArchivo(archivosOK2, doc, part))
 												goto fin; // para salir por completo de todos los for, si no hay que borrar
 											fin = true;
 											break;
@@ -317,15 +317,15 @@ namespace ImportarExportar
 									if (fin)
 										break;//si ya encontrado, salir
 								}
-								foreach (var item1 in itemE.Elementos)
+								foreach (var elemento in acv.Elementos)
 								{
-									if (item1.DocumentoAdjuntoFK is not null)
+									if (elemento.DocumentoAdjuntoFK is not null)
 									{
-										foreach (var item2 in item1.DocumentoAdjuntoFK)
+										foreach (var doc in elemento.DocumentoAdjuntoFK)
 										{
-											if (item2.Id == idAdjunto && item2.IdElemento == idElemento)
+											if (doc.Id == idAdjunto && doc.IdElemento == idElemento)
 											{
-												if (!GetArchivo(archivosOK2, item2, item))
+												if (!GetArchivo(archivosOK2, doc, part))
 													goto fin; // para salir por completo de todos los for, si no hay que borrar
 												fin = true;
 												break;
@@ -348,11 +348,11 @@ namespace ImportarExportar
 		// Only the attachments from this pass are deleted; source files already extracted stay on
 		// disk.
 		fin: // un error al añadir archivo, borrar archivos creados y salir
-			foreach (var item in archivosOK2)
+			foreach (var archivo in archivosOK2)
 			{
 				try
 				{
-					File.Delete(item);
+					File.Delete(archivo);
 				}
 				catch
 				{ }
@@ -392,12 +392,12 @@ namespace ImportarExportar
 		/// <summary>
 		/// Extraer el archivo comprimido. Devuelve false si se cancela o se produce un error. En caso de error o cancelación borra el archivo creado
 		/// </summary>
-		private bool Extraer(string archivo, PackagePart zip)
+		private bool Extraer(string archivo, PackagePart part)
 		{
 			long total;
 			try
 			{
-				using Stream inStream = zip.GetStream(FileMode.Open, FileAccess.Read);
+				using Stream inStream = part.GetStream(FileMode.Open, FileAccess.Read);
 				// Opens the part once just to size the progress bar before copying.
 				total = inStream.Length;
 			}
@@ -419,7 +419,7 @@ namespace ImportarExportar
 				{
 					try
 					{
-						using (Stream inStream = zip.GetStream(FileMode.Open, FileAccess.Read))
+						using (Stream inStream = part.GetStream(FileMode.Open, FileAccess.Read))
 						{
 							while ((bytesRead = inStream.Read(buffer, 0, buffer.Length)) > 0)
 							{
