@@ -12,8 +12,8 @@ using ConversionesDatosV3.InternalGEnums;
 namespace ConversionesDatosV3.BasesDatos.EF;
 class DbConnInterceptor : DbConnectionInterceptor
 {
-    private readonly bool cq;
-    public DbConnInterceptor(bool cifrado) { cq = cifrado; }
+    private readonly bool cifrado;
+    public DbConnInterceptor(bool cifrado) { this.cifrado = cifrado; }
 
     public override void ConnectionOpened(System.Data.Common.DbConnection connection, ConnectionEndEventData eventData)
     {
@@ -22,7 +22,7 @@ class DbConnInterceptor : DbConnectionInterceptor
 
         using (var cmd = connection.CreateCommand())
         {
-            cmd.CommandText = !cq ? "" : "PRAGMA cipher = 'sqlcipher'; PRAGMA legacy=4; PRAGMA key = '" + (CMotorBD.GetPassSQL() ?? "").Replace("'", "''") + "'; ";
+            cmd.CommandText = !cifrado ? "" : "PRAGMA cipher = 'sqlcipher'; PRAGMA legacy=4; PRAGMA key = '" + (CMotorBD.GetPassSQL() ?? "").Replace("'", "''") + "'; ";
             // No journal and no sync, because the inventory files are opened read-only.
             cmd.CommandText += "PRAGMA journal_mode=OFF; PRAGMA count_changes=OFF; PRAGMA synchronous=OFF;";
             cmd.ExecuteNonQuery();
