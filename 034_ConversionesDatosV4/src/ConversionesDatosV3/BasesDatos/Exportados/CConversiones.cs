@@ -52,7 +52,7 @@ internal class CConversiones : IDisposable
     {
         // 0x030800 packs the inventory version by byte, and the file name uses it as six hex
         // digits ("030800").
-        uint vE = 0x030800;
+        uint vE = ConversionesDatosV3.InternalGEnums.VersionEcoinvent._30800;
         // Only this version is opened here, not the whole list. EstaListo still fails if its
         // database file is absent, because Iniciar returns true without adding a context.
         if (bdEco == null)
@@ -149,17 +149,17 @@ internal class CConversiones : IDisposable
         uint[] versiones = ConversionesDatosV3.InternalGEnums.VersionEcoinvent.GetLista();
         for (int x = 0; x < versiones.Length; x++)
         {
-            uint vc2 = versiones[x];
+            uint version = versiones[x];
             // The ids are grouped by the version that GetVersion derives from each id. Each group
             // becomes one IN list, such as "5,9,12".
-            var cond = string.Join(',', ids.AsParallel().Where(x => ConversionesDatosV3.InternalGEnums.VersionEcoinvent.GetVersion(x) == vc2));
+            var cond = string.Join(',', ids.AsParallel().Where(x => ConversionesDatosV3.InternalGEnums.VersionEcoinvent.GetVersion(x) == version));
             if (!string.IsNullOrEmpty(cond))
             {
-                if (bdEco.EstaListo(vc2, out _))
+                if (bdEco.EstaListo(version, out _))
                 {
                     if (!string.IsNullOrEmpty(cond))
                     {
-                        foreach (DataSetsBase3_17_3_2.Ecoinvent.Ecoinvent e in bdEco.CtxC[vc2].Ecoinvent.FromSqlRaw($"SELECT * FROM ECOINVENT WHERE id IN ({cond})"))
+                        foreach (DataSetsBase3_17_3_2.Ecoinvent.Ecoinvent e in bdEco.CtxC[version].Ecoinvent.FromSqlRaw($"SELECT * FROM ECOINVENT WHERE id IN ({cond})"))
                         {
                             // Later rows overwrite existing cache entries with the same Id.
                             cache[e.Id] = e;
