@@ -20,38 +20,38 @@ namespace ConversionesDatosV3
             dsantiguo.ENTORNO.Columns.Remove(dsantiguo.ENTORNO.idu_periodoColumn);
 
             //Eliminar colores de elemento salvo en SImapro que se usan como interno
-            foreach (DataSetAire.ELEMENTORow ELEMENTO in dsantiguo.ELEMENTO)
+            foreach (DataSetAire.ELEMENTORow elemento in dsantiguo.ELEMENTO)
             {
                 // Types 4, 5 and 7 become type 1 but keep their existing color.
-                if (ELEMENTO.tipo == 4 /*Allocado*/ || ELEMENTO.tipo == 5 /*Consolidado*/ || ELEMENTO.tipo == 7 /*Elemental*/)
+                if (elemento.tipo == 4 /*Allocado*/ || elemento.tipo == 5 /*Consolidado*/ || elemento.tipo == 7 /*Elemental*/)
                 {
-                    ELEMENTO.tipo = 1; /*SImapro*/
+                    elemento.tipo = 1; /*SImapro*/
                     continue;
                 }
-                if (ELEMENTO.tipo == 2 /*Packaging*/)
+                if (elemento.tipo == 2 /*Packaging*/)
                 {
                     // Packaging items become type 1 with a fixed color, so they still look
                     // different from other type 1 items.
-                    ELEMENTO.color = 0xffc6dc9c;
-                    ELEMENTO.tipo = 1; /*SImapro*/
+                    elemento.color = 0xffc6dc9c;
+                    elemento.tipo = 1; /*SImapro*/
                 }
             }
 
             //Eliminar ecoinvent en agregados que no son SImapro
-            foreach (DataSetAire.ECOINVENTRow ECOINVENT in dsantiguo.ECOINVENT)
+            foreach (DataSetAire.ECOINVENTRow ecoinvent in dsantiguo.ECOINVENT)
             {
                 // Rows with no aggregate type are plain ecoinvent entries and are left alone.
-                if (!ECOINVENT.Isid_tipo_agregadoNull())
+                if (!ecoinvent.Isid_tipo_agregadoNull())
                 {
                     // Only types 2, 4, 5 and 7 are merged into 1. Any other aggregate type passes
                     // through unchanged.
-                    switch (ECOINVENT.id_tipo_agregado)
+                    switch (ecoinvent.id_tipo_agregado)
                     {
                         case 2 /*Packaging */:
                         case 4 /*Allocado*/:
                         case 5 /*Consolidado*/:
                         case 7 /*Elemental*/:
-                            ECOINVENT.id_tipo_agregado = 1; /*Simapro*/
+                            ecoinvent.id_tipo_agregado = 1; /*Simapro*/
                             break;
                     }
                 }

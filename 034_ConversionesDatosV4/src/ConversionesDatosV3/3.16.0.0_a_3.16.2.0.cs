@@ -26,35 +26,35 @@ namespace ConversionesDatosV3
             int id = 0;
             using (CConversiones dbconversiones = new CConversiones())
             {
-                foreach (DataSetAire.ECOINVENTRow ECOINVENT in dsantiguo.ECOINVENT)
+                foreach (DataSetAire.ECOINVENTRow ecoinvent in dsantiguo.ECOINVENT)
                 {
-                    if (!ECOINVENT.Isid_tipo_agregadoNull())
+                    if (!ecoinvent.Isid_tipo_agregadoNull())
                     {
                         // The array must follow the new table's column order. The zeros are
                         // placeholders that are overwritten below by the source value or by null.
-                        AireV3_16_2_0.DataSetAire.ECOINVENT_AGREGADORow ECOINVENT_AGREGADO = (AireV3_16_2_0.DataSetAire.ECOINVENT_AGREGADORow)dscosteecoinvent.Rows.Add(new object[]
+                        AireV3_16_2_0.DataSetAire.ECOINVENT_AGREGADORow agregado = (AireV3_16_2_0.DataSetAire.ECOINVENT_AGREGADORow)dscosteecoinvent.Rows.Add(new object[]
                         {
                             id,
-                            ECOINVENT.id_elemento,
-                            ECOINVENT.id_agregado,
+                            ecoinvent.id_elemento,
+                            ecoinvent.id_agregado,
                             0,
-                            ECOINVENT.interno,
-                            ECOINVENT.electricidad,
-                            ECOINVENT.cantidad,
+                            ecoinvent.interno,
+                            ecoinvent.electricidad,
+                            ecoinvent.cantidad,
                             0, // AÑADIDO EN idt_cantidad
-                            ECOINVENT.idu_cantidad,
+                            ecoinvent.idu_cantidad,
                             0, // idt_cantidad2
                             0, // cantidad2
                             0, // idu_cantidad2
-                            ECOINVENT.cantidad_ua,
+                            ecoinvent.cantidad_ua,
                             0, // idt_cantidad_ua
-                            ECOINVENT.idu_cantidad_ua,
-                            ECOINVENT.asignacion,
+                            ecoinvent.idu_cantidad_ua,
+                            ecoinvent.asignacion,
                             0, // idt_asignacion
-                            ECOINVENT.calidad
+                            ecoinvent.calidad
                         });
                         // Type 11 aggregates also become an elemental flow in the environment.
-                        if (ECOINVENT.id_tipo_agregado == 11)
+                        if (ecoinvent.id_tipo_agregado == 11)
                         {
                             Ecoinvent baseeco = null;
                             Dictionary<ulong, Ecoinvent> ecosencontrados = new Dictionary<ulong, Ecoinvent>();
@@ -63,10 +63,10 @@ namespace ConversionesDatosV3
                             {
                                 List<ulong> ecosacargar = new List<ulong>();
                                 foreach (DataSetAire.ECOINVENTRow br in dsantiguo.ECOINVENT)
-                                    if (br.id_elemento == ECOINVENT.id_elemento && ECOINVENT.Isid_tipo_agregadoNull())
+                                    if (br.id_elemento == ecoinvent.id_elemento && ecoinvent.Isid_tipo_agregadoNull())
                                     {
-                                        ecosacargar.Add((ulong)ECOINVENT.id_agregado);
-                                        ecosencontrados.Add((ulong)ECOINVENT.id_agregado, null);
+                                        ecosacargar.Add((ulong)ecoinvent.id_agregado);
+                                        ecosencontrados.Add((ulong)ecoinvent.id_agregado, null);
                                     }
                                 // The database is queried only when there is at least one id to
                                 // load.
@@ -79,10 +79,10 @@ namespace ConversionesDatosV3
                                     // error names the required ecoinvent version.
                                     if (vv.Value == null) //Si no se ha podido cargar el ecoinvent por alguna razón
                                     {
-                                        uint veo = InternalGEnums.VersionEcoinvent.GetVersion(vv.Key);
+                                        uint version = InternalGEnums.VersionEcoinvent.GetVersion(vv.Key);
                                         // The version packs major, minor and patch into bytes, so
                                         // 0x030901 prints as 3.9.1.
-                                        throw new Exception($"Ecoinvent {(veo >> 16) & 0xff}.{(veo >> 8) & 0xff}.{veo & 0xff} {CTraductor.GetEcoRequired()}");
+                                        throw new Exception($"Ecoinvent {(version >> 16) & 0xff}.{(version >> 8) & 0xff}.{version & 0xff} {CTraductor.GetEcoRequired()}");
                                     }
                                     // Counts the candidates per source, where 1 and 2 are named
                                     // sources and anything else counts toward nami.
@@ -149,67 +149,67 @@ namespace ConversionesDatosV3
                                 }
                             }
                             if (baseeco != null)
-                                ECOINVENT_AGREGADO["id_ecoinvent_base"] = baseeco.Id;
+                                agregado["id_ecoinvent_base"] = baseeco.Id;
                             else
-                                ECOINVENT_AGREGADO.Setid_ecoinvent_baseNull();
+                                agregado.Setid_ecoinvent_baseNull();
                             //Convertir agregado en flujo elemental en entorno
                             DataSetAire.FLUJOELEMENTALRow fe = dsantiguo.FLUJOELEMENTAL.NewFLUJOELEMENTALRow();
                             // The new id is one more than the largest existing id, or 0 when the
                             // table is empty.
                             fe.id = 1 + (dsantiguo.FLUJOELEMENTAL.Max(x => (int?)x.id) ?? -1);
                             // The flow is linked to the element through the aggregate id.
-                            fe.id_elemento = ECOINVENT.id_agregado;
+                            fe.id_elemento = ecoinvent.id_agregado;
                             fe.nombre = "#" + CTraductor.Getsf32() + "#";
                             fe.descripcion = "";
                             // Every converted aggregate uses this same fixed flow id.
                             fe.id_flujoelemental = 0x00100000;
-                            fe.interno = ECOINVENT.interno;
+                            fe.interno = ecoinvent.interno;
                             // The aggregate's cost becomes the flow quantity, along with its
                             // spreadsheet link and unit.
-                            fe.cantidad = ECOINVENT.coste;
-                            if (!ECOINVENT.Isidt_costeNull())
-                                fe.idt_cantidad = ECOINVENT.idt_coste;
-                            fe.idu_cantidad = ECOINVENT.idu_coste;
-                            fe.calidad = ECOINVENT.calidad;
+                            fe.cantidad = ecoinvent.coste;
+                            if (!ecoinvent.Isidt_costeNull())
+                                fe.idt_cantidad = ecoinvent.idt_coste;
+                            fe.idu_cantidad = ecoinvent.idu_coste;
+                            fe.calidad = ecoinvent.calidad;
                             dsantiguo.FLUJOELEMENTAL.AddFLUJOELEMENTALRow(fe);
                         }
                         else
                         {
-                            ECOINVENT_AGREGADO.Setid_ecoinvent_baseNull();   
+                            agregado.Setid_ecoinvent_baseNull();   
 
                         }
 
                         // Each optional field is copied as null or as its value, replacing the
                         // zero placeholder set above.
-                        if (ECOINVENT.Isidt_cantidadNull())
-                            ECOINVENT_AGREGADO.Setidt_cantidadNull();
+                        if (ecoinvent.Isidt_cantidadNull())
+                            agregado.Setidt_cantidadNull();
                         else
-                            ECOINVENT_AGREGADO.idt_cantidad = ECOINVENT.idt_cantidad;
+                            agregado.idt_cantidad = ecoinvent.idt_cantidad;
 
-                        if (ECOINVENT.Iscantidad2Null())
-                            ECOINVENT_AGREGADO.Setcantidad2Null();
+                        if (ecoinvent.Iscantidad2Null())
+                            agregado.Setcantidad2Null();
                         else
-                            ECOINVENT_AGREGADO.cantidad2 = ECOINVENT.cantidad2;
+                            agregado.cantidad2 = ecoinvent.cantidad2;
 
-                        if (ECOINVENT.Isidt_cantidad2Null())
-                            ECOINVENT_AGREGADO.Setidt_cantidad2Null();
+                        if (ecoinvent.Isidt_cantidad2Null())
+                            agregado.Setidt_cantidad2Null();
                         else
-                            ECOINVENT_AGREGADO.idt_cantidad2 = ECOINVENT.idt_cantidad2;
+                            agregado.idt_cantidad2 = ecoinvent.idt_cantidad2;
 
-                        if (ECOINVENT.Isidu_cantidad2Null())
-                            ECOINVENT_AGREGADO.Setidu_cantidad2Null();
+                        if (ecoinvent.Isidu_cantidad2Null())
+                            agregado.Setidu_cantidad2Null();
                         else
-                            ECOINVENT_AGREGADO.idu_cantidad2 = ECOINVENT.idu_cantidad2;
+                            agregado.idu_cantidad2 = ecoinvent.idu_cantidad2;
 
-                        if (ECOINVENT.Isidt_cantidad_uaNull())
-                            ECOINVENT_AGREGADO.Setidt_cantidad_uaNull();
+                        if (ecoinvent.Isidt_cantidad_uaNull())
+                            agregado.Setidt_cantidad_uaNull();
                         else
-                            ECOINVENT_AGREGADO.idt_cantidad_ua = ECOINVENT.idt_cantidad_ua;
+                            agregado.idt_cantidad_ua = ecoinvent.idt_cantidad_ua;
 
-                        if (ECOINVENT.Isidt_asignacionNull())
-                            ECOINVENT_AGREGADO.Setidt_asignacionNull();
+                        if (ecoinvent.Isidt_asignacionNull())
+                            agregado.Setidt_asignacionNull();
                         else
-                            ECOINVENT_AGREGADO.idt_asignacion = ECOINVENT.idt_asignacion;
+                            agregado.idt_asignacion = ecoinvent.idt_asignacion;
 
                         // Only copied rows advance the id, so the ids have no gaps.
                         ++id;
