@@ -21,17 +21,17 @@ namespace V2aV3
 
             // The English table is the default; the same four languages as CTraductor switch to
             // the Spanish table.
-            string strTemp = "ImportarExportar.V2aV3.Resources.unidades_en.dat";
-            string sCountry = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-            if (sCountry == "es" || sCountry == "ca" || sCountry == "eu" || sCountry == "gl")
+            string recurso = "ImportarExportar.V2aV3.Resources.unidades_en.dat";
+            string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            if (idioma == "es" || idioma == "ca" || idioma == "eu" || idioma == "gl")
             {
-                strTemp = "ImportarExportar.V2aV3.Resources.unidades_es.dat";
+                recurso = "ImportarExportar.V2aV3.Resources.unidades_es.dat";
             }
             try
             {
                 // A missing resource name makes the stream null, and ReadXml then throws, which
                 // lands in the catch and returns false.
-                dsUnidades.ReadXml(Assembly.GetExecutingAssembly().GetManifestResourceStream(strTemp));
+                dsUnidades.ReadXml(Assembly.GetExecutingAssembly().GetManifestResourceStream(recurso));
             }
             catch 
             {

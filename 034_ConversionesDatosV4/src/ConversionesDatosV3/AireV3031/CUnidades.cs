@@ -18,20 +18,20 @@ internal class CUnidades {
 	private const short UNIDADESPREDEFINIDAS = 99;
 
 	public bool Iniciar() {
-		String sRelacion;
-		string cultura = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+		String recurso;
+		string idioma = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
 		// Spanish, Catalan, Basque and Galician UIs get the Spanish table; every other culture
 		// falls back to English.
-		if (cultura == "es" || cultura == "ca" || cultura == "eu" || cultura == "gl") {
-			sRelacion = "Unidades.Resources.unidades_es.dat";
+		if (idioma == "es" || idioma == "ca" || idioma == "eu" || idioma == "gl") {
+			recurso = "Unidades.Resources.unidades_es.dat";
 		} else {
-			sRelacion = "Unidades.Resources.unidades_en.dat";
+			recurso = "Unidades.Resources.unidades_en.dat";
 		}
 
 		// Any read failure, including a missing resource stream, is reported as false instead of
 		// thrown.
 		try {
-			dsUnidades.ReadXml(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(sRelacion)!);
+			dsUnidades.ReadXml(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(recurso)!);
 		} catch {
 			return false;
 		}
