@@ -88,11 +88,11 @@ namespace V2aV3
             }
             if (origen.Tables.IndexOf("TIPOENERGIA") >= 0)
             {
-                DataTable dtProceso = origen.Tables["TIPOENERGIA"];
-                dtProceso.PrimaryKey = new DataColumn[] { dtProceso.Columns["id_tipo_energia"] };
+                DataTable dtEnergia = origen.Tables["TIPOENERGIA"];
+                dtEnergia.PrimaryKey = new DataColumn[] { dtEnergia.Columns["id_tipo_energia"] };
                 foreach (V2.DataSetAire.CONSUMOENERGIARow row in ds.CONSUMOENERGIA)
                 {
-                    DataRow r = dtProceso.Rows.Find(row.id_tipo_energia);
+                    DataRow r = dtEnergia.Rows.Find(row.id_tipo_energia);
                     // Same rule as EMISION: catalogue consumption and period prices are copied
                     // only for rows flagged 1 and still without a cost unit; rows with a unit are
                     // zeroed.
