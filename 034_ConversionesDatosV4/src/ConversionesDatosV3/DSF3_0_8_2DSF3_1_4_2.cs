@@ -20,14 +20,14 @@ namespace ConversionesDatosV3
 		{
 			// Each name is matched exactly by the table lookup in CambiarIds. The "_COMPUESTO"
 			// tables convert id_compuesto, and the "_UPR" tables convert id_elemento.
-			string[] array = new string[]
+			string[] tablas = new string[]
 			{
 				"ALMACEN_COMPUESTO", "ALMACEN_UPR", "COMBUSTIBLE_COMPUESTO", "COMBUSTIBLE_UPR", "ENERGIA_COMPUESTO", "ENERGIA_UPR", "MATERIAPRIMA_COMPUESTO", "MATERIAPRIMA_UPR", "RESIDUO_COMPUESTO", "RESIDUO_UPR",
 				"SERVICIO_COMPUESTO", "SERVICIO_UPR", "USOTERRENO_COMPUESTO", "USOTERRENO_UPR", "VEHICULO_COMPUESTO", "VEHICULO_UPR"
 			};
 			// Tables are independent of each other, so their order in the array does not affect
 			// the result.
-			foreach (string tabla in array)
+			foreach (string tabla in tablas)
 			{
 				ConversionesDatosV3.DSF3_0_8_2DSF3_1_4_2.CambiarIds(ref importado, tabla);
 			}
@@ -203,15 +203,15 @@ namespace ConversionesDatosV3
 				}
 				// The value is read once into a local variable. A non-int value, including DBNull,
 				// falls through and is left untouched, unlike in the first pass.
-				object obj = dataRow2[text2];
-				if (obj is int)
+				object valor = dataRow2[text2];
+				if (valor is int)
 				{
 					// This mapping is many-to-one in several places. For example, 131203 and
 					// 131207 both become 6863, 131847 and 131850 both become 39997, and 131368,
 					// 131784 and 131871 all become 23797. After conversion, the old identifier
 					// cannot be recovered from the new one. Gaps in the case list (such as 131081
 					// to 131083) are simply keys that keep their value.
-					switch ((int)obj)
+					switch ((int)valor)
 					{
 					case 131072:
 						dataRow2[text2] = 40830;
