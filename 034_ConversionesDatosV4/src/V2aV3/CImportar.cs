@@ -262,10 +262,10 @@ namespace V2aV3
                     writer.Write((byte[])r["datos"]);
                     writer.Flush();
                     stream.Seek(0, SeekOrigin.Begin);
-                    bool bBas = false;
+                    bool esV3 = false;
                     // The converter takes the stream by ref, so it may replace the stream. The
                     // finally block closes whichever stream the variable holds at that point.
-                    ConversionesDatosV2.CDeteccion.ConvertirEntorno(ref stream, ref bBas);
+                    ConversionesDatosV2.CDeteccion.ConvertirEntorno(ref stream, ref esV3);
 
                     ds.ReadXml(stream);
                 }
@@ -1710,8 +1710,8 @@ namespace V2aV3
                     writer.Write((byte[])r["datos"]);
                     writer.Flush();
                     stream.Seek(0, SeekOrigin.Begin);
-                    bool bBas = false;
-                    ConversionesDatosV2.CDeteccion.ConvertirEntorno(ref stream, ref bBas);
+                    bool esV3 = false;
+                    ConversionesDatosV2.CDeteccion.ConvertirEntorno(ref stream, ref esV3);
 
                     ds.ReadXml(stream);
                 }
@@ -1818,8 +1818,8 @@ namespace V2aV3
                     writer.Write((byte[])r["datos"]);
                     writer.Flush();
                     stream.Seek(0, SeekOrigin.Begin);
-                    bool bBas = false;
-                    ConversionesDatosV2.CDeteccion.ConvertirEntorno(ref stream, ref bBas);
+                    bool esV3 = false;
+                    ConversionesDatosV2.CDeteccion.ConvertirEntorno(ref stream, ref esV3);
 
                     ds.ReadXml(stream);
                 }
@@ -1948,15 +1948,15 @@ namespace V2aV3
                         }
                     }
 
-                    bool bAux;
+                    bool correcto;
                     CDataset dataset = new();
                     // The V2 study is rebuilt as a V3 DataSet with the sumidero and reduction maps
                     // applied. A false result aborts the whole conversion.
-                    bAux = CDataset.Procesar(ds, ref ds3, mapaSumideros, mapaReducciones, dtaTipoElim, iIdCO2);
+                    correcto = CDataset.Procesar(ds, ref ds3, mapaSumideros, mapaReducciones, dtaTipoElim, iIdCO2);
 
                     // On failure, both DataSets are released and false is returned. Studies
                     // already converted keep their new data.
-                    if (!bAux)
+                    if (!correcto)
                     {
                         ds3.Dispose();
                         ds.Dispose();
