@@ -13,7 +13,7 @@ namespace ConversionesDatosV3
 
             // Predecesor: v3.12.2.2
             // Sucesor: v3.13.0.0
-            List<string> subversiones = new List<string>
+            List<string> tablas = new List<string>
             {
                 "ALMACEN",
                 "COMBUSTIBLE",
@@ -27,9 +27,9 @@ namespace ConversionesDatosV3
             // Each category name is passed to CambiarTablas one at a time, in list order, and
             // every call modifies the same DataSet through the reference, so later calls see the
             // changes made by earlier ones.
-            foreach (string nombreSubversion in subversiones)
+            foreach (string tabla in tablas)
             {
-                CambiarTablas(ref importado, nombreSubversion);
+                CambiarTablas(ref importado, tabla);
             }
         }
 

@@ -10,10 +10,10 @@ namespace ConversionesDatosV3
     {
         static public void ConvertirFuentes(ref System.Data.DataSet importado)
         {
-            string[] categorias = { "ALMACEN", "COMBUSTIBLE", "ENERGIA", "MATERIAPRIMA", "RESIDUO", "SERVICIO", "USOTERRENO", "VEHICULO" };
-            foreach (var cat in categorias)
+            string[] tablas = { "ALMACEN", "COMBUSTIBLE", "ENERGIA", "MATERIAPRIMA", "RESIDUO", "SERVICIO", "USOTERRENO", "VEHICULO" };
+            foreach (var tabla in tablas)
             {
-                CambiarTablas(ref importado, cat);
+                CambiarTablas(ref importado, tabla);
             }
         }
 
