@@ -93,31 +93,31 @@ namespace ConversionesDatosV3
                     DataRow dr = dsnuevo.Tables[tabla].Rows[i];
                     if (dr["id_tipo"].ToString() == "0")
                     {
-                        bool Validado = false;
-                        if (!con.DSF3_13_0_0DSF3_14_0_0_FlujoElementalValido((long)dr["id_otros_sin_fk"], ref Validado))
+                        bool esvalido = false;
+                        if (!con.DSF3_13_0_0DSF3_14_0_0_FlujoElementalValido((long)dr["id_otros_sin_fk"], ref esvalido))
                         {
                             throw new Exception("[F85] 3.13 -> 3.14 Database read error");
                         }
                         // Elemental flows not found in the reference database are dropped.
-                        if (!Validado) dr.Delete();
+                        if (!esvalido) dr.Delete();
                     }
                     else if (dr["id_tipo"].ToString() == "9")
                     {
-                        bool Validado = false;
-                        if (!con.DSF3_13_0_0DSF3_14_0_0_EcoinventValido((long)dr["id_otros_sin_fk"], ref Validado))
+                        bool esvalido = false;
+                        if (!con.DSF3_13_0_0DSF3_14_0_0_EcoinventValido((long)dr["id_otros_sin_fk"], ref esvalido))
                         {
                             throw new Exception("[F97] 3.13 -> 3.14 Database read error");
                         }
-                        if (!Validado) dr.Delete();
+                        if (!esvalido) dr.Delete();
                     }
                     else if ((byte)dr["id_tipo"] > 9)
                     {
-                        bool Validado = false;
-                        if (!con.DSF3_13_0_0DSF3_14_0_0_FantasmaValido((long)dr["id_otros_sin_fk"], ref Validado))
+                        bool esvalido = false;
+                        if (!con.DSF3_13_0_0DSF3_14_0_0_FantasmaValido((long)dr["id_otros_sin_fk"], ref esvalido))
                         {
                             throw new Exception("[F109] 3.13 -> 3.14 Database read error");
                         }
-                        if (!Validado) dr.Delete();
+                        if (!esvalido) dr.Delete();
                     }
                 }
             }
@@ -160,16 +160,16 @@ namespace ConversionesDatosV3
                 {
                     DataRow dr = dsnuevo.Tables[tabla].Rows[i];
 
-                    bool Validado = false;
+                    bool esvalido = false;
                     // id_compuesto is stored as uint, so it is unboxed as uint before being passed
                     // on as int.
-                    if (!con.DSF3_13_0_0DSF3_14_0_0_FlujoElementalValido((int)(uint)dr["id_compuesto"], ref Validado))
+                    if (!con.DSF3_13_0_0DSF3_14_0_0_FlujoElementalValido((int)(uint)dr["id_compuesto"], ref esvalido))
                     {
                         throw new Exception("[F155] 3.13 -> 3.14 Database read error");
                     }
                     // Compounds the reference database does not recognise are deleted; the loop
                     // runs backwards for that reason.
-                    if (!Validado) dr.Delete();
+                    if (!esvalido) dr.Delete();
                 }
             }
         }
