@@ -11,10 +11,10 @@ namespace ConversionesDatosV3
         static public void ConvertirFuentes(ref System.Data.DataSet importado)
         {
             // Absent tables are skipped, so data sets lacking some categories convert as well.
-            string[] categorias = { "ALMACEN_COMPUESTO", "ALMACEN_UPR", "COMBUSTIBLE_COMPUESTO", "COMBUSTIBLE_UPR", "ENERGIA_COMPUESTO", "ENERGIA_UPR", "MATERIAPRIMA_COMPUESTO", "MATERIAPRIMA_UPR", "RESIDUO_COMPUESTO", "RESIDUO_UPR", "SERVICIO_COMPUESTO", "SERVICIO_UPR", "USOTERRENO_COMPUESTO", "USOTERRENO_UPR", "VEHICULO_COMPUESTO", "VEHICULO_UPR" };
-            foreach (var cat in categorias)
+            string[] tablas = { "ALMACEN_COMPUESTO", "ALMACEN_UPR", "COMBUSTIBLE_COMPUESTO", "COMBUSTIBLE_UPR", "ENERGIA_COMPUESTO", "ENERGIA_UPR", "MATERIAPRIMA_COMPUESTO", "MATERIAPRIMA_UPR", "RESIDUO_COMPUESTO", "RESIDUO_UPR", "SERVICIO_COMPUESTO", "SERVICIO_UPR", "USOTERRENO_COMPUESTO", "USOTERRENO_UPR", "VEHICULO_COMPUESTO", "VEHICULO_UPR" };
+            foreach (var tabla in tablas)
             {
-                CambiarIds(ref importado, cat);
+                CambiarIds(ref importado, tabla);
             }
         }
 

@@ -16,7 +16,7 @@ namespace ConversionesDatosV3
             // and one that is absent from the import is skipped silently. A name in this list
             // decides the column layout through its "_UPR" suffix, so a new table has to follow
             // the same naming for its id column to be found.
-            string[] tablass = { "ALMACEN_UPR",
+            string[] tablas = { "ALMACEN_UPR",
                     "ALMACEN_COMPUESTO",
                     "COMBUSTIBLE_UPR",
                     "COMBUSTIBLE_COMPUESTO",
@@ -33,14 +33,14 @@ namespace ConversionesDatosV3
                     "VEHICULO_UPR",
                      "VEHICULO_COMPUESTO"};
 
-            foreach (string tablaactual in tablass)
+            foreach (string tabla in tablas)
             {
                 // Renaming has to run before purging. BorrarIds then sees the new identifiers, so
                 // a row whose old id is remapped survives unless its new id is also on the purge
                 // list. If the order were swapped, rows would be judged by their old ids. A
                 // remapped id that appears on the purge list is removed in the same call.
-                CambiarIds(ref importado, tablaactual);
-                BorrarIds(ref importado, tablaactual);
+                CambiarIds(ref importado, tabla);
+                BorrarIds(ref importado, tabla);
             }
         }
 
