@@ -181,7 +181,7 @@ namespace V3aV4
 					string formula = cant[0].ToString(CultureInfo.InvariantCulture);
 					for (byte i = 0; i < 11; i++)
 					{
-						bool b = false;
+						bool fin = false;
 						switch (oper[i])
 						{
 							case 1:
@@ -203,26 +203,26 @@ namespace V3aV4
 							// Any operator code other than 1–4, including the 0 left in unread
 							// slots, ends the formula.
 							default:
-								b = true;
+								fin = true;
 								break;
 						}
-						if (b) break;
+						if (fin) break;
 					}
 					DataTable dataTable = new();
 					// DataTable.Compute may return decimal, int, long or double depending on the
 					// literals, which is why the result is normalised to double below.
-					var v = dataTable.Compute(formula, null);
-					double t;
-					if (v is Decimal) t = (double)(decimal)v;
-					else if (v is int) t = (int)v;
-					else t = Convert.ToDouble(v, CultureInfo.InvariantCulture);
+					var resultado = dataTable.Compute(formula, null);
+					double total;
+					if (resultado is Decimal) total = (double)(decimal)resultado;
+					else if (resultado is int) total = (int)resultado;
+					else total = Convert.ToDouble(resultado, CultureInfo.InvariantCulture);
 					acv.Calculos.Añadir((ushort)dr.id, new()
 					{
 						IdEntorno = an.Id,
 						Id = (ushort)dr.id,
 						Descripcion = dr.descripcion,
 						Formula = formula,
-						Total = t,
+						Total = total,
 					});
 				}
 
