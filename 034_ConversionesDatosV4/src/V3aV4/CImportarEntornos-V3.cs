@@ -94,7 +94,7 @@ namespace V3aV4
                 return;
             }
 
-            foreach (DataRow t in datos.Tables["ENTORNO"].Rows)
+            foreach (DataRow r in datos.Tables["ENTORNO"].Rows)
             {
                 using DataSetAire datosV3 = new();
                 MemoryStream ventorno = new();
@@ -102,7 +102,7 @@ namespace V3aV4
 
                 try
                 {
-                    escritor.Write((byte[])t["datos"]);
+                    escritor.Write((byte[])r["datos"]);
                     escritor.Flush();
                     // The writer leaves the stream position at the end. Rewinding it lets the
                     // conversion and ReadXml read from the first byte.
