@@ -48,39 +48,39 @@ namespace V3aV4
 			foreach (ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.DatasetACV acv in ctxV4.ACVs)
 			{
 				// 1 - CABECERA DEL ENTORNO
-				ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Entorno an = acv.Entorno;
+				ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Entorno entorno = acv.Entorno;
 				// Each DatasetACV must have a matching old environment loaded in entornos; if Find
 				// returns null, the dereferences below throw.
-				DataSetAire def = entornos.Find(x => x.ENTORNO[0].id == an.Id);
+				DataSetAire etn = entornos.Find(x => x.ENTORNO[0].id == entorno.Id);
 				// ENTORNO
-				an.Descripcion = def.ELEMENTO[0].descripcion;
+				entorno.Descripcion = etn.ELEMENTO[0].descripcion;
 				// Row 0 of ENTORNO and of ELEMENTO holds the environment header; the ELEMENTO loop
 				// further down skips that row for the same reason.
-				an.FechaModificacion = def.ENTORNO[0].fecha;
-				an.Autor = def.ENTORNO[0].autor;
-				an.Notas = def.ELEMENTO[0].notas;
-				an.EntornoDocumentoAdjuntoFK = [];
+				entorno.FechaModificacion = etn.ENTORNO[0].fecha;
+				entorno.Autor = etn.ENTORNO[0].autor;
+				entorno.Notas = etn.ELEMENTO[0].notas;
+				entorno.EntornoDocumentoAdjuntoFK = [];
 				// Documents with id_elemento 0 belong to the environment itself; the ones attached
 				// to elements are copied in the ELEMENTO loop.
-				foreach (DataSetAire.DOCUMENTOSADJUNTOSRow dr in def.DOCUMENTOSADJUNTOS.Where(x => x.id_elemento == 0))
+				foreach (DataSetAire.DOCUMENTOSADJUNTOSRow dr in etn.DOCUMENTOSADJUNTOS.Where(x => x.id_elemento == 0))
 				{
-					an.EntornoDocumentoAdjuntoFK.Add(new()
+					entorno.EntornoDocumentoAdjuntoFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Id = (ushort)dr.id,
 						Direccion = dr.direccion,
 					});
 				}
 
 				// UNIDADES
-				an.UnidadUsuarioFK = [];
-				foreach (DataSetAire.UNIDADUSUARIORow dr in def.UNIDADUSUARIO)
+				entorno.UnidadUsuarioFK = [];
+				foreach (DataSetAire.UNIDADUSUARIORow dr in etn.UNIDADUSUARIO)
 				{
 					// The id is narrowed to byte, so only ids 0–255 survive unchanged; a larger id
 					// wraps around.
-					an.UnidadUsuarioFK.Add(new()
+					entorno.UnidadUsuarioFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Id = (byte)dr.id,
 						Nombre = dr.nombre,
 						Descripcion = string.IsNullOrEmpty(dr.descripcion.Trim()) ? null : dr.descripcion.Trim()
@@ -88,13 +88,13 @@ namespace V3aV4
 				}
 
 				// EQUIVALENCIAS
-				an.EquivalenciaUnidadFK = [];
+				entorno.EquivalenciaUnidadFK = [];
 				// The first equivalence is always written as the base: quantity 1 with unit -1.
 				// Only the functional units are taken from row 0 of EQUIVALENCIAUNIDADES.
-				an.EquivalenciaUnidadFK.Add(new()
+				entorno.EquivalenciaUnidadFK.Add(new()
 				{
-					IdEntorno = an.Id,
-					UnidadesFuncionales = def.EQUIVALENCIAUNIDADES[0].unidades_funcionales,
+					IdEntorno = entorno.Id,
+					UnidadesFuncionales = etn.EQUIVALENCIAUNIDADES[0].unidades_funcionales,
 					Cantidad = 1,
 					IduCantidad = -1,
 					Descripcion = null,
@@ -104,9 +104,9 @@ namespace V3aV4
 				// SI unit and not by the stored unit. Two rows whose predefined units map to the
 				// same SI unit keep only the first row.
 				List<short> mec = [];
-				foreach (DataSetAire.EQUIVALENCIAUNIDADESRow dr in def.EQUIVALENCIAUNIDADES)
+				foreach (DataSetAire.EQUIVALENCIAUNIDADESRow dr in etn.EQUIVALENCIAUNIDADES)
 				{
-					if (dr == def.EQUIVALENCIAUNIDADES[0]) continue;
+					if (dr == etn.EQUIVALENCIAUNIDADES[0]) continue;
 					short vi = dr.idu_cantidad;
 					// Only predefined unit ids (up to UNIDADESPREDEFINIDAS) are mapped to their SI
 					// unit for this comparison. The value that gets stored is still the original
@@ -114,9 +114,9 @@ namespace V3aV4
 					if (vi <= GCUnidades.UNIDADESPREDEFINIDAS) vi = GCUnidades.GetIdUnidadSI(dr.idu_cantidad);
 					if (mec.Contains(vi)) continue;
 					mec.Add(vi);
-					an.EquivalenciaUnidadFK.Add(new()
+					entorno.EquivalenciaUnidadFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						UnidadesFuncionales = dr.unidades_funcionales,
 						Cantidad = dr.cantidad,
 						IduCantidad = dr.idu_cantidad,
@@ -125,7 +125,7 @@ namespace V3aV4
 				}
 
 				// DIBUJOS
-				foreach (DataSetAire.DIBUJOSRow dr in def.DIBUJOS)
+				foreach (DataSetAire.DIBUJOSRow dr in etn.DIBUJOS)
 				{
 					// A NaN size becomes -1 when the drawing has no background and 100 when it has
 					// one; a NaN position becomes 0. The source row itself is changed as well.
@@ -135,7 +135,7 @@ namespace V3aV4
 					if (double.IsNaN(dr.y)) dr.y = 0;
 					acv.Dibujos.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Id = (ushort)dr.id,
 						X = dr.x,
 						Y = dr.y,
@@ -150,19 +150,19 @@ namespace V3aV4
 				}
 
 				// ETAPAS
-				an.EtapaFK = [];
-				foreach (DataSetAire.ENTORNO_ETAPASRow dr in def.ENTORNO_ETAPAS)
+				entorno.EtapaFK = [];
+				foreach (DataSetAire.ENTORNO_ETAPASRow dr in etn.ENTORNO_ETAPAS)
 				{
-					an.EtapaFK.Add(new()
+					entorno.EtapaFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Id = dr.id,
 						Nombre = dr.nombre,
 					});
 				}
 
 				// FLUJOS CÁLCULOS
-				foreach (DataSetAire.HOJACALCULOSRow dr in def.HOJACALCULOS)
+				foreach (DataSetAire.HOJACALCULOSRow dr in etn.HOJACALCULOS)
 				{
 					// A sheet has up to 12 quantities joined by 11 operators. Reading stops at the
 					// first missing cell, so the unread slots stay at 0.
@@ -170,7 +170,7 @@ namespace V3aV4
 					byte[] oper = new byte[11];
 					for (byte i = 0; i < 12; i++)
 					{
-						DataSetAire.HOJACALCULOS_CELDARow cdr = def.HOJACALCULOS_CELDA.FindByid_calculoidx(dr.id, i);
+						DataSetAire.HOJACALCULOS_CELDARow cdr = etn.HOJACALCULOS_CELDA.FindByid_calculoidx(dr.id, i);
 						if (cdr == null) break;
 						cant[i] = cdr.cantidad;
 						if (i < 11) oper[i] = cdr.operador;
@@ -218,7 +218,7 @@ namespace V3aV4
 					else total = Convert.ToDouble(resultado, CultureInfo.InvariantCulture);
 					acv.Calculos.Añadir((ushort)dr.id, new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Id = (ushort)dr.id,
 						Descripcion = dr.descripcion,
 						Formula = formula,
@@ -227,24 +227,24 @@ namespace V3aV4
 				}
 
 				// NORMALIZACIÓN/PONDERACIÓN
-				an.NormalizacionFK = [];
-				foreach (DataSetAire.ENTORNO_NORMALIZACIONRow edr in def.ENTORNO_NORMALIZACION)
+				entorno.NormalizacionFK = [];
+				foreach (DataSetAire.ENTORNO_NORMALIZACIONRow edr in etn.ENTORNO_NORMALIZACION)
 				{
-					an.NormalizacionFK.Add(new()
+					entorno.NormalizacionFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Metodo = (GEnums.Metodos)edr.metodo,
 						Impacto = (GEnums.TipoImpacto)edr.impacto,
 						Cantidad = edr.cantidad,
 						IdtCantidad = edr.Isidt_cantidadNull() ? null : (ushort)edr.idt_cantidad,
 					});
 				}
-				an.PonderacionFK = [];
-				foreach (DataSetAire.ENTORNO_PONDERACIONRow edr in def.ENTORNO_PONDERACION)
+				entorno.PonderacionFK = [];
+				foreach (DataSetAire.ENTORNO_PONDERACIONRow edr in etn.ENTORNO_PONDERACION)
 				{
-					an.PonderacionFK.Add(new()
+					entorno.PonderacionFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Metodo = (GEnums.Metodos)edr.metodo,
 						Impacto = (GEnums.TipoImpacto)edr.impacto,
 						Cantidad = edr.cantidad,
@@ -257,14 +257,14 @@ namespace V3aV4
 				// dic holds the next flow id for each element. It starts at 1, and every dataset
 				// flow section below takes an id from it and then increments it, so ids run
 				// consecutively per element in section order.
-				foreach (DataSetAire.ELEMENTORow dr in def.ELEMENTO)
+				foreach (DataSetAire.ELEMENTORow dr in etn.ELEMENTO)
 				{
 					// Row 0 is the environment header and is not an element.
-					if (dr == def.ELEMENTO[0]) continue;
+					if (dr == etn.ELEMENTO[0]) continue;
 					dic.Add((ushort)dr.id, 1);
 					acv.Elementos.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Id = (ushort)dr.id,
 						Tipo = (GEnums.TipoElemento)dr.tipo,
 						X = dr.x,
@@ -285,14 +285,14 @@ namespace V3aV4
 						FlujoElementalFK = [],
 					});
 					// DOCUMENTOS ADJUNTOS
-					foreach (DataSetAire.DOCUMENTOSADJUNTOSRow ddr in def.DOCUMENTOSADJUNTOS.Where(x => x.id_elemento == dr.id))
+					foreach (DataSetAire.DOCUMENTOSADJUNTOSRow ddr in etn.DOCUMENTOSADJUNTOS.Where(x => x.id_elemento == dr.id))
 					{
 						// The element just added is the last one in the list, so its documents
 						// attach to ele[^1].
 						List<ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento> ele = acv.Elementos;
 						ele[^1].DocumentoAdjuntoFK.Add(new()
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id,
 							Id = (ushort)ddr.id,
 							Direccion = ddr.direccion,
@@ -301,30 +301,30 @@ namespace V3aV4
 				}
 
 				// COPRODUCTO
-				foreach (DataSetAire.COPRODUCTORow dr in def.COPRODUCTO)
+				foreach (DataSetAire.COPRODUCTORow dr in etn.COPRODUCTO)
 				{
 					// The element must already exist from the loop above; a coproduct for a header
 					// or unknown id throws on the null result.
 					acv.Elementos.Find(x => x.Id == (ushort)dr.id).CoproductoFK =
 					new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						IdElemento = (ushort)dr.id,
 						Calidad = dr.calidad,
 					};
 				}
 
 				// SUBENTORNO
-				foreach (DataSetAire.SUBENTORNORow dr in def.SUBENTORNO)
+				foreach (DataSetAire.SUBENTORNORow dr in etn.SUBENTORNO)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id);
 					// A sub-environment pointer is kept only when the target environment is also
 					// being converted and is not this same environment; otherwise it becomes null.
 					ushort? idat = !ctxV4.ACVs.Cast<ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.DatasetACV>().Any(x => x.Entorno.Id == dr.id_entorno_apuntado) ? null : (ushort)dr.id_entorno_apuntado;
-					idat = idat == null ? null : (dr.id_entorno_apuntado == an.Id) ? null : idat;
+					idat = idat == null ? null : (dr.id_entorno_apuntado == entorno.Id) ? null : idat;
 					ele.SubentornoFK = new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						IdElemento = (ushort)dr.id,
 						IdEntornoApuntado = idat,
 						Interno = dr.interno,
@@ -336,11 +336,11 @@ namespace V3aV4
 				}
 
 				// RELACION
-				foreach (DataSetAire.RELACIONRow dr in def.RELACION)
+				foreach (DataSetAire.RELACIONRow dr in etn.RELACION)
 				{
 					acv.Relaciones.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						Nombre = dr.nombre,
 						Descripcion = dr.descripcion,
 						IdOrigen = (ushort)dr.id_orig,
@@ -349,7 +349,7 @@ namespace V3aV4
 				}
 
 				// ALMACEN
-				foreach (DataSetAire.ALMACENRow dr in def.ALMACEN)
+				foreach (DataSetAire.ALMACENRow dr in etn.ALMACEN)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento);
 					// The new id is looked up first in conv and then in convFijos. Only one of
@@ -365,7 +365,7 @@ namespace V3aV4
 						dic[(ushort)dr.id_elemento]++;
 						ele.FlujoDatasetFK.Add(new() // FLUJO DATASET
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id_elemento,
 							Id = id,
 							Tipo = GEnums.TipoSeccion.Almacen,
@@ -391,17 +391,17 @@ namespace V3aV4
 							Calidad = dr.calidad,
 							AlmacenFK = new() // ALMACEN
 							{
-								IdEntorno = an.Id,
+								IdEntorno = entorno.Id,
 								IdElemento = (ushort)dr.id_elemento,
 								Id = id,
-								EnProducto = def.ALMACEN_CLIMA.FindByid(dr.id).en_producto,
+								EnProducto = etn.ALMACEN_CLIMA.FindByid(dr.id).en_producto,
 							}
 						});
 					}
 				}
 
 				// COMBUSTIBLE
-				foreach (DataSetAire.COMBUSTIBLERow dr in def.COMBUSTIBLE)
+				foreach (DataSetAire.COMBUSTIBLERow dr in etn.COMBUSTIBLE)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento);
 					uint? idn = conv.Find(x => x.Id == dr.id_combustible && x.Tabla == Tablas.COMBUSTIBLE)?.IdNuevo;
@@ -412,7 +412,7 @@ namespace V3aV4
 						dic[(ushort)dr.id_elemento]++;
 						ele.FlujoDatasetFK.Add(new() // FLUJO DATASET
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id_elemento,
 							Id = id,
 							Tipo = GEnums.TipoSeccion.Combustible,
@@ -439,17 +439,17 @@ namespace V3aV4
 							Calidad = dr.calidad,
 							CombustibleFK = new() // COMBUSTIBLE
 							{
-								IdEntorno = an.Id,
+								IdEntorno = entorno.Id,
 								IdElemento = (ushort)dr.id_elemento,
 								Id = id,
-								CombustionMetano = def.COMBUSTIBLE_CLIMA.FindByid(dr.id).combustion_metano,
+								CombustionMetano = etn.COMBUSTIBLE_CLIMA.FindByid(dr.id).combustion_metano,
 							}
 						});
 					}
 				}
 
 				// ENERGIA
-				foreach (DataSetAire.ENERGIARow dr in def.ENERGIA)
+				foreach (DataSetAire.ENERGIARow dr in etn.ENERGIA)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento);
 					uint? idn = conv.Find(x => x.Id == dr.id_energia && x.Tabla == Tablas.ENERGIA)?.IdNuevo;
@@ -460,7 +460,7 @@ namespace V3aV4
 						dic[(ushort)dr.id_elemento]++;
 						ele.FlujoDatasetFK.Add(new() // FLUJO DATASET
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id_elemento,
 							Id = id,
 							Tipo = GEnums.TipoSeccion.Energia,
@@ -487,7 +487,7 @@ namespace V3aV4
 							Calidad = dr.calidad,
 							EnergiaFK = new() // ENERGÍA
 							{
-								IdEntorno = an.Id,
+								IdEntorno = entorno.Id,
 								IdElemento = (ushort)dr.id_elemento,
 								Id = id,
 								Externo = dr.externo,
@@ -497,7 +497,7 @@ namespace V3aV4
 				}
 
 				// MATERIAPRIMA
-				foreach (DataSetAire.MATERIAPRIMARow dr in def.MATERIAPRIMA)
+				foreach (DataSetAire.MATERIAPRIMARow dr in etn.MATERIAPRIMA)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento);
 					uint? idn = conv.Find(x => x.Id == dr.id_materiaprima && x.Tabla == Tablas.MATERIAPRIMA)?.IdNuevo;
@@ -508,7 +508,7 @@ namespace V3aV4
 						dic[(ushort)dr.id_elemento]++;
 						ele.FlujoDatasetFK.Add(new() // FLUJO DATASET
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id_elemento,
 							Id = id,
 							Tipo = GEnums.TipoSeccion.MateriaPrima,
@@ -534,7 +534,7 @@ namespace V3aV4
 				}
 
 				// RESIDUO
-				foreach (DataSetAire.RESIDUORow dr in def.RESIDUO)
+				foreach (DataSetAire.RESIDUORow dr in etn.RESIDUO)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento);
 					uint? idn = conv.Find(x => x.Id == dr.id_residuo && x.Tabla == Tablas.RESIDUO)?.IdNuevo;
@@ -545,7 +545,7 @@ namespace V3aV4
 						dic[(ushort)dr.id_elemento]++;
 						ele.FlujoDatasetFK.Add(new() // FLUJO DATASET
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id_elemento,
 							Id = id,
 							Tipo = GEnums.TipoSeccion.Residuo,
@@ -574,7 +574,7 @@ namespace V3aV4
 				}
 
 				// SERVICIO
-				foreach (DataSetAire.SERVICIORow dr in def.SERVICIO)
+				foreach (DataSetAire.SERVICIORow dr in etn.SERVICIO)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento);
 					uint? idn = conv.Find(x => x.Id == dr.id_servicio && x.Tabla == Tablas.SERVICIO)?.IdNuevo;
@@ -585,7 +585,7 @@ namespace V3aV4
 						dic[(ushort)dr.id_elemento]++;
 						ele.FlujoDatasetFK.Add(new() // FLUJO DATASET
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id_elemento,
 							Id = id,
 							Tipo = GEnums.TipoSeccion.Servicio,
@@ -614,7 +614,7 @@ namespace V3aV4
 				}
 
 				// USOTERRENO
-				foreach (DataSetAire.USOTERRENORow dr in def.USOTERRENO)
+				foreach (DataSetAire.USOTERRENORow dr in etn.USOTERRENO)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento);
 					uint? idn = conv.Find(x => x.Id == dr.id_usoterreno && x.Tabla == Tablas.USOTERRENO)?.IdNuevo;
@@ -625,7 +625,7 @@ namespace V3aV4
 						dic[(ushort)dr.id_elemento]++;
 						ele.FlujoDatasetFK.Add(new() // FLUJO DATASET
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id_elemento,
 							Id = id,
 							Tipo = GEnums.TipoSeccion.UsoTerreno,
@@ -654,7 +654,7 @@ namespace V3aV4
 				}
 
 				// VEHICULO
-				foreach (DataSetAire.VEHICULORow dr in def.VEHICULO)
+				foreach (DataSetAire.VEHICULORow dr in etn.VEHICULO)
 				{
 					ConversionesDatosV4.AireV3_18_0_0.DataSetsBase.ACV.Elemento ele = acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento);
 					uint? idn;
@@ -678,7 +678,7 @@ namespace V3aV4
 						dic[(ushort)dr.id_elemento]++;
 						ele.FlujoDatasetFK.Add(new() // FLUJO DATASET
 						{
-							IdEntorno = an.Id,
+							IdEntorno = entorno.Id,
 							IdElemento = (ushort)dr.id_elemento,
 							Id = id,
 							Tipo = GEnums.TipoSeccion.Vehiculo,
@@ -705,7 +705,7 @@ namespace V3aV4
 							Calidad = dr.calidad,
 							VehiculoFK = new() // VEHICULO
 							{
-								IdEntorno = an.Id,
+								IdEntorno = entorno.Id,
 								IdElemento = (ushort)dr.id_elemento,
 								Id = id,
 								CantidadCombustible = dr.IscantidadNull() ? null : dr.cantidad, // Variable no reducible
@@ -720,13 +720,13 @@ namespace V3aV4
 				}
 
 				// FLUJOELEMENTAL
-				foreach (DataSetAire.FLUJOELEMENTALRow dr in def.FLUJOELEMENTAL)
+				foreach (DataSetAire.FLUJOELEMENTALRow dr in etn.FLUJOELEMENTAL)
 				{
 					// Elemental and ecoinvent flows keep their source ids and do not draw from
 					// dic.
 					acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento).FlujoElementalFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						IdElemento = (ushort)dr.id_elemento,
 						Id = (ushort)dr.id,
 						IdFlujoElemental = dr.id_flujoelemental,
@@ -749,11 +749,11 @@ namespace V3aV4
 				}
 
 				// ECOINVENT
-				foreach (DataSetAire.ECOINVENTRow dr in def.ECOINVENT)
+				foreach (DataSetAire.ECOINVENTRow dr in etn.ECOINVENT)
 				{
 					acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento).FlujoEcoinventFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						IdElemento = (ushort)dr.id_elemento,
 						Id = (ushort)dr.id,
 						IdEcoinvent = dr.id_ecoinvent,
@@ -780,11 +780,11 @@ namespace V3aV4
 				}
 
 				// ECOINVENT_AGREGADO
-				foreach (DataSetAire.ECOINVENT_AGREGADORow dr in def.ECOINVENT_AGREGADO)
+				foreach (DataSetAire.ECOINVENT_AGREGADORow dr in etn.ECOINVENT_AGREGADO)
 				{
 					acv.Elementos.Find(x => x.Id == (ushort)dr.id_elemento).FlujoEcoinventAgregadoFK.Add(new()
 					{
-						IdEntorno = an.Id,
+						IdEntorno = entorno.Id,
 						IdElemento = (ushort)dr.id_elemento,
 						Id = (ushort)dr.id,
 						IdElementoAgregado = (ushort)dr.id_elemento_agregado,
