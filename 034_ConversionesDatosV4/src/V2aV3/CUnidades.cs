@@ -193,11 +193,11 @@ namespace V2aV3
                 return (double)r[c.ColumnName];
             
             double id;
-            object i = r[c.ColumnName];
+            object clave = r[c.ColumnName];
             // A key stored as a double is truncated to int; for example 7.9 looks up row 7.
-            if (i is double) 
+            if (clave is double) 
             {
-                id = (double)i;
+                id = (double)clave;
             } 
             else 
             {
