@@ -14,10 +14,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Traductor;
-using HuellaNormalizada = Globales.Unidades;
+using static Globales.Unidades;
 using ManejoSesion = Globales.Sesion.GCSesion;
 using Msg = GMsj.MsgBox;
-using ValoresPredeterminados = Globales.FlujosElementales;
+using static Globales.FlujosElementales;
 
 namespace CicloVida {
 	/// <summary>
@@ -294,7 +294,7 @@ namespace CicloVida {
 		/// <param name="impacto">Impacto del método</param>
 		/// <returns>El valor normalizado con su unidad</returns>
 		public static string CalcularHuellaNormalizada(double valor, GEnums.Metodos metodo, GEnums.TipoImpacto impacto) {
-			return HuellaNormalizada.GCUnidades.GetNombreNormalizado(valor, ValoresPredeterminados.GCFactores.GetIdUnidad(metodo, impacto));
+			return GCUnidades.GetNombreNormalizado(valor, GCFactores.GetIdUnidad(metodo, impacto));
 		}
 
 		/// <summary>
