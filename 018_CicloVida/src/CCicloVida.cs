@@ -143,10 +143,10 @@ namespace CicloVida {
 					}
 				}
 
-				CRelacion relacion1 = CRelacion.CrearNueva(origen, destino, CallbackEventosElementos);
+				CRelacion nuevaRelacion = CRelacion.CrearNueva(origen, destino, CallbackEventosElementos);
 
-				if (relacion1 != null) {
-					relaciones.Add(relacion1);
+				if (nuevaRelacion != null) {
+					relaciones.Add(nuevaRelacion);
 					Dibujar();
 					evClipBoard.Invoke(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 				}
@@ -390,7 +390,7 @@ namespace CicloVida {
 			// The answer applies to every pasted element. It is passed to each element's own
 			// ClipboardPegar.
 			bool mantenerMAño = Msg.Ver(ResC.Cadena("Do you want to keep life cicle units[YES] or convert them to functional units[NO]?"), "Air.e", MessageBoxButton.YesNo, MessageBoxImage.Question) is System.Windows.MessageBoxResult.Yes;
-			System.Collections.Generic.List<BaseElementos.Elementos.CElemento> ok = new System.Collections.Generic.List<BaseElementos.Elementos.CElemento>();
+			System.Collections.Generic.List<BaseElementos.Elementos.CElemento> pegados = new System.Collections.Generic.List<BaseElementos.Elementos.CElemento>();
 			// With a zero position, the copies keep their original coordinates, shifted 51 to the
 			// right. Otherwise the copied set is moved so its top-left corner lands on the
 			// position. For example, copies at (200,150) and (300,180) pasted at (50,40) end up at
@@ -419,48 +419,48 @@ namespace CicloVida {
 			foreach (var elemento in origen.clipboardCopiado) {
 				elemento.DesSeleccionar();
 				if (!AñadirElemento(elemento.GetDatosBase().Tipo, new Point(elemento.GetDatosBase().X - xr + pos.X, elemento.GetDatosBase().Y - yr + pos.Y), true)) {
-					DeshacerPegar(ok);
+					DeshacerPegar(pegados);
 					return;
 				}
 
-				var local = elementos[^1];
+				var pegado = elementos[^1];
 
-				if (!local.ClipboardPegar(elemento, mantenerMAño)) {
-					ok.Add(local);
-					DeshacerPegar(ok);
+				if (!pegado.ClipboardPegar(elemento, mantenerMAño)) {
+					pegados.Add(pegado);
+					DeshacerPegar(pegados);
 					return;
 				}
 
-				ok.Add(local);
+				pegados.Add(pegado);
 			}
 
-			if (!AñadirElementosBD(ok)) {
-				DeshacerPegar(ok);
+			if (!AñadirElementosBD(pegados)) {
+				DeshacerPegar(pegados);
 				return;
 			}
 
 			// The first pasted element is the sender, so the handler does not treat this as an
 			// environment save.
-			if (ok.Count > 0) {
-				CallbackEventosElementos(ok[0], new CEvCicloVidaArgs(EvCicloVida.Actualizar));
+			if (pegados.Count > 0) {
+				CallbackEventosElementos(pegados[0], new CEvCicloVidaArgs(EvCicloVida.Actualizar));
 			}
 
-			ok.Clear();
+			pegados.Clear();
 		}
 
-		private void DeshacerPegar(System.Collections.Generic.List<BaseElementos.Elementos.CElemento> elOK) {
-			while (elOK.Count > 0) {
+		private void DeshacerPegar(System.Collections.Generic.List<BaseElementos.Elementos.CElemento> pegados) {
+			while (pegados.Count > 0) {
 				// The stage is removed from the environment's list together with its element.
 				// Otherwise the rolled-back element would leave a stage behind in memory.
-				if (elOK[0].GetDatosBase().EtapaNav != null) {
-					dsa.Entorno.EtapaFK.Remove(elOK[0].GetDatosBase().EtapaNav);//Al borrar los elementos, también borra la etapa de la lista del entorno
+				if (pegados[0].GetDatosBase().EtapaNav != null) {
+					dsa.Entorno.EtapaFK.Remove(pegados[0].GetDatosBase().EtapaNav);//Al borrar los elementos, también borra la etapa de la lista del entorno
 				}
 
-				dsa.Elementos.Remove(elOK[0].GetDatosBase());
-				elOK[0].Borrar();
-				elOK[0].Dispose();
-				elementos.Remove(elOK[0]);
-				elOK.RemoveAt(0);
+				dsa.Elementos.Remove(pegados[0].GetDatosBase());
+				pegados[0].Borrar();
+				pegados[0].Dispose();
+				elementos.Remove(pegados[0]);
+				pegados.RemoveAt(0);
 			}
 		}
 
@@ -476,16 +476,16 @@ namespace CicloVida {
 				return;
 			}
 
-			System.Collections.Generic.List<DataSetsBase.ACV.Elemento> antiguoslDatos = new System.Collections.Generic.List<DataSetsBase.ACV.Elemento>();
+			System.Collections.Generic.List<DataSetsBase.ACV.Elemento> datosBorrar = new System.Collections.Generic.List<DataSetsBase.ACV.Elemento>();
 
 			foreach (BaseElementos.Elementos.CElemento elemento in elementos) {
 				if (elemento.EstaSeleccionado()) {
-					antiguoslDatos.Add(elemento.GetDatosBase());
+					datosBorrar.Add(elemento.GetDatosBase());
 				}
 			}
 
 			// The database delete runs first. If it fails, nothing in memory is touched.
-			if (!CACV.BorrarElementos(antiguoslDatos)) {
+			if (!CACV.BorrarElementos(datosBorrar)) {
 				return;
 			}
 
