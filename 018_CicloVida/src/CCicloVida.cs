@@ -955,8 +955,7 @@ namespace CicloVida {
 		//Interactuan entre si cuadros y líneas por medio de esta clase
 		//Los cuadros y las líneas no pueden responder a destruir el contenedor, en este metodo llaman al método Dispose de cada uno de ellos y después al del ciclo de vida
 		private void CallbackEventosElementos(object sender, CEvCicloVidaArgs e) {
-			EvCicloVida evento = e.Evento;
-			switch (evento) {
+			switch (e.Evento) {
 				case EvCicloVida.Copiar:
 					ClipboardCopiar();
 					break;
