@@ -45,17 +45,17 @@ internal partial class VCoproducto : ComplementosInterfaz.Ventana, IDisposable, 
     {
         // The save goes to a detached copy first; the live row is only updated once the database
         // accepts it, so a failed save leaves the element untouched.
-        Elemento eleAxu = new()
+        Elemento elemento = new()
         {
             Id = padre.GetDatosBase().Id, IdEntorno = padre.GetDatosBase().IdEntorno,
             Tipo = padre.GetDatosBase().Tipo, X = padre.GetDatosBase().X, Y = padre.GetDatosBase().Y,
             Color = padre.GetDatosBase().Color, Repeticiones = padre.GetDatosBase().Repeticiones
         };
 
-        (tabDocs.Content as IBGuardable)!.GuardarDataset(eleAxu);
-        GuardarDataset(eleAxu);
+        (tabDocs.Content as IBGuardable)!.GuardarDataset(elemento);
+        GuardarDataset(elemento);
         // On failure the dialog stays open and Tag stays unset, so closing counts as cancelled.
-        if (!CACV.GuardarElemento(eleAxu))
+        if (!CACV.GuardarElemento(elemento))
             return;
         (tabDocs.Content as IBGuardable)!.GuardarDataset(null);
         GuardarDataset(null);
