@@ -175,10 +175,9 @@ internal partial class VCoproducto : ComplementosInterfaz.Ventana, IDisposable, 
 
     private void Totales_Ev(object? sender, EventArgs e)
     {
-        Action a = Recalcular;
         // The totals control may raise its event off the UI thread, so the recalculation is
         // marshalled onto the dispatcher.
-        Dispatcher.Invoke(a);
+        Dispatcher.Invoke(Recalcular);
     }
 
     private void Recalcular()
