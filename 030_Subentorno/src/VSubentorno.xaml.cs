@@ -209,8 +209,7 @@ namespace Subentorno
         /// </summary>
         private void Totales_Ev(object sender, EventArgs e)
         {
-            Action evRecalcular = Recalcular;
-            Dispatcher.Invoke(evRecalcular);
+            Dispatcher.Invoke(Recalcular);
         }
 
         /// <summary>
