@@ -220,16 +220,16 @@ public class CSubentornoCalculos : CCalculable
         ((ICalculable)cicloVacio).CalcularImpactos(ref r, metodo);
         cv.DesasignarCicloVida();
 
-        var f = dsa.GetValor(seRow.UFSubentorno, seRow.IdtUFSubentorno);
-        f /= dsa.GetValor(seRow.UFEntorno, seRow.IdtUFEntorno);
+        var factor = dsa.GetValor(seRow.UFSubentorno, seRow.IdtUFSubentorno);
+        factor /= dsa.GetValor(seRow.UFEntorno, seRow.IdtUFEntorno);
         if (!agregado)
         {
-            f *= dsa.GetValor(elementoRow.Repeticiones, elementoRow.IdtRepeticiones);
-            f *= dsa.GetValor(elementoRow.Asignacion, elementoRow.IdtAsignacion) / 100;
+            factor *= dsa.GetValor(elementoRow.Repeticiones, elementoRow.IdtRepeticiones);
+            factor *= dsa.GetValor(elementoRow.Asignacion, elementoRow.IdtAsignacion) / 100;
         }
         if (seRow.Interno)     //A overhead
         {
-            r.MultiplicarPor(f);
+            r.MultiplicarPor(factor);
         }
         else   //A producto
         {
@@ -238,7 +238,7 @@ public class CSubentornoCalculos : CCalculable
             {
                 for (byte ie = 0; ie < 130; ie++)
                 {
-                    r.Get()[ic, ie] = r.Get()[ic, ie] * f;
+                    r.Get()[ic, ie] = r.Get()[ic, ie] * factor;
 
                     r.GetA1()[ic, ie] = 0;
                     r.GetA2()[ic, ie] = 0;
@@ -258,15 +258,15 @@ public class CSubentornoCalculos : CCalculable
         var suelo = ((ICalculableSuelo)cicloVacio).CalcularSuelo(metodo);
         cv.DesasignarCicloVida();
 
-        var f = dsa.GetValor(seRow.UFSubentorno, seRow.IdtUFSubentorno);
-        f /= dsa.GetValor(seRow.UFEntorno, seRow.IdtUFEntorno);
+        var factor = dsa.GetValor(seRow.UFSubentorno, seRow.IdtUFSubentorno);
+        factor /= dsa.GetValor(seRow.UFEntorno, seRow.IdtUFEntorno);
         if (!agregado)
         {
-            f *= dsa.GetValor(elementoRow.Repeticiones, elementoRow.IdtRepeticiones);
-            f *= dsa.GetValor(elementoRow.Asignacion, elementoRow.IdtAsignacion) / 100;
+            factor *= dsa.GetValor(elementoRow.Repeticiones, elementoRow.IdtRepeticiones);
+            factor *= dsa.GetValor(elementoRow.Asignacion, elementoRow.IdtAsignacion) / 100;
         }
 
-        return suelo * f;
+        return suelo * factor;
     }
 
     protected override double ICalcularDQR()
