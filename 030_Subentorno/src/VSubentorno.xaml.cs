@@ -324,8 +324,8 @@ namespace Subentorno
         /// </summary>
         private void Cargar(ushort? id_apuntado)
         {
-            List<DataSetsBase.ACV.Entorno> ent = [];
-            if (!Sesion.Entornos.CEntornos.LeerLista(ent))
+            List<DataSetsBase.ACV.Entorno> entornos = [];
+            if (!Sesion.Entornos.CEntornos.LeerLista(entornos))
             {
                 return;
             }
@@ -333,7 +333,7 @@ namespace Subentorno
             cbEntorno.AñadirItem(null, Traductor.ResC.Cadena("(None)"));
             cbEntorno.SelectedIndex = 0;
 
-            foreach (DataSetsBase.ACV.Entorno entorno in ent)
+            foreach (DataSetsBase.ACV.Entorno entorno in entornos)
             {
                 if (entorno.IdEntornoBase != null && entorno.IdEntornoBase == padre.GetDataset().Entorno.Id)
                 {
@@ -346,7 +346,7 @@ namespace Subentorno
                 }
             }
 
-            foreach (DataSetsBase.ACV.Entorno entorno in ent)
+            foreach (DataSetsBase.ACV.Entorno entorno in entornos)
             {
                 if (entorno.IdEntornoBase == null && entorno.Id != padre.GetDataset().Entorno.Id)
                 {
@@ -357,7 +357,7 @@ namespace Subentorno
                         cbEntorno.SelectedIndex = i;
                     }
 
-                    foreach (DataSetsBase.ACV.Entorno apuntado in ent)
+                    foreach (DataSetsBase.ACV.Entorno apuntado in entornos)
                     {
                         if (apuntado.IdEntornoBase != null && apuntado.IdEntornoBase == entorno.Id)
                         {
@@ -433,10 +433,10 @@ namespace Subentorno
 
             while (entornos.Count > 0)
             {
-                DataSetsBase.DatasetACV ent = Globales.Sesion.GCSesion.Entornos.Get(entornos[0]);
+                DataSetsBase.DatasetACV dsa = Globales.Sesion.GCSesion.Entornos.Get(entornos[0]);
 
                 // A differing climate-change normative only warns; nesting still goes ahead.
-                if (ent.Entorno.IdNormaHuellaCarbono != padre.GetDataset().Entorno.IdNormaHuellaCarbono)
+                if (dsa.Entorno.IdNormaHuellaCarbono != padre.GetDataset().Entorno.IdNormaHuellaCarbono)
                 {
                     MsgBox.Ver(Traductor.ResC.Cadena("Warning: Climate change normatives are not equal."), "Air.e", MessageBoxButton.OK, MessageBoxImage.Warning);
                 }
@@ -444,14 +444,14 @@ namespace Subentorno
                 // A nested life cycle with the carbon-footprint setting cannot sit inside one
                 // without it. On refusal the life cycle opened in Seleccionar is released here,
                 // because idCargado is not yet set and Dispose would not release it.
-                if (!padre.GetDataset().Entorno.HuellaDeCarbono && ent.Entorno.HuellaDeCarbono)
+                if (!padre.GetDataset().Entorno.HuellaDeCarbono && dsa.Entorno.HuellaDeCarbono)
                 {
                     Globales.Sesion.GCSesion.Entornos.Liberar(cbEntorno.Get<ushort>(), true);
 
                     return false;
                 }
 
-                foreach (DataSetsBase.ACV.Elemento elemento in ent.Elementos)
+                foreach (DataSetsBase.ACV.Elemento elemento in dsa.Elementos)
                 {
                     if (elemento.SubentornoFK != null && elemento.SubentornoFK.IdEntornoApuntado != null)
                     {
