@@ -110,11 +110,7 @@ namespace Vehiculos
                     // factor window opens instead.
                     if (cbCombustible.GetIdActual() != null)
                     {
-                        FuenteBase valorActual = cbCombustible.GetValorActual();
-                        double consumo = txtConsumo.GetValor();
-                        short unidadConsumo = cbConsumoDividendo.ID;
-
-                        Window w = new VFactores(valorActual, consumo, unidadConsumo) { Owner = (Window)wnd.Parent };
+                        Window w = new VFactores(cbCombustible.GetValorActual(), txtConsumo.GetValor(), cbConsumoDividendo.ID) { Owner = (Window)wnd.Parent };
                         if (w.ShowDialog() ?? false)
                         {
                             // Factors edited in the dialog can change what the grid shows, so the
