@@ -308,7 +308,7 @@ public abstract class CCalculable : ICalculable
         valorCANT = valorCANT / GCUnidades.ConvertirSI(factorConversion, 1);
         foreach (CDSFactor f in lstCDSFactor)
         {
-            auxTotal.Add(new CResultadoItem(metodo, f.Impacto, f.Valor * (double)valorCANT));
+            auxTotal.Add(new CResultadoItem(metodo, f.Impacto, f.Valor * valorCANT));
         }
         lstCDSFactor.Clear();
         // Cost is appended only for the cost method, after the source factors.

@@ -293,7 +293,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 		cbFFuente.Items.SortDescriptions.Add(new SortDescription("", ListSortDirection.Ascending));
 
 		if (flFuenteActual != null && cbFFuente.Items.Contains(flFuenteActual))
-			cbFFuente.SelectedItem = (string)flFuenteActual;
+			cbFFuente.SelectedItem = flFuenteActual;
 		else {
 			cbFFuente.SelectedItem = Traductor.ResC.Cadena("(All)");
 			filtroCorregido = true;
@@ -493,7 +493,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 				// reference is treated as absent, so it only matches a dataset that has no
 				// IdUnidadPara2.
 				short? unidadReferenciaFlujoDS2 = ld.Idu2Cantidad != null ? null : (ld.IduCantidad2 != null ? GCUnidades.GetIdUnidadSI(ld.IduCantidad2!.Value) : null);
-				((ICCtlModeloComunes)(FlujoDataset)ld).Error = (unidadReferenciaDataset != unidadReferenciaFlujoDS || (int?)unidadReferenciaDataset2 != (int?)unidadReferenciaFlujoDS2);
+				((ICCtlModeloComunes)(FlujoDataset)ld).Error = (unidadReferenciaDataset != unidadReferenciaFlujoDS || unidadReferenciaDataset2 != unidadReferenciaFlujoDS2);
 			} else {
 				((ICCtlModeloComunes)(FlujoDataset)ld).Error = true;
 			}

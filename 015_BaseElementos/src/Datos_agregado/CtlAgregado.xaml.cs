@@ -200,7 +200,7 @@ namespace BaseElementos.Datos_agregado
             if (flujoAgregado.IdEcoinventBase == null)
             {
                 flujoAgregado.IduElementoAgregado = cbUnidadPadre1.ID;
-                if (chkUnidadPadre2.IsChecked == true) flujoAgregado.IduElementoAgregado2 = (short)cbUnidadPadre2.ID;
+                if (chkUnidadPadre2.IsChecked == true) flujoAgregado.IduElementoAgregado2 = cbUnidadPadre2.ID;
             }
             else
             {
@@ -214,7 +214,7 @@ namespace BaseElementos.Datos_agregado
             if (lblDuracion.Visibility == Visibility.Visible)
             {
                 txtDuracion.Guardar(flujoAgregado, () => flujoAgregado.Cantidad2, () => flujoAgregado.IdtCantidad2);
-                flujoAgregado.IduCantidad2 = (short)cbUnidadDuracion.ID;
+                flujoAgregado.IduCantidad2 = cbUnidadDuracion.ID;
             }
             txtPara.Guardar(flujoAgregado, () => flujoAgregado.CantidadUA, () => flujoAgregado.IdtCantidadUA);
             flujoAgregado.IduCantidadUA = cbUnidadPara.ID;

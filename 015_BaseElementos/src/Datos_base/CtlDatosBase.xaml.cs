@@ -129,7 +129,7 @@ namespace BaseElementos.Datos_base
                 int idCb = cbEtapa.AñadirItem(item.Id, item.Nombre);
                 if (padre.GetDatosBase().IdEtapa != null)
                 {
-                    if (item.Id == ((int?)padre.GetDatosBase().IdEtapa))
+                    if (item.Id == padre.GetDatosBase().IdEtapa)
                     {
                         cbEtapa.SelectedIndex = idCb;
                     }

@@ -496,7 +496,7 @@ namespace BaseElementos.Flujos_elementales
             // The selected row is edited in place; GuardarCopiaParaGuardar then writes the same
             // values back onto that same row and refreshes its display.
             FlujoElemental rds = (FlujoElemental)lista.SelectedItem;
-            rds.IdFlujoElemental = (uint)cbFlujo.GetIdActual().Value;
+            rds.IdFlujoElemental = cbFlujo.GetIdActual().Value;
             rds.Nombre = txtNombre.Text;
             rds.Descripcion = txtDescripcion.Text;
             txtCantidad.Guardar(rds, () => rds.Cantidad, () => rds.IdtCantidad);

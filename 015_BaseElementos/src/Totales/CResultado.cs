@@ -106,7 +106,7 @@ namespace BaseElementos.Totales
         /// </summary>
         static void FiSumar(ref double[,] lista, CResultadoItem v)
         {
-            lista[(byte)v.metodo, (byte)v.impacto] += (double)v.valor;
+            lista[(byte)v.metodo, (byte)v.impacto] += v.valor;
         }
 
 
