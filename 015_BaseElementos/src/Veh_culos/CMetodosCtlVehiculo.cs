@@ -309,7 +309,7 @@ namespace BaseElementos.Vehículos
                             // The default divisor unit is written back into the list row itself,
                             // not only into the control. Because of this the time-or-distance
                             // check below always has a value to read.
-                            rds.Idu2Cantidad = 40; // 40 = unidad de distancia por defecto - km (en la tabla maestra
+                            rds.Idu2Cantidad = (short)GEnums.UnidadIndex.km; // 40 = unidad de distancia por defecto - km (en la tabla maestra
                         }
                         // The unit type of the divisor decides which field holds Cantidad. A time
                         // divisor means it is a duration, and anything else means it is an
