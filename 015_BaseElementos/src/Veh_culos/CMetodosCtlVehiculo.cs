@@ -68,7 +68,7 @@ namespace BaseElementos.Vehículos
         #region Seleccion en lista
         protected override void IniciarFiltros(bool iniciando)
         {
-            bool limpiar;
+            bool filtroCorregido;
 
             // The custom rebuild of the filter combos applies only in fuel mode. Vehicle mode uses
             // the base filter lists.
@@ -77,11 +77,11 @@ namespace BaseElementos.Vehículos
                 base.IniciarFiltros(iniciando);
                 return;
             }
-            limpiar = false;
+            filtroCorregido = false;
             mutexFiltro = true;
             // Se guartdan los elementos que están seleccionados, para poder volverlos a marcar al recargar
             // la listas con las nuevas opciones pertinentes al filtrado aplicado
-            string? fuenteCombo = (string?)vctl.ctlFiltrar.cbFFuente.SelectedItem, category = (string?)vctl.ctlFiltrar.cbFCategoria.SelectedItem, location = (string?)vctl.ctlFiltrar.cbFUbicacion.SelectedItem;
+            string? flFuenteActual = (string?)vctl.ctlFiltrar.cbFFuente.SelectedItem, flCategoriaActual = (string?)vctl.ctlFiltrar.cbFCategoria.SelectedItem, flUbicacionActual = (string?)vctl.ctlFiltrar.cbFUbicacion.SelectedItem;
             // Se limpian las lisas que contienen la información del contenido de las filas que se verán con el filtro aplicado
             vctl.ctlFiltrar.cbFFuente.Items.Clear();
             vctl.ctlFiltrar.cbFUbicacion.Items.Clear();
@@ -156,38 +156,38 @@ namespace BaseElementos.Vehículos
             vctl.ctlFiltrar.cbFUbicacion.Items.SortDescriptions.Add(new("", ListSortDirection.Ascending));
             vctl.ctlFiltrar.cbFCategoria.Items.SortDescriptions.Add(new("", ListSortDirection.Ascending));
             // Earlier selections are restored when they still exist. A source that has gone falls
-            // back to "(All)", another value that has gone is still assigned, and limpiar is set so
+            // back to "(All)", another value that has gone is still assigned, and filtroCorregido is set so
             // the filter is run again once the lists are rebuilt. During initialisation the filter
             // is not run again.
-            if (fuenteCombo != null && vctl.ctlFiltrar.cbFFuente.Items.Contains(fuenteCombo))
+            if (flFuenteActual != null && vctl.ctlFiltrar.cbFFuente.Items.Contains(flFuenteActual))
             {
-                vctl.ctlFiltrar.cbFFuente.SelectedItem = fuenteCombo;
+                vctl.ctlFiltrar.cbFFuente.SelectedItem = flFuenteActual;
             }
             else
             {
                 vctl.ctlFiltrar.cbFFuente.SelectedItem = ResC.Cadena("(All)");
-                limpiar = true;
+                filtroCorregido = true;
             }
-            if (location != null && vctl.ctlFiltrar.cbFUbicacion.Items.Contains(location))
+            if (flUbicacionActual != null && vctl.ctlFiltrar.cbFUbicacion.Items.Contains(flUbicacionActual))
             {
-                vctl.ctlFiltrar.cbFUbicacion.SelectedItem = location;
-            }
-            else
-            {
-                vctl.ctlFiltrar.cbFUbicacion.SelectedItem = location ?? ResC.Cadena("(All)");
-                limpiar = true;
-            }
-            if (category != null && vctl.ctlFiltrar.cbFCategoria.Items.Contains(category))
-            {
-                vctl.ctlFiltrar.cbFCategoria.SelectedItem = category;
+                vctl.ctlFiltrar.cbFUbicacion.SelectedItem = flUbicacionActual;
             }
             else
             {
-                vctl.ctlFiltrar.cbFCategoria.SelectedItem = category ?? ResC.Cadena("(All)");
-                limpiar = true;
+                vctl.ctlFiltrar.cbFUbicacion.SelectedItem = flUbicacionActual ?? ResC.Cadena("(All)");
+                filtroCorregido = true;
+            }
+            if (flCategoriaActual != null && vctl.ctlFiltrar.cbFCategoria.Items.Contains(flCategoriaActual))
+            {
+                vctl.ctlFiltrar.cbFCategoria.SelectedItem = flCategoriaActual;
+            }
+            else
+            {
+                vctl.ctlFiltrar.cbFCategoria.SelectedItem = flCategoriaActual ?? ResC.Cadena("(All)");
+                filtroCorregido = true;
             }
             mutexFiltro = false;
-            if (limpiar && !iniciando)
+            if (filtroCorregido && !iniciando)
             {
                 Filtrar(false);
             }
