@@ -76,7 +76,7 @@ namespace BaseElementos.Almacenes
         protected override void RecalcularTotal()
         {
             // Counter for entries actually computed, used to average the data quality rating.
-            double b = 0;
+            double cuenta = 0;
             totalDQR = 0;
             totales = new CResultado();
 
@@ -94,17 +94,17 @@ namespace BaseElementos.Almacenes
                         fd.IdDataset = null;
                     }
 
-                    CAlmacen ca = new(elPadre.GetDataset(), fd, elPadre);
-                    ca.CalcularImpactos(ref totales, ctlTotales.Metodo);
-                    totalDQR += ca.CalcularDQR();
-                    b++;
+                    CAlmacen flEl = new(elPadre.GetDataset(), fd, elPadre);
+                    flEl.CalcularImpactos(ref totales, ctlTotales.Metodo);
+                    totalDQR += flEl.CalcularDQR();
+                    cuenta++;
                 }
 
                 // With no entries the rating stays 0 instead of dividing by zero; e.g. ratings 2
                 // and 4 give 3.
-                if (b != 0)
+                if (cuenta != 0)
                 {
-                    totalDQR /= b;
+                    totalDQR /= cuenta;
                 }
             }
 
@@ -147,8 +147,8 @@ namespace BaseElementos.Almacenes
                 return;
             }
 
-            CResultado totlocalsel = new();
-            double dqrseleccionado = 0;
+            CResultado totsel = new();
+            double dqr = 0;
 
             // Needs both a chosen source and a selected row; otherwise a warning is shown with
             // zero totals.
@@ -156,17 +156,17 @@ namespace BaseElementos.Almacenes
             {
                 CtlAlmacenDS rds = GuardarCamposInterfazEnFlujoBase();
                 rds.AlmacenFK.EnProducto = chkProducto.IsChecked.GetValueOrDefault();
-                CAlmacen ca = new(elPadre.GetDataset(), rds, elPadre);
-                ca.CalcularImpactos(ref totlocalsel, ctlTotalesSel.Metodo);
+                CAlmacen flEl = new(elPadre.GetDataset(), rds, elPadre);
+                flEl.CalcularImpactos(ref totsel, ctlTotalesSel.Metodo);
                 ctlTotalesSel.SetAdvertencia(false);
-                dqrseleccionado = ca.CalcularDQR();
+                dqr = flEl.CalcularDQR();
             }
             else
             {
                 ctlTotalesSel.SetAdvertencia(true);
             }
 
-            ctlTotalesSel.SetTotales(totlocalsel, dqrseleccionado, dsa);
+            ctlTotalesSel.SetTotales(totsel, dqr, dsa);
         }
 
         /// <summary>

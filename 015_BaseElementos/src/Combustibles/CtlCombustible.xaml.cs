@@ -207,7 +207,7 @@ namespace BaseElementos.Combustibles
 		protected override void RecalcularTotal()
 		{
 			// Counts the rows that were calculated, so the data quality value becomes an average.
-			double baseTotales = 0;
+			double cuenta = 0;
 			totales = new CResultado();
 			totalDQR = 0;
 			DataSetsBase.DatasetsUsuario usuario;
@@ -224,16 +224,16 @@ namespace BaseElementos.Combustibles
 					{
 						flujoRow.IdDataset = null;
 					}
-					CCombustible ds = new CCombustible(elPadre.GetDataset(), flujoRow, this.elPadre);
-					ds.CalcularImpactos(ref totales, ctlTotales.Metodo);
-					totalDQR += ds.CalcularDQR();
-					baseTotales++;
+					CCombustible flEl = new CCombustible(elPadre.GetDataset(), flujoRow, this.elPadre);
+					flEl.CalcularImpactos(ref totales, ctlTotales.Metodo);
+					totalDQR += flEl.CalcularDQR();
+					cuenta++;
 				}
 				// The data quality value is the mean over all rows. For example, rows with 2, 3
 				// and 4 give 3. With no rows it stays 0 and no division by zero happens.
-				if (baseTotales != 0)
+				if (cuenta != 0)
 				{
-					totalDQR /= baseTotales;
+					totalDQR /= cuenta;
 				}
 			}
 			// This also runs when loading the user datasets fails, in which case empty totals and
@@ -264,7 +264,7 @@ namespace BaseElementos.Combustibles
 		{
 			// Skipped while a selection is being loaded (see Seleccionar).
 			if (mutexCalculos) { return; }
-			CResultado totales = new CResultado();
+			CResultado totsel = new CResultado();
 			double dqr = 0;
 			// Needs both a chosen fuel source and a selected row. Otherwise a warning is shown and
 			// zero totals are displayed.
@@ -274,16 +274,16 @@ namespace BaseElementos.Combustibles
 				// The methane flag is read from the check box here because
 				// GuardarCamposInterfazEnFlujoBase does not set it.
 				row.CombustibleFK.CombustionMetano = chkMetano.IsChecked.GetValueOrDefault();
-				CCombustible ds = new CCombustible(elPadre.GetDataset(), row, this.elPadre);
-				ds.CalcularImpactos(ref totales, ctlTotalesSel.Metodo);
-				dqr = ds.CalcularDQR();
+				CCombustible flEl = new CCombustible(elPadre.GetDataset(), row, this.elPadre);
+				flEl.CalcularImpactos(ref totsel, ctlTotalesSel.Metodo);
+				dqr = flEl.CalcularDQR();
 				ctlTotalesSel.SetAdvertencia(false);
 			}
 			else
 			{
 				ctlTotalesSel.SetAdvertencia(true);
 			}
-			ctlTotalesSel.SetTotales(totales, dqr, dsa);
+			ctlTotalesSel.SetTotales(totsel, dqr, dsa);
 			return;
 		}
 		public override bool GuardarDataset(Elemento elemento)

@@ -226,7 +226,7 @@ internal class CMetodosCtlConsumoEnergia : CtlMetodosComunes<CtlConsumoEnergiaDS
     }
     protected override void RecalcularTotal()
     {
-        int n = 0;
+        int cuenta = 0;
 
         totales = new CResultado();
         totalDQR = 0;
@@ -247,18 +247,18 @@ internal class CMetodosCtlConsumoEnergia : CtlMetodosComunes<CtlConsumoEnergiaDS
                     row.IdDataset = null;
                 }
 
-                CConsumoEnergia cs2 = new(dsa, row, elPadre);
+                CConsumoEnergia flEl = new(dsa, row, elPadre);
 
-                cs2.CalcularImpactos(ref totales, ctlTotales.Metodo);
-                totalDQR += cs2.CalcularDQR();
+                flEl.CalcularImpactos(ref totales, ctlTotales.Metodo);
+                totalDQR += flEl.CalcularDQR();
 
-                n++;
+                cuenta++;
             }
             // The DQR is the plain mean over all rows, e.g. row values 2, 3 and 4 give 3. With no
             // rows it stays 0 and avoids dividing by zero.
-            if (n != 0)
+            if (cuenta != 0)
             {
-                totalDQR /= n;
+                totalDQR /= cuenta;
             }
         }
 
@@ -313,20 +313,20 @@ internal class CMetodosCtlConsumoEnergia : CtlMetodosComunes<CtlConsumoEnergiaDS
         // de coger el valor de externo no tiene sentido si no tenemos seleccionado
         // un elemento o su campo interno a false.
 
-        CResultado totalSelec = new();
-        double totalSelecDQR = 0;
+        CResultado totsel = new();
+        double dqr = 0;
 
         // The selection totals are only calculated when a source is chosen and a row is selected;
         // otherwise zeros are shown with a warning.
         if (cbFuente.GetIdActual() is not null && lista.SelectedIndex != -1)
         {
-            CtlConsumoEnergiaDS cs2 = GuardarCamposInterfazEnFlujoBase();
+            CtlConsumoEnergiaDS row = GuardarCamposInterfazEnFlujoBase();
             // Unlike the save path, this uses chkExterno as it stands, even when Interno is
             // unchecked.
-            cs2.EnergiaFK.Externo = chkExterno.IsChecked ?? false;
-            CConsumoEnergia cs = new(dsa, cs2, elPadre);
-            cs.CalcularImpactos(ref totalSelec, ctlTotalesSel.Metodo);
-            totalSelecDQR = cs.CalcularDQR();
+            row.EnergiaFK.Externo = chkExterno.IsChecked ?? false;
+            CConsumoEnergia flEl = new(dsa, row, elPadre);
+            flEl.CalcularImpactos(ref totsel, ctlTotalesSel.Metodo);
+            dqr = flEl.CalcularDQR();
 
             ctlTotalesSel.SetAdvertencia(false);
         }
@@ -335,7 +335,7 @@ internal class CMetodosCtlConsumoEnergia : CtlMetodosComunes<CtlConsumoEnergiaDS
             ctlTotalesSel.SetAdvertencia(true);
         }
 
-        ctlTotalesSel.SetTotales(totalSelec, totalSelecDQR, dsa);
+        ctlTotalesSel.SetTotales(totsel, dqr, dsa);
     }
     #endregion ———— Funciones ————
 

@@ -465,20 +465,20 @@ namespace BaseElementos.Flujos_elementales
         {
             // Every row is copied before computing, so calculating never changes the rows bound to
             // the grid.
-            double nFluss = 0;
+            double cuenta = 0;
             totales = new CResultado();
             totalDQR = 0;
             foreach (CtlFlujoElementalDS fuente in tablaDatos)
             {
                 CtlFlujoElementalDS ctlFuente = CtlFlujoElementalDS.CrearCopia(dsa, fuente);
-                CFlujoElemental fElem = new CFlujoElemental(dsa, ctlFuente, elPadre);
-                fElem.CalcularImpactos(ref totales, ctlTotales.Metodo);
-                totalDQR += fElem.CalcularDQR();
-                nFluss += 1;
+                CFlujoElemental flEl = new CFlujoElemental(dsa, ctlFuente, elPadre);
+                flEl.CalcularImpactos(ref totales, ctlTotales.Metodo);
+                totalDQR += flEl.CalcularDQR();
+                cuenta += 1;
             }
             // Dividir totalDQR
-            if (nFluss != 0)
-                totalDQR /= nFluss;
+            if (cuenta != 0)
+                totalDQR /= cuenta;
 
             // Actualizar los totales de la parte calculada en el control de totales
             ctlTotales.SetTotales(totales, totalDQR, dsa);
@@ -554,9 +554,9 @@ namespace BaseElementos.Flujos_elementales
                 return;
 
 
-            double DQRParcialCorrecto = 0;
+            double dqr = 0;
             // Recalcular también calcular cálculos pertinentes
-            CResultado parcial = new CResultado();
+            CResultado totsel = new CResultado();
             // A partial result needs both a chosen flow and a selected row; otherwise a warning is
             // shown and the totals are set to zero.
             if (cbFlujo.GetIdActual() != null && lista.SelectedIndex != -1)
@@ -564,15 +564,15 @@ namespace BaseElementos.Flujos_elementales
                 // Buscar el id
                 FlujoElemental nFuente = GetRecalculoRow();
                 // Meter row en el elemento y calcularlo
-                CFlujoElemental f = new CFlujoElemental(dsa, nFuente, elPadre);
-                f.CalcularImpactos(ref parcial, ctlTotalesSel.Metodo);
-                DQRParcialCorrecto = f.CalcularDQR();
+                CFlujoElemental flEl = new CFlujoElemental(dsa, nFuente, elPadre);
+                flEl.CalcularImpactos(ref totsel, ctlTotalesSel.Metodo);
+                dqr = flEl.CalcularDQR();
                 ctlTotalesSel.SetAdvertencia(false);
             }
             else
                 ctlTotalesSel.SetAdvertencia(true);
             // Actualizar los totales de la parte calculada
-            ctlTotalesSel.SetTotales(parcial, DQRParcialCorrecto, dsa);
+            ctlTotalesSel.SetTotales(totsel, dqr, dsa);
         }
         #region Filtros
 

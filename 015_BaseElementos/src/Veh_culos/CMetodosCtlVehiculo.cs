@@ -541,7 +541,7 @@ namespace BaseElementos.Vehículos
             // The totals are rebuilt from scratch on every call. totalDQR ends up as the mean DQR
             // over all rows, and with no rows it stays 0 rather than dividing by zero.
             totales = new();
-            double unidades = 0;
+            double cuenta = 0;
             totalDQR = 0;
             if (GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario datasets) != ResultadoBDOnline.Error)
             {
@@ -555,14 +555,14 @@ namespace BaseElementos.Vehículos
                     {
                         rds.IdDataset = null;
                     }
-                    CVehiculo fluj = new(dsa, rds, elPadre);
-                    fluj.CalcularImpactos(ref totales, ctlTotales.Metodo);
-                    totalDQR += fluj.CalcularDQR();
-                    unidades++;
+                    CVehiculo flEl = new(dsa, rds, elPadre);
+                    flEl.CalcularImpactos(ref totales, ctlTotales.Metodo);
+                    totalDQR += flEl.CalcularDQR();
+                    cuenta++;
                 }
-                if (unidades != 0)
+                if (cuenta != 0)
                 {
-                    totalDQR /= unidades;
+                    totalDQR /= cuenta;
                 }
             }
             ctlTotales.SetTotales(totales, totalDQR, dsa);
@@ -621,23 +621,23 @@ namespace BaseElementos.Vehículos
             {
                 return;
             }
-            CResultado res = new();
+            CResultado totsel = new();
             double dqr = 0;
             // A preview needs both a selected source and a selected row. Otherwise the warning is
             // shown and zero totals are displayed.
             if (cbFuente.GetIdActual().HasValue && lista.SelectedIndex != -1)
             {
                 CtlVehiculoDS rds = GuardarCamposInterfazEnFlujo();
-                CVehiculo fl2 = new(elPadre.GetDataset(), rds, elPadre);
-                fl2.CalcularImpactos(ref res, ctlTotalesSel.Metodo);
+                CVehiculo flEl = new(elPadre.GetDataset(), rds, elPadre);
+                flEl.CalcularImpactos(ref totsel, ctlTotalesSel.Metodo);
                 ctlTotalesSel.SetAdvertencia(false);
-                dqr = fl2.CalcularDQR();
+                dqr = flEl.CalcularDQR();
             }
             else
             {
                 ctlTotalesSel.SetAdvertencia(true);
             }
-            ctlTotalesSel.SetTotales(res, dqr, dsa);
+            ctlTotalesSel.SetTotales(totsel, dqr, dsa);
         }
         #endregion
 
