@@ -215,14 +215,14 @@ internal class CMetodosCtlConsumoEnergia : CtlMetodosComunes<CtlConsumoEnergiaDS
     {
         // The base reload of the source resets the second quantity unit, so the user's index is
         // saved here and put back after reloading with the fixed type.
-        int sel1 = cbUnidad2Cantidad.SelectedIndex;
+        int sel = cbUnidad2Cantidad.SelectedIndex;
 
         base.CBFuenteSeleccionada();
 
         cbUnidad2Cantidad.Fija1 = TipoUnidad.Tiempo;
         cbUnidad2Cantidad.Cargar((short)-10);
 
-        cbUnidad2Cantidad.SelectedIndex = sel1;
+        cbUnidad2Cantidad.SelectedIndex = sel;
     }
     protected override void RecalcularTotal()
     {
