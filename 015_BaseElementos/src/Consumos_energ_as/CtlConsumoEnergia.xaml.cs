@@ -233,7 +233,7 @@ internal class CMetodosCtlConsumoEnergia : CtlMetodosComunes<CtlConsumoEnergiaDS
 
         // If the user's datasets cannot be read, no row is added, so the overall totals are shown
         // as an empty result with DQR 0.
-        if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsUsuario) != default)
+        if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario dsUsuario) != ResultadoBDOnline.Error)
         {
             foreach (CtlConsumoEnergiaDS cs in tablaDatos)
             {
