@@ -8,7 +8,7 @@ namespace BaseElementos.Usos_terreno
 
     internal partial class CMetodosCtlUsoTerreno : CtlMetodosComunes<FlujoDatasetDS>
     {
-        ComboUnidad az;
+        ComboUnidad cbDuracion;
 
         /// <summary>
         /// Land use has no "per" option; its duration unit is loaded from the source's second unit.
@@ -28,7 +28,7 @@ namespace BaseElementos.Usos_terreno
                 cbUnidadCantidad, cbUnidad2Cantidad, cbUnidadDuracion, cbUnidadPara, cbUnidadCoste, chkFObsoleto, new System.Windows.Controls.CheckBox(), chkInterno, btGuardar,
                 lblPara, panSoloLectura, null, spAsignacion)
         {
-            az = cbUnidadDuracion;
+            cbDuracion = cbUnidadDuracion;
         }
 
         /// <summary>
@@ -44,8 +44,8 @@ namespace BaseElementos.Usos_terreno
                 if (cbFuente.GetValorActual().IdUnidadPara2.HasValue)
                 {
                     // Fija1 is set before Cargar so the load uses that unit type.
-                    az.Fija1 = Globales.Unidades.GCUnidades.GetTipoUnidad((short)cbFuente.GetValorActual().IdUnidadPara2);
-                    az.Cargar((short)cbFuente.GetValorActual().IdUnidadPara2);
+                    cbDuracion.Fija1 = Globales.Unidades.GCUnidades.GetTipoUnidad((short)cbFuente.GetValorActual().IdUnidadPara2);
+                    cbDuracion.Cargar((short)cbFuente.GetValorActual().IdUnidadPara2);
                 }
 
           
