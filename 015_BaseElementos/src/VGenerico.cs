@@ -283,18 +283,18 @@ namespace BaseElementos
         private void Actualizado_Ev(object? sender, EventArgs e)
         {
             var res = new Totales.CResultado();
-            double ps = 0d;
+            double dqr = 0d;
             // Base data and documents are left out here; documents add nothing, and base data is
             // added once, after the loop.
             foreach (TabItem tb in Tabcontrol1.Items)
                 if (tb.Content.GetType() != typeof(Datos_base.CtlDatosBase) && tb.Content.GetType() != typeof(Documentacion.CtlDocumentos))
-                    ((IActualizado)tb.Content).GetTotal(ref res, ref ps);
+                    ((IActualizado)tb.Content).GetTotal(ref res, ref dqr);
 
-            ((IActualizado)((TabItem)this.Tabcontrol1.Items[0]).Content).GetTotal(ref res, ref ps);
+            ((IActualizado)((TabItem)this.Tabcontrol1.Items[0]).Content).GetTotal(ref res, ref dqr);
 
             // The base-data tab contributes last, after every input and output tab has accumulated
-            // into res and ps.
-            ctlTotal.SetTotales(res, ps, elemento.GetDataset());
+            // into res and dqr.
+            ctlTotal.SetTotales(res, dqr, elemento.GetDataset());
         }
 
         public DataSetsBase.DatasetACV? GetDataSetAire()
