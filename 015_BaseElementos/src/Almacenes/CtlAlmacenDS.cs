@@ -20,8 +20,7 @@ namespace BaseElementos.Almacenes
         /// </summary>
         public void ActualizarItem()
         {
-            PropertyInfo[] info = typeof(CtlAlmacenDS).GetProperties();
-            foreach (PropertyInfo item in info)
+            foreach (PropertyInfo item in typeof(CtlAlmacenDS).GetProperties())
             {
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(item.Name));
             }

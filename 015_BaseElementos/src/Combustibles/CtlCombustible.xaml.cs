@@ -335,7 +335,7 @@ namespace BaseElementos.Combustibles
 		/// </summary>
 		public static DataSetsBase.ACV.FlujoDataset CrearCopia(DataSetsBase.DatasetACV dsa, DataSetsBase.ACV.FlujoDataset origen)
 		{
-			var destino = new CtlCombustibleDS(dsa)
+			return new CtlCombustibleDS(dsa)
 			{
 				//ICtlModeloComunes
 				Id = origen.Id,
@@ -371,16 +371,14 @@ namespace BaseElementos.Combustibles
 					CombustionMetano = origen.CombustibleFK.CombustionMetano
 				}
 			};
-			return destino;
 		}
 		public static DataSetsBase.ACV.FlujoDataset CrearNueva(DataSetsBase.DatasetACV dsa, TipoSeccion tipo)
 		{
-			var nuevo = new CtlCombustibleDS(dsa)
+			return new CtlCombustibleDS(dsa)
 			{
 				Tipo = TipoSeccion.Combustible,
 				CombustibleFK = new Combustible()
 			};
-			return nuevo;
 		}
 	}
 }

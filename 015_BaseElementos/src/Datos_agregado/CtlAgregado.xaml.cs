@@ -117,8 +117,7 @@ namespace BaseElementos.Datos_agregado
                 lblProductoRef.Text = r.ProductoReferencia;
                 // An absent description parses to an empty FlowDocument, so the RichTextBox always
                 // gets a document.
-                FlowDocument flowDocument = (FlowDocument)XamlReader.Parse(r.Descripcion ?? "<FlowDocument xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'/>");
-                lblDescripcion.Document = flowDocument;
+                lblDescripcion.Document = (FlowDocument)XamlReader.Parse(r.Descripcion ?? "<FlowDocument xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'/>");
                 gbEcoinvent.Visibility = Visibility.Visible;
                 // With a linked reference dataset, the parent unit comes from the flow and is not
                 // edited here.

@@ -102,8 +102,7 @@ namespace BaseElementos.Datos_base
         /// </summary>
         private void Iniciar()
         {
-            GEnums.TipoElemento tipo = padre.GetDatosBase().Tipo;
-            switch (tipo)
+            switch (padre.GetDatosBase().Tipo)
             {
                 case TipoElemento.Generico:
                     lblTipo.Content = ResC.CadenaV("sf143");

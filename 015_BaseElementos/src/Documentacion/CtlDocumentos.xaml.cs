@@ -101,15 +101,14 @@ namespace BaseElementos.Documentacion
             el.DocumentoAdjuntoFK?.Clear();
             ushort i = 1;
             el.DocumentoAdjuntoFK = new List<DocumentoAdjunto>();
-            foreach (var item in ListView1.Items)
+            foreach (ModeloDataView item in ListView1.Items)
             {
-                ModeloDataView item2 = (ModeloDataView)item;
                 el.DocumentoAdjuntoFK.Add(new DocumentoAdjunto()
                 {
                     Id = i++,
                     IdElemento = el.Id,
                     IdEntorno = el.IdEntorno,
-                    Direccion = item2.Direccion
+                    Direccion = item.Direccion
                 });
             }
 
@@ -130,14 +129,13 @@ namespace BaseElementos.Documentacion
             ent.EntornoDocumentoAdjuntoFK?.Clear();
             ushort i = 1;
             ent.EntornoDocumentoAdjuntoFK = new List<EntornoDocumentoAdjunto>();
-            foreach (var item in ListView1.Items)
+            foreach (ModeloDataView item in ListView1.Items)
             {
-                ModeloDataView item2 = (ModeloDataView)item;
                 ent.EntornoDocumentoAdjuntoFK.Add(new EntornoDocumentoAdjunto()
                 {
                     Id = i++,
                     IdEntorno = ent.Id,
-                    Direccion = item2.Direccion
+                    Direccion = item.Direccion
                 });
             }
 

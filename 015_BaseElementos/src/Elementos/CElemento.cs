@@ -395,8 +395,7 @@ namespace BaseElementos.Elementos
             if (destino is ISeccionElemento isee && (object)dsOrigen != dsa &&
                 !(((ISeccionElemento)origen).IduCantidadUA == -1 && mantenerUnidades))
             {
-                double valor = 1 / GCUnidades.FactorUAaUF(dsOrigen, (ISeccionElemento)origen);
-                isee.CantidadUA = valor;
+                isee.CantidadUA = 1 / GCUnidades.FactorUAaUF(dsOrigen, (ISeccionElemento)origen);
                 isee.IdtCantidadUA = null;
                 isee.IduCantidadUA = 0;
             }

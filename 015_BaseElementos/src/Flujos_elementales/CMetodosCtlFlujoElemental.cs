@@ -162,8 +162,7 @@ namespace BaseElementos.Flujos_elementales
             // Recorremos los datos de elemento y los vamos añadiendo a tablaDatos
             foreach (FlujoElemental fuente in elPadre.GetDatosBase().FlujoElementalFK)
             {
-                CtlFlujoElementalDS ctlFlujo = CtlFlujoElementalDS.CrearCopia(dsa, fuente);
-                tablaDatos.Add(ctlFlujo);
+                tablaDatos.Add(CtlFlujoElementalDS.CrearCopia(dsa, fuente));
             }
 
             IniciarFiltros();
@@ -320,8 +319,7 @@ namespace BaseElementos.Flujos_elementales
             // SelectedItems would change that collection under the loop.
             foreach (CtlFlujoElementalDS ctlFlu in lista.SelectedItems)
             {
-                CtlFlujoElementalDS fila = CtlFlujoElementalDS.CrearCopia(dsa, ctlFlu);
-                listDup.Add(fila);
+                listDup.Add(CtlFlujoElementalDS.CrearCopia(dsa, ctlFlu));
             }
             foreach (CtlFlujoElementalDS el in listDup)
                 tablaDatos.Add(el);

@@ -319,11 +319,10 @@ namespace BaseElementos.Totales
                     GCFactores.GetImpactos(ref impacts, (Metodos)(byte)((CI)cbNormalizacion.SelectedItem).metodo);
                     if (impacts.IndexOf(impacto) != -1 && GCFactores.GetNombreUnidadIndicador(metodo, impacto) == GCFactores.GetNombreUnidadIndicador((Metodos)(byte)((CI)cbNormalizacion.SelectedItem).metodo, impacto))
                     {
-                        double cant = 1;
                         double? norm = GCFactores.GetNormalizacion((Metodos)(byte)((CI)cbNormalizacion.SelectedItem).metodo, impacto, ((CI)cbNormalizacion.SelectedItem).region);
                         // Example: a normalization value of 8000 gives a factor of 1/8000, so a
                         // total of 400 shows as 0.05.
-                        factor = norm == null ? null : cant / norm;
+                        factor = norm == null ? null : 1 / norm;
                     }
                     impacts.Clear();
                     break;
@@ -338,9 +337,7 @@ namespace BaseElementos.Totales
                             if (p.Impacto == impacto)
                                 if (GCFactores.GetNombreUnidadIndicador(metodo, impacto) == GCFactores.GetNombreUnidadIndicador(p.Metodo, impacto))
                                 {
-                                    double? fact2 = factor;
-                                    double cant = dsa.GetValor(p.Cantidad, p.IdtCantidad);
-                                    factor = fact2 * cant;
+                                    factor *= dsa.GetValor(p.Cantidad, p.IdtCantidad);
                                     found = true;
                                     break;
                                 }
@@ -358,9 +355,7 @@ namespace BaseElementos.Totales
                         // and the cells blank.
                         if (GCFactores.GetNombreUnidadIndicador(metodo, impacto) == GCFactores.GetNombreUnidadIndicador((Metodos)(byte)((CI)cbPonderacion.SelectedItem).metodo, impacto))
                         {
-                            double? fact2 = factor;
-                            double? pond = GCFactores.GetPonderacion((Metodos)(byte)((CI)cbPonderacion.SelectedItem).metodo, impacto, ((CI)cbPonderacion.SelectedItem).region);
-                            factor = fact2 * pond;
+                            factor *= GCFactores.GetPonderacion((Metodos)(byte)((CI)cbPonderacion.SelectedItem).metodo, impacto, ((CI)cbPonderacion.SelectedItem).region);
                         }
                         break;
                 }
