@@ -81,7 +81,7 @@ namespace BaseElementos.Datos_agregado
 
         private void Iniciar()
         {
-            bool enterno = false;
+            bool anidado = false;
 
             // Takes the first flow in any element that aggregates this element; later code
             // dereferences ecor, so at least one must exist.
@@ -97,7 +97,7 @@ namespace BaseElementos.Datos_agregado
             {
                 if (ev.FlujoEcoinventAgregadoFK.Any(x => x.IdElementoAgregado == ecor.IdElemento))
                 {
-                    enterno = true;
+                    anidado = true;
                     break;
                 }
             }
@@ -151,7 +151,7 @@ namespace BaseElementos.Datos_agregado
             txtPara.Cargar(ecor.CantidadUA, ecor.IdtCantidadUA);
             cbUnidadPara.Cargar(ecor.IduCantidadUA);
 
-            if (enterno)
+            if (anidado)
             {
                 chkInterno.Visibility = Visibility.Hidden;
                 chkEnergia.Visibility = Visibility.Hidden;

@@ -122,16 +122,16 @@ namespace BaseElementos.Elementos
             // loop has matched.
             foreach (Elemento e in dsa.Elementos)
             {
-                bool b = false;
+                bool encontrado = false;
                 if (e.FlujoEcoinventAgregadoFK != null)
                     foreach (FlujoEcoinventAgregado fea in e.FlujoEcoinventAgregadoFK)
                         if (fea.IdElementoAgregado == elementoRow.Id)
                         {
                             FlujoAgregadoEnPadre = fea;
-                            b = true;
+                            encontrado = true;
                             break;
                         }
-                if (b)
+                if (encontrado)
                     break;
             }
             if (EstaAgregado())
@@ -217,17 +217,17 @@ namespace BaseElementos.Elementos
             {
                 string etapa = origen.GetDataset().Entorno.EtapaFK!.
                     First(x => x.Id == origen.GetDatosBase().IdEtapa).Nombre;
-                bool b = false;
+                bool encontrado = false;
                 foreach (Etapa? e in dsa.Entorno.EtapaFK!)
                 {
                     if (e.Nombre.EsIgual(etapa))
                     {
                         elementoRow.IdEtapa = e.Id;
-                        b = true;
+                        encontrado = true;
                         break;
                     }
                 }
-                if (!b)
+                if (!encontrado)
                 {
                     for (byte i = 0; i < 128; i++)
                         if (dsa.Entorno.EtapaFK!.FirstOrDefault(x => x.Id == i) == null)
@@ -450,10 +450,10 @@ namespace BaseElementos.Elementos
                 ventanaAbierta = false;
                 // The window's Tag must hold a bool. When it is true, the totals are recalculated
                 // and a save event is raised before the fold event.
-                bool b = (bool)ventana.Tag;
+                bool guardado = (bool)ventana.Tag;
                 ventana.Dispose();
                 ventana = null;
-                if (b)
+                if (guardado)
                 {
                     ActualizarCalculos();
                     eventosCicloVida(this, new CEvCicloVidaArgs(EvCicloVida.Actualizar));

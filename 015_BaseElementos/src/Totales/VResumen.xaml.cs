@@ -211,14 +211,14 @@ namespace BaseElementos.Totales
             // A null factor means normalization or weighting does not apply to this impact, and
             // the value cells are left empty rather than showing unscaled numbers.
             double? factor = GetNormalizacion(impacto);
-            bool cuant = ((CI)cbNormalizacion.SelectedItem).metodo != -2;
+            bool normalizado = ((CI)cbNormalizacion.SelectedItem).metodo != -2;
             lbl = new Label { Content = GCFactores.GetNombreImpacto(metodo, impacto) + ":" };
             grid1.Children.Add(lbl);
             Grid.SetRow(lbl, linea);
             Grid.SetColumn(lbl, 2);
 
             lbl = new Label { HorizontalContentAlignment = HorizontalAlignment.Right };
-            if (!cuant)
+            if (!normalizado)
                 lbl.Content = GCUnidades.GetNombreNormalizado(totElemento.Get()[(int)metodo, (int)impacto], GCFactores.GetIdUnidad(metodo, impacto));
             else if (factor != null)
                 lbl.Content = FDouble.ParseN(totElemento.Get()[(int)metodo, (int)impacto] * (double)factor);
@@ -239,7 +239,7 @@ namespace BaseElementos.Totales
             if (totLista != null)
             {
                 lbl = new Label { HorizontalContentAlignment = HorizontalAlignment.Right };
-                if (!cuant)
+                if (!normalizado)
                     lbl.Content = GCUnidades.GetNombreNormalizado(totLista.Get()[(int)metodo, (int)impacto], GCFactores.GetIdUnidad(metodo, impacto));
                 else if (factor != null)
                     lbl.Content = FDouble.ParseN(totLista.Get()[(int)metodo, (int)impacto] * (double)factor);
@@ -259,7 +259,7 @@ namespace BaseElementos.Totales
             if (totSel != null)
             {
                 lbl = new Label { HorizontalContentAlignment = HorizontalAlignment.Right };
-                if (!cuant)
+                if (!normalizado)
                     lbl.Content = GCUnidades.GetNombreNormalizado(totSel.Get()[(int)metodo, (int)impacto], GCFactores.GetIdUnidad(metodo, impacto));
                 else if (factor != null)
                     lbl.Content = FDouble.ParseN(totSel.Get()[(int)metodo, (int)impacto] * (double)factor);
