@@ -550,53 +550,53 @@ namespace BaseElementos.Elementos
 
             if (tieneMateriasPrimas)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
                     if (fd.Tipo == TipoSeccion.MateriaPrima)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
-                        totalDQR1 += ec.CalcularDQR();
+                        sumaDQR += ec.CalcularDQR();
                         conDQR++;
                     }
                 // The first section group with entries sets totalDQR to its plain average.
                 if (conDQR != 0)
-                    totalDQR = totalDQR1 / conDQR;
+                    totalDQR = sumaDQR / conDQR;
             }
             if (tieneCombustibles)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
                     if (fd.Tipo == TipoSeccion.Combustible)
                     {
                         CCombustible ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
-                        totalDQR1 += ec.CalcularDQR();
+                        sumaDQR += ec.CalcularDQR();
                         conDQR++;
                     }
                 if (conDQR != 0)
-                    totalDQR = (totalDQR + totalDQR1 / conDQR) / (totalDQR == 0 ? 1 : 2);
+                    totalDQR = (totalDQR + sumaDQR / conDQR) / (totalDQR == 0 ? 1 : 2);
             }
             if (tieneAlmacenes)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
                     if (fd.Tipo == TipoSeccion.Almacen)
                     {
                         CAlmacen ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
-                        totalDQR1 += ec.CalcularDQR();
+                        sumaDQR += ec.CalcularDQR();
                         conDQR++;
                     }
                 if (conDQR != 0)
-                    totalDQR = (totalDQR + totalDQR1 / conDQR) / (totalDQR == 0 ? 1 : 2);
+                    totalDQR = (totalDQR + sumaDQR / conDQR) / (totalDQR == 0 ? 1 : 2);
             }
             if (tieneFlujosElementales)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 // Elementary flows are counted without filtering by type, unlike the dataset
                 // sections.
@@ -604,86 +604,86 @@ namespace BaseElementos.Elementos
                 {
                     CFlujoElemental ec = new(dsa, fd, this);
                     ec.CalcularImpactos(ref totalImpactos, metodo);
-                    totalDQR1 += ec.CalcularDQR();
+                    sumaDQR += ec.CalcularDQR();
                     conDQR++;
                 }
                 if (conDQR != 0)
-                    totalDQR = (totalDQR + totalDQR1 / conDQR) / (totalDQR == 0 ? 1 : 2);
+                    totalDQR = (totalDQR + sumaDQR / conDQR) / (totalDQR == 0 ? 1 : 2);
             }
             if (tieneTerreno)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
                     if (fd.Tipo == TipoSeccion.UsoTerreno)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
-                        totalDQR1 += ec.CalcularDQR();
+                        sumaDQR += ec.CalcularDQR();
                         conDQR++;
                     }
                 if (conDQR != 0)
-                    totalDQR = (totalDQR + totalDQR1 / conDQR) / (totalDQR == 0 ? 1 : 2);
+                    totalDQR = (totalDQR + sumaDQR / conDQR) / (totalDQR == 0 ? 1 : 2);
             }
             if (tieneVehiculos)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
                     if (fd.Tipo == TipoSeccion.Vehiculo)
                     {
                         CVehiculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
-                        totalDQR1 += ec.CalcularDQR();
+                        sumaDQR += ec.CalcularDQR();
                         conDQR++;
                     }
                 if (conDQR != 0)
-                    totalDQR = (totalDQR + totalDQR1 / conDQR) / (totalDQR == 0 ? 1 : 2);
+                    totalDQR = (totalDQR + sumaDQR / conDQR) / (totalDQR == 0 ? 1 : 2);
             }
             if (tieneResiduos)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
                     if (fd.Tipo == TipoSeccion.Residuo)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
-                        totalDQR1 += ec.CalcularDQR();
+                        sumaDQR += ec.CalcularDQR();
                         conDQR++;
                     }
                 if (conDQR != 0)
-                    totalDQR = (totalDQR + totalDQR1 / conDQR) / (totalDQR == 0 ? 1 : 2);
+                    totalDQR = (totalDQR + sumaDQR / conDQR) / (totalDQR == 0 ? 1 : 2);
             }
             if (tieneEnergia)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
                     if (fd.Tipo == TipoSeccion.Energia)
                     {
                         CConsumoEnergia ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
-                        totalDQR1 += ec.CalcularDQR();
+                        sumaDQR += ec.CalcularDQR();
                         conDQR++;
                     }
                 if (conDQR != 0)
-                    totalDQR = (totalDQR + totalDQR1 / conDQR) / (totalDQR == 0 ? 1 : 2);
+                    totalDQR = (totalDQR + sumaDQR / conDQR) / (totalDQR == 0 ? 1 : 2);
             }
             if (tieneProcesos)
             {
-                double totalDQR1 = 0;
+                double sumaDQR = 0;
                 double conDQR = 0;
                 foreach (FlujoDataset fd in elementoRow.FlujoDatasetFK!)
                     if (fd.Tipo == TipoSeccion.Servicio)
                     {
                         CElementoCalculo ec = new(dsa, fd, this);
                         ec.CalcularImpactos(ref totalImpactos, metodo);
-                        totalDQR1 += ec.CalcularDQR();
+                        sumaDQR += ec.CalcularDQR();
                         conDQR++;
                     }
                 if (conDQR != 0)
-                    totalDQR = (totalDQR + totalDQR1 / conDQR) / (totalDQR == 0 ? 1 : 2);
+                    totalDQR = (totalDQR + sumaDQR / conDQR) / (totalDQR == 0 ? 1 : 2);
             }
             // Only elements that are not aggregated are scaled by allocation and repetitions.
             // Asignacion is a percentage, so 50% with 3 repetitions gives a factor of 1.5.
