@@ -56,11 +56,11 @@ public class CCombustible: CCalculable
         BaseICalcularImpactos(listado, metodo);
 
         // Llamamos a nuestro método de clima
-        foreach (CResultadoItem impacto in listado)
+        foreach (CResultadoItem item in listado)
         {
-            if (impacto.impacto == TipoImpacto.clima)
+            if (item.impacto == TipoImpacto.clima)
             {
-                CCombustibleClima.CalcularClima(ccRow, ref impacto.valor);
+                CCombustibleClima.CalcularClima(ccRow, ref item.valor);
             }
         }
         // Passes the flow's Interno flag, so internal fuel flows are summed through the aggregate

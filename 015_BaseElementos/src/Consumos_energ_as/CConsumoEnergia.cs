@@ -26,10 +26,10 @@ namespace BaseElementos.Consumos_energías
         /// </summary>
         protected override void ICalcularImpactos(ref CResultado totales, Metodos metodo)
         {
-            List<CResultadoItem> ltotalesres = [];
-            BaseICalcularImpactos(ltotalesres, metodo);
+            List<CResultadoItem> auxTotal = [];
+            BaseICalcularImpactos(auxTotal, metodo);
 
-            CalculosTotalesConAgregados(ref ltotalesres, ref totales, metodo, false, sRow.Interno, false);
+            CalculosTotalesConAgregados(ref auxTotal, ref totales, metodo, false, sRow.Interno, false);
         }
     }
 }
