@@ -81,9 +81,9 @@ namespace BaseElementos.Totales
             // appear.
             for (byte m = 0; m < 24; m++)
             {
-                List<string> lstR = [];
-                GCFactores.GetRegionesNormalizacion((Metodos)m, ref lstR);
-                foreach (string r in lstR)
+                List<string> regiones = [];
+                GCFactores.GetRegionesNormalizacion((Metodos)m, ref regiones);
+                foreach (string r in regiones)
                 {
                     bool esta = false;
                     foreach (TipoImpacto imp in imps)
@@ -98,9 +98,9 @@ namespace BaseElementos.Totales
                     if (esta)
                         cbNormalizacion.Items.Add(new CI(m, GCFactores.GetNombreMetodo((Metodos)m) + " {" + r + "}", r));
                 }
-                lstR.Clear();
-                GCFactores.GetRegionesPonderacion((Metodos)m, ref lstR);
-                foreach (string r in lstR)
+                regiones.Clear();
+                GCFactores.GetRegionesPonderacion((Metodos)m, ref regiones);
+                foreach (string r in regiones)
                 {
                     bool esta = false;
                     foreach (TipoImpacto imp in imps)
@@ -114,7 +114,7 @@ namespace BaseElementos.Totales
                     if (esta)
                         cbPonderacion.Items.Add(new CI(m, GCFactores.GetNombreMetodo((Metodos)m) + " {" + r + "}", r));
                 }
-                lstR.Clear();
+                regiones.Clear();
             }
             imps.Clear();
             // Sorting by Content keeps "(None)" and "(Custom)" in the list but orders them
@@ -166,17 +166,17 @@ namespace BaseElementos.Totales
             List<TipoImpacto> tipos = [];
             GCFactores.GetImpactos(ref tipos, metodo);
 
-            List<string> names = [];
+            List<string> nombres = [];
             foreach (TipoImpacto imp in tipos)
             {
                 if (GCSesion.GetImpactoDisponible(metodo, imp, soloHC))
-                    names.Add(GCFactores.GetNombreImpacto(metodo, imp));
+                    nombres.Add(GCFactores.GetNombreImpacto(metodo, imp));
             }
             // Rows are ordered by translated impact name; if two impacts share a name, the nested
             // loop emits both, each on its own row.
-            names.Sort();
+            nombres.Sort();
             int linea = 3;
-            foreach (string n in names)
+            foreach (string n in nombres)
                 foreach (TipoImpacto imp in tipos)
                 {
                     if (GCFactores.GetNombreImpacto(metodo, imp) == n)
@@ -186,7 +186,7 @@ namespace BaseElementos.Totales
                     }
                 }
             tipos.Clear();
-            names.Clear();
+            nombres.Clear();
 
             // The background borders must span every impact row added, so their span grows with
             // linea.
@@ -331,20 +331,20 @@ namespace BaseElementos.Totales
                 switch (((CI)cbPonderacion.SelectedItem).metodo)
                 {
                     case -1: //Personalizada
-                        bool found = false;
+                        bool encontrado = false;
                         foreach (Ponderacion p in dsa.Entorno.PonderacionFK)
                         {
                             if (p.Impacto == impacto)
                                 if (GCFactores.GetNombreUnidadIndicador(metodo, impacto) == GCFactores.GetNombreUnidadIndicador(p.Metodo, impacto))
                                 {
                                     factor *= dsa.GetValor(p.Cantidad, p.IdtCantidad);
-                                    found = true;
+                                    encontrado = true;
                                     break;
                                 }
                         }
                         // With a custom weighting selected, an impact without a matching custom
                         // weight is blanked instead of being shown only normalized.
-                        if (!found)
+                        if (!encontrado)
                             factor = null;
                         break;
                     case -2: //Ninguna

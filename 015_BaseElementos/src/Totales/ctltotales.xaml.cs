@@ -212,7 +212,7 @@ namespace BaseElementos.Totales
             // Only windows with tabs supply per-tab totals. Otherwise both tab totals stay null.
             if (depObj is IConTabControl tc)
             {
-                CtlTotales CTab1 = null!;
+                CtlTotales ctlTab1 = null!;
 
                 //Miramos el contenedor del tab1.
                 depObj = (DependencyObject)((UserControl)((TabItem)tc.GetTabControl().SelectedItem).Content).Content;
@@ -221,8 +221,8 @@ namespace BaseElementos.Totales
                 {
                     if (VisualTreeHelper.GetChild(depObj, i).GetType() == typeof(CtlTotales))
                     {
-                        CTab1 = ((CtlTotales)VisualTreeHelper.GetChild(depObj, i));
-                        totTab1 = CTab1.totales;
+                        ctlTab1 = ((CtlTotales)VisualTreeHelper.GetChild(depObj, i));
+                        totTab1 = ctlTab1.totales;
                         break;
                     }
                 }
@@ -240,7 +240,7 @@ namespace BaseElementos.Totales
                         {
                             depObj = VisualTreeHelper.GetChild(ls[0], i);
                             //Si es ctltotales y no es el mismo, lo coge.
-                            if (depObj.GetType() == typeof(CtlTotales) && depObj != CTab1)
+                            if (depObj.GetType() == typeof(CtlTotales) && depObj != ctlTab1)
                             {
                                 if (((CtlTotales)depObj).IsEnabled) { totTab2 = ((CtlTotales)depObj).totales; }
                                 ls.Clear(); break;
