@@ -272,17 +272,17 @@ public abstract class CCalculable : ICalculable
         }
 
         // Quantity is brought to SI, then scaled to the factor's reference unit.
-        double valorCANT = dsa.GetValor(sRow.Cantidad, sRow.IdtCantidad);
-        valorCANT *= GCUnidades.ConvertirSI(sRow.IduCantidad, 1);
+        double cantidad = dsa.GetValor(sRow.Cantidad, sRow.IdtCantidad);
+        cantidad *= GCUnidades.ConvertirSI(sRow.IduCantidad, 1);
         // When the source defines a runoff unit, it replaces the quantity's second unit as the
         // divisor.
         if (sRow.Idu2Cantidad != null && escorrentia == null)
         {
-            valorCANT /= GCUnidades.ConvertirSI((short)sRow.Idu2Cantidad, 1);
+            cantidad /= GCUnidades.ConvertirSI((short)sRow.Idu2Cantidad, 1);
         }
         if (escorrentia != null)
         {
-            valorCANT /= GCUnidades.ConvertirSI((short)escorrentia, 1);
+            cantidad /= GCUnidades.ConvertirSI((short)escorrentia, 1);
         }
         // A second quantity multiplies in only when either a runoff unit or a second unit is
         // present.
@@ -292,23 +292,23 @@ public abstract class CCalculable : ICalculable
             if (sRow.Cantidad2 != null)
             {
                 // Tiene segunda cantidad, multiplico
-                valorCANT *= dsa.GetValor((double)sRow.Cantidad2, sRow.IdtCantidad2);
-                valorCANT *= GCUnidades.ConvertirSI((short)sRow.IduCantidad2, 1);
+                cantidad *= dsa.GetValor((double)sRow.Cantidad2, sRow.IdtCantidad2);
+                cantidad *= GCUnidades.ConvertirSI((short)sRow.IduCantidad2, 1);
             }
         }
         if (!agregado)
         {
             // Allocation is a percentage. For example, quantity 2 at 50% allocation gives 1 before
             // conversion to the functional unit.
-            valorCANT *= dsa.GetValor(sRow.Asignacion, sRow.IdtAsignacion) / 100.0;
-            valorCANT *= GCUnidades.FactorUAaUF(dsa, sRow);
+            cantidad *= dsa.GetValor(sRow.Asignacion, sRow.IdtAsignacion) / 100.0;
+            cantidad *= GCUnidades.FactorUAaUF(dsa, sRow);
         }
         // The factor-conversion unit is the reference amount the source factors are expressed per.
         // Each factor value is then multiplied by this scaled quantity.
-        valorCANT = valorCANT / GCUnidades.ConvertirSI(factorConversion, 1);
+        cantidad = cantidad / GCUnidades.ConvertirSI(factorConversion, 1);
         foreach (CDSFactor f in lstCDSFactor)
         {
-            auxTotal.Add(new CResultadoItem(metodo, f.Impacto, f.Valor * valorCANT));
+            auxTotal.Add(new CResultadoItem(metodo, f.Impacto, f.Valor * cantidad));
         }
         lstCDSFactor.Clear();
         // Cost is appended only for the cost method, after the source factors.
@@ -355,15 +355,15 @@ public abstract class CCalculable : ICalculable
             return 0;
         }
 
-        double valorCANT = dsa.GetValor(this.sRow.Cantidad, this.sRow.IdtCantidad);
-        valorCANT *= GCUnidades.ConvertirSI(this.sRow.IduCantidad, 1);
+        double cantidad = dsa.GetValor(this.sRow.Cantidad, this.sRow.IdtCantidad);
+        cantidad *= GCUnidades.ConvertirSI(this.sRow.IduCantidad, 1);
         if (this.sRow.Idu2Cantidad != null && escorrentia == null)
         {
-            valorCANT /= GCUnidades.ConvertirSI((short)this.sRow.Idu2Cantidad, 1);
+            cantidad /= GCUnidades.ConvertirSI((short)this.sRow.Idu2Cantidad, 1);
         }
         if (escorrentia != null)
         {
-            valorCANT /= GCUnidades.ConvertirSI((short)escorrentia, 1);
+            cantidad /= GCUnidades.ConvertirSI((short)escorrentia, 1);
         }
         if (escorrentia != null || this.sRow.Idu2Cantidad != null)
         {
@@ -371,17 +371,17 @@ public abstract class CCalculable : ICalculable
             if (this.sRow.Cantidad2 != null)
             {
                 // Tiene segunda cantidad, multiplico
-                valorCANT *= dsa.GetValor((double)this.sRow.Cantidad2, sRow.IdtCantidad2);
-                valorCANT *= GCUnidades.ConvertirSI((short)this.sRow.IduCantidad2, 1);
+                cantidad *= dsa.GetValor((double)this.sRow.Cantidad2, sRow.IdtCantidad2);
+                cantidad *= GCUnidades.ConvertirSI((short)this.sRow.IduCantidad2, 1);
             }
         }
         if (!agregado)
         {
-            valorCANT *= dsa.GetValor(this.sRow.Asignacion, this.sRow.IdtAsignacion) / 100.0;
-			valorCANT *= GCUnidades.FactorUAaUF(dsa, sRow);
+            cantidad *= dsa.GetValor(this.sRow.Asignacion, this.sRow.IdtAsignacion) / 100.0;
+			cantidad *= GCUnidades.FactorUAaUF(dsa, sRow);
         }
-        valorCANT = valorCANT / GCUnidades.ConvertirSI(factorConversion, 1);
-        valorFuente *= valorCANT;
+        cantidad = cantidad / GCUnidades.ConvertirSI(factorConversion, 1);
+        valorFuente *= cantidad;
         return valorFuente;
     }
     protected virtual double ICalcularDQR()
