@@ -168,11 +168,11 @@ namespace BaseElementos.Documentacion
                 try
                 {
                     StringBuilder sb = new StringBuilder(direccion);
-                    int idone = 0;
+                    int indice = 0;
                     // The shell icon for the file is fetched by path. If the call throws, icon
                     // stays null and the fallback below applies, so an unreadable file still shows
                     // up with the generic icon.
-                    icon = System.Drawing.Icon.FromHandle(NativeMethods.ExtractAssociatedIcon(new HandleRef(null, IntPtr.Zero), sb, ref idone));
+                    icon = System.Drawing.Icon.FromHandle(NativeMethods.ExtractAssociatedIcon(new HandleRef(null, IntPtr.Zero), sb, ref indice));
                 }
                 catch { }
             }

@@ -232,7 +232,7 @@ namespace BaseElementos.Vehículos
 
             // Stays false unless the source is a vehicle dataset, so the distance-only path for a
             // non-vehicle source treats allocation as a percentage.
-            bool? pp = false;
+            bool? porPasajeroFuente = false;
             if (sRow.IdDataset != null)
             {
                 if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsu) != GEnums.ResultadoBDOnline.Error)
@@ -243,7 +243,7 @@ namespace BaseElementos.Vehículos
                         return;
 
                     if (d.Seccion == GEnums.TipoSeccion.Vehiculo)
-                        pp = d.Vehiculo_FK!.PorPasajero;
+                        porPasajeroFuente = d.Vehiculo_FK!.PorPasajero;
                 }
                 if (!CFactor.Get(ref DSFs, sRow.IdDataset.Value, false, ref idu, ref idu2, metodo))
                     return;
@@ -254,7 +254,7 @@ namespace BaseElementos.Vehículos
                 CFactor.Get(ref DSFs, sRow.IdSytaLia.Value, true, ref idu, ref idu2, metodo);
 
                 if (Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == GEnums.TipoSeccion.Vehiculo)
-                    pp = Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK!.PorPasajero;
+                    porPasajeroFuente = Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK!.PorPasajero;
             }
             else
                 return;
@@ -283,7 +283,7 @@ namespace BaseElementos.Vehículos
             else
             {
                 valor = cantidad;
-                porPasajero = pp!.Value;
+                porPasajero = porPasajeroFuente!.Value;
             }
 
             // Trips multiply the whole quantity, so 2 trips over 20 km count as 40 km.
@@ -329,7 +329,7 @@ namespace BaseElementos.Vehículos
 
             short? idu2 = null;
             short idu = 0;
-            bool? pp = false;
+            bool? porPasajeroFuente = false;
             if (sRow.IdDataset != null)
             {
                 if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DatasetsUsuario? dsu) != GEnums.ResultadoBDOnline.Error)
@@ -338,7 +338,7 @@ namespace BaseElementos.Vehículos
                         return 0;
 
                     if (d.Seccion == GEnums.TipoSeccion.Vehiculo)
-                        pp = d.Vehiculo_FK!.PorPasajero;
+                        porPasajeroFuente = d.Vehiculo_FK!.PorPasajero;
                 }
 
                 // Unlike the impact path, a land factor lookup that fails on a user dataset
@@ -351,7 +351,7 @@ namespace BaseElementos.Vehículos
                 CFactor.GetSuelo(ref suelo, sRow.IdSytaLia.Value, true, ref idu, ref idu2, metodo);
 
                 if (Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == GEnums.TipoSeccion.Vehiculo)
-                    pp = Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK!.PorPasajero;
+                    porPasajeroFuente = Globales.Fuentes.GCFuentes.SytaLia!.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK!.PorPasajero;
             }
             else
                 return 0;
@@ -375,7 +375,7 @@ namespace BaseElementos.Vehículos
             else
             {
                 valor = cantidad;
-                porPasajero = pp!.Value;
+                porPasajero = porPasajeroFuente!.Value;
             }
 
             valor *= dsa.GetValor(vRow.Viajes, vRow.IdtViajes);
