@@ -85,38 +85,38 @@ public partial class CCoproducto : CElemento
     protected override void ActualizarCalculo(GEnums.Metodos metodo)
     {
         LinkedList<Int32> Camino = new LinkedList<int>();
-        LinkedListNode<Int32> temp;
+        LinkedListNode<Int32> nodo;
 
         // rellenamos la lista con todos los nodos implicados
         Camino.AddLast(elementoRow.Id);
-        temp = Camino.First!;
-        while (temp != null)
+        nodo = Camino.First!;
+        while (nodo != null)
         {
             foreach (Relacion r in dsa.Relaciones)
             {
                 // Breadth-first collection of every element feeding this one; the Find check keeps
                 // each id once, so cycles in Relaciones do not loop forever.
-                if ((r.IdDestino == temp.Value) && (Camino.Find(r.IdOrigen) is null))
+                if ((r.IdDestino == nodo.Value) && (Camino.Find(r.IdOrigen) is null))
                     Camino.AddLast(r.IdOrigen);
             }
 
-            temp = temp.Next;
+            nodo = nodo.Next;
         }
 
         //ejecutamos a la inversa
-        temp = Camino.Last!;
+        nodo = Camino.Last!;
         // Walks from the farthest upstream node back toward this one, stopping before the head so
         // this element's own impacts are never added to itself.
-        while (temp != Camino.First)
+        while (nodo != Camino.First)
         {
             foreach (var el in listaElementos)
-                if (el.GetDatosBase().Id == temp.Value)
+                if (el.GetDatosBase().Id == nodo.Value)
                 {
                     el.GetImpactos(ref totalImpactos, metodo);
                     break;
                 }
 
-            temp = temp.Previous!;
+            nodo = nodo.Previous!;
         }
 
         Camino.Clear();
@@ -134,38 +134,38 @@ public partial class CCoproducto : CElemento
     public override double GetSuelo(GEnums.Metodos metodo)
     {
         LinkedList<Int32> Camino = new LinkedList<int>();
-        LinkedListNode<Int32> temp;
+        LinkedListNode<Int32> nodo;
 
         // rellenamos la lista con todos los nodos implicados
         Camino.AddLast(elementoRow.Id);
-        temp = Camino.First!;
-        while (temp != null)
+        nodo = Camino.First!;
+        while (nodo != null)
         {
             foreach (Relacion r in dsa.Relaciones)
             {
-                if ((r.IdDestino == temp.Value) && (Camino.Find(r.IdOrigen) is null))
+                if ((r.IdDestino == nodo.Value) && (Camino.Find(r.IdOrigen) is null))
                     Camino.AddLast(r.IdOrigen);
             }
 
-            temp = temp.Next;
+            nodo = nodo.Next;
         }
 
 
         //ejecutamos a la inversa
         double retorno = 0;
-        temp = Camino.Last!;
+        nodo = Camino.Last!;
         // Same upstream walk as ActualizarCalculo, summing land use instead of impacts and also
         // excluding this element.
-        while (temp != Camino.First)
+        while (nodo != Camino.First)
         {
             foreach (var el in listaElementos)
-                if (el.GetDatosBase().Id == temp.Value)
+                if (el.GetDatosBase().Id == nodo.Value)
                 {
                     retorno += el.GetSuelo(metodo);
                     break;
                 }
 
-            temp = temp.Previous!;
+            nodo = nodo.Previous!;
         }
 
         Camino.Clear();
