@@ -478,7 +478,7 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 
 		// Collects only rows whose Error flag changed, so ActualizarItem runs once per actual
 		// change. Rows without IdDataset are skipped and keep their previous flag.
-		List<TFlujoDS> lista = [];
+		List<TFlujoDS> cambiados = [];
 		foreach (TFlujoDS ld in tablaDatos) {
 			if (ld.IdDataset == null) continue;
 			bool error = ((ICCtlModeloComunes)(FlujoDataset)ld).Error;
@@ -497,10 +497,10 @@ internal abstract partial class CtlMetodosComunes<TFlujoDS> : IDisposable, IBGua
 			} else {
 				((ICCtlModeloComunes)(FlujoDataset)ld).Error = true;
 			}
-			if (((ICCtlModeloComunes)(FlujoDataset)ld).Error != error) lista.Add(ld);
+			if (((ICCtlModeloComunes)(FlujoDataset)ld).Error != error) cambiados.Add(ld);
 		}
 
-		foreach (TFlujoDS ld in lista) {
+		foreach (TFlujoDS ld in cambiados) {
 			mutexFiltro = true;
 			ld.ActualizarItem();
 			mutexFiltro = false;
