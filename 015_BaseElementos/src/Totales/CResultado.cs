@@ -104,7 +104,7 @@ namespace BaseElementos.Totales
         /// An item goes into exactly one array, so the total and each scope are filled by separate
         /// calls; for example, an item with value 2.5 added through SumarA1 does not change _total.
         /// </summary>
-        static void FiSumar(ref double[,] lista, CResultadoItem v)
+        static void SumarEn(ref double[,] lista, CResultadoItem v)
         {
             lista[(byte)v.metodo, (byte)v.impacto] += v.valor;
         }
@@ -112,24 +112,24 @@ namespace BaseElementos.Totales
 
         public void Sumar( CResultadoItem v)
         {
-            FiSumar(ref _total, v);
+            SumarEn(ref _total, v);
         }
 
         
         public void SumarA1(CResultadoItem v )
         {
-            FiSumar(ref _alcance1, v);
+            SumarEn(ref _alcance1, v);
         }
 
 
         public void SumarA2(CResultadoItem v)
         {
-            FiSumar(ref _alcance2, v);
+            SumarEn(ref _alcance2, v);
         }
 
         public void SumarA3(CResultadoItem v)
         {
-            FiSumar(ref _alcance3, v);
+            SumarEn(ref _alcance3, v);
         }
 
 
