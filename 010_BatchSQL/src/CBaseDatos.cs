@@ -9,19 +9,19 @@ namespace BatchSQL;
 /// Runs script.sql against the local database inside one transaction and records versionNueva,
 /// returning false on any failure after rolling back and disposing the command.
 /// </summary>
-internal class CBaseDatos(CBatchHelper ventana)
+internal class CBaseDatos(CBatchHelper helper)
 {
-    private readonly CBatchHelper f = ventana;
+    private readonly CBatchHelper helper = helper;
 
     public bool EjecutarScriptSQL(string versionNueva)
     {
-        using (var SqlLite = new CSQLite(f))
+        using (var SqlLite = new CSQLite(helper))
         {
             int maxlen = 0;
             Microsoft.Data.Sqlite.SqliteCommand? myCommand = null;
             try
             {
-                f.AñadirLogAsync(CTraductor.Cadena("log12"));
+                helper.AñadirLogAsync(CTraductor.Cadena("log12"));
                 
                 myCommand = SqlLite.GetComando();
 
@@ -41,7 +41,7 @@ internal class CBaseDatos(CBatchHelper ventana)
                 // statement, plus the version update, commits or rolls back together.
                 SqlLite.AñadirTransaccion(myCommand);
 
-                f.AñadirLogAsync(CTraductor.Cadena("log12") + "#&ok", 1);
+                helper.AñadirLogAsync(CTraductor.Cadena("log12") + "#&ok", 1);
             }
             catch (Exception exception)
             {
@@ -58,13 +58,13 @@ internal class CBaseDatos(CBatchHelper ventana)
                 // reading the version.
                 if (exception.Message != "s")
                 {
-                    f.AñadirLogAsync(CTraductor.Cadena("log12") + "#&err", 1);
-                    f.AñadirLogAsync("#&ex" + exception.Message);
-                    f.VerMensajeSync("[SQL 1] " + exception.Message);
+                    helper.AñadirLogAsync(CTraductor.Cadena("log12") + "#&err", 1);
+                    helper.AñadirLogAsync("#&ex" + exception.Message);
+                    helper.VerMensajeSync("[SQL 1] " + exception.Message);
                     return false;
                 }
 
-                f.AñadirLogAsync(CTraductor.Cadena("log12") + "#&ok", 1);
+                helper.AñadirLogAsync(CTraductor.Cadena("log12") + "#&ok", 1);
 
                 return true;
             }
@@ -78,7 +78,7 @@ internal class CBaseDatos(CBatchHelper ventana)
 
                     try
                     {
-                        f.AñadirLogAsync(CTraductor.Cadena("log13"));
+                        helper.AñadirLogAsync(CTraductor.Cadena("log13"));
 
                         using (TextReader tr = new StreamReader("script.sql", Encoding.UTF8))
                         {
@@ -98,25 +98,25 @@ internal class CBaseDatos(CBatchHelper ventana)
 
                             // The negative value passes the total line count to EstadoAsync, while
                             // the positive values later report the current line.
-                            f.EstadoAsync(-maxlen);
+                            helper.EstadoAsync(-maxlen);
                         }
 
-                        f.AñadirLogAsync(CTraductor.Cadena("log13") + "#&verde" + maxlen.ToString(), 1);
+                        helper.AñadirLogAsync(CTraductor.Cadena("log13") + "#&verde" + maxlen.ToString(), 1);
                     }
                     catch (Exception exc)
                     {
                         // A failed count is only a warning; execution still proceeds, with maxlen
                         // left at whatever was counted.
-                        f.AñadirLogAsync(CTraductor.Cadena("log13") + "#&warn", 1);
-                        f.AñadirLogAsync("#&ex" + exc.Message);
-                        f.VerMensajeSync("[SQL 2] " + exc.Message);
+                        helper.AñadirLogAsync(CTraductor.Cadena("log13") + "#&warn", 1);
+                        helper.AñadirLogAsync("#&ex" + exc.Message);
+                        helper.VerMensajeSync("[SQL 2] " + exc.Message);
                     }
 
                     // Ejecución
 
                     try
                     {
-                        f.AñadirLogAsync(CTraductor.Cadena("log14"));
+                        helper.AñadirLogAsync(CTraductor.Cadena("log14"));
 
                         using (TextReader tr = new StreamReader("script.sql", Encoding.UTF8))
                         {
@@ -124,9 +124,9 @@ internal class CBaseDatos(CBatchHelper ventana)
                             int num_linea = 1;
                             string linea = "";
 
-                            f.AñadirLogAsync(CTraductor.Cadena("log14") + "#&ok", 1);
+                            helper.AñadirLogAsync(CTraductor.Cadena("log14") + "#&ok", 1);
 
-                            f.AñadirLogAsync(CTraductor.Cadena("log15") + "0" + " / " + maxlen.ToString());
+                            helper.AñadirLogAsync(CTraductor.Cadena("log15") + "0" + " / " + maxlen.ToString());
 
                             DateTime dt_a = DateTime.Now;
 
@@ -146,7 +146,7 @@ internal class CBaseDatos(CBatchHelper ventana)
                                     // the next statement.
                                     tr.Read();
 
-                                    f.EstadoAsync(num_linea);
+                                    helper.EstadoAsync(num_linea);
                                     num_linea += 1;
                                     // Ejecuta una sentencia SQL
 
@@ -160,7 +160,7 @@ internal class CBaseDatos(CBatchHelper ventana)
                                             // keep logging from slowing a long script.
                                             if ((DateTime.Now - dt_a).TotalMilliseconds > 500)
                                             {
-                                                f.AñadirLogAsync(CTraductor.Cadena("log15") + (num_linea - 1).ToString() + " / " + maxlen.ToString(), 1);
+                                                helper.AñadirLogAsync(CTraductor.Cadena("log15") + (num_linea - 1).ToString() + " / " + maxlen.ToString(), 1);
                                                 dt_a = DateTime.Now;
                                             }
 
@@ -169,9 +169,9 @@ internal class CBaseDatos(CBatchHelper ventana)
                                         }
                                         catch (Exception exc)
                                         {
-                                            f.AñadirLogAsync(CTraductor.Cadena("log15") + "#&err " + CTraductor.Cadena("String5") + (num_linea - 1).ToString(), 1);
-                                            f.AñadirLogAsync("#&ex" + exc.Message);
-                                            f.VerMensajeSync("[SQL 3] " + CTraductor.Cadena("String5") + (num_linea - 1).ToString() + ": " + exc.Message);
+                                            helper.AñadirLogAsync(CTraductor.Cadena("log15") + "#&err " + CTraductor.Cadena("String5") + (num_linea - 1).ToString(), 1);
+                                            helper.AñadirLogAsync("#&ex" + exc.Message);
+                                            helper.VerMensajeSync("[SQL 3] " + CTraductor.Cadena("String5") + (num_linea - 1).ToString() + ": " + exc.Message);
                                             // This exception type marks a statement failure that
                                             // was already logged and shown, so the outer handler
                                             // rethrows it without logging it a second time.
@@ -187,7 +187,7 @@ internal class CBaseDatos(CBatchHelper ventana)
                                 }
                             } while (caracter != -1);
 
-                            f.AñadirLogAsync(CTraductor.Cadena("log15") + "#&verde" + maxlen.ToString() + " / " + maxlen.ToString() + " OK", 1);
+                            helper.AñadirLogAsync(CTraductor.Cadena("log15") + "#&verde" + maxlen.ToString() + " / " + maxlen.ToString() + " OK", 1);
                         }
                     }
                     catch (NotImplementedException)
@@ -196,9 +196,9 @@ internal class CBaseDatos(CBatchHelper ventana)
                     }
                     catch (Exception exc)
                     {
-                        f.AñadirLogAsync(CTraductor.Cadena("log16"));
-                        f.AñadirLogAsync("#&ex" + exc.Message);
-                        f.VerMensajeSync("[SQL 4] " + exc.Message);
+                        helper.AñadirLogAsync(CTraductor.Cadena("log16"));
+                        helper.AñadirLogAsync("#&ex" + exc.Message);
+                        helper.VerMensajeSync("[SQL 4] " + exc.Message);
                         throw;
                     }
                 }
@@ -235,7 +235,7 @@ internal class CBaseDatos(CBatchHelper ventana)
 
             try
             {
-                f.AñadirLogAsync(CTraductor.Cadena("log17"));
+                helper.AñadirLogAsync(CTraductor.Cadena("log17"));
 
                 // No WHERE clause, so every row of contadores gets the new version, not only idx =
                 // 1.
@@ -244,7 +244,7 @@ internal class CBaseDatos(CBatchHelper ventana)
 
                 myCommand.ExecuteNonQuery();
 
-                f.AñadirLogAsync(CTraductor.Cadena("log17") + "#&ok", 1);
+                helper.AñadirLogAsync(CTraductor.Cadena("log17") + "#&ok", 1);
             }
             catch (Exception exception)
             {
@@ -266,9 +266,9 @@ internal class CBaseDatos(CBatchHelper ventana)
                 }
                 myCommand = null;
 
-                f.AñadirLogAsync(CTraductor.Cadena("log17") + "#&err", 1);
-                f.AñadirLogAsync("#&ex" + exception.Message);
-                f.VerMensajeSync("[SQL 5] " + exception.Message);
+                helper.AñadirLogAsync(CTraductor.Cadena("log17") + "#&err", 1);
+                helper.AñadirLogAsync("#&ex" + exception.Message);
+                helper.VerMensajeSync("[SQL 5] " + exception.Message);
                 return false;
             }
 
@@ -276,7 +276,7 @@ internal class CBaseDatos(CBatchHelper ventana)
 
             try
             {
-                f.AñadirLogAsync(CTraductor.Cadena("log18"));
+                helper.AñadirLogAsync(CTraductor.Cadena("log18"));
 
                 // Commit happens only after both the script and the version update have succeeded.
                 if (myCommand != null)
@@ -285,7 +285,7 @@ internal class CBaseDatos(CBatchHelper ventana)
                         myCommand.Transaction.Commit();
                 }
 
-                f.AñadirLogAsync(CTraductor.Cadena("log18") + "#&ok", 1);
+                helper.AñadirLogAsync(CTraductor.Cadena("log18") + "#&ok", 1);
             }
             catch (Exception exception)
             {
@@ -302,9 +302,9 @@ internal class CBaseDatos(CBatchHelper ventana)
 
                 }
 
-                f.AñadirLogAsync(CTraductor.Cadena("log18") + "#&err", 1);
-                f.AñadirLogAsync("#&ex" + exception.Message);
-                f.VerMensajeSync("[SQL 6] " + exception.Message);
+                helper.AñadirLogAsync(CTraductor.Cadena("log18") + "#&err", 1);
+                helper.AñadirLogAsync("#&ex" + exception.Message);
+                helper.VerMensajeSync("[SQL 6] " + exception.Message);
                 return false;
             }
             finally

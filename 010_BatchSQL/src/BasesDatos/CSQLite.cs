@@ -6,12 +6,12 @@ namespace BatchSQL.BasesDatos
 {
     internal class CSQLite : CMotorBD
     {
-        private readonly BuscarActualizacion.CBatchHelper ventana;
+        private readonly BuscarActualizacion.CBatchHelper helper;
         private bool cerrado = false;
 
-        public CSQLite(BuscarActualizacion.CBatchHelper ventana)
+        public CSQLite(BuscarActualizacion.CBatchHelper helper)
         {
-            this.ventana = ventana;
+            this.helper = helper;
             // The native SQLite provider must be initialised before any SqliteConnection is used.
             SQLitePCL.Batteries_V2.Init();
 

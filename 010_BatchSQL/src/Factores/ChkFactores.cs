@@ -9,23 +9,23 @@ namespace BatchSQL.Factores
 {
     internal class ChkFactores
     {
-        private readonly BuscarActualizacion.CBatchHelper ventana;
+        private readonly BuscarActualizacion.CBatchHelper helper;
 
-        private ChkFactores(BuscarActualizacion.CBatchHelper ventana)
+        private ChkFactores(BuscarActualizacion.CBatchHelper helper)
         {
-            this.ventana = ventana;
+            this.helper = helper;
         }
 
-        public static bool Comprobar(BuscarActualizacion.CBatchHelper ventana)
+        public static bool Comprobar(BuscarActualizacion.CBatchHelper helper)
         {
-            var mainFactores = new ChkFactores(ventana);
+            var mainFactores = new ChkFactores(helper);
             return mainFactores.Iniciar();
         }
 
         private void Error(string err)
         {
-            ventana.AñadirLogAsync(CTraductor.Cadena("log19") + "#&err", 1);
-            ventana.AñadirLogAsync("#&ex" + err);
+            helper.AñadirLogAsync(CTraductor.Cadena("log19") + "#&err", 1);
+            helper.AñadirLogAsync("#&ex" + err);
 
             Globales.FlujosElementales.Cerrar();
             Globales.Unidades.Cerrar();
@@ -33,7 +33,7 @@ namespace BatchSQL.Factores
 
         private bool Iniciar()
         {
-            ventana.AñadirLogAsync(CTraductor.Cadena("log19"));
+            helper.AñadirLogAsync(CTraductor.Cadena("log19"));
 
             try
             {
@@ -63,14 +63,14 @@ namespace BatchSQL.Factores
 
                 if (!arreglar)
                 {
-                    ventana.AñadirLogAsync(CTraductor.Cadena("log19") + "PASS #&ok", 1);
+                    helper.AñadirLogAsync(CTraductor.Cadena("log19") + "PASS #&ok", 1);
                     return true;
                 }
             }
             catch (Exception ex)
             {
                 Error("[1] " + ex.Message);
-                ventana.VerMensajeSync("[FT 1] " + ex.Message);
+                helper.VerMensajeSync("[FT 1] " + ex.Message);
                 return false;
             }
 
@@ -115,7 +115,7 @@ namespace BatchSQL.Factores
             if (!Globales.FlujosElementales.Cargar())
             {
                 Error("Error loading elementary flows");
-                ventana.VerMensajeSync("[FT 2] Error loading elementary flows");
+                helper.VerMensajeSync("[FT 2] Error loading elementary flows");
                 return false;
             }
 
@@ -127,14 +127,14 @@ namespace BatchSQL.Factores
                 if (!dbContext.Contadoress.Any())
                 {
                     Error("Error, empty database?");
-                    ventana.VerMensajeSync("[FT 3] Error, empty database?");
+                    helper.VerMensajeSync("[FT 3] Error, empty database?");
                     return false;
                 }
             }
             catch (Exception ex)
             {
                 Error("[4] " + ex.Message);
-                ventana.VerMensajeSync("[FT 4] " + ex.Message);
+                helper.VerMensajeSync("[FT 4] " + ex.Message);
                 return false;
             }
 
@@ -151,8 +151,8 @@ namespace BatchSQL.Factores
 
                 // A negative value appears to give the window the total, and zero then resets
                 // progress before the loop starts.
-                ventana.EstadoAsync(-listaIds.Count);
-                ventana.EstadoAsync(0);
+                helper.EstadoAsync(-listaIds.Count);
+                helper.EstadoAsync(0);
 
                 // Each dataset gets its own context and transaction, so a failure inside one
                 // leaves datasets already committed in place. If Arreglar returns false, disposing
@@ -167,19 +167,19 @@ namespace BatchSQL.Factores
                         transaction.Commit();
                     }
 
-                    ventana.EstadoAsync(i++);
+                    helper.EstadoAsync(i++);
                     // i was already incremented above, so the log shows a 1-based count, e.g. "3 /
                     // 120" after the third dataset.
-                    ventana.AñadirLogAsync(CTraductor.Cadena("log19") + $"{i} / {listaIds.Count}", 1);
+                    helper.AñadirLogAsync(CTraductor.Cadena("log19") + $"{i} / {listaIds.Count}", 1);
                 }
 
-                ventana.AñadirLogAsync(CTraductor.Cadena("log19") + $"#&verde{listaIds.Count} / {listaIds.Count} OK", 1);
+                helper.AñadirLogAsync(CTraductor.Cadena("log19") + $"#&verde{listaIds.Count} / {listaIds.Count} OK", 1);
 
             }
             catch (Exception ex)
             {
                 Error("[5] " + ex.Message);
-                ventana.VerMensajeSync("[FT 5] " + ex.Message);
+                helper.VerMensajeSync("[FT 5] " + ex.Message);
                 return false;
             }
 
