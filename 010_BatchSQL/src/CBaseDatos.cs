@@ -27,12 +27,12 @@ internal class CBaseDatos(CBatchHelper helper)
 
                 myCommand.CommandText = "SELECT version FROM contadores WHERE idx = 1";
 
-                string? visualizado = (string?)myCommand.ExecuteScalar();
+                string? versionActual = (string?)myCommand.ExecuteScalar();
 
                 // An equal stored version means the script was already applied; the marker
                 // exception "s" jumps to the catch, which treats it as success without running
                 // anything.
-                if (visualizado == versionNueva)
+                if (versionActual == versionNueva)
                 {
                     throw new Exception("s");
                 }
