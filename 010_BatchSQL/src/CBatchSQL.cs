@@ -36,9 +36,7 @@ namespace BatchSQL
 
             // Example: err = false with resultado = false gives 1; err = true with resultado =
             // true gives 2.
-            int ercode = (err ? 2 : 0) + (resultado ? 0 : 1);
-
-            return ercode;
+            return (err ? 2 : 0) + (resultado ? 0 : 1);
         }
 
         /// <summary>

@@ -88,9 +88,7 @@ namespace BatchSQL.BasesDatos
             // The connection opens lazily on first use and is then reused for later commands.
             if (conDB == null) Conectar();
 
-            var comm = conDB?.CreateCommand() ?? throw new Exception("CreateCommand null");
-
-            return comm;
+            return conDB?.CreateCommand() ?? throw new Exception("CreateCommand null");
         }
     }
 }

@@ -18,8 +18,7 @@ namespace BatchSQL.Factores
 
         public static bool Comprobar(BuscarActualizacion.CBatchHelper helper)
         {
-            var mainFactores = new ChkFactores(helper);
-            return mainFactores.Iniciar();
+            return new ChkFactores(helper).Iniciar();
         }
 
         private void Error(string err)
@@ -282,10 +281,7 @@ namespace BatchSQL.Factores
                 {
                     foreach (Globales.CDSFactor factor_FCL in pair.Value)
                     {
-                        double gql_FV = factor_FCL.Valor;
-                        string gql_campo = factor_FCL.Impacto.ToString();
-
-                        if (!Actualizar1(ctx, pair.Key, id, gql_campo, gql_FV))
+                        if (!Actualizar1(ctx, pair.Key, id, factor_FCL.Impacto.ToString(), factor_FCL.Valor))
                             return false;
                     }
                 }
