@@ -41,14 +41,14 @@ namespace BasesDatos.Fuentes._Ecoinvent {
         /// </summary>
         public bool CargarMetodo(ulong id_dataset, Metodos metodo){
             var version=VersionEcoinvent.GetVersion(id_dataset);
-            // The return value decides whether anything can be loaded at all, and estaListo then
+            // The return value decides whether anything can be loaded at all, and online then
             // picks the source: true posts to the remote server, false reads the local context for
             // that version.
-            if(bd.Ecoinvent.EstaListo(version, out var estaListo)){
+            if(bd.Ecoinvent.EstaListo(version, out var online)){
                 // A cached entry is reused as is, so each dataset and method pair is fetched at
                 // most once per cache.
                 if(!cache.GetMetodo(metodo).TryGetValue(id_dataset, out var dataset)){
-                    if(estaListo){
+                    if(online){
                         try{
                             // The route is the version in lowercase hex padded to six digits
                             // followed by the class and method names; for example version 0x30A

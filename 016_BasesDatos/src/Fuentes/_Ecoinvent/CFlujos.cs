@@ -32,14 +32,14 @@ namespace BasesDatos.Fuentes._Ecoinvent {
 
         public bool CargarCompuestos(ulong id_dataset){
             var version=VersionEcoinvent.GetVersion(id_dataset);
-            if(bd.Ecoinvent.EstaListo(version, out var estaListo)){
+            if(bd.Ecoinvent.EstaListo(version, out var online)){
                 // The per-dataset entry is created before loading, so it stays in the cache even
                 // when the remote call fails.
                 if(!cache.Flujos.TryGetValue(id_dataset, out var c)){
                     c=new Cache.CFlujos();
                     cache.Flujos.Add(id_dataset, c);
                 }
-                if(estaListo){
+                if(online){
                     try{
                         if(bd.Online.Post($"{version:x6}/{nameof(CFlujos)}{nameof(CargarCompuestos)}", out List<Compuesto> compuestos, id_dataset)){
                             // The ??= keeps a list loaded earlier; a second call never replaces
@@ -67,12 +67,12 @@ namespace BasesDatos.Fuentes._Ecoinvent {
         /// </summary>
         public bool CargarUPRs(ulong id_dataset){
             var version=VersionEcoinvent.GetVersion(id_dataset);
-            if(bd.Ecoinvent.EstaListo(version, out var estaListo)){
+            if(bd.Ecoinvent.EstaListo(version, out var online)){
                 if(!cache.Flujos.TryGetValue(id_dataset, out var c)){
                     c=new Cache.CFlujos();
                     cache.Flujos.Add(id_dataset, c);
                 }
-                if(estaListo){
+                if(online){
                     try{
                         if(bd.Online.Post($"{version:x6}/{nameof(CFlujos)}{nameof(CargarUPRs)}", out List<UPR> Uprs, id_dataset)){
                             // An existing UPR list is kept, and a failed post leaves the field
