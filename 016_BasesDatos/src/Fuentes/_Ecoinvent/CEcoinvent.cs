@@ -30,7 +30,7 @@ namespace BasesDatos.Fuentes._Ecoinvent {
 					// Version 198656 keys its datasets without the version prefix, so its first id
 					// is 1; other versions use version << 32 plus the index. A version already in
 					// the cache is skipped.
-					if ((v == 198656 && !cache.Datasets.ContainsKey(1)) || (v != 198656 && !cache.Datasets.ContainsKey(((ulong)v << 32) + 1))) {
+					if ((v == GEnums.VersionEcoinvent._30800 && !cache.Datasets.ContainsKey(1)) || (v != GEnums.VersionEcoinvent._30800 && !cache.Datasets.ContainsKey(((ulong)v << 32) + 1))) {
 						if (online) {
 							try {
 								if (bd.Online.Get($"{v:x6}/{"CEcoinvent"}{"Precargar"}", out List<API_3_21_0_0.BasesDatos.ModelosEcoinvent.Precargar> l)) {
