@@ -31,7 +31,7 @@ namespace BasesDatos.Fuentes
         /// </summary>
         public bool IniciarCache()
         {
-            bool d = false;
+            bool ok = false;
             bd.WaitLock();
             try
             {
@@ -53,7 +53,7 @@ namespace BasesDatos.Fuentes
                             if (m == Metodos.CML2001_nobase) continue;
                             dsf.SetMetodo(m, ds.GetMetodo(m));
                         }
-                        d = true;
+                        ok = true;
                     }
                 }
                 else
@@ -91,13 +91,13 @@ namespace BasesDatos.Fuentes
                         dsf.SetMetodo(Metodos.TRACI, context.DatasetsTRACIs.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
                         dsf.SetMetodo(Metodos.EPD_EN15804_Ecoinvent, context.DatasetsEPDEN15804ecos.Select(x => x).AsNoTracking().ToDictionary(x => x.Id, x => (object)x));
 
-                        d = true;
+                        ok = true;
                     }
                 }
             }
             catch (Exception ex) { CSQLite.ExMsj(ex, bd); return false; }
             bd.ReleaseLock();
-            return d;
+            return ok;
         }
         /// <summary>
         /// Creates one empty entry with the given id in every method table. With a context, the

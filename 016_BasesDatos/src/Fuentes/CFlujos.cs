@@ -20,20 +20,20 @@ namespace BasesDatos.Fuentes {
 		/// the database lock.
 		/// </summary>
 		public bool IniciarCache() {
-			bool b = false;
+			bool ok = false;
 			bd.WaitLock();
 			try {
 				if (bd.EsOnline()) {
 					if (bd.Online.Get("CFlujosIniciarCache", out DataSetsBase.DatasetsUsuario v)) {
 						dsf.Flujos.Compuestos = v.Flujos.Compuestos;
 						dsf.Flujos.UPRs = v.Flujos.UPRs;
-						b = true;
+						ok = true;
 					}
 				} else {
 					using BasesDatos.EF.Aire.DBContext ctx = bd.Sqlite.GetContext();
 					dsf.Flujos.Compuestos = [.. ctx.DatasetsCompuestos.AsNoTracking()];
 					dsf.Flujos.UPRs = [.. ctx.DatasetsUPRs.AsNoTracking()];
-					b = true;
+					ok = true;
 				}
 			} catch (Exception ex) {
 				// On an exception CSQLite.ExMsj releases the lock before the message is shown.
@@ -41,7 +41,7 @@ namespace BasesDatos.Fuentes {
 				return false;
 			}
 			bd.ReleaseLock();
-			return b;
+			return ok;
 		}
 		#endregion
 		#region Guardar

@@ -352,22 +352,22 @@ namespace BasesDatos.Fuentes {
 					using (var c = bd.Sqlite.GetContext()) {
 						c.Database.BeginTransaction();
 						var antiguo = c.Datasets.Include(c => c.DatasetCategorias_FK).Include(v => v.Vehiculo_FK).First(x => x.Id == datosNuevos.Id);
-						bool hayUPRs = false; bool adios = false;
+						bool cambiaTipoUnidad = false; bool enUso = false;
 						// A missing second unit is compared as -5 on both sides, so null to null
 						// counts as unchanged.
 						if (Globales.Unidades.GCUnidades.GetTipoUnidad(antiguo.IdUnidadPara) != Globales.Unidades.GCUnidades.GetTipoUnidad(datosNuevos.IdUnidadPara) || Globales.Unidades.GCUnidades.GetTipoUnidad(datosNuevos.IdUnidadPara2 ?? (short)-5) != Globales.Unidades.GCUnidades.GetTipoUnidad(antiguo.IdUnidadPara2 ?? (short)-5)) {
-							hayUPRs = true;
+							cambiaTipoUnidad = true;
 						}
-						if (hayUPRs) {
+						if (cambiaTipoUnidad) {
 							// Changing the unit type is refused only when the set is used by
 							// another set's UPR, as a vehicle fuel or in an LCA flow.
-							adios = c.DatasetsUPRs.AsNoTracking().Any(x => x.IdPadre != datosNuevos.Id && x.IdDataset == datosNuevos.Id);
-							if (!adios)
-								adios = c.Datasets.AsNoTracking().Any(x => x.Vehiculo_FK != null && x.Vehiculo_FK.IdCombustible == datosNuevos.Id);
-							if (!adios)
-								adios = c.FlujosDatasets.AsNoTracking().Any(x => x.IdDataset == datosNuevos.Id);
+							enUso = c.DatasetsUPRs.AsNoTracking().Any(x => x.IdPadre != datosNuevos.Id && x.IdDataset == datosNuevos.Id);
+							if (!enUso)
+								enUso = c.Datasets.AsNoTracking().Any(x => x.Vehiculo_FK != null && x.Vehiculo_FK.IdCombustible == datosNuevos.Id);
+							if (!enUso)
+								enUso = c.FlujosDatasets.AsNoTracking().Any(x => x.IdDataset == datosNuevos.Id);
 						}
-						if (adios) {
+						if (enUso) {
 							c.Database.RollbackTransaction();
 							// A SqliteException with code 787 is passed so BuscarErrorFK's message
 							// has the same form as a foreign key failure on delete.

@@ -18,7 +18,7 @@ namespace BasesDatos.IniciarAire
 
 		public string GetBD() => bd.Dominio;
 
-		public void SetDominio(string bd, bool externo) => this.bd.SetDominio(bd, externo);
+		public void SetDominio(string dominio, bool externo) => bd.SetDominio(dominio, externo);
 
 		/// <summary>
 		/// Returns false without taking the lock when the domain cannot be set.
