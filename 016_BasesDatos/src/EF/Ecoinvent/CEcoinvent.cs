@@ -66,8 +66,7 @@ class DbConnInterceptorFijos : DbConnectionInterceptor
 			return false;
 		}
 		string patron = "^" + Regex.Escape(match).Replace("%", ".*").Replace("_", ".") + "$";
-		bool valor = Regex.IsMatch(str, patron, RegexOptions.IgnoreCase | RegexOptions.Singleline);
-		return valor;
+		return Regex.IsMatch(str, patron, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 	}
 }
 internal class CEcoinvent : IDisposable
