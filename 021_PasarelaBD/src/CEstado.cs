@@ -25,9 +25,9 @@ namespace PasarelaBD
             Globales.CSBaseDatos.Cerrar();
         }
 
-        public static void SetDominio(string bd, bool externo)
+        public static void SetDominio(string dominio, bool externo)
         {
-            GCBaseDatos.Estado.SetDominio(bd, externo);
+            GCBaseDatos.Estado.SetDominio(dominio, externo);
         }
 
         /// <summary>
