@@ -54,11 +54,11 @@ namespace Aire.ConvertirADataset
             cbUnidadDuracion.Visibility = Visibility.Hidden;
             chkAereo.Visibility = Visibility.Hidden;
             chkPasajero.Visibility = Visibility.Hidden;
-            cbUnidadDivisor.Fija2 = cbUnidadDivisor.Fija3 = cbUnidadDivisor.Fija4 = cbUnidadDivisor.Fija5 = unchecked((Globales.TipoUnidad)(-5));
+            cbUnidadDivisor.Fija2 = cbUnidadDivisor.Fija3 = cbUnidadDivisor.Fija4 = cbUnidadDivisor.Fija5 = Globales.TipoUnidad.NINGUNA;
 
             if (rbAlmacen.IsChecked.GetValueOrDefault())
             {
-                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-6));
+                cbUnidadDivisor.Fija1 = Globales.TipoUnidad.TODAS;
                 cbUnidadDivisor.Cargar(-2);
                 chkDuracion.Visibility = Visibility.Visible;
                 cbUnidadDuracion.Visibility = Visibility.Visible;
@@ -66,32 +66,32 @@ namespace Aire.ConvertirADataset
             }
             else if (rbCombustible.IsChecked.GetValueOrDefault())
             {
-                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-3));
-                cbUnidadDivisor.Fija2 = 0;
-                cbUnidadDivisor.Fija3 = (Globales.TipoUnidad)1;
-                cbUnidadDivisor.Fija4 = (Globales.TipoUnidad)5;
+                cbUnidadDivisor.Fija1 = Globales.TipoUnidad.Unidad;
+                cbUnidadDivisor.Fija2 = Globales.TipoUnidad.Masa;
+                cbUnidadDivisor.Fija3 = Globales.TipoUnidad.Volumen;
+                cbUnidadDivisor.Fija4 = Globales.TipoUnidad.Energia;
                 cbUnidadDivisor.Cargar(-10);
                 tabla = GEnums.TipoSeccion.Combustible;
             }
             else if (rbEnergia.IsChecked.GetValueOrDefault())
             {
-                cbUnidadDivisor.Fija1 = (Globales.TipoUnidad)5;
+                cbUnidadDivisor.Fija1 = Globales.TipoUnidad.Energia;
                 cbUnidadDivisor.Cargar(-10);
                 tabla = GEnums.TipoSeccion.Energia;
             }
             else if (rbMateriaPrima.IsChecked.GetValueOrDefault())
             {
-                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-3));
-                cbUnidadDivisor.Fija2 = 0;
-                cbUnidadDivisor.Fija3 = (Globales.TipoUnidad)1;
-                cbUnidadDivisor.Fija4 = (Globales.TipoUnidad)2;
-                cbUnidadDivisor.Fija5 = (Globales.TipoUnidad)3;
+                cbUnidadDivisor.Fija1 = Globales.TipoUnidad.Unidad;
+                cbUnidadDivisor.Fija2 = Globales.TipoUnidad.Masa;
+                cbUnidadDivisor.Fija3 = Globales.TipoUnidad.Volumen;
+                cbUnidadDivisor.Fija4 = Globales.TipoUnidad.Superficie;
+                cbUnidadDivisor.Fija5 = Globales.TipoUnidad.Distancia;
                 cbUnidadDivisor.Cargar(-2);
                 tabla = GEnums.TipoSeccion.MateriaPrima;
             }
             else if (rbResiduos.IsChecked.GetValueOrDefault())
             {
-                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-6));
+                cbUnidadDivisor.Fija1 = Globales.TipoUnidad.TODAS;
                 chkDuracion.Visibility = Visibility.Visible;
                 cbUnidadDuracion.Visibility = Visibility.Visible;
                 cbUnidadDivisor.Cargar(-2);
@@ -99,7 +99,7 @@ namespace Aire.ConvertirADataset
             }
             else if (rbServicios.IsChecked.GetValueOrDefault())
             {
-                cbUnidadDivisor.Fija1 = unchecked((Globales.TipoUnidad)(-6));
+                cbUnidadDivisor.Fija1 = Globales.TipoUnidad.TODAS;
                 chkDuracion.Visibility = Visibility.Visible;
                 cbUnidadDuracion.Visibility = Visibility.Visible;
                 cbUnidadDivisor.Cargar(-2);
@@ -107,8 +107,8 @@ namespace Aire.ConvertirADataset
             }
             else if (rbUsoTerreno.IsChecked.GetValueOrDefault())
             {
-                cbUnidadDivisor.Fija1 = (Globales.TipoUnidad)2;
-                cbUnidadDivisor.Fija2 = (Globales.TipoUnidad)1;
+                cbUnidadDivisor.Fija1 = Globales.TipoUnidad.Superficie;
+                cbUnidadDivisor.Fija2 = Globales.TipoUnidad.Volumen;
                 chkDuracion.Visibility = Visibility.Visible;
                 cbUnidadDuracion.Visibility = Visibility.Visible;
                 cbUnidadDivisor.Cargar(-10);
@@ -116,7 +116,7 @@ namespace Aire.ConvertirADataset
             }
             else
             {
-                cbUnidadDivisor.Fija1 = (Globales.TipoUnidad)3;
+                cbUnidadDivisor.Fija1 = Globales.TipoUnidad.Distancia;
                 chkPasajero.Visibility = Visibility.Visible;
                 chkAereo.Visibility = Visibility.Visible;
                 cbUnidadDivisor.Cargar(-10);
