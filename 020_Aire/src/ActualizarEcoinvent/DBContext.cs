@@ -81,14 +81,14 @@ namespace Aire.ActualizarEcoinvent
             // the "from" half of the table name.
             switch (version)
             {
-                case 0x30A00:
+                case GEnums.VersionEcoinvent._30a00:
                     // Find returns null when the id has no row in that table.
                     valor = C310_311.Find(id);
                     break;
-                case 0x30901:
+                case GEnums.VersionEcoinvent._30901:
                     valor = C391_310.Find(id);
                     break;
-                case 0x30B00:
+                case GEnums.VersionEcoinvent._30b00:
                     valor = C311_312.Find(id);
                     break;
                 // Anything not matched, including an unknown version, falls back to the 3.8 to

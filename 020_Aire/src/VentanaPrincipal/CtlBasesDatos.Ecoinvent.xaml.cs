@@ -25,7 +25,7 @@ namespace Aire.VentanaPrincipal
         /// Disk space needed per version in GB, keyed by the same uint version; a version missing
         /// here throws KeyNotFoundException in FbtDescargar_Click.
         /// </summary>
-        readonly Dictionary<uint, float> tamañosEcoinvent = new() { { 198656, 6.1f }, { 198913, 8.5f }, { 199168, 9.8f }, { 199424, 12.6f }, { 199680, 13.3f } };
+        readonly Dictionary<uint, float> tamañosEcoinvent = new() { { VersionEcoinvent._30800, 6.1f }, { VersionEcoinvent._30901, 8.5f }, { VersionEcoinvent._30a00, 9.8f }, { VersionEcoinvent._30b00, 12.6f }, { VersionEcoinvent._30c00, 13.3f } };
         readonly Action<object, RoutedEventArgs> Click;
         bool tiene, cloud;
         readonly uint version;
