@@ -105,22 +105,22 @@ namespace Aire.ConvertirADataset
         // Factor de un flujo de un proceso genérico.
         static bool FactorCGeneral(out double ret, CElemento el, FlujoDataset row)
         {
-            short taux = 0;
-            short? raux = null;
+            short idu = 0;
+            short? idu2 = null;
             List<Globales.CDSFactor> dsf = new List<Globales.CDSFactor>();
             // A row linked to a user dataset fails the whole conversion if its factor cannot be
             // read. A SytaLia row ignores the result of CFactor.Get. A row with neither source
             // contributes zero but still counts as success.
             if (row.IdDataset.HasValue)
             {
-                if (!CFactor.Get(ref dsf, row.IdDataset.Value, false, ref taux, ref raux, Metodos.IPCC2013))
+                if (!CFactor.Get(ref dsf, row.IdDataset.Value, false, ref idu, ref idu2, Metodos.IPCC2013))
                 {
                     ret = 0;
                     return false;
                 }
             }
             else if (row.IdSytaLia.HasValue)
-                CFactor.Get(ref dsf, row.IdSytaLia.Value, true, ref taux, ref raux, Metodos.IPCC2013);
+                CFactor.Get(ref dsf, row.IdSytaLia.Value, true, ref idu, ref idu2, Metodos.IPCC2013);
             else
             {
                 ret = 0;
@@ -130,14 +130,14 @@ namespace Aire.ConvertirADataset
             // Cantidad1 * u1 / (u2)
             f *= GCUnidades.ConvertirSI(row.IduCantidad, 1);
             // The row's own second unit is used only when the source factor declares no reference
-            // unit of its own. When raux is set, it takes precedence.
-            if (row.Idu2Cantidad.HasValue && !raux.HasValue)
+            // unit of its own. When idu2 is set, it takes precedence.
+            if (row.Idu2Cantidad.HasValue && !idu2.HasValue)
                 f /= GCUnidades.ConvertirSI(row.Idu2Cantidad.Value, 1);
-            if (raux.HasValue)
-                f /= GCUnidades.ConvertirSI(raux.Value, 1);
+            if (idu2.HasValue)
+                f /= GCUnidades.ConvertirSI(idu2.Value, 1);
 
             // Con u2: Cantidad1 * u1 / (u2 / Cantidad2 * u2)
-            if (raux.HasValue || row.Idu2Cantidad.HasValue)
+            if (idu2.HasValue || row.Idu2Cantidad.HasValue)
             {
                 if (row.Cantidad2.HasValue)
                 {
@@ -155,7 +155,7 @@ namespace Aire.ConvertirADataset
             }
             // Divides by the SI size of the factor's unit, so the result multiplies compound
             // quantities that are expressed per factor unit.
-            f /= GCUnidades.ConvertirSI(taux,1);
+            f /= GCUnidades.ConvertirSI(idu,1);
             // Element allocation (a percentage) and repetitions apply only to elements that are
             // not aggregated. For example, 80 % allocation with 3 repetitions multiplies f by 2.4.
             if (!el.EstaAgregado())
@@ -174,8 +174,8 @@ namespace Aire.ConvertirADataset
         static bool FactorCVehiculo(out double ret, CElemento el, FlujoDataset sRow)
         {
             List<Globales.CDSFactor> dsf = new List<Globales.CDSFactor>();
-            short taux = 0;
-            short? raux = null;
+            short idu = 0;
+            short? idu2 = null;
             bool ppasajero = false;
             Vehiculo row = sRow.VehiculoFK;
             if (sRow.IdDataset.HasValue)
@@ -193,7 +193,7 @@ namespace Aire.ConvertirADataset
                     if (dioFuente.Seccion == TipoSeccion.Vehiculo)
                         ppasajero = dioFuente.Vehiculo_FK.PorPasajero;
                 }
-                if (!CFactor.Get(ref dsf, sRow.IdDataset.Value, false, ref taux, ref raux, Metodos.IPCC2013))
+                if (!CFactor.Get(ref dsf, sRow.IdDataset.Value, false, ref idu, ref idu2, Metodos.IPCC2013))
                 {
                     ret = 0;
                     return false;
@@ -201,7 +201,7 @@ namespace Aire.ConvertirADataset
             }
             else if (sRow.IdSytaLia.HasValue)
             {
-                CFactor.Get(ref dsf, sRow.IdSytaLia.Value, true, ref taux, ref raux, Metodos.IPCC2013);
+                CFactor.Get(ref dsf, sRow.IdSytaLia.Value, true, ref idu, ref idu2, Metodos.IPCC2013);
                 // Datasets is indexed directly, so IdSytaLia must exist in the SytaLia source.
                 if (GCFuentes.SytaLia.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == TipoSeccion.Vehiculo)
                     ppasajero = GCFuentes.SytaLia.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK.PorPasajero;
@@ -259,7 +259,7 @@ namespace Aire.ConvertirADataset
                 f *= numerador;
 
 
-            f /= GCUnidades.ConvertirSI(taux,1);
+            f /= GCUnidades.ConvertirSI(idu,1);
 
             if (!el.EstaAgregado())
                 f *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
@@ -277,23 +277,23 @@ namespace Aire.ConvertirADataset
         static double FactorCEcoinvent(CElemento el, FlujoEcoinvent sRow)
         {
             List<Globales.CDSFactor> dsf = new List<Globales.CDSFactor>();
-            short? raux = null;
+            short? idu2 = null;
             // Only the unit information from the factor is needed here, so the compound list is
             // cleared straight away.
-            short taux = Ecoinvent.CFactor.Get(ref dsf, sRow.IdEcoinvent, ref raux, Metodos.IPCC2013);
+            short idu = Ecoinvent.CFactor.Get(ref dsf, sRow.IdEcoinvent, ref idu2, Metodos.IPCC2013);
             dsf.Clear();
 
             double f = GCUnidades.ConvertirSI(sRow.IduCantidad, el.GetDataset().GetValor(sRow.Cantidad, sRow.IdtCantidad));
             // The second quantity and the division by the reference unit apply only when the
             // Ecoinvent factor has a reference unit. IduCantidad2 and Cantidad2 must then be set.
-            if (raux.HasValue)
+            if (idu2.HasValue)
             {
                 f *= GCUnidades.ConvertirSI(sRow.IduCantidad2.Value, el.GetDataset().GetValor(sRow.Cantidad2.Value, sRow.IdtCantidad2));
-                f /= GCUnidades.ConvertirSI(raux.Value, 1);
+                f /= GCUnidades.ConvertirSI(idu2.Value, 1);
             }
             f *= el.GetDataset().GetValor(sRow.Asignacion, sRow.IdtAsignacion) / 100;
             f *= GCUnidades.FactorUAaUF(el.GetDataset(), sRow);
-            f /= GCUnidades.ConvertirSI(taux, 1);
+            f /= GCUnidades.ConvertirSI(idu, 1);
 
             if (!el.EstaAgregado())
                 f *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
