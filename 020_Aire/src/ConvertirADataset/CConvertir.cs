@@ -162,9 +162,7 @@ namespace Aire.ConvertirADataset
             { f *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones); }
             else
             {
-                double auxdoub = f; //Si es un flujo de un agregado obtenemos el factor principal y multiplicamos por el factor del agregado
-                CalcularFlujoAgregado(ref auxdoub, el);
-                f = auxdoub;
+                CalcularFlujoAgregado(ref f, el); //Si es un flujo de un agregado obtenemos el factor principal y multiplicamos por el factor del agregado
             }
             ret = f;
             return true;
@@ -265,9 +263,7 @@ namespace Aire.ConvertirADataset
                 f *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
             else
             {
-                double auxdoub = f; //Si es un flujo de un agregado obtenemos el factor principal y multiplicamos por el factor del agregado
-                CalcularFlujoAgregado(ref auxdoub, el);
-                f = auxdoub;
+                CalcularFlujoAgregado(ref f, el); //Si es un flujo de un agregado obtenemos el factor principal y multiplicamos por el factor del agregado
             }
             ret = f;
             return true;
@@ -299,9 +295,7 @@ namespace Aire.ConvertirADataset
                 f *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
             else
             {
-                double auxdoub = f; //Si es un flujo de un agregado obtenemos el factor principal y multiplicamos por el factor del agregado
-                CalcularFlujoAgregado(ref auxdoub, el);
-                f = auxdoub;
+                CalcularFlujoAgregado(ref f, el); //Si es un flujo de un agregado obtenemos el factor principal y multiplicamos por el factor del agregado
             }
             return f;
         }
@@ -631,9 +625,7 @@ namespace Aire.ConvertirADataset
                 cant *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
             else
             {
-                double auxdoub = cant; //Si es un flujo de un agregado obtenemos el factor principal y multiplicamos por el factor del agregado
-                CalcularFlujoAgregado(ref auxdoub, el);
-                cant = auxdoub;
+                CalcularFlujoAgregado(ref cant, el); //Si es un flujo de un agregado obtenemos el factor principal y multiplicamos por el factor del agregado
             }
             // The co-product factor is applied after the aggregated-chain factor, so both scale
             // the same quantity.
