@@ -230,7 +230,6 @@ namespace Aire.ConvertirADataset
             if (!row.CantidadCombustible.HasValue)
             {
                 f = distancia;
-                ppasajero = ppasajero;
             }
             else
             {
