@@ -198,7 +198,7 @@ namespace Aire.ActualizarEcoinvent
                             // The version check lets a pass touch only references at or below its
                             // version. The idf list keeps the same flow Id from being listed twice
                             // for one element.
-                            if (!idf.Contains(((ISeccionElemento)er).Id) && VersionEcoinvent.GetVersion(er.IdEcoinvent) <= v)
+                            if (!idf.Contains(er.Id) && VersionEcoinvent.GetVersion(er.IdEcoinvent) <= v)
                             {
                                 // A null correspondence means the dataset has no successor. It is
                                 // shown in the grid and left unchanged instead of being upgraded.
@@ -208,8 +208,8 @@ namespace Aire.ActualizarEcoinvent
                                     DataSetsBase.Ecoinvent.Ecoinvent eco = GCFuentes.Ecoinvent.GetDatos(er.IdEcoinvent);
                                     // Fuente is used as a position in fuentes, so the order of
                                     // that array must match the enum.
-                                    Dispatcher.Invoke(() => datos.Add(new ModeloDatagrid { Elemento = el.Nombre, Pestaña = "Ecoinvent", Nombre = ((ISeccionElemento)er).Nombre, Dataset = eco.Nombre, Modelo = fuentes[(int)eco.Fuente], Ubicacion = GCFuentes.Ecoinvent.GetUbicaciones().Find(x => x.Id == eco.IdUbicacion).Nombre, ProdRef = eco.ProductoReferencia }));
-                                    idf.Add(((ISeccionElemento)er).Id);
+                                    Dispatcher.Invoke(() => datos.Add(new ModeloDatagrid { Elemento = el.Nombre, Pestaña = "Ecoinvent", Nombre = er.Nombre, Dataset = eco.Nombre, Modelo = fuentes[(int)eco.Fuente], Ubicacion = GCFuentes.Ecoinvent.GetUbicaciones().Find(x => x.Id == eco.IdUbicacion).Nombre, ProdRef = eco.ProductoReferencia }));
+                                    idf.Add(er.Id);
                                 }
                                 else
                                 {
@@ -232,13 +232,13 @@ namespace Aire.ActualizarEcoinvent
                                     // are converted before the factor is applied.
                                     if (crp.Factor != 1)
                                     {
-                                        if (((ISeccionElemento)er).IdtCantidad != null)
+                                        if (er.IdtCantidad != null)
                                         {
-                                            ((ISeccionElemento)er).Cantidad = cva.GetDataset().GetValor(((ISeccionElemento)er).Cantidad, ((ISeccionElemento)er).IdtCantidad);
-                                            ((ISeccionElemento)er).IdtCantidad = null;
+                                            er.Cantidad = cva.GetDataset().GetValor(er.Cantidad, er.IdtCantidad);
+                                            er.IdtCantidad = null;
                                         }
 
-                                        ((ISeccionElemento)er).Cantidad *= (double)crp.Factor;
+                                        er.Cantidad *= (double)crp.Factor;
                                     }
 
                                     er.IdEcoinvent = crp.IdNueva;
@@ -258,7 +258,7 @@ namespace Aire.ActualizarEcoinvent
                         List<ushort> ids = [];
                         foreach (FlujoEcoinventAgregado f in el.FlujoEcoinventAgregadoFK)
                         {
-                            if (!ids.Contains(((ISeccionElemento)f).Id))
+                            if (!ids.Contains(f.Id))
                             {
                                 if (f.IdEcoinventBase != null)
                                 {
@@ -269,7 +269,7 @@ namespace Aire.ActualizarEcoinvent
                                         {
                                             DataSetsBase.Ecoinvent.Ecoinvent eco = GCFuentes.Ecoinvent.GetDatos(f.IdEcoinventBase.Value);
                                             Dispatcher.Invoke(() => datos.Add(new ModeloDatagrid { Elemento = el.Nombre, Pestaña = UILocal.Cadena<App>("sf377"), Dataset = eco.Nombre, Modelo = fuentes[(int)eco.Fuente], Ubicacion = GCFuentes.Ecoinvent.GetUbicaciones().Find(x => x.Id == eco.IdUbicacion).Nombre, ProdRef = eco.ProductoReferencia }));
-                                            ids.Add(((ISeccionElemento)f).Id);
+                                            ids.Add(f.Id);
                                         }
                                         else
                                         {
@@ -289,13 +289,13 @@ namespace Aire.ActualizarEcoinvent
 
                                             if (crp.Factor != 1)
                                             {
-                                                if (((ISeccionElemento)f).IdtCantidad != null)
+                                                if (f.IdtCantidad != null)
                                                 {
-                                                    ((ISeccionElemento)f).Cantidad = cva.GetDataset().GetValor(((ISeccionElemento)f).Cantidad, ((ISeccionElemento)f).IdtCantidad);
-                                                    ((ISeccionElemento)f).IdtCantidad = null;
+                                                    f.Cantidad = cva.GetDataset().GetValor(f.Cantidad, f.IdtCantidad);
+                                                    f.IdtCantidad = null;
                                                 }
 
-                                                ((ISeccionElemento)f).Cantidad *= (double)crp.Factor;
+                                                f.Cantidad *= (double)crp.Factor;
                                             }
 
                                             // Aggregated flows also take the new reference units
