@@ -69,29 +69,29 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 
 	private void Grid_Loaded(object sender, RoutedEventArgs e)
 	{
-		((UIElement)btUsuarios).IsEnabled = CEstado.EsSQLServer();
+		btUsuarios.IsEnabled = CEstado.EsSQLServer();
 
-		((UIElement)btConfBD).IsEnabled = CEstado.EsSQLServer() ? (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Admin || Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Normal) : true;
+		btConfBD.IsEnabled = CEstado.EsSQLServer() ? (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Admin || Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Normal) : true;
 
 		// Si se entra como usuario Global se desactivan los botones de creacion/borrado etc
 		if (Globales.Sesion.GCSesion.Usuarios_GetTipoConectado() == GEnums.TipoUsuario.Lectura)
 		{
 
-			((UIElement)ButtonNuevoHA).IsEnabled = false;
-			((UIElement)ButtonNuevoHC).IsEnabled = false;
-			((UIElement)ButtonImportar).IsEnabled = false;
-			((UIElement)pCicloActual).IsEnabled = false;
-			((UIElement)tabEdit).IsEnabled = false;
+			ButtonNuevoHA.IsEnabled = false;
+			ButtonNuevoHC.IsEnabled = false;
+			ButtonImportar.IsEnabled = false;
+			pCicloActual.IsEnabled = false;
+			tabEdit.IsEnabled = false;
 
-			((UIElement)btReemplazar).IsEnabled = false;
+			btReemplazar.IsEnabled = false;
 
-			((UIElement)pClima).IsEnabled = false;
-			((UIElement)pSuelo).IsEnabled = false;
-			((UIElement)ccInformeAgua).IsEnabled = false;
-			((UIElement)pCoste).IsEnabled = false;
+			pClima.IsEnabled = false;
+			pSuelo.IsEnabled = false;
+			ccInformeAgua.IsEnabled = false;
+			pCoste.IsEnabled = false;
 
-			((UIElement)btResumen).IsEnabled = false;
-			((UIElement)btResumenBorrador).IsEnabled = false;
+			btResumen.IsEnabled = false;
+			btResumenBorrador.IsEnabled = false;
 		}
 
 		// Shown or hidden from the current Ecoinvent data. This method is public so the menu can
@@ -131,7 +131,7 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 			combo = 0;	// ES
 		}
 
-		((Selector)cbIdioma).SelectedIndex = combo;
+		cbIdioma.SelectedIndex = combo;
 	}
 
 	private void ButtonNuevoHC_Click(object sender, RoutedEventArgs e)
@@ -572,7 +572,7 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 					if (ensamblado.GetExportedTypes().Length == 2 && ensamblado.GetExportedTypes()[1].Name == "CtlMenuModulo")
 					{
 						dynamic instancia = Activator.CreateInstance(ensamblado.GetExportedTypes()[1]);
-						((StackPanel)((ContentControl)tabStart).Content).Children.Add(instancia);
+						((StackPanel)tabStart.Content).Children.Add(instancia);
 					}
 				}
 				catch
@@ -588,7 +588,7 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 	/// </summary>
 	private void CerrarModulos()
 	{
-		foreach (UIElement item in ((StackPanel)((ContentControl)tabStart).Content).Children)
+		foreach (UIElement item in ((StackPanel)tabStart.Content).Children)
 		{
 			if (item.GetType().Name == "CtlMenuModulo")
 			{
@@ -605,15 +605,15 @@ internal partial class CtlMenus : Grid, IDisposable, IComponentConnector
 	{
 		if (!GCFuentes.Ecoinvent.TieneEcoinvent())
 		{
-			((UIElement)Ecoinvent).Visibility = Visibility.Collapsed;
-			((UIElement)btEnlace).Visibility = Visibility.Collapsed;
-			((UIElement)btActualizarEcoinvent).Visibility = Visibility.Collapsed;
+			Ecoinvent.Visibility = Visibility.Collapsed;
+			btEnlace.Visibility = Visibility.Collapsed;
+			btActualizarEcoinvent.Visibility = Visibility.Collapsed;
 		}
 		else
 		{
-			((UIElement)Ecoinvent).Visibility = Visibility.Visible;
-			((UIElement)btEnlace).Visibility = Visibility.Visible;
-			((UIElement)btActualizarEcoinvent).Visibility = Visibility.Visible;
+			Ecoinvent.Visibility = Visibility.Visible;
+			btEnlace.Visibility = Visibility.Visible;
+			btActualizarEcoinvent.Visibility = Visibility.Visible;
 		}
 	}
 
