@@ -286,42 +286,42 @@ namespace Aire.Buscar
 
         /// <summary>
         /// Matches elements first, then their flows. An empty term matches everything, but when
-        /// both terms are empty bd stays false, so nothing is added.
+        /// both terms are empty coincideDescripcion stays false, so nothing is added.
         /// </summary>
         private static void BuscarCuadroAsync(ushort id, string nombre, string descripcion,
             DatasetACV dsa, IProgress<ModeloDatos> stAñadir)
         {
             foreach (var e in dsa.Elementos)
             {
-                var bn = false;
-                var bd = false;
+                var coincideNombre = false;
+                var coincideDescripcion = false;
                 if (!string.IsNullOrEmpty(nombre))
                 {
                     if (StringExtensions.Contiene(e.Nombre, nombre))
                     {
-                        bn = true;
+                        coincideNombre = true;
                     }
                 }
                 else
                 {
-                    bn = true;
+                    coincideNombre = true;
                 }
 
                 if (!string.IsNullOrEmpty(descripcion))
                 {
                     if (StringExtensions.Contiene(e.Descripcion, descripcion))
                     {
-                        bd = true;
+                        coincideDescripcion = true;
                     }
                 }
                 else if (!string.IsNullOrEmpty(nombre))
                 {
                     // With only a name given, the description test passes automatically; the name
                     // test does the same when only a description is given.
-                    bd = true;
+                    coincideDescripcion = true;
                 }
 
-                if (bn && bd)
+                if (coincideNombre && coincideDescripcion)
                 {
                     stAñadir.Report(new ModeloDatos(id, e.Id, e.Nombre, e.Tipo, dsa.Entorno.Nombre));
                 }
@@ -358,33 +358,33 @@ namespace Aire.Buscar
         private static void BuscarCuadroAñadir(ISeccionElemento el, ushort id, string nombre, string descripcion,
             DatasetACV dsa, IProgress<ModeloDatos> stAñadir)
         {
-            var bn = false;
-            var bd = false;
+            var coincideNombre = false;
+            var coincideDescripcion = false;
             if (!string.IsNullOrEmpty(nombre))
             {
                 if (StringExtensions.Contiene(el.Nombre, nombre))
                 {
-                    bn = true;
+                    coincideNombre = true;
                 }
             }
             else
             {
-                bn = true;
+                coincideNombre = true;
             }
 
             if (!string.IsNullOrEmpty(descripcion))
             {
                 if (StringExtensions.Contiene(el.Descripcion, descripcion))
                 {
-                    bd = true;
+                    coincideDescripcion = true;
                 }
             }
             else if (!string.IsNullOrEmpty(nombre))
             {
-                bd = true;
+                coincideDescripcion = true;
             }
 
-            if (bn && bd)
+            if (coincideNombre && coincideDescripcion)
             {
                 // Find returns null if no element has that id, and .Nombre would then throw.
                 stAñadir.Report(new ModeloDatos(id, el.IdElemento, el.Nombre, GetNombreTabla(el), dsa.Entorno.Nombre + "->" + dsa.Elementos.Find(x => x.Id == el.IdElemento).Nombre));
