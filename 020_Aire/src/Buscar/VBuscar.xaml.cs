@@ -553,7 +553,7 @@ namespace Aire.Buscar
         /// </summary>
         private static string GetNombreTabla(ISeccionElemento se)
         {
-            var nombre = se switch
+            return se switch
             {
                 FlujoEcoinvent => "ECOINVENT",
                 FlujoElemental => UILocal.Cadena<App>("sf81").ToUpper(),
@@ -571,7 +571,6 @@ namespace Aire.Buscar
                 },
                 _ => ""
             };
-            return nombre;
         }
 
         /// <summary>
