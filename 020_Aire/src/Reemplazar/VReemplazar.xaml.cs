@@ -540,8 +540,8 @@ namespace Aire.Reemplazar
             {
                 if (cbFlujosB.GetIdActual().HasValue && cbFlujosR.GetIdActual().HasValue)
                 {
-                    var fb = cbFlujosB.GetValorActual();
-                    var fc = cbFlujosR.GetValorActual();
+                    var flujoBuscar = cbFlujosB.GetValorActual();
+                    var flujoReemplazar = cbFlujosR.GetValorActual();
 
                     var cambios = new List<ISeccionElemento>();
                     foreach (var eb in dsa.Elementos)
@@ -550,13 +550,13 @@ namespace Aire.Reemplazar
                         {
                             foreach (var item in eb.FlujoElementalFK)
                             {
-                                if (item.IdFlujoElemental != fb.Id)
+                                if (item.IdFlujoElemental != flujoBuscar.Id)
                                 {
                                     continue;
                                 }
                                 // The copy starts with UNIDADNULA so that, unless the unit is
                                 // forced below, the existing quantity unit is kept.
-                                var item2 = new FlujoElemental() { Id = item.Id, IdElemento = item.IdElemento, IdEntorno = item.IdEntorno, IdFlujoElemental = fc.Id, IduCantidad = GCUnidades.UNIDADNULA };
+                                var item2 = new FlujoElemental() { Id = item.Id, IdElemento = item.IdElemento, IdEntorno = item.IdEntorno, IdFlujoElemental = flujoReemplazar.Id, IduCantidad = GCUnidades.UNIDADNULA };
 
                                 // A forced unit applies only to rows whose unit equals the chosen
                                 // search unit; other rows still get the new flow with their unit
@@ -615,8 +615,8 @@ namespace Aire.Reemplazar
                                 return;
                             }
                         }
-                        var a = cbBuscaEco.GetIdActual().Value;
-                        var c = cbReemplazarEco.GetIdActual().Value;
+                        var idBuscar = cbBuscaEco.GetIdActual().Value;
+                        var idReemplazar = cbReemplazarEco.GetIdActual().Value;
 
                         var cambios = new List<ISeccionElemento>();
                         foreach (var eb in dsa.Elementos)
@@ -625,7 +625,7 @@ namespace Aire.Reemplazar
                             {
                                 foreach (var item in eb.FlujoEcoinventFK)
                                 {
-                                    if (item.IdEcoinvent != a)
+                                    if (item.IdEcoinvent != idBuscar)
                                     {
                                         continue;
                                     }
@@ -653,7 +653,7 @@ namespace Aire.Reemplazar
 
                                     if (agregar)
                                     {
-                                        item2.IdEcoinvent = c;
+                                        item2.IdEcoinvent = idReemplazar;
                                         cambios.Add(item2);
                                         contadorReemplazos++;
                                     }
@@ -695,8 +695,8 @@ namespace Aire.Reemplazar
                         }
 
 
-                        var a = cbBuscar.GetValorActual();
-                        var c = cbReemplazar.GetValorActual();
+                        var fuenteBuscar = cbBuscar.GetValorActual();
+                        var fuenteReemplazar = cbReemplazar.GetValorActual();
 
                         var cambios = new List<ISeccionElemento>();
                         foreach (var eb in dsa.Elementos)
@@ -708,7 +708,7 @@ namespace Aire.Reemplazar
                                     // A search source is either a Dataset, matched on IdDataset,
                                     // or a SytaLia dataset, matched on IdSytaLia; a row holds one
                                     // of these keys.
-                                    if (a is Dataset && item.IdDataset != null && a.Id == item.IdDataset || (a is not Dataset && item.IdSytaLia != null && a.Id == item.IdSytaLia))
+                                    if (fuenteBuscar is Dataset && item.IdDataset != null && fuenteBuscar.Id == item.IdDataset || (fuenteBuscar is not Dataset && item.IdSytaLia != null && fuenteBuscar.Id == item.IdSytaLia))
                                     {
                                         bool agregar = false;
                                         var item2 = new FlujoDataset() { Id = item.Id, IdElemento = item.IdElemento, IdEntorno = item.IdEntorno, IduCantidad = GCUnidades.UNIDADNULA };
@@ -733,13 +733,13 @@ namespace Aire.Reemplazar
                                             // The kind of the replacement decides which key is
                                             // filled, so a Dataset can be replaced by a SytaLia
                                             // dataset and the other way round.
-                                            if (c is Dataset)
+                                            if (fuenteReemplazar is Dataset)
                                             {
-                                                item2.IdDataset = c.Id;
+                                                item2.IdDataset = fuenteReemplazar.Id;
                                             }
                                             else
                                             {
-                                                item2.IdSytaLia = c.Id;
+                                                item2.IdSytaLia = fuenteReemplazar.Id;
                                             }
                                             cambios.Add(item2);
                                             contadorReemplazos++;
