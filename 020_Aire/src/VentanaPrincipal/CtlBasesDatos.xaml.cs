@@ -29,7 +29,7 @@ namespace Aire.VentanaPrincipal
         private CtlDuracion? ctlAlmacenes;
         private CtlDuracion? ctlCombustibles;
         private CtlDuracion? ctlEnergias;
-        private CtlFlujosElementales? ctlFulojselementales;
+        private CtlFlujosElementales? ctlFlujosElementales;
         private CtlDuracion? ctlMateriasPrimas;
         private CtlDuracion? ctlResiduos;
         private CtlDuracion? ctlServicios;
@@ -306,7 +306,7 @@ namespace Aire.VentanaPrincipal
             ctlAlmacenes = new(GEnums.TipoSeccion.Almacen);
             ctlCombustibles = new(GEnums.TipoSeccion.Combustible);
             ctlEnergias = new(GEnums.TipoSeccion.Energia);
-            ctlFulojselementales = new();
+            ctlFlujosElementales = new();
             ctlMateriasPrimas = new(GEnums.TipoSeccion.MateriaPrima);
             ctlResiduos = new(GEnums.TipoSeccion.Residuo);
             ctlServicios = new(GEnums.TipoSeccion.Servicio);
@@ -485,8 +485,8 @@ namespace Aire.VentanaPrincipal
 
         private void AbrirFlujosElementales(uint? id = null)
         {
-            ctlFulojselementales!.SetIdPersonalizada(id);
-            Ventana v = new(ctlFulojselementales!)
+            ctlFlujosElementales!.SetIdPersonalizada(id);
+            Ventana v = new(ctlFlujosElementales!)
             {
                 Owner = Application.Current.MainWindow
             };
