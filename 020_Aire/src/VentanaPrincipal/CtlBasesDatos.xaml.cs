@@ -453,9 +453,9 @@ namespace Aire.VentanaPrincipal
         /// A null id opens the editor without preselecting an entry, which is what the toolbar
         /// buttons do; the same holds for the other Abrir methods.
         /// </summary>
-        private void AbrirAlmacenes(FuenteBase? id = null)
+        private void AbrirAlmacenes(FuenteBase? fuente = null)
         {
-            ctlAlmacenes!.SetIdPersonalizada(id);
+            ctlAlmacenes!.SetIdPersonalizada(fuente);
             Ventana v = new(ctlAlmacenes!)
             {
                 Owner = Application.Current.MainWindow
@@ -463,9 +463,9 @@ namespace Aire.VentanaPrincipal
             v.ShowDialog();
         }
 
-        private void AbrirCombustibles(FuenteBase? id = null)
+        private void AbrirCombustibles(FuenteBase? fuente = null)
         {
-            ctlCombustibles!.SetIdPersonalizada(id);
+            ctlCombustibles!.SetIdPersonalizada(fuente);
             Ventana v = new(ctlCombustibles!)
             {
                 Owner = Application.Current.MainWindow
@@ -473,9 +473,9 @@ namespace Aire.VentanaPrincipal
             v.ShowDialog();
         }
 
-        private void AbrirEnergias(FuenteBase? id = null)
+        private void AbrirEnergias(FuenteBase? fuente = null)
         {
-            ctlEnergias!.SetIdPersonalizada(id);
+            ctlEnergias!.SetIdPersonalizada(fuente);
             Ventana v = new(ctlEnergias!)
             {
                 Owner = Application.Current.MainWindow
@@ -493,9 +493,9 @@ namespace Aire.VentanaPrincipal
             v.ShowDialog();
         }
 
-        private void AbrirMaterias(FuenteBase? id = null)
+        private void AbrirMaterias(FuenteBase? fuente = null)
         {
-            ctlMateriasPrimas!.SetIdPersonalizada(id);
+            ctlMateriasPrimas!.SetIdPersonalizada(fuente);
             Ventana v = new(ctlMateriasPrimas!)
             {
                 Owner = Application.Current.MainWindow
@@ -503,9 +503,9 @@ namespace Aire.VentanaPrincipal
             v.ShowDialog();
         }
 
-        private void AbrirResiduos(FuenteBase? id = null)
+        private void AbrirResiduos(FuenteBase? fuente = null)
         {
-            ctlResiduos!.SetIdPersonalizada(id);
+            ctlResiduos!.SetIdPersonalizada(fuente);
             Ventana v = new(ctlResiduos)
             {
                 Owner = Application.Current.MainWindow
@@ -513,9 +513,9 @@ namespace Aire.VentanaPrincipal
             v.ShowDialog();
         }
 
-        private void AbrirServicios(FuenteBase? id = null)
+        private void AbrirServicios(FuenteBase? fuente = null)
         {
-            ctlServicios!.SetIdPersonalizada(id);
+            ctlServicios!.SetIdPersonalizada(fuente);
             Ventana v = new(ctlServicios!)
             {
                 Owner = Application.Current.MainWindow
@@ -523,9 +523,9 @@ namespace Aire.VentanaPrincipal
             v.ShowDialog();
         }
 
-        private void AbrirUsosTerreno(FuenteBase? id = null)
+        private void AbrirUsosTerreno(FuenteBase? fuente = null)
         {
-            ctlUsosTerreno!.SetIdPersonalizada(id);
+            ctlUsosTerreno!.SetIdPersonalizada(fuente);
             Ventana v = new(ctlUsosTerreno!)
             {
                 Owner = Application.Current.MainWindow
@@ -533,9 +533,9 @@ namespace Aire.VentanaPrincipal
             v.ShowDialog();
         }
 
-        private void AbrirVehiculos(FuenteBase? id = null)
+        private void AbrirVehiculos(FuenteBase? fuente = null)
         {
-            ctlVehiculos!.SetIdPersonalizada(id);
+            ctlVehiculos!.SetIdPersonalizada(fuente);
             Ventana v = new(ctlVehiculos!)
             {
                 Owner = Application.Current.MainWindow
