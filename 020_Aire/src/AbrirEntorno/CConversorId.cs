@@ -11,24 +11,24 @@ namespace Aire.AbrirEntorno
     /// </summary>
     internal class CConversorId : IValueConverter
     {
-        private readonly IEnumerable<DataSetsBase.ACV.Entorno> cb;
+        private readonly IEnumerable<DataSetsBase.ACV.Entorno> entornos;
 
         public CConversorId(IEnumerable<DataSetsBase.ACV.Entorno> datos)
         {
-            this.cb = datos;
+            this.entornos = datos;
         }
 
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Unknown Id yields null, so such rows fall into an unnamed group.
-            var valor = cb.FirstOrDefault(x => x.Id == (ushort)value);
+            var valor = entornos.FirstOrDefault(x => x.Id == (ushort)value);
             if (valor == null)
             {
                 return null;
             }
 
             // No base and no environment derived from it: the group holds this environment alone.
-            if (!valor.IdEntornoBase.HasValue && !cb.Any(x => x.IdEntornoBase == valor.Id))
+            if (!valor.IdEntornoBase.HasValue && !entornos.Any(x => x.IdEntornoBase == valor.Id))
             {
                 return valor.Nombre;
             }
@@ -36,7 +36,7 @@ namespace Aire.AbrirEntorno
             if (valor.IdEntornoBase.HasValue)
             {
                 // Null if the base is not in the list, which also gives a null group name.
-                valor = cb.FirstOrDefault(x => x.Id == valor.IdEntornoBase);   
+                valor = entornos.FirstOrDefault(x => x.Id == valor.IdEntornoBase);   
             }
 
             return valor?.Nombre;

@@ -261,7 +261,7 @@ namespace Aire.AbrirEntorno
         private bool Filtrar(object oetn)
         {
             // Assumes every item is an Entorno; anything else gives null and throws below.
-            DataSetsBase.ACV.Entorno DH = oetn as DataSetsBase.ACV.Entorno;
+            DataSetsBase.ACV.Entorno etn = oetn as DataSetsBase.ACV.Entorno;
 
             bool valido = true;
 
@@ -269,7 +269,7 @@ namespace Aire.AbrirEntorno
             // An empty search box matches every name.
             if (txtBuscar.Text.Length != 0)
             {
-                valido = DH.Nombre
+                valido = etn.Nombre
                     .Contiene(txtBuscar.Text);
             }
 
@@ -279,12 +279,12 @@ namespace Aire.AbrirEntorno
             // Both tag filters must pass, so a row needs both selected tags.
             if (valido && cbEtiqueta2.SelectedIndex > 0)
             {
-                valido = DH.EntornoACVEtiquetaFK.Any(x => x.IdEtiqueta == ((Etiqueta)cbEtiqueta2.SelectedItem).Id);
+                valido = etn.EntornoACVEtiquetaFK.Any(x => x.IdEtiqueta == ((Etiqueta)cbEtiqueta2.SelectedItem).Id);
             }
 
             if (valido && cbEtiqueta1.SelectedIndex > 0)
             {
-                valido = DH.EntornoACVEtiquetaFK.Any(x => x.IdEtiqueta == ((Etiqueta)cbEtiqueta1.SelectedItem).Id);
+                valido = etn.EntornoACVEtiquetaFK.Any(x => x.IdEtiqueta == ((Etiqueta)cbEtiqueta1.SelectedItem).Id);
             }
             #endregion
 
