@@ -358,10 +358,8 @@ namespace Aire.AbrirEntorno
         private void Eliminar()
         {
             //Pregunta
-            MessageBoxResult msgBoxResult = GMsj.MsgBox.Ver(Traductor.UILocal.Cadena<App>("s025"), "Air.e", MessageBoxButton.YesNo, MessageBoxImage.Warning, MessageBoxResult.No);
-
             // Only an explicit No cancels; any other result goes on to delete.
-            if (msgBoxResult == MessageBoxResult.No)
+            if (GMsj.MsgBox.Ver(Traductor.UILocal.Cadena<App>("s025"), "Air.e", MessageBoxButton.YesNo, MessageBoxImage.Warning, MessageBoxResult.No) == MessageBoxResult.No)
             {
                 return;
             }

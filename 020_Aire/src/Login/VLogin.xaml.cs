@@ -618,9 +618,7 @@ namespace Aire.Login
                 {
                     _ = Dispatcher.Invoke(() =>
                     {
-                        MessageBoxResult result =
-                        MsgBox.Ver("DatasetFactores fail", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
-                        return result;
+                        return MsgBox.Ver("DatasetFactores fail", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
                     });
                     return false;
                 }
