@@ -42,14 +42,14 @@ namespace Aire.ConvertirADataset
             // divides out the units of the aggregated element and multiplies in quantity,
             // allocation and the FactorUAaUF conversion of the linking row. This continues until
             // no element aggregates the current id.
-            DataSetsBase.DatasetACV b = el.GetDataset();
+            DataSetsBase.DatasetACV dsa = el.GetDataset();
             ushort idel = el.GetDatosBase().Id;
             bool bucle = true;
             // The loop ends only after a match sets bucle to false and no further element
             // aggregates the new idel. If no row ever matches idel, bucle stays true and the outer
             // while never finishes.
             while (bucle)
-                foreach (DataSetsBase.ACV.Elemento e in b.Elementos)
+                foreach (DataSetsBase.ACV.Elemento e in dsa.Elementos)
                     if (e.FlujoEcoinventAgregadoFK != null)
                         foreach (DataSetsBase.ACV.FlujoEcoinventAgregado rea in e.FlujoEcoinventAgregadoFK)
                         {
@@ -71,15 +71,15 @@ namespace Aire.ConvertirADataset
                                 }
                                 // The quantity read from the dataset is already converted to SI.
                                 // The second quantity multiplies in only when its unit is set.
-                                double valfactortemp = GCUnidades.ConvertirSI(rea.IduCantidad, b.GetValor(rea.Cantidad, rea.IdtCantidad));
+                                double valfactortemp = GCUnidades.ConvertirSI(rea.IduCantidad, dsa.GetValor(rea.Cantidad, rea.IdtCantidad));
                                 if (rea.IduCantidad2.HasValue)
                                 {
-                                    valfactortemp*=GCUnidades.ConvertirSI(rea.IduCantidad2.Value, b.GetValor(rea.Cantidad2.Value, rea.IdtCantidad2));
+                                    valfactortemp*=GCUnidades.ConvertirSI(rea.IduCantidad2.Value, dsa.GetValor(rea.Cantidad2.Value, rea.IdtCantidad2));
                                 }
                                 // Allocation is stored as a percentage. A value of 50 halves the
                                 // factor.
-                                valfactortemp *= b.GetValor(rea.Asignacion, rea.IdtAsignacion) / 100;
-                                valfactortemp *= GCUnidades.FactorUAaUF(b, rea);
+                                valfactortemp *= dsa.GetValor(rea.Asignacion, rea.IdtAsignacion) / 100;
+                                valfactortemp *= GCUnidades.FactorUAaUF(dsa, rea);
                                 totales = totales * valfactortemp;
 
                                 // Moves up one level. The scan below decides whether that element
@@ -87,7 +87,7 @@ namespace Aire.ConvertirADataset
                                 idel = rea.IdElemento;
                                 bucle = false;
                                  
-                                foreach (DataSetsBase.ACV.Elemento ea in b.Elementos)
+                                foreach (DataSetsBase.ACV.Elemento ea in dsa.Elementos)
                                     if (ea.FlujoEcoinventAgregadoFK != null)
                                         foreach (DataSetsBase.ACV.FlujoEcoinventAgregado fuea in ea.FlujoEcoinventAgregadoFK)
                                             if (fuea.IdElementoAgregado == idel)
