@@ -244,16 +244,16 @@ namespace Aire.VentanaPrincipal
             // handed back with Liberar when the tab closes.
             if (GSesion.GCSesion.Entornos.Abrir(id, soloLectura, false)) {
                 //Creamos el entorno y lo guardamos en la pestaña
-                var e = new CCicloVida(id, soloLectura, bdRejilla, ClipBoardCambiado);
+                var ccv = new CCicloVida(id, soloLectura, bdRejilla, ClipBoardCambiado);
 
 
                 //Hacemos un botón para el back en la lista y le añadimos el ciclo
                 var pestañaNueva = new TabItemCerrable {
-                    Tag = e,
-                    Content = e.GetDatosEntorno().Nombre + " v." + e.GetDatosEntorno().Version,
-                    HuellaCarbono = e.GetDatosEntorno().HuellaDeCarbono,
+                    Tag = ccv,
+                    Content = ccv.GetDatosEntorno().Nombre + " v." + ccv.GetDatosEntorno().Version,
+                    HuellaCarbono = ccv.GetDatosEntorno().HuellaDeCarbono,
                     SoloLectura = soloLectura,
-                    ToolTip = e.GetDatosEntorno().Nombre + " v." + e.GetDatosEntorno().Version
+                    ToolTip = ccv.GetDatosEntorno().Nombre + " v." + ccv.GetDatosEntorno().Version
                 };
 
 
@@ -279,12 +279,12 @@ namespace Aire.VentanaPrincipal
                     ((MainWindow)Application.Current.MainWindow).ctlMenu.pCicloActual.IsEnabled = true;
                 }
 
-                if (e.GetDatosEntorno().HuellaDeCarbono) {
+                if (ccv.GetDatosEntorno().HuellaDeCarbono) {
                     // Carbon-footprint models start with the carbon-footprint method selected.
                     cbMetodos.Seleccionar(Metodos.IPCC2021);
                 }
 
-                ((MainWindow)Application.Current.MainWindow).ctlMenu.ButtonConvertirHC.Visibility = e.GetDatosEntorno().HuellaDeCarbono ? Visibility.Collapsed : Visibility.Visible;
+                ((MainWindow)Application.Current.MainWindow).ctlMenu.ButtonConvertirHC.Visibility = ccv.GetDatosEntorno().HuellaDeCarbono ? Visibility.Collapsed : Visibility.Visible;
 
                 ((MainWindow)Application.Current.MainWindow).ctlMenu.tabEdit.IsEnabled = true;
                 ((MainWindow)Application.Current.MainWindow).ctlMenu.tabReports.IsEnabled = true;
@@ -417,9 +417,9 @@ namespace Aire.VentanaPrincipal
             //Buscamos si el ciclo es un subentorno de otro ciclo abierto 
             foreach (TabItemCerrable pestaña in tabControl.Children) {
                 if (pestaña.IsChecked != true) {
-                    foreach (Elemento elementos in ((CCicloVida)pestaña.Tag).GetDataset().Elementos) {
-                        if (elementos.SubentornoFK != null) {
-                            if (elementos.SubentornoFK.IdEntornoApuntado == ((CCicloVida)pestañaActiva.Tag).GetId()) {
+                    foreach (Elemento elemento in ((CCicloVida)pestaña.Tag).GetDataset().Elementos) {
+                        if (elemento.SubentornoFK != null) {
+                            if (elemento.SubentornoFK.IdEntornoApuntado == ((CCicloVida)pestañaActiva.Tag).GetId()) {
                                 MsgBox.Ver(UILocal.Cadena<App>("s138"), "Air.e", MessageBoxButton.OK, MessageBoxImage.Information);
                                 return;
                             }
