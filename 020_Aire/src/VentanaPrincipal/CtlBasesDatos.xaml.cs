@@ -67,7 +67,7 @@ namespace Aire.VentanaPrincipal
 
         private void FbtELCD_Click(object sender, RoutedEventArgs e)
         {
-            ResourceDictionary ResourceDictionary = new()
+            ResourceDictionary iconos = new()
             {
                 Source = new Uri(
                     "pack://application:,,,/ComplementosInterfaz;component/Resources/IconosFuentes.xaml",
@@ -77,7 +77,7 @@ namespace Aire.VentanaPrincipal
             Ventana v = new(ctlELCD!)
             {
                 Owner = Application.Current.MainWindow,
-                Icon = (ImageSource)ResourceDictionary["ico_elcd"]
+                Icon = (ImageSource)iconos["ico_elcd"]
             };
             if (v.ShowDialog() == true)
             {
@@ -87,7 +87,7 @@ namespace Aire.VentanaPrincipal
 
         private void FbtWorldSteel_Click(object sender, RoutedEventArgs e)
         {
-            ResourceDictionary ResourceDictionary = new()
+            ResourceDictionary iconos = new()
             {
                 Source = new Uri(
                     "pack://application:,,,/ComplementosInterfaz;component/Resources/IconosFuentes.xaml",
@@ -97,7 +97,7 @@ namespace Aire.VentanaPrincipal
             Ventana v = new(ctlWorldSteel!)
             {
                 Owner = Application.Current.MainWindow,
-                Icon = (ImageSource)ResourceDictionary["ico_worldsteel"]
+                Icon = (ImageSource)iconos["ico_worldsteel"]
             };
             if (v.ShowDialog() == true)
             {
@@ -107,7 +107,7 @@ namespace Aire.VentanaPrincipal
 
         private void FbtPlasticsEurope_Click(object sender, RoutedEventArgs e)
         {
-            ResourceDictionary ResourceDictionary = new()
+            ResourceDictionary iconos = new()
             {
                 Source = new Uri(
                     "pack://application:,,,/ComplementosInterfaz;component/Resources/IconosFuentes.xaml",
@@ -117,7 +117,7 @@ namespace Aire.VentanaPrincipal
             Ventana v = new(ctlPlasticsEurope!)
             {
                 Owner = Application.Current.MainWindow,
-                Icon = (ImageSource)ResourceDictionary["ico_plastics_europe"]
+                Icon = (ImageSource)iconos["ico_plastics_europe"]
             };
             if (v.ShowDialog() == true)
             {
