@@ -51,7 +51,7 @@ public class CBatchHelper : IDisposable
 
         // Tells the catch whether the failure came from starting the process or after it began
         // running.
-        bool calldWait = false;
+        bool iniciado = false;
         try
         {
             proceso.StartInfo.FileName = nombre;
@@ -60,7 +60,7 @@ public class CBatchHelper : IDisposable
             proceso.StartInfo.CreateNoWindow = true;
 
             proceso.Start();
-            calldWait = true;
+            iniciado = true;
 
             // The trailing 1 makes the monitor replace the previous line instead of appending, so
             // one step shows as one evolving line.
@@ -74,7 +74,7 @@ public class CBatchHelper : IDisposable
         }
         catch (Exception ex)
         {
-            if (calldWait)
+            if (iniciado)
                 pipe.AñadirLogAsync($"Running {{{nombre}}}... #&err", 1);
             else
                 pipe.AñadirLogAsync($"Start {{{nombre}}}... #&err", 1);
