@@ -29,14 +29,14 @@ namespace BasesDatos.Entorno {
 		public bool GetIdsVacios(ref List<uint> dt) {
 			bd.WaitLock();
 			try {
-				using DBContext k = bd.Sqlite.GetContext();
+				using DBContext ctx = bd.Sqlite.GetContext();
 				// Yields each dataset id that has at least one composite entry, once per id.
-				var idsEnCompuestos = k.DatasetsCompuestos.AsNoTracking()
+				var idsEnCompuestos = ctx.DatasetsCompuestos.AsNoTracking()
 					.GroupBy(y => y.IdDataset)
 					.Select(g => g.First().IdDataset)
 					.AsEnumerable();
 				// Replaces dt with a new list; it is empty when every dataset has composites.
-				dt = [.. k.Datasets
+				dt = [.. ctx.Datasets
 						.AsNoTracking()
 						.Where(x => !idsEnCompuestos.Contains(x.Id))
 						.Select(x => x.Id)];
@@ -53,13 +53,13 @@ namespace BasesDatos.Entorno {
 		public bool GuardarCompuestos(uint idBase, List<DatasetCompuesto> compuestos) {
 			bd.WaitLock();
 			try {
-				using DBContext k = bd.Sqlite.GetContext();
-				using var tx = k.Database.BeginTransaction();
+				using DBContext ctx = bd.Sqlite.GetContext();
+				using var tx = ctx.Database.BeginTransaction();
 				// ExecuteDelete runs against the database at once, outside SaveChanges, so the old
 				// composites of idBase are gone before the new ones are inserted.
-				k.DatasetsCompuestos.Where(x => x.IdDataset == idBase).ExecuteDelete();
-				k.DatasetsCompuestos.AddRange(compuestos);
-				k.SaveChanges();
+				ctx.DatasetsCompuestos.Where(x => x.IdDataset == idBase).ExecuteDelete();
+				ctx.DatasetsCompuestos.AddRange(compuestos);
+				ctx.SaveChanges();
 				tx.Commit();
 				// The in-memory list is only touched after SaveChanges succeeds, so memory follows
 				// what was actually stored.
