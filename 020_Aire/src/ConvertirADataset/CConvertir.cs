@@ -107,20 +107,20 @@ namespace Aire.ConvertirADataset
         {
             short idu = 0;
             short? idu2 = null;
-            List<Globales.CDSFactor> dsf = new List<Globales.CDSFactor>();
+            List<Globales.CDSFactor> factores = new List<Globales.CDSFactor>();
             // A row linked to a user dataset fails the whole conversion if its factor cannot be
             // read. A SytaLia row ignores the result of CFactor.Get. A row with neither source
             // contributes zero but still counts as success.
             if (row.IdDataset.HasValue)
             {
-                if (!CFactor.Get(ref dsf, row.IdDataset.Value, false, ref idu, ref idu2, Metodos.IPCC2013))
+                if (!CFactor.Get(ref factores, row.IdDataset.Value, false, ref idu, ref idu2, Metodos.IPCC2013))
                 {
                     ret = 0;
                     return false;
                 }
             }
             else if (row.IdSytaLia.HasValue)
-                CFactor.Get(ref dsf, row.IdSytaLia.Value, true, ref idu, ref idu2, Metodos.IPCC2013);
+                CFactor.Get(ref factores, row.IdSytaLia.Value, true, ref idu, ref idu2, Metodos.IPCC2013);
             else
             {
                 ret = 0;
@@ -171,7 +171,7 @@ namespace Aire.ConvertirADataset
         // Factor de un flujo elemental de origen vehiculo, transporte, soportes de información, etc.
         static bool FactorCVehiculo(out double ret, CElemento el, FlujoDataset sRow)
         {
-            List<Globales.CDSFactor> dsf = new List<Globales.CDSFactor>();
+            List<Globales.CDSFactor> factores = new List<Globales.CDSFactor>();
             short idu = 0;
             short? idu2 = null;
             bool ppasajero = false;
@@ -191,7 +191,7 @@ namespace Aire.ConvertirADataset
                     if (dioFuente.Seccion == TipoSeccion.Vehiculo)
                         ppasajero = dioFuente.Vehiculo_FK.PorPasajero;
                 }
-                if (!CFactor.Get(ref dsf, sRow.IdDataset.Value, false, ref idu, ref idu2, Metodos.IPCC2013))
+                if (!CFactor.Get(ref factores, sRow.IdDataset.Value, false, ref idu, ref idu2, Metodos.IPCC2013))
                 {
                     ret = 0;
                     return false;
@@ -199,7 +199,7 @@ namespace Aire.ConvertirADataset
             }
             else if (sRow.IdSytaLia.HasValue)
             {
-                CFactor.Get(ref dsf, sRow.IdSytaLia.Value, true, ref idu, ref idu2, Metodos.IPCC2013);
+                CFactor.Get(ref factores, sRow.IdSytaLia.Value, true, ref idu, ref idu2, Metodos.IPCC2013);
                 // Datasets is indexed directly, so IdSytaLia must exist in the SytaLia source.
                 if (GCFuentes.SytaLia.GetDS.Datasets[sRow.IdSytaLia.Value].Seccion == TipoSeccion.Vehiculo)
                     ppasajero = GCFuentes.SytaLia.GetDS.Datasets[sRow.IdSytaLia.Value].Vehiculo_FK.PorPasajero;
@@ -271,12 +271,12 @@ namespace Aire.ConvertirADataset
         // Factor de un flujo asociado con un proceso de la base de datos Ecoinvent.
         static double FactorCEcoinvent(CElemento el, FlujoEcoinvent sRow)
         {
-            List<Globales.CDSFactor> dsf = new List<Globales.CDSFactor>();
+            List<Globales.CDSFactor> factores = new List<Globales.CDSFactor>();
             short? idu2 = null;
             // Only the unit information from the factor is needed here, so the compound list is
             // cleared straight away.
-            short idu = Ecoinvent.CFactor.Get(ref dsf, sRow.IdEcoinvent, ref idu2, Metodos.IPCC2013);
-            dsf.Clear();
+            short idu = Ecoinvent.CFactor.Get(ref factores, sRow.IdEcoinvent, ref idu2, Metodos.IPCC2013);
+            factores.Clear();
 
             double f = GCUnidades.ConvertirSI(sRow.IduCantidad, el.GetDataset().GetValor(sRow.Cantidad, sRow.IdtCantidad));
             // The second quantity and the division by the reference unit apply only when the
