@@ -43,10 +43,10 @@ namespace Aire.ConvertirADataset
             // allocation and the FactorUAaUF conversion of the linking row. This continues until
             // no element aggregates the current id.
             DataSetsBase.DatasetACV dsa = el.GetDataset();
-            ushort idel = el.GetDatosBase().Id;
+            ushort idElemento = el.GetDatosBase().Id;
             bool bucle = true;
             // The loop ends only after a match sets bucle to false and no further element
-            // aggregates the new idel. If no row ever matches idel, bucle stays true and the outer
+            // aggregates the new idElemento. If no row ever matches idElemento, bucle stays true and the outer
             // while never finishes.
             while (bucle)
                 foreach (DataSetsBase.ACV.Elemento e in dsa.Elementos)
@@ -56,7 +56,7 @@ namespace Aire.ConvertirADataset
                             // Only the row whose aggregated element is the current one
                             // contributes. Its factor is applied once, and the chain then moves on
                             // to the aggregating element.
-                            if (idel == rea.IdElementoAgregado)
+                            if (idElemento == rea.IdElementoAgregado)
                             {
                                 double valfactor;
                                 // Divides by the SI size of the aggregated element's unit, so the
@@ -84,18 +84,18 @@ namespace Aire.ConvertirADataset
 
                                 // Moves up one level. The scan below decides whether that element
                                 // is itself aggregated and the chain must continue.
-                                idel = rea.IdElemento;
+                                idElemento = rea.IdElemento;
                                 bucle = false;
                                  
                                 foreach (DataSetsBase.ACV.Elemento ea in dsa.Elementos)
                                     if (ea.FlujoEcoinventAgregadoFK != null)
                                         foreach (DataSetsBase.ACV.FlujoEcoinventAgregado fuea in ea.FlujoEcoinventAgregadoFK)
-                                            if (fuea.IdElementoAgregado == idel)
+                                            if (fuea.IdElementoAgregado == idElemento)
                                             {
                                                 bucle = true;
                                                 break;
                                             }
-                                // Leaves the inner foreach because idel has changed. The outer
+                                // Leaves the inner foreach because idElemento has changed. The outer
                                 // while then restarts the scan with the new id.
                                 if (bucle)
                                     break;
