@@ -882,18 +882,18 @@ namespace Aire.VentanaPrincipal
             foreach (TabItemCerrable pestaña in tabControl.Children) {
                 if (pestaña.IsChecked == true) {
                     //Cambiamos el impacto actual del ciclo
-                    TipoImpacto ti = cbImpactos.GetImpacto();
-                    Metodos me = cbMetodos.GetMetodo();
+                    TipoImpacto impacto = cbImpactos.GetImpacto();
+                    Metodos metodo = cbMetodos.GetMetodo();
 
-                    ((CCicloVida)pestaña.Tag).CambiarVistaImpacto(me, ti);
+                    ((CCicloVida)pestaña.Tag).CambiarVistaImpacto(metodo, impacto);
 
 
                     //Calculamos el impacto total
                     var resultado = new CResultado();
-                    ((CCicloVida)pestaña.Tag).CalcularImpactos(ref resultado, me);
+                    ((CCicloVida)pestaña.Tag).CalcularImpactos(ref resultado, metodo);
 
                     //Añadimos solo los decimales necesarios
-                    sbiTotal.Content = CCicloVida.CalcularHuellaNormalizada(resultado.Get()[(int)me, (int)ti], me, ti) + GFactores.GCFactores.GetNombreUnidadIndicador(me, ti);
+                    sbiTotal.Content = CCicloVida.CalcularHuellaNormalizada(resultado.Get()[(int)metodo, (int)impacto], metodo, impacto) + GFactores.GCFactores.GetNombreUnidadIndicador(metodo, impacto);
 
                     break;
                 }
