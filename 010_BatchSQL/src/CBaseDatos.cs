@@ -15,7 +15,7 @@ internal class CBaseDatos(CBatchHelper helper)
 
     public bool EjecutarScriptSQL(string versionNueva)
     {
-        using (var SqlLite = new CSQLite(helper))
+        using (var sqlite = new CSQLite(helper))
         {
             int maxlen = 0;
             Microsoft.Data.Sqlite.SqliteCommand? myCommand = null;
@@ -23,7 +23,7 @@ internal class CBaseDatos(CBatchHelper helper)
             {
                 helper.AñadirLogAsync(CTraductor.Cadena("log12"));
                 
-                myCommand = SqlLite.GetComando();
+                myCommand = sqlite.GetComando();
 
                 myCommand.CommandText = "SELECT version FROM contadores WHERE idx = 1";
 
@@ -39,7 +39,7 @@ internal class CBaseDatos(CBatchHelper helper)
 
                 // The command must be bound to a transaction before the script runs so that every
                 // statement, plus the version update, commits or rolls back together.
-                SqlLite.AñadirTransaccion(myCommand);
+                sqlite.AñadirTransaccion(myCommand);
 
                 helper.AñadirLogAsync(CTraductor.Cadena("log12") + "#&ok", 1);
             }
