@@ -48,11 +48,11 @@ public static class FDouble
         if (nDecimales == 0)
         {
             // Se obtiene el separador decimal de la cultura en uso.
-            string decimales = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            string cambiarNum = num.ToString("####0.00", CultureInfo.CurrentCulture);
+            string separador = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string textoBase = num.ToString("####0.00", CultureInfo.CurrentCulture);
             //Para no poner unos valores tan extraños como 0,004##, se hará que este entre 0,001 y 0,999
-            string cadenaAMostrar = "####,0.00" + (5 - cambiarNum.Split(decimales[0])[0].Length > 1 ? new string('#', 4 - cambiarNum.Split(decimales[0])[0].Length) : "");
-            return num.ToString(cadenaAMostrar, CultureInfo.CurrentCulture);
+            string formatoArmado = "####,0.00" + (5 - textoBase.Split(separador[0])[0].Length > 1 ? new string('#', 4 - textoBase.Split(separador[0])[0].Length) : "");
+            return num.ToString(formatoArmado, CultureInfo.CurrentCulture);
         }
         // With a fixed count, "N" gives exactly that many decimals plus culture grouping.
         return num.ToString("N" + nDecimales.ToString(CultureInfo.CurrentCulture), CultureInfo.CurrentCulture);
