@@ -8,20 +8,20 @@ namespace Globales;
 public static class StringExtensions
 {
     /// <summary>
-    /// Determina si str1 comienza con str2.
+    /// Determina si texto comienza con buscado.
     /// </summary>
-    public static bool EmpiezaCon(this string str1, string str2) =>
-	    CultureInfo.CurrentCulture.CompareInfo.IndexOf(str1 ?? "", str2 ?? "", CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) == 0;
+    public static bool EmpiezaCon(this string texto, string buscado) =>
+	    CultureInfo.CurrentCulture.CompareInfo.IndexOf(texto ?? "", buscado ?? "", CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) == 0;
 
     /// <summary>
-    /// Same null handling as EmpiezaCon; an empty str2 is always contained.
+    /// Same null handling as EmpiezaCon; an empty buscado is always contained.
     /// </summary>
-    public static bool Contiene(this string str1, string str2) =>
-	    CultureInfo.CurrentCulture.CompareInfo.IndexOf(str1 ?? "", str2 ?? "", CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) != -1;
+    public static bool Contiene(this string texto, string buscado) =>
+	    CultureInfo.CurrentCulture.CompareInfo.IndexOf(texto ?? "", buscado ?? "", CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) != -1;
 
     /// <summary>
     /// Null is not replaced here; two nulls are equal and null differs from any non-null text.
     /// </summary>
-    public static bool EsIgual(this string str1, string str2) =>
-        string.Compare(str1, str2, CultureInfo.CurrentCulture , CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) == 0;
+    public static bool EsIgual(this string texto, string otro) =>
+        string.Compare(texto, otro, CultureInfo.CurrentCulture , CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) == 0;
 }
