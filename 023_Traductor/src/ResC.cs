@@ -27,9 +27,9 @@ namespace Traductor
 
         public static void CambiarIdioma()
         {
-            bool bEsp = false;
-            string s = "pack://application:,,,/Traductor;component/DicCodigo.en.xaml";
-            string v="pack://application:,,,/Traductor;component/DicVentanas.en.xaml";
+            bool español = false;
+            string uriCodigo = "pack://application:,,,/Traductor;component/DicCodigo.en.xaml";
+            string uriVentanas="pack://application:,,,/Traductor;component/DicVentanas.en.xaml";
             // Spanish, Catalan, Galician and Basque UI cultures all get the Spanish resources; any
             // other culture keeps English.
             if (System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "es" ||
@@ -37,18 +37,18 @@ namespace Traductor
                 System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "gl" ||
                 System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "eu")
             {
-                s = "pack://application:,,,/Traductor;component/DicCodigo.es.xaml";
-                v = "pack://application:,,,/Traductor;component/DicVentanas.es.xaml";
-                bEsp = true;
+                uriCodigo = "pack://application:,,,/Traductor;component/DicCodigo.es.xaml";
+                uriVentanas = "pack://application:,,,/Traductor;component/DicVentanas.es.xaml";
+                español = true;
             }
-            EnEspañol=bEsp;
+            EnEspañol=español;
             // Setting Source reloads the dictionary in place, so merged copies see the new strings
             // without being re-added.
-            codigo.Source=new Uri(s);
-            ventanas.Source=new Uri(v);
+            codigo.Source=new Uri(uriCodigo);
+            ventanas.Source=new Uri(uriVentanas);
 
             // Raised after both sources are set, so listeners read the new EnEspañol value.
-            EvCambiarIdioma.Set(bEsp);
+            EvCambiarIdioma.Set(español);
         }
     }
 }
