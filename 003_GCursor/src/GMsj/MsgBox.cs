@@ -8,7 +8,7 @@ namespace GMsj {
         /// One slot shared by VerAsync and Ver, so only one dialog from this class is open at a
         /// time.
         /// </summary>
-        private static readonly SemaphoreSlim semErrorConexion = new(1, 1);
+        private static readonly SemaphoreSlim semDialogo = new(1, 1);
         private static Window? ventanaActiva = null;
         private static Window? GetVentana() => ventanaActiva ?? Application.Current.MainWindow;
         public static void SetVentana(Window wnd) => ventanaActiva = wnd;
@@ -22,7 +22,7 @@ namespace GMsj {
             => await VerAsync(msj, titulo, bt, img, null);
         public static async Task VerAsync(string msj, string titulo, MessageBoxButton bt, MessageBoxImage img, MessageBoxResult? porDefecto) {
             // Unlike Ver, this waits its turn, so queued messages are shown one after another.
-            await semErrorConexion.WaitAsync();
+            await semDialogo.WaitAsync();
             var wnd = GetVentana();
             // Invoke runs the dialog on the window's UI thread, which allows calls from worker
             // threads.
@@ -35,7 +35,7 @@ namespace GMsj {
                 });
             else
                 MessageBox.Show(msj, titulo, bt, img);
-            semErrorConexion.Release();
+            semDialogo.Release();
         }
 
         public static MessageBoxResult Ver(string msj, string titulo, MessageBoxButton bt, MessageBoxImage img)
@@ -43,7 +43,7 @@ namespace GMsj {
         public static MessageBoxResult Ver(string msj, string titulo, MessageBoxButton bt, MessageBoxImage img, MessageBoxResult? porDefecto) {
             // Wait(0) never blocks: if a dialog is already open, nothing is shown and None is
             // returned.
-            if (!semErrorConexion.Wait(0))
+            if (!semDialogo.Wait(0))
                 return MessageBoxResult.None;
             MessageBoxResult res = MessageBoxResult.None;
             var wnd = GetVentana();
@@ -56,7 +56,7 @@ namespace GMsj {
                 });
             else
                 res = MessageBox.Show(msj, titulo, bt, img);
-            semErrorConexion.Release();
+            semDialogo.Release();
             return res;
         }
     }
