@@ -55,11 +55,11 @@ namespace InternalUnidades
             dsUnidades = null;
             dsUnidades = new DataSetUnidades();
             var dsXML = new DataSetUnidadesXML();
-            var XMLUnidades = new XmlSerializer(typeof(DataSetUnidadesXML));
+            var serializador = new XmlSerializer(typeof(DataSetUnidadesXML));
             try
             {
                 Stream streamUnidades = Assembly.GetExecutingAssembly().GetManifestResourceStream(xml);
-                dsXML = (DataSetUnidadesXML)XMLUnidades.Deserialize(streamUnidades);
+                dsXML = (DataSetUnidadesXML)serializador.Deserialize(streamUnidades);
             }
             catch
             {
@@ -151,7 +151,7 @@ namespace InternalUnidades
 
             idUnidad = unidadValor;
 
-            int tamaño_numero = GetTamaño(valor);
+            int tamañoNumero = GetTamaño(valor);
 
             // Only conversions that start from the reference unit are tried, and a later shorter
             // result replaces an earlier one.
@@ -168,11 +168,11 @@ namespace InternalUnidades
 
                     int tamañoConvertido = GetTamaño(valorConvertido);
 
-                    if (tamañoConvertido >= tamaño_numero) { break; }
+                    if (tamañoConvertido >= tamañoNumero) { break; }
 
                     normalizado = valorConvertido;
                     unidadValor = item.IdUnidad2;
-                    tamaño_numero = tamañoConvertido;
+                    tamañoNumero = tamañoConvertido;
                     break;
                 }
             }
@@ -217,11 +217,11 @@ namespace InternalUnidades
             }
             else
             {
-                string signo = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-                var aux = valorNormalizado.ToString("####0.00");
+                string separador = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                var textoBase = valorNormalizado.ToString("####0.00");
                 // Pads with optional decimals so short integer parts show more digits: "12.00" has
                 // integer length 2, so two extra '#' are added.
-                format = "####,0.00" + ((5 - aux.Split(signo[0])[0].Length > 1) ? new string('#', 4 - aux.Split(signo[0])[0].Length) : "");
+                format = "####,0.00" + ((5 - textoBase.Split(separador[0])[0].Length > 1) ? new string('#', 4 - textoBase.Split(separador[0])[0].Length) : "");
             }
             var texto = valorNormalizado.ToString(format);
             // The unit name is appended only when the original id is -3 or above, so UNIDADNULA
@@ -439,9 +439,9 @@ namespace InternalUnidades
             foreach (var eqUnidad in dsa.Entorno.EquivalenciaUnidadFK)
             {
                 bool encontrado = false;
-                foreach (var item in unidadesCompatibles)
+                foreach (var unidadCompatible in unidadesCompatibles)
                 {
-                    if (item != eqUnidad.IduCantidad)
+                    if (unidadCompatible != eqUnidad.IduCantidad)
                         continue;
 
                     // Both sides are taken to SI first, so an equivalence in g applies to a
