@@ -395,8 +395,7 @@ namespace InternalUnidades
         {
             double factor = 1;
             short idUnidad = flujo.IduCantidadUA;
-            double valor = dsa.GetValor(flujo.CantidadUA, flujo.IdtCantidadUA);
-            double cantFrac = valor;
+            double cantFrac = dsa.GetValor(flujo.CantidadUA, flujo.IdtCantidadUA);
 
             // Id 0 takes the quantity itself as the functional measure, so a zero quantity yields
             // infinity.
