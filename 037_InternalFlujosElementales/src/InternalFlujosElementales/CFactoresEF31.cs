@@ -162,12 +162,12 @@ namespace InternalFlujosElementales
         {
             using (DBContext dBContext = new())
             {
-                foreach (EF.EF31_Normalizacion EF31_Normalizacion_I in dBContext.EF31_Normalizaciones)
+                foreach (EF.EF31_Normalizacion norm in dBContext.EF31_Normalizaciones)
                 {
                     // This is a linear search, so deduplication costs O(n) per row. The comparison
                     // is exact and case-sensitive.
-                    if (regiones.IndexOf(EF31_Normalizacion_I.Region) == -1)
-                        regiones.Add(EF31_Normalizacion_I.Region);
+                    if (regiones.IndexOf(norm.Region) == -1)
+                        regiones.Add(norm.Region);
                 }
                 // Sort once, after all rows are added, so the whole list is ordered.
                 regiones.Sort();
@@ -181,11 +181,11 @@ namespace InternalFlujosElementales
                 // The composite key is (impact as byte, region). The value order must match the
                 // key order declared for the entity. The impact is narrowed to byte, so the key
                 // uses only the low 8 bits of the impact value.
-                EF31_Normalizacion? EF31_Normalizacion_I = dBContext.EF31_Normalizaciones.Find((byte)impacto, region);
+                EF31_Normalizacion? norm = dBContext.EF31_Normalizaciones.Find((byte)impacto, region);
                 // If no row exists for this impact and region, the method returns null rather than
                 // 0. Callers must tell "no factor" apart from a factor of zero.
-                if (EF31_Normalizacion_I != null)
-                    return EF31_Normalizacion_I.Cantidad;
+                if (norm != null)
+                    return norm.Cantidad;
                 else
                     return null;
             }
@@ -199,10 +199,10 @@ namespace InternalFlujosElementales
         {
             using (DBContext dBContext = new())
             {
-                foreach (EF.EF31_Ponderacion EF31_Ponderacion_I in dBContext.EF31_Ponderaciones)
+                foreach (EF.EF31_Ponderacion ponder in dBContext.EF31_Ponderaciones)
                 {
-                    if (regiones.IndexOf(EF31_Ponderacion_I.Region) == -1)
-                        regiones.Add(EF31_Ponderacion_I.Region);
+                    if (regiones.IndexOf(ponder.Region) == -1)
+                        regiones.Add(ponder.Region);
                 }
                 regiones.Sort();
             }
@@ -213,9 +213,9 @@ namespace InternalFlujosElementales
             using (DBContext dBContext = new())
             {
                 // The key is (impact as byte, region). A missing row gives null.
-                EF31_Ponderacion? EF31_Ponderacion_I = dBContext.EF31_Ponderaciones.Find((byte)impacto, region);
-                if (EF31_Ponderacion_I != null)
-                    return EF31_Ponderacion_I.Cantidad;
+                EF31_Ponderacion? ponder = dBContext.EF31_Ponderaciones.Find((byte)impacto, region);
+                if (ponder != null)
+                    return ponder.Cantidad;
                 else
                     return null;
             }

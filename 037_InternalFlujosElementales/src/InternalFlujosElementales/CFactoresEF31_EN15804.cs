@@ -68,11 +68,11 @@ namespace InternalFlujosElementales
         {
             using (DBContext dBContext = new())
             {
-                foreach (EF31_Normalizacion EF31_Normalizacion_I in dBContext.EF31_Normalizaciones)
+                foreach (EF31_Normalizacion norm in dBContext.EF31_Normalizaciones)
                 {
                     // A region is added only if it is not already present. The match is exact.
-                    if (regiones.IndexOf(EF31_Normalizacion_I.Region) == -1)
-                        regiones.Add(EF31_Normalizacion_I.Region);
+                    if (regiones.IndexOf(norm.Region) == -1)
+                        regiones.Add(norm.Region);
                 }
                 regiones.Sort();
             }
@@ -84,9 +84,9 @@ namespace InternalFlujosElementales
             {
                 // The lookup uses the shared EF31 table with key (impact as byte, region). It
                 // gives null when no row exists.
-                EF31_Normalizacion? EF31_Normalizacion_I = dBContext.EF31_Normalizaciones.Find((byte)impacto, region);
-                if (EF31_Normalizacion_I != null)
-                    return EF31_Normalizacion_I.Cantidad;
+                EF31_Normalizacion? norm = dBContext.EF31_Normalizaciones.Find((byte)impacto, region);
+                if (norm != null)
+                    return norm.Cantidad;
                 else
                     return null;
             }
@@ -100,10 +100,10 @@ namespace InternalFlujosElementales
         {
             using (DBContext dBContext = new())
             {
-                foreach (EF31_Ponderacion EF31_Ponderacion_I in dBContext.EF31_Ponderaciones)
+                foreach (EF31_Ponderacion ponder in dBContext.EF31_Ponderaciones)
                 {
-                    if (regiones.IndexOf(EF31_Ponderacion_I.Region) == -1)
-                        regiones.Add(EF31_Ponderacion_I.Region);
+                    if (regiones.IndexOf(ponder.Region) == -1)
+                        regiones.Add(ponder.Region);
                 }
                 regiones.Sort();
             }
@@ -115,9 +115,9 @@ namespace InternalFlujosElementales
             {
                 // This is the shared EF31 weighting lookup. A missing impact/region pair gives
                 // null.
-                EF31_Ponderacion? EF31_Ponderacion_I = dBContext.EF31_Ponderaciones.Find((byte)impacto, region);
-                if (EF31_Ponderacion_I != null)
-                    return EF31_Ponderacion_I.Cantidad;
+                EF31_Ponderacion? ponder = dBContext.EF31_Ponderaciones.Find((byte)impacto, region);
+                if (ponder != null)
+                    return ponder.Cantidad;
                 else
                     return null;
             }
@@ -386,10 +386,10 @@ namespace InternalFlujosElementales
         {
             using (DBContext dBContext = new())
             {
-                foreach (ILCD_Normalizacion ILCD_Normalizacion_I in dBContext.ILCD_Normalizaciones)
+                foreach (ILCD_Normalizacion norm in dBContext.ILCD_Normalizaciones)
                 {
-                    if (regiones.IndexOf(ILCD_Normalizacion_I.Region) == -1)
-                        regiones.Add(ILCD_Normalizacion_I.Region);
+                    if (regiones.IndexOf(norm.Region) == -1)
+                        regiones.Add(norm.Region);
                 }
                 regiones.Sort();
             }
@@ -401,9 +401,9 @@ namespace InternalFlujosElementales
             {
                 // The key is (impact as byte, region) in the ILCD table. Null means no factor is
                 // stored. It does not mean zero.
-                ILCD_Normalizacion? ILCD_Normalizacion_I = dBContext.ILCD_Normalizaciones.Find((byte)impacto, region);
-                if (ILCD_Normalizacion_I != null)
-                    return ILCD_Normalizacion_I.Cantidad;
+                ILCD_Normalizacion? norm = dBContext.ILCD_Normalizaciones.Find((byte)impacto, region);
+                if (norm != null)
+                    return norm.Cantidad;
                 else
                     return null;
             }
@@ -416,10 +416,10 @@ namespace InternalFlujosElementales
         {
             using (DBContext dBContext = new())
             {
-                foreach (ILCD_Ponderacion ILCD_Ponderacion_I in dBContext.ILCD_Ponderaciones)
+                foreach (ILCD_Ponderacion ponder in dBContext.ILCD_Ponderaciones)
                 {
-                    if (regiones.IndexOf(ILCD_Ponderacion_I.Region) == -1)
-                        regiones.Add(ILCD_Ponderacion_I.Region);
+                    if (regiones.IndexOf(ponder.Region) == -1)
+                        regiones.Add(ponder.Region);
                 }
                 regiones.Sort();
             }
@@ -430,9 +430,9 @@ namespace InternalFlujosElementales
             using (DBContext dBContext = new())
             {
                 // The ILCD weighting lookup returns null when the impact/region row is absent.
-                ILCD_Ponderacion? ILCD_Ponderacion_I = dBContext.ILCD_Ponderaciones.Find((byte)impacto, region);
-                if (ILCD_Ponderacion_I != null)
-                    return ILCD_Ponderacion_I.Cantidad;
+                ILCD_Ponderacion? ponder = dBContext.ILCD_Ponderaciones.Find((byte)impacto, region);
+                if (ponder != null)
+                    return ponder.Cantidad;
                 else
                     return null;
             }
@@ -492,10 +492,10 @@ namespace InternalFlujosElementales
         {
             using (DBContext dBContext = new())
             {
-                foreach (ILCD_Normalizacion ILCD_Normalizacion_I in dBContext.ILCD_Normalizaciones)
+                foreach (ILCD_Normalizacion norm in dBContext.ILCD_Normalizaciones)
                 {
-                    if (regiones.IndexOf(ILCD_Normalizacion_I.Region) == -1)
-                        regiones.Add(ILCD_Normalizacion_I.Region);
+                    if (regiones.IndexOf(norm.Region) == -1)
+                        regiones.Add(norm.Region);
                 }
                 regiones.Sort();
             }
@@ -506,9 +506,9 @@ namespace InternalFlujosElementales
             using (DBContext dBContext = new())
             {
                 // The shared ILCD lookup gives null on a missing row.
-                ILCD_Normalizacion? ILCD_Normalizacion_I = dBContext.ILCD_Normalizaciones.Find((byte)impacto, region);
-                if (ILCD_Normalizacion_I != null)
-                    return ILCD_Normalizacion_I.Cantidad;
+                ILCD_Normalizacion? norm = dBContext.ILCD_Normalizaciones.Find((byte)impacto, region);
+                if (norm != null)
+                    return norm.Cantidad;
                 else
                     return null;
             }
@@ -518,10 +518,10 @@ namespace InternalFlujosElementales
         {
             using (DBContext dBContext = new())
             {
-                foreach (ILCD_Ponderacion ILCD_Ponderacion_I in dBContext.ILCD_Ponderaciones)
+                foreach (ILCD_Ponderacion ponder in dBContext.ILCD_Ponderaciones)
                 {
-                    if (regiones.IndexOf(ILCD_Ponderacion_I.Region) == -1)
-                        regiones.Add(ILCD_Ponderacion_I.Region);
+                    if (regiones.IndexOf(ponder.Region) == -1)
+                        regiones.Add(ponder.Region);
                 }
                 regiones.Sort();
             }
@@ -532,9 +532,9 @@ namespace InternalFlujosElementales
             using (DBContext dBContext = new())
             {
                 // The shared ILCD weighting lookup gives null on a missing row.
-                ILCD_Ponderacion? ILCD_Ponderacion_I = dBContext.ILCD_Ponderaciones.Find((byte)impacto, region);
-                if (ILCD_Ponderacion_I != null)
-                    return ILCD_Ponderacion_I.Cantidad;
+                ILCD_Ponderacion? ponder = dBContext.ILCD_Ponderaciones.Find((byte)impacto, region);
+                if (ponder != null)
+                    return ponder.Cantidad;
                 else
                     return null;
             }
