@@ -192,9 +192,9 @@ namespace InternalFlujosElementales
         {
             try
             {
-                using (var bda = new BaseDatos.DBContext())
+                using (var bd = new BaseDatos.DBContext())
                 {
-                    bda.CargarFactores<T>(ref cacheFactores);
+                    bd.CargarFactores<T>(ref cacheFactores);
                 }
             }
             catch (Exception e)
@@ -225,16 +225,16 @@ namespace InternalFlujosElementales
                 BindingFlags.NonPublic | BindingFlags.Static)
                 .MakeGenericMethod(cacheFactores.GetType().GetGenericArguments()[1]);
 
-            var tipoT = tipo.GetProperties()
+            var columnas = tipo.GetProperties()
                 .Where(x=>x.CustomAttributes.Any(y=>y.AttributeType.Name== "ColumnAttribute" && y.ConstructorArguments.Count > 0)) //columnas de la tabla
                 .Where(x=>(string)x.CustomAttributes
                                         .First(y=>y.AttributeType.Name== "ColumnAttribute")
                                         .ConstructorArguments[0].Value== campoImpacto.ToString()); //la columna que corresponde
 
-            if (!tipoT.Any())
+            if (!columnas.Any())
                 return null;
 
-            return delegadoGeneral.Invoke(this, new object[] { tipoT.First() });
+            return delegadoGeneral.Invoke(this, new object[] { columnas.First() });
         }
 
         //prop=tipo._IMPACTO_TOTAL -> {.Impacto}x => x.Impacto
@@ -285,22 +285,22 @@ namespace InternalFlujosElementales
         /// </summary>
         public void GetFactoresCompuestos(Dictionary<uint, FlujosElementalesDS.Compuesto> dsc ,ref Dictionary<uint, List<CDSFactor>> factores)
         {
-            var ret = new Dictionary<byte, Dictionary<uint, decimal?>>();
+            var factoresPorImpacto = new Dictionary<byte, Dictionary<uint, decimal?>>();
             // Impacts whose column was not found have a null getter and are left out here.
             for (byte i = 0; i < NUM_IMPACTOS; i++)
                 if (MAPA_FACTORES[i] != null)
-                    ret.Add(i, GetFactores(factores.Keys, i));
+                    factoresPorImpacto.Add(i, GetFactores(factores.Keys, i));
 
             foreach (var elemento in factores.Keys)
             {
-                var elem_dsc = dsc[elemento];
-                foreach (var conjuntoImpacto in ret)
+                var compuesto = dsc[elemento];
+                foreach (var conjuntoImpacto in factoresPorImpacto)
                 {
                     if (conjuntoImpacto.Value.TryGetValue(elemento, out decimal? valor) && valor.HasValue)
                     {
                         factores[elemento].Add(new CDSFactor((TipoImpacto)MAPA_IMPACTOS[conjuntoImpacto.Key],
                             (double)valor.Value,
-                            elem_dsc.IdUnidad));
+                            compuesto.IdUnidad));
                     }
                 }
             }

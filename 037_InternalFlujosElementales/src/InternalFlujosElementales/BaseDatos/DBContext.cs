@@ -269,22 +269,22 @@ namespace InternalFlujosElementales.BaseDatos
 		}
 
 		/// <summary>
-		/// Fills dt with every compound keyed by Id and returns true; on any failure dt is null and
+		/// Fills catalogo with every compound keyed by Id and returns true; on any failure it is null and
 		/// it returns false. A duplicate Id makes ToDictionary throw, which lands in the false
 		/// path.
 		/// </summary>
-		public bool LeerDatos(ref Dictionary<uint, Compuesto> dt)
+		public bool LeerDatos(ref Dictionary<uint, Compuesto> catalogo)
 		{
 			try
 			{
-                dt = null;
+                catalogo = null;
 				// Ordering is done in SQL under NOCASE, so ties like "Benzene" and "benzene" sort
 				// together.
-				dt = Compuestos.OrderBy(x => x.Nombre).ToDictionary(x => x.Id);
+				catalogo = Compuestos.OrderBy(x => x.Nombre).ToDictionary(x => x.Id);
 			}
 			catch (Exception)
 			{
-				dt = null;
+				catalogo = null;
 				return false;
 			}
 			return true;
@@ -296,97 +296,97 @@ namespace InternalFlujosElementales.BaseDatos
 		/// </summary>
 		public void CargarFactores<T>(ref object cache) where T : class
 		{
-			Type tipos = typeof(T);
+			Type tipo = typeof(T);
 
-			if (tipos == typeof(Agua))
+			if (tipo == typeof(Agua))
 			{
 				cache = Aguas.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(CML))
+			else if (tipo == typeof(CML))
 			{
 				cache = CMLs.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(Coste))
+			else if (tipo == typeof(Coste))
 			{
 				cache = Costes.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(EF31))
+			else if (tipo == typeof(EF31))
 			{
 				cache = EF31s.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(EF31_EN15804))
+			else if (tipo == typeof(EF31_EN15804))
 			{
 				cache = EF31_EN15804s.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(EPD_EN15804eco))
+			else if (tipo == typeof(EPD_EN15804eco))
 			{
 				cache = EPD_EN15804ecos.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ILCD))
+			else if (tipo == typeof(ILCD))
 			{
 				cache = ILCDs.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ILCD_EN15804))
+			else if (tipo == typeof(ILCD_EN15804))
 			{
 				cache = ILCD_EN15804s.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(IPCC2001))
+			else if (tipo == typeof(IPCC2001))
 			{
 				cache = IPCC2001s.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(IPCC2007))
+			else if (tipo == typeof(IPCC2007))
 			{
 				cache = IPCC2007s.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(IPCC2013))
+			else if (tipo == typeof(IPCC2013))
 			{
 				cache = IPCC2013s.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(IPCC2013cf))
+			else if (tipo == typeof(IPCC2013cf))
 			{
 				cache = IPCC2013cfs.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(IPCCeco))
+			else if (tipo == typeof(IPCCeco))
 			{
 				cache = IPCCecos.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(IPCC2021))
+			else if (tipo == typeof(IPCC2021))
 			{
 				cache = IPCC2021s.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(IPCCoecc))
+			else if (tipo == typeof(IPCCoecc))
 			{
 				cache = IPCCoeccs.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ReCiPe))
+			else if (tipo == typeof(ReCiPe))
 			{
 				cache = Recipes.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ReCiPe_ep))
+			else if (tipo == typeof(ReCiPe_ep))
 			{
 				cache = Recipe_eps.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ReCiPe_ep_ea))
+			else if (tipo == typeof(ReCiPe_ep_ea))
 			{
 				cache = Recipe_ep_eas.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ReCiPe_ep_em))
+			else if (tipo == typeof(ReCiPe_ep_em))
 			{
 				cache = Recipe_ep_ems.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ReCiPe_ep_et))
+			else if (tipo == typeof(ReCiPe_ep_et))
 			{
 				cache = Recipe_ep_ets.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ReCiPe_ep_r))
+			else if (tipo == typeof(ReCiPe_ep_r))
 			{
 				cache = Recipe_ep_rs.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(ReCiPe_ep_s))
+			else if (tipo == typeof(ReCiPe_ep_s))
 			{
 				cache = Recipe_ep_ss.ToDictionary(x => x.Id);
 			}
-			else if (tipos == typeof(TRACI))
+			else if (tipo == typeof(TRACI))
 			{
 				cache = TRACIs.ToDictionary(x => x.Id);
 			}
