@@ -315,12 +315,12 @@ namespace InternalFlujosElementales
 
         /// <summary>
         /// DATOS has one slot per method, indexed by the numeric value of GEnums.Metodos; the size
-        /// 24 must match the number of methods filled in Iniciar.
+        /// MAXV must match the number of methods filled in Iniciar.
         /// </summary>
         internal CFactores()
         {
             //Constructor de la clase
-            this.DATOS = new IFactores[24];
+            this.DATOS = new IFactores[(int)GEnums.Metodos.MAXV];
         }
 
         protected virtual void Dispose(bool disposing)
@@ -371,30 +371,30 @@ namespace InternalFlujosElementales
                 return false;
 
             //Lo agrupa todo en un único array de factores
-            this.DATOS[3] = new CFactoresAgua();
-            this.DATOS[0] = new CFactoresILCD();
-            this.DATOS[1] = new CFactoresILCD_EN15804();
-            this.DATOS[2] = new CFactoresEF31();
-            this.DATOS[20] = new CFactoresEF31_EN15804();
-            this.DATOS[4] = new CFactoresCML_base();
-            this.DATOS[5] = new CFactoresCML_nobase();
-            this.DATOS[6] = new CFactoresRECIPE();
-            this.DATOS[7] = new CFactoresReCiPeEndpointS();
-            this.DATOS[8] = new CFactoresReCiPeEndpointET();
-            this.DATOS[9] = new CFactoresReCiPeEndpointEA();
-            this.DATOS[10] = new CFactoresReCiPeEndpointEM();
-            this.DATOS[11] = new CFactoresReCiPeEndpointR();
-            this.DATOS[12] = new CFactoresReCiPeEndpoint();
-            this.DATOS[13] = new CFactoresIPCC2001();
-            this.DATOS[14] = new CFactoresIPCC2007();
-            this.DATOS[15] = new CFactoresIPCC2013();
-            this.DATOS[16] = new CFactoresIPCC2013cf();
-            this.DATOS[17] = new CFactoresIPCCeco();
-            this.DATOS[18] = new CFactoresIPCC2021();
-            this.DATOS[19] = new CFactoresCoste();
-            this.DATOS[21] = new CFactoresIPCC_OECC();
-            this.DATOS[22] = new CFactoresTRACI();
-            this.DATOS[23] = new CFactoresEPD_EN15804eco();
+            this.DATOS[(int)GEnums.Metodos.HuellaHídrica] = new CFactoresAgua();
+            this.DATOS[(int)GEnums.Metodos.ILCD] = new CFactoresILCD();
+            this.DATOS[(int)GEnums.Metodos.ILCD_EN15804] = new CFactoresILCD_EN15804();
+            this.DATOS[(int)GEnums.Metodos.EF31] = new CFactoresEF31();
+            this.DATOS[(int)GEnums.Metodos.EF31_EN15804] = new CFactoresEF31_EN15804();
+            this.DATOS[(int)GEnums.Metodos.CML2001_base] = new CFactoresCML_base();
+            this.DATOS[(int)GEnums.Metodos.CML2001_nobase] = new CFactoresCML_nobase();
+            this.DATOS[(int)GEnums.Metodos.ReCiPe] = new CFactoresRECIPE();
+            this.DATOS[(int)GEnums.Metodos.ReCiPe_Endpoint_Salud] = new CFactoresReCiPeEndpointS();
+            this.DATOS[(int)GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Terrestre] = new CFactoresReCiPeEndpointET();
+            this.DATOS[(int)GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Agua] = new CFactoresReCiPeEndpointEA();
+            this.DATOS[(int)GEnums.Metodos.ReCiPe_Endpoint_Ecosistema_Mar] = new CFactoresReCiPeEndpointEM();
+            this.DATOS[(int)GEnums.Metodos.ReCiPe_Endpoint_Recursos] = new CFactoresReCiPeEndpointR();
+            this.DATOS[(int)GEnums.Metodos.ReCiPe_Endpoint] = new CFactoresReCiPeEndpoint();
+            this.DATOS[(int)GEnums.Metodos.IPCC2001] = new CFactoresIPCC2001();
+            this.DATOS[(int)GEnums.Metodos.IPCC2007] = new CFactoresIPCC2007();
+            this.DATOS[(int)GEnums.Metodos.IPCC2013] = new CFactoresIPCC2013();
+            this.DATOS[(int)GEnums.Metodos.IPCC2013_cf] = new CFactoresIPCC2013cf();
+            this.DATOS[(int)GEnums.Metodos.IPCC_Ecoinvent] = new CFactoresIPCCeco();
+            this.DATOS[(int)GEnums.Metodos.IPCC2021] = new CFactoresIPCC2021();
+            this.DATOS[(int)GEnums.Metodos.Coste] = new CFactoresCoste();
+            this.DATOS[(int)GEnums.Metodos.IPCC_OECC] = new CFactoresIPCC_OECC();
+            this.DATOS[(int)GEnums.Metodos.TRACI] = new CFactoresTRACI();
+            this.DATOS[(int)GEnums.Metodos.EPD_EN15804_Ecoinvent] = new CFactoresEPD_EN15804eco();
 
             bool todoOk = true;
             for(int x = 0; x < DATOS.Length; x++)
