@@ -44,36 +44,36 @@ namespace ELCD
             {
                 if (upr.IdPadre == idBase)
                 {
-                    var v = new BDFuentes.ModelosFlujos.UPR();
+                    var fila = new BDFuentes.ModelosFlujos.UPR();
                     // Compound flows take name, CAS, three-level category, country and Io from the
                     // factor table; the indexer expects IdCompuesto to be set and present there.
                     if (upr.Tipo == TipoFlujo.Elemental)
                     {
-                        var i = Globales.FlujosElementales.GCFactores.Tabla[upr.IdCompuesto.Value];
-                        v.Nombre = i.Nombre;
-                        if (i.CAS != null) { v.CAS = i.CAS; }
+                        var compuesto = Globales.FlujosElementales.GCFactores.Tabla[upr.IdCompuesto.Value];
+                        fila.Nombre = compuesto.Nombre;
+                        if (compuesto.CAS != null) { fila.CAS = compuesto.CAS; }
                         // The three category levels are joined with " / ", so "A", "B", "C" shows
                         // as "A / B / C".
-                        v.Categorias = $"{i.Categoria1} / {i.Categoria2} / {i.Categoria3}";
-                        v.Ubicacion = i.Pais;
-                        v.Io = i.Io;
+                        fila.Categorias = $"{compuesto.Categoria1} / {compuesto.Categoria2} / {compuesto.Categoria3}";
+                        fila.Ubicacion = compuesto.Pais;
+                        fila.Io = compuesto.Io;
                     }
                     else
                     {
                         // Any other type reads the phantom table; when the id is not found the row
                         // keeps no name or category but still carries quantity, units and quality.
-                        if (Globales.Fuentes.GCFuentes.Fantasmas.GetTabla.TryGetValue(upr.IdFantasma.Value, out var i))
+                        if (Globales.Fuentes.GCFuentes.Fantasmas.GetTabla.TryGetValue(upr.IdFantasma.Value, out var fantasma))
                         {
-                            v.Nombre = i.Nombre;
-                            v.Categorias = i.Categoria;
+                            fila.Nombre = fantasma.Nombre;
+                            fila.Categorias = fantasma.Categoria;
                         }
                     }
-                    v.Tipo = upr.Tipo;
-                    v.Cantidad = upr.Cantidad;
-                    v.IduCantidad = upr.IduCantidad;
-                    v.IduCantidad2 = upr.IduCantidad2;
-                    v.Calidad = upr.Calidad;
-                    listaCo.Add(v);
+                    fila.Tipo = upr.Tipo;
+                    fila.Cantidad = upr.Cantidad;
+                    fila.IduCantidad = upr.IduCantidad;
+                    fila.IduCantidad2 = upr.IduCantidad2;
+                    fila.Calidad = upr.Calidad;
+                    listaCo.Add(fila);
                 }
             }
             lsComposicion.DataContext = listaCo;
@@ -287,8 +287,8 @@ namespace ELCD
         {
             // Opens the composition of the first selected dataset as a modal child of the window
             // holding this control.
-            var w = new VFactores(((BDEnMemoria.ELCD.Modelo.ELCD)lista.SelectedItems[0]).Id, bd) { Owner = (Window)base.Parent };
-            w.ShowDialog();
+            var ventana = new VFactores(((BDEnMemoria.ELCD.Modelo.ELCD)lista.SelectedItems[0]).Id, bd) { Owner = (Window)base.Parent };
+            ventana.ShowDialog();
         }
     }
 
