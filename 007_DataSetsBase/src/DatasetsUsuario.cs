@@ -47,8 +47,8 @@ namespace DataSetsBase
                 case Metodos.HuellaHídrica:
                     Factores.Aguas = dictNuevo;
                     break;
-                // CML2001_ok and CML2002 write to the same CMLs table, so setting one overwrites
-                // the factors seen by the other.
+                // CML2001_base and CML2001_nobase write to the same CMLs table, so setting one
+                // overwrites the factors seen by the other.
                 case Metodos.CML2001_base:
                     Factores.CMLs = dictNuevo;
                     break;

@@ -19,7 +19,7 @@ namespace GEnums
             {
                 case Metodos.HuellaHídrica:
                     return typeof(DatasetAgua);
-                // CML2001_ok and CML2002 both resolve to DatasetCML, matching the single CMLs
+                // CML2001_base and CML2001_nobase both resolve to DatasetCML, matching the single CMLs
                 // table they share in DatasetsUsuario.
                 case Metodos.CML2001_base:
                     return typeof(DatasetCML);
@@ -51,7 +51,7 @@ namespace GEnums
                     return typeof(DatasetIPCCeco);
                 case Metodos.IPCC_OECC:
                     return typeof(DatasetIPCCoecc);
-                // ReCiPe2008 maps to the plain DatasetReCiPe, while each ReCiPe_ep variant has its
+                // ReCiPe maps to the plain DatasetReCiPe, while each ReCiPe_ep variant has its
                 // own dataset type.
                 case Metodos.ReCiPe:
                     return typeof(DatasetReCiPe);

@@ -35,8 +35,8 @@ namespace DataSetsBase.Comunes.Metodos
         public decimal? Clima { get; set; }
 
         /// <summary>
-        /// The min and max variants are separate columns and separate enum cases (Clima100min,
-        /// Clima100max). Nothing here keeps Clima100Min below Clima100Max; each is stored exactly
+        /// The min and max variants are separate columns and separate enum cases (clima_100min,
+        /// clima_100max). Nothing here keeps Clima100Min below Clima100Max; each is stored exactly
         /// as given.
         /// </summary>
         [Column("clima_100min")]
@@ -188,8 +188,7 @@ namespace DataSetsBase.Comunes.Metodos
         public decimal? EutrofizacionEuropa { get; set; }
 
         /// <summary>
-        /// The enum case for this column is OlorDomestico, not Olor. Searching for "Olor" in the
-        /// enum will not find it.
+        /// The enum case for this column is olor, spelled like the column.
         /// </summary>
         [Column("olor")]
         public decimal? Olor { get; set; }
@@ -204,10 +203,10 @@ namespace DataSetsBase.Comunes.Metodos
         {
             switch (impacto)
             {
-                // Several enum names differ from their property names: ReservaFinal writes
-                // RecursosReservaFinal, ReservaRecursosCombustibles writes RecursosCombustibles,
-                // ReservaBaseRecursos writes RecursosReservaBase, and ReservaEconomiaFinal writes
-                // RecursosReservaEconomia. Keep each pairing the same in Get.
+                // The recursos_* cases write the Recursos* properties: recursos_reserva_final writes
+                // RecursosReservaFinal, recursos_combustibles writes RecursosCombustibles,
+                // recursos_reserva_base writes RecursosReservaBase, and recursos_reserva_economia
+                // writes RecursosReservaEconomia. Keep each pairing the same in Get.
                 case GEnums.TipoImpacto.recursos_reserva_final:
                     RecursosReservaFinal = d;
                     break;
@@ -229,7 +228,7 @@ namespace DataSetsBase.Comunes.Metodos
                 case GEnums.TipoImpacto.acidificacion_europa:
                     AcidificacionEuropa = d;
                     break;
-                // The enum uses lower-case "max" and "min" (Clima100max), while the properties use
+                // The enum uses lower-case "max" and "min" (clima_100max), while the properties use
                 // "Max" and "Min".
                 case GEnums.TipoImpacto.clima_100max:
                     Clima100Max = d;

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace DataSetsBase.Comunes.Metodos
 {
     /// <summary>
-    /// Base for a result that carries only a cost. GestionAmbientalCoste is the only category it
+    /// Base for a result that carries only a cost. coste is the only category it
     /// handles.
     /// </summary>
     public abstract class ICoste
@@ -24,7 +24,7 @@ namespace DataSetsBase.Comunes.Metodos
         }
 
         /// <summary>
-        /// Any other category throws, so only GestionAmbientalCoste can be read.
+        /// Any other category throws, so only coste can be read.
         /// </summary>
         public decimal? Get(GEnums.TipoImpacto impacto)
         {

@@ -84,7 +84,7 @@ namespace DataSetsBase.Comunes.Metodos
         public decimal? ToxicidadCancerOrg { get; set; }
 
         /// <summary>
-        /// The column uses "ncancer" while the property and enum use "NoCancer". Keep the string if
+        /// The column and enum use "ncancer" while the property uses "NoCancer". Keep the string if
         /// the property is renamed.
         /// </summary>
         [Column("toxicidad_ncancer")]
@@ -155,7 +155,7 @@ namespace DataSetsBase.Comunes.Metodos
                 case GEnums.TipoImpacto.ionizacion_humana:
                     IonizacionHumana = d;
                     break;
-                // The enum names ReservaRecursosCombustibles and ReservaFinal map to
+                // The enum names recursos_combustibles and recursos_reserva_final map to
                 // RecursosCombustibles and RecursosReservaFinal, the same pairings used in ICML.
                 case GEnums.TipoImpacto.recursos_combustibles:
                     RecursosCombustibles = d;

@@ -54,8 +54,8 @@ namespace DataSetsBase.Comunes.Metodos
             {
                 //impactos básicos
                 case TipoImpacto.pere: PERE = d; break;
-                // The EnergiaFosil* names also cover the renewable groups. The R or NR part of the
-                // name chooses between PE_R_ and PE_NR_, and the final letter chooses e, m or t.
+                // In the pe* names the r or nr after "pe" chooses renewable or non-renewable, and
+                // the final letter chooses e, m or t.
                 case TipoImpacto.perm: PERM = d; break;
                 case TipoImpacto.pert: PERT = d; break;
                 case TipoImpacto.penre: PENRE = d; break;

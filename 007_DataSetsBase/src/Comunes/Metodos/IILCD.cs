@@ -36,7 +36,7 @@ namespace DataSetsBase.Comunes.Metodos
         [Column("toxicidad_cancer_metal")] public decimal? ToxicidadCancerMetal { get; set; }
         /// <summary>
         /// The "ncancer" columns back the ToxicidadNoCancer properties, and Set and Get reach them
-        /// through the ToxicidadNCancer* impact types.
+        /// through the toxicidad_ncancer* impact types.
         /// </summary>
         [Column("toxicidad_ncancer")] public decimal? ToxicidadNoCancer { get; set; }
         [Column("toxicidad_ncancer_org")] public decimal? ToxicidadNoCancerOrg { get; set; }

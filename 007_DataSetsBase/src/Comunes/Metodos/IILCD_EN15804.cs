@@ -44,7 +44,7 @@ namespace DataSetsBase.Comunes.Metodos
         public decimal? Get(TipoImpacto impacto)
         {
             // Anything outside the four climate types throws. Unlike the IPCC classes, there is no
-            // null arm for RecursosEnergia.
+            // null arm for recursos_combustibles.
             return impacto switch
             {
                 TipoImpacto.clima => Clima,

@@ -73,9 +73,9 @@ namespace DataSetsBase.Comunes.Metodos
         /// <returns></returns>
         public virtual decimal? Get(TipoImpacto impacto) {
             // Unlike Set, reading an untracked impact type throws NotImplementedException.
-            // ClimaFosil and RecursosEnergia are listed so they return null instead of throwing. A
-            // new property needs a case both here and in Set, or it can be written but never read,
-            // or the reverse.
+            // clima_fosil and recursos_combustibles are listed so they return null instead of
+            // throwing. A new property needs a case both here and in Set, or it can be written but
+            // never read, or the reverse.
             return impacto switch {
                 TipoImpacto.clima            => Clima,
                 TipoImpacto.clima_bio         => ClimaBio,

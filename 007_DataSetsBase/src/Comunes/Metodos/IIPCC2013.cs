@@ -64,7 +64,7 @@ namespace DataSetsBase.Comunes.Metodos
         /// <returns></returns>
         public virtual decimal? Get(TipoImpacto impacto) {
             // Clima500 is missing from this switch, so asking for it throws instead of returning
-            // null. ClimaFosil and RecursosEnergia return null.
+            // null. clima_fosil and recursos_combustibles return null.
             return impacto switch {
                 TipoImpacto.clima           => Clima,
                 TipoImpacto.clima_bio        => ClimaBio,

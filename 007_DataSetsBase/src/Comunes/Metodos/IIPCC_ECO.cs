@@ -47,7 +47,7 @@ namespace DataSetsBase.Comunes.Metodos
         /// <param name="impacto"></param>
         /// <returns></returns>
         public virtual decimal? Get(TipoImpacto impacto) {
-            // ClimaFosil and RecursosEnergia read as null, while the biogenic, land-use and
+            // clima_fosil and recursos_combustibles read as null, while the biogenic, land-use and
             // removal types throw here even though the 2001 class returns them.
             return impacto switch {
                 TipoImpacto.clima      => Clima,

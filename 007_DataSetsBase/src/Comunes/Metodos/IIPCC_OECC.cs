@@ -30,7 +30,7 @@ namespace DataSetsBase.Comunes.Metodos
         /// <param name="impacto"></param>
         /// <returns></returns>
         public virtual decimal? Get(TipoImpacto impacto) {
-            // Reading anything except Clima, ClimaFosil or RecursosEnergia throws
+            // Reading anything except clima, clima_fosil or recursos_combustibles throws
             // NotImplementedException.
             return impacto switch {
                 TipoImpacto.clima      => Clima,
