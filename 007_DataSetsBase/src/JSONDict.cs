@@ -34,8 +34,7 @@ internal class JSONDict<T> : JsonConverter<Dictionary<uint, Object>> where T : c
 			uint key = uint.Parse(reader.GetString()!);
 			// Moves from the property name to its value token before the value converter reads it.
 			reader.Read();
-			T aux = jsonConverter.Read(ref reader, typeof(T), options)!;
-			dic.Add(key, aux);
+			dic.Add(key, jsonConverter.Read(ref reader, typeof(T), options)!);
 		}
 
 		return dic;
