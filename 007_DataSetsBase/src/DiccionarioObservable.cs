@@ -157,8 +157,8 @@ public class DiccionarioObservable<TKey, TValue> : ICollection<KeyValuePair<TKey
 
 		// Count and the indexer are reported before the collection event, matching the order used
 		// by observable collections.
-		PropertyChanged?.Invoke((this), EventArgsCache.CountPropertyChanged);
-		PropertyChanged?.Invoke((this), EventArgsCache.IndexerPropertyChanged);
+		PropertyChanged?.Invoke(this, EventArgsCache.CountPropertyChanged);
+		PropertyChanged?.Invoke(this, EventArgsCache.IndexerPropertyChanged);
 		OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, new KeyValuePair<TKey, TValue>(key, value), idx));
 	}
 
