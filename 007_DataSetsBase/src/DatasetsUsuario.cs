@@ -202,8 +202,8 @@ namespace DataSetsBase
             private List<DatasetCompuesto> compuestos = new List<DatasetCompuesto>();
             public List<DatasetCompuesto> Compuestos { get => compuestos; set => compuestos = value; }
 
-            private List<DatasetUPR> uPRs = new List<DatasetUPR>();
-            public List<DatasetUPR> UPRs { get => uPRs; set => uPRs = value; }
+            private List<DatasetUPR> uprs = new List<DatasetUPR>();
+            public List<DatasetUPR> UPRs { get => uprs; set => uprs = value; }
         }
 
         public class CRefrescoOnline
