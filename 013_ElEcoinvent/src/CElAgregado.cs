@@ -84,17 +84,17 @@ namespace ElEcoinvent
                         totalAux.MultiplicarPor(factorConversion);
                     }
 
-                    double cantdidadSI = GCUnidades.ConvertirSI(((ISeccionElemento)eaRow).IduCantidad, dsa.GetValor(((ISeccionElemento)eaRow).Cantidad, ((ISeccionElemento)eaRow).IdtCantidad));
+                    double cantidadSI = GCUnidades.ConvertirSI(((ISeccionElemento)eaRow).IduCantidad, dsa.GetValor(((ISeccionElemento)eaRow).Cantidad, ((ISeccionElemento)eaRow).IdtCantidad));
                     // With a second unit the SI quantities multiply, as in a mass times a
                     // distance.
-                    if (((ISeccionElemento)eaRow).IduCantidad2 != null) { cantdidadSI *= GCUnidades.ConvertirSI(((ISeccionElemento)eaRow).IduCantidad2.Value, dsa.GetValor(((ISeccionElemento)eaRow).Cantidad2.Value, ((ISeccionElemento)eaRow).IdtCantidad2)); }
+                    if (((ISeccionElemento)eaRow).IduCantidad2 != null) { cantidadSI *= GCUnidades.ConvertirSI(((ISeccionElemento)eaRow).IduCantidad2.Value, dsa.GetValor(((ISeccionElemento)eaRow).Cantidad2.Value, ((ISeccionElemento)eaRow).IdtCantidad2)); }
                     if (!estaAgregado)
                     {
                         // Allocation is a percentage, so 40 becomes 0.4.
-                        cantdidadSI *= dsa.GetValor(((ISeccionElemento)eaRow).Asignacion, ((ISeccionElemento)eaRow).IdtAsignacion) / 100; //Asignacion
-                        cantdidadSI *= GCUnidades.FactorUAaUF(dsa, eaRow);
+                        cantidadSI *= dsa.GetValor(((ISeccionElemento)eaRow).Asignacion, ((ISeccionElemento)eaRow).IdtAsignacion) / 100; //Asignacion
+                        cantidadSI *= GCUnidades.FactorUAaUF(dsa, eaRow);
                     }
-                    totalAux.MultiplicarPor(cantdidadSI);
+                    totalAux.MultiplicarPor(cantidadSI);
 
                     //Sumar valores calculados
                     for (byte i = 0; i < 130; i++)
