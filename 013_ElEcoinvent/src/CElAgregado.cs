@@ -97,7 +97,7 @@ namespace ElEcoinvent
                     totalAux.MultiplicarPor(cantidadSI);
 
                     //Sumar valores calculados
-                    for (byte i = 0; i < 130; i++)
+                    for (byte i = 0; i < (byte)TipoImpacto.MAXV; i++)
                     {
                         totales.Get()[(int)metodo, i] += totalAux.Get()[(int)metodo, i];
                         totales.GetA1()[(int)metodo, i] += totalAux.GetA1()[(int)metodo, i];
