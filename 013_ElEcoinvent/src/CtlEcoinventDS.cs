@@ -15,11 +15,11 @@ namespace ElEcoinvent;
 /// </summary>
 internal class CtlEcoinventDS : IFlujoElectricidad, IActualizarItem, INotifyPropertyChanged
 {
-    private readonly DatasetACV p;
+    private readonly DatasetACV dsa;
 
     public CtlEcoinventDS(DatasetACV dsa)
     {
-        p = dsa;
+        this.dsa = dsa;
     }
 
     public ulong? DSIdEcoinvent { get; set; }
@@ -44,22 +44,22 @@ internal class CtlEcoinventDS : IFlujoElectricidad, IActualizarItem, INotifyProp
     /// IduCantidad2 is read only when Cantidad2 has a value, so a second unit is expected to exist
     /// whenever a second quantity does.
     /// </summary>
-    public string ncantidad => p.GetValor(Cantidad, IdtCantidad) + " " + GCUnidades.GetNombreUnidad(p, IduCantidad) +
+    public string ncantidad => dsa.GetValor(Cantidad, IdtCantidad) + " " + GCUnidades.GetNombreUnidad(dsa, IduCantidad) +
                                (!Cantidad2.HasValue ? "" : " " + ResC.CadenaV("sf69") + " " +
-                   GCUnidades.GetNombreUnidad(p, IduCantidad2!.Value));
+                   GCUnidades.GetNombreUnidad(dsa, IduCantidad2!.Value));
 
     /// <summary>
     /// Empty when there is no second quantity, so bindings show a blank cell instead of a zero.
     /// </summary>
     public string ncantidad2 => Cantidad2.HasValue
-        ? p.GetValor(Cantidad2.Value, IdtCantidad2) + " " + GCUnidades.GetNombreUnidad(p, IduCantidad2!.Value)
+        ? dsa.GetValor(Cantidad2.Value, IdtCantidad2) + " " + GCUnidades.GetNombreUnidad(dsa, IduCantidad2!.Value)
         : "";
 
-    public string ncantidad_ua => p.GetValor(CantidadUA, IdtCantidadUA) + " " + GCUnidades.GetNombreUnidad(p, IduCantidadUA);
+    public string ncantidad_ua => dsa.GetValor(CantidadUA, IdtCantidadUA) + " " + GCUnidades.GetNombreUnidad(dsa, IduCantidadUA);
 
-    public string nasignacion => p.GetValor(Asignacion, IdtAsignacion) + " %";
+    public string nasignacion => dsa.GetValor(Asignacion, IdtAsignacion) + " %";
 
-    public string ncoste => p.GetValor(Coste, IdtCoste) + " " + GCUnidades.GetNombreUnidad(IduCoste);
+    public string ncoste => dsa.GetValor(Coste, IdtCoste) + " " + GCUnidades.GetNombreUnidad(IduCoste);
 
     /// <summary>
     /// Averages four 3-bit fields of Calidad (bits 0-2, 3-5, 6-8 and 12-14); bits 9-11 are not
