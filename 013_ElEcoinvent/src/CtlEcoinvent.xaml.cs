@@ -634,11 +634,11 @@ namespace ElEcoinvent
 		private void Guardar()
 		{
 			CtlEcoinventDS cer = (CtlEcoinventDS)lista.SelectedItem;
-			GuardarrRowLista(cer);
+			GuardarRowLista(cer);
 			cer.ActualizarItem();
 			RecalcularTotal();
 		}
-		private void GuardarrRowLista(CtlEcoinventDS cer)
+		private void GuardarRowLista(CtlEcoinventDS cer)
 		{
 			txtCantidad.Guardar(cer, () => cer.Cantidad, () => cer.IdtCantidad);
 			if (lblDataset.Visibility == Visibility.Visible)
@@ -703,7 +703,7 @@ namespace ElEcoinvent
 			CtlEcoinventDS cer = CtlEcoinventDS.CrearCopia(padre.GetDataset(), (CtlEcoinventDS)lista.SelectedItem);
 			try
 			{
-				GuardarrRowLista(cer);
+				GuardarRowLista(cer);
 			}
 			catch
 			{
