@@ -346,16 +346,16 @@ namespace ElEcoinvent
 		}
 		private void Eliminar()
 		{
-			int i2 = lista.SelectedItems.Count - 1;
-			CtlEcoinventDS[] cer = new CtlEcoinventDS[i2 + 1];
+			int i = lista.SelectedItems.Count - 1;
+			CtlEcoinventDS[] cer = new CtlEcoinventDS[i + 1];
 			lista.SelectedItems.CopyTo(cer, 0);
 			lista.SelectedItems.Clear();
-			while (i2 >= 0)
+			while (i >= 0)
 			{
 				// Rows linked to an aggregated element are never removed from here.
-				if (cer[i2].DSIdElementoAgregado is null)
-					_ = tablaDatos.Remove(cer[i2]);
-				i2--;
+				if (cer[i].DSIdElementoAgregado is null)
+					_ = tablaDatos.Remove(cer[i]);
+				i--;
 			}
 			panSoloLectura.IsEnabled = false;
 			RecalcularTotal();
@@ -432,21 +432,21 @@ namespace ElEcoinvent
 					// A new row with no dataset gets the system model used most by the other rows,
 					// with ties going to the lower index after 0, and Cut-off when no other row
 					// has one. The four counters assume Fuente is always below 4.
-					ushort[] l = new ushort[4];
+					ushort[] usosFuente = new ushort[4];
 					foreach (CtlEcoinventDS item in tablaDatos)
 						if (item != cer)
 							if (item.DSIdEcoinvent is not null)
 							{
-								byte u = (byte)GCFuentes.Ecoinvent.GetDatos((ulong)item.DSIdEcoinvent).Fuente;
-								l[u]++;
+								byte fuente = (byte)GCFuentes.Ecoinvent.GetDatos((ulong)item.DSIdEcoinvent).Fuente;
+								usosFuente[fuente]++;
 							}
-					if (l[0] + l[1] + l[2] + l[3] == 0)
-						l[2] = 1;
-					if (l[1] >= l[0] && l[1] >= l[2] && l[1] >= l[3])
+					if (usosFuente[0] + usosFuente[1] + usosFuente[2] + usosFuente[3] == 0)
+						usosFuente[2] = 1;
+					if (usosFuente[1] >= usosFuente[0] && usosFuente[1] >= usosFuente[2] && usosFuente[1] >= usosFuente[3])
 						cbFFuente.SelectedIndex = 1;
-					else if (l[2] >= l[0] && l[2] >= l[1] && l[2] >= l[3])
+					else if (usosFuente[2] >= usosFuente[0] && usosFuente[2] >= usosFuente[1] && usosFuente[2] >= usosFuente[3])
 						cbFFuente.SelectedIndex = 2;
-					else if (l[3] >= l[0] && l[3] >= l[1] && l[3] >= l[2])
+					else if (usosFuente[3] >= usosFuente[0] && usosFuente[3] >= usosFuente[1] && usosFuente[3] >= usosFuente[2])
 						cbFFuente.SelectedIndex = 3;
 					else
 						cbFFuente.SelectedIndex = 0;
@@ -855,7 +855,7 @@ namespace ElEcoinvent
 						{
 							if (elemento is not null)
 							{
-								CEcoinvent cyo = CEcoinvent.CrearNuevo(padre.GetDataset(), padre.GetSoloLectura(), padre.GetEventosCV(), padre.GetElementosCV());
+								CEcoinvent nuevoCuadro = CEcoinvent.CrearNuevo(padre.GetDataset(), padre.GetSoloLectura(), padre.GetEventosCV(), padre.GetElementosCV());
 								double x = padre.GetDatosBase().X;
 								// New boxes are laid out below the parent, cycling through the
 								// centre, left by 51, and right by 51 to avoid stacking. posCuadro
@@ -874,17 +874,17 @@ namespace ElEcoinvent
 										x -= 51;
 										break;
 								}
-								cyo.GetDatosBase().X = x;
-								cyo.GetDatosBase().Y = padre.GetDatosBase().Y + 26;
-								cyo.GetDatosBase().Nombre = cer.Nombre;
-								cyo.GetDatosBase().Descripcion = cer.Descripcion;
+								nuevoCuadro.GetDatosBase().X = x;
+								nuevoCuadro.GetDatosBase().Y = padre.GetDatosBase().Y + 26;
+								nuevoCuadro.GetDatosBase().Nombre = cer.Nombre;
+								nuevoCuadro.GetDatosBase().Descripcion = cer.Descripcion;
 								// The new box holds the row's cost as a single elemental flow with
 								// a fixed id, carrying the row's interval and quality.
 								FlujoElemental fe = new()
 								{
-									Id = (ushort)(cyo.GetDatosBase().FlujoElementalFK.Count + 1),
-									IdElemento = cyo.GetDatosBase().Id,
-									IdEntorno = cyo.GetDatosBase().IdEntorno,
+									Id = (ushort)(nuevoCuadro.GetDatosBase().FlujoElementalFK.Count + 1),
+									IdElemento = nuevoCuadro.GetDatosBase().Id,
+									IdEntorno = nuevoCuadro.GetDatosBase().IdEntorno,
 									Nombre = $"#{ResC.CadenaV("sf32")}#",
 									IdFlujoElemental = 0x100000,
 									Interno = cer.Interno,
@@ -893,8 +893,8 @@ namespace ElEcoinvent
 									IduCantidad = cer.IduCoste,
 									Calidad = cer.Calidad,
 								};
-								cyo.GetDatosBase().FlujoElementalFK.Add(fe);
-								nuevosCuadros.Add(cyo);
+								nuevoCuadro.GetDatosBase().FlujoElementalFK.Add(fe);
+								nuevosCuadros.Add(nuevoCuadro);
 							}
 							// The new box id is set on the row only long enough to build the
 							// aggregated copy, then cleared so the row stays a plain dataset row
@@ -932,30 +932,30 @@ namespace ElEcoinvent
 		/// </summary>
 		private void ActualizarAgregacion()
 		{
-			List<ushort> l = [];
-			Queue<ushort> v = new();
+			List<ushort> agregados = [];
+			Queue<ushort> pendientes = new();
 			foreach (FlujoEcoinventAgregado item in padre.GetDatosBase().FlujoEcoinventAgregadoFK)
 			{
-				l.Add(item.IdElementoAgregado);
-				v.Enqueue(item.IdElementoAgregado);
+				agregados.Add(item.IdElementoAgregado);
+				pendientes.Enqueue(item.IdElementoAgregado);
 			}
-			while (v.Count > 0)
+			while (pendientes.Count > 0)
 			{
-				ushort idFlujo = v.Dequeue();
+				ushort idElemento = pendientes.Dequeue();
 				foreach (CElemento el in padre.GetElementosCV())
 				{
-					if (el.GetDatosBase().Id == idFlujo)
+					if (el.GetDatosBase().Id == idElemento)
 					{
 						foreach (FlujoEcoinventAgregado item in el.GetDatosBase().FlujoEcoinventAgregadoFK)
 						{
-							l.Add(item.IdElementoAgregado);
-							v.Enqueue(item.IdElementoAgregado);
+							agregados.Add(item.IdElementoAgregado);
+							pendientes.Enqueue(item.IdElementoAgregado);
 						}
 						break;
 					}
 				}
 			}
-			foreach (ushort idEl in l)
+			foreach (ushort idEl in agregados)
 			{
 				foreach (CElemento el in padre.GetElementosCV())
 				{
@@ -1054,16 +1054,16 @@ namespace ElEcoinvent
 		/// </summary>
 		public bool GuardarEnBdTodo(DataSetsBase.ACV.Elemento elemento)
 		{
-			List<Elemento> l = [];
-			List<CElemento> cl = [];
+			List<Elemento> datosCuadros = [];
+			List<CElemento> cuadros = [];
 			foreach (CElemento item in nuevosCuadros)
 			{
 				padre.GetElementosCV().Add(item);
-				l.Add(item.GetDatosBase());
-				cl.Add(item);
+				datosCuadros.Add(item.GetDatosBase());
+				cuadros.Add(item);
 			}
-			CRecolocarCuadros m = new(padre.GetElementosCV());
-			if (!CACV.GuardarElementoEcoinvent(elemento, l, m.MoverSinGuardar(cl)))
+			CRecolocarCuadros recolocar = new(padre.GetElementosCV());
+			if (!CACV.GuardarElementoEcoinvent(elemento, datosCuadros, recolocar.MoverSinGuardar(cuadros)))
 			{
 				while (nuevosCuadros.Count > 0)
 				{
@@ -1074,7 +1074,7 @@ namespace ElEcoinvent
 				nuevosAgregados.Clear();
 				return false;
 			}
-			m.GuardarMovidosEnDataset();
+			recolocar.GuardarMovidosEnDataset();
 			return true;
 		}
 		#endregion
