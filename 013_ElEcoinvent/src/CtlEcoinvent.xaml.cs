@@ -920,8 +920,7 @@ namespace ElEcoinvent
 				}
 			}
 			UPRsNuevosAgregados(elemento is null, dsElem);
-			bool soloDataset = elemento is null;
-			if (soloDataset)
+			if (elemento is null)
 				ActualizarAgregacion();
 			return true;
 		}
