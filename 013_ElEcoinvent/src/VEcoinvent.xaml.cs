@@ -150,16 +150,16 @@ internal partial class VEcoinvent : Ventana, IDisposable, IHojaCalculos, IConTab
     /// </summary>
     private void Actualizado_Ev(object sender, EventArgs e)
     {
-        var fd = new CResultado();
-        double sum = 0;
-        foreach (TabItem s in Tabcontrol1.Items)
+        var totales = new CResultado();
+        double dqr = 0;
+        foreach (TabItem tab in Tabcontrol1.Items)
         {
-            // Every other tab's content must implement IActualizado, or the cast throws.
-            if (s.Content.GetType() != typeof(BaseElementos.Datos_base.CtlDatosBase) && s.Content.GetType() != typeof(BaseElementos.Documentacion.CtlDocumentos))
-                ((IActualizado)s.Content).GetTotal(ref fd, ref sum);
+            // Every other tab'tab content must implement IActualizado, or the cast throws.
+            if (tab.Content.GetType() != typeof(BaseElementos.Datos_base.CtlDatosBase) && tab.Content.GetType() != typeof(BaseElementos.Documentacion.CtlDocumentos))
+                ((IActualizado)tab.Content).GetTotal(ref totales, ref dqr);
         }
-        ((IActualizado)((TabItem)Tabcontrol1.Items[0]).Content).GetTotal(ref fd, ref sum);
-        ctlTotal.SetTotales(fd, sum, elemento.GetDataset());
+        ((IActualizado)((TabItem)Tabcontrol1.Items[0]).Content).GetTotal(ref totales, ref dqr);
+        ctlTotal.SetTotales(totales, dqr, elemento.GetDataset());
     }
     /// <summary>
     /// Saving happens in three passes: validate every tab into a new Elemento, persist through the
