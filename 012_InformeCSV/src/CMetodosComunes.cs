@@ -94,18 +94,18 @@ namespace InformeCSV
         {
             ComboUnidad combobox = (ComboUnidad)sender;
             System.Data.DataRowView rowView = (System.Data.DataRowView)combobox.DataContext;
-            short k = Globales.FlujosElementales.GCFactores.GetIdUnidad((GEnums.Metodos)rowView["metodo"], (GEnums.TipoImpacto)rowView["impacto"]);
+            short idUnidad = Globales.FlujosElementales.GCFactores.GetIdUnidad((GEnums.Metodos)rowView["metodo"], (GEnums.TipoImpacto)rowView["impacto"]);
             // A category with no unit has nothing to pick from, so its combo box is hidden and
             // left unloaded.
-            if (k == Globales.Unidades.GCUnidades.UNIDADNULA)
+            if (idUnidad == Globales.Unidades.GCUnidades.UNIDADNULA)
             {
                 combobox.Visibility = Visibility.Collapsed;
                 return;
             }
-            short num = Globales.Unidades.GCUnidades.GetIdUnidadSI(k);
+            short idUnidadSI = Globales.Unidades.GCUnidades.GetIdUnidadSI(idUnidad);
             // Only these SI unit ids fix the combo to a unit type; any other id leaves Fija1 as it
             // was.
-            switch (num)
+            switch (idUnidadSI)
             {
                 case 33:
                     {
@@ -138,7 +138,7 @@ namespace InformeCSV
                         break;
                     }
             }
-            combobox.Cargar(k);
+            combobox.Cargar(idUnidad);
         }
 
         /// <summary>
