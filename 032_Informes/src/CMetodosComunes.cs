@@ -200,64 +200,64 @@ internal partial class CMetodosComunes : IDisposable
     {
         // The cell's DataContext is the row view of the list, so "metodo" and "impacto" are the
         // stored byte columns.
-        ComboUnidad FcbUnidad = (ComboUnidad)sender;
-        DataRowView drv = (DataRowView)FcbUnidad.DataContext;
-        short idunidad = GCFactores.GetIdUnidad((Metodos)drv["metodo"], (TipoImpacto)drv["impacto"]);
+        ComboUnidad combobox = (ComboUnidad)sender;
+        DataRowView rowView = (DataRowView)combobox.DataContext;
+        short idUnidad = GCFactores.GetIdUnidad((Metodos)rowView["metodo"], (TipoImpacto)rowView["impacto"]);
 
         // Categories without a unit get no unit selector.
-        if (idunidad == GCUnidades.UNIDADNULA)
+        if (idUnidad == GCUnidades.UNIDADNULA)
         {
-            FcbUnidad.Visibility = Visibility.Collapsed;
+            combobox.Visibility = Visibility.Collapsed;
             return;
         }
 
         // Only the SI unit id picks the unit family; ids not handled below leave Fija1 unchanged
         // before loading the unit.
-        short tipo = GCUnidades.GetIdUnidadSI(idunidad);
+        short idUnidadSI = GCUnidades.GetIdUnidadSI(idUnidad);
 
         //Irrelevante obtener toda la información, sólo a partir de una unidad, se infiere lo demás
-        switch (tipo)
+        switch (idUnidadSI)
         {
             case 33:
                 {
-                    FcbUnidad.Fija1 = TipoUnidad.Tiempo;
+                    combobox.Fija1 = TipoUnidad.Tiempo;
                 }
                 break;
 
             case 4: //Energía
                 {
-                    FcbUnidad.Fija1 = TipoUnidad.Energia;
+                    combobox.Fija1 = TipoUnidad.Energia;
                 }
                 break;
 
             case 6: //Masa
                 {
-                    FcbUnidad.Fija1 = TipoUnidad.Masa;
+                    combobox.Fija1 = TipoUnidad.Masa;
                 }
                 break;
 
             //Riesgo
             case 7:
                 {
-                    FcbUnidad.Fija1 = TipoUnidad.NINGUNA;
+                    combobox.Fija1 = TipoUnidad.NINGUNA;
                 }
                 break;
 
             case 9:
                 {
-                    FcbUnidad.Fija1 = TipoUnidad.Volumen;
+                    combobox.Fija1 = TipoUnidad.Volumen;
                 }
                 break;
 
             case 50:
                 {
-                    FcbUnidad.Fija1 = TipoUnidad.Superficie;
+                    combobox.Fija1 = TipoUnidad.Superficie;
                 }
                 break;
         }
 
         //Dejo la que es
-        FcbUnidad.Cargar(idunidad);
+        combobox.Cargar(idUnidad);
     }
 
     /// <summary>
