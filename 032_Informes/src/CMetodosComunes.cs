@@ -114,20 +114,20 @@ internal partial class CMetodosComunes : IDisposable
         // a method becomes one item carrying that method number and the region text.
         for (byte i = 0; i < (byte)Metodos.MAXV; i++)
         {
-            List<string> vr = new List<string>();
-            GCFactores.GetRegionesNormalizacion((Metodos)i, ref vr);
-            foreach (string r in vr)
+            List<string> regiones = new List<string>();
+            GCFactores.GetRegionesNormalizacion((Metodos)i, ref regiones);
+            foreach (string r in regiones)
             {
                 cbNormalizacion.Items.Add(new CI(i, GCFactores.GetNombreMetodo((Metodos)i) + " {" + r + "}", r));
             }
-            vr.Clear();
+            regiones.Clear();
 
-            GCFactores.GetRegionesPonderacion((Metodos)i, ref vr);
-            foreach (string r in vr)
+            GCFactores.GetRegionesPonderacion((Metodos)i, ref regiones);
+            foreach (string r in regiones)
             {
                 cbPonderacion.Items.Add(new CI(i, GCFactores.GetNombreMetodo((Metodos)i) + " {" + r + "}", r));
             }
-            vr.Clear();
+            regiones.Clear();
         }
 
         // Sorting by visible text can move "(None)" and "(Custom)" among the methods, so code
@@ -310,8 +310,8 @@ internal partial class CMetodosComunes : IDisposable
         }
         // With a method set, the category needs a factor for that region and the same indicator
         // unit as the listed method.
-        var nor = GCFactores.GetNormalizacion((Metodos)((CI)cbNormalizacion.SelectedItem).metodo, impacto, ((CI)cbNormalizacion.SelectedItem).region);
-        if (nor == null) { return false; }
+        var normalizacion = GCFactores.GetNormalizacion((Metodos)((CI)cbNormalizacion.SelectedItem).metodo, impacto, ((CI)cbNormalizacion.SelectedItem).region);
+        if (normalizacion == null) { return false; }
 
         //Si la unidad es la misma no permito, es el mismo método
         return (GCFactores.GetNombreUnidadIndicador((Metodos)((CI)cbNormalizacion.SelectedItem).metodo, impacto) == GCFactores.GetNombreUnidadIndicador(metodo, impacto));
