@@ -110,7 +110,7 @@ internal partial class CMetodosComunes : IDisposable
         cbNormalizacion.SelectedIndex = 0;
         cbNormalizacion.Items.Add(new CI(-1, Traductor.ResC.Cadena("(Custom)"), ""));
 
-        // Metodos.TM bounds the loop, so every value below it is taken as a method; each region of
+        // Metodos.MAXV bounds the loop, so every value below it is taken as a method; each region of
         // a method becomes one item carrying that method number and the region text.
         for (byte i = 0; i < (byte)Metodos.MAXV; i++)
         {
