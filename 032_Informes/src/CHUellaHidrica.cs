@@ -19,9 +19,9 @@ public static class CHUellaHidrica
         InformesHA.DSListaImpactos.LISTADataTable dt = new InformesHA.DSListaImpactos.LISTADataTable();
         dt.DefaultView.Sort = "nimpacto";
 
-        List<TipoImpacto> l = new List<TipoImpacto>();
-        GCFactores.GetImpactosHidricos(ref l, Metodos.HuellaHídrica);
-        foreach (TipoImpacto imp in l)
+        List<TipoImpacto> impactos = new List<TipoImpacto>();
+        GCFactores.GetImpactosHidricos(ref impactos, Metodos.HuellaHídrica);
+        foreach (TipoImpacto imp in impactos)
         {
             // Only categories available for the session and the dataset's carbon-footprint setting
             // are listed.
@@ -31,7 +31,7 @@ public static class CHUellaHidrica
                     GCFactores.GetNombreMetodo(Metodos.HuellaHídrica), GCFactores.GetNombreImpacto(Metodos.HuellaHídrica, imp), 4);
             }
         }
-        l.Clear();
+        impactos.Clear();
 
         // Returns false and opens no viewer when no category qualifies, so the caller can tell
         // nothing was shown.

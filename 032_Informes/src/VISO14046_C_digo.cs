@@ -70,9 +70,9 @@ public partial class VISO14046 : Ventana, IGenerar
         //Genero sólo con endpoints
         foreach (var kvp in sdMetodo)
         {
-            List<TipoImpacto> l = new List<TipoImpacto>();
-            GCFactores.GetImpactosHidricos(ref l, kvp.Value);
-            foreach (TipoImpacto imp in l)
+            List<TipoImpacto> impactos = new List<TipoImpacto>();
+            GCFactores.GetImpactosHidricos(ref impactos, kvp.Value);
+            foreach (TipoImpacto imp in impactos)
             {
                 // Only water-related categories available for the session and passing the chosen
                 // normalisation and weighting are listed.
@@ -86,7 +86,7 @@ public partial class VISO14046 : Ventana, IGenerar
                     }
                 }
             }
-            l.Clear();
+            impactos.Clear();
         }
     }
 }

@@ -58,18 +58,18 @@ public partial class VResumen : Ventana, IGenerar
 
         foreach (var kvp in sdMetodo)
         {
-            List<TipoImpacto> l = new List<TipoImpacto>();
+            List<TipoImpacto> impactos = new List<TipoImpacto>();
 
             //Rellenar en la lista de endpoint
-            GCFactores.GetImpactos(ref l, kvp.Value);
-            foreach (TipoImpacto imp in l)
+            GCFactores.GetImpactos(ref impactos, kvp.Value);
+            foreach (TipoImpacto imp in impactos)
             {
                 // Rows start unchecked and with no unit, as in the water-footprint window.
                 comunes.lista.AddLISTARow((byte)kvp.Value, (byte)imp, false, GCFactores.GetRutaImagen(imp).AbsolutePath,
                     kvp.Key, GCFactores.GetNombreImpacto(kvp.Value, imp), GCUnidades.UNIDADNULA);
             }
 
-            l.Clear();
+            impactos.Clear();
         }
     }
 }
