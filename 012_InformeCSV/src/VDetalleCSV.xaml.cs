@@ -91,9 +91,9 @@ namespace InformeCSV
 
             foreach (KeyValuePair<string, GEnums.Metodos> dic in sorMetodos)
             {
-                List<GEnums.TipoImpacto> lstI = new();
-                GCFactores.GetImpactos(ref lstI, dic.Value);
-                foreach (GEnums.TipoImpacto i in lstI)
+                List<GEnums.TipoImpacto> impactos = new();
+                GCFactores.GetImpactos(ref impactos, dic.Value);
+                foreach (GEnums.TipoImpacto i in impactos)
                 {
                     // When the study is a carbon footprint, only the listed global warming
                     // categories are offered; otherwise every impact of every method is.
@@ -124,7 +124,7 @@ namespace InformeCSV
                             dic.Key, GCFactores.GetNombreImpacto(dic.Value, i), GCUnidades.UNIDADNULA);
                     }
                 }
-                lstI.Clear();
+                impactos.Clear();
             }
         }
 
