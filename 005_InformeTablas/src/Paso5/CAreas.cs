@@ -48,7 +48,7 @@ namespace InformeTablas.Paso5 {
                     if (elemento.EstaAgregado() || !EnArea(elemento, dibujo)) continue;
 
                     var resultadoElemento = new CResultado();
-                    for (byte metodo = 0; metodo < 24; metodo++) {
+                    for (byte metodo = 0; metodo < PasoCalculo.NumMetodos; metodo++) {
                         var impactos = new CResultado();
                         elemento.GetImpactos(ref impactos, (GEnums.Metodos)metodo);
                         resultadoElemento.Sumar(impactos, (GEnums.Metodos)metodo);
@@ -114,7 +114,7 @@ namespace InformeTablas.Paso5 {
 
                     var resultado = new CResultado();
                     double dqr = elemento.GetDQR();
-                    for (byte metodo = 0; metodo < 24; metodo++) {
+                    for (byte metodo = 0; metodo < PasoCalculo.NumMetodos; metodo++) {
                         var impactos = new CResultado();
                         elemento.GetImpactos(ref impactos, (GEnums.Metodos)metodo);
                         resultado.Sumar(impactos, (GEnums.Metodos)metodo);

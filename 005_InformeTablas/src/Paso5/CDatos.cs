@@ -241,7 +241,7 @@ internal class CContenidos : CFlujoAgregado
                     var r = new CResultado();
                     // All 24 methods are computed into one result. Which indicators to show is
                     // decided later from the step 4 list.
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         el2.CalcularImpactos(ref r, (GEnums.Metodos)i);
                     }
@@ -263,7 +263,7 @@ internal class CContenidos : CFlujoAgregado
                     var el2 = new CCombustible(el.GetDataset(), fd, el);
 
                     var r = new CResultado();
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         el2.CalcularImpactos(ref r, (GEnums.Metodos)i);
                     }
@@ -285,7 +285,7 @@ internal class CContenidos : CFlujoAgregado
                     var el2 = new CAlmacen(el.GetDataset(), fd, el);
 
                     var r = new CResultado();
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         el2.CalcularImpactos(ref r, (GEnums.Metodos)i);
                     }
@@ -305,7 +305,7 @@ internal class CContenidos : CFlujoAgregado
                 var el2 = new CFlujoElemental(el.GetDataset(), f, el);
 
                 var r = new CResultado();
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                 {
                     el2.CalcularImpactos(ref r, (GEnums.Metodos)i);
                 }
@@ -330,7 +330,7 @@ internal class CContenidos : CFlujoAgregado
                     var el2 = new CVehiculo(el.GetDataset(), fd, el);
 
                     var r = new CResultado();
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         el2.CalcularImpactos(ref r, (GEnums.Metodos)i);
                     }
@@ -352,7 +352,7 @@ internal class CContenidos : CFlujoAgregado
                     var el2 = new CConsumoEnergia(el.GetDataset(), fd, el);
 
                     var r = new CResultado();
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         el2.CalcularImpactos(ref r, (GEnums.Metodos)i);
                     }
@@ -372,7 +372,7 @@ internal class CContenidos : CFlujoAgregado
                 var el2 = new CElEcoinvent(el.GetDataset(), fe, el);
 
                 var r = new CResultado();
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                 {
                     el2.CalcularImpactos(ref r, (GEnums.Metodos)i);
                 }
@@ -390,7 +390,7 @@ internal class CContenidos : CFlujoAgregado
                 var el2 = new CElAgregado(el.GetDataset(), fe, wnd.ACV.GetElementos());
 
                 var r = new CResultado();
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                 {
                     el2.CalcularImpactos(ref r, (GEnums.Metodos)i);
                 }
@@ -411,7 +411,7 @@ internal class CContenidos : CFlujoAgregado
         var r = new CResultado();
         // Each method is computed into a fresh result and merged, so the methods do not accumulate
         // into one another.
-        for (byte i = 0; i < 24; i++)
+        for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
         {
             var res = new CResultado();
             el.GetImpactos(ref res, (GEnums.Metodos)i);
@@ -472,7 +472,7 @@ internal class CElementos : CCalculoTabla
                 var r = new CResultado();
                 // A DQR of 0 is shown as an empty cell.
                 var dqr = el.GetDQR();
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                 {
                     var rtemp = new CResultado();
                     el.GetImpactos(ref rtemp, (GEnums.Metodos)i);

@@ -359,7 +359,7 @@ namespace InformeTablas.Paso5
             if (cantidad2)
                 cant /= GCUnidades.ConvertirSI(idu_cantidad2, 1);
 
-            for (byte i = 0; i < 24; i++)
+            for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
             {
                 double cantfinal = cant;
                 List<CDSFactor> factores = new List<CDSFactor>();
@@ -426,7 +426,7 @@ namespace InformeTablas.Paso5
                             FlujosElementalesDS.Compuesto row = Globales.FlujosElementales.GCFactores.Tabla[rowUPR.IdCompuesto.Value];
                             v.nombre = row.Nombre;
                             v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf81");
-                            for (byte i = 0; i < 24; i++)
+                            for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                             {
                                 CargarFactor(ref res_fuente, row.Id, rowUPR.IduCantidad, rowUPR.Cantidad, (Metodos)i);
 
@@ -491,7 +491,7 @@ namespace InformeTablas.Paso5
                             else
                                 CargarFactor(ref res_fuente, true, rowUPR.IdSytaLia.Value, rowUPR.Cantidad, rowUPR.IduCantidad, rowUPR.IduCantidad2.Value, true);
 
-                            for (byte i = 0; i < 24; i++)
+                            for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                             {
                                 // Unlike compounds, this source puts column 1 into column 97 and
                                 // zeroes column 96.
@@ -533,7 +533,7 @@ namespace InformeTablas.Paso5
                                 else
                                     CargarFactor(ref res_fuente, false, rowUPR.IdDataset.Value, rowUPR.Cantidad, rowUPR.IduCantidad, rowUPR.IduCantidad2.Value, true);
 
-                                for (byte i = 0; i < 24; i++)
+                                for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                                 {
                                     res_fuente.Get()[i, 96] = 0;
                                     res_fuente.Get()[i, 97] = res_fuente.Get()[i, 1];
@@ -555,7 +555,7 @@ namespace InformeTablas.Paso5
                     FlujosElementalesDS.Compuesto row = Globales.FlujosElementales.GCFactores.Tabla[erUPR.IdCompuesto.Value];
                     v.nombre = row.Nombre;
                     v.ntipo = Traductor.UILocal.Cadena<VInforme>("sf81");
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         CargarFactor(ref res_fuente, row.Id, erUPR.IdU_Cantidad, (double)erUPR.Cantidad, (Metodos)i);
                         res_fuente.Get()[i, 96] = res_fuente.Get()[i, 1];
@@ -571,7 +571,7 @@ namespace InformeTablas.Paso5
                     else
                         CargarFactor(ref res_fuente, null, erUPR.IdFlujo.Value, (double)erUPR.Cantidad, erUPR.IdU_Cantidad, erUPR.IdU_Cantidad2.Value, true);
 
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         res_fuente.Get()[i, 96] = 0;
                         res_fuente.Get()[i, 97] = res_fuente.Get()[i, 1];
@@ -812,7 +812,7 @@ namespace InformeTablas.Paso5
                 CFlujoElemental flujo = new CFlujoElemental(el.GetDataset(), r, el);
                 // Impacts are computed one method at a time, so each method gets its own
                 // CResultado.
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                 {
                     CResultado r_p = new CResultado();
                     flujo.CalcularImpactos(ref r_p, (Metodos)i);

@@ -487,7 +487,7 @@ namespace InformeTablas.Paso5
 
             // Methods are indexed 0 to 23. This bound must match the method count used by
             // CResultado and Metodos.
-            for (byte m = 0; m < 24; m++)
+            for (byte m = 0; m < PasoCalculo.NumMetodos; m++)
             {
                 CargarFactor(ref res, cp.Id, rf.IduCantidad, rf.Cantidad, (Metodos)m);
                 if (rf.Cantidad < 0)
@@ -720,7 +720,7 @@ namespace InformeTablas.Paso5
 
                 // One CResultado per method, 0 to 23. Each one is scaled and summed on its own, so
                 // a later method never sees an earlier one's scaling.
-                for (byte m = 0; m < 24; m++)
+                for (byte m = 0; m < PasoCalculo.NumMetodos; m++)
                 {
                     BaseElementos.Totales.CResultado res = new BaseElementos.Totales.CResultado();
 
