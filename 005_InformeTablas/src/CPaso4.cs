@@ -185,9 +185,9 @@ namespace InformeTablas
             //Endpoint
             if (wnd.p3rb4.IsChecked == true)
             {
-                // -5 as the fixed unit type is the value checked elsewhere to mean "no unit
+                // NINGUNA as the fixed unit type is the value checked elsewhere to mean "no unit
                 // conversion". Cargar(-10) reloads the unit combo for that state.
-                wnd.cbUnidad.Fija1 = (TipoUnidad)(-5);
+                wnd.cbUnidad.Fija1 = TipoUnidad.NINGUNA;
                 wnd.cbUnidad.Cargar(-10);
                 return;
             }
@@ -197,7 +197,7 @@ namespace InformeTablas
             // stands for all of them.
             if (((CI)wnd.cbNormalizacion.SelectedItem).metodo == -2)
             {
-                wnd.cbUnidad.Fija1 = (TipoUnidad)(-5);
+                wnd.cbUnidad.Fija1 = TipoUnidad.NINGUNA;
                 wnd.cbUnidad.Cargar(-10);
                 foreach (DSListaImpactos.LISTARow fila in listaM.Rows)
                     if (fila.sino)
@@ -205,7 +205,7 @@ namespace InformeTablas
                         wnd.cbUnidad.IsEnabled = true;
                         short a = GCFactores.GetIdUnidad((Metodos)fila.metodo, (TipoImpacto)fila.impacto);
                         wnd.cbUnidad.Fija1 = GCUnidades.GetTipoUnidad(a);
-                        if ((int)wnd.cbUnidad.Fija1 == -5)
+                        if (wnd.cbUnidad.Fija1 == TipoUnidad.NINGUNA)
                             wnd.cbUnidad.IsEnabled = false;
 
                         wnd.cbUnidad.Cargar(-10);
@@ -214,7 +214,7 @@ namespace InformeTablas
             }
             else
             {
-                wnd.cbUnidad.Fija1 = (TipoUnidad)(-5);
+                wnd.cbUnidad.Fija1 = TipoUnidad.NINGUNA;
                 wnd.cbUnidad.Cargar(-10);
             }
         }
@@ -446,7 +446,7 @@ namespace InformeTablas
                 if (fila.sino)
                 {
                     string v = GCFactores.GetNombreUnidadIndicador((Metodos)fila.metodo, (TipoImpacto)fila.impacto);
-                    if ((int)wnd.cbUnidad.Fija1 != -5)
+                    if (wnd.cbUnidad.Fija1 != TipoUnidad.NINGUNA)
                     {
                         // Puts the chosen unit's name in front of the indicator unit name.
                         v = GCUnidades.GetNombreUnidad(wnd.cbUnidad.ID) + v;
