@@ -33,11 +33,11 @@ namespace InformeTablas
             // present in the full list, because its result is used without a null check.
             if (!wnd.ACV.GetDataset().Entorno.HuellaDeCarbono)
             {
-                DSListaImpactos.LISTARow? vrt = listaM.FindBymetodoimpacto(2, 1);
-                if (vrt != null)
+                DSListaImpactos.LISTARow? fila = listaM.FindBymetodoimpacto(2, 1);
+                if (fila != null)
                 {
                     listaM.FindBymetodoimpacto(18, 1).sino = false;
-                    vrt.sino = true;
+                    fila.sino = true;
                 }
             }
 
@@ -65,17 +65,17 @@ namespace InformeTablas
 
             for (byte m = 0; m < (byte)Metodos.MAXV; m++)
             {
-                List<string> L = new();
+                List<string> regiones = new();
 
-                GCFactores.GetRegionesNormalizacion((Metodos)m, ref L);
-                foreach (string s in L)
+                GCFactores.GetRegionesNormalizacion((Metodos)m, ref regiones);
+                foreach (string s in regiones)
                     wnd.cbNormalizacion.Items.Add(new CI(m, GCFactores.GetNombreMetodo((Metodos)m) + " {" + s + "}", s));
-                L.Clear();
+                regiones.Clear();
 
-                GCFactores.GetRegionesPonderacion((Metodos)m,ref L);
-                foreach (string s in L)
+                GCFactores.GetRegionesPonderacion((Metodos)m,ref regiones);
+                foreach (string s in regiones)
                     wnd.cbPonderacion.Items.Add(new CI(m, GCFactores.GetNombreMetodo((Metodos)m) + " {" + s + "}", s));
-                L.Clear();
+                regiones.Clear();
             }
 
             wnd.cbNormalizacion.Items.SortDescriptions.Clear();
@@ -203,8 +203,8 @@ namespace InformeTablas
                     if (fila.sino)
                     {
                         wnd.cbUnidad.IsEnabled = true;
-                        short a = GCFactores.GetIdUnidad((Metodos)fila.metodo, (TipoImpacto)fila.impacto);
-                        wnd.cbUnidad.Fija1 = GCUnidades.GetTipoUnidad(a);
+                        short idUnidad = GCFactores.GetIdUnidad((Metodos)fila.metodo, (TipoImpacto)fila.impacto);
+                        wnd.cbUnidad.Fija1 = GCUnidades.GetTipoUnidad(idUnidad);
                         if (wnd.cbUnidad.Fija1 == TipoUnidad.NINGUNA)
                             wnd.cbUnidad.IsEnabled = false;
 
@@ -219,7 +219,7 @@ namespace InformeTablas
             }
         }
         //Recorro las categorias y me quedo con las compatibles con la seleccionada
-        private void GenerarCompatibles(DSListaImpactos.LISTARow rs)
+        private void GenerarCompatibles(DSListaImpactos.LISTARow filaMarcada)
         {
             wnd.btCalcular.Background = new SolidColorBrush(Colors.Tomato);
             // Rows are only filtered when no normalisation is chosen and the p3rb4 option is not
@@ -227,16 +227,16 @@ namespace InformeTablas
             if (((CI)wnd.cbNormalizacion.SelectedItem).metodo != -2 || wnd.p3rb4.IsChecked == true) return;
 
             // Goes backwards so RemoveAt(i) does not shift rows that have not been visited yet.
-            // The row rs is compared with itself and so always stays.
+            // The row filaMarcada is compared with itself and so always stays.
             for (int i = listaM.Count - 1; i >= 0; i--)
             {
                 DSListaImpactos.LISTARow fila = listaM[i];
 
                 //Si tienen diferentes unidades quito
                 if ((GCFactores.GetIdUnidad((Metodos)fila.metodo, (TipoImpacto)fila.impacto)
-                    != GCFactores.GetIdUnidad((Metodos)rs.metodo, (TipoImpacto)rs.impacto))
+                    != GCFactores.GetIdUnidad((Metodos)filaMarcada.metodo, (TipoImpacto)filaMarcada.impacto))
                     || GCFactores.GetNombreUnidadIndicador((Metodos)fila.metodo, (TipoImpacto)fila.impacto)
-                    != GCFactores.GetNombreUnidadIndicador((Metodos)rs.metodo, (TipoImpacto)rs.impacto))
+                    != GCFactores.GetNombreUnidadIndicador((Metodos)filaMarcada.metodo, (TipoImpacto)filaMarcada.impacto))
                     listaM.Rows.RemoveAt(i);
             }
         }
@@ -314,8 +314,8 @@ namespace InformeTablas
                     // panel; any change to the grid's template or grouping shifts these child
                     // indices and the casts fail.
                     DependencyObject child = VisualTreeHelper.GetChild(wnd.dgImpactosUno, 0);
-                    var child1 = (ScrollViewer)VisualTreeHelper.GetChild(child, 0);
-                    child = VisualTreeHelper.GetChild(child1, 0);
+                    var scrollViewer = (ScrollViewer)VisualTreeHelper.GetChild(child, 0);
+                    child = VisualTreeHelper.GetChild(scrollViewer, 0);
                     child = VisualTreeHelper.GetChild(child, 2);
                     child = VisualTreeHelper.GetChild(child, 0);
                     child = VisualTreeHelper.GetChild(child, 0);
@@ -325,10 +325,10 @@ namespace InformeTablas
                         // Walks the visual tree of the group at index m; this assumes one group
                         // container per method, in the same order as the loop, and the Header of
                         // each group's Expander holding the method name as a string.
-                        Expander ex = (Expander)VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(child, m), 0), 0);
-                        if ((string)ex.Header == ((DSListaImpactos.LISTARow)fila.Row).nmetodo)
+                        Expander expander = (Expander)VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(child, m), 0), 0);
+                        if ((string)expander.Header == ((DSListaImpactos.LISTARow)fila.Row).nmetodo)
                         {
-                            ex.IsExpanded = true;
+                            expander.IsExpanded = true;
                             // The row container only exists once the group is expanded and laid
                             // out, so ContainerFromItem below needs this layout pass.
                             wnd.dgImpactosUno.UpdateLayout();
@@ -340,7 +340,7 @@ namespace InformeTablas
                     wnd.dgImpactosUno.SelectedItem = fila;
                     // Scrolls so the selected row's top lands 10 pixels below the viewport edge,
                     // from the row's position relative to the ScrollViewer.
-                    child1.ScrollToVerticalOffset(((Visual)wnd.dgImpactosUno.ItemContainerGenerator.ContainerFromItem(wnd.dgImpactosUno.SelectedItem)).TransformToAncestor(child1).Transform(new Point(0, -10)).Y);
+                    scrollViewer.ScrollToVerticalOffset(((Visual)wnd.dgImpactosUno.ItemContainerGenerator.ContainerFromItem(wnd.dgImpactosUno.SelectedItem)).TransformToAncestor(scrollViewer).Transform(new Point(0, -10)).Y);
                     break;
                 }
         }
@@ -354,28 +354,28 @@ namespace InformeTablas
             for (byte m = 0; m < (byte)Metodos.MAXV; m++)
                 sortedList.Add(GCFactores.GetNombreMetodo(((Metodos)m)), (Metodos)m);
 
-            foreach(KeyValuePair<string, Metodos> datos in sortedList)
+            foreach(KeyValuePair<string, Metodos> metodo in sortedList)
             {
-                List<TipoImpacto> LT = new();
-                SortedList<string, TipoImpacto> SL = new();
-                GCFactores.GetImpactos(ref LT, datos.Value);
+                List<TipoImpacto> impactos = new();
+                SortedList<string, TipoImpacto> impactosOrdenados = new();
+                GCFactores.GetImpactos(ref impactos, metodo.Value);
 
                 // When p2rb4 is checked, the blue and green water categories are left out of the list.
                 if (wnd.p2rb4.IsChecked == true)
                 {
-                    for (int i = LT.Count - 1; i >= 0; i--)
-                        if (LT[i] == TipoImpacto.agua_azul || LT[i] == TipoImpacto.agua_verde)
-                            LT.RemoveAt(i);
+                    for (int i = impactos.Count - 1; i >= 0; i--)
+                        if (impactos[i] == TipoImpacto.agua_azul || impactos[i] == TipoImpacto.agua_verde)
+                            impactos.RemoveAt(i);
                 }
 
-                foreach (TipoImpacto impacto in LT)
-                    if (GCSesion.GetImpactoDisponible(datos.Value, impacto, wnd.ACV.GetDataset().Entorno.HuellaDeCarbono))
-                        if (GetEndpoint(datos.Value, impacto))
-                            SL.Add(GCFactores.GetNombreImpacto(datos.Value, impacto), impacto);
-                LT.Clear();
+                foreach (TipoImpacto impacto in impactos)
+                    if (GCSesion.GetImpactoDisponible(metodo.Value, impacto, wnd.ACV.GetDataset().Entorno.HuellaDeCarbono))
+                        if (GetEndpoint(metodo.Value, impacto))
+                            impactosOrdenados.Add(GCFactores.GetNombreImpacto(metodo.Value, impacto), impacto);
+                impactos.Clear();
 
-                foreach (KeyValuePair<string, TipoImpacto> datos1 in SL)
-                    listaM.AddLISTARow((byte)datos.Value, (byte)datos1.Value, false, GCFactores.GetRutaImagen(datos1.Value).AbsolutePath, datos.Key, datos1.Key);
+                foreach (KeyValuePair<string, TipoImpacto> impacto in impactosOrdenados)
+                    listaM.AddLISTARow((byte)metodo.Value, (byte)impacto.Value, false, GCFactores.GetRutaImagen(impacto.Value).AbsolutePath, metodo.Key, impacto.Key);
             }
         }
         /// <summary>
@@ -390,11 +390,11 @@ namespace InformeTablas
             double r = v;
             if (((CI)wnd.cbNormalizacion.SelectedItem).metodo != -1)
             {
-                double? v1 = GCFactores.GetNormalizacion((Metodos)((CI)wnd.cbNormalizacion.SelectedItem).metodo, impacto, ((CI)wnd.cbNormalizacion.SelectedItem).region);
-                // v1.Value is read without a null check. This relies on GenerarCompleta having
-                // listed only impacts whose factor is not null, because GetNormalizacion filtered
-                // them.
-                r *= 1.0 / v1.Value;
+                double? normalizacion = GCFactores.GetNormalizacion((Metodos)((CI)wnd.cbNormalizacion.SelectedItem).metodo, impacto, ((CI)wnd.cbNormalizacion.SelectedItem).region);
+                // normalizacion.Value is read without a null check. This relies on GenerarCompleta
+                // having listed only impacts whose factor is not null, because GetNormalizacion
+                // filtered them.
+                r *= 1.0 / normalizacion.Value;
                 unidad = "";
             }
             else
@@ -415,8 +415,8 @@ namespace InformeTablas
             {
                 if (((CI)wnd.cbPonderacion.SelectedItem).metodo != -1)
                 {
-                    double? v1 = GCFactores.GetPonderacion((Metodos)((CI)wnd.cbPonderacion.SelectedItem).metodo, impacto, ((CI)wnd.cbPonderacion.SelectedItem).region);
-                    r *= v1.Value;
+                    double? ponderacion = GCFactores.GetPonderacion((Metodos)((CI)wnd.cbPonderacion.SelectedItem).metodo, impacto, ((CI)wnd.cbPonderacion.SelectedItem).region);
+                    r *= ponderacion.Value;
                 }
                 else
                 {
