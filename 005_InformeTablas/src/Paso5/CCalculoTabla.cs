@@ -21,10 +21,10 @@ namespace InformeTablas.Paso5
         /// <summary>
         /// Crea la base de cada calculador de tablas de resultados.
         /// </summary>
-        /// <param name="__wnd">Ventana de informe que contiene el grafico y la lista de seleccion.</param>
-        protected CCalculoTabla(VInforme __wnd)
+        /// <param name="wnd">Ventana de informe que contiene el grafico y la lista de seleccion.</param>
+        protected CCalculoTabla(VInforme wnd)
         {
-            wnd = __wnd;
+            this.wnd = wnd;
         }
 
         /// <summary>

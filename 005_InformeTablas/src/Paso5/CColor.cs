@@ -48,7 +48,7 @@ namespace InformeTablas.Paso5
     /// <summary>
     /// Calcula la tabla de resultados agrupada por el color de los elementos.
     /// </summary>
-    internal class CColor(VInforme __wnd) : CCalculoTabla(__wnd)
+    internal class CColor(VInforme wnd) : CCalculoTabla(wnd)
     {
         /// <summary>
         /// Calcula las filas de resultados por color y las muestra en la tabla.
