@@ -37,7 +37,7 @@ namespace InformeTablas.Paso5
             // Each control read goes through the Dispatcher, so this check can run off the UI
             // thread; every read is a separate blocking call.
             bool todo = wnd.Dispatcher.Invoke(() => wnd.p1rb1.IsChecked.GetValueOrDefault());
-            bool total = wnd.Dispatcher.Invoke(() => wnd.p1rb2.IsChecked.GetValueOrDefault());
+            bool seleccionados = wnd.Dispatcher.Invoke(() => wnd.p1rb2.IsChecked.GetValueOrDefault());
             bool area = wnd.Dispatcher.Invoke(() => wnd.p1rb3.IsChecked.GetValueOrDefault());
 
             if (area)
@@ -65,7 +65,7 @@ namespace InformeTablas.Paso5
             {
                 // With neither the area option nor the all-elements option set, only elements the
                 // user has selected are included.
-                return todo || (total && el.EstaSeleccionado());
+                return todo || (seleccionados && el.EstaSeleccionado());
             }
         }
 
