@@ -77,8 +77,8 @@ namespace InformeGraficos.Paso5
         {
             // The radio buttons are read through the Dispatcher so this can run off the UI thread.
             // Each call blocks until the UI thread answers.
-            bool seleccionADN = wnd.Dispatcher.Invoke(() => wnd.p1rb1.IsChecked.GetValueOrDefault());
-            bool seleccionSSV = wnd.Dispatcher.Invoke(() => wnd.p1rb2.IsChecked.GetValueOrDefault());
+            bool todo = wnd.Dispatcher.Invoke(() => wnd.p1rb1.IsChecked.GetValueOrDefault());
+            bool seleccionados = wnd.Dispatcher.Invoke(() => wnd.p1rb2.IsChecked.GetValueOrDefault());
             bool filtroArea = wnd.Dispatcher.Invoke(() => wnd.p1rb3.IsChecked.GetValueOrDefault());
 
             // The area filter takes priority. Selection mode is only consulted when the area radio
@@ -109,7 +109,7 @@ namespace InformeGraficos.Paso5
                 filtroArea = valores;
             }
             else
-                filtroArea = seleccionADN || (seleccionSSV && el.EstaSeleccionado());
+                filtroArea = todo || (seleccionados && el.EstaSeleccionado());
 
             return filtroArea;
         }
