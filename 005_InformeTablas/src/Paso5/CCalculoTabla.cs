@@ -182,14 +182,14 @@ namespace InformeTablas.Paso5
                 // This builds one unit of the chosen reference as a probe flow, so aNorm is the
                 // inverse of the factor from that unit to the functional unit.
                 double uad = 1;
-                DataSetsBase.ACV.ISeccionElemento UA = new DataSetsBase.ACV.FlujoElemental
+                DataSetsBase.ACV.ISeccionElemento flujoUA = new DataSetsBase.ACV.FlujoElemental
                 {
                     CantidadUA = 1,
                     IduCantidadUA = wnd.cbPara.ID
                 };
                 // If FactorUAaUF returns 0, aNorm becomes infinity and every converted quantity
                 // follows it.
-                double aNorm = uad / Globales.Unidades.GCUnidades.FactorUAaUF(wnd.ACV.GetDataset(), UA);
+                double aNorm = uad / Globales.Unidades.GCUnidades.FactorUAaUF(wnd.ACV.GetDataset(), flujoUA);
                 // When the fourth option is set or a normalisation method is chosen, only the
                 // functional-unit scaling applies and the unit text is left as built.
                 if (wnd.p3rb4.IsChecked.GetValueOrDefault() || ((CPaso4.CI)wnd.cbNormalizacion.SelectedItem).metodo > -2)
@@ -203,11 +203,11 @@ namespace InformeTablas.Paso5
                 {
                     foreach (Modelo_DSSeleccion item in dts.Cast<Modelo_DSSeleccion>())
                     {
-                        double cf = 1;
-                        // cf is filled by GetUnidadGrafico and multiplies the SI value, for
-                        // example 2500 in SI with cf 0.001 and aNorm 1 gives 2.5.
-                        item.Unidad = wnd.Paso4.GetUnidadGrafico(ref cf);
-                        item.Cantidad = Globales.Unidades.GCUnidades.ConvertirSI(item.IduCantidadBase, item.CantidadBase) * cf * aNorm;
+                        double factor = 1;
+                        // factor is filled by GetUnidadGrafico and multiplies the SI value, for
+                        // example 2500 in SI with factor 0.001 and aNorm 1 gives 2.5.
+                        item.Unidad = wnd.Paso4.GetUnidadGrafico(ref factor);
+                        item.Cantidad = Globales.Unidades.GCUnidades.ConvertirSI(item.IduCantidadBase, item.CantidadBase) * factor * aNorm;
                     }
                 }
                 // This reformats from the new Cantidad so the shown text matches the converted
