@@ -181,7 +181,6 @@ namespace InformeTablas.Paso5
             {
                 // This builds one unit of the chosen reference as a probe flow, so aNorm is the
                 // inverse of the factor from that unit to the functional unit.
-                double uad = 1;
                 DataSetsBase.ACV.ISeccionElemento flujoUA = new DataSetsBase.ACV.FlujoElemental
                 {
                     CantidadUA = 1,
@@ -189,7 +188,7 @@ namespace InformeTablas.Paso5
                 };
                 // If FactorUAaUF returns 0, aNorm becomes infinity and every converted quantity
                 // follows it.
-                double aNorm = uad / Globales.Unidades.GCUnidades.FactorUAaUF(wnd.ACV.GetDataset(), flujoUA);
+                double aNorm = 1 / Globales.Unidades.GCUnidades.FactorUAaUF(wnd.ACV.GetDataset(), flujoUA);
                 // When the fourth option is set or a normalisation method is chosen, only the
                 // functional-unit scaling applies and the unit text is left as built.
                 if (wnd.p3rb4.IsChecked.GetValueOrDefault() || ((CPaso4.CI)wnd.cbNormalizacion.SelectedItem).metodo > -2)
