@@ -166,7 +166,7 @@ namespace InformeTablas.Paso5
                     }
                     // The pattern is "0." followed by one zero per decimal, for example "0.00" for
                     // 2, which renders 1234.567 as 1234.57 in the current culture.
-                    it.NCantidad = it.Cantidad.ToString("0." + string.Empty.PadLeft((int)(byte)wnd.txtDecimales.GetValor(), '0'), System.Globalization.CultureInfo.CurrentCulture);
+                    it.NCantidad = it.Cantidad.ToString("0." + string.Empty.PadLeft((byte)wnd.txtDecimales.GetValor(), '0'), System.Globalization.CultureInfo.CurrentCulture);
                 }
                 wnd.dgSeleccion.Items.Refresh();
             }
