@@ -340,20 +340,20 @@ namespace InformeTablas.Paso5
         /// <returns>Factor aplicado a la cantidad del flujo general.</returns>
         protected static double FactorCFlujoGeneral(CElemento el, DataSetsBase.DatasetsUsuario dsu, FlujoDataset row)
         {
-            short uto;
-            short? ut2 = null;
+            short unidadPara;
+            short? unidadPara2 = null;
             if (row.IdDataset.HasValue)
             {
                 // The TryCogerValor result is discarded, so a missing dataset leaves datos unset
                 // and the next line fails.
                 _ = dsu.Datasets.TryCogerValor(row.IdDataset.Value, out DataSetsBase.Fuentes.Dataset datos);
-                uto = datos.IdUnidadPara;
-                ut2 = datos.IdUnidadPara2;
+                unidadPara = datos.IdUnidadPara;
+                unidadPara2 = datos.IdUnidadPara2;
             }
             else if (row.IdSytaLia.HasValue)
             {
-                uto = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[row.IdSytaLia.Value].IdUnidadPara;
-                ut2 = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[row.IdSytaLia.Value].IdUnidadPara2;
+                unidadPara = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[row.IdSytaLia.Value].IdUnidadPara;
+                unidadPara2 = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[row.IdSytaLia.Value].IdUnidadPara2;
             }
             else
             {
@@ -364,9 +364,9 @@ namespace InformeTablas.Paso5
             cantidad = Globales.Unidades.GCUnidades.ConvertirSI(row.IduCantidad, cantidad);
 
             //Conversion factor 2
-            if (ut2.HasValue)
+            if (unidadPara2.HasValue)
             {
-                cantidad /= Globales.Unidades.GCUnidades.ConvertirSI(ut2.Value, 1);
+                cantidad /= Globales.Unidades.GCUnidades.ConvertirSI(unidadPara2.Value, 1);
             }
             else if (row.Idu2Cantidad.HasValue)
             {
@@ -387,7 +387,7 @@ namespace InformeTablas.Paso5
                 cantidad *= el.GetDataset().GetValor(row.Asignacion, row.IdtAsignacion) / 100;
                 cantidad *= Globales.Unidades.GCUnidades.FactorUAaUF(el.GetDataset(), row);
             }
-            cantidad /= Globales.Unidades.GCUnidades.ConvertirSI(uto, 1);
+            cantidad /= Globales.Unidades.GCUnidades.ConvertirSI(unidadPara, 1);
             if (!el.EstaAgregado())
             {
                 cantidad *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
@@ -414,12 +414,12 @@ namespace InformeTablas.Paso5
         /// <returns>Factor aplicado a la cantidad del flujo de vehiculos.</returns>
         protected static double FactorCVehiculo(CElemento el, DataSetsBase.DatasetsUsuario dsu, FlujoDataset vRow)
         {
-            short uto;
+            short unidadPara;
             bool porPasajero = false;
             if (vRow.IdDataset.HasValue)
             {
                 _ = dsu.Datasets.TryCogerValor(vRow.IdDataset.Value, out DataSetsBase.Fuentes.Dataset datos);
-                uto = datos.IdUnidadPara;
+                unidadPara = datos.IdUnidadPara;
                 if (datos.Seccion == GEnums.TipoSeccion.Vehiculo)
                 {
                     porPasajero = datos.Vehiculo_FK.PorPasajero;
@@ -427,7 +427,7 @@ namespace InformeTablas.Paso5
             }
             else if (vRow.IdSytaLia.HasValue)
             {
-                uto = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[vRow.IdSytaLia.Value].IdUnidadPara;
+                unidadPara = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[vRow.IdSytaLia.Value].IdUnidadPara;
                 if (Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[vRow.IdSytaLia.Value].Seccion == GEnums.TipoSeccion.Vehiculo)
                 {
                     porPasajero = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[vRow.IdSytaLia.Value].Vehiculo_FK.PorPasajero;
@@ -477,7 +477,7 @@ namespace InformeTablas.Paso5
             {
                 factor *= asignacion;
             }
-            factor /= Globales.Unidades.GCUnidades.ConvertirSI(uto, 1);
+            factor /= Globales.Unidades.GCUnidades.ConvertirSI(unidadPara, 1);
             if (!el.EstaAgregado())
             {
                 factor *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
@@ -501,28 +501,28 @@ namespace InformeTablas.Paso5
         /// <returns>Factor aplicado a la cantidad del flujo ecoinvent.</returns>
         protected static double FactorCEcoinvent(CElemento el, FlujoEcoinvent sRow)
         {
-            List<CDSFactor> list = [];
-            short? uto = null;
+            List<CDSFactor> factores = [];
+            short? unidadBD = null;
             // Get fills a list of factors that is not used here; the returned unit divides the
-            // quantity, and uto is set when the process has a second reference unit.
-            short uto2 = Ecoinvent.CFactor.Get(ref list, sRow.IdEcoinvent, ref uto, GEnums.Metodos.ILCD);
-            list.Clear();
+            // quantity, and unidadBD is set when the process has a second reference unit.
+            short unidadFactor = Ecoinvent.CFactor.Get(ref factores, sRow.IdEcoinvent, ref unidadBD, GEnums.Metodos.ILCD);
+            factores.Clear();
             double cantidad = Globales.Unidades.GCUnidades.ConvertirSI(sRow.IduCantidad, el.GetDataset().GetValor(sRow.Cantidad, sRow.IdtCantidad));
 
             //Conversion factor 2
-            if (uto.HasValue)
+            if (unidadBD.HasValue)
             {
-                // When uto is set, the flow must carry Cantidad2 and IduCantidad2, or Value
+                // When unidadBD is set, the flow must carry Cantidad2 and IduCantidad2, or Value
                 // throws.
                 cantidad *= Globales.Unidades.GCUnidades.ConvertirSI(sRow.IduCantidad2.Value, el.GetDataset().GetValor(sRow.Cantidad2.Value, sRow.IdtCantidad2));
-                cantidad /= Globales.Unidades.GCUnidades.ConvertirSI(uto.Value, 1);
+                cantidad /= Globales.Unidades.GCUnidades.ConvertirSI(unidadBD.Value, 1);
             }
 
             // Unlike the other flows, allocation and functional-unit scaling apply here even for
             // aggregated elements.
             cantidad *= el.GetDataset().GetValor(sRow.Asignacion, sRow.IdtAsignacion) / 100;
             cantidad *= Globales.Unidades.GCUnidades.FactorUAaUF(el.GetDataset(), sRow);
-            cantidad /= Globales.Unidades.GCUnidades.ConvertirSI(uto2, 1);
+            cantidad /= Globales.Unidades.GCUnidades.ConvertirSI(unidadFactor, 1);
             if (!el.EstaAgregado())
             {
                 cantidad *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
