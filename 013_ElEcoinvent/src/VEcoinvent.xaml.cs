@@ -154,7 +154,7 @@ internal partial class VEcoinvent : Ventana, IDisposable, IHojaCalculos, IConTab
         double dqr = 0;
         foreach (TabItem tab in Tabcontrol1.Items)
         {
-            // Every other tab'tab content must implement IActualizado, or the cast throws.
+            // Every other tab's content must implement IActualizado, or the cast throws.
             if (tab.Content.GetType() != typeof(BaseElementos.Datos_base.CtlDatosBase) && tab.Content.GetType() != typeof(BaseElementos.Documentacion.CtlDocumentos))
                 ((IActualizado)tab.Content).GetTotal(ref totales, ref dqr);
         }
