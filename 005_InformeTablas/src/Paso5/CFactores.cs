@@ -26,14 +26,14 @@ namespace InformeTablas.Paso5
         /// </summary>
         protected static void CargarFactor(ref CResultado res, uint id, short idu_cantidad, double cantidad, Metodos metodo)
         {
-            List<CDSFactor> fs = [];
-            GCFactores.GetFactoresCompuesto(ref fs, id, metodo);
-            double cSI = GCUnidades.ConvertirSI(idu_cantidad, cantidad);
-            foreach (CDSFactor f in fs)
+            List<CDSFactor> lstFactores = [];
+            GCFactores.GetFactoresCompuesto(ref lstFactores, id, metodo);
+            double cantidadSI = GCUnidades.ConvertirSI(idu_cantidad, cantidad);
+            foreach (CDSFactor f in lstFactores)
             {
-                res.Get()[(byte)metodo, (byte)f.Impacto] += cSI * f.Valor;
+                res.Get()[(byte)metodo, (byte)f.Impacto] += cantidadSI * f.Valor;
             }
-            fs.Clear();
+            lstFactores.Clear();
         }
 
         /// <summary>
@@ -42,59 +42,59 @@ namespace InformeTablas.Paso5
         /// </summary>
         private static bool GetCantidad(FlujoDataset r, CResultado res, ICalculable calculable)
         {
-            double eci = 0, kgs;
-            short cidu = -1;
-            short? cidu2 = null;
-            List<CDSFactor> s = [];
+            double resFinal = 0, resFactor;
+            short idu_cantidad = -1;
+            short? idu_cantidad2 = null;
+            List<CDSFactor> lstFactores = [];
             // Finds a flow amount by dividing the element's computed impact by the unit factor:
             // with an impact of 10 and a factor of 2 per kg, the flow is 5 kg. It stops at the
             // first method and impact giving a non-zero, non-NaN result.
             for (byte m = 0; m < PasoCalculo.NumMetodos; m++)
             {
-                CResultado resm = new();
-                calculable.CalcularImpactos(ref resm, (Metodos)m);
-                s.Clear();
+                CResultado resFactorCargado = new();
+                calculable.CalcularImpactos(ref resFactorCargado, (Metodos)m);
+                lstFactores.Clear();
                 if (r.IdDataset.HasValue)
                 {
-                    if (!CFactor.Get(ref s, r.IdDataset.Value, false, ref cidu, ref cidu2, (Metodos)m)) return false;
+                    if (!CFactor.Get(ref lstFactores, r.IdDataset.Value, false, ref idu_cantidad, ref idu_cantidad2, (Metodos)m)) return false;
                 }
                 else if (r.IdSytaLia.HasValue)
                 {
-                    CFactor.Get(ref s, r.IdSytaLia.Value, true, ref cidu, ref cidu2, (Metodos)m);
+                    CFactor.Get(ref lstFactores, r.IdSytaLia.Value, true, ref idu_cantidad, ref idu_cantidad2, (Metodos)m);
                 }
                 else
                 {
                     // A flow with neither a dataset nor a SytaLia id keeps res as given.
                     return true; //Caso del FlujoVacío.
                 }
-                foreach (CDSFactor f in s)
+                foreach (CDSFactor f in lstFactores)
                 {
-                    if (!cidu2.HasValue)
-                        kgs = resm.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1);
+                    if (!idu_cantidad2.HasValue)
+                        resFactor = resFactorCargado.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(idu_cantidad, 1);
                     else
-                        kgs = resm.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1) * GCUnidades.ConvertirSI(cidu2.Value, 1);
+                        resFactor = resFactorCargado.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(idu_cantidad, 1) * GCUnidades.ConvertirSI(idu_cantidad2.Value, 1);
                     
-                    if (kgs != 0 && !double.IsNaN(kgs))
+                    if (resFactor != 0 && !double.IsNaN(resFactor))
                     {
-                        eci = kgs;
+                        resFinal = resFactor;
                         break;
                     }
                 }
-                if (eci != 0) break;
+                if (resFinal != 0) break;
             }
             // res is in SI units, so it is first brought back to the flow's own unit or units, and
-            // then multiplied by the amount found. If no amount was found, eci stays 0 and
+            // then multiplied by the amount found. If no amount was found, resFinal stays 0 and
             // everything is zeroed.
-            res.MultiplicarPor(1 / GCUnidades.ConvertirSI(cidu, 1));
-            if (cidu2.HasValue)
-                res.MultiplicarPor(1 / GCUnidades.ConvertirSI(cidu2.Value, 1));
-            res.MultiplicarPor(eci);
+            res.MultiplicarPor(1 / GCUnidades.ConvertirSI(idu_cantidad, 1));
+            if (idu_cantidad2.HasValue)
+                res.MultiplicarPor(1 / GCUnidades.ConvertirSI(idu_cantidad2.Value, 1));
+            res.MultiplicarPor(resFinal);
             return true;
         }
         protected static void FactorGeneral(CElemento el, ref CResultado res, FlujoDataset r)
         {
-            CElementoCalculo ec = new(el.GetDataset(), r, el);
-            if (!GetCantidad(r, res, ec)) return;
+            CElementoCalculo calculable = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, calculable)) return;
             
             if (!el.EstaAgregado())
             {
@@ -113,8 +113,8 @@ namespace InformeTablas.Paso5
         }
         protected static void FactorCombustible(CElemento el, ref CResultado res, FlujoDataset r)
         {
-            CCombustible ec = new(el.GetDataset(), r, el);
-            if (!GetCantidad(r, res, ec)) return;
+            CCombustible calculable = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, calculable)) return;
             
             if (!el.EstaAgregado())
             {
@@ -132,8 +132,8 @@ namespace InformeTablas.Paso5
             // The sign flip is done before GetCantidad, so it survives that method's return-false
             // path.
             res.MultiplicarPor(-1); //Entradas y salidas de almacén se marcan como negativas para eliminar los flujos internos (eco. circular)
-            CAlmacen ea = new(el.GetDataset(), r, el);
-            if (!GetCantidad(r, res, ea)) return;
+            CAlmacen calculable = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, calculable)) return;
             
             if (!el.EstaAgregado())
             {
@@ -148,8 +148,8 @@ namespace InformeTablas.Paso5
         }
         protected static void FactorVehiculo(CElemento el, ref CResultado res, FlujoDataset r)
         {
-            CVehiculo ev = new(el.GetDataset(), r, el);
-            if (!GetCantidad(r, res, ev)) return;
+            CVehiculo calculable = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, calculable)) return;
             
             if (!el.EstaAgregado())
             {
@@ -164,8 +164,8 @@ namespace InformeTablas.Paso5
         }
         protected static void FactorEnergia(CElemento el, ref CResultado res, FlujoDataset r)
         {
-            CConsumoEnergia eu = new(el.GetDataset(), r, el);
-            if (!GetCantidad(r, res, eu)) return;
+            CConsumoEnergia calculable = new(el.GetDataset(), r, el);
+            if (!GetCantidad(r, res, calculable)) return;
             
             if (!el.EstaAgregado())
             {
@@ -184,38 +184,38 @@ namespace InformeTablas.Paso5
         /// </summary>
         protected void FactorEcoinvent(CElemento el, ref CResultado res, FlujoEcoinvent r)
         {
-            CElEcoinvent ee = new(el.GetDataset(), r);
-            double eci = 0;
-            short cidu = -1;
-            short? cidu2 = null;
+            CElEcoinvent calculable = new(el.GetDataset(), r);
+            double resFinal = 0;
+            short idu_cantidad = -1;
+            short? idu_cantidad2 = null;
 
             for (byte m = 0; m < PasoCalculo.NumMetodos; m++)
             {
-                CResultado resm = new();
-                ee.CalcularImpactos(ref resm, (Metodos)m);
-                List<CDSFactor> s = [];
-                cidu = Ecoinvent.CFactor.Get(ref s, r.IdEcoinvent, ref cidu2, (Metodos)m);
-                foreach (CDSFactor f in s)
+                CResultado resFactorCargado = new();
+                calculable.CalcularImpactos(ref resFactorCargado, (Metodos)m);
+                List<CDSFactor> lstFactores = [];
+                idu_cantidad = Ecoinvent.CFactor.Get(ref lstFactores, r.IdEcoinvent, ref idu_cantidad2, (Metodos)m);
+                foreach (CDSFactor f in lstFactores)
                 {
-                    double kgs;
-                    if (!cidu2.HasValue)
-                        kgs = resm.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1);
+                    double resFactor;
+                    if (!idu_cantidad2.HasValue)
+                        resFactor = resFactorCargado.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(idu_cantidad, 1);
                     else
-                        kgs = resm.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(cidu, 1) * GCUnidades.ConvertirSI(cidu2.Value, 1);
+                        resFactor = resFactorCargado.Get()[m, (byte)f.Impacto] / f.Valor * GCUnidades.ConvertirSI(idu_cantidad, 1) * GCUnidades.ConvertirSI(idu_cantidad2.Value, 1);
 
-                    if (kgs != 0 && !double.IsNaN(kgs))
+                    if (resFactor != 0 && !double.IsNaN(resFactor))
                     {
-                        eci = kgs;
+                        resFinal = resFactor;
                         break;
                     }
                 }
-                s.Clear();
-                if (eci != 0) break;
+                lstFactores.Clear();
+                if (resFinal != 0) break;
             }
-            res.MultiplicarPor(1 / GCUnidades.ConvertirSI(cidu, 1));
-            if (cidu2.HasValue )
-                res.MultiplicarPor(1 / GCUnidades.ConvertirSI(cidu2.Value, 1));
-            res.MultiplicarPor(eci);
+            res.MultiplicarPor(1 / GCUnidades.ConvertirSI(idu_cantidad, 1));
+            if (idu_cantidad2.HasValue )
+                res.MultiplicarPor(1 / GCUnidades.ConvertirSI(idu_cantidad2.Value, 1));
+            res.MultiplicarPor(resFinal);
             
             if (!el.EstaAgregado())
             {
