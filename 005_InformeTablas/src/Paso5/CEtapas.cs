@@ -49,15 +49,15 @@ namespace InformeTablas.Paso5
 
 		private void IniciarNormal()
 		{
-			// Slot ne, one past the last stage, collects elements with no stage, so every array
-			// here holds ne + 1 entries.
-			ushort ne = (ushort)wnd.ACV.GetDataset().Entorno.EtapaFK.Count;
-			CResultado[] rs = new CResultado[ne + 1];
-			double[] dqrs = new double[ne + 1];
-			int[] ndqrs = new int[ne + 1];
+			// Slot numEtapas, one past the last stage, collects elements with no stage, so every
+			// array here holds numEtapas + 1 entries.
+			ushort numEtapas = (ushort)wnd.ACV.GetDataset().Entorno.EtapaFK.Count;
+			CResultado[] resEtapas = new CResultado[numEtapas + 1];
+			double[] dqrs = new double[numEtapas + 1];
+			int[] ndqrs = new int[numEtapas + 1];
 
-			for (int i = 0; i < ne + 1; i++)
-				rs[i] = new CResultado();
+			for (int i = 0; i < numEtapas + 1; i++)
+				resEtapas[i] = new CResultado();
 
 			foreach (CElemento el in wnd.ACV.GetElementos())
 			{
@@ -72,51 +72,51 @@ namespace InformeTablas.Paso5
 					el.GetImpactos(ref resM, (Metodos)m);
 					res.Sumar(resM, (Metodos)m);
 				}
-				byte? na = el.GetDatosBase().IdEtapa;
-				if (!na.HasValue)
+				byte? idEtapa = el.GetDatosBase().IdEtapa;
+				if (!idEtapa.HasValue)
 				{
-					rs[ne].Sumar(res);
+					resEtapas[numEtapas].Sumar(res);
 					double dqr = el.GetDQR();
 					// Running mean that ignores zero DQRs; for 2, then 4, then 0, then 6 the slot
 					// holds 2, then 3, then stays 3, then 4. Each stage slot averages its DQR the
 					// same way.
-					if (dqr != 0) dqrs[ne] += (dqr - dqrs[ne]) / ++ndqrs[ne]; //Se ignoran aquellos resultados cuyo DQR sea 0.
+					if (dqr != 0) dqrs[numEtapas] += (dqr - dqrs[numEtapas]) / ++ndqrs[numEtapas]; //Se ignoran aquellos resultados cuyo DQR sea 0.
 				}
 				else
 				{
-					// Finds the element's stage position by Id; if no stage matches, m ends at ne
-					// and the element is summed into the undefined slot.
-					int m = 0;
+					// Finds the element's stage position by Id; if no stage matches, posicion ends at
+					// numEtapas and the element is summed into the undefined slot.
+					int posicion = 0;
 					foreach (Etapa e in wnd.ACV.GetDataset().Entorno.EtapaFK)
 					{
 						if (e.Id == el.GetDatosBase().IdEtapa)
 							break;
-						m++;
+						posicion++;
 					}
-					rs[m].Sumar(res);
+					resEtapas[posicion].Sumar(res);
 					double dqr = el.GetDQR();
-					if (dqr != 0) dqrs[m] += (dqr - dqrs[m]) / ++ndqrs[m]; //Se ignoran aquellos resultados cuyo DQR sea 0.
+					if (dqr != 0) dqrs[posicion] += (dqr - dqrs[posicion]) / ++ndqrs[posicion]; //Se ignoran aquellos resultados cuyo DQR sea 0.
 				}
 			}
 
-			for (int i = 0; i < ne + 1; i++)
+			for (int i = 0; i < numEtapas + 1; i++)
 			{
-				string stapa = i == ne ? Traductor.UILocal.Cadena<VInforme>("(Undefined)") : wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Nombre;
+				string nombreEtapa = i == numEtapas ? Traductor.UILocal.Cadena<VInforme>("(Undefined)") : wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Nombre;
 
 				foreach (DSListaImpactos.LISTARow iRow in wnd.Paso4.GetListaImpactos().Rows)
 				{
 					// The undefined-stage row is shown only when its total for that impact is
 					// non-zero; real stages are listed even at zero.
-					if (!iRow.sino || i == ne && rs[i].Get()[iRow.metodo, iRow.impacto] == 0) continue;
+					if (!iRow.sino || i == numEtapas && resEtapas[i].Get()[iRow.metodo, iRow.impacto] == 0) continue;
 
 					string unidad = GCFactores.GetNombreUnidad((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto) + GCFactores.GetNombreUnidadIndicador((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto);
 					dts.Add(new Modelo_DSSeleccion()
 					{
 						Seleccionado = false,
 						Enabled = true,
-						Nombre = stapa,
+						Nombre = nombreEtapa,
 						Metodologia = iRow.nmetodo + ", " + iRow.nimpacto,
-						CantidadBase = wnd.Paso4.GetValorFinal((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto, rs[i].Get()[iRow.metodo, iRow.impacto], ref unidad),
+						CantidadBase = wnd.Paso4.GetValorFinal((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto, resEtapas[i].Get()[iRow.metodo, iRow.impacto], ref unidad),
 						IduCantidadBase = GCFactores.GetIdUnidad((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto),
 						Unidad = unidad,
 						DQR = dqrs[i]
@@ -135,14 +135,14 @@ namespace InformeTablas.Paso5
 				// against elements whose IdEtapa is null.
 				for (short i = -1; i < wnd.ACV.GetDataset().Entorno.EtapaFK.Count; i++)
 				{
-					string stapa = i == -1 ? Traductor.UILocal.Cadena<VInforme>("(Undefined)") : wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Nombre;
-					byte? ii = i != -1 ? (byte?)wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Id : null;
+					string nombreEtapa = i == -1 ? Traductor.UILocal.Cadena<VInforme>("(Undefined)") : wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Nombre;
+					byte? idEtapa = i != -1 ? (byte?)wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(i).Id : null;
 
 					foreach (CElemento el in wnd.ACV.GetElementos())
 					{
 						if (!GetElementoSeleccionado(el) || el.EstaAgregado()) continue;
 
-						if (el.GetDatosBase().IdEtapa == ii)
+						if (el.GetDatosBase().IdEtapa == idEtapa)
 						{
 							CResultado res = new CResultado();
 							el.GetImpactos(ref res, (Metodos)iRow.metodo);
@@ -153,7 +153,7 @@ namespace InformeTablas.Paso5
 							{
 								Seleccionado = false,
 								Enabled = true,
-								Nombre = stapa,
+								Nombre = nombreEtapa,
 								Metodologia = iRow.nmetodo + ", " + iRow.nimpacto,
 								CantidadBase = wnd.Paso4.GetValorFinal((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto, res.Get()[iRow.metodo, iRow.impacto], ref unidad),
 								IduCantidadBase = GCFactores.GetIdUnidad((Metodos)iRow.metodo, (TipoImpacto)iRow.impacto),
@@ -166,10 +166,10 @@ namespace InformeTablas.Paso5
 				}
 			}
 
-			DataGridTextColumn c1 = new DataGridTextColumn() { Binding = new Binding("NombreElemento"), Header = UILocal.Cadena<VInforme>("sf279") };
+			DataGridTextColumn columna = new DataGridTextColumn() { Binding = new Binding("NombreElemento"), Header = UILocal.Cadena<VInforme>("sf279") };
 			// Inserted at position 2 so the element name sits right after the first two base
 			// columns.
-			wnd.dgSeleccion.Columns.Insert(2, c1);
+			wnd.dgSeleccion.Columns.Insert(2, columna);
 		}
 	}
 }
