@@ -17,13 +17,13 @@ internal class CEtapas : CCalculoGrafico
     public void Iniciar()
     {
         dts.Rows.Clear();
-        int num_etp = wnd.ACV.GetDataset().Entorno.EtapaFK.Count;
-        // Index num_etp is the undefined slot; with 3 stages, indexes 0–2 are the stages and 3
+        int numEtapas = wnd.ACV.GetDataset().Entorno.EtapaFK.Count;
+        // Index numEtapas is the undefined slot; with 3 stages, indexes 0–2 are the stages and 3
         // holds unassigned elements.
-        CResultado[] resEtps = new CResultado[num_etp + 1];
-        for (int e = 0; e < num_etp + 1; e++)
+        CResultado[] resEtapas = new CResultado[numEtapas + 1];
+        for (int e = 0; e < numEtapas + 1; e++)
         {
-            resEtps[e] = new CResultado();
+            resEtapas[e] = new CResultado();
         }
 
         foreach (var item in wnd.ACV.GetElementos())
@@ -40,40 +40,40 @@ internal class CEtapas : CCalculoGrafico
 
                 if (item.GetDatosBase().IdEtapa is null)
                 {
-                    resEtps[num_etp].Sumar(res2);
+                    resEtapas[numEtapas].Sumar(res2);
                 }
                 else
                 {
                     // The stage index is the position of the matching Id in EtapaFK, so stage
-                    // order must match the order used for names later; if no stage matches, actual
-                    // equals num_etp and the totals land in the undefined slot.
-                    int actual = 0;
-                    foreach (Etapa etps in wnd.ACV.GetDataset().Entorno.EtapaFK)
+                    // order must match the order used for names later; if no stage matches,
+                    // posicion equals numEtapas and the totals land in the undefined slot.
+                    int posicion = 0;
+                    foreach (Etapa etapa in wnd.ACV.GetDataset().Entorno.EtapaFK)
                     {
-                        if (etps.Id == item.GetDatosBase().IdEtapa)
+                        if (etapa.Id == item.GetDatosBase().IdEtapa)
                         {
                             break;
                         }
 
-                        actual++;
+                        posicion++;
                     }
 
-                    resEtps[actual].Sumar(res2);
+                    resEtapas[posicion].Sumar(res2);
                 }
             }
         }
 
-        for (int e = 0; e < num_etp + 1; e++)
+        for (int e = 0; e < numEtapas + 1; e++)
         {
-            string str = e == num_etp ? Cadena<VInforme>("(Undefined)") : wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(e).Nombre;
+            string nombreEtapa = e == numEtapas ? Cadena<VInforme>("(Undefined)") : wnd.ACV.GetDataset().Entorno.EtapaFK.ElementAt(e).Nombre;
             foreach (DSListaImpactos.LISTARow impacto in wnd.Paso4.GetListaImpactos().Rows)
             {
                 // Real stages always list every ticked impact, while the undefined slot lists only
                 // impacts whose total is non-zero.
-                if (impacto.sino && (e != num_etp || resEtps[e].Get()[impacto.metodo, impacto.impacto] != 0))
+                if (impacto.sino && (e != numEtapas || resEtapas[e].Get()[impacto.metodo, impacto.impacto] != 0))
                 {
-                    string u = GCFactores.GetNombreUnidad((GEnums.Metodos)impacto.metodo, (GEnums.TipoImpacto)impacto.impacto) + GCFactores.GetNombreUnidadIndicador((GEnums.Metodos)impacto.metodo, (GEnums.TipoImpacto)impacto.impacto);
-                    dts.AddSELECCIONRow(false, true, str, "", impacto.nmetodo + ", " + impacto.nimpacto, wnd.Paso4.GetValorFinal((GEnums.Metodos)impacto.metodo, (GEnums.TipoImpacto)impacto.impacto, resEtps[e].Get()[impacto.metodo, impacto.impacto], ref u), u, GCFactores.GetIdUnidad((GEnums.Metodos)impacto.metodo, (GEnums.TipoImpacto)impacto.impacto));
+                    string unidad = GCFactores.GetNombreUnidad((GEnums.Metodos)impacto.metodo, (GEnums.TipoImpacto)impacto.impacto) + GCFactores.GetNombreUnidadIndicador((GEnums.Metodos)impacto.metodo, (GEnums.TipoImpacto)impacto.impacto);
+                    dts.AddSELECCIONRow(false, true, nombreEtapa, "", impacto.nmetodo + ", " + impacto.nimpacto, wnd.Paso4.GetValorFinal((GEnums.Metodos)impacto.metodo, (GEnums.TipoImpacto)impacto.impacto, resEtapas[e].Get()[impacto.metodo, impacto.impacto], ref unidad), unidad, GCFactores.GetIdUnidad((GEnums.Metodos)impacto.metodo, (GEnums.TipoImpacto)impacto.impacto));
                 }
             }
         }
