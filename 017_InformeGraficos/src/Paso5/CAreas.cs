@@ -50,7 +50,7 @@ namespace InformeGraficos.Paso5
 								CResultado r = new CResultado();
 								// Adds up the impacts under every method index from 0 to 23 for
 								// the element.
-								for (byte metodo = 0; metodo < 24; metodo++)
+								for (byte metodo = 0; metodo < (byte)Metodos.MAXV; metodo++)
 								{
 									CResultado res = new CResultado();
 									el.GetImpactos(ref res, (Metodos)metodo);

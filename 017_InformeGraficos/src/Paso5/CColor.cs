@@ -36,7 +36,7 @@ internal class CColor : CCalculoGrafico
                 CResultado res2 = new CResultado();
                 // Sums every method index from 0 to 23 into one result, so each element
                 // contributes all methods before being added to its colour group.
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                 {
                     CResultado res = new CResultado();
                     elemento.GetImpactos(ref res, (Metodos)i);

@@ -137,7 +137,7 @@ internal class CContenidos : CFlujoAgregado
                     CResultado Res = new CResultado();
                     // One result holds every method; each call fills its own method slot, so the
                     // loop must run before the result is scaled.
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
                         ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
                     }
@@ -158,7 +158,7 @@ internal class CContenidos : CFlujoAgregado
                 {
                     BaseElementos.Combustibles.CCombustible bdflujo = new BaseElementos.Combustibles.CCombustible(el.GetDataset(), flujo, el);
                     CResultado Res = new CResultado();
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
                         ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
                     }
@@ -179,7 +179,7 @@ internal class CContenidos : CFlujoAgregado
                 {
                     BaseElementos.Almacenes.CAlmacen bdflujo = new BaseElementos.Almacenes.CAlmacen(el.GetDataset(), flujo, el);
                     CResultado Res = new CResultado();
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
                         ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
                     }
@@ -200,7 +200,7 @@ internal class CContenidos : CFlujoAgregado
                 // rows.
                 BaseElementos.Flujos_elementales.CFlujoElemental bdflujo = new BaseElementos.Flujos_elementales.CFlujoElemental(el.GetDataset(), flujo, el);
                 CResultado Res = new CResultado();
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                 {
                     ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
                 }
@@ -220,7 +220,7 @@ internal class CContenidos : CFlujoAgregado
                 {
                     BaseElementos.Vehículos.CVehiculo bdflujo = new BaseElementos.Vehículos.CVehiculo(el.GetDataset(), flujo, el);
                     CResultado Res = new CResultado();
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
                         ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
                     }
@@ -241,7 +241,7 @@ internal class CContenidos : CFlujoAgregado
                 {
                     BaseElementos.Consumos_energías.CConsumoEnergia bdflujo = new BaseElementos.Consumos_energías.CConsumoEnergia(el.GetDataset(), flujo, el);
                     CResultado Res = new CResultado();
-                    for (byte i = 0; i < 24; i++)
+                    for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
                         ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
                     }
@@ -263,7 +263,7 @@ internal class CContenidos : CFlujoAgregado
             {
                 ElEcoinvent.CElEcoinvent bdflujo = new ElEcoinvent.CElEcoinvent(el.GetDataset(), flujo, el);
                 CResultado Res = new CResultado();
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                 {
                     ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
                 }
@@ -280,7 +280,7 @@ internal class CContenidos : CFlujoAgregado
                 // single owning element.
                 ElEcoinvent.CElAgregado bdflujo = new ElEcoinvent.CElAgregado(el.GetDataset(), flujo, wnd.ACV.GetElementos());
                 CResultado Res = new CResultado();
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                 {
                     ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
                 }
@@ -302,7 +302,7 @@ internal class CContenidos : CFlujoAgregado
     private void ContenidoSubentorno(CElemento el)
     {
         CResultado res2 = new CResultado();
-        for (byte i = 0; i < 24; i++)
+        for (byte i = 0; i < (byte)Metodos.MAXV; i++)
         {
             CResultado res = new CResultado();
             el.GetImpactos(ref res, (Metodos)i);

@@ -24,7 +24,7 @@ internal class CElementos : CCalculoGrafico
                 CResultado res2 = new CResultado();
                 // All method indexes from 0 to 23 are summed into one result before the rows are
                 // built.
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                 {
                     CResultado res = new CResultado();
                     item.GetImpactos(ref res, (Metodos)i);

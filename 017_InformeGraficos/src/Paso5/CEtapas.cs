@@ -31,7 +31,7 @@ internal class CEtapas : CCalculoGrafico
             if (GetElementoSeleccionado(item) && !item.EstaAgregado())
             {
                 CResultado res2 = new CResultado();
-                for (byte i = 0; i < 24; i++)
+                for (byte i = 0; i < (byte)GEnums.Metodos.MAXV; i++)
                 {
                     CResultado res = new CResultado();
                     item.GetImpactos(ref res, (GEnums.Metodos)i);

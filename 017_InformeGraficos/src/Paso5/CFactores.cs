@@ -48,7 +48,7 @@ namespace InformeGraficos.Paso5
             List<Globales.CDSFactor> lstFactores = new List<Globales.CDSFactor>();
             // Methods are tried in order 0 to 23 until one yields a non-zero, non-NaN ratio. If
             // none does, resFinal stays 0 and res ends up zeroed.
-            for (byte metAdd = 0; metAdd < 24; metAdd++)
+            for (byte metAdd = 0; metAdd < (byte)Metodos.MAXV; metAdd++)
             {
                 BaseElementos.Totales.CResultado resFactorCargado = new BaseElementos.Totales.CResultado();
                 calculable.CalcularImpactos(ref resFactorCargado, (GEnums.Metodos)metAdd);
@@ -235,7 +235,7 @@ namespace InformeGraficos.Paso5
             short idu_cantidad = -1;
             short? idu_cantidad2 = null;
 
-            for (byte metAdd = 0; metAdd < 24; metAdd++)
+            for (byte metAdd = 0; metAdd < (byte)Metodos.MAXV; metAdd++)
             {
                 BaseElementos.Totales.CResultado resFactorCargado = new BaseElementos.Totales.CResultado();
                 ((BaseElementos.CCalculable)calculable).CalcularImpactos(ref resFactorCargado, (GEnums.Metodos)metAdd);

@@ -262,7 +262,7 @@ namespace InformeGraficos.Paso5
             if (cantidad2)
                 cc = cc / Globales.Unidades.GCUnidades.ConvertirSI(idu_cantidad2, 1d);
 
-            for (byte m = 0; m < 24; m++)
+            for (byte m = 0; m < (byte)GEnums.Metodos.MAXV; m++)
             {
                 // The copy is reset for every method because each method can have its own
                 // reference units.
@@ -337,7 +337,7 @@ namespace InformeGraficos.Paso5
                         iflujo.nombre = comp.Nombre;
                         iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf81");
 
-                        for (byte m = 0; m < 24; m++)
+                        for (byte m = 0; m < (byte)GEnums.Metodos.MAXV; m++)
                         {
                             CFactores.CargarFactor(ref res_fuente, comp.Id, rowUPR.IduCantidad, rowUPR.Cantidad, (GEnums.Metodos)m);
                             // Compounds copy each method's CO2 value into column 96 and zero
@@ -422,7 +422,7 @@ namespace InformeGraficos.Paso5
                             CargarFactor(ref res_fuente, true, rowUPR.IdSytaLia.Value, rowUPR.Cantidad, rowUPR.IduCantidad, 0, false);
                         else
                             CargarFactor(ref res_fuente, true, rowUPR.IdSytaLia.Value, rowUPR.Cantidad, rowUPR.IduCantidad, rowUPR.IduCantidad2.Value, true);
-                        for (byte m = 0; m < 24; m++)
+                        for (byte m = 0; m < (byte)GEnums.Metodos.MAXV; m++)
                         {
                             res_fuente.Get()[(int)m, 96] = 0d;
                             // Mirrors the compound case: here the CO2 value goes to column 97 and
@@ -475,7 +475,7 @@ namespace InformeGraficos.Paso5
                                 CargarFactor(ref res_fuente, false, rowUPR.IdDataset.Value, rowUPR.Cantidad, rowUPR.IduCantidad, 0, false);
                             else
                                 CargarFactor(ref res_fuente, false, rowUPR.IdDataset.Value, rowUPR.Cantidad, rowUPR.IduCantidad, rowUPR.IduCantidad2.Value, true);
-                            for (byte m = 0; m < 24; m++)
+                            for (byte m = 0; m < (byte)GEnums.Metodos.MAXV; m++)
                             {
                                 res_fuente.Get()[(int)m, 96] = 0d;
                                 res_fuente.Get()[(int)m, 97] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.clima];
@@ -493,7 +493,7 @@ namespace InformeGraficos.Paso5
                     iflujo.nombre = comp.Nombre;
                     iflujo.ntipo = Traductor.UILocal.Cadena<VInforme>("sf81");
 
-                    for (byte m = 0; m < 24; m++)
+                    for (byte m = 0; m < (byte)GEnums.Metodos.MAXV; m++)
                     {
                         CFactores.CargarFactor(ref res_fuente, comp.Id, erUPR.IdU_Cantidad, (double)erUPR.Cantidad, (GEnums.Metodos)m);
                         res_fuente.Get()[(int)m, 96] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.clima];
@@ -510,7 +510,7 @@ namespace InformeGraficos.Paso5
                     CargarFactor(ref res_fuente, null, erUPR.IdFlujo.Value, (double)erUPR.Cantidad, erUPR.IdU_Cantidad, 0, false);
                 else
                     CargarFactor(ref res_fuente, null, erUPR.IdFlujo.Value, (double)erUPR.Cantidad, erUPR.IdU_Cantidad, erUPR.IdU_Cantidad2.Value, true);
-                for (byte m = 0; m < 24; m++)
+                for (byte m = 0; m < (byte)GEnums.Metodos.MAXV; m++)
                 {
                     res_fuente.Get()[(int)m, 96] = 0d;
                     res_fuente.Get()[(int)m, 97] = res_fuente.Get()[(int)m, (int)GEnums.TipoImpacto.clima];
@@ -793,7 +793,7 @@ namespace InformeGraficos.Paso5
 
                     var fe = new BaseElementos.Flujos_elementales.CFlujoElemental(el.GetDataset(), r, el);
 
-                    for (byte m = 0; m < 24; m++)
+                    for (byte m = 0; m < (byte)GEnums.Metodos.MAXV; m++)
                     {
                         BaseElementos.Totales.CResultado res = new BaseElementos.Totales.CResultado();
                         fe.CalcularImpactos(ref res, (GEnums.Metodos)m);

@@ -205,7 +205,7 @@ namespace InformeGraficos.Paso5
             cFlujo.nombre = rUsado.Nombre;
             // Category is never left null here so the table row always gets a string.
             cFlujo.categoria = rUsado.Categoria3 ?? "";
-            for (byte metodo = 0; metodo < 24; ++metodo)
+            for (byte metodo = 0; metodo < (byte)GEnums.Metodos.MAXV; ++metodo)
             {
                 CargarFactor(ref res, rUsado.Id, rf.IduCantidad, rf.Cantidad, (GEnums.Metodos)metodo);
                 // For negative quantities and the five methods listed, the values at column 1 of
@@ -372,7 +372,7 @@ namespace InformeGraficos.Paso5
                     flujos.Add(r.IdFlujoElemental, rl);
                 }
                 CFlujoElemental fl = new(el.GetDataset(), r, el);
-                for (byte metodo = 0; metodo < 24; ++metodo)
+                for (byte metodo = 0; metodo < (byte)GEnums.Metodos.MAXV; ++metodo)
                 {
                     CResultado res = new();
                     fl.CalcularImpactos(ref res, (GEnums.Metodos)metodo);

@@ -73,7 +73,7 @@ namespace InformeGraficos.Paso5
                             // Each method is computed into its own CResultado and then summed by
                             // method. resTmp ends up holding all 24 methods before being added
                             // once to slot 10.
-                            for (byte i = 0; i < 24; i++)
+                            for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                             {
                                 CResultado res = new CResultado();
                                 elemento.GetImpactos(ref res, (Metodos)i);
@@ -149,7 +149,7 @@ namespace InformeGraficos.Paso5
                 if (flu.Tipo == seccion)
                 {
                     CElementoCalculo calc = new CElementoCalculo(el.GetDataset(), flu, el);
-                    for (byte j = 0; j < 24; j++)
+                    for (byte j = 0; j < (byte)Metodos.MAXV; j++)
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
@@ -173,7 +173,7 @@ namespace InformeGraficos.Paso5
                 if (flu.Tipo == TipoSeccion.Combustible)
                 {
                     VCombustible.CCombustible calc = new VCombustible.CCombustible(el.GetDataset(), flu, el);
-                    for (byte j = 0; j < 24; j++)
+                    for (byte j = 0; j < (byte)Metodos.MAXV; j++)
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
@@ -192,7 +192,7 @@ namespace InformeGraficos.Paso5
                 if (flu.Tipo == TipoSeccion.Almacen)
                 {
                     VAlmacen.CAlmacen calc = new VAlmacen.CAlmacen(el.GetDataset(), flu, el);
-                    for (byte j = 0; j < 24; j++)
+                    for (byte j = 0; j < (byte)Metodos.MAXV; j++)
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
@@ -212,7 +212,7 @@ namespace InformeGraficos.Paso5
                 foreach (FlujoElemental flu in el.GetDatosBase().FlujoElementalFK)
                 {
                     BColFlujos.CFlujoElemental calc = new BColFlujos.CFlujoElemental(el.GetDataset(), flu, el);
-                    for (byte j = 0; j < 24; j++)
+                    for (byte j = 0; j < (byte)Metodos.MAXV; j++)
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
@@ -230,7 +230,7 @@ namespace InformeGraficos.Paso5
                 if (flu.Tipo == TipoSeccion.Vehiculo)
                 {
                     VVehiculo.CVehiculo calc = new VVehiculo.CVehiculo(el.GetDataset(), flu, el);
-                    for (byte j = 0; j < 24; j++)
+                    for (byte j = 0; j < (byte)Metodos.MAXV; j++)
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
@@ -249,7 +249,7 @@ namespace InformeGraficos.Paso5
                 if (flu.Tipo == TipoSeccion.Energia)
                 {
                     VConsumo_energía.CConsumoEnergia calc = new VConsumo_energía.CConsumoEnergia(el.GetDataset(), flu, el);
-                    for (byte j = 0; j < 24; j++)
+                    for (byte j = 0; j < (byte)Metodos.MAXV; j++)
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
@@ -270,7 +270,7 @@ namespace InformeGraficos.Paso5
             foreach (FlujoEcoinvent flu in el.GetDatosBase().FlujoEcoinventFK)
             {
                 CElEcoinvent calc = new CElEcoinvent(el.GetDataset(), flu, el);
-                for (byte j = 0; j < 24; j++)
+                for (byte j = 0; j < (byte)Metodos.MAXV; j++)
                 {
                     CResultado r = new();
                     calc.CalcularImpactos(ref r, (Metodos)j);
@@ -287,7 +287,7 @@ namespace InformeGraficos.Paso5
                 foreach (FlujoEcoinventAgregado agr in el.GetDatosBase().FlujoEcoinventAgregadoFK)
                 {
                     CElAgregado calc = new CElAgregado(el.GetDataset(), agr, wnd.ACV.GetElementos());
-                    for (byte j = 0; j < 24; j++)
+                    for (byte j = 0; j < (byte)Metodos.MAXV; j++)
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
