@@ -60,13 +60,13 @@ namespace InformeGraficos
 
             // Sentinel metodo values: -2 means none, -1 means custom factors from the environment
             // data, and 0 or more are catalogue method indices.
-            wnd.cbPonderacion.Items.Add(new CI((short) -2, UILocal.Cadena<VInforme>("(None)"), ""));
+            wnd.cbPonderacion.Items.Add(new CI(-2, UILocal.Cadena<VInforme>("(None)"), ""));
             wnd.cbPonderacion.SelectedIndex = 0;
-            wnd.cbPonderacion.Items.Add(new CI((short) -1, UILocal.Cadena<VInforme>("(Custom)"), ""));
+            wnd.cbPonderacion.Items.Add(new CI(-1, UILocal.Cadena<VInforme>("(Custom)"), ""));
 
-            wnd.cbNormalizacion.Items.Add(new CI((short) -2, UILocal.Cadena<VInforme>("(None)"), ""));
+            wnd.cbNormalizacion.Items.Add(new CI(-2, UILocal.Cadena<VInforme>("(None)"), ""));
             wnd.cbNormalizacion.SelectedIndex = 0;
-            wnd.cbNormalizacion.Items.Add(new CI((short) -1, UILocal.Cadena<VInforme>("(Custom)"), ""));
+            wnd.cbNormalizacion.Items.Add(new CI(-1, UILocal.Cadena<VInforme>("(Custom)"), ""));
 
             // Adds one entry for each method and region that has factors; the region string is
             // kept in the entry so the factor can be looked up again later.
