@@ -72,27 +72,27 @@ namespace InformeGraficos
             // kept in the entry so the factor can be looked up again later.
             for (byte metodo = 0; metodo < (byte)GEnums.Metodos.MAXV; metodo++)
             {
-                var l = new List<string>();
-                GCFactores.GetRegionesNormalizacion((GEnums.Metodos)metodo, ref l);
+                var regiones = new List<string>();
+                GCFactores.GetRegionesNormalizacion((GEnums.Metodos)metodo, ref regiones);
 
-                foreach (var item in l)
+                foreach (var item in regiones)
                 {
                     wnd.cbNormalizacion.Items.Add(new CI(metodo,
                                                             GCFactores.GetNombreMetodo((GEnums.Metodos)metodo) +
                                                             " {" + item + "}", item));
                 }
 
-                l.Clear();
-                GCFactores.GetRegionesPonderacion((GEnums.Metodos)metodo, ref l);
+                regiones.Clear();
+                GCFactores.GetRegionesPonderacion((GEnums.Metodos)metodo, ref regiones);
 
-                foreach (var item in l)
+                foreach (var item in regiones)
                 {
                     wnd.cbPonderacion.Items.Add(new CI(metodo,
                                                          GCFactores.GetNombreMetodo((GEnums.Metodos)metodo) +
                                                          " {" + item + "}", item));
                 }
 
-                l.Clear();
+                regiones.Clear();
             }
             
             wnd.cbNormalizacion.Items.SortDescriptions.Clear();
@@ -256,7 +256,7 @@ namespace InformeGraficos
             SetComboUnidad();
         }
 
-        private void GenerarCompatibles(DSListaImpactos.LISTARow rs)
+        private void GenerarCompatibles(DSListaImpactos.LISTARow filaMarcada)
         {
             wnd.btCalcular.Background = new SolidColorBrush(Colors.Tomato);
 
@@ -277,9 +277,9 @@ namespace InformeGraficos
                 // clicked row; either one differing removes it, so raw values of different units
                 // are never mixed.
                 if (GCFactores.GetIdUnidad((GEnums.Metodos)fila.metodo, (GEnums.TipoImpacto)fila.impacto) !=
-                    GCFactores.GetIdUnidad((GEnums.Metodos)rs.metodo, (GEnums.TipoImpacto)rs.impacto) ||
+                    GCFactores.GetIdUnidad((GEnums.Metodos)filaMarcada.metodo, (GEnums.TipoImpacto)filaMarcada.impacto) ||
                     GCFactores.GetNombreUnidadIndicador((GEnums.Metodos)fila.metodo, (GEnums.TipoImpacto)fila.impacto) !=
-                    GCFactores.GetNombreUnidadIndicador((GEnums.Metodos)rs.metodo, (GEnums.TipoImpacto)rs.impacto))
+                    GCFactores.GetNombreUnidadIndicador((GEnums.Metodos)filaMarcada.metodo, (GEnums.TipoImpacto)filaMarcada.impacto))
                 {
                     listaM.Rows.RemoveAt(i);
                 }
@@ -311,8 +311,8 @@ namespace InformeGraficos
 
                     wnd.cbUnidad.IsEnabled = true;
 
-                    short idt =GCFactores.GetIdUnidad((GEnums.Metodos)fila.metodo, (GEnums.TipoImpacto)fila.impacto);
-                    wnd.cbUnidad.Fija1 = GCUnidades.GetTipoUnidad(idt);
+                    short idUnidad =GCFactores.GetIdUnidad((GEnums.Metodos)fila.metodo, (GEnums.TipoImpacto)fila.impacto);
+                    wnd.cbUnidad.Fija1 = GCUnidades.GetTipoUnidad(idUnidad);
 
                     if (wnd.cbUnidad.Fija1 == TipoUnidad.NINGUNA)
                     {
@@ -448,16 +448,16 @@ namespace InformeGraficos
                 // Assumes one group container for each method, in the same order; expands the
                 // group that holds the ticked row so its container exists before it is scrolled
                 // to.
-                for (byte z = 0; z < (byte)GEnums.Metodos.MAXV; z++)
+                for (byte metodo = 0; metodo < (byte)GEnums.Metodos.MAXV; metodo++)
                 {
-                    var item4 = (Expander)VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(depObj, z), 0), 0);
+                    var expander = (Expander)VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(VisualTreeHelper.GetChild(depObj, metodo), 0), 0);
 
-                    if ((string)item4.Header != ((DSListaImpactos.LISTARow)item.Row).nmetodo)
+                    if ((string)expander.Header != ((DSListaImpactos.LISTARow)item.Row).nmetodo)
                     {
                         continue;
                     }
 
-                    item4.IsExpanded = true;
+                    expander.IsExpanded = true;
                     wnd.dgImpactosUno.UpdateLayout();
 
                     break;
@@ -470,9 +470,9 @@ namespace InformeGraficos
                                   .TransformToAncestor(scrollViewer);
                 // Scrolls so that the selected row sits near the top, 10 pixels below the top
                 // edge.
-                var footerPosition = transform.Transform(new Point(0, -10));
+                var posicion = transform.Transform(new Point(0, -10));
 
-                scrollViewer.ScrollToVerticalOffset(footerPosition.Y);
+                scrollViewer.ScrollToVerticalOffset(posicion.Y);
 
                 // Only the first ticked row is brought into view.
                 return;
@@ -558,7 +558,7 @@ namespace InformeGraficos
 
             if (((CI)wnd.cbNormalizacion.SelectedItem).metodo != -1)
             {
-                double? normi = GCFactores.GetNormalizacion(
+                double? normalizacion = GCFactores.GetNormalizacion(
                     (GEnums.Metodos)((CI)wnd.cbNormalizacion.SelectedItem).metodo,
                     impacto,
                     ((CI)wnd.cbNormalizacion.SelectedItem).region);
@@ -566,7 +566,7 @@ namespace InformeGraficos
                 // The catalogue entry is used without a null check; GenerarCompleta only lists
                 // categories for which GetNormalization found a factor, so a listed category has
                 // one. Dividing by it, for example 50 by a factor of 200, gives 0.25 and no unit.
-                retorno *= 1 / normi.Value;
+                retorno *= 1 / normalizacion.Value;
                 unidad = "";
             }
             else
@@ -596,13 +596,13 @@ namespace InformeGraficos
             {
                 if (((CI)wnd.cbPonderacion.SelectedItem).metodo != -1)
                 {
-                    double? p = GCFactores.GetPonderacion(
+                    double? ponderacion = GCFactores.GetPonderacion(
                         (GEnums.Metodos)((CI)wnd.cbPonderacion.SelectedItem).metodo,
                         impacto,
                         ((CI)wnd.cbPonderacion.SelectedItem).region);
                     // Weighting multiplies the already normalized value: 0.25 with a weight of 4
                     // gives 1.0. The unit set by normalization is kept.
-                    retorno *= p.Value;
+                    retorno *= ponderacion.Value;
                 }
                 else
                 {
