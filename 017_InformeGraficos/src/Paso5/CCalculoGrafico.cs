@@ -201,12 +201,12 @@ namespace InformeGraficos.Paso5
                         // Converts the percentage into a quantity threshold for this metodologia.
                         // For example, a total of 200 with a cut-off of 5 gives a threshold of 10,
                         // so rows of 10 and 3 are deleted and a row of 12 stays.
-                        double total = totales[i] * (wnd.txtCorte.GetValor() / 100);
+                        double umbral = totales[i] * (wnd.txtCorte.GetValor() / 100);
 
                         // Walks the rows from the end so that deleting a row does not shift the
                         // rows still to be visited.
                         for (int y = dts.Rows.Count; y > 0; y--)
-                            if (dts[y - 1].metodologia == metodologias[i] && dts[y - 1].cantidad <= total)
+                            if (dts[y - 1].metodologia == metodologias[i] && dts[y - 1].cantidad <= umbral)
                                 dts[y - 1].Delete();
                     }
                 }
@@ -256,10 +256,10 @@ namespace InformeGraficos.Paso5
             var ds = wnd.ACV.GetDataset();
             // Asks how many UF one UA of the unit in cbPara is worth. Every value is then divided
             // by that number. For example, a factor of 1000 turns a factor of 1 into 0.001.
-            ISeccionElemento p2 = new FlujoElemental();
-            p2.CantidadUA = 1;
-            p2.IduCantidadUA = wnd.cbPara.ID;
-            double factorUA = unidades.FactorUAaUF(ds, p2);
+            ISeccionElemento flujoUA = new FlujoElemental();
+            flujoUA.CantidadUA = 1;
+            flujoUA.IduCantidadUA = wnd.cbPara.ID;
+            double factorUA = unidades.FactorUAaUF(ds, flujoUA);
             factorUnidad /= factorUA;
 
             // Series and points are created here first. The chart-type step below then styles or
@@ -410,7 +410,7 @@ namespace InformeGraficos.Paso5
                 wnd.grafico.ChartAreas[0].AxisX.MaximumAutoSize = 30;
             }
 
-            int mejorValor = 0;
+            int maxPuntos = 0;
             foreach (Series s in wnd.grafico.Series)
             {
                 // Clears the explicit labels so the percentage format set on each point is shown.
@@ -431,15 +431,15 @@ namespace InformeGraficos.Paso5
                 s.SmartLabelStyle.MovingDirection = ALIGN_ALL;
                 s.Font = new Font("Segoe UI", 8.25f, GraphicsUnit.Point);
                 s.CustomProperties = "DrawingStyle = Cylinder";
-                if (s.Points.Count > mejorValor)
-                    mejorValor = s.Points.Count;
+                if (s.Points.Count > maxPuntos)
+                    maxPuntos = s.Points.Count;
             }
 
             // Stacked charts need every series to have the same number of points. Series shorter
             // than the longest are removed, walking from the end so the removals do not shift the
             // indices still to be checked.
             for (int i = wnd.grafico.Series.Count - 1; i >= 0; i--)
-                if (wnd.grafico.Series[i].Points.Count < mejorValor)
+                if (wnd.grafico.Series[i].Points.Count < maxPuntos)
                     wnd.grafico.Series.RemoveAt(i);
         }
 
