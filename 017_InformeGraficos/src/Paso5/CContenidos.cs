@@ -139,7 +139,7 @@ internal class CContenidos : CFlujoAgregado
                     // loop must run before the result is scaled.
                     for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
-                        ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
+                        bdflujo.CalcularImpactos(ref Res, (Metodos)i);
                     }
 
                     AgregadosYLista(el, ref Res, (flujo as ISeccionElemento).Nombre, Cadena<VInforme>("sf52"));
@@ -160,7 +160,7 @@ internal class CContenidos : CFlujoAgregado
                     CResultado Res = new CResultado();
                     for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
-                        ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
+                        bdflujo.CalcularImpactos(ref Res, (Metodos)i);
                     }
 
                     AgregadosYLista(el, ref Res, (flujo as ISeccionElemento).Nombre, Cadena<VInforme>("sf64"));
@@ -181,7 +181,7 @@ internal class CContenidos : CFlujoAgregado
                     CResultado Res = new CResultado();
                     for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
-                        ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
+                        bdflujo.CalcularImpactos(ref Res, (Metodos)i);
                     }
 
                     AgregadosYLista(el, ref Res, (flujo as ISeccionElemento).Nombre, Cadena<VInforme>("sf82"));
@@ -202,7 +202,7 @@ internal class CContenidos : CFlujoAgregado
                 CResultado Res = new CResultado();
                 for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                 {
-                    ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
+                    bdflujo.CalcularImpactos(ref Res, (Metodos)i);
                 }
 
                 AgregadosYLista(el, ref Res, (flujo as ISeccionElemento).Nombre, Cadena<VInforme>("sf81"));
@@ -222,7 +222,7 @@ internal class CContenidos : CFlujoAgregado
                     CResultado Res = new CResultado();
                     for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
-                        ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
+                        bdflujo.CalcularImpactos(ref Res, (Metodos)i);
                     }
 
                     AgregadosYLista(el, ref Res, (flujo as ISeccionElemento).Nombre, Cadena<VInforme>("sf74"));
@@ -243,7 +243,7 @@ internal class CContenidos : CFlujoAgregado
                     CResultado Res = new CResultado();
                     for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                     {
-                        ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
+                        bdflujo.CalcularImpactos(ref Res, (Metodos)i);
                     }
 
                     AgregadosYLista(el, ref Res, (flujo as ISeccionElemento).Nombre, Cadena<VInforme>("sf65"));
@@ -265,7 +265,7 @@ internal class CContenidos : CFlujoAgregado
                 CResultado Res = new CResultado();
                 for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                 {
-                    ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
+                    bdflujo.CalcularImpactos(ref Res, (Metodos)i);
                 }
 
                 AgregadosYLista(el, ref Res, (flujo as ISeccionElemento).Nombre, Cadena<VInforme>("sf68"));
@@ -282,7 +282,7 @@ internal class CContenidos : CFlujoAgregado
                 CResultado Res = new CResultado();
                 for (byte i = 0; i < (byte)Metodos.MAXV; i++)
                 {
-                    ((CCalculable)bdflujo).CalcularImpactos(ref Res, (Metodos)i);
+                    bdflujo.CalcularImpactos(ref Res, (Metodos)i);
                 }
 
                 // Find returns null when no element matches the aggregated id, and reading Nombre

@@ -238,7 +238,7 @@ namespace InformeGraficos.Paso5
             for (byte metAdd = 0; metAdd < (byte)Metodos.MAXV; metAdd++)
             {
                 BaseElementos.Totales.CResultado resFactorCargado = new BaseElementos.Totales.CResultado();
-                ((BaseElementos.CCalculable)calculable).CalcularImpactos(ref resFactorCargado, (GEnums.Metodos)metAdd);
+                calculable.CalcularImpactos(ref resFactorCargado, (GEnums.Metodos)metAdd);
 
                 List<Globales.CDSFactor> lstFactores = new List<Globales.CDSFactor>();
 
