@@ -134,8 +134,8 @@ namespace InformeGraficos.Paso5
             // chain of parent elements instead.
             if (!el.EstaAgregado())
             {
-                var a = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                res.MultiplicarPor(a);
+                var asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
             }
             else
             {
@@ -153,8 +153,8 @@ namespace InformeGraficos.Paso5
 
             if (!el.EstaAgregado())
             {
-                var a = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                res.MultiplicarPor(a);
+                var asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
             }
             else
             {
@@ -175,8 +175,8 @@ namespace InformeGraficos.Paso5
 
             if (!el.EstaAgregado())
             {
-                var a = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                res.MultiplicarPor(a);
+                var asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
             }
             else
             {
@@ -194,8 +194,8 @@ namespace InformeGraficos.Paso5
 
             if (!el.EstaAgregado())
             {
-                var a = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                res.MultiplicarPor(a);
+                var asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
             }
             else
             {
@@ -213,8 +213,8 @@ namespace InformeGraficos.Paso5
 
             if (!el.EstaAgregado())
             {
-                var a = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                res.MultiplicarPor(a);
+                var asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
             }
             else
             {
@@ -283,8 +283,8 @@ namespace InformeGraficos.Paso5
 
             if (!el.EstaAgregado())
             {
-                var a = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                res.MultiplicarPor(a);
+                var asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                res.MultiplicarPor(asignacion);
             }
             else
             {
