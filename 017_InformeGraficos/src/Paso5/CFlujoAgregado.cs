@@ -16,21 +16,21 @@ namespace InformeGraficos.Paso5
         /// </summary>
         protected static void CalcularFlujoAgregado(ref BaseElementos.Totales.CResultado totales, BaseElementos.Elementos.CElemento el)
         {
-            bool mod;
+            bool cambios;
             ushort idActual = el.GetDatosBase().Id;
 
             do
             {
-                mod = false;
-                foreach (var lasts in el.GetDataset().Elementos)
+                cambios = false;
+                foreach (var elemento in el.GetDataset().Elementos)
                 {
-                    if (lasts.FlujoEcoinventAgregadoFK != null)
+                    if (elemento.FlujoEcoinventAgregadoFK != null)
                     {
-                        foreach (var elemento in lasts.FlujoEcoinventAgregadoFK)
+                        foreach (var flujo in elemento.FlujoEcoinventAgregadoFK)
                         {
-                            if (idActual == elemento.IdElementoAgregado)
+                            if (idActual == flujo.IdElementoAgregado)
                             {
-                                ISeccionElemento seccion = elemento;
+                                ISeccionElemento seccion = flujo;
                                 double multiplicador;
 
                                 multiplicador = 1.0 / Globales.Unidades.GCUnidades.ConvertirSI(seccion.IduCantidad, 1);
@@ -58,7 +58,7 @@ namespace InformeGraficos.Paso5
                                 totales.MultiplicarPor(multiplicador);
                                 idActual = seccion.IdElemento;
 
-                                mod = true;
+                                cambios = true;
 
                                 // Only the first matching link per pass is applied. The pass then
                                 // restarts its scan from the new id.
@@ -67,19 +67,19 @@ namespace InformeGraficos.Paso5
                         }
                     }
                 }
-            } while (mod);
+            } while (cambios);
 
             // The top element of the chain adds its own allocation and repetitions once. Example:
             // 80 percent and 3 repetitions give 2.4. If several elements share that id, each one
             // multiplies in.
-            foreach (var last in el.GetDataset().Elementos)
+            foreach (var elemento in el.GetDataset().Elementos)
             {
-                if (last.Id == idActual)
+                if (elemento.Id == idActual)
                 {
                     double multiplicador;
-                    multiplicador = el.GetDataset().GetValor(last.Asignacion, last.IdtAsignacion) / 100.0;
+                    multiplicador = el.GetDataset().GetValor(elemento.Asignacion, elemento.IdtAsignacion) / 100.0;
 
-                    multiplicador *= el.GetDataset().GetValor(last.Repeticiones, last.IdtRepeticiones);
+                    multiplicador *= el.GetDataset().GetValor(elemento.Repeticiones, elemento.IdtRepeticiones);
 
                     totales.MultiplicarPor(multiplicador);
                 }
