@@ -18,40 +18,40 @@ namespace InformeTablas.Paso5
         protected static void CalcularFlujoAgregado(ref CResultado totales, CElemento el)
         {
             bool cambios;
-            ushort ida = el.GetDatosBase().Id;
+            ushort idActual = el.GetDatosBase().Id;
             do
             {
                 // The loop ends only when a pass finds no link; a cycle in the aggregation
                 // references would never end it.
                 cambios = false;
-                foreach (Elemento ela in el.GetDataset().Elementos)
+                foreach (Elemento elemento in el.GetDataset().Elementos)
                 {
-                    if (ela.FlujoEcoinventAgregadoFK != null)
+                    if (elemento.FlujoEcoinventAgregadoFK != null)
                     {
-                        foreach (FlujoEcoinventAgregado fa in ela.FlujoEcoinventAgregadoFK)
+                        foreach (FlujoEcoinventAgregado flujo in elemento.FlujoEcoinventAgregadoFK)
                         {
-                            if (ida == fa.IdElementoAgregado)
+                            if (idActual == flujo.IdElementoAgregado)
                             {
-                                ISeccionElemento sec = fa;
+                                ISeccionElemento seccion = flujo;
                                 //Anulamos las cantidades representadas en el flujo y se las calculamos una a una ya que están duplicadas entre la cantidad del elemento y el agregado
-                                double div = 1 / GCUnidades.ConvertirSI(sec.IduCantidad, 1);
+                                double div = 1 / GCUnidades.ConvertirSI(seccion.IduCantidad, 1);
                                 totales.MultiplicarPor(div);
-                                if (sec.IduCantidad2.HasValue)
+                                if (seccion.IduCantidad2.HasValue)
                                 {
-                                    div = 1 / GCUnidades.ConvertirSI(sec.IduCantidad2.Value, 1);
+                                    div = 1 / GCUnidades.ConvertirSI(seccion.IduCantidad2.Value, 1);
                                     totales.MultiplicarPor(div);
                                 }
-                                double cant = GCUnidades.ConvertirSI(sec.IduCantidad, el.GetDataset().GetValor(sec.Cantidad, sec.IdtCantidad));
-                                if (sec.IduCantidad2.HasValue)
+                                double cant = GCUnidades.ConvertirSI(seccion.IduCantidad, el.GetDataset().GetValor(seccion.Cantidad, seccion.IdtCantidad));
+                                if (seccion.IduCantidad2.HasValue)
                                 {
-                                    cant *= GCUnidades.ConvertirSI(sec.IduCantidad2.Value, el.GetDataset().GetValor((double)sec.Cantidad2, sec.IdtCantidad2));
+                                    cant *= GCUnidades.ConvertirSI(seccion.IduCantidad2.Value, el.GetDataset().GetValor((double)seccion.Cantidad2, seccion.IdtCantidad2));
                                 }
-                                cant *= el.GetDataset().GetValor(sec.Asignacion, sec.IdtAsignacion) / 100;
-                                cant *= GCUnidades.FactorUAaUF(el.GetDataset(), sec);
+                                cant *= el.GetDataset().GetValor(seccion.Asignacion, seccion.IdtAsignacion) / 100;
+                                cant *= GCUnidades.FactorUAaUF(el.GetDataset(), seccion);
                                 totales.MultiplicarPor(cant);
                                 // Moves up to the parent; the break restarts the scan so each pass
                                 // follows one link.
-                                ida = sec.IdElemento;
+                                idActual = seccion.IdElemento;
                                 cambios = true;
                                 break;
                             }
@@ -62,12 +62,12 @@ namespace InformeTablas.Paso5
 
             // Only the element at the top of the chain adds its own allocation and repetitions;
             // the ones below were already handled per link.
-            foreach (Elemento e in el.GetDataset().Elementos)
+            foreach (Elemento elemento in el.GetDataset().Elementos)
             {
-                if (e.Id == ida)
+                if (elemento.Id == idActual)
                 {
-                    double asig = el.GetDataset().GetValor(e.Asignacion, e.IdtAsignacion) / 100;
-                    asig *= el.GetDataset().GetValor(e.Repeticiones, e.IdtRepeticiones);
+                    double asig = el.GetDataset().GetValor(elemento.Asignacion, elemento.IdtAsignacion) / 100;
+                    asig *= el.GetDataset().GetValor(elemento.Repeticiones, elemento.IdtRepeticiones);
                     totales.MultiplicarPor(asig);
                 }
             }
