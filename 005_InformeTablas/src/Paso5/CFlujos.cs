@@ -434,7 +434,7 @@ namespace InformeTablas.Paso5
                                 // column 97. Dataset, SytaLia and Ecoinvent sources do the
                                 // opposite. These two columns keep the contributions of the two
                                 // kinds of source apart.
-                                res_fuente.Get()[i, 96] = res_fuente.Get()[i, 1];
+                                res_fuente.Get()[i, 96] = res_fuente.Get()[i, (int)TipoImpacto.clima];
                                 res_fuente.Get()[i, 97] = 0;
                             }
                         }
@@ -496,7 +496,7 @@ namespace InformeTablas.Paso5
                                 // Unlike compounds, this source puts column 1 into column 97 and
                                 // zeroes column 96.
                                 res_fuente.Get()[i, 96] = 0;
-                                res_fuente.Get()[i, 97] = res_fuente.Get()[i, 1];
+                                res_fuente.Get()[i, 97] = res_fuente.Get()[i, (int)TipoImpacto.clima];
                             }
                         }
                         break;
@@ -536,7 +536,7 @@ namespace InformeTablas.Paso5
                                 for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                                 {
                                     res_fuente.Get()[i, 96] = 0;
-                                    res_fuente.Get()[i, 97] = res_fuente.Get()[i, 1];
+                                    res_fuente.Get()[i, 97] = res_fuente.Get()[i, (int)TipoImpacto.clima];
                                 }
                             }
                         }
@@ -558,7 +558,7 @@ namespace InformeTablas.Paso5
                     for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         CargarFactor(ref res_fuente, row.Id, erUPR.IdU_Cantidad, (double)erUPR.Cantidad, (Metodos)i);
-                        res_fuente.Get()[i, 96] = res_fuente.Get()[i, 1];
+                        res_fuente.Get()[i, 96] = res_fuente.Get()[i, (int)TipoImpacto.clima];
                         res_fuente.Get()[i, 97] = 0;
                     }
                 }
@@ -574,7 +574,7 @@ namespace InformeTablas.Paso5
                     for (byte i = 0; i < PasoCalculo.NumMetodos; i++)
                     {
                         res_fuente.Get()[i, 96] = 0;
-                        res_fuente.Get()[i, 97] = res_fuente.Get()[i, 1];
+                        res_fuente.Get()[i, 97] = res_fuente.Get()[i, (int)TipoImpacto.clima];
                     }
                 }
             }
@@ -775,11 +775,11 @@ namespace InformeTablas.Paso5
                         // Before FactorAlmacen runs, column 1 is copied into column 95 for methods
                         // 13, 14, 15, 16 and 18 only. FactorAlmacen can then work from column 95,
                         // so the order of these lines matters.
-                        r_p.Get()[13, 95] = r_p.Get()[13, 1];
-                        r_p.Get()[14, 95] = r_p.Get()[14, 1];
-                        r_p.Get()[15, 95] = r_p.Get()[15, 1];
-                        r_p.Get()[16, 95] = r_p.Get()[16, 1];
-                        r_p.Get()[18, 95] = r_p.Get()[18, 1];
+                        r_p.Get()[13, 95] = r_p.Get()[13, (int)TipoImpacto.clima];
+                        r_p.Get()[14, 95] = r_p.Get()[14, (int)TipoImpacto.clima];
+                        r_p.Get()[15, 95] = r_p.Get()[15, (int)TipoImpacto.clima];
+                        r_p.Get()[16, 95] = r_p.Get()[16, (int)TipoImpacto.clima];
+                        r_p.Get()[18, 95] = r_p.Get()[18, (int)TipoImpacto.clima];
                         FactorAlmacen(el, ref r_p, r);
                         r_p.MultiplicarPor(factor);
                         flujos.TryGetValue((GetIdPorTipoFlujo(rowUPR), rowUPR.Tipo), out C_iCFlujo v);

@@ -498,11 +498,11 @@ namespace InformeTablas.Paso5
                     // values just loaded.
                     if (m == (byte)Metodos.IPCC2001 || m == (byte)Metodos.IPCC2007 || m == (byte)Metodos.IPCC2013 || m == (byte)Metodos.IPCC2013_cf || m == (byte)Metodos.IPCC2021)
                     {
-                        res.Get()[13, 95] = res.Get()[13, 1];
-                        res.Get()[14, 95] = res.Get()[14, 1];
-                        res.Get()[15, 95] = res.Get()[15, 1];
-                        res.Get()[16, 95] = res.Get()[16, 1];
-                        res.Get()[18, 95] = res.Get()[18, 1];
+                        res.Get()[13, 95] = res.Get()[13, (int)TipoImpacto.clima];
+                        res.Get()[14, 95] = res.Get()[14, (int)TipoImpacto.clima];
+                        res.Get()[15, 95] = res.Get()[15, (int)TipoImpacto.clima];
+                        res.Get()[16, 95] = res.Get()[16, (int)TipoImpacto.clima];
+                        res.Get()[18, 95] = res.Get()[18, (int)TipoImpacto.clima];
 
                     }
                 }
@@ -661,11 +661,11 @@ namespace InformeTablas.Paso5
                         // the copy has already happened inside FactorFlujoElemental.
                         if (rf.Cantidad >= 0)
                         {
-                            res.Get()[13, 95] = res.Get()[13, 1];
-                            res.Get()[14, 95] = res.Get()[14, 1];
-                            res.Get()[15, 95] = res.Get()[15, 1];
-                            res.Get()[16, 95] = res.Get()[16, 1];
-                            res.Get()[18, 95] = res.Get()[18, 1];
+                            res.Get()[13, 95] = res.Get()[13, (int)TipoImpacto.clima];
+                            res.Get()[14, 95] = res.Get()[14, (int)TipoImpacto.clima];
+                            res.Get()[15, 95] = res.Get()[15, (int)TipoImpacto.clima];
+                            res.Get()[16, 95] = res.Get()[16, (int)TipoImpacto.clima];
+                            res.Get()[18, 95] = res.Get()[18, (int)TipoImpacto.clima];
                         }
 
                         FactorAlmacen(el, ref res, r);
