@@ -220,11 +220,11 @@ namespace InformeGraficos.Paso5
                         case (byte)GEnums.Metodos.IPCC2013:
                         case (byte)GEnums.Metodos.IPCC2013_cf:
                         case (byte)GEnums.Metodos.IPCC2021:
-                            res.Get()[13, 95] = res.Get()[13, 1];
-                            res.Get()[14, 95] = res.Get()[14, 1];
-                            res.Get()[15, 95] = res.Get()[15, 1];
-                            res.Get()[16, 95] = res.Get()[16, 1];
-                            res.Get()[18, 95] = res.Get()[18, 1];
+                            res.Get()[13, 95] = res.Get()[13, (int)GEnums.TipoImpacto.clima];
+                            res.Get()[14, 95] = res.Get()[14, (int)GEnums.TipoImpacto.clima];
+                            res.Get()[15, 95] = res.Get()[15, (int)GEnums.TipoImpacto.clima];
+                            res.Get()[16, 95] = res.Get()[16, (int)GEnums.TipoImpacto.clima];
+                            res.Get()[18, 95] = res.Get()[18, (int)GEnums.TipoImpacto.clima];
                             break;
                     }
                 }
@@ -334,11 +334,11 @@ namespace InformeGraficos.Paso5
                         // non-negative quantities, before FactorAlmacen scales the result.
                         if (comp.Cantidad >= 0)
                         {
-                            res.Get()[13, 95] = res.Get()[13, 1];
-                            res.Get()[14, 95] = res.Get()[14, 1];
-                            res.Get()[15, 95] = res.Get()[15, 1];
-                            res.Get()[16, 95] = res.Get()[16, 1];
-                            res.Get()[18, 95] = res.Get()[18, 1];
+                            res.Get()[13, 95] = res.Get()[13, (int)GEnums.TipoImpacto.clima];
+                            res.Get()[14, 95] = res.Get()[14, (int)GEnums.TipoImpacto.clima];
+                            res.Get()[15, 95] = res.Get()[15, (int)GEnums.TipoImpacto.clima];
+                            res.Get()[16, 95] = res.Get()[16, (int)GEnums.TipoImpacto.clima];
+                            res.Get()[18, 95] = res.Get()[18, (int)GEnums.TipoImpacto.clima];
                         }
                         CFactores.FactorAlmacen(el, ref res, r);
                         res.MultiplicarPor(factor);
