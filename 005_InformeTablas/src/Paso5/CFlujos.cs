@@ -84,7 +84,7 @@ namespace InformeTablas.Paso5
             // enabled impacts.
             foreach (KeyValuePair<(ulong, TipoFlujo), C_iCFlujo> fl in flujos)
                 foreach (DSListaImpactos.LISTARow r in wnd.Paso4.GetListaImpactos().Rows)
-                    if ((bool)r.sino)
+                    if (r.sino)
                     {
                         // The unit name is passed by ref, so GetValorFinal can replace it to match
                         // the value it returns.
@@ -137,7 +137,7 @@ namespace InformeTablas.Paso5
 
                     foreach (KeyValuePair<(ulong,TipoFlujo), C_iCFlujo> fl in flujos)
                         foreach (DSListaImpactos.LISTARow r in wnd.Paso4.GetListaImpactos().Rows)
-                            if ((bool)r.sino)
+                            if (r.sino)
                             {
                                 string unidad = GCFactores.GetNombreUnidad((Metodos)r.metodo, (TipoImpacto)r.impacto) +
                                     GCFactores.GetNombreUnidadIndicador((Metodos)r.metodo, (TipoImpacto)r.impacto);
