@@ -39,7 +39,7 @@ namespace InformeGraficos
 			// Twenty items is the default limit for step 5.
 			txtMax.Cargar(20);
 			cbPara.Iniciar(acv.GetDataset());
-			cbPara.Cargar((short)0);
+			cbPara.Cargar(0);
 
 			// Administrators cannot save or copy the chart.
 			if (GCSesion.Usuarios_GetTipoConectado() == TipoUsuario.Admin)
