@@ -178,7 +178,7 @@ internal class CContenidos : CFlujoAgregado
                 // The unit label is the method unit followed by the indicator unit. It is passed
                 // by ref, so GetValorFinal may rewrite it before Unidad is read, since initializer
                 // members are evaluated in order.
-                var nombreun = Globales.FlujosElementales.GCFactores.GetNombreUnidad((GEnums.Metodos) r.metodo, (GEnums.TipoImpacto) r.impacto) + Globales.FlujosElementales.GCFactores.GetNombreUnidadIndicador((GEnums.Metodos) r.metodo, (GEnums.TipoImpacto) r.impacto);
+                var unidad = Globales.FlujosElementales.GCFactores.GetNombreUnidad((GEnums.Metodos) r.metodo, (GEnums.TipoImpacto) r.impacto) + Globales.FlujosElementales.GCFactores.GetNombreUnidadIndicador((GEnums.Metodos) r.metodo, (GEnums.TipoImpacto) r.impacto);
 
                 // NCantidad keeps the raw value formatted to 5 decimals. CantidadBase and Cantidad
                 // hold the value after step 4's final conversion.
@@ -189,10 +189,10 @@ internal class CContenidos : CFlujoAgregado
                     Nombre = nombre,
                     Tipo = tipo,
                     Metodologia = r.nmetodo + ", " + r.nimpacto,
-                    CantidadBase = wnd.Paso4.GetValorFinal((GEnums.Metodos)r.metodo, (GEnums.TipoImpacto)r.impacto, res.Get()[r.metodo, r.impacto], ref nombreun),
+                    CantidadBase = wnd.Paso4.GetValorFinal((GEnums.Metodos)r.metodo, (GEnums.TipoImpacto)r.impacto, res.Get()[r.metodo, r.impacto], ref unidad),
                     IduCantidadBase = Globales.FlujosElementales.GCFactores.GetIdUnidad((GEnums.Metodos)r.metodo, (GEnums.TipoImpacto)r.impacto),
-                    Cantidad = wnd.Paso4.GetValorFinal((GEnums.Metodos)r.metodo, (GEnums.TipoImpacto)r.impacto, res.Get()[r.metodo, r.impacto], ref nombreun),
-                    Unidad = nombreun,
+                    Cantidad = wnd.Paso4.GetValorFinal((GEnums.Metodos)r.metodo, (GEnums.TipoImpacto)r.impacto, res.Get()[r.metodo, r.impacto], ref unidad),
+                    Unidad = unidad,
                     NCantidad = GFormatos.FDouble.Parse(res.Get()[r.metodo, r.impacto], 5),
                     DQR = DQR == 0 ? null : DQR,
                     Dataset = nombre_ds,
@@ -312,9 +312,9 @@ internal class CContenidos : CFlujoAgregado
 
                 // Elementary flows have no dataset, so the source column shows the factor table
                 // entry as "name @ Categoria2".
-                var fer = Globales.FlujosElementales.GCFactores.Tabla[f.IdFlujoElemental];
+                var compuesto = Globales.FlujosElementales.GCFactores.Tabla[f.IdFlujoElemental];
 
-                AgregadosYLista(el, ref r, f.Nombre, Traductor.UILocal.Cadena<VInforme>("sf81"), el2.CalcularDQR(), fer.Nombre + " @ "+ fer.Categoria2, f.Interno);
+                AgregadosYLista(el, ref r, f.Nombre, Traductor.UILocal.Cadena<VInforme>("sf81"), el2.CalcularDQR(), compuesto.Nombre + " @ "+ compuesto.Categoria2, f.Interno);
             }
         }
     }
@@ -418,14 +418,14 @@ internal class CContenidos : CFlujoAgregado
             r.Sumar(res, (GEnums.Metodos)i);
         }
 
-        var terceros = el.GetDatosBase().SubentornoFK;
+        var subentorno = el.GetDatosBase().SubentornoFK;
 
         foreach (DSListaImpactos.LISTARow rw in wnd.Paso4.GetListaImpactos().Rows)
         {
             // Unlike the flow rows, DQR is passed through even when it is 0.
             if (rw.sino)
             {
-                var nombreun = Globales.FlujosElementales.GCFactores.GetNombreUnidad((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto) + Globales.FlujosElementales.GCFactores.GetNombreUnidadIndicador((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto);
+                var unidad = Globales.FlujosElementales.GCFactores.GetNombreUnidad((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto) + Globales.FlujosElementales.GCFactores.GetNombreUnidadIndicador((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto);
 
                 dts.Add(new Modelo()
                 {
@@ -434,11 +434,11 @@ internal class CContenidos : CFlujoAgregado
                     Nombre = el.GetDatosBase().Nombre,
                     Tipo = el.GetDatosBase().Tipo.ToString(),
                     Metodologia = rw.nmetodo + ", " + rw.nimpacto,
-                    CantidadBase = wnd.Paso4.GetValorFinal((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto, r.Get()[rw.metodo, rw.impacto], ref nombreun),
+                    CantidadBase = wnd.Paso4.GetValorFinal((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto, r.Get()[rw.metodo, rw.impacto], ref unidad),
                     IduCantidadBase = Globales.FlujosElementales.GCFactores.GetIdUnidad((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto),
-                    Unidad = nombreun,
+                    Unidad = unidad,
                     DQR = el.GetDQR(),
-                    Terceros = terceros.Interno.ToString()
+                    Terceros = subentorno.Interno.ToString()
                 });
             }
         }
@@ -483,7 +483,7 @@ internal class CElementos : CCalculoTabla
                 {
                     if (rw.sino)
                     {
-                        var nombreun = Globales.FlujosElementales.GCFactores.GetNombreUnidad((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto) + Globales.FlujosElementales.GCFactores.GetNombreUnidadIndicador((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto);
+                        var unidad = Globales.FlujosElementales.GCFactores.GetNombreUnidad((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto) + Globales.FlujosElementales.GCFactores.GetNombreUnidadIndicador((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto);
 
                         dts.Add(new Modelo()
                         {
@@ -493,9 +493,9 @@ internal class CElementos : CCalculoTabla
                             Tipo = el.GetDatosBase().Tipo.ToString(),
                             Etapa = el.GetDatosBase().IdEtapa == null ? "" : el.GetDataset().Entorno.EtapaFK.First(x => x.Id == el.GetDatosBase().IdEtapa).Nombre,
                             Metodologia = rw.nmetodo + ", " + rw.nimpacto,
-                            CantidadBase = wnd.Paso4.GetValorFinal((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto, r.Get()[rw.metodo, rw.impacto], ref nombreun),
+                            CantidadBase = wnd.Paso4.GetValorFinal((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto, r.Get()[rw.metodo, rw.impacto], ref unidad),
                             IduCantidadBase = Globales.FlujosElementales.GCFactores.GetIdUnidad((GEnums.Metodos) rw.metodo, (GEnums.TipoImpacto) rw.impacto),
-                            Unidad = nombreun,
+                            Unidad = unidad,
                             DQR = dqr == 0 ? null : dqr
                         });
                     }
