@@ -160,8 +160,8 @@ internal class CContenidos : CFlujoAgregado
         {
             // Allocation is a percentage and repetitions a multiplier. For example, allocation 50
             // with 4 repetitions gives 50/100 * 4 = 2, so every impact doubles.
-            var fac = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion)/100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-            res.MultiplicarPor(fac);
+            var asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion)/100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+            res.MultiplicarPor(asignacion);
         }
         else
         {

@@ -820,9 +820,9 @@ namespace InformeTablas.Paso5
                     {
                         // Allocation is a percentage, so 25 becomes 0.25. It is then multiplied by
                         // the repetitions. For example, 25% × 4 repetitions = 1.0.
-                        double multiasig = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
-                        multiasig *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                        r_p.MultiplicarPor(multiasig, (Metodos)i);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                        asignacion *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        r_p.MultiplicarPor(asignacion, (Metodos)i);
                     }
                     else
                     {// SI ES AGREGADO (Región, País, etc.)

@@ -281,8 +281,8 @@ namespace InformeTablas.Paso5
                         // Scale factor is allocation percent times repetitions; e.g. 50 %
                         // allocation and 4 repetitions give 0.5 * 4 = 2, doubling the flow's
                         // impact. A zero in either gives zero.
-                        double asur = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));                        
-                        eta.MultiplicarPor(asur, (Metodos)metodo);
+                        double asignacion = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));                        
+                        eta.MultiplicarPor(asignacion, (Metodos)metodo);
                         // Adds the whole result each method pass; only the current method was
                         // filled and scaled in eta, so the other methods add nothing.
                         res[idxRes].Sumar(eta);
@@ -301,8 +301,8 @@ namespace InformeTablas.Paso5
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
-                        double asur = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
-                        eta.MultiplicarPor(asur, (Metodos)metodo);
+                        double asignacion = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
+                        eta.MultiplicarPor(asignacion, (Metodos)metodo);
                         res[(int)CPaso5.Tipos.MaCombustibles].Sumar(eta);
                     }
                 }
@@ -319,8 +319,8 @@ namespace InformeTablas.Paso5
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
-                        double asur = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
-                        eta.MultiplicarPor(asur, (Metodos)metodo);
+                        double asignacion = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
+                        eta.MultiplicarPor(asignacion, (Metodos)metodo);
                         res[(int)CPaso5.Tipos.MaAlmacenes].Sumar(eta);
                     }
                 }
@@ -339,8 +339,8 @@ namespace InformeTablas.Paso5
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
-                        double asur = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
-                        eta.MultiplicarPor(asur, (Metodos)metodo);
+                        double asignacion = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
+                        eta.MultiplicarPor(asignacion, (Metodos)metodo);
                         res[(int)CPaso5.Tipos.MaFEs].Sumar(eta);
                     }
                 }
@@ -357,8 +357,8 @@ namespace InformeTablas.Paso5
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
-                        double asur = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));                        
-                        eta.MultiplicarPor(asur, (Metodos)metodo);
+                        double asignacion = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));                        
+                        eta.MultiplicarPor(asignacion, (Metodos)metodo);
                         res[(int)CPaso5.Tipos.MaVehiculos].Sumar(eta);
                     }
                 }
@@ -375,8 +375,8 @@ namespace InformeTablas.Paso5
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
-                        double asur = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
-                        eta.MultiplicarPor(asur, (Metodos)metodo);
+                        double asignacion = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
+                        eta.MultiplicarPor(asignacion, (Metodos)metodo);
                         res[(int)CPaso5.Tipos.MaEnergias].Sumar(eta);
                     }
                 }
@@ -395,8 +395,8 @@ namespace InformeTablas.Paso5
                 {
                     CResultado eta = new CResultado();
                     cel.CalcularImpactos(ref eta, (Metodos)metodo);
-                    double asur = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
-                    eta.MultiplicarPor(asur, (Metodos)metodo);
+                    double asignacion = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
+                    eta.MultiplicarPor(asignacion, (Metodos)metodo);
                     res[(int)CPaso5.Tipos.MaEcoinvent].Sumar(eta);
                 }
             }
@@ -412,8 +412,8 @@ namespace InformeTablas.Paso5
                     {
                         CResultado eta = new CResultado();
                         cel.CalcularImpactos(ref eta, (Metodos)metodo);
-                        double asur = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
-                        eta.MultiplicarPor(asur, (Metodos)metodo);
+                        double asignacion = (el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0) * (el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones));
+                        eta.MultiplicarPor(asignacion, (Metodos)metodo);
                         res[(int)CPaso5.Tipos.MaEcoinvent].Sumar(eta);
                     }
                 }
