@@ -99,9 +99,9 @@ internal class CContenidos : CFlujoAgregado
         {
             // Allocation is a percentage and repetitions a count; for example 50 % and 4
             // repetitions give 0.5 × 4 = 2.
-            double mulAsitReps = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0
+            double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100.0
                                  * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-            res.MultiplicarPor(mulAsitReps);
+            res.MultiplicarPor(asignacion);
         }
         else
         {

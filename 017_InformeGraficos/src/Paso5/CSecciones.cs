@@ -156,10 +156,10 @@ namespace InformeGraficos.Paso5
                         // Multiplier = allocation percent / 100 × repetitions. For example, 50 %
                         // allocation and 4 repetitions give 0.5 × 4 = 2.0. A 0 % allocation or 0
                         // repetitions zeroes the flow's contribution.
-                        double mult = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
                         // Scales only method j, matching the method computed just above. Each pass
                         // of the loop handles one method.
-                        r.MultiplicarPor(mult, (Metodos)j);
+                        r.MultiplicarPor(asignacion, (Metodos)j);
                         res[idxRes].Sumar(r);
                     }
                 }
@@ -177,8 +177,8 @@ namespace InformeGraficos.Paso5
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
-                        double mult = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                        r.MultiplicarPor(mult, (Metodos)j);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        r.MultiplicarPor(asignacion, (Metodos)j);
                         res[1].Sumar(r);
                     }
                 }
@@ -196,8 +196,8 @@ namespace InformeGraficos.Paso5
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
-                        double mult = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                        r.MultiplicarPor(mult, (Metodos)j);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        r.MultiplicarPor(asignacion, (Metodos)j);
                         res[2].Sumar(r);
                     }
                 }
@@ -216,8 +216,8 @@ namespace InformeGraficos.Paso5
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
-                        double mult = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                        r.MultiplicarPor(mult, (Metodos)j);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        r.MultiplicarPor(asignacion, (Metodos)j);
                         res[3].Sumar(r);
                     }
                 }
@@ -234,8 +234,8 @@ namespace InformeGraficos.Paso5
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
-                        double mult = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                        r.MultiplicarPor(mult, (Metodos)j);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        r.MultiplicarPor(asignacion, (Metodos)j);
                         res[5].Sumar(r);
                     }
                 }
@@ -253,8 +253,8 @@ namespace InformeGraficos.Paso5
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
-                        double mult = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                        r.MultiplicarPor(mult, (Metodos)j);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        r.MultiplicarPor(asignacion, (Metodos)j);
                         res[7].Sumar(r);
                     }
                 }
@@ -274,8 +274,8 @@ namespace InformeGraficos.Paso5
                 {
                     CResultado r = new();
                     calc.CalcularImpactos(ref r, (Metodos)j);
-                    double mult = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                    r.MultiplicarPor(mult, (Metodos)j);
+                    double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                    r.MultiplicarPor(asignacion, (Metodos)j);
                     res[9].Sumar(r);
                 }
             }
@@ -291,8 +291,8 @@ namespace InformeGraficos.Paso5
                     {
                         CResultado r = new();
                         calc.CalcularImpactos(ref r, (Metodos)j);
-                        double mult = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                        r.MultiplicarPor(mult, (Metodos)j);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        r.MultiplicarPor(asignacion, (Metodos)j);
                         res[9].Sumar(r);
                     }
                 }
