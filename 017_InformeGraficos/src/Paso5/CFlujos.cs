@@ -802,11 +802,11 @@ namespace InformeGraficos.Paso5
                         {
                             // Allocation is a percentage multiplied by repetitions. 50 % with 4
                             // repetitions gives 0.5 * 4 = 2.
-                            double cantp = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100d * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                            double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100d * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
 
                             // Only method m is scaled, because res was computed for that method
                             // alone.
-                            res.MultiplicarPor(cantp, (GEnums.Metodos)m);
+                            res.MultiplicarPor(asignacion, (GEnums.Metodos)m);
                         }
                         else
                         {

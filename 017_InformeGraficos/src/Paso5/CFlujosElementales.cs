@@ -382,8 +382,8 @@ namespace InformeGraficos.Paso5
                     if (!el.EstaAgregado())
                     {
                         // Example: allocation 80 and 5 repetitions give 80 / 100 * 5 = 4.
-                        double fac = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                        res.MultiplicarPor(fac, (GEnums.Metodos)metodo);
+                        double asignacion = el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100 * el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                        res.MultiplicarPor(asignacion, (GEnums.Metodos)metodo);
                     }
                     else
                         CFlujoAgregado.CalcularFlujoAgregado(ref res, el);
