@@ -940,23 +940,23 @@ namespace InformeTablas.Paso5
             // Scale for the nested life cycle: subsystem functional unit over host functional
             // unit, then repetitions and allocation percent when not aggregated, then the
             // inherited factor. For example, 2 / 4 × 3 repetitions × 50/100 × factor 1 gives 0.75.
-            double valor = el.GetDataset().GetValor(sub.UFSubentorno, sub.IdtUFSubentorno);
+            double uf_factor = el.GetDataset().GetValor(sub.UFSubentorno, sub.IdtUFSubentorno);
             // If the host functional unit evaluates to zero, this division gives infinity or NaN,
             // and that value spreads to every flow of the subsystem.
-            valor /= el.GetDataset().GetValor(sub.UFEntorno, sub.IdtUFEntorno);
+            uf_factor /= el.GetDataset().GetValor(sub.UFEntorno, sub.IdtUFEntorno);
             if (!el.EstaAgregado())
             {
-                valor *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                valor *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                uf_factor *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                uf_factor *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
             }
-            valor *= factor;
+            uf_factor *= factor;
 
 
             // The nested life cycle is disposed once its elements have been added into flujos.
-            using (var Entorno = new CicloVida.CCicloVida())
+            using (var cv = new CicloVida.CCicloVida())
             {
 
-                Entorno.AsignarCicloVida((ushort)sub.IdEntornoApuntado);
+                cv.AsignarCicloVida((ushort)sub.IdEntornoApuntado);
 
 
                 #region CalcularElementosFlujosElementales
@@ -964,7 +964,7 @@ namespace InformeTablas.Paso5
                 // This recursion shares the same flujos dictionary, so the subsystem's compounds
                 // add onto matching ids from the host. A subsystem that points back to an ancestor
                 // would recurse without limit.
-                CalcularElementosFlujosElementales(Entorno, ref flujos, valor);
+                CalcularElementosFlujosElementales(cv, ref flujos, uf_factor);
 
                 #endregion CalcularElementosFlujosElementales
 
