@@ -1018,35 +1018,35 @@ namespace InformeGraficos.Paso5
         /// </summary>
         private void FlujoSubentorno(CElemento el, ref Dictionary<(ulong, GEnums.TipoFlujo), C_iCFlujo> flujos, double factor)
         {
-            DataSetsBase.ACV.Subentorno s = el.GetDatosBase().SubentornoFK;
+            DataSetsBase.ACV.Subentorno sub = el.GetDatosBase().SubentornoFK;
             // A sub-environment with no target life cycle adds nothing.
-            if (s.IdEntornoApuntado == null)
+            if (sub.IdEntornoApuntado == null)
             {
                 return;
             }
 
-            double ufres = el.GetDataset().GetValor(s.UFSubentorno, s.IdtUFSubentorno);
-            ufres /= el.GetDataset().GetValor(s.UFEntorno, s.IdtUFEntorno);
+            double uf_factor = el.GetDataset().GetValor(sub.UFSubentorno, sub.IdtUFSubentorno);
+            uf_factor /= el.GetDataset().GetValor(sub.UFEntorno, sub.IdtUFEntorno);
 
             // Aggregated elements skip repetitions and allocation here. Non-aggregated ones
             // include them, so the nested totals match what the element contributes.
             if (!el.EstaAgregado())
             {
-                ufres *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                ufres *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100d;
+                uf_factor *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                uf_factor *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100d;
             }
 
-            ufres *= factor;
+            uf_factor *= factor;
 
             // The nested life cycle is disposed once its flows have been added.
             using (var cv = new CicloVida.CCicloVida())
             {
-                cv.AsignarCicloVida(s.IdEntornoApuntado.Value);
+                cv.AsignarCicloVida(sub.IdEntornoApuntado.Value);
 
                 // Nested life cycles are added into the same dictionary with a scaled factor, so a
                 // flow that appears at several levels ends up as a single row with the summed
                 // result.
-                CalcularElementosFlujos(cv, ref flujos, ufres);
+                CalcularElementosFlujos(cv, ref flujos, uf_factor);
             }
         }
     }

@@ -510,31 +510,31 @@ namespace InformeGraficos.Paso5
 
         private void FlujoElementalSubentorno(CElemento el, ref Dictionary<uint, CiCFlujoEl> flujos, double factor)
         {
-            DataSetsBase.ACV.Subentorno rf = el.GetDatosBase().SubentornoFK;
+            DataSetsBase.ACV.Subentorno sub = el.GetDatosBase().SubentornoFK;
             // A sub-environment that points to no environment contributes nothing.
-            if (rf.IdEntornoApuntado == null)
+            if (sub.IdEntornoApuntado == null)
                 return;
             // Scale for a nested sub-environment: sub-environment functional unit divided by
             // environment functional unit, then, unless the element is aggregated, times
             // repetitions and allocation percent, then times the caller's factor. Example: 2 / 4 =
             // 0.5, times 3 repetitions and 50 / 100 gives 0.75; with an outer factor of 2 the
             // nested life cycle is weighted by 1.5.
-            double fact = el.GetDataset().GetValor(rf.UFSubentorno, rf.IdtUFSubentorno);
-            fact /= el.GetDataset().GetValor(rf.UFEntorno, rf.IdtUFEntorno);
+            double uf_factor = el.GetDataset().GetValor(sub.UFSubentorno, sub.IdtUFSubentorno);
+            uf_factor /= el.GetDataset().GetValor(sub.UFEntorno, sub.IdtUFEntorno);
             if (!el.EstaAgregado())
             {
-                fact *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
-                fact *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
+                uf_factor *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
+                uf_factor *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
             }
             // The factor compounds through each level of nesting, so a sub-environment inside a
             // sub-environment receives the product of both scales.
-            fact *= factor;
+            uf_factor *= factor;
 
-            using CCicloVida pcv = new();
-            pcv.AsignarCicloVida(rf.IdEntornoApuntado.Value);
+            using CCicloVida cv = new();
+            cv.AsignarCicloVida(sub.IdEntornoApuntado.Value);
             // Recursive call on the pointed-to life cycle; it shares the same dictionary, so the
             // same substance reached at any depth accumulates into one entry.
-            CalcularElementosFlujosElementales(pcv, ref flujos, fact);
+            CalcularElementosFlujosElementales(cv, ref flujos, uf_factor);
         }
     }
 }
