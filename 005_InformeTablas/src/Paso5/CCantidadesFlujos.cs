@@ -386,10 +386,10 @@ namespace InformeTablas.Paso5
         /// <param name="flujos">Diccionario Flujo Elemental-Cantidad de flujo elemental</param>
         private static void CantidadFlujoFuente(ref Dictionary<(ulong, TipoFlujo), CicCFlujo> flujos, DataSetsBase.Fuentes_Comunes.UPR rowUPR, DataSetsBase.Ecoinvent.UPR erUPR, double factor)
         {
-            Boolean deBd;
+            Boolean nuevo;
             CicCFlujo flujo;
 
-            deBd = false;
+            nuevo = false;
             flujo = null;
 
             if (rowUPR != null)
@@ -398,7 +398,7 @@ namespace InformeTablas.Paso5
                 {
                     flujo = new CicCFlujo();
                     flujos.Add((GetIdPorTipoFlujo(rowUPR), rowUPR.Tipo), flujo);
-                    deBd = true;
+                    nuevo = true;
                 }
             }
             else if (erUPR != null)
@@ -407,14 +407,14 @@ namespace InformeTablas.Paso5
                 {
                     flujo = new CicCFlujo();
                     flujos.Add((GetIdPorTipoFlujo(erUPR), erUPR.Tipo), flujo);
-                    deBd = true;
+                    nuevo = true;
                 }
             }
 
             // Names, type text, category, base unit and quality are set only when the entry is
             // first created, so later rows for the same flow only add to cantidad and must share
             // its unit.
-            if (deBd)
+            if (nuevo)
             {
                 if (rowUPR != null)
                 {
@@ -422,12 +422,12 @@ namespace InformeTablas.Paso5
                     {
                         if (rowUPR.IdCompuesto.HasValue)
                         {
-                            var rowCF = Globales.FlujosElementales.GCFactores.Tabla[rowUPR.IdCompuesto.Value];
-                            flujo.nombre = rowCF.Nombre;
+                            var compuesto = Globales.FlujosElementales.GCFactores.Tabla[rowUPR.IdCompuesto.Value];
+                            flujo.nombre = compuesto.Nombre;
                             flujo.ntipo = UILocal.Cadena<VInforme>("sf36" /*Flujo elemental*/);
-                            if (rowCF.Categoria3 != null)
+                            if (compuesto.Categoria3 != null)
                             {
-                                flujo.categoria = rowCF.Categoria3;
+                                flujo.categoria = compuesto.Categoria3;
                             }
                         }
                     }
@@ -435,8 +435,8 @@ namespace InformeTablas.Paso5
                     {
                         if (rowUPR.IdFantasma.HasValue)
                         {
-                            BDFuentes.BDEnMemoria.ELCD.Modelo.Fantasma cj = GCFuentes.Fantasmas.GetTabla[rowUPR.IdFantasma.Value];
-                            flujo.nombre = cj.Nombre;
+                            BDFuentes.BDEnMemoria.ELCD.Modelo.Fantasma fantasma = GCFuentes.Fantasmas.GetTabla[rowUPR.IdFantasma.Value];
+                            flujo.nombre = fantasma.Nombre;
                             flujo.ntipo = rowUPR.Tipo == TipoFlujo.Fantasma ? ResC.CadenaV("sf326") : ResC.CadenaV("sf327");
                         }
                     }
@@ -499,12 +499,12 @@ namespace InformeTablas.Paso5
                     {
                         if (erUPR.IdCompuesto.HasValue)
                         {
-                            var rowCF = Globales.FlujosElementales.GCFactores.Tabla[erUPR.IdCompuesto.Value];
-                            flujo.nombre = rowCF.Nombre;
+                            var compuesto = Globales.FlujosElementales.GCFactores.Tabla[erUPR.IdCompuesto.Value];
+                            flujo.nombre = compuesto.Nombre;
                             flujo.ntipo = UILocal.Cadena<VInforme>("sf36" /*Flujo elemental*/);
-                            if (rowCF.Categoria3 != null)
+                            if (compuesto.Categoria3 != null)
                             {
-                                flujo.categoria = rowCF.Categoria3;
+                                flujo.categoria = compuesto.Categoria3;
                             }
                         }
                     }
@@ -761,12 +761,12 @@ namespace InformeTablas.Paso5
                     if (!flujos.TryGetValue((r.IdFlujoElemental, TipoFlujo.Elemental), out flujo))
                     {
                         flujo = new CicCFlujo();
-                        var relCF = Globales.FlujosElementales.GCFactores.Tabla[r.IdFlujoElemental];
-                        flujo.nombre = relCF.Nombre;
+                        var compuesto = Globales.FlujosElementales.GCFactores.Tabla[r.IdFlujoElemental];
+                        flujo.nombre = compuesto.Nombre;
                         flujo.ntipo = UILocal.Cadena<VInforme>("sf81" /*Flujo Elemental*/);
-                        if (relCF.Categoria3 != null)
+                        if (compuesto.Categoria3 != null)
                         {
-                            flujo.categoria = relCF.Categoria3;
+                            flujo.categoria = compuesto.Categoria3;
                         }
                         flujos.Add((r.IdFlujoElemental, TipoFlujo.Elemental), flujo);
                     }
@@ -795,10 +795,10 @@ namespace InformeTablas.Paso5
                     {
                         // The aggregated path passes the amount through a CResultado cell [0,0]
                         // because CalcularFlujoAgregado works on a result matrix.
-                        BaseElementos.Totales.CResultado cr = new BaseElementos.Totales.CResultado();
-                        cr.Get()[0, 0] = cant;
-                        CFlujoAgregado.CalcularFlujoAgregado(ref cr, el);
-                        cant = cr.Get()[0, 0];
+                        BaseElementos.Totales.CResultado res = new BaseElementos.Totales.CResultado();
+                        res.Get()[0, 0] = cant;
+                        CFlujoAgregado.CalcularFlujoAgregado(ref res, el);
+                        cant = res.Get()[0, 0];
                     }
 
                     flujo.cantidad += cant;
@@ -914,17 +914,17 @@ namespace InformeTablas.Paso5
 
         private void CantidadFlujoSubentorno(CElemento el, ref Dictionary<(ulong, TipoFlujo), CicCFlujo> flujos, double factor)
         {
-            DataSetsBase.ACV.Subentorno ss = el.GetDatosBase().SubentornoFK;
+            DataSetsBase.ACV.Subentorno sub = el.GetDatosBase().SubentornoFK;
 
-            if (!ss.IdEntornoApuntado.HasValue) return;
+            if (!sub.IdEntornoApuntado.HasValue) return;
 
             double cantidad;
 
             // The factor is the sub-cycle's functional unit over the parent's. For example, 2 over
             // 4 gives 0.5, and then repetitions and allocation apply unless the element is
             // aggregated. A parent functional unit of zero gives an infinite or NaN factor.
-            cantidad = el.GetDataset().GetValor(ss.UFSubentorno, ss.IdtUFSubentorno);
-            cantidad /= el.GetDataset().GetValor(ss.UFEntorno, ss.IdtUFEntorno);
+            cantidad = el.GetDataset().GetValor(sub.UFSubentorno, sub.IdtUFSubentorno);
+            cantidad /= el.GetDataset().GetValor(sub.UFEntorno, sub.IdtUFEntorno);
             if (!el.EstaAgregado())
             {
                 cantidad *= el.GetDataset().GetValor(el.GetDatosBase().Repeticiones, el.GetDatosBase().IdtRepeticiones);
@@ -937,7 +937,7 @@ namespace InformeTablas.Paso5
             // by cantidad. This recursion repeats for nested sub-cycles.
             using (CicloVida.CCicloVida cv = new CicloVida.CCicloVida())
             {
-                cv.AsignarCicloVida(ss.IdEntornoApuntado.Value);
+                cv.AsignarCicloVida(sub.IdEntornoApuntado.Value);
                 CalcularElementosCantidades(cv, ref flujos, cantidad);
             }
         }

@@ -472,12 +472,12 @@ namespace InformeTablas.Paso5
                 if (!flujos.TryGetValue((ulong)fe.IdFlujoElemental, out CicCFlujo flu))
                 {
                     flu = new CicCFlujo();
-                    FlujosElementalesDS.Compuesto? roword = Globales.FlujosElementales.GCFactores.Tabla[fe.IdFlujoElemental];
-                    flu.nombre = roword.Nombre;
+                    FlujosElementalesDS.Compuesto? compuesto = Globales.FlujosElementales.GCFactores.Tabla[fe.IdFlujoElemental];
+                    flu.nombre = compuesto.Nombre;
                     flu.ntipo = UILocal.Cadena<VInforme>("sf81");
-                    if (roword.Categoria3 != null)
+                    if (compuesto.Categoria3 != null)
                     {
-                        flu.categoria = roword.Categoria3;
+                        flu.categoria = compuesto.Categoria3;
                     }
                     flujos.Add((ulong)fe.IdFlujoElemental, flu);
                 }
@@ -586,15 +586,15 @@ namespace InformeTablas.Paso5
         //========================================================================================
         private void CantidadFlujoElementalSubentorno(CElemento el, ref Dictionary<ulong, CicCFlujo> flujos, double factor)
         {
-            DataSetsBase.ACV.Subentorno ss = el.GetDatosBase().SubentornoFK;
+            DataSetsBase.ACV.Subentorno sub = el.GetDatosBase().SubentornoFK;
             // A sub-cycle that points to no cycle adds nothing.
-            if (ss.IdEntornoApuntado == null) return;
+            if (sub.IdEntornoApuntado == null) return;
 
-            double cantidad = el.GetDataset().GetValor(ss.UFSubentorno, ss.IdtUFSubentorno);
+            double cantidad = el.GetDataset().GetValor(sub.UFSubentorno, sub.IdtUFSubentorno);
             // The scale of the nested cycle is its own functional unit over the functional unit of
             // this cycle. For example, 10 over 5 gives 2, meaning each unit here draws two units
             // of the nested cycle. A zero denominator yields infinity or NaN.
-            cantidad /= el.GetDataset().GetValor(ss.UFEntorno, ss.IdtUFEntorno);
+            cantidad /= el.GetDataset().GetValor(sub.UFEntorno, sub.IdtUFEntorno);
 
             if (!el.EstaAgregado())
             {
@@ -602,12 +602,12 @@ namespace InformeTablas.Paso5
                 cantidad *= el.GetDataset().GetValor(el.GetDatosBase().Asignacion, el.GetDatosBase().IdtAsignacion) / 100;
             }
             cantidad *= factor;
-            using CCicloVida c1 = new();
-            c1.AsignarCicloVida(ss.IdEntornoApuntado.Value);
+            using CCicloVida cv = new();
+            cv.AsignarCicloVida(sub.IdEntornoApuntado.Value);
             // Recursion: the nested cycle is totalled with its scale as the factor, so nested
             // quantities multiply down the chain. For example, a sub-cycle scale of 0.5 inside an
             // outer factor of 2 gives its flows a factor of 1.
-            CalcularElementosCantidades(c1, ref flujos, cantidad);
+            CalcularElementosCantidades(cv, ref flujos, cantidad);
         }
 
         //========================================================================================
