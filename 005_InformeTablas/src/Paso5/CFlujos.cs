@@ -109,13 +109,13 @@ namespace InformeTablas.Paso5
 
             // Rows are ordered by flow name. String.Compare accepts null names.
             dts.Sort((a, b) => String.Compare(a?.Nombre, b?.Nombre));
-            DataGridTextColumn c = new DataGridTextColumn
+            DataGridTextColumn columnaTipo = new DataGridTextColumn
             {
                 Binding = new Binding("Tipo"),
                 Header = Traductor.UILocal.Cadena<VInforme>("sf142")
             };
             // The type column goes in at index 2 of the existing columns.
-            wnd.dgSeleccion.Columns.Insert(2, c);
+            wnd.dgSeleccion.Columns.Insert(2, columnaTipo);
             wnd.dgSeleccion.DataContext = dts;
             AplicarFormato();
             wnd.IsEnabled = true;
@@ -238,20 +238,20 @@ namespace InformeTablas.Paso5
             vcalc = null;
 
             dts.Sort((a, b) => String.Compare(a?.Nombre, b?.Nombre));
-            DataGridTextColumn c = new DataGridTextColumn
+            DataGridTextColumn columnaTipo = new DataGridTextColumn
             {
                 Binding = new Binding("Tipo"),
                 Header = Traductor.UILocal.Cadena<VInforme>("sf142")
             };
             // The type column goes at index 2 and the element-name column right after it at index
             // 3.
-            wnd.dgSeleccion.Columns.Insert(2, c);
-            DataGridTextColumn d = new DataGridTextColumn
+            wnd.dgSeleccion.Columns.Insert(2, columnaTipo);
+            DataGridTextColumn columnaElemento = new DataGridTextColumn
             {
                 Binding = new Binding("NombreElemento"),
                 Header = Traductor.UILocal.Cadena<VInforme>("sf279")
             };
-            wnd.dgSeleccion.Columns.Insert(3, d);
+            wnd.dgSeleccion.Columns.Insert(3, columnaElemento);
             wnd.dgSeleccion.DataContext = dts;
             AplicarFormato();
             wnd.IsEnabled = true;

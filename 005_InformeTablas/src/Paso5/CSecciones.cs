@@ -109,9 +109,9 @@ namespace InformeTablas.Paso5
                                 // slot.
                                 for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                                 {
-                                    CResultado l2 = new CResultado();
-                                    elt.GetImpactos(ref l2, (Metodos)metodo);
-                                    cResultado.Sumar(l2, (Metodos)metodo);
+                                    CResultado resM = new CResultado();
+                                    elt.GetImpactos(ref resM, (Metodos)metodo);
+                                    cResultado.Sumar(resM, (Metodos)metodo);
                                 }                                
 
                                 res[(int)CPaso5.Tipos.MaTransporte].Sumar(cResultado);                                
@@ -228,9 +228,9 @@ namespace InformeTablas.Paso5
                                 CResultado cResultado = new CResultado();
                                 for (byte metodo = 0; metodo < (int)Metodos.MAXV; metodo++)
                                 {
-                                    CResultado l2 = new CResultado();
-                                    el.GetImpactos(ref l2, (Metodos)metodo);
-                                    cResultado.Sumar(l2, (Metodos)metodo);
+                                    CResultado resM = new CResultado();
+                                    el.GetImpactos(ref resM, (Metodos)metodo);
+                                    cResultado.Sumar(resM, (Metodos)metodo);
                                 }
 
                                 res[(int)CPaso5.Tipos.MaTransporte].Sumar(cResultado);
@@ -258,9 +258,9 @@ namespace InformeTablas.Paso5
             }
 
             // The element-name column goes at index 1, right after the first existing column.
-            DataGridTextColumn dc = new DataGridTextColumn() { Binding = new System.Windows.Data.Binding("NombreElemento"), Header = Cadena<VInforme>("sf279") };
+            DataGridTextColumn columna = new DataGridTextColumn() { Binding = new System.Windows.Data.Binding("NombreElemento"), Header = Cadena<VInforme>("sf279") };
 
-            wnd.dgSeleccion.Columns.Insert(1, dc);
+            wnd.dgSeleccion.Columns.Insert(1, columna);
         }
 
         /// <summary>

@@ -20,17 +20,17 @@ namespace InformeTablas.Paso5
             // Clears any extra column a per-element view may have inserted before rebuilding.
             LimpiarColumnas();
 
-            CResultado cres = new CResultado();
+            CResultado res = new CResultado();
             // Sums every selected, non-aggregated element into one total, method by method, so
             // each method's slot only receives that method's figures.
-            foreach (CElemento elgen in wnd.ACV.GetElementos())
-                if (GetElementoSeleccionado(elgen))
-                    if (!elgen.EstaAgregado())
+            foreach (CElemento el in wnd.ACV.GetElementos())
+                if (GetElementoSeleccionado(el))
+                    if (!el.EstaAgregado())
                         for(byte metodo=0; metodo < (int)Metodos.MAXV; metodo++)
                         {
-                            BaseElementos.Totales.CResultado eta = new BaseElementos.Totales.CResultado();
-                            elgen.GetImpactos(ref eta, (Metodos)metodo);
-                            cres.Sumar(eta, (Metodos)metodo);
+                            BaseElementos.Totales.CResultado resM = new BaseElementos.Totales.CResultado();
+                            el.GetImpactos(ref resM, (Metodos)metodo);
+                            res.Sumar(resM, (Metodos)metodo);
                         }
 
             foreach (DSListaImpactos.LISTARow listaRow in wnd.Paso4.GetListaImpactos().Rows)
@@ -42,7 +42,7 @@ namespace InformeTablas.Paso5
                     {
                         Seleccionado = true, Enabled = true,
                         Metodologia = listaRow.nmetodo + ", " + listaRow.nimpacto,
-                        CantidadBase = wnd.Paso4.GetValorFinal((Metodos)listaRow.metodo, (TipoImpacto)listaRow.impacto, cres.Get()[listaRow.metodo, listaRow.impacto], ref unidadIndicador),
+                        CantidadBase = wnd.Paso4.GetValorFinal((Metodos)listaRow.metodo, (TipoImpacto)listaRow.impacto, res.Get()[listaRow.metodo, listaRow.impacto], ref unidadIndicador),
                         IduCantidadBase = GCFactores.GetIdUnidad((Metodos)listaRow.metodo, (TipoImpacto)listaRow.impacto),
                         Unidad = unidadIndicador
                     });
