@@ -22,7 +22,7 @@ namespace InformeGraficos.Paso5
 		TaskScheduler uiContext;
 		readonly DispatcherTimer timer = new DispatcherTimer();
 		private long contador = -1, cuentaAtras;
-		DateTime? t1;
+		DateTime? ultimoPaso;
 
 		public VCalculando()
 		{
@@ -114,15 +114,15 @@ namespace InformeGraficos.Paso5
 		}
 		void Pb1_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
 		{
-			if (!t1.HasValue)
-				t1 = DateTime.Now;
+			if (!ultimoPaso.HasValue)
+				ultimoPaso = DateTime.Now;
 			else
 			{
-				TimeSpan t0 = DateTime.Now.Subtract(t1.Value);
-				t1 = DateTime.Now;
+				TimeSpan duracionPaso = DateTime.Now.Subtract(ultimoPaso.Value);
+				ultimoPaso = DateTime.Now;
 				// Remaining time is the last step's duration times the steps left. Example: 0.5 s
 				// per step with 40 left gives 20 s.
-				cuentaAtras = t0.Ticks * (long)(pb1.Maximum - pb1.Value);
+				cuentaAtras = duracionPaso.Ticks * (long)(pb1.Maximum - pb1.Value);
 				if (!timer.IsEnabled)
 					timer.Start();
 			}
