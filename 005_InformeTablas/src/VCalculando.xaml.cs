@@ -19,7 +19,7 @@ namespace InformeTablas {
         /// Remaining time estimate in ticks, updated on each progress step.
         /// </summary>
         private long cuentaAtras;
-        private DateTime? t1;
+        private DateTime? ultimoPaso;
 
         public VCalculando() {
             InitializeComponent();
@@ -91,14 +91,14 @@ namespace InformeTablas {
         }
 
         private void Pb1_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e) {
-            if (t1 == null)
-                t1 = DateTime.Now;
+            if (ultimoPaso == null)
+                ultimoPaso = DateTime.Now;
             else {
                 // Estimate = duration of the last step times steps left, e.g. 0.5 s per step with
                 // 40 left gives 20 s.
-                var ts = DateTime.Now.Subtract((DateTime)t1);
-                t1 = DateTime.Now;
-                cuentaAtras = ts.Ticks * (long)(pb1.Maximum - pb1.Value);
+                var duracionPaso = DateTime.Now.Subtract((DateTime)ultimoPaso);
+                ultimoPaso = DateTime.Now;
+                cuentaAtras = duracionPaso.Ticks * (long)(pb1.Maximum - pb1.Value);
 
                 // The timer starts only after the second progress change, once a step duration is
                 // known.
