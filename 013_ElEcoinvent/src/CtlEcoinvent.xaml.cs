@@ -362,29 +362,29 @@ namespace ElEcoinvent
 		}
 		private void ComprobarMenu()
 		{
-			bool b = false;
+			bool editable = false;
 			foreach (object? item in lista.SelectedItems)
 			{
-				CtlEcoinventDS cer1 = (CtlEcoinventDS)item;
-				if (cer1.DSIdElementoAgregado is null)
+				CtlEcoinventDS cer = (CtlEcoinventDS)item;
+				if (cer.DSIdElementoAgregado is null)
 				{
-					b = true;
+					editable = true;
 					break;
 				}
 			}
-			mnEliminar.IsEnabled = b;
-			mnDuplicar.IsEnabled = b;
-			mnPersonalizarNo.IsEnabled = b;
-			mnPersonalizarSi.IsEnabled = b;
+			mnEliminar.IsEnabled = editable;
+			mnDuplicar.IsEnabled = editable;
+			mnPersonalizarNo.IsEnabled = editable;
+			mnPersonalizarSi.IsEnabled = editable;
 		}
-		private void Personalizar(bool b)
+		private void Personalizar(bool personalizar)
 		{
-			foreach (CtlEcoinventDS cer1 in lista.SelectedItems)
+			foreach (CtlEcoinventDS cer in lista.SelectedItems)
 			{
-				if (cer1.DSIdElementoAgregado is null)
+				if (cer.DSIdElementoAgregado is null)
 				{
-					cer1.ENLACE = b ? (byte)2 : (byte)0;
-					cer1.PERSONALIZAR = b;
+					cer.ENLACE = personalizar ? (byte)2 : (byte)0;
+					cer.PERSONALIZAR = personalizar;
 				}
 			}
 			for (int i1 = lista.SelectedItems.Count - 1; i1 >= 0; i1--)
@@ -606,9 +606,9 @@ namespace ElEcoinvent
 		#endregion
 
 		#region Recalcular
-		private void SetOcultosCantidad2(bool b, bool agregado)
+		private void SetOcultosCantidad2(bool ocultar, bool agregado)
 		{
-			if (b)
+			if (ocultar)
 			{
 				lblDuracion.Visibility = Visibility.Collapsed;
 				txtDuracion.Visibility = Visibility.Collapsed;
