@@ -35,7 +35,7 @@ namespace ComplementosInterfaz
         /// Ids of the catalogue's special units: the functional unit, the declared unit of the study,
         /// passengers or tonnes, and plain units.
         /// </summary>
-        private const short UNIDADMOL = 0, UNIDADSINUNIDADES = -1, UNIDADMETROCUBOGASIDEAL = -2, UNIDADUNIDADNORMALIZADA = -3;
+        private const short UNIDADFUNCIONAL = 0, UNIDADDECLARADA = -1, UNIDADPASAJEROS_TM = -2, UNIDADUNIDADES = -3;
         private DatasetACV dsAire;
 
         /// <summary>
@@ -319,15 +319,15 @@ namespace ComplementosInterfaz
             bool bandera = false;
             if (hImpulso)
                 {
-                int index = AñadirItem(UNIDADMETROCUBOGASIDEAL, GCUnidades.GetNombreUnidad(UNIDADMETROCUBOGASIDEAL));
+                int index = AñadirItem(UNIDADPASAJEROS_TM, GCUnidades.GetNombreUnidad(UNIDADPASAJEROS_TM));
                 ((ComboBoxItem) Items[index]).ToolTip =
-                    GCUnidades.GetDescripcion(UNIDADMETROCUBOGASIDEAL);
+                    GCUnidades.GetDescripcion(UNIDADPASAJEROS_TM);
                 }
             if (hNorm)
                 {
-                int index = AñadirItem(UNIDADUNIDADNORMALIZADA, GCUnidades.GetNombreUnidad(UNIDADUNIDADNORMALIZADA));
+                int index = AñadirItem(UNIDADUNIDADES, GCUnidades.GetNombreUnidad(UNIDADUNIDADES));
                 ((ComboBoxItem) Items[index]).ToolTip =
-                    GCUnidades.GetDescripcion(UNIDADUNIDADNORMALIZADA);
+                    GCUnidades.GetDescripcion(UNIDADUNIDADES);
                 }
             // A leading special entry is selected first so the list never ends with no selection,
             // and the first group then starts shaded.
@@ -489,10 +489,10 @@ namespace ComplementosInterfaz
             mutexCargar++;
             Items.Clear();
             mutexCargar--;
-            int index = AñadirItem(UNIDADMOL, GCUnidades.GetNombreUnidad(UNIDADMOL));
-            int index2 = AñadirItem(UNIDADSINUNIDADES, GCUnidades.GetNombreUnidad(UNIDADSINUNIDADES));
+            int index = AñadirItem(UNIDADFUNCIONAL, GCUnidades.GetNombreUnidad(UNIDADFUNCIONAL));
+            int index2 = AñadirItem(UNIDADDECLARADA, GCUnidades.GetNombreUnidad(UNIDADDECLARADA));
             // Preselects one of the two fixed entries; later matches below override this.
-            if (idUa == UNIDADSINUNIDADES)
+            if (idUa == UNIDADDECLARADA)
                 {
                 SelectedIndex = index2;
                 }
