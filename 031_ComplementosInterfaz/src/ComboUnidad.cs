@@ -241,31 +241,31 @@ namespace ComplementosInterfaz
             mutexCargar++;
             Items.Clear();
             mutexCargar--;
-            bool hFracc = false;
-            bool hNorm = false;
-            bool hVol = false;
-            bool hMolar = false;
+            bool hSuperficie = false;
+            bool hUnidad = false;
+            bool hVolumen = false;
+            bool hDistancia = false;
             bool hMasa = false;
-            bool hImpulso = false;
-            bool hCaudalM = false;
-            bool hCaudalV = false;
-            bool hVolumenMolar = false;
-            bool hViscosidad = false;
-            bool hResistividadTermica = false;
+            bool hPasajeros = false;
+            bool hTiempo = false;
+            bool hEnergia = false;
+            bool hPotencia = false;
+            bool hRadiactividad = false;
+            bool hCoste = false;
             foreach (Globales.TipoUnidad t in tipos)
                 {
                 switch (t)
                     {
                     case Globales.TipoUnidad.Unidad:
-                        hNorm = true;
+                        hUnidad = true;
                         break;
 
                     case Globales.TipoUnidad.Pasajeros_TM:
-                        hImpulso = true;
+                        hPasajeros = true;
                         break;
 
                     case Globales.TipoUnidad.Superficie:
-                        hFracc = true;
+                        hSuperficie = true;
                         break;
 
                     case Globales.TipoUnidad.Masa:
@@ -273,57 +273,57 @@ namespace ComplementosInterfaz
                         break;
 
                     case Globales.TipoUnidad.Distancia:
-                        hMolar = true;
+                        hDistancia = true;
                         break;
 
                     case Globales.TipoUnidad.Volumen:
-                        hVol = true;
+                        hVolumen = true;
                         break;
 
                     case Globales.TipoUnidad.Tiempo:
-                        hCaudalM = true;
+                        hTiempo = true;
                         break;
 
                     case Globales.TipoUnidad.Energia:
-                        hCaudalV = true;
+                        hEnergia = true;
                         break;
 
                     case Globales.TipoUnidad.Potencia:
-                        hVolumenMolar = true;
+                        hPotencia = true;
                         break;
 
                     case Globales.TipoUnidad.Radiactividad:
-                        hViscosidad = true;
+                        hRadiactividad = true;
                         break;
 
                     case Globales.TipoUnidad.Coste:
-                        hResistividadTermica = true;
+                        hCoste = true;
                         break;
 
                     // TODAS turns on every kind except Pasajeros_TM, which must be requested on its
                     // own.
                     case Globales.TipoUnidad.TODAS:
-                        hNorm = true;
-                        hFracc = true;
+                        hUnidad = true;
+                        hSuperficie = true;
                         hMasa = true;
-                        hMolar = true;
-                        hVol = true;
-                        hCaudalM = true;
-                        hCaudalV = true;
-                        hVolumenMolar = true;
-                        hViscosidad = true;
-                        hResistividadTermica = true;
+                        hDistancia = true;
+                        hVolumen = true;
+                        hTiempo = true;
+                        hEnergia = true;
+                        hPotencia = true;
+                        hRadiactividad = true;
+                        hCoste = true;
                         break;
                     }
                 }
             bool bandera = false;
-            if (hImpulso)
+            if (hPasajeros)
                 {
                 int index = AñadirItem(UNIDADPASAJEROS_TM, GCUnidades.GetNombreUnidad(UNIDADPASAJEROS_TM));
                 ((ComboBoxItem) Items[index]).ToolTip =
                     GCUnidades.GetDescripcion(UNIDADPASAJEROS_TM);
                 }
-            if (hNorm)
+            if (hUnidad)
                 {
                 int index = AñadirItem(UNIDADUNIDADES, GCUnidades.GetNombreUnidad(UNIDADUNIDADES));
                 ((ComboBoxItem) Items[index]).ToolTip =
@@ -331,7 +331,7 @@ namespace ComplementosInterfaz
                 }
             // A leading special entry is selected first so the list never ends with no selection,
             // and the first group then starts shaded.
-            if (hNorm || hImpulso)
+            if (hUnidad || hPasajeros)
                 {
                 SelectedIndex = 0;
                 bandera = true;
@@ -359,7 +359,7 @@ namespace ComplementosInterfaz
                     }
 
                 string nombre = GCUnidades.GetNombreUnidad(i);
-                if ((tipo == Globales.TipoUnidad.Superficie) && hFracc)
+                if ((tipo == Globales.TipoUnidad.Superficie) && hSuperficie)
                     {
                     grupos[0].Add(new Grupo
                         {
@@ -377,7 +377,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Distancia) && hMolar)
+                if ((tipo == Globales.TipoUnidad.Distancia) && hDistancia)
                     {
                     grupos[2].Add(new Grupo
                         {
@@ -386,7 +386,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Volumen) && hVol)
+                if ((tipo == Globales.TipoUnidad.Volumen) && hVolumen)
                     {
                     grupos[3].Add(new Grupo
                         {
@@ -395,7 +395,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Tiempo) && hCaudalM)
+                if ((tipo == Globales.TipoUnidad.Tiempo) && hTiempo)
                     {
                     grupos[4].Add(new Grupo
                         {
@@ -404,7 +404,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Energia) && hCaudalV)
+                if ((tipo == Globales.TipoUnidad.Energia) && hEnergia)
                     {
                     grupos[5].Add(new Grupo
                         {
@@ -413,7 +413,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Potencia) && hVolumenMolar)
+                if ((tipo == Globales.TipoUnidad.Potencia) && hPotencia)
                     {
                     grupos[6].Add(new Grupo
                         {
@@ -423,7 +423,7 @@ namespace ComplementosInterfaz
                         });
                     }
                 
-                if ((tipo == Globales.TipoUnidad.Radiactividad) && hViscosidad)
+                if ((tipo == Globales.TipoUnidad.Radiactividad) && hRadiactividad)
                     {
                     grupos[7].Add(new Grupo
                         {
@@ -432,7 +432,7 @@ namespace ComplementosInterfaz
                             Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Coste) && hResistividadTermica)
+                if ((tipo == Globales.TipoUnidad.Coste) && hCoste)
                     {
                     grupos[8].Add(new Grupo
                         {
@@ -542,15 +542,15 @@ namespace ComplementosInterfaz
             bandera = !bandera;
 
             // Ver cuales utiliza el proyecto
-            bool bFraccion = false;
-            bool bVol = false;
-            bool bMolar = false;
+            bool bSuperficie = false;
+            bool bVolumen = false;
+            bool bDistancia = false;
             bool bMasa = false;
-            bool bCaudalM = false;
-            bool bCaudalV = false;
-            bool bVolMolar = false;
-            bool bViscosidad = false;
-            bool bRT = false;
+            bool bTiempo = false;
+            bool bEnergia = false;
+            bool bPotencia = false;
+            bool bRadiactividad = false;
+            bool bCoste = false;
             foreach (EquivalenciaUnidad ew in dsAire.Entorno.EquivalenciaUnidadFK)
                 {
                 // Only equivalences pointing at predefined ids decide which kinds are shown;
@@ -560,15 +560,15 @@ namespace ComplementosInterfaz
                     TipoUnidad tUnidad = GCUnidades.GetTipoUnidad(ew.IduCantidad);
                     if (tUnidad == Globales.TipoUnidad.Superficie)
                         {
-                        bFraccion = true;
+                        bSuperficie = true;
                         }
                     if (tUnidad == Globales.TipoUnidad.Volumen)
                         {
-                        bVol = true;
+                        bVolumen = true;
                         }
                     if (tUnidad == Globales.TipoUnidad.Distancia)
                         {
-                        bMolar = true;
+                        bDistancia = true;
                         }
                     if (tUnidad == Globales.TipoUnidad.Masa)
                         {
@@ -576,23 +576,23 @@ namespace ComplementosInterfaz
                         }
                     if (tUnidad == Globales.TipoUnidad.Energia)
                         {
-                        bCaudalV = true;
+                        bEnergia = true;
                         }
                     if (tUnidad == Globales.TipoUnidad.Tiempo)
                         {
-                        bCaudalM = true;
+                        bTiempo = true;
                         }
                     if (tUnidad == Globales.TipoUnidad.Potencia)
                         {
-                        bVolMolar = true;
+                        bPotencia = true;
                         }
                     if (tUnidad == Globales.TipoUnidad.Radiactividad)
                         {
-                        bViscosidad = true;
+                        bRadiactividad = true;
                         }
                     if (tUnidad == Globales.TipoUnidad.Coste)
                         {
-                        bRT = true;
+                        bCoste = true;
                         }
                     }
                 }
@@ -612,7 +612,7 @@ namespace ComplementosInterfaz
                     }
 
                 string nombre = GCUnidades.GetNombreUnidad(i);
-                if ((tipo == Globales.TipoUnidad.Superficie) && bFraccion)
+                if ((tipo == Globales.TipoUnidad.Superficie) && bSuperficie)
                     {
                     grupos[0].Add(new Grupo
                         {
@@ -630,7 +630,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Distancia) && bMolar)
+                if ((tipo == Globales.TipoUnidad.Distancia) && bDistancia)
                     {
                     grupos[2].Add(new Grupo
                         {
@@ -639,7 +639,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Volumen) && bVol)
+                if ((tipo == Globales.TipoUnidad.Volumen) && bVolumen)
                     {
                     grupos[3].Add(new Grupo
                         {
@@ -648,7 +648,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Tiempo) && bCaudalM)
+                if ((tipo == Globales.TipoUnidad.Tiempo) && bTiempo)
                     {
                     grupos[4].Add(new Grupo
                         {
@@ -657,7 +657,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Energia) && bCaudalV)
+                if ((tipo == Globales.TipoUnidad.Energia) && bEnergia)
                     {
                     grupos[5].Add(new Grupo
                         {
@@ -666,7 +666,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Potencia) && bVolMolar)
+                if ((tipo == Globales.TipoUnidad.Potencia) && bPotencia)
                     {
                     grupos[6].Add(new Grupo
                         {
@@ -676,7 +676,7 @@ namespace ComplementosInterfaz
                         });
                     }
 
-                if ((tipo == Globales.TipoUnidad.Radiactividad) && bViscosidad)
+                if ((tipo == Globales.TipoUnidad.Radiactividad) && bRadiactividad)
                     {
                     grupos[7].Add(new Grupo
                         {
@@ -685,7 +685,7 @@ namespace ComplementosInterfaz
                         Tooltip = GCUnidades.GetDescripcion(i)
                         });
                     }
-                if ((tipo == Globales.TipoUnidad.Coste) && bRT)
+                if ((tipo == Globales.TipoUnidad.Coste) && bCoste)
                     {
                     grupos[8].Add(new Grupo
                         {
