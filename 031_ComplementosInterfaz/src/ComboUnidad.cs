@@ -489,33 +489,33 @@ namespace ComplementosInterfaz
             mutexCargar++;
             Items.Clear();
             mutexCargar--;
-            int index = AñadirItem(UNIDADFUNCIONAL, GCUnidades.GetNombreUnidad(UNIDADFUNCIONAL));
-            int index2 = AñadirItem(UNIDADDECLARADA, GCUnidades.GetNombreUnidad(UNIDADDECLARADA));
+            int indexFuncional = AñadirItem(UNIDADFUNCIONAL, GCUnidades.GetNombreUnidad(UNIDADFUNCIONAL));
+            int indexDeclarada = AñadirItem(UNIDADDECLARADA, GCUnidades.GetNombreUnidad(UNIDADDECLARADA));
             // Preselects one of the two fixed entries; later matches below override this.
             if (idUa == UNIDADDECLARADA)
                 {
-                SelectedIndex = index2;
+                SelectedIndex = indexDeclarada;
                 }
             else
                 {
-                SelectedIndex = index;
+                SelectedIndex = indexFuncional;
                 }
 
             bool bandera = false;
             List<Grupo> usuario = new List<Grupo>();
-            foreach (UnidadUsuario dr in dsAire.Entorno.UnidadUsuarioFK)
+            foreach (UnidadUsuario uu in dsAire.Entorno.UnidadUsuarioFK)
                 {
                 // Stops at the first equivalence for this user unit, so each user unit is added at
                 // most once.
-                foreach (EquivalenciaUnidad dr2 in dsAire.Entorno.EquivalenciaUnidadFK)
+                foreach (EquivalenciaUnidad eq in dsAire.Entorno.EquivalenciaUnidadFK)
                     {
-                    if (dr2.IduCantidad == dr.Id)
+                    if (eq.IduCantidad == uu.Id)
                         {
                         usuario.Add(
                             new ComboUnidad.Grupo
                                 {
-                                Idu = dr.Id,
-                                Nombre = dr.Nombre
+                                Idu = uu.Id,
+                                Nombre = uu.Nombre
                                 });
                         break;
                         }
@@ -529,12 +529,12 @@ namespace ComplementosInterfaz
                 }
             foreach(Grupo u in usuario)    
                 {
-                int index3 = AñadirItem(u.Idu,u.Nombre);
-                ((ComboBoxItem)Items[index3]).Background=bandera?Brushes.WhiteSmoke:SystemColors.WindowBrush;
-                ((ComboBoxItem)Items[index3]).BorderBrush = bandera ? Brushes.WhiteSmoke : SystemColors.WindowBrush;
+                int index = AñadirItem(u.Idu,u.Nombre);
+                ((ComboBoxItem)Items[index]).Background=bandera?Brushes.WhiteSmoke:SystemColors.WindowBrush;
+                ((ComboBoxItem)Items[index]).BorderBrush = bandera ? Brushes.WhiteSmoke : SystemColors.WindowBrush;
                 if (u.Idu == idUa)
                 {
-                    SelectedIndex = index3;
+                    SelectedIndex = index;
                 }
                 }
             // Flipped even with no user units, so in that case the first predefined group starts
@@ -551,13 +551,13 @@ namespace ComplementosInterfaz
             bool bPotencia = false;
             bool bRadiactividad = false;
             bool bCoste = false;
-            foreach (EquivalenciaUnidad ew in dsAire.Entorno.EquivalenciaUnidadFK)
+            foreach (EquivalenciaUnidad eq in dsAire.Entorno.EquivalenciaUnidadFK)
                 {
                 // Only equivalences pointing at predefined ids decide which kinds are shown;
                 // user-unit ids outside the range are ignored.
-                if ((ew.IduCantidad >= GCUnidades.UNIDADNORMALPRIMERA) && (ew.IduCantidad <= GCUnidades.UNIDADESPREDEFINIDAS) )
+                if ((eq.IduCantidad >= GCUnidades.UNIDADNORMALPRIMERA) && (eq.IduCantidad <= GCUnidades.UNIDADESPREDEFINIDAS) )
                     {
-                    TipoUnidad tUnidad = GCUnidades.GetTipoUnidad(ew.IduCantidad);
+                    TipoUnidad tUnidad = GCUnidades.GetTipoUnidad(eq.IduCantidad);
                     if (tUnidad == Globales.TipoUnidad.Superficie)
                         {
                         bSuperficie = true;
@@ -702,15 +702,15 @@ namespace ComplementosInterfaz
                 
                 foreach (Grupo g in grupos[i])
                     {
-                    int index4 = AñadirItem(g.Idu, g.Nombre);
-                    ((ComboBoxItem)Items[index4]).Background = bandera ? Brushes.WhiteSmoke : SystemColors.WindowBrush;
-                    ((ComboBoxItem)Items[index4]).BorderBrush = bandera ? Brushes.WhiteSmoke : SystemColors.WindowBrush;
-                    ((ComboBoxItem) Items[index4]).ToolTip = g.Tooltip;
+                    int index = AñadirItem(g.Idu, g.Nombre);
+                    ((ComboBoxItem)Items[index]).Background = bandera ? Brushes.WhiteSmoke : SystemColors.WindowBrush;
+                    ((ComboBoxItem)Items[index]).BorderBrush = bandera ? Brushes.WhiteSmoke : SystemColors.WindowBrush;
+                    ((ComboBoxItem) Items[index]).ToolTip = g.Tooltip;
                     // Only predefined ids are matched here; user units were matched in the earlier
                     // loop.
                     if ((g.Idu >= GCUnidades.UNIDADNORMALPRIMERA) && (g.Idu == idUa))
                         {
-                        SelectedItem = Items[index4];
+                        SelectedItem = Items[index];
                         }
                     }
                 if ((i < 8) && grupos[i].Count > 0)
