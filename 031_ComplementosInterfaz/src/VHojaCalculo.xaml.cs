@@ -212,23 +212,19 @@ public partial class VHojaCalculo : Ventana
                 object res = dataTable.Compute(ca, "");
                 if (res is decimal)
                 {
-                    decimal rese = (decimal)res;
-                    v = (double)rese;
+                    v = (double)(decimal)res;
                 }
                 else if (res is double)
                 {
-                    double resd = (double)res;
-                    v = (double)resd;
+                    v = (double)res;
                 }
                 else if (res is int)
                 {
-                    int resi = (int)res;
-                    v = (double)resi;
+                    v = (double)(int)res;
                 }
                 else if (res is long)
                 {
-                    long resl = (long)res;
-                    v = (double)resl;
+                    v = (double)(long)res;
                 }
             }
             catch
