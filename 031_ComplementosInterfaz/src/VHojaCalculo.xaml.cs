@@ -154,7 +154,7 @@ public partial class VHojaCalculo : Ventana
     {
         public readonly bool nuevo;
         public readonly ushort id;
-        private string ca;
+        private string formula;
 
         public string descripcion
         {
@@ -170,10 +170,10 @@ public partial class VHojaCalculo : Ventana
         /// </summary>
         public string cantidad1
         {
-            get { return ca; }
+            get { return formula; }
             set
             {
-                ca = value;
+                formula = value;
 
                 ActualizarTotal();
             }
@@ -192,7 +192,7 @@ public partial class VHojaCalculo : Ventana
             this.id = id;
 
             this.descripcion = descripcion;
-            ca = cantidad;
+            formula = cantidad;
             ActualizarTotal();
         }
 
@@ -209,7 +209,7 @@ public partial class VHojaCalculo : Ventana
             using DataTable dataTable = new();
             try
             {
-                object res = dataTable.Compute(ca, "");
+                object res = dataTable.Compute(formula, "");
                 if (res is decimal)
                 {
                     v = (double)(decimal)res;
@@ -360,7 +360,7 @@ public partial class VHojaCalculo : Ventana
         List<Calculo> editar = [];
 
         // Ids of deleted calculations are free again, so new rows may reuse them.
-        List<ushort> si = GetIdsUsadas();
+        List<ushort> usadas = GetIdsUsadas();
 
         foreach (ModeloDataView item in lista.Items)
         {
@@ -375,14 +375,14 @@ public partial class VHojaCalculo : Ventana
             {
                 nuevos.Add(new Calculo()
                 {
-                    Id = GetIdNueva(si),
+                    Id = GetIdNueva(usadas),
                     IdEntorno = dsa.Entorno.Id,
                     Descripcion = item.descripcion,
                     Formula = item.cantidad1,
                     Total = double.Parse((string)item.total.Tag)
                 });
-                si.Add(nuevos[^1].Id);
-                si.Sort();
+                usadas.Add(nuevos[^1].Id);
+                usadas.Sort();
 
                 if (lista.SelectedItem == item)
                     idNuevo = nuevos[^1].Id;
