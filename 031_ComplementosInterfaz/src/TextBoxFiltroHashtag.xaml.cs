@@ -193,17 +193,17 @@ namespace ComplementosInterfaz
                 i = -1;
             }
             int desde = 0;
-            foreach (string u in cats)
+            foreach (string cat in cats)
             {
                 // Each search starts after the previous tag, so a repeated tag resolves to its own
                 // position.
-                int stringHashtag = txt.Text.IndexOf(u, desde, StringComparison.Ordinal);
-                desde = stringHashtag + u.Length;
+                int inicioCat = txt.Text.IndexOf(cat, desde, StringComparison.Ordinal);
+                desde = inicioCat + cat.Length;
                 // The caret counts as inside when it is after the "#" and at most at the end, e.g.
                 // tag "#ab" at 3 matches caret 4 to 6.
-                if (txt.CaretIndex > stringHashtag && txt.CaretIndex <= stringHashtag + u.Length)
+                if (txt.CaretIndex > inicioCat && txt.CaretIndex <= inicioCat + cat.Length)
                 {
-                    return (stringHashtag, u);
+                    return (inicioCat, cat);
                 }
             }
             return (-1, null);
@@ -211,10 +211,10 @@ namespace ComplementosInterfaz
 
         private void BuscarHashtag()
         {
-            (int stringHashtag, string u) = BuscarPosicionHashtag();
-            if (stringHashtag != -1)
+            (int inicioCat, string cat) = BuscarPosicionHashtag();
+            if (inicioCat != -1)
             {
-                SacarPopup(stringHashtag, u);
+                SacarPopup(inicioCat, cat);
             }
             else
             {
