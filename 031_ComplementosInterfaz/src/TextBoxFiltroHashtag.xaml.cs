@@ -264,8 +264,7 @@ namespace ComplementosInterfaz
                 // Once 10 items are listed a disabled ellipsis item is added to show more exist.
                 if (indice == 10)
                 {
-                    var newC = listaCats.Items;
-                    newC.Add(new ListBoxItem() { Content = "........", IsEnabled = false, IsHitTestVisible = false });
+                    listaCats.Items.Add(new ListBoxItem() { Content = "........", IsEnabled = false, IsHitTestVisible = false });
                     break;
                 }
                 indice++;
@@ -293,8 +292,7 @@ namespace ComplementosInterfaz
                     }
                     if (indice == 10)
                     {
-                        var newC = listaCats.Items;
-                        newC.Add(new ListBoxItem() { Content = "...", IsEnabled = false, IsHitTestVisible = false });
+                        listaCats.Items.Add(new ListBoxItem() { Content = "...", IsEnabled = false, IsHitTestVisible = false });
                         break;
                     }
                     indice++;
