@@ -158,15 +158,15 @@ namespace ComplementosInterfaz.Combos
                     timer?.Change(Timeout.Infinite, Timeout.Infinite);
                     rv = new(id, Globales.Fuentes.GCFuentes.Ecoinvent.GetDatosCache(id));
 
-                    List<int> mqt = new(acargar.Count);
+                    List<int> aQuitar = new(acargar.Count);
                     foreach (var kvp in acargar)
                     {
                         if (kvp.Key < index - FILASVISIBLES || kvp.Key > index + FILASVISIBLES)
                         {
-                            mqt.Add(kvp.Key);
+                            aQuitar.Add(kvp.Key);
                         }
                     }
-                    foreach (var k in mqt)
+                    foreach (var k in aQuitar)
                     {
                         acargar.Remove(k);
                     }
@@ -246,12 +246,12 @@ namespace ComplementosInterfaz.Combos
 
             // The pending rows are copied out under the lock so the slow load runs without
             // blocking the indexer.
-            var refescar = new Dictionary<int, KeyValuePair<ulong, Ecoinvent>>();
+            var refrescar = new Dictionary<int, KeyValuePair<ulong, Ecoinvent>>();
             List<ulong> ids = [];
             timerLock.Wait();
             foreach (var kvp in acargar)
             {
-                refescar.Add(kvp.Key, kvp.Value);
+                refrescar.Add(kvp.Key, kvp.Value);
                 ids.Add(kvp.Value.Key);
                 cargando.Add(kvp.Value.Key);
             }
@@ -274,7 +274,7 @@ namespace ComplementosInterfaz.Combos
             // are reported, with the queued value as the old item and its index as position.
             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
-                foreach (var kvp in refescar)
+                foreach (var kvp in refrescar)
                 {
                     if (Globales.Fuentes.GCFuentes.Ecoinvent.EstaEnCache(kvp.Value.Key))
                     {
