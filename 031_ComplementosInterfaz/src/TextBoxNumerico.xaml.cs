@@ -43,8 +43,8 @@ namespace ComplementosInterfaz
 				String signoDecTmp = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 				// The counts start with what is already in the box. A second separator or minus is
 				// rejected even if the first was typed at another position.
-				int n = txtBox1.Text.Contains(signoDecTmp) ? 1 : 0;
-				int m = txtBox1.Text.Contains('-') ? 1 : 0;
+				int separadores = txtBox1.Text.Contains(signoDecTmp) ? 1 : 0;
+				int menos = txtBox1.Text.Contains('-') ? 1 : 0;
 				foreach(var t in e.Text)
 				{
 					 // Only the first character of the culture separator is compared, so a
@@ -56,19 +56,19 @@ namespace ComplementosInterfaz
 						  return;
 					 }
 					 if(t == signoDecTmp[0])
-						  n++;
+						  separadores++;
 					 if(t == '-')
-						  m++;
+						  menos++;
 				}
 
-				if(n > 1 || (SoloEnteros && n > 0))
+				if(separadores > 1 || (SoloEnteros && separadores > 0))
 				{
 					 e.Handled = true;
 					 return;
 				}
 				// A minus is refused whenever Minimo is at least 0, since a negative value could
 				// never be valid.
-				if(m > 1 || (Minimo >= 0 && m > 0))
+				if(menos > 1 || (Minimo >= 0 && menos > 0))
 				{
 					 e.Handled = true;
 					 return;
