@@ -147,7 +147,7 @@ public partial class ColorSel : UserControl
         SetValue(ColorARGBProperty, c);
         rSeleccionado.Fill = new SolidColorBrush(c);
         dbFondo.Opacity = sldA.Value / 255;
-        txtColor.Text = ARGB2String((byte)c.A, (byte)c.R, (byte)c.G, (byte)c.B);
+        txtColor.Text = ARGB2String(c.A, c.R, c.G, c.B);
 
         // Each pair of hex digits is parsed on its own; a failed pair leaves that box unchanged.
         try
