@@ -49,7 +49,7 @@ namespace ComplementosInterfaz.Combos
 		/// Reloads only when the filter string changed. It still raises FiltradoTerminado when
 		/// unchanged so the combo's filtering count returns to zero.
 		/// </summary>
-		public void Filtrar(string a, Expression<Func<FlujosElementalesDS.Compuesto, bool>> func, string sfiltro)
+		public void Filtrar(string categoria, Expression<Func<FlujosElementalesDS.Compuesto, bool>> func, string sfiltro)
 		{
 			if (sfiltro != filtroAntiguo) {
 				filtroAntiguo = sfiltro;
