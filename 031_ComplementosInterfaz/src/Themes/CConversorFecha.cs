@@ -29,8 +29,8 @@ class CConversorFechas : IValueConverter
         {
             FuenteBase fuente = ((KeyValuePair<uint, DataSetsBase.Fuentes_Comunes.FuenteBase>)value).Value;
 
-            string a = fuente.FechaInicio == null ? "" : fuente.FechaInicio.Value.ToShortDateString(), b = fuente.FechaFin == null ? "" : fuente.FechaFin.Value.ToShortDateString();
-            return (a.Length > 0 || b.Length > 0) ? (a + " .. " + b) : "";
+            string inicio = fuente.FechaInicio == null ? "" : fuente.FechaInicio.Value.ToShortDateString(), fin = fuente.FechaFin == null ? "" : fuente.FechaFin.Value.ToShortDateString();
+            return (inicio.Length > 0 || fin.Length > 0) ? (inicio + " .. " + fin) : "";
         }
         else
             return "";
