@@ -21,9 +21,9 @@ namespace ComplementosInterfaz
         void Iniciar()
         {
             // Order matters: the separator indices below and the range checks in Reiniciar assume
-            // exactly this sequence, and m and s must stay the same length and aligned by
-            // position.
-            GEnums.Metodos[] m = [
+            // exactly this sequence, and metodos and tooltips must stay the same length and aligned
+            // by position.
+            GEnums.Metodos[] metodos = [
                 GEnums.Metodos.EF31,
                 GEnums.Metodos.EF31_EN15804,
                 GEnums.Metodos.ILCD,
@@ -50,7 +50,7 @@ namespace ComplementosInterfaz
                 GEnums.Metodos.Coste
             ];
 
-            string[] s =
+            string[] tooltips =
             [
                 Traductor.ResC.Cadena("ttEF31"),
                 Traductor.ResC.Cadena("ttEF31EN15804"),
@@ -81,17 +81,17 @@ namespace ComplementosInterfaz
             // Tooltips are set by index c, which equals the item index only while no earlier entry
             // was skipped; the single skipped entry, Coste, is the last one, so the indices
             // still line up.
-            for (byte c = 0; c < m.Length; c = (byte)(c + 1))
+            for (byte c = 0; c < metodos.Length; c = (byte)(c + 1))
             {
-                GEnums.Metodos metodo = m[c];
+                GEnums.Metodos metodo = metodos[c];
                 // With SinCoste set, Coste is left out, so the list holds 23 methods instead of
                 // 24 and the last separator is not added.
                 if (!SinCoste || metodo != GEnums.Metodos.Coste)
                 {
                     AñadirItem(metodo, Globales.FlujosElementales.GCFactores.GetNombreMetodo(metodo));
-                    if (s[c] != null)
+                    if (tooltips[c] != null)
                     {
-                        ((ComboBoxItem)Items[c]).ToolTip = s[c];
+                        ((ComboBoxItem)Items[c]).ToolTip = tooltips[c];
                     }
                 }
             }
@@ -129,7 +129,7 @@ namespace ComplementosInterfaz
         public void Reiniciar()
         {
             bool reSelec = false;
-            int mintext = -1;
+            int primerVisible = -1;
             for (int c = 0; c < Items.Count; c++)
             {
                 if (((CItem)Items[c]).Valor != null)
@@ -144,9 +144,9 @@ namespace ComplementosInterfaz
                         {
                             vis = true;
                             // Remembers the first visible method, used as the fallback selection.
-                            if (mintext == -1)
+                            if (primerVisible == -1)
                             {
-                                mintext = c;
+                                primerVisible = c;
                             }
                             break;
                         }
@@ -168,7 +168,7 @@ namespace ComplementosInterfaz
             if (reSelec || SelectedIndex == -1)
             {
                 // Stays -1, clearing the selection, when no method is visible.
-                SelectedIndex = mintext;
+                SelectedIndex = primerVisible;
             }
             // oldshow tracks whether any group above the current separator is visible, newshow
             // whether the group right after it is. A separator shows only when both are true, so
