@@ -21,72 +21,72 @@ internal class CRegenarComposicion
 
     private byte RegenerarComposicionV38(IProgress<int> estado)
     {
-        byte num = 0;
-        List<uint> lista = [];
-        List<uint> lista2 = [];
+        byte procesados = 0;
+        List<uint> pendientes = [];
+        List<uint> ordenados = [];
         // If the IDs cannot be read, 2 is returned. If a composition cannot be loaded, 3 is
         // returned. If the save fails, 4 is returned. The first nonzero code stops the whole run.
-        if (!CBDExternas.GetIdsVacios(ref lista))
+        if (!CBDExternas.GetIdsVacios(ref pendientes))
         {
             return 2;
         }
 
         int index = 0;
-        int num2 = lista.Count;
-        while (lista.Count > 0)
+        int porProbar = pendientes.Count;
+        while (pendientes.Count > 0)
         {
             List<DatasetUPR> listaCo = [];
-            if (!CargarListaComposicion(ref listaCo, lista[index]))
+            if (!CargarListaComposicion(ref listaCo, pendientes[index]))
             {
                 return 3;
             }
 
-            bool flag = true;
+            bool sinDependencias = true;
             foreach (DatasetUPR item in listaCo)
             {
                 // A set must wait while any source it uses (other than itself) is still pending,
                 // so its components are already stored when it is rebuilt.
-                if (item.Tipo == GEnums.TipoFlujo.DatasetUsuario && item.IdDataset != lista[index] && lista.Contains(item.IdDataset.Value))
+                if (item.Tipo == GEnums.TipoFlujo.DatasetUsuario && item.IdDataset != pendientes[index] && pendientes.Contains(item.IdDataset.Value))
                 {
-                    flag = false;
+                    sinDependencias = false;
                     break;
                 }
             }
 
-            if (flag)
+            if (sinDependencias)
             {
-                lista2.Add(lista[index]);
-                lista.RemoveAt(index);
+                ordenados.Add(pendientes[index]);
+                pendientes.RemoveAt(index);
                 // The list has shrunk, so the scan restarts from the front with a fresh count of
                 // candidates.
                 index = 0;
-                num2 = lista.Count;
+                porProbar = pendientes.Count;
                 continue;
             }
 
-            // num2 counts how many sets are still to be tried in this pass. When it reaches zero,
-            // every remaining set depends on another remaining one, so the first one is taken
+            // porProbar counts how many sets are still to be tried in this pass. When it reaches
+            // zero, every remaining set depends on another remaining one, so the first one is taken
             // anyway to break the cycle.
-            num2--;
+            porProbar--;
             index++;
-            if (num2 == 0)
+            if (porProbar == 0)
             {
-                lista2.Add(lista[0]);
-                lista.RemoveAt(0);
+                ordenados.Add(pendientes[0]);
+                pendientes.RemoveAt(0);
                 index = 0;
-                num2 = lista.Count;
+                porProbar = pendientes.Count;
             }
         }
 
-        foreach (uint item2 in lista2)
+        foreach (uint id in ordenados)
         {
             // The percentage is reported before each set is processed, so it runs from 0 up to
             // just under 100.
-            estado.Report(num++ * 100 / lista2.Count);
-            byte b = Regenerar(item2);
-            if (b != 0)
+            estado.Report(procesados++ * 100 / ordenados.Count);
+            byte resultado = Regenerar(id);
+            if (resultado != 0)
             {
-                return b;
+                return resultado;
             }
         }
 
