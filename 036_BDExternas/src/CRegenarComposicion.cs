@@ -219,16 +219,16 @@ internal class CRegenarComposicion
             return;
         }
         // Suma línea
-        double siError = GCUnidades.ConvertirSI(item.IduCantidad, item.Cantidad);
+        double cantidadActual = GCUnidades.ConvertirSI(item.IduCantidad, item.Cantidad);
         // The sum is kept in whichever unit holds the larger SI amount. Example: 500 g plus 2 kg
         // is stored as 2.5 kg.
-        if (GCUnidades.ConvertirSI(unidad, valor) > siError) // Parto de la unidad con mayor magnitud
+        if (GCUnidades.ConvertirSI(unidad, valor) > cantidadActual) // Parto de la unidad con mayor magnitud
         {
-            double numero = GCUnidades.ConvertirSI(item.IduCantidad, 1); // Calculo el factor al SI de la unidad de la línea
-            numero = GCUnidades.ConvertirSIaUnidad(unidad, numero); // Calculo el factor de conversión de la unidad fuente a la unidad destino
+            double factorNuevoAUnidad = GCUnidades.ConvertirSI(item.IduCantidad, 1); // Calculo el factor al SI de la unidad de la línea
+            factorNuevoAUnidad = GCUnidades.ConvertirSIaUnidad(unidad, factorNuevoAUnidad); // Calculo el factor de conversión de la unidad fuente a la unidad destino
             try
             {
-                item.Cantidad = valor + item.Cantidad * numero;
+                item.Cantidad = valor + item.Cantidad * factorNuevoAUnidad;
             }
             catch (OverflowException) // El double ha excedido la capacidad máxima
             {
@@ -239,19 +239,19 @@ internal class CRegenarComposicion
                 valor = numero2;
                 unidad = unidad2;
 
-                numero = GCUnidades.ConvertirSI(item.IduCantidad, 1);
-                numero = GCUnidades.ConvertirSIaUnidad(unidad, numero);
-                item.Cantidad = valor + item.Cantidad * numero;
+                factorNuevoAUnidad = GCUnidades.ConvertirSI(item.IduCantidad, 1);
+                factorNuevoAUnidad = GCUnidades.ConvertirSIaUnidad(unidad, factorNuevoAUnidad);
+                item.Cantidad = valor + item.Cantidad * factorNuevoAUnidad;
             }
             item.IduCantidad = unidad;
         }
         else // Parto de la unidad de la línea
         {
-            double numero = GCUnidades.ConvertirSI(unidad, 1);
-            numero = GCUnidades.ConvertirSIaUnidad(item.IduCantidad, numero);
+            double factorNuevoAUnidad = GCUnidades.ConvertirSI(unidad, 1);
+            factorNuevoAUnidad = GCUnidades.ConvertirSIaUnidad(item.IduCantidad, factorNuevoAUnidad);
             try
             {
-                item.Cantidad += valor * numero;
+                item.Cantidad += valor * factorNuevoAUnidad;
             }
             catch (OverflowException)
             {
@@ -261,9 +261,9 @@ internal class CRegenarComposicion
                 item.Cantidad = val;
                 item.IduCantidad = idu;
 
-                numero = GCUnidades.ConvertirSI(unidad, 1);
-                numero = GCUnidades.ConvertirSIaUnidad(item.IduCantidad, numero);
-                item.Cantidad += valor * numero;
+                factorNuevoAUnidad = GCUnidades.ConvertirSI(unidad, 1);
+                factorNuevoAUnidad = GCUnidades.ConvertirSIaUnidad(item.IduCantidad, factorNuevoAUnidad);
+                item.Cantidad += valor * factorNuevoAUnidad;
             }
         }
     }
