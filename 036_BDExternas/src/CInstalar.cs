@@ -42,14 +42,14 @@ class CInstalar(uint version, IProgress<int> estado)
 			Globales.Fuentes.GCFuentes.Ecoinvent.Precargar();
 			// This version also has to be regenerated; if that fails, the database is closed
 			// before its files are deleted.
-			if (version == 198656)
+			if (version == GEnums.VersionEcoinvent._30800)
 			{
 				estado.Report(-4);
 				CRegenarComposicion rc = new();
 				byte res = rc.Procesar(estado);
 				if (res != 0)
 				{
-					PasarelaBD.CBDExternas.CerrarBD(198656);
+					PasarelaBD.CBDExternas.CerrarBD(GEnums.VersionEcoinvent._30800);
 					BorrarNueva();
 					return $"[3.{res}] {Traductor.ResC.Cadena("There was an error installing external databases")}";
 				}
