@@ -237,22 +237,22 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
     /// </summary>
     private void FbtAñadirN_Click(object sender, RoutedEventArgs e)
     {
-        CtlNormalizacionDS kk = new();
-        var b = true;
+        CtlNormalizacionDS fila = new();
+        var nueva = true;
         foreach(CtlNormalizacionDS x in tablaN)
             if((byte)x.Impacto == cbImpactoN.GetByte() && (string)cbUnidadN.SelectedItem == x.UnidadImpacto)
             {
-                kk = x;
-                b = false;
+                fila = x;
+                nueva = false;
                 break;
             }
-        kk.Impacto = cbImpactoN.Get<GEnums.TipoImpacto>();
-        kk.UnidadImpacto = (string)cbUnidadN.SelectedItem;
-        txtCantidadN.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
-        kk.NImpacto = cbImpactoN.GetNombreItem();
-        kk.NCantidad = txtCantidadN.GetValor() + " " + cbUnidadN.SelectedItem;
-        if(b)
-            tablaN.Add(kk);
+        fila.Impacto = cbImpactoN.Get<GEnums.TipoImpacto>();
+        fila.UnidadImpacto = (string)cbUnidadN.SelectedItem;
+        txtCantidadN.Guardar(fila, () => fila.Cantidad, () => fila.IdtCantidad);
+        fila.NImpacto = cbImpactoN.GetNombreItem();
+        fila.NCantidad = txtCantidadN.GetValor() + " " + cbUnidadN.SelectedItem;
+        if(nueva)
+            tablaN.Add(fila);
     }
 
     private void FmnEliminarN_Click(object sender, RoutedEventArgs e)
@@ -459,24 +459,24 @@ internal partial class CtlNormalizacion : IDisposable, IEtnGuardable
 
     private void FbtAñadirP_Click(object sender, RoutedEventArgs e)
     {
-        CtlNormalizacionDS kk = new();
-        var b = true;
+        CtlNormalizacionDS fila = new();
+        var nueva = true;
         // At most one weighting row is kept per impact: an existing row is overwritten, otherwise
         // a new one is added.
         foreach(CtlNormalizacionDS x in tablaP)
             if(x.Impacto == cbImpactoP.Get<GEnums.TipoImpacto>())
             {
-                kk = x;
-                b = false;
+                fila = x;
+                nueva = false;
                 break;
             }
-        kk.Impacto = cbImpactoP.Get<GEnums.TipoImpacto>();
-        kk.UnidadImpacto = "";
-        txtCantidadP.Guardar(kk, () => kk.Cantidad, () => kk.IdtCantidad);
-        kk.NImpacto = cbImpactoP.GetNombreItem();
-        kk.NCantidad = txtCantidadP.GetValor().ToString();
-        if(b)
-            tablaP.Add(kk);
+        fila.Impacto = cbImpactoP.Get<GEnums.TipoImpacto>();
+        fila.UnidadImpacto = "";
+        txtCantidadP.Guardar(fila, () => fila.Cantidad, () => fila.IdtCantidad);
+        fila.NImpacto = cbImpactoP.GetNombreItem();
+        fila.NCantidad = txtCantidadP.GetValor().ToString();
+        if(nueva)
+            tablaP.Add(fila);
     }
 
     private void FmnEliminarP_Click(object sender, RoutedEventArgs e)
