@@ -102,15 +102,15 @@ namespace Entorno
             // holds that list.
             etn.EquivalenciaUnidadFK?.Clear();
             etn.EquivalenciaUnidadFK = new List<EquivalenciaUnidad>();
-            foreach (CtlUnidadesDS uu in CtlUnidadesDS)
+            foreach (CtlUnidadesDS eq in CtlUnidadesDS)
             {
                 etn.EquivalenciaUnidadFK.Add(new EquivalenciaUnidad()
                 {
                     IdEntorno = etn.Id,
-                    UnidadesFuncionales = uu.UnidadesFuncionales,
-                    IduCantidad = uu.IduCantidad,
-                    Cantidad = uu.Cantidad,
-                    Descripcion = uu.Descripcion
+                    UnidadesFuncionales = eq.UnidadesFuncionales,
+                    IduCantidad = eq.IduCantidad,
+                    Cantidad = eq.Cantidad,
+                    Descripcion = eq.Descripcion
                 });
             }
         }
@@ -209,14 +209,14 @@ namespace Entorno
         private void FbtAñadirUA_Click(object sender, RoutedEventArgs e)
         {
             if (cbUnidadUA.SelectedIndex == -1) return;
-            foreach (CtlUnidadesDS defer in CtlUnidadesDS) // No se puede configurar dos equivalencias en la misma unidad base
+            foreach (CtlUnidadesDS eq in CtlUnidadesDS) // No se puede configurar dos equivalencias en la misma unidad base
             {
                 // Two predefined units with the same SI base count as the same unit, for example
                 // two length units. User units must match by id exactly.
-                if (defer.IduCantidad <= GCUnidades.UNIDADESPREDEFINIDAS &&
+                if (eq.IduCantidad <= GCUnidades.UNIDADESPREDEFINIDAS &&
                     cbUnidadUA.Get<short>() <= GCUnidades.UNIDADESPREDEFINIDAS)
                 {
-                    if (GCUnidades.GetIdUnidadSI(defer.IduCantidad) == GCUnidades.GetIdUnidadSI(cbUnidadUA.Get<short>()))
+                    if (GCUnidades.GetIdUnidadSI(eq.IduCantidad) == GCUnidades.GetIdUnidadSI(cbUnidadUA.Get<short>()))
                     {
                         return;
                     }
@@ -228,7 +228,7 @@ namespace Entorno
                     }
                 }
 
-                if (defer.IduCantidad == cbUnidadUA.Get<short>())
+                if (eq.IduCantidad == cbUnidadUA.Get<short>())
                 {
                     return;
                 }
@@ -252,15 +252,15 @@ namespace Entorno
         {
             if (dgUA.SelectedIndex != -1 && cbUnidadUA.SelectedIndex != -1)
             {
-                foreach (CtlUnidadesDS clEu in CtlUnidadesDS)
+                foreach (CtlUnidadesDS eq in CtlUnidadesDS)
                 {
                     // The selected row is skipped so that saving a row without changing its unit
                     // is not rejected as a duplicate of itself.
-                    if (clEu != (CtlUnidadesDS)dgUA.SelectedItem) // No se compara consigo mismo
+                    if (eq != (CtlUnidadesDS)dgUA.SelectedItem) // No se compara consigo mismo
                     {
-                        if (clEu.IduCantidad <= GCUnidades.UNIDADESPREDEFINIDAS && cbUnidadUA.Get<short>() <= GCUnidades.UNIDADESPREDEFINIDAS)
+                        if (eq.IduCantidad <= GCUnidades.UNIDADESPREDEFINIDAS && cbUnidadUA.Get<short>() <= GCUnidades.UNIDADESPREDEFINIDAS)
                         {
-                            if (GCUnidades.GetIdUnidadSI(clEu.IduCantidad) == GCUnidades.GetIdUnidadSI(cbUnidadUA.Get<short>()))
+                            if (GCUnidades.GetIdUnidadSI(eq.IduCantidad) == GCUnidades.GetIdUnidadSI(cbUnidadUA.Get<short>()))
                             {
                                 return;
                             }
@@ -270,7 +270,7 @@ namespace Entorno
                             }
                         }
 
-                        if (clEu.IduCantidad == cbUnidadUA.Get<short>())
+                        if (eq.IduCantidad == cbUnidadUA.Get<short>())
                         {
                             return;
                         }
