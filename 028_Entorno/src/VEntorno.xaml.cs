@@ -416,12 +416,12 @@ namespace Entorno
 
             entorno.EtapaFK = [];
 
-            foreach (Etapa etq in etapas)
+            foreach (Etapa etapa in etapas)
                 entorno.EtapaFK.Add(new Etapa()
                 {
-                    Id = etq.Id,
-                    IdEntorno = etq.IdEntorno,
-                    Nombre = etq.Nombre
+                    Id = etapa.Id,
+                    IdEntorno = etapa.IdEntorno,
+                    Nombre = etapa.Nombre
                 });
         }
         #endregion
