@@ -45,13 +45,13 @@ namespace Entorno
             {
                 // The file order must follow the combo items, since the selected index picks the
                 // template.
-                string[] v = ["PAS2050.rtf", "GHGProductos.rtf" , "ISO14067.rtf"
+                string[] plantillas = ["PAS2050.rtf", "GHGProductos.rtf" , "ISO14067.rtf"
                     ,"GHGCorporativaParticipacion.rtf","ISO14064Participacion.rtf","GHGCorporativaControl.rtf","ISO14064Control.rtf"];
-                Window v1 = new VVerPlantilla(v[cbHC.SelectedIndex], ((ComboBoxItem)cbHC.SelectedItem).Content.ToString())
+                Window ventana = new VVerPlantilla(plantillas[cbHC.SelectedIndex], ((ComboBoxItem)cbHC.SelectedItem).Content.ToString())
                 {
                     Owner = Application.Current.MainWindow
                 };
-                v1.ShowDialog();
+                ventana.ShowDialog();
             }
         }
 
@@ -60,12 +60,12 @@ namespace Entorno
             if (cbHA.SelectedIndex != -1)
             {
                 // The order must match the cbHA items, index for index.
-                string[] v = ["ILCDPef.rtf", "EPD.rtf", "UNE15804.rtf"];
-                Window v1 = new VVerPlantilla(v[cbHA.SelectedIndex], ((ComboBoxItem)cbHA.SelectedItem).Content.ToString())
+                string[] plantillas = ["ILCDPef.rtf", "EPD.rtf", "UNE15804.rtf"];
+                Window ventana = new VVerPlantilla(plantillas[cbHA.SelectedIndex], ((ComboBoxItem)cbHA.SelectedItem).Content.ToString())
                 {
                     Owner = Application.Current.MainWindow
                 };
-                v1.ShowDialog();
+                ventana.ShowDialog();
             }
         }
 
@@ -74,12 +74,12 @@ namespace Entorno
             if (cbHW.SelectedIndex != -1)
             {
                 // The order must match the cbHW items, index for index.
-                string[] v = ["ISO14046.rtf", "WFNStandard.rtf"];
-                Window v1 = new VVerPlantilla(v[cbHW.SelectedIndex], ((ComboBoxItem)cbHW.SelectedItem).Content.ToString())
+                string[] plantillas = ["ISO14046.rtf", "WFNStandard.rtf"];
+                Window ventana = new VVerPlantilla(plantillas[cbHW.SelectedIndex], ((ComboBoxItem)cbHW.SelectedItem).Content.ToString())
                 {
                     Owner = Application.Current.MainWindow
                 };
-                v1.ShowDialog();
+                ventana.ShowDialog();
             }
         }
     }
