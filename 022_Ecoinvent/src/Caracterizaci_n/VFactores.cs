@@ -166,9 +166,9 @@ public partial class VFactores : ComplementosInterfaz.Ventana
             return false;
 
         // Coger lo que compone el ecoinvent
-        System.Collections.Generic.List<DataSetsBase.Ecoinvent.UPR> L = [];             // Lo que agregó esto
+        System.Collections.Generic.List<DataSetsBase.Ecoinvent.UPR> uprs = [];             // Lo que agregó esto
        
-        if (!GCFuentes.Ecoinvent.Flujos.GetUPRs(idBase, ref L))
+        if (!GCFuentes.Ecoinvent.Flujos.GetUPRs(idBase, ref uprs))
         {
             // A missing ecoinvent version for this id gets a version-tagged error text. Otherwise
             // the error is the generic "[GetUPR]".
@@ -180,9 +180,9 @@ public partial class VFactores : ComplementosInterfaz.Ventana
         }
 
         // Cargar una tabla donde están cargados los datos necesario para llenar todos los datos
-        GCFuentes.Ecoinvent.Cargar([.. L.Where(x => x.Tipo == GEnums.TipoFlujo.EcoInvent && x.IdFlujo.HasValue).DistinctBy(x => x.IdFlujo).Select(x => x.IdFlujo!.Value)]);
+        GCFuentes.Ecoinvent.Cargar([.. uprs.Where(x => x.Tipo == GEnums.TipoFlujo.EcoInvent && x.IdFlujo.HasValue).DistinctBy(x => x.IdFlujo).Select(x => x.IdFlujo!.Value)]);
 
-        foreach (DataSetsBase.Ecoinvent.UPR r in L)
+        foreach (DataSetsBase.Ecoinvent.UPR r in uprs)
         {
             ModelosFlujos.UPR upr = new();
             upr.CopiarDesdeUPR(r);
@@ -243,15 +243,15 @@ public partial class VFactores : ComplementosInterfaz.Ventana
 
         listaEl.Clear();
         
-        System.Collections.Generic.List<DataSetsBase.Ecoinvent.Compuesto> L = [];
+        System.Collections.Generic.List<DataSetsBase.Ecoinvent.Compuesto> compuestos = [];
 
-        if (!GCFuentes.Ecoinvent.Flujos.GetCompuestos(idBase, ref L))
+        if (!GCFuentes.Ecoinvent.Flujos.GetCompuestos(idBase, ref compuestos))
         {
             GCursor.Estado.DesactivarAsync();
             return false;
         }
 
-        foreach (DataSetsBase.Ecoinvent.Compuesto r in L)
+        foreach (DataSetsBase.Ecoinvent.Compuesto r in compuestos)
         {
             // Cargar el compuesto de la lista
             FlujosElementalesDS.Compuesto c = GCFactores.Tabla[r.IdCompuesto];
