@@ -28,8 +28,7 @@ static class CRichTextBoxHelper
             if (String.IsNullOrEmpty(xaml))
                 xaml = "<FlowDocument xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'/>";
 
-            FlowDocument doc = (FlowDocument )XamlReader .Parse(xaml);
-            rtb.Document = doc;
+            rtb.Document = (FlowDocument )XamlReader .Parse(xaml);
         }
     }
 }

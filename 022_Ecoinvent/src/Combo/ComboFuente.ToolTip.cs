@@ -12,8 +12,7 @@ internal partial class ComboFuenteToolTip : System.Windows.Controls.Grid, Comple
         // An empty or null description is swapped for an empty FlowDocument so the parse always
         // yields a document. A non-empty description must be XAML whose root is a FlowDocument, or
         // the parse or cast throws.
-        System.Windows.Documents.FlowDocument flujo = (System.Windows.Documents.FlowDocument)System.Windows.Markup.XamlReader.Parse(string.IsNullOrEmpty(r.Descripcion) ? "<FlowDocument xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'/>" : r.Descripcion);
-        rtbDescripcion.Document = flujo;
+        rtbDescripcion.Document = (System.Windows.Documents.FlowDocument)System.Windows.Markup.XamlReader.Parse(string.IsNullOrEmpty(r.Descripcion) ? "<FlowDocument xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'/>" : r.Descripcion);
     }
 
     #pragma warning disable CS8776
