@@ -264,15 +264,14 @@ namespace Dibujables
                 Stretch = Stretch.None
             };
             rectSombra.Fill = vb;
-            Rectangle fuente = rectSombra;
             // The rectangle is not in the visual tree, so it must be measured and arranged by hand
             // before RenderTargetBitmap can draw it.
-            fuente.Measure(new Size(this.dRow.Ancho, this.dRow.Alto));
-            fuente.Arrange(new Rect(new Point(0, 0), new Size(this.dRow.Ancho, this.dRow.Alto)));
-            fuente.UpdateLayout();
-            Size tamaño = new(fuente.Width + 14, fuente.Height + 14);
+            rectSombra.Measure(new Size(this.dRow.Ancho, this.dRow.Alto));
+            rectSombra.Arrange(new Rect(new Point(0, 0), new Size(this.dRow.Ancho, this.dRow.Alto)));
+            rectSombra.UpdateLayout();
+            Size tamaño = new(rectSombra.Width + 14, rectSombra.Height + 14);
             RenderTargetBitmap rtb = new((int)tamaño.Width, (int)tamaño.Height, 96, 96, PixelFormats.Pbgra32);
-            rtb.Render(fuente);
+            rtb.Render(rectSombra);
             this.imgSombra.Source = rtb;
             this.imgSombra.Width = tamaño.Width;
             this.imgSombra.Height = tamaño.Height;
