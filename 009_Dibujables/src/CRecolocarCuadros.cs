@@ -51,12 +51,12 @@ namespace Dibujables
 
         private Dictionary<ushort, Point> GetResultados()
         {
-            Dictionary<ushort, Point> x = new();
+            Dictionary<ushort, Point> resultados = new();
             foreach (ushort key in movidos)
             {
-                x.Add(key, elementos[key]);
+                resultados.Add(key, elementos[key]);
             }
-            return x;
+            return resultados;
         }
 
         public void GuardarMovidosEnDataset()
