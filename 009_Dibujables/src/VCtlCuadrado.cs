@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using System.Windows.Documents;
 using System.Windows.Media;
 using Color = System.Windows.Media.Color;
@@ -52,7 +51,7 @@ namespace Dibujables
             font.Dispose();
             // Buscar la posición en la pantalla
             RadioButton[] lstrb = { rbP0, rbP1, rbP2, rbP3, rbP4, rbP5, rbP6, rbP7, rbP8, rbP9, rbP10, rbP11 };
-            ((ToggleButton)lstrb[dRow.Posicion!.Value]).IsChecked = true;
+            lstrb[dRow.Posicion!.Value].IsChecked = true;
             if (soloLectura)
             {
                 // In read-only mode there is no way to save.
