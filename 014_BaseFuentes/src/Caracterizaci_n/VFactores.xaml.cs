@@ -933,7 +933,7 @@ namespace BaseFuentes.Caracterización
                 Tipo = GEnums.TipoFlujo.Elemental,
                 IdCompuesto = comp0.Id,
                 Cantidad = cantidad,
-                IduCantidad = (short)cbCantidadEl.ID,
+                IduCantidad = cbCantidadEl.ID,
                 Nombre = comp0.Nombre,
                 CAS = comp0.CAS,
                 Categorias = $"{comp0.Categoria1}, {comp0.Categoria2}, {comp0.Categoria3}",
@@ -1463,7 +1463,7 @@ namespace BaseFuentes.Caracterización
             {
                 IdPadre = fBase.Id,
                 Cantidad = cantidad,
-                IduCantidad = (short)cbCantidad.ID,
+                IduCantidad = cbCantidad.ID,
             };
 #pragma warning restore IDE0017 // Simplificar la inicialización de objetos
 
@@ -1523,7 +1523,7 @@ namespace BaseFuentes.Caracterización
 
                 if (eco.IdUnidadPara2 != null)
                 {
-                    upr.IduCantidad2 = (short)cbPara.ID;
+                    upr.IduCantidad2 = cbPara.ID;
                 }
             }
 
