@@ -34,7 +34,7 @@ namespace BaseFuentes.Caracterización
         private readonly DataSetsBase.Fuentes_Comunes.FuenteBase fBase;
         private readonly bool soloLectura;
         private const int COLUMNAS_DG_EL = 9;
-        private const int ID_PASAJERO_KM = -10;
+        private const int SIN_UNIDAD_PARA2 = -10;
         private bool iniciandoFiltros;
 
         public VFactores(DataSetsBase.Fuentes_Comunes.FuenteBase fBase)
@@ -1699,7 +1699,7 @@ namespace BaseFuentes.Caracterización
                 }
 
                 //Parámetros para
-                else if (cbFlujoDs.GetPara(true) != ID_PASAJERO_KM)
+                else if (cbFlujoDs.GetPara(true) != SIN_UNIDAD_PARA2)
                 {
                     pnPara.Visibility = Visibility.Visible;
                 }
@@ -1726,7 +1726,7 @@ namespace BaseFuentes.Caracterización
             else
             {
                 //Parámetros para
-                if (cbFlujoEco.GetPara(true) != ID_PASAJERO_KM)
+                if (cbFlujoEco.GetPara(true) != SIN_UNIDAD_PARA2)
                 {
                     pnPara.Visibility = Visibility.Visible;
                 }
