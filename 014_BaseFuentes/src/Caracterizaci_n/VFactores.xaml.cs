@@ -75,10 +75,10 @@ namespace BaseFuentes.Caracterización
 
         private async void Ventana_Loaded(object sender, RoutedEventArgs e)
         {
-            (bool funciona, string upr) = await IniciarComposicionAsync();
+            (bool funciona, string error) = await IniciarComposicionAsync();
             if (!funciona)
             {
-                GMsj.MsgBox.Ver(Traductor.UILocal.Cadena<Ventana>("Database entry not found.") + " " + upr, "Air.e", MessageBoxButton.OK, MessageBoxImage.Warning);
+                GMsj.MsgBox.Ver(Traductor.UILocal.Cadena<Ventana>("Database entry not found.") + " " + error, "Air.e", MessageBoxButton.OK, MessageBoxImage.Warning);
                 Close();
                 return;
             }
@@ -459,7 +459,7 @@ namespace BaseFuentes.Caracterización
             iniciandoFiltros = false;
         }
 
-        private async Task<(bool fun, string upr)> IniciarComposicionAsync()
+        private async Task<(bool fun, string error)> IniciarComposicionAsync()
         {
             if (soloLectura)
             {
@@ -516,17 +516,17 @@ namespace BaseFuentes.Caracterización
 
             // Must run after the Ecoinvent setup, because rows that refer to Ecoinvent read its
             // version and data.
-            bool fun = CargarListaComposicion(out string upr);
-            return (fun, upr);
+            bool fun = CargarListaComposicion(out string error);
+            return (fun, error);
         }
 
-        private bool CargarListaComposicion(out string upr)
+        private bool CargarListaComposicion(out string error)
         {
             lsComposicion.DataContext = listaCo;
             lsComposicion.Items.SortDescriptions.Add(new System.ComponentModel.SortDescription("Nombre", System.ComponentModel.ListSortDirection.Ascending));
             lsComposicion.Columns[0].SortDirection = System.ComponentModel.ListSortDirection.Ascending;
 
-            upr = "";
+            error = "";
             if (GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario? du) == GEnums.ResultadoBDOnline.Error)
             {
                 return false;
@@ -537,64 +537,64 @@ namespace BaseFuentes.Caracterización
             //Cache de Ecoinvent
             GCFuentes.Ecoinvent.Cargar(flujos.Where(x => x.Tipo == GEnums.TipoFlujo.EcoInvent && x.IdEcoinvent != null).DistinctBy(x => x.IdEcoinvent).Select(x => x.IdEcoinvent!.Value).ToList());
 
-            foreach (var upr1 in flujos)
+            foreach (var flujo in flujos)
             {
-                var upr2 = new UPR();
-                upr2.CopiarDesdeUPR(upr1);
-                if (upr1.Tipo == GEnums.TipoFlujo.Elemental)
+                var upr = new UPR();
+                upr.CopiarDesdeUPR(flujo);
+                if (flujo.Tipo == GEnums.TipoFlujo.Elemental)
                 {
-                    var com = GCFactores.Tabla[upr1.IdCompuesto!.Value];
-                    upr2.Nombre = com.Nombre;
-                    upr2.CAS = com.CAS;
-                    upr2.Categorias = $"{com.Categoria1}, {com.Categoria2}, {com.Categoria3}";
-                    upr2.Ubicacion = com.Pais;
-                    upr2.Io = com.Io;
+                    var com = GCFactores.Tabla[flujo.IdCompuesto!.Value];
+                    upr.Nombre = com.Nombre;
+                    upr.CAS = com.CAS;
+                    upr.Categorias = $"{com.Categoria1}, {com.Categoria2}, {com.Categoria3}";
+                    upr.Ubicacion = com.Pais;
+                    upr.Io = com.Io;
                 }
-                else if (upr1.Tipo == GEnums.TipoFlujo.EcoInvent)
+                else if (flujo.Tipo == GEnums.TipoFlujo.EcoInvent)
                 {
-                    if (upr1.IdEcoinvent != null)
+                    if (flujo.IdEcoinvent != null)
                     {
                         // Any row referring to an Ecoinvent version that is not installed aborts
                         // the whole load; the returned label names that version for the message
                         // shown.
-                        if (!GCFuentes.Ecoinvent.TieneEcoinvent(GEnums.VersionEcoinvent.GetVersion(upr1.IdEcoinvent.Value)))
+                        if (!GCFuentes.Ecoinvent.TieneEcoinvent(GEnums.VersionEcoinvent.GetVersion(flujo.IdEcoinvent.Value)))
                         {
-                            upr = "[Ecoinvent v." + GEnums.VersionEcoinvent.GetTxtVersion(upr1.IdEcoinvent.Value) + "]";
+                            error = "[Ecoinvent v." + GEnums.VersionEcoinvent.GetTxtVersion(flujo.IdEcoinvent.Value) + "]";
                             return false;
                         }
 
-                        var eco = GCFuentes.Ecoinvent.GetDatos(upr1.IdEcoinvent.Value);
+                        var eco = GCFuentes.Ecoinvent.GetDatos(flujo.IdEcoinvent.Value);
 
                         //No usuario sin licencia ecoinvent EN15804
                         if (eco.Fuente == DataSetsBase.Ecoinvent.TipoModelo.EN15804 && !GCSesion.LicenciaConEcoinventEN15804())
                         {
-                            upr = "[Ecoinvent EN15804]";
+                            error = "[Ecoinvent EN15804]";
                             return false;
                         }
 
-                        upr2.Nombre = eco.Nombre;
+                        upr.Nombre = eco.Nombre;
                         // Indexed by the TipoModelo value, so this list must follow that enum's
                         // order.
-                        upr2.Fuente = new string[]
+                        upr.Fuente = new string[]
                         {
                             "APOS",
                             "Consequential",
                             "Cut-off",
                             "EN15804"
                         }[(int)eco.Fuente];
-                        upr2.Categorias = eco.CategoriaNav.Nombre;
-                        upr2.ProductoReferencia = eco.ProductoReferencia;
-                        upr2.Ubicacion = eco.UbicacionNav.Nombre;
-                        upr2.Fecha = eco.FechaInicio?.ToShortDateString() + " .. " + eco.FechaFin?.ToShortDateString();
+                        upr.Categorias = eco.CategoriaNav.Nombre;
+                        upr.ProductoReferencia = eco.ProductoReferencia;
+                        upr.Ubicacion = eco.UbicacionNav.Nombre;
+                        upr.Fecha = eco.FechaInicio?.ToShortDateString() + " .. " + eco.FechaFin?.ToShortDateString();
                     }
                 }
-                else if (upr1.Tipo == GEnums.TipoFlujo.Fantasma || upr1.Tipo == GEnums.TipoFlujo.FantasmaSinCaracterizar)
+                else if (flujo.Tipo == GEnums.TipoFlujo.Fantasma || flujo.Tipo == GEnums.TipoFlujo.FantasmaSinCaracterizar)
                 {
-                    if (upr1.IdFantasma != null)
+                    if (flujo.IdFantasma != null)
                     {
-                        Fantasma fantasma = GCFuentes.Fantasmas.GetTabla[upr1.IdFantasma.Value];
-                        upr2.Nombre = fantasma.Nombre;
-                        upr2.Categorias = fantasma.Categoria;
+                        Fantasma fantasma = GCFuentes.Fantasmas.GetTabla[flujo.IdFantasma.Value];
+                        upr.Nombre = fantasma.Nombre;
+                        upr.Categorias = fantasma.Categoria;
                     }
                 }
                 else
@@ -602,48 +602,48 @@ namespace BaseFuentes.Caracterización
                     DataSetsBase.Fuentes_Comunes.FuenteBase flujoDs;
                     // A Sytalia or Dataset row without its id cannot be resolved, so the load
                     // fails.
-                    if ((upr1.Tipo == GEnums.TipoFlujo.SytaLia && upr1.IdSytaLia == null) || (upr1.Tipo == GEnums.TipoFlujo.DatasetUsuario && upr1.IdDataset == null))
+                    if ((flujo.Tipo == GEnums.TipoFlujo.SytaLia && flujo.IdSytaLia == null) || (flujo.Tipo == GEnums.TipoFlujo.DatasetUsuario && flujo.IdDataset == null))
                     {
-                        upr = "[Invalid Id]";
+                        error = "[Invalid Id]";
                         return false;
                     }
 
-                    if (upr1.Tipo == GEnums.TipoFlujo.SytaLia)
+                    if (flujo.Tipo == GEnums.TipoFlujo.SytaLia)
                     {
                         //Sytalia
-                        if (!GCFuentes.SytaLia.GetDS.Datasets.TryGetValue(upr1.IdSytaLia!.Value, out var dsf))
+                        if (!GCFuentes.SytaLia.GetDS.Datasets.TryGetValue(flujo.IdSytaLia!.Value, out var dsf))
                         {
-                            upr = "[SytaLia Db]";
+                            error = "[SytaLia Db]";
                             return false;
                         }
                         flujoDs = dsf;
 
-                        upr2.Nombre = dsf.Nombre;
-                        upr2.Fuente = dsf.Fuente;
-                        upr2.Ubicacion = dsf.Ubicacion;
-                        upr2.Categorias = string.Join(" / ", GCFuentes.SytaLia.GetDS.Categorias.Where(x => dsf.DatasetCategorias_FK.Select(y => y.IdCategoria).Contains(x.Key)).OrderBy(x => x.Value.Nombre).Select(x => x.Value.Nombre));
+                        upr.Nombre = dsf.Nombre;
+                        upr.Fuente = dsf.Fuente;
+                        upr.Ubicacion = dsf.Ubicacion;
+                        upr.Categorias = string.Join(" / ", GCFuentes.SytaLia.GetDS.Categorias.Where(x => dsf.DatasetCategorias_FK.Select(y => y.IdCategoria).Contains(x.Key)).OrderBy(x => x.Value.Nombre).Select(x => x.Value.Nombre));
                     }
                     else
                     {
                         //BaseFuentes
-                        if (!du.Datasets.ExisteId(upr1.IdDataset!.Value))
+                        if (!du.Datasets.ExisteId(flujo.IdDataset!.Value))
                         {
-                            upr = "[Deleted by another user]";
+                            error = "[Deleted by another user]";
                             return false;
                         }
-                        flujoDs = du.Datasets[upr1.IdDataset!.Value];
+                        flujoDs = du.Datasets[flujo.IdDataset!.Value];
 
-                        upr2.Nombre = flujoDs.Nombre;
-                        upr2.Fuente = flujoDs.Fuente;
-                        upr2.Ubicacion = flujoDs.Ubicacion;
-                        upr2.Categorias = string.Join(" / ", du.Categorias.Where(x => ((DataSetsBase.Fuentes.Dataset)flujoDs).DatasetCategorias_FK.Select(y => y.IdCategoria).Contains(x.Key)).OrderBy(x => x.Value.Nombre).Select(x => x.Value.Nombre));
+                        upr.Nombre = flujoDs.Nombre;
+                        upr.Fuente = flujoDs.Fuente;
+                        upr.Ubicacion = flujoDs.Ubicacion;
+                        upr.Categorias = string.Join(" / ", du.Categorias.Where(x => ((DataSetsBase.Fuentes.Dataset)flujoDs).DatasetCategorias_FK.Select(y => y.IdCategoria).Contains(x.Key)).OrderBy(x => x.Value.Nombre).Select(x => x.Value.Nombre));
                     }
 
-                    upr2.Seccion = flujoDs.Seccion;
-                    upr2.Fecha = flujoDs.FechaInicio?.ToShortDateString() + " .. " + flujoDs.FechaFin?.ToShortDateString();
+                    upr.Seccion = flujoDs.Seccion;
+                    upr.Fecha = flujoDs.FechaInicio?.ToShortDateString() + " .. " + flujoDs.FechaFin?.ToShortDateString();
                 }
 
-                listaCo.Add(upr2);
+                listaCo.Add(upr);
             }
             return true;
         }
