@@ -906,11 +906,11 @@ namespace BaseFuentes.Caracterización
                 listaCo.Remove(antigua);
             }
 
-            var comp0 = cbFlujoEl.GetValorActual();
+            var elemental = cbFlujoEl.GetValorActual();
             double cantidad = txtCantidadEl.GetValor();
             // Compounds with a second unit are per time; the quantity is scaled by the duration
             // converted to years, unit 11. Example: 2 over 6 months gives 2 × 0.5 = 1 per year.
-            if (comp0.IdUnidad2 != null)
+            if (elemental.IdUnidad2 != null)
             {
                 // If the duration is already in years it is multiplied directly, avoiding an SI
                 // round trip.
@@ -927,40 +927,40 @@ namespace BaseFuentes.Caracterización
             }
 
 #pragma warning disable IDE0017 // Simplificar la inicialización de objetos. "Si se acepta la sugerencia se pierde la etiquetada"
-            var upr0 = new UPR()
+            var upr = new UPR()
             {
                 IdPadre = fBase.Id,
                 Tipo = GEnums.TipoFlujo.Elemental,
-                IdCompuesto = comp0.Id,
+                IdCompuesto = elemental.Id,
                 Cantidad = cantidad,
                 IduCantidad = cbCantidadEl.ID,
-                Nombre = comp0.Nombre,
-                CAS = comp0.CAS,
-                Categorias = $"{comp0.Categoria1}, {comp0.Categoria2}, {comp0.Categoria3}",
-                Ubicacion = comp0.Pais,
-                Io = comp0.Io,
+                Nombre = elemental.Nombre,
+                CAS = elemental.CAS,
+                Categorias = $"{elemental.Categoria1}, {elemental.Categoria2}, {elemental.Categoria3}",
+                Ubicacion = elemental.Pais,
+                Io = elemental.Io,
             };
 
-            if (comp0.IdUnidad2 != null)
+            if (elemental.IdUnidad2 != null)
             {
                 // The stored quantity is always per year, because the duration was folded into it
                 // above.
-                upr0.IduCantidad2 = 11;//Año
+                upr.IduCantidad2 = 11;//Año
             }
 
             // Calidad packs four 3-bit quality scores, each stored as combo index + 1 so 0 means
             // unset: bits 0-2 from cbCalidadElTe, 3-5 from cbCalidadElG, 6-8 from cbCalidadElT,
             // 12-14 from cbCalidadElI; bits 9-11 stay empty. Example: indexes I=1, T=0, G=2, Te=4
             // give 5 + (3<<3) + (1<<6) + (2<<12) = 5 + 24 + 64 + 8192 = 8285.
-            upr0.Calidad = (ushort)(cbCalidadElTe.SelectedIndex + 1);
-            upr0.Calidad += (ushort)((cbCalidadElG.SelectedIndex + 1) << 3);
-            upr0.Calidad += (ushort)((cbCalidadElT.SelectedIndex + 1) << 6);
-            upr0.Calidad += (ushort)((cbCalidadElI.SelectedIndex + 1) << 12);
+            upr.Calidad = (ushort)(cbCalidadElTe.SelectedIndex + 1);
+            upr.Calidad += (ushort)((cbCalidadElG.SelectedIndex + 1) << 3);
+            upr.Calidad += (ushort)((cbCalidadElT.SelectedIndex + 1) << 6);
+            upr.Calidad += (ushort)((cbCalidadElI.SelectedIndex + 1) << 12);
 #pragma warning restore IDE0017 // Simplificar la inicialización de objetos
 
-            listaCo.Add(upr0);
-            lsComposicion.SelectedItem = upr0;
-            lsComposicion.ScrollIntoView(upr0);
+            listaCo.Add(upr);
+            lsComposicion.SelectedItem = upr;
+            lsComposicion.ScrollIntoView(upr);
 
             //Para forzar a recalcular
             tbLCI.Visibility = Visibility.Collapsed;
