@@ -119,10 +119,8 @@ namespace BDFuentes.Bucles {
 				return GCFuentes.SytaLia.GetDS.Datasets[upr.IdSytaLia.Value].IdUnidadPara;
 			}
 			case GEnums.TipoFlujo.EcoInvent: {
-				CEcoinvent ice = GCFuentes.Ecoinvent;
-
 				// The Ecoinvent data must be loaded before GetDatos can return its units.
-				ice.Cargar(new List<ulong>(1) { upr.IdEcoinvent.Value });
+				GCFuentes.Ecoinvent.Cargar(new List<ulong>(1) { upr.IdEcoinvent.Value });
 				Ecoinvent datos = GCFuentes.Ecoinvent.GetDatos(upr.IdEcoinvent.Value);
 				if (datos.IdUnidadPara2.HasValue) {
 					idu_para2 = datos.IdUnidadPara2;
@@ -478,8 +476,7 @@ namespace BDFuentes.Bucles {
 						if (idExplorado.Id != ndsu.Datasets.First().Value.Id) {
 							iuprDataset = dsu.Flujos.UPRs.Where(x => x.IdPadre == idExplorado.Id);
 						} else {
-							IEnumerable<DatasetUPR> aux = ndsu.Flujos.UPRs;
-							iuprDataset = aux;
+							iuprDataset = ndsu.Flujos.UPRs;
 						}
 
 						foreach (DatasetUPR upr in iuprDataset) {
