@@ -452,13 +452,13 @@ namespace BDFuentes.Bucles {
 						foreach (DatasetUPR upr in dsCalculos.UPRs) {
 							if (upr.Tipo == GEnums.TipoFlujo.DatasetUsuario) {
 								if (upr.IdDataset != idBase) {
-									short? para2 = null;
-									short upru = CBucles.GetUnidad(dsu, upr, ref para2);
+									short? idu_para2 = null;
+									short unidad = CBucles.GetUnidad(dsu, upr, ref idu_para2);
 									if (!dsCalculos.Bases.Any(x => x.Id == upr.IdDataset.Value)) {
 										dsCalculos.Bases.Add(new DSCalculosLCI.Base {
 											Id = upr.IdDataset.Value,
-											IdUnidadCantidad = upru,
-											IdUnidadCandidad2 = para2,
+											IdUnidadCantidad = unidad,
+											IdUnidadCandidad2 = idu_para2,
 											SoloElemental = true
 										});
 										// The guard skips a base that already exists, so it is
