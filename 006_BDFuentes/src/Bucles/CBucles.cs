@@ -711,14 +711,14 @@ namespace BDFuentes.Bucles {
 					} else {
 						// Links to datasets that are still bases are loop links and are left for
 						// ConBucles.
-						bool bo = false;
+						bool enBucle = false;
 						foreach (DSCalculosLCI.Base auxi in dsCalculos.Bases) {
 							if (ur.IdDataset == auxi.Id) {
-								bo = true;
+								enBucle = true;
 								break;
 							}
 						}
-						if (!bo) {
+						if (!enBucle) {
 							auxUPR.Add(ur);
 						}
 					}
