@@ -192,7 +192,7 @@ namespace BDFuentes.ClasesInternas {
 
 
 			//Factores de impacto
-			for (int metodo = 0; metodo < 24; metodo++) {
+			for (int metodo = 0; metodo < (int)GEnums.Metodos.MAXV; metodo++) {
 				if (metodo == (int)GEnums.Metodos.CML2001_nobase) continue;
 
 				List<CDSFactor> factores = [];
