@@ -91,7 +91,7 @@ namespace BDFuentes.ClasesInternas {
 
 
 			//Se comprueba si está disponible para usar una id (con la configuración actual)
-			if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out var _dsu) == GEnums.ResultadoBDOnline.Error)
+			if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out var dsu) == GEnums.ResultadoBDOnline.Error)
 				return null;
 
 
@@ -104,7 +104,7 @@ namespace BDFuentes.ClasesInternas {
 			uint id = 1;
 			// Takes the lowest free id starting at 1; ids 1, 2 and 4 in use give 3.
 			for (; id <= uint.MaxValue; id++)
-				if (!_dsu.Datasets.ExisteId(id))
+				if (!dsu.Datasets.ExisteId(id))
 					break;
 
 
@@ -117,7 +117,7 @@ namespace BDFuentes.ClasesInternas {
 
 
 
-			string source = "v." + GEnums.VersionEcoinvent.GetTxtVersion(dsBase.Id);
+			string version = "v." + GEnums.VersionEcoinvent.GetTxtVersion(dsBase.Id);
 			// Indexed by the dataset's Fuente value, so the enum order must match this array.
 			string[] sufijos = ["[APOS]", "[Cons.]", "[Cut.]", "[EN15804]"];
 			nuevo.Datasets.Añadir(id, new Dataset() {
@@ -130,11 +130,11 @@ namespace BDFuentes.ClasesInternas {
 				Ubicacion = dsBase.UbicacionNav!.Nombre,
 				FechaInicio = dsBase.FechaInicio,
 				FechaFin = dsBase.FechaFin,
-				Fuente = "Ecoinvent " + source + " " + sufijos[(int)dsBase.Fuente],
+				Fuente = "Ecoinvent " + version + " " + sufijos[(int)dsBase.Fuente],
 				IdUnidadPara = dsBase.IdUnidadPara,
 				IdUnidadPara2 = dsBase.IdUnidadPara2 == -2 ? null : dsBase.IdUnidadPara2,
 				DatasetCategorias_FK = [new() {
-				IdDataset = id, IdCategoria = GenerarCategoria(_dsu, nuevo, dsBase.CategoriaNav!.Nombre)
+				IdDataset = id, IdCategoria = GenerarCategoria(dsu, nuevo, dsBase.CategoriaNav!.Nombre)
 				}],
 				Vehiculo_FK = tabla == GEnums.TipoSeccion.Vehiculo ? new() { Id=id, PorPasajero= dsBase.IdUnidadPara2 == -2} : null
 			});
@@ -163,14 +163,14 @@ namespace BDFuentes.ClasesInternas {
 				// LCI-only copies turn each compound into a cutoff flow with a fixed quality value
 				// instead of copying the UPRs.
 				uint idUPR = 1;
-				foreach (var compostf in compuestos) {
+				foreach (var compuesto in compuestos) {
 					nuevo.Flujos.UPRs.Add(new DatasetUPR() {
 						Id = idUPR++,
 						IdPadre = id,
 						Tipo = GEnums.TipoFlujo.Elemental,
-						IdCompuesto = compostf.IdCompuesto,
-						Cantidad = (double)compostf.Cantidad,
-						IduCantidad = compostf.IdU_Cantidad,
+						IdCompuesto = compuesto.IdCompuesto,
+						Cantidad = (double)compuesto.Cantidad,
+						IduCantidad = compuesto.IdU_Cantidad,
 						Calidad = 12507
 					});
 				}
@@ -179,13 +179,13 @@ namespace BDFuentes.ClasesInternas {
 
 			//Compuestos
 			uint idCompuesto = 1;
-			foreach (var compost in compuestos) {
+			foreach (var compuesto in compuestos) {
 				nuevo.Flujos.Compuestos.Add(new DatasetCompuesto() {
 					Id = idCompuesto++,
 					IdDataset = id,
-					IdCompuesto = compost.IdCompuesto,
-					Cantidad = (double)compost.Cantidad,
-					IduCantidad = compost.IdU_Cantidad
+					IdCompuesto = compuesto.IdCompuesto,
+					Cantidad = (double)compuesto.Cantidad,
+					IduCantidad = compuesto.IdU_Cantidad
 				});
 			}
 
