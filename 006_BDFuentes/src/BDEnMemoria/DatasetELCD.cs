@@ -46,11 +46,11 @@ namespace BDFuentes.BDEnMemoria
             //creo un nuevo id para el dataset Personalizado
             //recupera el mínimo id disponible para datasets
 
-            uint ii = 1;
+            uint nuevoId = 1;
             // Takes the lowest id not yet used by the user's datasets. For example, with ids 1, 2
             // and 4 taken it picks 3.
-            for (; ii <= uint.MaxValue; ii++)
-            if (!dsu.Datasets.ExisteId(ii)) break; 
+            for (; nuevoId <= uint.MaxValue; nuevoId++)
+            if (!dsu.Datasets.ExisteId(nuevoId)) break; 
 
 
             //inicializo los datasets de cada factor
@@ -61,12 +61,12 @@ namespace BDFuentes.BDEnMemoria
                 if (i == Metodos.CML2001_nobase) continue;
                 // Each method gets an empty factor object for the new id, so the accumulation
                 // further down can read and add to it.
-                nuevo.GetMetodo(i).Add(ii, Activator.CreateInstance(i.GetTipo()));
-                (nuevo.GetMetodo(i)[ii] as IId).Id = ii; ;
+                nuevo.GetMetodo(i).Add(nuevoId, Activator.CreateInstance(i.GetTipo()));
+                (nuevo.GetMetodo(i)[nuevoId] as IId).Id = nuevoId; ;
             }
 
 
-                bool vehiculo = false;
+                bool editado = false;
             double dsQR = 0;
 
             //inicializo los datasets de cada UPR y recorro material y energía
@@ -81,7 +81,7 @@ namespace BDFuentes.BDEnMemoria
                 if (upr.Tipo == TipoFlujo.Elemental)
                 {
                     // Compound ids run from 1 in the order their material flows appear.
-                    nuevo.Flujos.Compuestos.Add(new DatasetCompuesto() { Id = k++, IdDataset = ii, IdCompuesto = upr.IdCompuesto.Value, Cantidad=upr.Cantidad, IduCantidad=upr.IduCantidad });
+                    nuevo.Flujos.Compuestos.Add(new DatasetCompuesto() { Id = k++, IdDataset = nuevoId, IdCompuesto = upr.IdCompuesto.Value, Cantidad=upr.Cantidad, IduCantidad=upr.IduCantidad });
                     //recuperación de los factres del compuesto
                     for (Metodos i = 0; i < Metodos.MAXV; i++)
                     {
@@ -94,7 +94,7 @@ namespace BDFuentes.BDEnMemoria
                         // has, with a missing value counting as 0. For example, 2 kg with factor
                         // 0.5 on top of 1.0 gives 2.0.
                         foreach (CDSFactor factor in factores)
-                            (nuevo.GetMetodo(i)[ii] as IImpacto).Set(factor.Impacto, ((nuevo.GetMetodo(i)[ii] as IImpacto).Get(factor.Impacto) ?? 0) + (decimal)(Globales.Unidades.GCUnidades.ConvertirSI (upr.IduCantidad, upr.Cantidad) * factor.Valor));
+                            (nuevo.GetMetodo(i)[nuevoId] as IImpacto).Set(factor.Impacto, ((nuevo.GetMetodo(i)[nuevoId] as IImpacto).Get(factor.Impacto) ?? 0) + (decimal)(Globales.Unidades.GCUnidades.ConvertirSI (upr.IduCantidad, upr.Cantidad) * factor.Valor));
                     }
                 }
                 
@@ -103,7 +103,7 @@ namespace BDFuentes.BDEnMemoria
                 nuevo.Flujos.UPRs.Add(new DatasetUPR()
                 {
                     Id = j++, //ya va de 1 a n
-                    IdPadre = ii,
+                    IdPadre = nuevoId,
                     Tipo = upr.Tipo,
                     IdCompuesto = upr.IdCompuesto,
                     IdFantasma = upr.IdFantasma,
@@ -118,7 +118,7 @@ namespace BDFuentes.BDEnMemoria
                 // Any flow that is not material turns the result into a Personalizado dataset
                 // instead of Material.
                 if (upr.Tipo != TipoFlujo.Elemental) 
-                    vehiculo = true;
+                    editado = true;
 
                 // Averages four 3-bit quality fields at bit offsets 0, 3, 6 and 12, and adds the
                 // result up over all UPRs; Dqr is that sum over the UPR count. For example, fields
@@ -130,11 +130,11 @@ namespace BDFuentes.BDEnMemoria
 
             // Besides the name limit, a base unit of -2 becomes unit 24 and marks a transport
             // vehicle as per passenger.
-            nuevo.Datasets.Añadir(ii, new Dataset()
+            nuevo.Datasets.Añadir(nuevoId, new Dataset()
             {
-                Id = ii,
+                Id = nuevoId,
 
-                Tipo = (vehiculo) ? TipoFuente.ELCD_Editado: TipoFuente.ELCD_SinEditar,
+                Tipo = (editado) ? TipoFuente.ELCD_Editado: TipoFuente.ELCD_SinEditar,
                 Seccion = dsBase.Seccion,
                 Nombre = (dsBase.Nombre.Length>= 255) ? dsBase.Nombre[..254]: dsBase.Nombre, 
                 Descripcion = dsBase.Descripcion,
@@ -150,14 +150,14 @@ namespace BDFuentes.BDEnMemoria
                     {
                         // Reuses an existing category with the same name, or creates one in the
                         // new set.
-                        IdDataset = ii,
+                        IdDataset = nuevoId,
                         IdCategoria= GenerarCategoria(dsu, nuevo, dsBase.Categoria)
                     }
                 ],
 
                 Vehiculo_FK = (dsBase.Seccion == TipoSeccion.Vehiculo) ? new()
                 {
-                    Id = ii,
+                    Id = nuevoId,
                     PorPasajero = (dsBase.IdUnidadPara == -2),
                     Aereo = dsBase.Categoria.EsIgual("air")
                 } : null
@@ -166,7 +166,7 @@ namespace BDFuentes.BDEnMemoria
 
             // Returns the stored copy read back from the user's store, or null if duplication
             // fails.
-            return (CFuentes.Datasets.Duplicar(nuevo)) ? Globales.Fuentes.GCFuentes.Usuario.GetDatasetsYCategoriasSinRefresco().Datasets[ii] : null;
+            return (CFuentes.Datasets.Duplicar(nuevo)) ? Globales.Fuentes.GCFuentes.Usuario.GetDatasetsYCategoriasSinRefresco().Datasets[nuevoId] : null;
         }
 
         /// <summary>
