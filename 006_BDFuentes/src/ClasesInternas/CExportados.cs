@@ -255,11 +255,11 @@ namespace BDFuentes.ClasesInternas {
 
 
 			//Lee la BBDD
-			var res = DateTime.Now;
+			var inicio = DateTime.Now;
 			var r = PasarelaBD.CFuentes.LeerDatasetsUsuario();
 			// The window is three times the last read time; a 120 ms read gives 360 ms. It starts
 			// at 500 ms before any read.
-			timeoutBloque = (int)(DateTime.Now - res).TotalMilliseconds * 3;
+			timeoutBloque = (int)(DateTime.Now - inicio).TotalMilliseconds * 3;
 			// With no connection the caller gets null, otherwise the shared cache that the read
 			// just filled.
 			dsu = r == GEnums.ResultadoBDOnline.Error ? null! : cache;
