@@ -25,7 +25,7 @@ namespace BDFuentes.ConvertirDataset
         /// </summary>
         public static bool Guardar(GEnums.TipoSeccion tabla, Dictionary <long,CFlujo> flujos, double dqr, string nombreACV, string descripcionACV, bool hcarbono, short idUnidad1, short? idUnidad2, bool por_pasajero, bool aereo)
         {
-            if (!GenerarInsert(tabla, nombreACV, descripcionACV, hcarbono, idUnidad1, idUnidad2, por_pasajero, aereo, out uint idcat))
+            if (!GenerarInsert(tabla, nombreACV, descripcionACV, hcarbono, idUnidad1, idUnidad2, por_pasajero, aereo, out uint idDataset))
                 return false;
 
             List<ModelosFlujos.UPR> fs = [];
@@ -50,11 +50,11 @@ namespace BDFuentes.ConvertirDataset
                     // Quantity and unit are normalised together in the tuple before storing.
                     Globales.Unidades.GCUnidades.GetValorNormalizado(ref valores.cantidad, ref valores.unidad1);
 
-                    fs.Add(new() { Id = pasoId++, IdPadre = idcat, Tipo = GEnums.TipoFlujo.Elemental, IdCompuesto = flujo.id, Cantidad = valores.cantidad, IduCantidad = valores.unidad1, Calidad = calidad });
+                    fs.Add(new() { Id = pasoId++, IdPadre = idDataset, Tipo = GEnums.TipoFlujo.Elemental, IdCompuesto = flujo.id, Cantidad = valores.cantidad, IduCantidad = valores.unidad1, Calidad = calidad });
                 }
 
             }
-            if (!Globales.Fuentes.GCFuentes.Usuario.Flujos.GuardarComposicion(idcat, fs))
+            if (!Globales.Fuentes.GCFuentes.Usuario.Flujos.GuardarComposicion(idDataset, fs))
                 return false;
 
             return true;
@@ -79,10 +79,10 @@ namespace BDFuentes.ConvertirDataset
             }
             if (!existe)
             {
-                if (!Globales.Fuentes.GCFuentes.Usuario.Datasets.Crear(tabla, hcarbono ? GEnums.TipoFuente.HuellaCarbono : GEnums.TipoFuente.HuellaAmbiental, nombreACV, out uint idcat))
+                if (!Globales.Fuentes.GCFuentes.Usuario.Datasets.Crear(tabla, hcarbono ? GEnums.TipoFuente.HuellaCarbono : GEnums.TipoFuente.HuellaAmbiental, nombreACV, out uint idNueva))
                     return false;
                 else
-                    id = idcat;
+                    id = idNueva;
             }
 
             if (tabla == GEnums.TipoSeccion.Vehiculo)
