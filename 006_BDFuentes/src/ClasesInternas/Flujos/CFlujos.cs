@@ -507,21 +507,21 @@ namespace BDFuentes.ClasesInternas.Flujos
                 }
             }
 
-            DatasetCompuesto[] listaDatasets;
+            DatasetCompuesto[] compuestosCombustible;
             if (idCombustible != null)
             {
-                listaDatasets = dsu.Flujos.Compuestos
+                compuestosCombustible = dsu.Flujos.Compuestos
                                     .AsParallel()
                                     .Where(x => x.IdDataset == idCombustible).ToArray();
             }
             else
             {
-                listaDatasets = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Compuestos
+                compuestosCombustible = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Compuestos
                                     .AsParallel()
                                     .Where(x => x.IdDataset == idCombustibleSF).ToArray();
             }
 
-            foreach (var compuesto in listaDatasets)
+            foreach (var compuesto in compuestosCombustible)
             {
                 add.Flujos.Compuestos.Add(new DatasetCompuesto()
                 {
