@@ -183,10 +183,10 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
 
                 // The ids are sorted, and the loop takes the first gap. For example, existing ids
                 // 1, 2 and 4 give idNueva = 3, while 1, 2 and 3 give 4.
-                var id = await ctx.Datasets.AsNoTracking().OrderBy(x => x.Id).Select(x => x.Id).ToListAsync();
+                var ids = await ctx.Datasets.AsNoTracking().OrderBy(x => x.Id).Select(x => x.Id).ToListAsync();
                 while (idNueva <= uint.MaxValue)
                 {
-                    if (!id.Contains(idNueva))
+                    if (!ids.Contains(idNueva))
                     {
                         break;
                     }
@@ -320,12 +320,12 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                 {
                     // GroupBy on the dataset id deduplicates the ids before they are added to each
                     // user's flags.
-                    var upr = datosNuevos.Flujos.UPRs.GroupBy(x => x.IdPadre).Select(x => x.Key);
-                    foreach (var upr2 in upr)
+                    var idsPadre = datosNuevos.Flujos.UPRs.GroupBy(x => x.IdPadre).Select(x => x.Key);
+                    foreach (var idPadre in idsPadre)
                     {
-                        if (!x.CambiosDatasets.UPRs.Contains(upr2))
+                        if (!x.CambiosDatasets.UPRs.Contains(idPadre))
                         {
-                            x.CambiosDatasets.UPRs.Add(upr2);
+                            x.CambiosDatasets.UPRs.Add(idPadre);
                         }
                     }
 
@@ -451,8 +451,8 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                     // created earlier in this same call that are not saved yet. For example,
                     // existing ids 1, 2 and 4 give 3.
                     ushort id = 1;
-                    var id2 = await ctx.DatasetsCategorias.AsNoTracking().Select(x => x.Id).ToArrayAsync();
-                    foreach (var nuevoID in id2.Union(catsNuevas.Select(x => x.Id)).Order())
+                    var idsCategorias = await ctx.DatasetsCategorias.AsNoTracking().Select(x => x.Id).ToArrayAsync();
+                    foreach (var nuevoID in idsCategorias.Union(catsNuevas.Select(x => x.Id)).Order())
                     {
                         if (nuevoID > id)
                         {
@@ -564,8 +564,8 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
             string msj = "";
             try
             {
-                var x = await ctx.Datasets.AsNoTracking().FirstAsync(o => o.Id == id);
-                msj = $"Dataset \"{x.Nombre}\" {msjError}\n\n";
+                var ds = await ctx.Datasets.AsNoTracking().FirstAsync(o => o.Id == id);
+                msj = $"Dataset \"{ds.Nombre}\" {msjError}\n\n";
 
                 var upr = await ctx.DatasetsUPRs.AsNoTracking().FirstOrDefaultAsync(o => o.IdPadre != id && o.IdDataset == id);
                 if (upr != null)
@@ -574,20 +574,20 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                 }
                 else
                 {
-                    var rp = await ctx.Datasets.AsNoTracking().FirstOrDefaultAsync(x2 => x2.Vehiculo_FK != null && x2.Vehiculo_FK.IdCombustible == id);
-                    if (rp != null)
+                    var dsVehiculo = await ctx.Datasets.AsNoTracking().FirstOrDefaultAsync(x2 => x2.Vehiculo_FK != null && x2.Vehiculo_FK.IdCombustible == id);
+                    if (dsVehiculo != null)
                     {
-                        msj += $"[{CTraducir.Get(idioma, "Vehicle fuel type")}] {rp.Nombre}";
+                        msj += $"[{CTraducir.Get(idioma, "Vehicle fuel type")}] {dsVehiculo.Nombre}";
                     }
                     else
                     {
-                        var rp2 = await ctx.FlujosDatasets.AsNoTracking().FirstOrDefaultAsync(x2 => x2.IdDataset == id);
-                        if (rp2 != null)
+                        var flujo = await ctx.FlujosDatasets.AsNoTracking().FirstOrDefaultAsync(x2 => x2.IdDataset == id);
+                        if (flujo != null)
                         {
                             string ent = CTraducir.Get(idioma, "LCA");
-                            msj += $"[{ent}] {(await ctx.Entornos.AsNoTracking().FirstAsync(o => o.Id == rp2.IdEntorno)).Nombre}\n - ";
+                            msj += $"[{ent}] {(await ctx.Entornos.AsNoTracking().FirstAsync(o => o.Id == flujo.IdEntorno)).Nombre}\n - ";
                             var enSeccion = CTraducir.Get(idioma, "sf271");
-                            msj += $"[{enSeccion}] {(await ctx.Elementos.AsNoTracking().FirstAsync(o => o.Id == rp2.IdElemento)).Nombre}";
+                            msj += $"[{enSeccion}] {(await ctx.Elementos.AsNoTracking().FirstAsync(o => o.Id == flujo.IdElemento)).Nombre}";
                         }
                     }
                 }
