@@ -136,13 +136,13 @@ namespace API_3_19_0_7.BasesDatos.Fuentes
                             }
 
                             {
-                                var rp = await ctx.FlujosDatasets.AsNoTracking().FirstOrDefaultAsync(x2 => x2.IdDataset == x);
-                                if (rp != null)
+                                var flujo = await ctx.FlujosDatasets.AsNoTracking().FirstOrDefaultAsync(x2 => x2.IdDataset == x);
+                                if (flujo != null)
                                 {
                                     string ent = CTraducir.Get(idioma, "LCA");
-                                    msjError += $"[{ent}] {(await ctx.Entornos.AsNoTracking().FirstAsync(o => o.Id == rp.IdEntorno)).Nombre}\n - ";
+                                    msjError += $"[{ent}] {(await ctx.Entornos.AsNoTracking().FirstAsync(o => o.Id == flujo.IdEntorno)).Nombre}\n - ";
                                     var enSeccion = CTraducir.Get(idioma, "sf271");
-                                    msjError += $"[{enSeccion}] {(await ctx.Elementos.AsNoTracking().FirstAsync(o => o.Id == rp.IdElemento)).Nombre}";
+                                    msjError += $"[{enSeccion}] {(await ctx.Elementos.AsNoTracking().FirstAsync(o => o.Id == flujo.IdElemento)).Nombre}";
                                     continue;
                                 }
                             }
