@@ -14,8 +14,8 @@ internal static class CFuentes
         {
             if (!ushort.TryParse(sId, out ushort id))
                 throw new Exception("Invalid UserId");
-            string res = funcion.Substring(nameof(CFuentes).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CFuentes).Length);
+            switch (nombre)
             {
                 case "IniciarCache": return (true, new DtoSalida { Datos = await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).IniciarCache() });
                 case "LeerDatasetsUsuario": return (true, new DtoSalida { Datos = await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).LeerDatasetsUsuario() });
@@ -33,8 +33,8 @@ internal static class CFuentes
         {
             if (!ushort.TryParse(sId, out ushort id))
                 throw new Exception("Invalid UserId");
-            string res = funcion.Substring(nameof(CFuentes).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CFuentes).Length);
+            switch (nombre)
             {
                 case "Borrar": await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).Borrar(JsonSerializer.Deserialize<List<uint>>(entrada[0])!); return true;
                 case "Duplicar": await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).Duplicar(JsonSerializer.Deserialize<DataSetsBase.DatasetsUsuario>(entrada[0])!); return true;
@@ -52,8 +52,8 @@ internal static class CFuentes
         {
             if (!ushort.TryParse(sId, out ushort id))
                 throw new Exception("Invalid UserId");
-            string res = funcion.Substring(nameof(CFuentes).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CFuentes).Length);
+            switch (nombre)
             {
                 //datos
                 case "Crear1": return (true, new DtoSalida { Datos = await new BasesDatos.Fuentes.CFuentes(dbContext, sesionContext, dominio, id, idioma).Crear1((GEnums.TipoSeccion)entrada[0].GetByte(), (GEnums.TipoFuente)entrada[1].GetByte(), entrada[2].GetString()!) });
@@ -67,8 +67,8 @@ internal static class CFactores
 {
     public static async Task<(bool, DtoSalida?)> Get(DBContextCifradoOnline dbContext, string funcion)
     {
-        string res = funcion.Substring(nameof(CFactores).Length);
-        switch (res)
+        string nombre = funcion.Substring(nameof(CFactores).Length);
+        switch (nombre)
         {
             //datos
             case "IniciarCache": return (true, new DtoSalida { Datos = await new BasesDatos.Fuentes.CFuentes(dbContext,null,null,0,null).Factores.IniciarCache() });
@@ -80,8 +80,8 @@ internal static class CFlujos
 {
     public static async Task<(bool, DtoSalida?)> Get(DBContextCifradoOnline dbContext, string funcion)
     {
-        string res = funcion.Substring(nameof(CFlujos).Length);
-        switch (res)
+        string nombre = funcion.Substring(nameof(CFlujos).Length);
+        switch (nombre)
         {
             //datos
             case "IniciarCache": return (true, new DtoSalida { Datos = await new BasesDatos.Fuentes.CFuentes(dbContext, null, null, 0, null).Flujos.IniciarCache() });

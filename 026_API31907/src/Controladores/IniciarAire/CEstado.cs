@@ -8,8 +8,8 @@ public static class CEstado
     {
         if (funcion.StartsWith(nameof(CEstado)))
         {
-            string res = funcion.Substring(nameof(CEstado).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CEstado).Length);
+            switch (nombre)
             {
                 case "Comprobar": return (true, new DtoSalida { Datos = await new BasesDatos.IniciarAire.CEstado(_context).Comprobar() });
                 case "ComprobarAlertas": return (true, new DtoSalida { Datos = await new BasesDatos.IniciarAire.CEstado(_context).ComprobarAlertas() });

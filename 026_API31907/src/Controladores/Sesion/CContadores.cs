@@ -10,8 +10,8 @@ internal static class CContadores
     {
         if (funcion.StartsWith(nameof(CContadores)))
         {
-            string res = funcion.Substring(nameof(CContadores).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CContadores).Length);
+            switch (nombre)
             {
                 case "LeerDatos": return (true, new DtoSalida { Datos = await new BasesDatos.Sesion.CContadores(_context).LeerDatos() });
             }
@@ -22,8 +22,8 @@ internal static class CContadores
     {
         if (funcion.StartsWith(nameof(CContadores)))
         {
-            string res = funcion.Substring(nameof(CContadores).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CContadores).Length);
+            switch (nombre)
             {
                 case "ActualizarDatos_Set": await new BasesDatos.Sesion.CContadores(_context).ActualizarDatos_Set(entrada[0].GetString()!); return true;
                 case "SetNumeroLicencia": await new BasesDatos.Sesion.CContadores(_context).SetNumeroLicencia(entrada[0].GetString()!); return true;

@@ -9,8 +9,8 @@ internal static class CSesion
     {
         if (funcion.StartsWith(nameof(CSesion)))
         {
-            string res = funcion.Substring(nameof(CSesion).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CSesion).Length);
+            switch (nombre)
             {
                 //datos
                 case "ComprobarVersion": return (true, new DtoSalida { Datos = await new BasesDatos.Sesion.CSesion(_context).ComprobarVersion() });

@@ -12,8 +12,8 @@ internal static class CUsuario
     {
         if (funcion.StartsWith(nameof(CUsuario)))
         {
-            string res = funcion.Substring(nameof(CUsuario).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CUsuario).Length);
+            switch (nombre)
             {
 
                 case "LeerIdioma":
@@ -31,8 +31,8 @@ internal static class CUsuario
     {
         if (funcion.StartsWith(nameof(CUsuario)))
         {
-            string res = funcion.Substring(nameof(CUsuario).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CUsuario).Length);
+            switch (nombre)
             {
                 case "GuardarIdioma":
                     {
@@ -53,8 +53,8 @@ internal static class CUsuario
     {
         if (funcion.StartsWith(nameof(CUsuario)))
         {
-            string res = funcion.Substring(nameof(CUsuario).Length);
-            switch (res)
+            string nombre = funcion.Substring(nameof(CUsuario).Length);
+            switch (nombre)
             {
                 //datos
                 case "Conectar": return (true, new DtoSalida { Datos = await new BasesDatos.Sesion.CUsuario(dbContext).Conectar(sesionContext!, dominio, entrada[0].GetString()!, entrada[1].GetString()!) });
