@@ -427,22 +427,22 @@ public partial class CtlFlujosElementales : UserControl
     /// </summary>
     private class CmpImpactos(TipoImpacto ti, ListSortDirection dir) : IComparer
     {
-        private readonly TipoImpacto cl = ti;
-        private readonly ListSortDirection cm = dir;
+        private readonly TipoImpacto impacto = ti;
+        private readonly ListSortDirection direccion = dir;
 
         public int Compare(object? x, object? y)
         {
-            ((Elemental)x!).Impactos.TryGetValue(cl, out DatoImpacto? iX);
-            ((Elemental)y!).Impactos.TryGetValue(cl, out DatoImpacto? iY);
+            ((Elemental)x!).Impactos.TryGetValue(impacto, out DatoImpacto? iX);
+            ((Elemental)y!).Impactos.TryGetValue(impacto, out DatoImpacto? iY);
 
             // A missing factor becomes MaxValue when ascending and MinValue when descending, so
             // flows without a value for this impact always sort last in either direction.
-            double vx = iX == null ? cm == ListSortDirection.Ascending ? double.MaxValue : double.MinValue : iX!.Valor;
-            double vy = iY == null ? cm == ListSortDirection.Ascending ? double.MaxValue : double.MinValue : iY!.Valor;
+            double vx = iX == null ? direccion == ListSortDirection.Ascending ? double.MaxValue : double.MinValue : iX!.Valor;
+            double vy = iY == null ? direccion == ListSortDirection.Ascending ? double.MaxValue : double.MinValue : iY!.Valor;
 
             // Descending swaps the operands instead of negating the result, so ties still compare
             // as zero.
-            return cm == ListSortDirection.Ascending ? vx.CompareTo(vy) : vy.CompareTo(vx);
+            return direccion == ListSortDirection.Ascending ? vx.CompareTo(vy) : vy.CompareTo(vx);
         }
     }
 
