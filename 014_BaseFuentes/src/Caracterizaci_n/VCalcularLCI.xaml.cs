@@ -76,21 +76,21 @@ namespace BaseFuentes.Caracterización
                     Calidad = x.Calidad,
                 });
             }
-            CBucles b = new(datasetsUsuario, uInterno, listaCo, listaElNueva, fBase);
+            CBucles bucles = new(datasetsUsuario, uInterno, listaCo, listaElNueva, fBase);
 
 
             // The calculation runs on a worker thread so the progress bar keeps animating.
-            var c = Task.Run(() => b.Calcular());
+            var calculo = Task.Run(() => bucles.Calcular());
 
-            await c;
+            await calculo;
             // Elemental flows are appended only when the calculation reports success; on failure
             // listaEl is left as it was.
-            if (c.Result)
+            if (calculo.Result)
             {
                 foreach (BDFuentes.ModelosFlujos.Elemental e in listaElNueva)
                     listaEl.Add(e);
             }
-            return c.Result;
+            return calculo.Result;
         }
     }
 }

@@ -71,14 +71,14 @@ namespace BaseFuentes.Combo
 
             // Only the first factor matching the requested impact is shown; with no match, Factor
             // and Unidad stay null.
-            var s = cdsFactor.FirstOrDefault(x => x.Impacto == impacto);
+            var factor = cdsFactor.FirstOrDefault(x => x.Impacto == impacto);
             
-            if (s != null)
+            if (factor != null)
             {
-                Factor = s.Valor.ToString();
+                Factor = factor.Valor.ToString();
                 // Unit text is the method's unit for the impact followed directly by the indicator
                 // unit, with no separator.
-                Unidad = GCFactores.GetNombreUnidad(metodo, s.Impacto) + GCFactores.GetNombreUnidadIndicador(metodo, impacto);
+                Unidad = GCFactores.GetNombreUnidad(metodo, factor.Impacto) + GCFactores.GetNombreUnidadIndicador(metodo, impacto);
 
             }
             cdsFactor = null;
