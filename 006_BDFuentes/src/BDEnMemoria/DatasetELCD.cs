@@ -187,19 +187,19 @@ namespace BDFuentes.BDEnMemoria
             if (cat == null)
             {
                 //recupera el mínimo id disponible para categorias
-                ushort i = 1;
+                ushort catId = 1;
                 // Takes the lowest category id that is free among the user's existing categories.
-                for (; i <= ushort.MaxValue; i++) 
-                    if (!dsu.Categorias.ExisteId(i)) break;
+                for (; catId <= ushort.MaxValue; catId++) 
+                    if (!dsu.Categorias.ExisteId(catId)) break;
                 
                 cat = new()
                 {
-                    Id = i,
+                    Id = catId,
                     Nombre = categoria
                 };
 
                 // The new category goes into the new set only, and the returned id points to it.
-                nuevo.Categorias.Añadir(i, cat);
+                nuevo.Categorias.Añadir(catId, cat);
 
             }
 

@@ -253,20 +253,20 @@ namespace BDFuentes.ClasesInternas
             }
             else
             {
-                ushort idu = 1;
-                for (; idu <= ushort.MaxValue; idu++)
+                ushort catId = 1;
+                for (; catId <= ushort.MaxValue; catId++)
                 {
-                    if (!dsu.Categorias.ExisteId(idu) && !nuevo.Categorias.ExisteId(idu))
+                    if (!dsu.Categorias.ExisteId(catId) && !nuevo.Categorias.ExisteId(catId))
                     {
                         break;
                     }
                 }
-                nuevo.Categorias.Añadir(idu, new DataSetsBase.Fuentes.Categoria()
+                nuevo.Categorias.Añadir(catId, new DataSetsBase.Fuentes.Categoria()
                 {
-                    Id = idu,
+                    Id = catId,
                     Nombre = catSF
                 });
-                mapaCategorias.Add(idSF, idu);
+                mapaCategorias.Add(idSF, catId);
             }
         }
 
