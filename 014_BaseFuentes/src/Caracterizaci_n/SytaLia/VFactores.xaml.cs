@@ -149,31 +149,31 @@ namespace BaseFuentes.Caracterización.SytaLia
 
             // Only entries whose parent is this dataset are shown. An empty result leaves the list
             // empty and still counts as success.
-            foreach (BDFuentes.BDEnMemoria.SytaLia.Modelo.DatasetUPR upr in Globales.Fuentes.GCFuentes.SytaLia.GetDS.UPRs.Where(x => x.IdPadre == fBase.Id))
+            foreach (BDFuentes.BDEnMemoria.SytaLia.Modelo.DatasetUPR flujo in Globales.Fuentes.GCFuentes.SytaLia.GetDS.UPRs.Where(x => x.IdPadre == fBase.Id))
             {
-                BDFuentes.ModelosFlujos.UPR nn = new();
-                nn.CopiarDesdeUPR(upr);
+                BDFuentes.ModelosFlujos.UPR upr = new();
+                upr.CopiarDesdeUPR(flujo);
                 // Factor entries take their descriptive fields from the factor table. All other
                 // types take them from the referenced dataset.
-                if (upr.Tipo == GEnums.TipoFlujo.Elemental)
+                if (flujo.Tipo == GEnums.TipoFlujo.Elemental)
                 {
-                    var rFactor = Globales.FlujosElementales.GCFactores.Tabla[upr.IdCompuesto.Value];
-                    nn.Nombre = rFactor.Nombre;
-                    nn.CAS = rFactor.CAS;
-                    nn.Categorias = $"{rFactor.Categoria1}, {rFactor.Categoria2}, {rFactor.Categoria3}";
-                    nn.Ubicacion = rFactor.Pais;
-                    nn.Io = rFactor.Io;
+                    var rFactor = Globales.FlujosElementales.GCFactores.Tabla[flujo.IdCompuesto.Value];
+                    upr.Nombre = rFactor.Nombre;
+                    upr.CAS = rFactor.CAS;
+                    upr.Categorias = $"{rFactor.Categoria1}, {rFactor.Categoria2}, {rFactor.Categoria3}";
+                    upr.Ubicacion = rFactor.Pais;
+                    upr.Io = rFactor.Io;
                 }
                 else
                 {
-                    if (upr.Tipo == GEnums.TipoFlujo.SytaLia)
+                    if (flujo.Tipo == GEnums.TipoFlujo.SytaLia)
                     {
                         // A SytaLia entry without an id aborts the whole load. The rows added so
                         // far stay in listaCo.
-                        if (!upr.IdSytaLia.HasValue) { error = "[Invalid Id]"; return false; }
+                        if (!flujo.IdSytaLia.HasValue) { error = "[Invalid Id]"; return false; }
                     }
 
-                    if (!Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets.TryGetValue(upr.IdSytaLia.Value, out var rsf))
+                    if (!Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets.TryGetValue(flujo.IdSytaLia.Value, out var rsf))
                     {
                         error = "[SytaLia Db]";
                         return false;
@@ -181,19 +181,19 @@ namespace BaseFuentes.Caracterización.SytaLia
 
                     var n = rsf as FuenteBase;
 
-                    nn.Nombre = n.Nombre;
-                    nn.Fuente = n.Fuente;
-                    nn.Ubicacion = n.Ubicacion;
+                    upr.Nombre = n.Nombre;
+                    upr.Fuente = n.Fuente;
+                    upr.Ubicacion = n.Ubicacion;
                     // Category names for the referenced dataset, sorted by name and joined with "
                     // / ".
-                    nn.Categorias = string.Join(" / ", Globales.Fuentes.GCFuentes.SytaLia.GetDS.Categorias.Where(x => rsf.DatasetCategorias_FK.Select(y => y.IdCategoria).Contains(x.Key)).OrderBy(x => x.Value.Nombre).Select(x => x.Value.Nombre));
-                    nn.Seccion = n.Seccion;
+                    upr.Categorias = string.Join(" / ", Globales.Fuentes.GCFuentes.SytaLia.GetDS.Categorias.Where(x => rsf.DatasetCategorias_FK.Select(y => y.IdCategoria).Contains(x.Key)).OrderBy(x => x.Value.Nombre).Select(x => x.Value.Nombre));
+                    upr.Seccion = n.Seccion;
                     // A missing start or end date gives an empty side, e.g. " .. 31/12/2020" for a
                     // missing start.
-                    nn.Fecha = $"{n.FechaInicio?.ToShortDateString()} .. {n.FechaFin?.ToShortDateString()}";
+                    upr.Fecha = $"{n.FechaInicio?.ToShortDateString()} .. {n.FechaFin?.ToShortDateString()}";
                 }
 
-                listaCo.Add(nn);
+                listaCo.Add(upr);
             }
 
             return true;
