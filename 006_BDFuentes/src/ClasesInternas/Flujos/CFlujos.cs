@@ -273,16 +273,16 @@ namespace BDFuentes.ClasesInternas.Flujos
 
             foreach (uint idPadreAux in idsPadresFlujo)
             {
-                bool isValid = false;
+                bool enTablas = false;
                 for (int i = 0; i < tablas.Count; i++)
                 {
                     if (idPadreAux == tablas[i])
                     {
-                        isValid = true;
+                        enTablas = true;
                         break;
                     }
                 }
-                if (!isValid && nuevos.IndexOf(idPadreAux) == -1)
+                if (!enTablas && nuevos.IndexOf(idPadreAux) == -1)
                     nuevos.Add(idPadreAux);
             }
         }
