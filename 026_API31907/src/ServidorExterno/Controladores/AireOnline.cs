@@ -22,14 +22,14 @@ public class AireOnline
     private DBContextCifradoOnline _context;
     private readonly ISesiones _sesionContext;
 
-    public void SetContext(DBContextCifradoOnline dbCcontext)
+    public void SetContext(DBContextCifradoOnline dbContext)
     {
-        _context = dbCcontext;
+        _context = dbContext;
     }
 
-    public AireOnline(API_3_19_0_7.Sync.ISesiones _sesion)
+    public AireOnline(API_3_19_0_7.Sync.ISesiones sesion)
     {
-        _sesionContext = _sesion;
+        _sesionContext = sesion;
     }
 
     /// <summary>
