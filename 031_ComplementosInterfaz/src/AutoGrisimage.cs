@@ -38,11 +38,11 @@ public class AutoGrisImage : Image
             {
                 // Only a source this class wrapped is unwrapped; a source assigned while disabled
                 // is left as it is.
-                if (img.Source is FormatConvertedBitmap imagenPixelada)
+                if (img.Source is FormatConvertedBitmap imagenGris)
                 {
                     // The source kept when disabling is put back, so enabling returns exactly
                     // what was there before.
-                    img.Source = img._fuenteOriginal ?? imagenPixelada.Source;
+                    img.Source = img._fuenteOriginal ?? imagenGris.Source;
                 }
                 img._fuenteOriginal = null;
                 img.OpacityMask = null;
