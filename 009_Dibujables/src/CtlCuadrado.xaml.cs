@@ -177,7 +177,7 @@ namespace Dibujables
             else
             { this.txt.HorizontalAlignment = HorizontalAlignment.Right; }
 
-            Thickness tgm = new(0, 0, 0, 0);
+            Thickness margen = new(0, 0, 0, 0);
             // The text is measured with the same typeface and size just applied to txt, so the
             // outside offsets match what is drawn; a null Texto is measured as empty.
             FormattedText dfText = new(this.dRow.Texto ?? "",
@@ -194,29 +194,29 @@ namespace Dibujables
                 case 2:
                     // A negative top margin lifts the caption out of the box by its own measured
                     // height plus 2, so a 15.2-high line sits 18 units above the top edge.
-                    tgm.Top = -Math.Ceiling(dfText.Height) - 2;
+                    margen.Top = -Math.Ceiling(dfText.Height) - 2;
                     this.txt.VerticalAlignment = VerticalAlignment.Top;
                     break;
                 case 3:
-                    tgm.Left = 2;
+                    margen.Left = 2;
                     this.txt.VerticalAlignment = VerticalAlignment.Top;
                     break;
                 case 4:
                     this.txt.VerticalAlignment = VerticalAlignment.Top;
                     break;
                 case 5:
-                    tgm.Right = 2;
+                    margen.Right = 2;
                     this.txt.VerticalAlignment = VerticalAlignment.Top;
                     break;
                 case 6:
-                    tgm.Left = 2;
+                    margen.Left = 2;
                     this.txt.VerticalAlignment = VerticalAlignment.Bottom;
                     break;
                 case 7:
                     this.txt.VerticalAlignment = VerticalAlignment.Bottom;
                     break;
                 case 8:
-                    tgm.Right = 2;
+                    margen.Right = 2;
                     this.txt.VerticalAlignment = VerticalAlignment.Bottom;
                     break;
                 case 9:
@@ -225,11 +225,11 @@ namespace Dibujables
                     this.txt.VerticalAlignment = VerticalAlignment.Bottom;
                     // Mirror of the top rows: the negative bottom margin pushes the caption below
                     // the box by its height plus 2.
-                    tgm.Bottom = -Math.Ceiling(dfText.Height) - 2;
+                    margen.Bottom = -Math.Ceiling(dfText.Height) - 2;
                     break;
             }
 
-            this.txt.Margin = tgm;
+            this.txt.Margin = margen;
         }
         #region Gráficos
         /// <summary>
