@@ -451,14 +451,14 @@ namespace Relacion
                     // The previous blocked state is passed in as saltar. After a blocked move, the
                     // next move in the other axis takes a fixed step to clear the obstacle rather
                     // than heading for the destination.
-                    bool sb = bloqueado;
-                    MoverHorizontal(ref bloqueado, ref p0, elementos,sb);
+                    bool saltar = bloqueado;
+                    MoverHorizontal(ref bloqueado, ref p0, elementos,saltar);
                     primero = false;
                 }
                 else
                 {
-                    bool sb = bloqueado;
-                    MoverVertical(ref bloqueado, ref p0, elementos,sb);
+                    bool saltar = bloqueado;
+                    MoverVertical(ref bloqueado, ref p0, elementos,saltar);
                     primero = true;
                 }
             }
