@@ -784,36 +784,36 @@ namespace Relacion
         private void CalcularSaltos(List<CRelacion> flechas)
         {
             LinkedListNode<Point> ini = lineas.First;
-            for (LinkedListNode<Point> p11 = ini.Next; p11.Next is not null; p11 = p11.Next)
+            for (LinkedListNode<Point> fin = ini.Next; fin.Next is not null; fin = fin.Next)
             {
                 foreach (CRelacion flecha in flechas)
                 {
                     if (flecha != this)
                     {
                         LinkedListNode<Point> ini2 = flecha.lineas.First;
-                        LinkedListNode<Point> p2 = ini2.Next;
+                        LinkedListNode<Point> fin2 = ini2.Next;
                         bool cortado = false;
-                        for (; p2.Next is not null; p2 = p2.Next)
+                        for (; fin2.Next is not null; fin2 = fin2.Next)
                         {
-                            if (ini.Value.Y == p11.Value.Y)
+                            if (ini.Value.Y == fin.Value.Y)
                             {
-                                if (ini2.Value.X == p2.Value.X)
+                                if (ini2.Value.X == fin2.Value.X)
                                 {
-                                    if (Math.Abs(ini2.Value.Y - p2.Value.Y) > 10)
+                                    if (Math.Abs(ini2.Value.Y - fin2.Value.Y) > 10)
                                     {
-                                        if ((ini.Value.Y > ini2.Value.Y && ini.Value.Y <= p2.Value.Y)
+                                        if ((ini.Value.Y > ini2.Value.Y && ini.Value.Y <= fin2.Value.Y)
                                                                ||
-                                           (ini.Value.Y < ini2.Value.Y && ini.Value.Y >= p2.Value.Y))
+                                           (ini.Value.Y < ini2.Value.Y && ini.Value.Y >= fin2.Value.Y))
                                         {
                                             // The crossing counts when the other line's X lies
                                             // between the ends of this segment, including the far
                                             // end. Once a segment has one hop, the search moves on
                                             // to the next segment of this route.
-                                            if ((ini.Value.X < ini2.Value.X && p11.Value.X >= ini2.Value.X)
+                                            if ((ini.Value.X < ini2.Value.X && fin.Value.X >= ini2.Value.X)
                                                                   ||
-                                                (ini.Value.X > ini2.Value.X && p11.Value.X <= ini2.Value.X))
+                                                (ini.Value.X > ini2.Value.X && fin.Value.X <= ini2.Value.X))
                                             {
-                                                HacerSalto(p2.Value.X, ini);
+                                                HacerSalto(fin2.Value.X, ini);
                                                 cortado = true;
                                                 break;
                                             }
@@ -821,12 +821,12 @@ namespace Relacion
                                     }
                                 }
                             }
-                            ini2 = p2;
+                            ini2 = fin2;
                         }
                         if (cortado) break;
                     }
                 }
-                ini = p11;
+                ini = fin;
             }
         }
 
