@@ -43,23 +43,23 @@ public class InformeVerificacion : IDisposable
 
     public void CargarInforme(LocalReport lrep, DatasetACV origen, GEnums.Metodos metodo)
     {
-        string str = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+        string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
         // Spanish, Catalan, Basque and Galician all use the Spanish templates, and every other UI
         // language uses the English ones. The same rule picks the label language further down.
-        if (Operators.CompareString(str, "es", false) != 0 & Operators.CompareString(str, "ca", false) != 0 & Operators.CompareString(str, "eu", false) != 0 & Operators.CompareString(str, "gl", false) != 0)
-            str = "en";
+        if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
+            idioma = "en";
         else
-            str = "es";
+            idioma = "es";
 
         var assembly = Assembly.GetAssembly(typeof(InformeVerificacion));
 
         // The embedded resource must exist under this name for the chosen language. If it does
         // not, the stream is null and the StreamReader constructor throws.
-        using (Stream subrdlcStream = assembly.GetManifestResourceStream("ComunesInformes." + str + ".CambioSuelo.rdlc"))
+        using (Stream subrdlcStream = assembly.GetManifestResourceStream("ComunesInformes." + idioma + ".CambioSuelo.rdlc"))
         using (var subrdlc = new StreamReader(subrdlcStream))
             lrep.LoadSubreportDefinition("Verificacion.CambioSuelo", subrdlc);
 
-        using (Stream subrdlcStream = assembly.GetManifestResourceStream("ComunesInformes." + str + ".CambioSuelo.calculos.rdlc"))
+        using (Stream subrdlcStream = assembly.GetManifestResourceStream("ComunesInformes." + idioma + ".CambioSuelo.calculos.rdlc"))
         using (var subrdlc = new StreamReader(subrdlcStream))
             lrep.LoadSubreportDefinition("Verificacion.CambioSuelo.calculos", subrdlc);
 
@@ -118,28 +118,27 @@ public class InformeVerificacion : IDisposable
     /// </summary>
     private void CargarDataset(ref DatasetACV origen, DataSetVerificacion ds)
     {
-        string lower1 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-        string str1 = " - ALCANCE 1";
-        if (Operators.CompareString(lower1, "es", false) != 0 & Operators.CompareString(lower1, "ca", false) != 0 & Operators.CompareString(lower1, "eu", false) != 0 & Operators.CompareString(lower1, "gl", false) != 0)
+        string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+        string alcance1 = " - ALCANCE 1";
+        if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
         {
-            str1 = " - SCOPE 1";
+            alcance1 = " - SCOPE 1";
             // The ISO 14064 variants word the scopes as direct and indirect emissions instead of
             // scope numbers.
             if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                str1 = " - DIRECT EMISSIONS";
+                alcance1 = " - DIRECT EMISSIONS";
         }
         else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-            str1 = " - EMISIONES DIRECTAS";
-        string lower2 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-        string upper1 = " - ALCANCE 3";
-        if (Operators.CompareString(lower2, "es", false) != 0 & Operators.CompareString(lower2, "ca", false) != 0 & Operators.CompareString(lower2, "eu", false) != 0 & Operators.CompareString(lower2, "gl", false) != 0)
+            alcance1 = " - EMISIONES DIRECTAS";
+        string alcance3 = " - ALCANCE 3";
+        if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
         {
-            upper1 = " - SCOPE 3";
+            alcance3 = " - SCOPE 3";
             if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                upper1 = " - INDIRECT EM.";
+                alcance3 = " - INDIRECT EM.";
         }
         else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-            upper1 = " - EM. INDIRECTAS";
+            alcance3 = " - EM. INDIRECTAS";
         DatasetsUsuario pDatasets = null;
         // If the user's datasets cannot be fetched online, the report tables stay empty and no
         // error is raised.
@@ -156,17 +155,16 @@ public class InformeVerificacion : IDisposable
                     // cover the same flows.
                     if (element.Tipo == GEnums.TipoSeccion.UsoTerreno && !EstaAgregado.Comprobar(element.IdElemento, origen))
                     {
-                        string str4 = "";
-                        string Tipo = "";
+                        string personalizados = "";
+                        string tipo = "";
                         FuenteBase fuente;
                         if (elemento.Tipo == GEnums.TipoElemento.Generico)
                         {
-                            Tipo = "generico";
-                            string lower3 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-                            if (Operators.CompareString(lower3, "es", false) != 0 & Operators.CompareString(lower3, "ca", false) != 0 & Operators.CompareString(lower3, "eu", false) != 0 & Operators.CompareString(lower3, "gl", false) != 0)
-                                str4 = "CUSTOM";
+                            tipo = "generico";
+                            if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
+                                personalizados = "CUSTOM";
                             else
-                                str4 = "PERSONALIZADOS";
+                                personalizados = "PERSONALIZADOS";
                         }
                         if (element.IdDataset.HasValue)
                         {
@@ -186,7 +184,7 @@ public class InformeVerificacion : IDisposable
                             continue;
                         // The scope labels are stored on every row so the report can show the
                         // wording that fits the chosen standard.
-                        ds.iCambioSuelo.AddiCambioSueloRow((int)element.IdElemento, Tipo, fuente.Nombre, element.Descripcion, element.Interno, str4, str1, upper1);
+                        ds.iCambioSuelo.AddiCambioSueloRow((int)element.IdElemento, tipo, fuente.Nombre, element.Descripcion, element.Interno, personalizados, alcance1, alcance3);
                     }
                 }
             }
@@ -201,42 +199,40 @@ public class InformeVerificacion : IDisposable
     /// </summary>
     private void CargarCalculos(ref DatasetACV origen, ref DataSetVerificacion ds)
     {
-        string lower1 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-        string str1 = " - ALCANCE 1";
-        if (Operators.CompareString(lower1, "es", false) != 0 & Operators.CompareString(lower1, "ca", false) != 0 & Operators.CompareString(lower1, "eu", false) != 0 & Operators.CompareString(lower1, "gl", false) != 0)
+        string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+        string alcance1 = " - ALCANCE 1";
+        if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
         {
-            str1 = " - SCOPE 1";
+            alcance1 = " - SCOPE 1";
             if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                str1 = " - DIRECT EMISSIONS";
+                alcance1 = " - DIRECT EMISSIONS";
         }
         else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-            str1 = " - EMISIONES DIRECTAS";
-        string lower2 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-        string upper1 = " - ALCANCE 3";
-        if (Operators.CompareString(lower2, "es", false) != 0 & Operators.CompareString(lower2, "ca", false) != 0 & Operators.CompareString(lower2, "eu", false) != 0 & Operators.CompareString(lower2, "gl", false) != 0)
+            alcance1 = " - EMISIONES DIRECTAS";
+        string alcance3 = " - ALCANCE 3";
+        if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
         {
-            upper1 = " - SCOPE 3";
+            alcance3 = " - SCOPE 3";
             if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                upper1 = " - INDIRECT EM.";
+                alcance3 = " - INDIRECT EM.";
         }
         else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-            upper1 = " - EM. INDIRECTAS";
-        string lower3 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            alcance3 = " - EM. INDIRECTAS";
         // The allocation caption follows the standard. Equity-share variants say participation,
         // control variants say control, and all others use plain allocation.
-        string str2 = "    Asignación {%}";
-        if (Operators.CompareString(lower3, "es", false) != 0 & Operators.CompareString(lower3, "ca", false) != 0 & Operators.CompareString(lower3, "eu", false) != 0 & Operators.CompareString(lower3, "gl", false) != 0)
+        string asignacion = "    Asignación {%}";
+        if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
         {
-            str2 = "    Allocation {%}";
+            asignacion = "    Allocation {%}";
             if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
-                str2 = "    Equity share {%}";
+                asignacion = "    Equity share {%}";
             else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                str2 = "    Control {%}";
+                asignacion = "    Control {%}";
         }
         else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion)
-            str2 = "    Participación {%}";
+            asignacion = "    Participación {%}";
         else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-            str2 = "    Control {%}";
+            asignacion = "    Control {%}";
         DatasetsUsuario pDatasets = null;
         double cantidad = 0;
         double cantidadA1 = 0;
@@ -270,16 +266,15 @@ public class InformeVerificacion : IDisposable
                             // skipped.
                             if (fuente != null)
                             {
-                                string str3 = "";
-                                string Tipo = "";
+                                string personalizados = "";
+                                string tipo = "";
                                 if (elemento.Tipo == GEnums.TipoElemento.Generico)
                                 {
-                                    Tipo = "generico";
-                                    string lower4 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-                                    if (Operators.CompareString(lower4, "es", false) != 0 & Operators.CompareString(lower4, "ca", false) != 0 & Operators.CompareString(lower4, "eu", false) != 0 & Operators.CompareString(lower4, "gl", false) != 0)
-                                        str3 = "CUSTOM";
+                                    tipo = "generico";
+                                    if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
+                                        personalizados = "CUSTOM";
                                     else
-                                        str3 = "PERSONALIZADOS";
+                                        personalizados = "PERSONALIZADOS";
                                 }
                                 string Unidad = "";
                                 string UnidadFactor = "";
@@ -293,21 +288,21 @@ public class InformeVerificacion : IDisposable
                                 // at bits 0, 3, 6 and 12; bits 9 to 11 are not included. For
                                 // example, scores 2, 3, 4 and 5 give (2+3+4+5)/4 = 3.5, shown as
                                 // "3.5" with one decimal.
-                                string str6 = (((flujoDataset.Calidad & 7UL) + (flujoDataset.Calidad >> 3 & 7UL) + (flujoDataset.Calidad >> 6 & 7UL) + (flujoDataset.Calidad >> 12 & 7UL)) / 4.0).ToString("F1");
+                                string calidad = (((flujoDataset.Calidad & 7UL) + (flujoDataset.Calidad >> 3 & 7UL) + (flujoDataset.Calidad >> 6 & 7UL) + (flujoDataset.Calidad >> 12 & 7UL)) / 4.0).ToString("F1");
                                 // Every flow gets a scope 0 row carrying its full total.
                                 // GetTotales adds only these scope 0 rows to the overall total, so
                                 // the scope 1 and scope 3 rows below never count twice towards it.
-                                ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)0, (int)flujoDataset.IdElemento, Tipo, fuente.Nombre, total, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidad, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), str3, str1, upper1, str2, str6);
+                                ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)0, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, total, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidad, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
                                 // Internal flows are split into a scope 1 row and a scope 3 row
                                 // using the A1 and A3 amounts from Factor_Cantidad. External flows
                                 // get a single scope 3 row with the whole amount.
                                 if (flujoDataset.Interno)
                                 {
-                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)1, (int)flujoDataset.IdElemento, Tipo, fuente.Nombre, totalA1, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidadA1, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), str3, str1, upper1, str2, str6);
-                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)3, (int)flujoDataset.IdElemento, Tipo, fuente.Nombre, totalA3, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidadA3, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), str3, str1, upper1, str2, str6);
+                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)1, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, totalA1, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidadA1, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
+                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)3, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, totalA3, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidadA3, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
                                 }
                                 else
-                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)3, (int)flujoDataset.IdElemento, Tipo, fuente.Nombre, total, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidad, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), str3, str1, upper1, str2, str6);
+                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)3, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, total, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidad, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
                             }
                         }
                     }
