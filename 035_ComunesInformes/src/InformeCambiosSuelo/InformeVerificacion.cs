@@ -234,14 +234,14 @@ public class InformeVerificacion : IDisposable
         else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
             asignacion = "    Control {%}";
         DatasetsUsuario pDatasets = null;
+        double totalAlcance0 = 0;
+        double totalAlcance1 = 0;
+        double totalAlcance3 = 0;
+        double factorAlcance0 = 0;
+        double factorAlcance1 = 0;
+        double factorAlcance3 = 0;
         double cantidad = 0;
-        double cantidadA1 = 0;
-        double cantidadA3 = 0;
-        double total = 0;
-        double totalA1 = 0;
-        double totalA3 = 0;
-        double Factor = 0;
-        double num4 = 0;
+        double cantidad2 = 0;
         // The accumulators are declared once and passed by reference for every flow.
         if (GCFuentes.Usuario.GetDatasetsUsuario(out pDatasets) != GEnums.ResultadoBDOnline.Error)
         {
@@ -276,13 +276,13 @@ public class InformeVerificacion : IDisposable
                                     else
                                         personalizados = "PERSONALIZADOS";
                                 }
-                                string Unidad = "";
-                                string UnidadFactor = "";
-                                string UnidadFutura = null;
+                                string unidadFactor = "";
+                                string unidadCantidad = "";
+                                string unidadCantidad2 = null;
                                 // If the calculation fails for any flow, loading stops here. Rows
                                 // already added for earlier flows stay in the table, and the flows
                                 // after it get none.
-                                if (!Factor_Cantidad.Calcular(this.metodo, origen, flujoDataset, fuente, ref cantidad, ref cantidadA1, ref cantidadA3, ref total, ref totalA1, ref totalA3, ref Unidad, ref Factor, ref UnidadFactor, ref num4, ref UnidadFutura))
+                                if (!Factor_Cantidad.Calcular(this.metodo, origen, flujoDataset, fuente, ref totalAlcance0, ref totalAlcance1, ref totalAlcance3, ref factorAlcance0, ref factorAlcance1, ref factorAlcance3, ref unidadFactor, ref cantidad, ref unidadCantidad, ref cantidad2, ref unidadCantidad2))
                                     return;
                                 // Calidad packs several 3-bit scores, and this averages the ones
                                 // at bits 0, 3, 6 and 12; bits 9 to 11 are not included. For
@@ -292,17 +292,17 @@ public class InformeVerificacion : IDisposable
                                 // Every flow gets a scope 0 row carrying its full total.
                                 // GetTotales adds only these scope 0 rows to the overall total, so
                                 // the scope 1 and scope 3 rows below never count twice towards it.
-                                ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)0, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, total, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidad, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
+                                ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)0, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, factorAlcance0, unidadFactor, cantidad2, unidadCantidad2, cantidad, unidadCantidad, flujoDataset.Interno, totalAlcance0, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
                                 // Internal flows are split into a scope 1 row and a scope 3 row
                                 // using the A1 and A3 amounts from Factor_Cantidad. External flows
                                 // get a single scope 3 row with the whole amount.
                                 if (flujoDataset.Interno)
                                 {
-                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)1, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, totalA1, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidadA1, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
-                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)3, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, totalA3, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidadA3, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
+                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)1, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, factorAlcance1, unidadFactor, cantidad2, unidadCantidad2, cantidad, unidadCantidad, flujoDataset.Interno, totalAlcance1, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
+                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)3, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, factorAlcance3, unidadFactor, cantidad2, unidadCantidad2, cantidad, unidadCantidad, flujoDataset.Interno, totalAlcance3, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
                                 }
                                 else
-                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)3, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, total, Unidad, num4, UnidadFutura, Factor, UnidadFactor, flujoDataset.Interno, cantidad, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
+                                    ds.iCambioSueloCalculos.AddiCambioSueloCalculosRow((byte)3, (int)flujoDataset.IdElemento, tipo, fuente.Nombre, factorAlcance0, unidadFactor, cantidad2, unidadCantidad2, cantidad, unidadCantidad, flujoDataset.Interno, totalAlcance0, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), personalizados, alcance1, alcance3, asignacion, calidad);
                             }
                         }
                     }
