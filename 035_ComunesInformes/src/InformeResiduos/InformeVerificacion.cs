@@ -48,25 +48,25 @@ namespace ComunesInformes.InformeResiduos
 
         public void CargarInforme(LocalReport lrep, DatasetACV origen, GEnums.Metodos metodo)
         {
-            string text = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
             // Spanish, Catalan, Basque and Galician all share the Spanish layouts. Every other UI
             // language falls back to English.
-            if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
-                text = "en";
+            if (!(Operators.CompareString(idioma, "es", false) == 0 | Operators.CompareString(idioma, "ca", false) == 0 | Operators.CompareString(idioma, "eu", false) == 0 | Operators.CompareString(idioma, "gl", false) == 0))
+                idioma = "en";
             else
-                text = "es";
+                idioma = "es";
             var assembly = System.Reflection.Assembly.GetAssembly(typeof(InformeVerificacion));
             // The resource name is built from the language code, for example
             // "ComunesInformes.es.Residuos.rdlc". The subreport names passed to
             // LoadSubreportDefinition must match the names the main report uses.
-            using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + text + ".Residuos.rdlc"))
+            using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + idioma + ".Residuos.rdlc"))
             {
                 var textReader = new System.IO.StreamReader(stream);
                 lrep.LoadSubreportDefinition("Verificacion.Residuos", textReader);
                 textReader.Close();
             }
 
-            using (var stream2 = assembly.GetManifestResourceStream("ComunesInformes." + text + ".Residuos.calculos.rdlc"))
+            using (var stream2 = assembly.GetManifestResourceStream("ComunesInformes." + idioma + ".Residuos.calculos.rdlc"))
             {
                 var textReader = new System.IO.StreamReader(stream2);
                 lrep.LoadSubreportDefinition("Verificacion.Residuos.calculos", textReader);
@@ -131,28 +131,28 @@ namespace ComunesInformes.InformeResiduos
 
         private void CargarDataset(ref DatasetACV origen, DataSetVerificacion ds)
         {
-            string text = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-            string titulo = " - ALCANCE 1";
+            string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            string alcance1 = " - ALCANCE 1";
             // The title suffixes depend on both language and standard. The GHGP variants use
             // direct and indirect wording, and every other standard uses scope numbers.
-            if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
+            if (!(Operators.CompareString(idioma, "es", false) == 0 | Operators.CompareString(idioma, "ca", false) == 0 | Operators.CompareString(idioma, "eu", false) == 0 | Operators.CompareString(idioma, "gl", false) == 0))
             {
-                titulo = " - SCOPE 1";
+                alcance1 = " - SCOPE 1";
                 if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                    titulo = " - DIRECT EMISSIONS";
+                    alcance1 = " - DIRECT EMISSIONS";
             }
             else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                titulo = " - EMISIONES DIRECTAS";
+                alcance1 = " - EMISIONES DIRECTAS";
 
-            string titulo2 = " - ALCANCE 3";
-            if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
+            string alcance3 = " - ALCANCE 3";
+            if (!(Operators.CompareString(idioma, "es", false) == 0 | Operators.CompareString(idioma, "ca", false) == 0 | Operators.CompareString(idioma, "eu", false) == 0 | Operators.CompareString(idioma, "gl", false) == 0))
             {
-                titulo2 = " - SCOPE 3";
+                alcance3 = " - SCOPE 3";
                 if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                    titulo2 = " - INDIRECT EM.";
+                    alcance3 = " - INDIRECT EM.";
             }
             else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                titulo2 = " - EM. INDIRECTAS";
+                alcance3 = " - EM. INDIRECTAS";
 
             DatasetsUsuario datasetsUsuario = null;
             // If the user datasets cannot be loaded, both tables stay empty and the calculations
@@ -169,7 +169,7 @@ namespace ComunesInformes.InformeResiduos
                             // iResiduo and iResiduoCalculos listing the same flows.
                             if (flujoDataset.Tipo == GEnums.TipoSeccion.Residuo && !EstaAgregado.Comprobar(flujoDataset.IdElemento, origen))
                             {
-                                string text2 = "";
+                                string personalizados = "";
                                 string tipo = "";
                                 // Only Generico elements get a tipo and a group label. Every other
                                 // element type keeps empty strings.
@@ -178,10 +178,10 @@ namespace ComunesInformes.InformeResiduos
                                     case GEnums.TipoElemento.Generico:
                                         {
                                             tipo = "generico";
-                                            if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
-                                                text2 = "CUSTOM";
+                                            if (!(Operators.CompareString(idioma, "es", false) == 0 | Operators.CompareString(idioma, "ca", false) == 0 | Operators.CompareString(idioma, "eu", false) == 0 | Operators.CompareString(idioma, "gl", false) == 0))
+                                                personalizados = "CUSTOM";
                                             else
-                                                text2 = "PERSONALIZADOS";
+                                                personalizados = "PERSONALIZADOS";
                                             break;
                                         }
                                 }
@@ -203,7 +203,7 @@ namespace ComunesInformes.InformeResiduos
                                 if (dataset == null)
                                     continue;
 
-                                ds.iResiduo.AddiResiduoRow((int)flujoDataset.IdElemento, tipo, dataset.Nombre, flujoDataset.Descripcion, flujoDataset.Interno, text2, titulo, titulo2);
+                                ds.iResiduo.AddiResiduoRow((int)flujoDataset.IdElemento, tipo, dataset.Nombre, flujoDataset.Descripcion, flujoDataset.Interno, personalizados, alcance1, alcance3);
                             }
                         }
                     }
@@ -217,43 +217,43 @@ namespace ComunesInformes.InformeResiduos
 
         private void CargarCalculosResiduos(ref DatasetACV origen, DataSetVerificacion ds)
         {
-            string text = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-            string text2 = " - ALCANCE 1";
-            if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
+            string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            string alcance1 = " - ALCANCE 1";
+            if (!(Operators.CompareString(idioma, "es", false) == 0 | Operators.CompareString(idioma, "ca", false) == 0 | Operators.CompareString(idioma, "eu", false) == 0 | Operators.CompareString(idioma, "gl", false) == 0))
             {
-                text2 = " - SCOPE 1";
+                alcance1 = " - SCOPE 1";
                 if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                    text2 = " - DIRECT EMISSIONS";
+                    alcance1 = " - DIRECT EMISSIONS";
             }
             else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                text2 = " - EMISIONES DIRECTAS";
+                alcance1 = " - EMISIONES DIRECTAS";
 
-            string text3 = " - ALCANCE 3";
-            if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
+            string alcance3 = " - ALCANCE 3";
+            if (!(Operators.CompareString(idioma, "es", false) == 0 | Operators.CompareString(idioma, "ca", false) == 0 | Operators.CompareString(idioma, "eu", false) == 0 | Operators.CompareString(idioma, "gl", false) == 0))
             {
-                text3 = " - SCOPE 3";
+                alcance3 = " - SCOPE 3";
                 if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                    text3 = " - INDIRECT EM.";
+                    alcance3 = " - INDIRECT EM.";
             }
             else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
-                text3 = " - EM. INDIRECTAS";
+                alcance3 = " - EM. INDIRECTAS";
 
-            string text4 = "    Asignación {%}";
-            if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
+            string asignacion = "    Asignación {%}";
+            if (!(Operators.CompareString(idioma, "es", false) == 0 | Operators.CompareString(idioma, "ca", false) == 0 | Operators.CompareString(idioma, "eu", false) == 0 | Operators.CompareString(idioma, "gl", false) == 0))
             {
-                text4 = "    Allocation {%}";
+                asignacion = "    Allocation {%}";
                 // The allocation label follows the consolidation approach. The share variants show
                 // equity share, the control variants show control, and any other standard shows
                 // plain allocation.
                 if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion)
-                    text4 = "    Equity share {%}";
+                    asignacion = "    Equity share {%}";
                 else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl)
-                    text4 = "    Control {%}";
+                    asignacion = "    Control {%}";
             }
             else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaParticipacion)
-                text4 = "    Participación {%}";
+                asignacion = "    Participación {%}";
             else if (origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.GHGCorporativaControl)
-                text4 = "    Control {%}";
+                asignacion = "    Control {%}";
 
             // These accumulators are declared once, outside the loop. Each Calcular call receives
             // them by reference, holding whatever the previous flow left in them.
@@ -276,17 +276,17 @@ namespace ComunesInformes.InformeResiduos
                         {
                             if (flujoDataset.Tipo == GEnums.TipoSeccion.Residuo && !EstaAgregado.Comprobar(flujoDataset.IdElemento, origen))
                             {
-                                string text5 = "";
+                                string personalizados = "";
                                 string tipo = "";
                                 switch (elemento.Tipo)
                                 {
                                     case GEnums.TipoElemento.Generico:
                                     {
                                         tipo = "generico";
-                                        if (!(Operators.CompareString(text, "es", false) == 0 | Operators.CompareString(text, "ca", false) == 0 | Operators.CompareString(text, "eu", false) == 0 | Operators.CompareString(text, "gl", false) == 0))
-                                            text5 = "CUSTOM";
+                                        if (!(Operators.CompareString(idioma, "es", false) == 0 | Operators.CompareString(idioma, "ca", false) == 0 | Operators.CompareString(idioma, "eu", false) == 0 | Operators.CompareString(idioma, "gl", false) == 0))
+                                            personalizados = "CUSTOM";
                                         else
-                                            text5 = "PERSONALIZADOS";
+                                            personalizados = "PERSONALIZADOS";
                                         break;
                                     }
                                 }
@@ -319,15 +319,15 @@ namespace ComunesInformes.InformeResiduos
                                     string calidad2 = (((flujoDataset.Calidad & 7UL) + (flujoDataset.Calidad >> 3 & 7UL) + (flujoDataset.Calidad >> 6 & 7UL) + (flujoDataset.Calidad >> 12 & 7UL)) / 4.0).ToString("F1");
                                     // Scope 0 row: every waste flow gets one, carrying totalA and
                                     // calidad. GetTotales adds these rows to the overall total.
-                                    ds.iResiduoCalculos.AddiResiduoCalculosRow(0, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalA, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), calidad, text5, text2, text3, text4, calidad2);
+                                    ds.iResiduoCalculos.AddiResiduoCalculosRow(0, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalA, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), calidad, personalizados, alcance1, alcance3, asignacion, calidad2);
                                     // Internal flows add two more rows: scope 1 with totalC and
                                     // emisionescalidad, and scope 3 with totalF and total.
                                     // External flows add only one more row, a scope 3 row that
                                     // repeats the scope 0 figures.
                                     if (flujoDataset.Interno)
                                     {
-                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(1, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalC, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), emisionescalidad, text5, text2, text3, text4, calidad2);
-                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(3, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalF, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), total, text5, text2, text3, text4, calidad2);
+                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(1, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalC, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), emisionescalidad, personalizados, alcance1, alcance3, asignacion, calidad2);
+                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(3, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalF, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), total, personalizados, alcance1, alcance3, asignacion, calidad2);
                                     }
                                     else
                                     {
@@ -335,7 +335,7 @@ namespace ComunesInformes.InformeResiduos
                                         // non-internal rows whose scope is not 0. The external
                                         // scope 3 amount is counted there from the scope 0 row
                                         // instead, so it is not added twice.
-                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(3, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalA, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), calidad, text5, text2, text3, text4, calidad2);
+                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(3, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalA, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), calidad, personalizados, alcance1, alcance3, asignacion, calidad2);
                                     }
                                 }
                             }
