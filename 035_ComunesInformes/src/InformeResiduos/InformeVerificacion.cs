@@ -257,14 +257,14 @@ namespace ComunesInformes.InformeResiduos
 
             // These accumulators are declared once, outside the loop. Each Calcular call receives
             // them by reference, holding whatever the previous flow left in them.
-            double calidad = 0;
-            double total = 0;
-            double emisionescalidad = 0;
-            double totalA = 0;
-            double totalC = 0;
-            double totalF = 0;
-            double factorCantidad = 0;
-            double proceso = 0;
+            double totalAlcance0 = 0;
+            double totalAlcance3 = 0;
+            double totalAlcance1 = 0;
+            double factorAlcance0 = 0;
+            double factorAlcance1 = 0;
+            double factorAlcance3 = 0;
+            double cantidad = 0;
+            double cantidad2 = 0;
             DatasetsUsuario datasetsUsuario = null;
             if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out datasetsUsuario) != GEnums.ResultadoBDOnline.Error)
             {
@@ -303,31 +303,31 @@ namespace ComunesInformes.InformeResiduos
 
                                 if (fuenteBase != null)
                                 {
-                                    string factor = "";
-                                    string tipoFactor = "";
-                                    string dataset2 = null;
+                                    string unidadFactor = "";
+                                    string unidadCantidad = "";
+                                    string unidadCantidad2 = null;
                                     // If the calculation fails for any flow, the whole method
                                     // stops. Rows already added stay in the table, and no later
                                     // flows are processed.
-                                    if (!Factor_Cantidad.Calcular(metodo, origen, flujoDataset, fuenteBase, ref calidad, ref emisionescalidad, ref total, ref totalA, ref totalC, ref totalF, ref factor, ref factorCantidad, ref tipoFactor, ref proceso, ref dataset2))
+                                    if (!Factor_Cantidad.Calcular(metodo, origen, flujoDataset, fuenteBase, ref totalAlcance0, ref totalAlcance1, ref totalAlcance3, ref factorAlcance0, ref factorAlcance1, ref factorAlcance3, ref unidadFactor, ref cantidad, ref unidadCantidad, ref cantidad2, ref unidadCantidad2))
                                         return;
 
                                     // Quality score is the mean of four 3-bit fields taken from
                                     // Calidad at bit offsets 0, 3, 6 and 12; bits 9 to 11 are not
                                     // read. For example, fields holding 1, 2, 3 and 4 give
                                     // (1+2+3+4)/4 = 2.5, shown as "2.5".
-                                    string calidad2 = (((flujoDataset.Calidad & 7UL) + (flujoDataset.Calidad >> 3 & 7UL) + (flujoDataset.Calidad >> 6 & 7UL) + (flujoDataset.Calidad >> 12 & 7UL)) / 4.0).ToString("F1");
-                                    // Scope 0 row: every waste flow gets one, carrying totalA and
-                                    // calidad. GetTotales adds these rows to the overall total.
-                                    ds.iResiduoCalculos.AddiResiduoCalculosRow(0, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalA, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), calidad, personalizados, alcance1, alcance3, asignacion, calidad2);
-                                    // Internal flows add two more rows: scope 1 with totalC and
-                                    // emisionescalidad, and scope 3 with totalF and total.
+                                    string calidad = (((flujoDataset.Calidad & 7UL) + (flujoDataset.Calidad >> 3 & 7UL) + (flujoDataset.Calidad >> 6 & 7UL) + (flujoDataset.Calidad >> 12 & 7UL)) / 4.0).ToString("F1");
+                                    // Scope 0 row: every waste flow gets one, carrying factorAlcance0
+                                    // and totalAlcance0. GetTotales adds these rows to the overall total.
+                                    ds.iResiduoCalculos.AddiResiduoCalculosRow(0, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance0, unidadFactor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), totalAlcance0, personalizados, alcance1, alcance3, asignacion, calidad);
+                                    // Internal flows add two more rows: scope 1 with factorAlcance1 and
+                                    // totalAlcance1, and scope 3 with factorAlcance3 and totalAlcance3.
                                     // External flows add only one more row, a scope 3 row that
                                     // repeats the scope 0 figures.
                                     if (flujoDataset.Interno)
                                     {
-                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(1, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalC, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), emisionescalidad, personalizados, alcance1, alcance3, asignacion, calidad2);
-                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(3, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalF, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), total, personalizados, alcance1, alcance3, asignacion, calidad2);
+                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(1, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance1, unidadFactor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), totalAlcance1, personalizados, alcance1, alcance3, asignacion, calidad);
+                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(3, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance3, unidadFactor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), totalAlcance3, personalizados, alcance1, alcance3, asignacion, calidad);
                                     }
                                     else
                                     {
@@ -335,7 +335,7 @@ namespace ComunesInformes.InformeResiduos
                                         // non-internal rows whose scope is not 0. The external
                                         // scope 3 amount is counted there from the scope 0 row
                                         // instead, so it is not added twice.
-                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(3, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, factorCantidad, tipoFactor, proceso, dataset2, totalA, factor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), calidad, personalizados, alcance1, alcance3, asignacion, calidad2);
+                                        ds.iResiduoCalculos.AddiResiduoCalculosRow(3, (int)flujoDataset.IdElemento, tipo, fuenteBase.Nombre, cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance0, unidadFactor, origen.GetValor(flujoDataset.CantidadUA, flujoDataset.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, flujoDataset.IduCantidadUA), flujoDataset.Interno, origen.GetValor(flujoDataset.Asignacion, flujoDataset.IdtAsignacion), totalAlcance0, personalizados, alcance1, alcance3, asignacion, calidad);
                                     }
                                 }
                             }
