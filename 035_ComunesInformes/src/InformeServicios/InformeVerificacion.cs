@@ -179,7 +179,7 @@ namespace ComunesInformes.InformeServicios
                             // not direct.
                             if (fv.Tipo == GEnums.TipoSeccion.Servicio & !EstaAgregado.Comprobar(fv.IdElemento, origen))
                             {
-                                string idInforme = "";
+                                string personalizados = "";
                                 string idTipo = "";
                                 // Elements that are not of Dataset type keep an empty type and an
                                 // empty report group.
@@ -187,9 +187,9 @@ namespace ComunesInformes.InformeServicios
                                 {
                                     idTipo = "generico";
                                     if (idi is not "es" and not "ca" and not "eu" and not "gl")
-                                        idInforme = "CUSTOM";
+                                        personalizados = "CUSTOM";
                                     else
-                                        idInforme = "PERSONALIZADOS";
+                                        personalizados = "PERSONALIZADOS";
                                 }
                                 DataSetsBase.Fuentes_Comunes.FuenteBase sd = null;
                                 // A user dataset takes precedence over a SytaLia dataset. Flows
@@ -209,7 +209,7 @@ namespace ComunesInformes.InformeServicios
                                 }
                                 if (sd != null)
                                 {
-                                    ds.iServicio.AddiServicioRow((int)fv.IdElemento, idTipo, sd.Nombre, fv.Descripcion, fv.Interno, idInforme, A1, A3);
+                                    ds.iServicio.AddiServicioRow((int)fv.IdElemento, idTipo, sd.Nombre, fv.Descripcion, fv.Interno, personalizados, A1, A3);
                                 }
                             }
                         }
@@ -281,15 +281,15 @@ namespace ComunesInformes.InformeServicios
                         {
                             if (fv.Tipo == GEnums.TipoSeccion.Servicio & !EstaAgregado.Comprobar(fv.IdElemento, origen))
                             {
-                                string idInforme = "";
+                                string personalizados = "";
                                 string idTipo = "";
                                 if (v.Tipo == GEnums.TipoElemento.Generico)
                                 {
                                     idTipo = "generico";
                                     if (idi is not "es" and not "ca" and not "eu" and not "gl")
-                                        idInforme = "CUSTOM";
+                                        personalizados = "CUSTOM";
                                     else
-                                        idInforme = "PERSONALIZADOS";
+                                        personalizados = "PERSONALIZADOS";
                                 }
                                 DataSetsBase.Fuentes_Comunes.FuenteBase sd = null;
                                 if (fv.IdDataset != null)
@@ -304,17 +304,17 @@ namespace ComunesInformes.InformeServicios
                                 }
                                 if (sd != null)
                                 {
-                                    string rutaPru = "";
-                                    string rutaVal = "";
-                                    string rutaAdicional = null;
-                                    double Asig = 0;
-                                    double totalSuministro = 0;
-                                    double totalPosTransporte = 0;
-                                    double total = 0;
-                                    double totalPostConsumo = 0;
-                                    double totalTransporte = 0;
-                                    double totalUso = 0;
-                                    double totalMoldeTerciario = 0;
+                                    string unidadFactor = "";
+                                    string unidadCantidad = "";
+                                    string unidadCantidad2 = null;
+                                    double totalAlcance0 = 0;
+                                    double totalAlcance1 = 0;
+                                    double totalAlcance3 = 0;
+                                    double factorAlcance0 = 0;
+                                    double factorAlcance1 = 0;
+                                    double factorAlcance3 = 0;
+                                    double cantidad = 0;
+                                    double cantidad2 = 0;
                                     // Averages four 3-bit quality scores read from bits 0–2, 3–5,
                                     // 6–8 and 12–14 of Calidad; bits 9–11 are not read. For
                                     // example, fields of 2, 3, 1 and 4 give 10 / 4 = 2.5, shown as
@@ -325,27 +325,27 @@ namespace ComunesInformes.InformeServicios
                                     // If any calculation fails, the method returns at once. Later
                                     // elements are left out, but rows already added for earlier
                                     // elements stay in the table.
-                                    if (!Factor_Cantidad.Calcular(metodo, origen, fv, sd, ref Asig, ref totalSuministro, ref totalPosTransporte,
-                    ref total, ref totalPostConsumo, ref totalTransporte, ref rutaPru, ref totalUso, ref rutaVal,
-                    ref totalMoldeTerciario, ref rutaAdicional))
+                                    if (!Factor_Cantidad.Calcular(metodo, origen, fv, sd, ref totalAlcance0, ref totalAlcance1, ref totalAlcance3,
+                    ref factorAlcance0, ref factorAlcance1, ref factorAlcance3, ref unidadFactor, ref cantidad, ref unidadCantidad,
+                    ref cantidad2, ref unidadCantidad2))
                                         return;
-                                    // The scope-0 row always carries the element's overall total
-                                    // and Asig. GetTotales adds it to the overall total and, for
+                                    // The scope-0 row always carries factorAlcance0
+                                    // and totalAlcance0. GetTotales adds it to the overall total and, for
                                     // non-internal services, also to scope 3.
                                     ds.iServicioCalculos.AddiServicioCalculosRow((byte)0, (int)fv.IdElemento, idTipo, sd.Nombre,
-                                        totalUso, rutaVal, totalMoldeTerciario, rutaAdicional, total, rutaPru, origen.GetValor(fv.CantidadUA, fv.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, fv.IduCantidadUA),
-                                        fv.Interno, origen.GetValor(fv.Asignacion, fv.IdtAsignacion), Asig, idInforme, A1, A3, asignacion, cDQR);
+                                        cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance0, unidadFactor, origen.GetValor(fv.CantidadUA, fv.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, fv.IduCantidadUA),
+                                        fv.Interno, origen.GetValor(fv.Asignacion, fv.IdtAsignacion), totalAlcance0, personalizados, A1, A3, asignacion, cDQR);
                                     // Internal services get separate scope-1 and scope-3 rows,
                                     // each with its own pair of totals. GetTotales uses these rows
                                     // for the A1 and A3 sums.
                                     if (fv.Interno)
                                     {
                                         ds.iServicioCalculos.AddiServicioCalculosRow((byte)1, (int)fv.IdElemento, idTipo, sd.Nombre,
-                                        totalUso, rutaVal, totalMoldeTerciario, rutaAdicional, totalPostConsumo, rutaPru, origen.GetValor(fv.CantidadUA, fv.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, fv.IduCantidadUA),
-                                        fv.Interno, origen.GetValor(fv.Asignacion, fv.IdtAsignacion), totalSuministro, idInforme, A1, A3, asignacion, cDQR);
+                                        cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance1, unidadFactor, origen.GetValor(fv.CantidadUA, fv.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, fv.IduCantidadUA),
+                                        fv.Interno, origen.GetValor(fv.Asignacion, fv.IdtAsignacion), totalAlcance1, personalizados, A1, A3, asignacion, cDQR);
                                         ds.iServicioCalculos.AddiServicioCalculosRow((byte)3, (int)fv.IdElemento, idTipo, sd.Nombre,
-                                        totalUso, rutaVal, totalMoldeTerciario, rutaAdicional, totalTransporte, rutaPru, origen.GetValor(fv.CantidadUA, fv.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, fv.IduCantidadUA),
-                                        fv.Interno, origen.GetValor(fv.Asignacion, fv.IdtAsignacion), totalPosTransporte, idInforme, A1, A3, asignacion, cDQR);
+                                        cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance3, unidadFactor, origen.GetValor(fv.CantidadUA, fv.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, fv.IduCantidadUA),
+                                        fv.Interno, origen.GetValor(fv.Asignacion, fv.IdtAsignacion), totalAlcance3, personalizados, A1, A3, asignacion, cDQR);
                                     }
                                     else
                                     {
@@ -354,8 +354,8 @@ namespace ComunesInformes.InformeServicios
                                         // non-internal scope 3 from the scope-0 row, so nothing is
                                         // added twice.
                                         ds.iServicioCalculos.AddiServicioCalculosRow((byte)3, (int)fv.IdElemento, idTipo, sd.Nombre,
-                                        totalUso, rutaVal, totalMoldeTerciario, rutaAdicional, total, rutaPru, origen.GetValor(fv.CantidadUA, fv.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, fv.IduCantidadUA),
-                                        fv.Interno, origen.GetValor(fv.Asignacion, fv.IdtAsignacion), Asig, idInforme, A1, A3, asignacion, cDQR);
+                                        cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance0, unidadFactor, origen.GetValor(fv.CantidadUA, fv.IdtCantidadUA), Globales.Unidades.GCUnidades.GetNombreUnidad(origen, fv.IduCantidadUA),
+                                        fv.Interno, origen.GetValor(fv.Asignacion, fv.IdtAsignacion), totalAlcance0, personalizados, A1, A3, asignacion, cDQR);
 
                                     }
                                 }
