@@ -173,12 +173,12 @@ namespace ComunesInformes.InformeConsumos
         /// </summary>
         private void CargarDataset(ref DatasetACV origen, ref DataSetVerificacion ds)
         {
-            string s;
+            string idioma;
             string sA1 = "", sA2 = "", sA3 = "";
             DatasetsUsuario dsUs = null;
 
-            s = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-            CadenasAlcance(s, origen, ref sA1, ref sA2, ref sA3);
+            idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            CadenasAlcance(idioma, origen, ref sA1, ref sA2, ref sA3);
 
             // If the user datasets cannot be loaded, no consumption rows are added and the
             // subreports render empty.
@@ -192,7 +192,7 @@ namespace ComunesInformes.InformeConsumos
 
                 foreach (var f in e.FlujoDatasetFK)
                 {
-                    string seccion = "", forestal = "";
+                    string personalizados = "", tipo = "";
                     
                     if (f.Tipo != TipoSeccion.Energia)
                         continue;
@@ -207,17 +207,17 @@ namespace ComunesInformes.InformeConsumos
                     switch (e.Tipo)
                     {
                         case TipoElemento.Generico:
-                            forestal = "generico";
-                            switch (s)
+                            tipo = "generico";
+                            switch (idioma)
                             {
                                 case "es":
                                 case "ca":
                                 case "eu":
                                 case "gl":
-                                    seccion = "PERSONALIZADOS";
+                                    personalizados = "PERSONALIZADOS";
                                     break;
                                 default:
-                                    seccion = "CUSTOM";
+                                    personalizados = "CUSTOM";
                                     break;
                             }
                             break;
@@ -243,7 +243,7 @@ namespace ComunesInformes.InformeConsumos
                     if (f_comunes == null)
                         continue;
 
-                    ds.iConsumo.AddiConsumoRow((int)f.IdElemento, forestal, f.Descripcion, f_comunes.Nombre, f.Interno, f.EnergiaFK.Externo, seccion, sA1, sA2, sA3);
+                    ds.iConsumo.AddiConsumoRow((int)f.IdElemento, tipo, f.Descripcion, f_comunes.Nombre, f.Interno, f.EnergiaFK.Externo, personalizados, sA1, sA2, sA3);
                 }
             }
 
@@ -257,16 +257,16 @@ namespace ComunesInformes.InformeConsumos
         /// </summary>
         private void CargarCalculosConsumos(ref DatasetACV origen, DataSetVerificacion ds)
         {
-            string s;
+            string idioma;
             string sA1 = "", sA2 = "", sA3 = "";
-            string complementario;
+            string asignacion;
             DatasetsUsuario dsUs = null;
 
-            s = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-            CadenasAlcance(s, origen, ref sA1, ref sA2, ref sA3);
+            idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            CadenasAlcance(idioma, origen, ref sA1, ref sA2, ref sA3);
 
-            complementario = "    Asignación {%}";
-            switch (s)
+            asignacion = "    Asignación {%}";
+            switch (idioma)
             {
                 case "es":
                 case "ca":
@@ -274,23 +274,23 @@ namespace ComunesInformes.InformeConsumos
                 case "gl":
                     if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion |
                         origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
-                        complementario = "    Participación {%}";
+                        asignacion = "    Participación {%}";
                     else if (
                         origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl |
                         origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
-                        complementario = "    Control {%}";
+                        asignacion = "    Control {%}";
                     break;
                 default:
-                    complementario = "    Allocation {%}";
+                    asignacion = "    Allocation {%}";
                     if (origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaParticipacion |
                         origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion)
-                        complementario = "    Equity share {%}";
+                        asignacion = "    Equity share {%}";
                     else if (
                         origen.Entorno.IdNormaHuellaCarbono == Normas.GHGCorporativaControl |
                         origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Control
                         )
-                        complementario = "    Control {%}";
+                        asignacion = "    Control {%}";
                     break;
             }
 
@@ -304,14 +304,14 @@ namespace ComunesInformes.InformeConsumos
 
                 foreach (var f in e.FlujoDatasetFK)
                 {
-                    string seccion = "", forestal = "";
-                    double fe = 0, conversion_1 = 0, conversion_2 = 0, conversion_3 = 0;
-                    double cantidad_1 = 0, cantidad_2 = 0, cantidad_3 = 0;
-                    string unidad_emision;
-                    string simbolo_conversion;
-                    string fuente_conversion;
-                    double f_conversion = 0;
-                    string dSeccion;
+                    string personalizados = "", tipo = "";
+                    double cantidad = 0, totalAlcance0 = 0, totalAlcance1 = 0, totalAlcance3 = 0;
+                    double factorAlcance0 = 0, factorAlcance1 = 0, factorAlcance3 = 0;
+                    string unidadFactor;
+                    string unidadCantidad;
+                    string unidadCantidad2;
+                    double cantidad2 = 0;
+                    string calidad;
 
                     if (f.Tipo != TipoSeccion.Energia)
                         continue;
@@ -322,17 +322,17 @@ namespace ComunesInformes.InformeConsumos
                     switch (e.Tipo)
                     {
                         case TipoElemento.Generico:
-                            forestal = "generico";
-                            switch (s)
+                            tipo = "generico";
+                            switch (idioma)
                             {
                                 case "es":
                                 case "ca":
                                 case "eu":
                                 case "gl":
-                                    seccion = "PERSONALIZADOS";
+                                    personalizados = "PERSONALIZADOS";
                                     break;
                                 default:
-                                    seccion = "CUSTOM";
+                                    personalizados = "CUSTOM";
                                     break;
                             }
                             break;
@@ -354,34 +354,33 @@ namespace ComunesInformes.InformeConsumos
                     if (f_comunes == null)
                         continue;
 
-                    unidad_emision = "";
-                    simbolo_conversion = "";
-                    fuente_conversion = null;
+                    unidadFactor = "";
+                    unidadCantidad = "";
+                    unidadCantidad2 = null;
 
                     // A failed calculation stops the whole load, not just this flow. Rows already
                     // added stay in the dataset.
-                    if (!Factor_Cantidad.Calcular(this.metodo, origen, f, f_comunes, ref conversion_1, ref conversion_2, ref conversion_3, ref cantidad_1, ref cantidad_2, ref cantidad_3, ref unidad_emision, ref fe, ref simbolo_conversion, ref f_conversion, ref fuente_conversion))
+                    if (!Factor_Cantidad.Calcular(this.metodo, origen, f, f_comunes, ref totalAlcance0, ref totalAlcance1, ref totalAlcance3, ref factorAlcance0, ref factorAlcance1, ref factorAlcance3, ref unidadFactor, ref cantidad, ref unidadCantidad, ref cantidad2, ref unidadCantidad2))
                         return;
 
                     // Averages four 3-bit fields of Calidad (bits 0-2, 3-5, 6-8 and 12-14); bits
                     // 9-11 are not read. Example: fields 2, 3, 4 and 5 give 14 / 4.0 = "3.5". Each
                     // field is 0..7, so the result is always in 0.0..7.0.
-                    dSeccion = (((f.Calidad & 7) + ((f.Calidad >> 3) & 7) + ((f.Calidad >> 6) & 7) + ((f.Calidad >> 12) & 7)) / 4.0).ToString("F1");
+                    calidad = (((f.Calidad & 7) + ((f.Calidad >> 3) & 7) + ((f.Calidad >> 6) & 7) + ((f.Calidad >> 12) & 7)) / 4.0).ToString("F1");
 
                     var dsRow = ds.iConsumoCalculos.AddiConsumoCalculosRow(
                         0,
                         (int)f.IdElemento,
-                        forestal, f.Descripcion, f_comunes.Nombre,
-                        cantidad_1, unidad_emision, fe, simbolo_conversion, f_conversion, fuente_conversion, 0,
+                        tipo, f.Descripcion, f_comunes.Nombre,
+                        factorAlcance0, unidadFactor, cantidad, unidadCantidad, cantidad2, unidadCantidad2, 0,
                         Globales.Unidades.GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), origen.GetValor(f.Asignacion, f.IdtAsignacion),
-                        f.Interno, f.EnergiaFK.Externo, conversion_1, seccion, sA1, sA2, sA3, complementario, dSeccion);
-                    // The conversion factor counts only when Factor_Cantidad returned a conversion
-                    // source; a null source means a factor of 1. Example: factor_emision 0.25,
-                    // consumo 100 and f_conversion 3.6 with a source give 90; without a source
-                    // they give 25.
-                    dsRow.subtotal = dsRow.factor_emision * dsRow.consumo * (fuente_conversion == null ? 1 : f_conversion);
-                    // An internal flow gets three rows, with alcance 1, 3 and then a 0 row using
-                    // cantidad_2. A non-internal flow gets the alcance 0 row twice, and the second
+                        f.Interno, f.EnergiaFK.Externo, totalAlcance0, personalizados, sA1, sA2, sA3, asignacion, calidad);
+                    // The second quantity counts only when Factor_Cantidad returned its unit; a
+                    // null unit means a factor of 1. Example: factor_emision 0.25, consumo 100
+                    // and cantidad2 3.6 with a unit give 90; without a unit they give 25.
+                    dsRow.subtotal = dsRow.factor_emision * dsRow.consumo * (unidadCantidad2 == null ? 1 : cantidad2);
+                    // An internal flow gets three rows: alcance 0, then 1 and 3 with factorAlcance1
+                    // and factorAlcance3. A non-internal flow gets the alcance 0 row twice, and the second
                     // copy is then reassigned to scope 2 or 3. GetTotales relies on these alcance
                     // values to split the totals.
                     if (dsRow.interno)
@@ -389,31 +388,31 @@ namespace ComunesInformes.InformeConsumos
                         dsRow = ds.iConsumoCalculos.AddiConsumoCalculosRow(
                             1,
                             (int)f.IdElemento,
-                            forestal, f.Descripcion, f_comunes.Nombre,
-                            cantidad_2, unidad_emision, fe, simbolo_conversion, f_conversion, fuente_conversion, 0,
+                            tipo, f.Descripcion, f_comunes.Nombre,
+                            factorAlcance1, unidadFactor, cantidad, unidadCantidad, cantidad2, unidadCantidad2, 0,
                             Globales.Unidades.GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), origen.GetValor(f.Asignacion, f.IdtAsignacion),
-                            f.Interno, f.EnergiaFK.Externo, conversion_2, seccion, sA1, sA2, sA3, complementario, dSeccion);
-                        dsRow.subtotal = dsRow.factor_emision * dsRow.consumo * (fuente_conversion == null ? 1 : f_conversion);
+                            f.Interno, f.EnergiaFK.Externo, totalAlcance1, personalizados, sA1, sA2, sA3, asignacion, calidad);
+                        dsRow.subtotal = dsRow.factor_emision * dsRow.consumo * (unidadCantidad2 == null ? 1 : cantidad2);
 
                         dsRow = ds.iConsumoCalculos.AddiConsumoCalculosRow(
                             3,
                             (int)f.IdElemento,
-                            forestal, f.Descripcion, f_comunes.Nombre,
-                            cantidad_3, unidad_emision, fe, simbolo_conversion, f_conversion, fuente_conversion, 0,
+                            tipo, f.Descripcion, f_comunes.Nombre,
+                            factorAlcance3, unidadFactor, cantidad, unidadCantidad, cantidad2, unidadCantidad2, 0,
                             Globales.Unidades.GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), origen.GetValor(f.Asignacion, f.IdtAsignacion),
-                            f.Interno, f.EnergiaFK.Externo, conversion_3, seccion, sA1, sA2, sA3, complementario, dSeccion);
-                        dsRow.subtotal = dsRow.factor_emision * dsRow.consumo * (fuente_conversion == null ? 1 : f_conversion);
+                            f.Interno, f.EnergiaFK.Externo, totalAlcance3, personalizados, sA1, sA2, sA3, asignacion, calidad);
+                        dsRow.subtotal = dsRow.factor_emision * dsRow.consumo * (unidadCantidad2 == null ? 1 : cantidad2);
                     }
                     else
                     {
                         dsRow = ds.iConsumoCalculos.AddiConsumoCalculosRow(
                             0,
                             (int)f.IdElemento,
-                            forestal, f.Descripcion, f_comunes.Nombre,
-                            cantidad_1, unidad_emision, fe, simbolo_conversion, f_conversion, fuente_conversion, 0,
+                            tipo, f.Descripcion, f_comunes.Nombre,
+                            factorAlcance0, unidadFactor, cantidad, unidadCantidad, cantidad2, unidadCantidad2, 0,
                             Globales.Unidades.GCUnidades.GetNombreUnidad(origen, f.IduCantidadUA), origen.GetValor(f.CantidadUA, f.IdtCantidadUA), origen.GetValor(f.Asignacion, f.IdtAsignacion),
-                            f.Interno, f.EnergiaFK.Externo, conversion_1, seccion, sA1, sA2, sA3, complementario, dSeccion);
-                        dsRow.subtotal = dsRow.factor_emision * dsRow.consumo * (fuente_conversion == null ? 1 : f_conversion);
+                            f.Interno, f.EnergiaFK.Externo, totalAlcance0, personalizados, sA1, sA2, sA3, asignacion, calidad);
+                        dsRow.subtotal = dsRow.factor_emision * dsRow.consumo * (unidadCantidad2 == null ? 1 : cantidad2);
 
                         // This overwrites the alcance of the second row only. The first alcance 0
                         // row for the same flow stays at 0, so GetTotales counts it in total and
