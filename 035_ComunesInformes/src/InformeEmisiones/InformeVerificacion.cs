@@ -222,14 +222,14 @@ public class InformeVerificacion : IDisposable
 					if (item.Tipo == GEnums.TipoSeccion.Combustible && !EstaAgregado.Comprobar(seccion.IdElemento, origen))
 					{
 						string t_elemento = "";
-						string elem_type = "";
+						string tipo = "";
 						// Only Generico elements get a type and a title, and any other kind keeps
 						// empty strings.
 						switch (elem.Tipo)
 						{
 							case GEnums.TipoElemento.Generico:
 								{
-									elem_type = "generico";
+									tipo = "generico";
 									if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
 										t_elemento = "CUSTOM";
 									else
@@ -239,7 +239,7 @@ public class InformeVerificacion : IDisposable
 								}
 						}
 
-						Combustible tipo = item.CombustibleFK;
+						Combustible combustible = item.CombustibleFK;
 
 						FuenteBase fuente = null;
 						// IdDataset wins over IdSytaLia when both are set. If TryCogerValor does
@@ -260,7 +260,7 @@ public class InformeVerificacion : IDisposable
 
 						// The same elements and flows as in CargarCalculos are listed here, so the
 						// emission rows and the calculation rows match by IdElemento.
-						ds.iEmision.AddiEmisionRow((int)seccion.IdElemento, elem_type, seccion.Descripcion, fuente.Nombre, Conversions.ToString(Interaction.IIf(tipo.CombustionMetano, ResC.Cadena("Yes"), ResC.Cadena("No"))), seccion.Interno, t_elemento, t_a1, t_a3);
+						ds.iEmision.AddiEmisionRow((int)seccion.IdElemento, tipo, seccion.Descripcion, fuente.Nombre, Conversions.ToString(Interaction.IIf(combustible.CombustionMetano, ResC.Cadena("Yes"), ResC.Cadena("No"))), seccion.Interno, t_elemento, t_a1, t_a3);
 					}
 				}
 			}
@@ -332,12 +332,12 @@ public class InformeVerificacion : IDisposable
 					if (item.Tipo == GEnums.TipoSeccion.Combustible && !EstaAgregado.Comprobar(seccion.IdElemento, origen))
 					{
 						string t_elemento = "";
-						string elem_type = "";
+						string tipo = "";
 						switch (elem.Tipo)
 						{
 							case GEnums.TipoElemento.Generico:
 								{
-									elem_type = "generico";
+									tipo = "generico";
 									if (Operators.CompareString(idioma, "es", false) != 0 & Operators.CompareString(idioma, "ca", false) != 0 & Operators.CompareString(idioma, "eu", false) != 0 & Operators.CompareString(idioma, "gl", false) != 0)
 										t_elemento = "CUSTOM";
 									else
@@ -347,7 +347,7 @@ public class InformeVerificacion : IDisposable
 								}
 						}
 
-						Combustible tipo = item.CombustibleFK;
+						Combustible combustible = item.CombustibleFK;
 
 						FuenteBase fuente = null;
 						if (item.IdDataset.HasValue)
@@ -365,46 +365,46 @@ public class InformeVerificacion : IDisposable
 						if (fuente == null)
 							continue;
 
-						double factemr = 0, facton = 0, factn2or = 0, total = 0, totalA1 = 0, totalA3 = 0;
-						string temp1 = "", temp2 = "";
-						double uaemr = 0, uaton = 0;
-						string uconsumo = null;
+						double totalAlcance0 = 0, totalAlcance1 = 0, totalAlcance3 = 0, factorAlcance0 = 0, factorAlcance1 = 0, factorAlcance3 = 0;
+						string unidadFactor = "", unidadCantidad = "";
+						double cantidad = 0, cantidad2 = 0;
+						string unidadCantidad2 = null;
 						// A failed calculation stops the method and leaves the rows added so far,
 						// and the final subtotal pass is skipped. A bad flow in CargarDataset is
 						// instead skipped with continue.
 						if (!Factor_Cantidad.Calcular(metodo, origen, item, fuente,
-							ref factemr, ref facton, ref factn2or,
-							ref total, ref totalA1, ref totalA3,
-							ref temp1, ref uaemr,
-							ref temp2, ref uaton,
-							ref uconsumo))
+							ref totalAlcance0, ref totalAlcance1, ref totalAlcance3,
+							ref factorAlcance0, ref factorAlcance1, ref factorAlcance3,
+							ref unidadFactor, ref cantidad,
+							ref unidadCantidad, ref cantidad2,
+							ref unidadCantidad2))
 							return;
 
 						// es combustión
-						if (tipo.CombustionMetano)
+						if (combustible.CombustionMetano)
 						{
-							factemr = 0;
-							facton = 0;
-							factn2or = 0;
+							totalAlcance0 = 0;
+							totalAlcance1 = 0;
+							totalAlcance3 = 0;
 						}
 
 						// Calculando promedio de calidad dato:
 						double qact = (Convert.ToInt64(seccion.Calidad & 7) + Convert.ToInt64((seccion.Calidad >> 3) & 7) + Convert.ToInt64((seccion.Calidad >> 6) & 7) + Convert.ToInt64((seccion.Calidad >> 12) & 7)) / 4d;
 						string str_qact = qact.ToString("F1");
 
-						ds.iEmisionCalculos.AddiEmisionCalculosRow((byte)0, (int)seccion.IdElemento, elem_type, fuente.Nombre, total, temp1, uaemr, temp2, uaton, uconsumo, tipo.CombustionMetano, 1, 0, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), seccion.Interno, factemr, t_elemento, t_a1, t_a3, str_alloc, str_qact);
+						ds.iEmisionCalculos.AddiEmisionCalculosRow((byte)0, (int)seccion.IdElemento, tipo, fuente.Nombre, factorAlcance0, unidadFactor, cantidad, unidadCantidad, cantidad2, unidadCantidad2, combustible.CombustionMetano, 1, 0, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), seccion.Interno, totalAlcance0, t_elemento, t_a1, t_a3, str_alloc, str_qact);
 						// An internal flow gets three rows: alcance 0 with the full total, then 1
-						// and 3 with the split totals. Each row carries its own factor (factemr,
-						// facton, factn2or). GetTotales relies on exactly this layout.
+						// and 3 with the split totals. Each row carries its own factor and total
+						// (factorAlcance0 and totalAlcance0, and so on). GetTotales relies on exactly this layout.
 						if (seccion.Interno)
 						{
-							ds.iEmisionCalculos.AddiEmisionCalculosRow((byte)1, (int)seccion.IdElemento, elem_type, fuente.Nombre, totalA1, temp1, uaemr, temp2, uaton, uconsumo, tipo.CombustionMetano, 1, 0, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), seccion.Interno, facton, t_elemento, t_a1, t_a3, str_alloc, str_qact);
-							ds.iEmisionCalculos.AddiEmisionCalculosRow((byte)3, (int)seccion.IdElemento, elem_type, fuente.Nombre, totalA3, temp1, uaemr, temp2, uaton, uconsumo, tipo.CombustionMetano, 1, 0, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), seccion.Interno, factn2or, t_elemento, t_a1, t_a3, str_alloc, str_qact);
+							ds.iEmisionCalculos.AddiEmisionCalculosRow((byte)1, (int)seccion.IdElemento, tipo, fuente.Nombre, factorAlcance1, unidadFactor, cantidad, unidadCantidad, cantidad2, unidadCantidad2, combustible.CombustionMetano, 1, 0, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), seccion.Interno, totalAlcance1, t_elemento, t_a1, t_a3, str_alloc, str_qact);
+							ds.iEmisionCalculos.AddiEmisionCalculosRow((byte)3, (int)seccion.IdElemento, tipo, fuente.Nombre, factorAlcance3, unidadFactor, cantidad, unidadCantidad, cantidad2, unidadCantidad2, combustible.CombustionMetano, 1, 0, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), seccion.Interno, totalAlcance3, t_elemento, t_a1, t_a3, str_alloc, str_qact);
 						}
 						else
 						{
 							// Debido a que el transporte (externo) no aporta las emisiones de alcance 1
-							ds.iEmisionCalculos.AddiEmisionCalculosRow((byte)3, (int)seccion.IdElemento, elem_type, fuente.Nombre, total, temp1, uaemr, temp2, uaton, uconsumo, tipo.CombustionMetano, 1, 0, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), seccion.Interno, factemr, t_elemento, t_a1, t_a3, str_alloc, str_qact);
+							ds.iEmisionCalculos.AddiEmisionCalculosRow((byte)3, (int)seccion.IdElemento, tipo, fuente.Nombre, factorAlcance0, unidadFactor, cantidad, unidadCantidad, cantidad2, unidadCantidad2, combustible.CombustionMetano, 1, 0, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), seccion.Interno, totalAlcance0, t_elemento, t_a1, t_a3, str_alloc, str_qact);
 						}
 					}
 				}
