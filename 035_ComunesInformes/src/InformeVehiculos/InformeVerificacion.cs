@@ -379,19 +379,19 @@ namespace ComunesInformes.InformeVehiculos
 
 							if (Item is not null)
 							{
-								double Cantidad = 0, PKM = 0, VKM = 0;
-								string idU1 = "", u1 = "", u2 = "", problemas = "";
-								double cant1 = 0, cant2 = 0, cantVKM = 0;
-								double factor = 0;
+								double factorAlcance0 = 0, factorAlcance1 = 0, factorAlcance3 = 0;
+								string unidadFactor = "", unidadConsumo = "", unidadCantidad = "", unidadAsignacion = "";
+								double consumo = 0, cantidad = 0, cantidad2 = 0;
+								double asignacion = 0;
 
-								double factorInt = 0;
-								double factorIntUpstream = 0;
-								double factorIntA3 = 0;
+								double totalAlcance0 = 0;
+								double totalAlcance1 = 0;
+								double totalAlcance3 = 0;
 
 								// A failed calculation stops the whole load, not just this row.
 								// Rows added before it stay, and later elements are never
 								// reported.
-								if (!Factor_Cantidad.CalcularVehiculo(metodo, origen, hijo, Item, ref factorInt, ref factorIntUpstream, ref factorIntA3, ref Cantidad, ref PKM, ref VKM, ref idU1, ref cant1, ref u1, ref cant2, ref u2, ref cantVKM, ref factor, ref problemas))
+								if (!Factor_Cantidad.CalcularVehiculo(metodo, origen, hijo, Item, ref totalAlcance0, ref totalAlcance1, ref totalAlcance3, ref factorAlcance0, ref factorAlcance1, ref factorAlcance3, ref unidadFactor, ref consumo, ref unidadConsumo, ref cantidad, ref unidadCantidad, ref cantidad2, ref asignacion, ref unidadAsignacion))
 								{
 									return;
 								}
@@ -404,28 +404,28 @@ namespace ComunesInformes.InformeVehiculos
 														+ ((ulong)seccion.Calidad >> 6 & 7UL)
 														+ ((ulong)seccion.Calidad >> 12 & 7UL)) / 4).ToString("F1");
 
-								double u2PKM = cant2;
-								double u2VKM = cantVKM;
+								double u2PKM = cantidad;
+								double u2VKM = cantidad2;
 								double pcu2PKM = 1;
 
-								// Applies only when the source is not a vehicle. If u2 is not a
-								// length-mass unit, the per-unit factor becomes cant1 * cant2 and
-								// the PKM/VKM columns are set to -1. For example, cant1 = 2 and
-								// cant2 = 5 give a factor of 10, so Cantidad = 3 is reported as
+								// Applies only when the source is not a vehicle. If the second unit
+								// is not a length-mass unit, the per-unit factor becomes consumo *
+								// cantidad and the PKM/VKM columns are set to -1. For example,
+								// consumo = 2 and cantidad = 5 give 10, so factorAlcance0 = 3 gives
 								// 30.
 								if (Item.Seccion != GEnums.TipoSeccion.Vehiculo)
 								{
-									// Idu2Cantidad.Value throws if this non-vehicle row has no u2
+									// Idu2Cantidad.Value throws if this non-vehicle row has no second
 									// unit id.
 									if (Globales.Unidades.GCUnidades.GetTipoUnidad(hijo.Idu2Cantidad.Value) != TipoUnidad.Pasajeros_TM)
 									{
-										pcu2PKM = cant1 * cant2;
+										pcu2PKM = consumo * cantidad;
 										u2PKM = -1;
 										u2VKM = -1;
 									}
 									else
 									{
-										pcu2PKM = cant1;
+										pcu2PKM = consumo;
 									}
 								}
 					
@@ -437,48 +437,48 @@ namespace ComunesInformes.InformeVehiculos
 								}
 
 								ds.iVehiculoCalculos.AddiVehiculoCalculosRow(0, (int)seccion.IdElemento, tipoElemento, Item.Nombre
-									, Item.Seccion == GEnums.TipoSeccion.Vehiculo, Cantidad, idU1, cant1, u1, cant2
-									, u2, Cantidad * pcu2PKM
-									, factor, problemas
+									, Item.Seccion == GEnums.TipoSeccion.Vehiculo, factorAlcance0, unidadFactor, consumo, unidadConsumo, cantidad
+									, unidadCantidad, factorAlcance0 * pcu2PKM
+									, asignacion, unidadAsignacion
 									, u2PKM
 									, u2VKM
 									, origen.GetValor(hijo.VehiculoFK.Viajes, hijo.VehiculoFK.IdtViajes)
 									, seccion.Interno
-									, factorInt
+									, totalAlcance0
 									, aereo
 									, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA)
 									, origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA)
 									, idOrigen, txtAlcance1, txtAlcance3, calidad);
 								// Internal sections produce three rows: scope 0 with the full
-								// amount, scope 1 with PKM and the upstream factor, and scope 3
-								// with VKM and the A3 factor. External ones produce scope 0 and
+								// amount, scope 1 with factorAlcance1 and totalAlcance1, and scope 3
+								// with factorAlcance3 and totalAlcance3. External ones produce scope 0 and
 								// scope 3, both with the full amount. GetTotales depends on these
 								// scope values.
 								if (seccion.Interno)
 								{
 									ds.iVehiculoCalculos.AddiVehiculoCalculosRow(1, (int)seccion.IdElemento, tipoElemento, Item.Nombre
-										, Item.Seccion == GEnums.TipoSeccion.Vehiculo, PKM, idU1, cant1, u1, cant2
-										, u2, PKM * pcu2PKM
-										, factor, problemas
+										, Item.Seccion == GEnums.TipoSeccion.Vehiculo, factorAlcance1, unidadFactor, consumo, unidadConsumo, cantidad
+										, unidadCantidad, factorAlcance1 * pcu2PKM
+										, asignacion, unidadAsignacion
 										, u2PKM
 										, u2VKM
 										, origen.GetValor(hijo.VehiculoFK.Viajes, hijo.VehiculoFK.IdtViajes)
 										, seccion.Interno
-										, factorIntUpstream
+										, totalAlcance1
 										, aereo
 										, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA)
 										, origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA)
 										, idOrigen, txtAlcance1, txtAlcance3, calidad);
 									
 									ds.iVehiculoCalculos.AddiVehiculoCalculosRow(3, (int)seccion.IdElemento, tipoElemento, Item.Nombre
-										, Item.Seccion == GEnums.TipoSeccion.Vehiculo, VKM, idU1, cant1, u1, cant2
-										, u2, VKM * pcu2PKM
-										, factor, problemas
+										, Item.Seccion == GEnums.TipoSeccion.Vehiculo, factorAlcance3, unidadFactor, consumo, unidadConsumo, cantidad
+										, unidadCantidad, factorAlcance3 * pcu2PKM
+										, asignacion, unidadAsignacion
 										, u2PKM
 										, u2VKM
 										, origen.GetValor(hijo.VehiculoFK.Viajes, hijo.VehiculoFK.IdtViajes)
 										, seccion.Interno
-										, factorIntA3
+										, totalAlcance3
 										, aereo
 										, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA)
 										, origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA)
@@ -487,14 +487,14 @@ namespace ComunesInformes.InformeVehiculos
 								else
 								{
 									ds.iVehiculoCalculos.AddiVehiculoCalculosRow(3, (int)seccion.IdElemento, tipoElemento, Item.Nombre
-										, Item.Seccion == GEnums.TipoSeccion.Vehiculo, Cantidad, idU1, cant1, u1, cant2
-										, u2, Cantidad * pcu2PKM
-										, factor, problemas, 
+										, Item.Seccion == GEnums.TipoSeccion.Vehiculo, factorAlcance0, unidadFactor, consumo, unidadConsumo, cantidad
+										, unidadCantidad, factorAlcance0 * pcu2PKM
+										, asignacion, unidadAsignacion, 
 										u2PKM
 										, u2VKM
 										, origen.GetValor(hijo.VehiculoFK.Viajes, hijo.VehiculoFK.IdtViajes)
 										, seccion.Interno
-										, factorInt
+										, totalAlcance0
 										, aereo
 										, Globales.Unidades.GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA)
 										, origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA)
