@@ -215,8 +215,8 @@ namespace ComunesInformes.InformeMaterias
             double factorAlcance0 = 0.0;
             double factorAlcance1 = 0.0;
             double factorAlcance3 = 0.0;
-            double fracExtenAgua = 0.0;
-            double fracAgua = 0.0;
+            double cantidad = 0.0;
+            double cantidad2 = 0.0;
             double totalAlcance0 = 0.0;
             double totalAlcance1 = 0.0;
             double totalAlcance3 = 0.0;
@@ -279,10 +279,10 @@ namespace ComunesInformes.InformeMaterias
                                     if (setLocal is not null)
                                     {
                                         ds.iMateria.AddiMateriaRow((int)seccion.IdElemento, tipoElem, setLocal.Nombre, seccion.Descripcion, seccion.Interno, origenTxt, alcance1, alcance3);
-                                        string fuenteSoporte = "";
-                                        string comentPotable = "";
-                                        string soporte = null;
-                                        if (!Factor_Cantidad.Calcular(metodo, origen, flujo, setLocal, ref totalAlcance0, ref totalAlcance1, ref totalAlcance3, ref factorAlcance0, ref factorAlcance1, ref factorAlcance3, ref fuenteSoporte, ref fracExtenAgua, ref comentPotable, ref fracAgua, ref soporte))
+                                        string unidadFactor = "";
+                                        string unidadCantidad = "";
+                                        string unidadCantidad2 = null;
+                                        if (!Factor_Cantidad.Calcular(metodo, origen, flujo, setLocal, ref totalAlcance0, ref totalAlcance1, ref totalAlcance3, ref factorAlcance0, ref factorAlcance1, ref factorAlcance3, ref unidadFactor, ref cantidad, ref unidadCantidad, ref cantidad2, ref unidadCantidad2))
                                         {
                                             // A failed calculation ends loading for the whole
                                             // report. Rows added for earlier elements stay in the
@@ -300,18 +300,18 @@ namespace ComunesInformes.InformeMaterias
                                         // Every treated input gets a scope 0 row with the overall
                                         // factor and total. GetTotales sums these rows into the
                                         // element total.
-                                        ds.iMateriaCalculos.AddiMateriaCalculosRow(0, (int)seccion.IdElemento, tipoElem, setLocal.Nombre, fracExtenAgua, comentPotable, fracAgua, soporte, factorAlcance0, fuenteSoporte, seccion.Interno, origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), totalAlcance0, origenTxt, alcance1, alcance3, asi, calidadElement);
+                                        ds.iMateriaCalculos.AddiMateriaCalculosRow(0, (int)seccion.IdElemento, tipoElem, setLocal.Nombre, cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance0, unidadFactor, seccion.Interno, origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), totalAlcance0, origenTxt, alcance1, alcance3, asi, calidadElement);
                                         // Internal inputs get separate scope 1 and scope 3 rows
                                         // with their own factors. External inputs get only a scope
                                         // 3 row, which repeats the scope 0 factor and total.
                                         if (seccion.Interno)
                                         {
-                                            ds.iMateriaCalculos.AddiMateriaCalculosRow(1, (int)seccion.IdElemento, tipoElem, setLocal.Nombre, fracExtenAgua, comentPotable, fracAgua, soporte, factorAlcance1, fuenteSoporte, seccion.Interno, origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), totalAlcance1, origenTxt, alcance1, alcance3, asi, calidadElement);
-                                            ds.iMateriaCalculos.AddiMateriaCalculosRow(3, (int)seccion.IdElemento, tipoElem, setLocal.Nombre, fracExtenAgua, comentPotable, fracAgua, soporte, factorAlcance3, fuenteSoporte, seccion.Interno, origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), totalAlcance3, origenTxt, alcance1, alcance3, asi, calidadElement);
+                                            ds.iMateriaCalculos.AddiMateriaCalculosRow(1, (int)seccion.IdElemento, tipoElem, setLocal.Nombre, cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance1, unidadFactor, seccion.Interno, origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), totalAlcance1, origenTxt, alcance1, alcance3, asi, calidadElement);
+                                            ds.iMateriaCalculos.AddiMateriaCalculosRow(3, (int)seccion.IdElemento, tipoElem, setLocal.Nombre, cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance3, unidadFactor, seccion.Interno, origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), totalAlcance3, origenTxt, alcance1, alcance3, asi, calidadElement);
                                         }
                                         else
                                         {
-                                            ds.iMateriaCalculos.AddiMateriaCalculosRow(3, (int)seccion.IdElemento, tipoElem, setLocal.Nombre, fracExtenAgua, comentPotable, fracAgua, soporte, factorAlcance0, fuenteSoporte, seccion.Interno, origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), totalAlcance0, origenTxt, alcance1, alcance3, asi, calidadElement);
+                                            ds.iMateriaCalculos.AddiMateriaCalculosRow(3, (int)seccion.IdElemento, tipoElem, setLocal.Nombre, cantidad, unidadCantidad, cantidad2, unidadCantidad2, factorAlcance0, unidadFactor, seccion.Interno, origen.GetValor(seccion.Asignacion, seccion.IdtAsignacion), GCUnidades.GetNombreUnidad(origen, seccion.IduCantidadUA), origen.GetValor(seccion.CantidadUA, seccion.IdtCantidadUA), totalAlcance0, origenTxt, alcance1, alcance3, asi, calidadElement);
                                         }
                                     }
                                 }
