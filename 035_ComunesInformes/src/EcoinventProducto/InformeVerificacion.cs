@@ -353,9 +353,9 @@ namespace ComunesInformes.EcoinventProducto
 				{
 					foreach (FlujoEcoinvent fl in el.GetDatosBase().FlujoEcoinventFK)
 					{
-						double co2f = 0;
-						double ch4f = 0;
-						double n2of = 0;
+						double factorAlcance0 = 0;
+						double factorAlcance1 = 0;
+						double factorAlcance3 = 0;
 
 						var ec = GCFuentes.Ecoinvent.GetDatos(fl.IdEcoinvent);
 						ds.EcoinventFlujo.AddEcoinventFlujoRow(fl.IdElemento, fl.Nombre, fl.Descripcion, fl.Interno, fl.Electricidad, alc0, alc1, alc2, alc3);
@@ -372,20 +372,20 @@ namespace ComunesInformes.EcoinventProducto
 						foreach (CDSFactor f in factores)
 						{
 							if (f.Impacto == GEnums.TipoImpacto.clima)
-								co2f = f.Valor;
+								factorAlcance0 = f.Valor;
 							else if (f.Impacto == GEnums.TipoImpacto.clima_directas)
-								ch4f = f.Valor;
+								factorAlcance1 = f.Valor;
 							else if (f.Impacto == GEnums.TipoImpacto.clima_indirectas)
-								n2of = f.Valor;
+								factorAlcance3 = f.Valor;
 						}
 						factores.Clear();
 
 						// Dividing by the SI size of one unit gives the factor per SI unit. For
 						// example, if one unit is 1000 SI units, a factor of 2 per unit becomes
 						// 0.002 per SI unit.
-						co2f /= GCUnidades.ConvertirSI(iduF1, 1);
-						ch4f /= GCUnidades.ConvertirSI(iduF1, 1);
-						n2of /= GCUnidades.ConvertirSI(iduF1, 1);
+						factorAlcance0 /= GCUnidades.ConvertirSI(iduF1, 1);
+						factorAlcance1 /= GCUnidades.ConvertirSI(iduF1, 1);
+						factorAlcance3 /= GCUnidades.ConvertirSI(iduF1, 1);
 
 
 						// With a second quantity the factor is per unit of both quantities, so it
@@ -393,9 +393,9 @@ namespace ComunesInformes.EcoinventProducto
 						if (fl.IduCantidad2 != null)
 						{
 							//Transformar a SI a la unidad de la 2ª cantidad
-							co2f /= GCUnidades.ConvertirSI(iduCF.Value, 1);
-							ch4f /= GCUnidades.ConvertirSI(iduCF.Value, 1);
-							n2of /= GCUnidades.ConvertirSI(iduCF.Value, 1);
+							factorAlcance0 /= GCUnidades.ConvertirSI(iduCF.Value, 1);
+							factorAlcance1 /= GCUnidades.ConvertirSI(iduCF.Value, 1);
+							factorAlcance3 /= GCUnidades.ConvertirSI(iduCF.Value, 1);
 						}
 
 						string un1 = GCUnidades.GetNombreUnidadSI(fl.IduCantidad);
@@ -421,24 +421,24 @@ namespace ComunesInformes.EcoinventProducto
 
 						// alcance codes used in these rows: 0 = total, 1 = first scope, 2 = second
 						// scope, 3 = third scope. Every flow always gets a code 0 row.
-						ds.EcoinventCalculosF.AddEcoinventCalculosFRow(0, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, co2f, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+						ds.EcoinventCalculosF.AddEcoinventCalculosFRow(0, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
 
 						// External electricity goes only to the second scope, next to its total
 						// row.
 						if (fl.Electricidad & !fl.Interno)
-							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(2, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, co2f, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(2, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
 
-						// Internal flows get a first-scope row with the CH4 factor and a
-						// third-scope row with the N2O factor, each with the result taken from
-						// columns 96 and 97 of the result matrix. An internal electricity flow
+						// Internal flows get a first-scope row with factorAlcance1 and a
+						// third-scope row with factorAlcance3, each with the result taken from
+						// the clima_directas and clima_indirectas columns. An internal electricity flow
 						// therefore gets no second-scope row.
 						if (fl.Interno)
 						{
-							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(1, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, ch4f, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 96], alc0, alc1, alc2, alc3, percent);
-							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, n2of, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 97], alc0, alc1, alc2, alc3, percent);
+							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(1, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance1, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 96], alc0, alc1, alc2, alc3, percent);
+							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance3, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 97], alc0, alc1, alc2, alc3, percent);
 						}
 						else if (!fl.Electricidad)
-							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, co2f, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
 					} //f
 
 					// Aggregated flows take their factors from the computed impacts of the
@@ -637,9 +637,9 @@ namespace ComunesInformes.EcoinventProducto
 							}
 						}
 
-						double totaltodo = 0;
-						double total = 0;
-						double totalca1 = 0;
+						double totalFlujos = 0;
+						double totalFlujosA1 = 0;
+						double totalFlujosA3 = 0;
 						// Elemental flows of the element add to the flow sums: Get gives the
 						// total, GetA1 the first scope and GetA3 the third scope.
 						foreach (FlujoElemental f in el.FlujoElementalFK)
@@ -648,9 +648,9 @@ namespace ComunesInformes.EcoinventProducto
 							CResultado rese = new();
 							fe.CalcularImpactos(ref rese, metodo);
 
-							totaltodo += rese.Get()[System.Convert.ToInt32(metodo), 1];
-							total += rese.GetA1()[System.Convert.ToInt32(metodo), 1];
-							totalca1 += rese.GetA3()[System.Convert.ToInt32(metodo), 1];
+							totalFlujos += rese.Get()[System.Convert.ToInt32(metodo), 1];
+							totalFlujosA1 += rese.GetA1()[System.Convert.ToInt32(metodo), 1];
+							totalFlujosA3 += rese.GetA3()[System.Convert.ToInt32(metodo), 1];
 						}
 
 						double reps = origen.GetValor(el.Repeticiones, el.IdtRepeticiones);
@@ -660,9 +660,9 @@ namespace ComunesInformes.EcoinventProducto
 						// Example: flow total 10, elemental total 2, 3 repetitions and 50 %
 						// allocation give (10 + 2) * 3 * 0.5 = 18, of which the elemental part is
 						// 2 * 3 * 0.5 = 3.
-						ds.EcoinventCalculos.AddEcoinventCalculosRow(0, el.Id, ecto, reps, asig, (ecto + totaltodo) * reps * (asig / 100), totaltodo * reps * (asig / 100), alc0, alc1, alc2, alc3, percent);
-						ds.EcoinventCalculos.AddEcoinventCalculosRow(1, el.Id, ec1, reps, asig, (ec1 + total) * reps * (asig / 100), total * reps * (asig / 100), alc0, alc1, alc2, alc3, percent);
-						ds.EcoinventCalculos.AddEcoinventCalculosRow(3, el.Id, ec3, reps, asig, (ec3 + totalca1) * reps * (asig / 100), totalca1 * reps * (asig / 100), alc0, alc1, alc2, alc3, percent);
+						ds.EcoinventCalculos.AddEcoinventCalculosRow(0, el.Id, ecto, reps, asig, (ecto + totalFlujos) * reps * (asig / 100), totalFlujos * reps * (asig / 100), alc0, alc1, alc2, alc3, percent);
+						ds.EcoinventCalculos.AddEcoinventCalculosRow(1, el.Id, ec1, reps, asig, (ec1 + totalFlujosA1) * reps * (asig / 100), totalFlujosA1 * reps * (asig / 100), alc0, alc1, alc2, alc3, percent);
+						ds.EcoinventCalculos.AddEcoinventCalculosRow(3, el.Id, ec3, reps, asig, (ec3 + totalFlujosA3) * reps * (asig / 100), totalFlujosA3 * reps * (asig / 100), alc0, alc1, alc2, alc3, percent);
 						// The second scope has no elemental flow share, so its result comes from
 						// the flow rows alone and its elemental column is always 0.
 						ds.EcoinventCalculos.AddEcoinventCalculosRow(2, el.Id, ec2, reps, asig, ec2 * reps * (asig / 100), 0, alc0, alc1, alc2, alc3, percent);
