@@ -47,23 +47,23 @@ namespace ComunesInformes
 
         public void CargarInforme(LocalReport lrep, CCicloVida origen, Metodos metodo)
         {
-            string pais = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
             // Spanish, Catalan, Basque and Galician interfaces all get the Spanish layouts; every
             // other language falls back to English.
-            pais = ((Operators.CompareString(pais, "es", false) == 0) | (Operators.CompareString(pais, "ca", false) == 0) | (Operators.CompareString(pais, "eu", false) == 0) | (Operators.CompareString(pais, "gl", false) == 0)) ? "es" : "en";
+            idioma = ((Operators.CompareString(idioma, "es", false) == 0) | (Operators.CompareString(idioma, "ca", false) == 0) | (Operators.CompareString(idioma, "eu", false) == 0) | (Operators.CompareString(idioma, "gl", false) == 0)) ? "es" : "en";
 
             Assembly assem = Assembly.GetAssembly(typeof(CoproductoBasico));
 
             // The resource name depends on the language folder, so a missing layout for either
             // "es" or "en" gives a null stream and the reader constructor throws.
-            using (Stream subreport = assem.GetManifestResourceStream("ComunesInformes." + pais + ".CoproductoBasico.General.rdlc"))
+            using (Stream subreport = assem.GetManifestResourceStream("ComunesInformes." + idioma + ".CoproductoBasico.General.rdlc"))
             {
                 StreamReader reportTextReader = new StreamReader(subreport);
                 lrep.LoadSubreportDefinition("Coproductos.General", reportTextReader);
                 reportTextReader.Close();
             }
 
-            using (Stream subreport = assem.GetManifestResourceStream("ComunesInformes." + pais + ".CoproductoBasico.Detalle.rdlc"))
+            using (Stream subreport = assem.GetManifestResourceStream("ComunesInformes." + idioma + ".CoproductoBasico.Detalle.rdlc"))
             {
                 StreamReader reportTextReader = new StreamReader(subreport);
                 lrep.LoadSubreportDefinition("Coproductos.Detalle", reportTextReader);

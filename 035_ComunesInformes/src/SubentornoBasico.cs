@@ -52,34 +52,34 @@ public class SubentornoBasico : IDisposable
 
     public void CargarInforme(Microsoft.Reporting.WinForms.LocalReport lrep, DatasetACV origen, GEnums.Metodos metodo)
     {
-        var country = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-        switch (country ?? "")
+        var idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+        switch (idioma ?? "")
         {
             case "es":
             case "ca":
             case "eu":
             case "gl":
                 {
-                    country = "es";
+                    idioma = "es";
                     break;
                 }
 
             default:
                 {
-                    country = "en";
+                    idioma = "en";
                     break;
                 }
         }
 
         var assembly = Assembly.GetAssembly(typeof(SubentornoBasico));
-        using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + country + ".SubentornoBasico.General.rdlc"))
+        using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + idioma + ".SubentornoBasico.General.rdlc"))
         {
             StreamReader sr = new(stream);
             lrep.LoadSubreportDefinition("Subentornos.General", sr);
             sr.Close();
         }
 
-        using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + country + ".SubentornoBasico.Detalle.rdlc"))
+        using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + idioma + ".SubentornoBasico.Detalle.rdlc"))
         {
             StreamReader sr = new(stream);
             lrep.LoadSubreportDefinition("Subentornos.Detalle", sr);

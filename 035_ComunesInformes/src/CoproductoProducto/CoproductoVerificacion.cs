@@ -54,14 +54,14 @@ namespace ComunesInformes.CoproductoProducto
         {
             // Spanish, Catalan, Basque and Galician all share the Spanish layout; every other UI
             // language falls back to English.
-            var selectionsLocales = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-            if (selectionsLocales != "es"
-                && selectionsLocales != "ca"
-                && selectionsLocales != "eu"
-                && selectionsLocales != "gl")
-                selectionsLocales = "en";
+            var idioma = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            if (idioma != "es"
+                && idioma != "ca"
+                && idioma != "eu"
+                && idioma != "gl")
+                idioma = "en";
             else
-                selectionsLocales = "es"; ;
+                idioma = "es"; ;
 
             System.Reflection.Assembly assembly;
             System.IO.Stream stream;
@@ -71,7 +71,7 @@ namespace ComunesInformes.CoproductoProducto
             assembly = System.Reflection.Assembly.GetAssembly(typeof(CoproductoVerificacion));
             // The resource name depends on the language folder, so a layout missing for "es" or
             // "en" leaves the stream null and the StreamReader constructor throws.
-            stream = assembly.GetManifestResourceStream(string.Concat("ComunesInformes.", selectionsLocales, ".Coproductos.Datos_Calculos.rdlc"));
+            stream = assembly.GetManifestResourceStream(string.Concat("ComunesInformes.", idioma, ".Coproductos.Datos_Calculos.rdlc"));
             streamReader = new System.IO.StreamReader(stream);
             // The name must match the subreport name used in the main report definition, or
             // ReportViewer will not bind this layout.
@@ -107,12 +107,12 @@ namespace ComunesInformes.CoproductoProducto
 
             // Same language rule as CargarInforme, repeated here because it also decides the
             // section title and scope labels.
-            var selectionsLocales = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            var idioma = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
             string tAlc;
-            if (selectionsLocales != "es"
-                && selectionsLocales != "ca"
-                && selectionsLocales != "eu"
-                && selectionsLocales != "gl")
+            if (idioma != "es"
+                && idioma != "ca"
+                && idioma != "eu"
+                && idioma != "gl")
                 tAlc = "COPRODUCTS";
             else
                 tAlc = "COPRODUCTOS";
@@ -121,10 +121,10 @@ namespace ComunesInformes.CoproductoProducto
             // direct, energy-indirect and indirect emission names; any other standard keeps the
             // plain scope numbers.
             string alcance1 = " - ALCANCE 1";
-            if (selectionsLocales != "es"
-                && selectionsLocales != "ca"
-                && selectionsLocales != "eu"
-                && selectionsLocales != "gl")
+            if (idioma != "es"
+                && idioma != "ca"
+                && idioma != "eu"
+                && idioma != "gl")
             {
                 alcance1 = " - SCOPE 1";
                 if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067
@@ -141,10 +141,10 @@ namespace ComunesInformes.CoproductoProducto
             }
 
             string alcance2 = " - ALCANCE 2";
-            if (selectionsLocales != "es"
-                && selectionsLocales != "ca"
-                && selectionsLocales != "eu"
-                && selectionsLocales != "gl")
+            if (idioma != "es"
+                && idioma != "ca"
+                && idioma != "eu"
+                && idioma != "gl")
             {
                 alcance2 = " - SCOPE 2";
                 if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067
@@ -161,10 +161,10 @@ namespace ComunesInformes.CoproductoProducto
             }
 
             string alcance3 = " - ALCANCE 3";
-            if (selectionsLocales != "es"
-                && selectionsLocales != "ca"
-                && selectionsLocales != "eu"
-                && selectionsLocales != "gl")
+            if (idioma != "es"
+                && idioma != "ca"
+                && idioma != "eu"
+                && idioma != "gl")
             {
                 alcance3 = " - SCOPE 3";
                 if (dsAcv.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14067

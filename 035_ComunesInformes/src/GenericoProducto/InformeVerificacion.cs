@@ -62,21 +62,21 @@ public class InformeVerificacion : IDisposable
     {
         // Spanish, Catalan, Basque and Galician UI cultures all use the Spanish layouts. Every
         // other culture falls back to English, so only "es" and "en" resource folders are needed.
-        var country = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-        switch (country ?? "")
+        var idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+        switch (idioma ?? "")
         {
             case "es":
             case "ca":
             case "eu":
             case "gl":
                 {
-                    country = "es";
+                    idioma = "es";
                     break;
                 }
 
             default:
                 {
-                    country = "en";
+                    idioma = "en";
                     break;
                 }
         }
@@ -84,14 +84,14 @@ public class InformeVerificacion : IDisposable
         var assembly = Assembly.GetAssembly(typeof(InformeVerificacion));
         // The resource name must match the embedded .rdlc path exactly. If it does not,
         // GetManifestResourceStream returns null and the StreamReader constructor throws.
-        using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + country + ".VerificacionGenerico.Calculos.rdlc"))
+        using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + idioma + ".VerificacionGenerico.Calculos.rdlc"))
         {
             StreamReader sr = new(stream);
             lrep.LoadSubreportDefinition("Verificacion.Generico.calculos", sr);
             sr.Close();
         }
 
-        using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + country + ".VerificacionGenerico.Datos.rdlc"))
+        using (var stream = assembly.GetManifestResourceStream("ComunesInformes." + idioma + ".VerificacionGenerico.Datos.rdlc"))
         {
             StreamReader sr = new(stream);
             lrep.LoadSubreportDefinition("Verificacion.Generico.datos", sr);

@@ -50,17 +50,17 @@ namespace ComunesInformes.InformeFlujosElementales
 
         public void CargarInforme(Microsoft.Reporting.WinForms.LocalReport lrep, DatasetACV origen, GEnums.Metodos metodo)
         {
-            string str = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            string idioma = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
             // Spanish, Catalan, Basque and Galician cultures all share the Spanish templates, and
             // every other language uses English. The resource name is built from this code, so a
             // template must exist for both "es" and "en".
-            if (str != "es" & str != "ca" & str != "eu" & str != "gl")
-                str = "en";
+            if (idioma != "es" & idioma != "ca" & idioma != "eu" & idioma != "gl")
+                idioma = "en";
             else
-                str = "es";
+                idioma = "es";
 
             System.Reflection.Assembly exeAssembly = System.Reflection.Assembly.GetAssembly(typeof(InformeVerificacion));
-            using (System.IO.Stream stream = exeAssembly.GetManifestResourceStream("ComunesInformes." + str + ".FlujosElementales.rdlc"))
+            using (System.IO.Stream stream = exeAssembly.GetManifestResourceStream("ComunesInformes." + idioma + ".FlujosElementales.rdlc"))
             {
                 System.IO.StreamReader sreader = new System.IO.StreamReader(stream);
                 // The subreport names must match the names referenced inside the main report
@@ -69,7 +69,7 @@ namespace ComunesInformes.InformeFlujosElementales
                 sreader.Close();
             }
 
-            using (System.IO.Stream stream = exeAssembly.GetManifestResourceStream("ComunesInformes." + str + ".FlujosElementales.calculos.rdlc"))
+            using (System.IO.Stream stream = exeAssembly.GetManifestResourceStream("ComunesInformes." + idioma + ".FlujosElementales.calculos.rdlc"))
             {
                 System.IO.StreamReader sreader = new System.IO.StreamReader(stream);
                 lrep.LoadSubreportDefinition("Verificacion.FlujosElementales.calculos", sreader);
@@ -142,9 +142,9 @@ namespace ComunesInformes.InformeFlujosElementales
 
         private void CargarDataset(ref DatasetACV origen, ref DataSetVerificacion ds)
         {
-            string str = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            string idioma = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
             string unidadanual = " Anual";
-            if (str != "es" & str != "ca" & str != "eu" & str != "gl")
+            if (idioma != "es" & idioma != "ca" & idioma != "eu" & idioma != "gl")
                 unidadanual = " Annual";
 
             // Each distinct flow id is collected once, even when several elements share it, so
@@ -180,7 +180,7 @@ namespace ComunesInformes.InformeFlujosElementales
                             {
                                 case GEnums.TipoElemento.Generico:
                                     tipo = "generico";
-                                    if (str != "es" & str != "ca" & str != "eu" & str != "gl")
+                                    if (idioma != "es" & idioma != "ca" & idioma != "eu" & idioma != "gl")
                                         sIdTipo = "CUSTOM";
                                     else
                                         sIdTipo = "PERSONALIZADOS";
@@ -192,7 +192,7 @@ namespace ComunesInformes.InformeFlujosElementales
                             }
 
                             string alcance1 = " - ALCANCE 1";
-                            if (str != "es" & str != "ca" & str != "eu" & str != "gl")
+                            if (idioma != "es" & idioma != "ca" & idioma != "eu" & idioma != "gl")
                             {
                                 alcance1 = " - SCOPE 1";
                                 // Under ISO 14067 and both PAS 2050 variants, the labels say
@@ -207,7 +207,7 @@ namespace ComunesInformes.InformeFlujosElementales
                             }
 
                             string alcance3 = " - ALCANCE 3";
-                            if (str != "es" & str != "ca" & str != "eu" & str != "gl")
+                            if (idioma != "es" & idioma != "ca" & idioma != "eu" & idioma != "gl")
                             {
                                 alcance3 = " - SCOPE 3";
                                 if (origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14067 | origen.Entorno.IdNormaHuellaCarbono == Normas.ISO14064Participacion | origen.Entorno.IdNormaHuellaCarbono == GEnums.Normas.ISO14064Control)
@@ -220,7 +220,7 @@ namespace ComunesInformes.InformeFlujosElementales
                             }
 
                             string asignacion = "    Asignación {%}";
-                            if (str != "es" & str != "ca" & str != "eu" & str != "gl")
+                            if (idioma != "es" & idioma != "ca" & idioma != "eu" & idioma != "gl")
                             {
                                 asignacion = "    Allocation {%}";
                                 // The allocation label depends on the standard: equity share for
