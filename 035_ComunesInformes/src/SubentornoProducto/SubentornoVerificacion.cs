@@ -44,28 +44,28 @@ public class SubentornoVerificacion : IDisposable
 	}
 	public virtual void CargarInforme(LocalReport lrep, DataSetsBase.DatasetACV origen, Metodos metodo)
 	{
-		string langPart1 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-		switch (langPart1)
+		string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+		switch (idioma)
 		{
 			case "es"
 				or "ca"
 				or "eu"
 				or "gl":
 				{
-					langPart1 = "es";
+					idioma = "es";
 					break;
 				}
 
 			default:
 				{
-					langPart1 = "en";
+					idioma = "en";
 					break;
 				}
 		}
 
 		// Only "es" and "en" report definitions are embedded; any other UI language falls back to
 		// English, so the resource name must match one of these two folders.
-		using (Stream sRDLC = Assembly.GetAssembly(typeof(SubentornoVerificacion)).GetManifestResourceStream("ComunesInformes." + langPart1 + ".Subentorno.Datos_Calculos.rdlc"))
+		using (Stream sRDLC = Assembly.GetAssembly(typeof(SubentornoVerificacion)).GetManifestResourceStream("ComunesInformes." + idioma + ".Subentorno.Datos_Calculos.rdlc"))
 		{
 			// The subreport is loaded under the name "Verificacion.Subentornos", which the main
 			// report has to reference.
@@ -90,9 +90,9 @@ public class SubentornoVerificacion : IDisposable
 	}
 	private void CargarDataset(ref DataSetsBase.DatasetACV origen, DataSetVerificacion ds)
 	{
-		string langPart2 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+		string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
 		string NLC;
-		switch (langPart2)
+		switch (idioma)
 		{
 			case "es"
 				or "ca"
@@ -113,8 +113,7 @@ public class SubentornoVerificacion : IDisposable
 		// The three scope labels default to GHG scope wording. Under the GHGP_ISO14067 and PAS2050
 		// standards they are renamed to direct, energy-indirect and indirect emissions.
 		string SCOPE1 = " - ALCANCE 1";
-		string langPart3 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-		switch (langPart3)
+		switch (idioma)
 		{
 			case "es"
 				or "ca"
@@ -142,8 +141,7 @@ public class SubentornoVerificacion : IDisposable
 		}
 
 		string SCOPE2 = " - ALCANCE 2";
-		string langPart4 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-		switch (langPart4)
+		switch (idioma)
 		{
 			case "es"
 				or "ca"
@@ -171,8 +169,7 @@ public class SubentornoVerificacion : IDisposable
 		}
 
 		string SCOPE3 = " - ALCANCE 3";
-		string langPart5 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-		switch (langPart5)
+		switch (idioma)
 		{
 			case "es"
 				or "ca"
@@ -201,8 +198,7 @@ public class SubentornoVerificacion : IDisposable
 		// The allocation column header depends on the standard: equity share, control, or plain
 		// allocation for every other standard.
 		string asignacion = "    Asignación {%}";
-		string langPart6 = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-		switch (langPart6)
+		switch (idioma)
 		{
 			case "es"
 				or "ca"
