@@ -120,12 +120,11 @@ public class InformeVerificacion : IDisposable
     /// </summary>
     public Microsoft.Reporting.WinForms.ReportDataSource GetReportDataSource(string dataset)
     {
-        var loopTo = dataset;
-        if (string.Equals(loopTo, "DataSetVerificacion_Generico"))
+        if (string.Equals(dataset, "DataSetVerificacion_Generico"))
         {
             return new Microsoft.Reporting.WinForms.ReportDataSource("DataSetVerificacion_Generico", dsLocal.Tables["Generico"]);
         }
-        else if (string.Equals(loopTo, "DataSetVerificacion_GenericoCalculos"))
+        else if (string.Equals(dataset, "DataSetVerificacion_GenericoCalculos"))
         {
             return new Microsoft.Reporting.WinForms.ReportDataSource("DataSetVerificacion_GenericoCalculos", dsLocal.Tables["GenericoCalculos"]);
         }
