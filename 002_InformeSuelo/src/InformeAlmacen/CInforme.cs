@@ -138,11 +138,11 @@ namespace InformeAlmacen
 
                             if (el_almacen != null)
                             {
-                                string nombre_base = "";
-                                string pers = "";
+                                string personalizados = "";
+                                string tipo = "";
                                 if (elem.Tipo == GEnums.TipoElemento.Generico)
                                 {
-                                    pers = "generico";
+                                    tipo = "generico";
                                     // Only Spanish, Catalan, Basque and Galician UI cultures get
                                     // the base name PERSONALIZADOS; any other language gets
                                     // CUSTOM. Non-generic elements keep both strings empty.
@@ -151,19 +151,19 @@ namespace InformeAlmacen
                                         el_idioma != "eu" &&
                                         el_idioma != "gl")
                                     {
-                                        nombre_base = "CUSTOM";
+                                        personalizados = "CUSTOM";
                                     }
                                     else
                                     {
-                                        nombre_base = "PERSONALIZADOS";
+                                        personalizados = "PERSONALIZADOS";
                                     }
                                 }
 
                                 //Aplicamos el factor de cantidad
-                                double entrada = 0;
-                                double cantidad = 0;
-                                string ud = "";
-                                if (Factor_Cantidad.Calcular(metodo, origen, flujoori, el_almacen, ref ud, ref entrada, ref cantidad) == false)
+                                double factor = 0;
+                                double total = 0;
+                                string unidad = "";
+                                if (Factor_Cantidad.Calcular(metodo, origen, flujoori, el_almacen, ref unidad, ref factor, ref total) == false)
                                 {
                                     // A failed quantity factor skips only this flow; the
                                     // remaining flows are still processed.
@@ -171,9 +171,9 @@ namespace InformeAlmacen
                                 }
 
                                 //Añadimos un flujo de resultado para la entrada de almacen
-                                if (entrada != 0)
+                                if (factor != 0)
                                 {
-                                    ds.iAlmacen.AddiAlmacenRow((int)((ISeccionElemento)flujoori).IdElemento, pers, el_almacen.Nombre, entrada, cantidad, ud, nombre_base);
+                                    ds.iAlmacen.AddiAlmacenRow((int)((ISeccionElemento)flujoori).IdElemento, tipo, el_almacen.Nombre, factor, total, unidad, personalizados);
                                 }
                             }//No lo hemos encontrado
                         }//No es Entrada de almacen

@@ -114,34 +114,34 @@ namespace InformeCambiosSuelo
                         df = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[(uint)flujodata.IdSytaLia];
                     }
                     if (df == null) continue;
+                    string sPersonalizados = "";
                     string sTipo = "";
-                    string sIdFuente = "";
-                    // Only generic elements get a source id and type label; for the rest both stay
+                    // Only generic elements get a type and custom-source label; for the rest both stay
                     // empty strings, so GetTotales matches them with an empty tipo.
                     if (elemento.Tipo == GEnums.TipoElemento.Generico)
                     {
-                        sIdFuente = "generico";
+                        sTipo = "generico";
                         // Spanish, Catalan, Basque and Galician interfaces get the Spanish label;
                         // every other language gets the English one.
                         if (sIdioma != "es" && sIdioma != "ca" && sIdioma != "eu" && sIdioma != "gl")
-                            sTipo = "CUSTOM";
+                            sPersonalizados = "CUSTOM";
                         else
-                            sTipo = "PERSONALIZADOS";
+                            sPersonalizados = "PERSONALIZADOS";
                     }
 
-                    double dCantidad = 0.0;
                     double dFactor = 0.0;
-                    string sFormula = "";
+                    double dTotal = 0.0;
+                    string sUnidad = "";
                     // A failed calculation stops the whole section, not just this flow, so rows
                     // already added stay and later elements are never processed.
-                    if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, flujodata, df, ref sFormula, ref dCantidad, ref dFactor))
+                    if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, flujodata, df, ref sUnidad, ref dFactor, ref dTotal))
                         return;
                     
 
-                        // Flows with zero quantity add no row; the last argument records whether
+                        // Flows with a zero factor add no row; the last argument records whether
                         // the source has a second unit.
-                        if (dCantidad != 0)
-                        ds.iCambioSuelo.AddiCambioSueloRow((int)((ElementosACV.ISeccionElemento)flujodata).IdElemento, sIdFuente, df.Nombre, dCantidad, dFactor, sTipo,df.IdUnidadPara2!=null);
+                        if (dFactor != 0)
+                        ds.iCambioSuelo.AddiCambioSueloRow((int)((ElementosACV.ISeccionElemento)flujodata).IdElemento, sTipo, df.Nombre, dFactor, dTotal, sPersonalizados,df.IdUnidadPara2!=null);
 
                 }
             }

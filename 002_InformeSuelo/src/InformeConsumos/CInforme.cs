@@ -87,12 +87,12 @@ namespace InformeConsumos
         #region Métodos auxiliares
 
         /// <summary>
-        /// Adds one row per consumptions flow with a nonzero quantity; other section types are
+        /// Adds one row per consumptions flow with a nonzero factor; other section types are
         /// skipped.
         /// </summary>
         private static void CargarCalculosConsumos(Metodos metodo, DatasetACV origen, ref DataSetVerificacion ds)
         {
-            string strculturapredeterminada = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
 
             // DATASETS DEL USUARIO:
             DatasetsUsuario dsDatasetsUsuario;
@@ -127,42 +127,42 @@ namespace InformeConsumos
                             }
                             if (fuenteBase != null)
                             {
-                                string proceso = "";
-                                string id_compartido = "";
-                                // Only generic elements get the shared id and a process
+                                string personalizados = "";
+                                string tipo = "";
+                                // Only generic elements get a tipo and a custom-source
                                 // label; other elements keep both as empty strings.
                                 if (elemento.Tipo == TipoElemento.Generico)// Si es buscado en BBDD General
                                 {
-                                    id_compartido = "generico";
+                                    tipo = "generico";
                                     // The label language follows the UI culture: any language
                                     // other than these four gets the English label.
-                                    if (strculturapredeterminada != "es" && strculturapredeterminada != "ca" && strculturapredeterminada != "eu" && strculturapredeterminada != "gl")
+                                    if (idioma != "es" && idioma != "ca" && idioma != "eu" && idioma != "gl")
                                     {
-                                        proceso = "CUSTOM";
+                                        personalizados = "CUSTOM";
                                     }
                                     else
                                     {
-                                        proceso = "PERSONALIZADOS";
+                                        personalizados = "PERSONALIZADOS";
                                     }
                                 }
 
-                                double cantidad = 0;
+                                double factor = 0;
                                 double total = 0;
                                 string unidades = "";
                                 // A failed calculation returns from the whole method, so rows
                                 // already added stay and later flows are never read.
-                                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, item, fuenteBase, ref unidades, ref cantidad, ref total))
+                                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, item, fuenteBase, ref unidades, ref factor, ref total))
                                 {
                                     return;
                                 }
 
-                                // Flows whose quantity works out to zero get no row.
-                                if (cantidad != 0)
+                                // Flows whose factor works out to zero get no row.
+                                if (factor != 0)
                                 {
                                     string nom = fuenteBase.Nombre;
                                     // Here total comes before units, the reverse of the materials
                                     // row, so keep this argument order when the row changes.
-                                    ds.iConsumo.AddiConsumoRow((int)((ISeccionElemento)item).IdElemento, id_compartido, nom, cantidad, total, unidades, proceso);
+                                    ds.iConsumo.AddiConsumoRow((int)((ISeccionElemento)item).IdElemento, tipo, nom, factor, total, unidades, personalizados);
                                 }
                             }
                         }

@@ -111,32 +111,32 @@ namespace InformeEmisiones
                         df = Globales.Fuentes.GCFuentes.SytaLia.GetDS.Datasets[(uint)flujodata.IdSytaLia];
                     }
                     if (df == null) continue;
+                    string sPersonalizados = "";
                     string sTipo = "";
-                    string sIdFuente = "";
-                    // Non-generic elements keep empty source id and type, so their totals are
+                    // Non-generic elements keep empty type and custom-source label, so their totals are
                     // found with an empty tipo.
                     if (elemento.Tipo == GEnums.TipoElemento.Generico)
                     {
-                        sIdFuente = "generico";
+                        sTipo = "generico";
                         if (sIdioma != "es" && sIdioma != "ca" && sIdioma != "eu" && sIdioma != "gl")
-                            sTipo = "CUSTOM";
+                            sPersonalizados = "CUSTOM";
                         else
-                            sTipo = "PERSONALIZADOS";
+                            sPersonalizados = "PERSONALIZADOS";
                     }
 
-                    double dCantidad = 0.0;
                     double dFactor = 0.0;
-                    string sFormula = "";
+                    double dTotal = 0.0;
+                    string sUnidad = "";
                     // A false result ends the whole section at once; rows added before that point
                     // stay in the table.
-                    if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, flujodata, df, ref sFormula, ref dCantidad, ref dFactor))
+                    if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, flujodata, df, ref sUnidad, ref dFactor, ref dTotal))
                         return;
                     
 
-                        // Unlike the land-use section, this row stores the formula text used in
+                        // Unlike the land-use section, this row stores the factor's unit text used in
                         // the calculation and has no second-unit flag.
-                        if (dCantidad != 0)
-                        ds.iEmision.AddiEmisionRow((int)((ElementosACV.ISeccionElemento)flujodata).IdElemento, sIdFuente, df.Nombre, dCantidad,sFormula, dFactor,  sTipo);
+                        if (dFactor != 0)
+                        ds.iEmision.AddiEmisionRow((int)((ElementosACV.ISeccionElemento)flujodata).IdElemento, sTipo, df.Nombre, dFactor,sUnidad, dTotal,  sPersonalizados);
 
                 }
             }

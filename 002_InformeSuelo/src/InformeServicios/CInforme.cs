@@ -112,41 +112,41 @@ public class CInforme : IDisposable {
                     continue;
                 }
 
-                var personales = "";
-                var generico = "";
+                var personalizados = "";
+                var tipo = "";
 
                 if (el.Tipo == GEnums.TipoElemento.Generico) {
-                    generico = "generico";
+                    tipo = "generico";
 
                     // Cultures other than Spanish, Catalan, Basque and Galician get the English
                     // label for the user's own datasets; these four get the Spanish one.
                     if (cultura != "es" && cultura != "ca" && cultura != "eu" && cultura != "gl") {
-                        personales = "CUSTOM";
+                        personalizados = "CUSTOM";
                     }
                     else {
-                        personales = "PERSONALIZADOS";
+                        personalizados = "PERSONALIZADOS";
                     }
                 }
 
                 //cantidad calculada
-                var cantidad = 0d;
+                var factor = 0d;
                 var total = 0d;
-                var op = "";
+                var unidad = "";
 
                 // A failed calculation ends the whole load, not just this flow, so rows already
                 // added stay and the remaining elements are skipped.
-                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, fd, ds1, ref op, ref cantidad, ref total)) {
+                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, fd, ds1, ref unidad, ref factor, ref total)) {
                     return;
                 }
 
-                // Flows with zero quantity add no row, so they never reach the report or the
+                // Flows with a zero factor add no row, so they never reach the report or the
                 // totals from GetTotales.
-                if (cantidad == 0) {
+                if (factor == 0) {
                     continue;
                 }
 
-                ds.iServicio.AddiServicioRow((int)((DataSetsBase.ACV.ISeccionElemento)fd).IdElemento, generico, ds1.Nombre, cantidad,
-                    op, total, personales);
+                ds.iServicio.AddiServicioRow((int)((DataSetsBase.ACV.ISeccionElemento)fd).IdElemento, tipo, ds1.Nombre, factor,
+                    unidad, total, personalizados);
             }
         }
     }

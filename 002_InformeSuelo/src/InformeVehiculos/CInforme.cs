@@ -108,19 +108,19 @@ namespace InformeVehiculos
                     {
                         if (fd.Tipo == TipoSeccion.Vehiculo)
                         {
-                            string grupo = "";
+                            string personalizados = "";
                             string tipo = "";
-                            // Only generic elements get a tipo and grupo; all other element types
+                            // Only generic elements get a tipo and label; all other element types
                             // keep empty strings in both columns.
                             if (elem.Tipo == TipoElemento.Generico)
                             {
                                 tipo = "generico";
                                 // Spanish, Catalan, Basque and Galician interfaces get the Spanish
-                                // group label; every other language gets the English one.
+                                // label; every other language gets the English one.
                                 if (cultura != "es" && cultura != "ca" && cultura != "eu" && cultura != "gl")
-                                    grupo = "CUSTOM";
+                                    personalizados = "CUSTOM";
                                 else
-                                    grupo = "PERSONALIZADOS";
+                                    personalizados = "PERSONALIZADOS";
                             }
 
                             FuenteBase fte = null;
@@ -134,18 +134,18 @@ namespace InformeVehiculos
 
                             if (fte != null)
                             {
-                                double cantidad = 0;
-                                double tiempoTotal = 0;
+                                double factor = 0;
+                                double total = 0;
                                 string unidadmedida = "";
                                 // A failed calculation ends the whole load, so rows already added
                                 // stay but later elements are never processed.
-                                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.CalcularVehiculo(metodo, origen, fd, fte, ref unidadmedida, ref cantidad, ref tiempoTotal))
+                                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.CalcularVehiculo(metodo, origen, fd, fte, ref unidadmedida, ref factor, ref total))
                                     return;
 
-                                // Flows whose quantity works out to zero add no row and contribute
+                                // Flows whose factor works out to zero add no row and contribute
                                 // nothing to GetTotales.
-                                if (cantidad != 0)
-                                    ds.iVehiculo.AddiVehiculoRow((int)((ISeccionElemento)fd).IdElemento, tipo, fte.Nombre, cantidad, unidadmedida, tiempoTotal, grupo);
+                                if (factor != 0)
+                                    ds.iVehiculo.AddiVehiculoRow((int)((ISeccionElemento)fd).IdElemento, tipo, fte.Nombre, factor, unidadmedida, total, personalizados);
                             }
                         }
                     }

@@ -84,12 +84,12 @@ namespace InformeiResiduos
 
         private static void CargarCalculosResiduos(GEnums.Metodos metodo, DataSetsBase.DatasetACV origen, ref DataSetVerificacion ds)
         {
-            string langStr = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+            string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
             // A connection error with the user's datasets leaves the table empty; the report still
             // loads, with no waste rows.
             if (Globales.Fuentes.GCFuentes.Usuario.GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsuser) == GEnums.ResultadoBDOnline.Error)
                 return;
-            string etiqueta, extension;
+            string personalizados, tipo;
             DataSetsBase.Fuentes.Dataset dfuente = default;
             foreach (var elemento in origen.Elementos)
             {
@@ -115,35 +115,35 @@ namespace InformeiResiduos
 
                             if (fuente != null)
                             {
-                                etiqueta = "";
-                                extension = "";
+                                personalizados = "";
+                                tipo = "";
 
                                 if (elemento.Tipo == GEnums.TipoElemento.Generico)
                                 {
-                                    extension = "generico";
+                                    tipo = "generico";
 
                                     // The four language codes get the Spanish label and every
                                     // other UI language gets the English one; the label is only
                                     // set for product elements.
-                                    if (langStr != "es" && langStr != "ca" && langStr != "eu" && langStr != "gl")
-                                        etiqueta = "CUSTOM";
+                                    if (idioma != "es" && idioma != "ca" && idioma != "eu" && idioma != "gl")
+                                        personalizados = "CUSTOM";
                                     else
-                                        etiqueta = "PERSONALIZADOS";
+                                        personalizados = "PERSONALIZADOS";
                                 }
 
-                                double cant = 0;
+                                double factor = 0;
                                 double total = 0;
-                                string lngInforme = "";
+                                string unidad = "";
                                 // A failed calculation ends the whole load at this point, so rows
                                 // already added stay and the remaining flows and elements are not
                                 // listed.
-                                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, flujo, fuente, ref lngInforme, ref cant, ref total))
+                                if (!InformeSuelo.Elementos_internos.Factor_Cantidad.Calcular(metodo, origen, flujo, fuente, ref unidad, ref factor, ref total))
                                     return;
 
-                                // Flows with a zero amount add no row, so they appear neither in
+                                // Flows with a zero factor add no row, so they appear neither in
                                 // the subreport nor in the totals from GetTotales.
-                                if (cant != 0)
-                                    ds.iResiduo.AddiResiduoRow((int)((DataSetsBase.ACV.ISeccionElemento)flujo).IdElemento, extension, fuente.Nombre, cant, lngInforme, total, etiqueta);
+                                if (factor != 0)
+                                    ds.iResiduo.AddiResiduoRow((int)((DataSetsBase.ACV.ISeccionElemento)flujo).IdElemento, tipo, fuente.Nombre, factor, unidad, total, personalizados);
                             }
 
                         }

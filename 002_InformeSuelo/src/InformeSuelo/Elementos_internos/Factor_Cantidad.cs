@@ -13,7 +13,7 @@ namespace InformeSuelo.Elementos_internos
         /// Returns false only when no land-use factor is available. A zero factor returns true and
         /// leaves all ref outputs unchanged.
         /// </summary>
-        public static bool Calcular(Metodos metodo, DatasetACV origen, FlujoDataset fd, FuenteBase fuente, ref string unidad_factor, ref double factor, ref double cantidad)
+        public static bool Calcular(Metodos metodo, DatasetACV origen, FlujoDataset fd, FuenteBase fuente, ref string unidad_factor, ref double factor, ref double total)
         {
             double v = 0;
             short? iu = null;
@@ -43,7 +43,7 @@ namespace InformeSuelo.Elementos_internos
             }
             factor = vvf;
             // Asignacion is a percentage. For example, 50 halves the result.
-            cantidad = GCUnidades.FactorUAaUF(origen, fd) * (vvf * vvc) * origen.GetValor(fd.Asignacion, fd.IdtAsignacion) / 100;
+            total = GCUnidades.FactorUAaUF(origen, fd) * (vvf * vvc) * origen.GetValor(fd.Asignacion, fd.IdtAsignacion) / 100;
             return true;
         }
 
