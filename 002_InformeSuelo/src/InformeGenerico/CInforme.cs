@@ -142,36 +142,36 @@ namespace InformeGenerico
                         BaseElementos.CCalculable objeto;
 
                         #region sumatorios de las etapas iguales para todo
-                        double materias = 0;
-                        double emisions = 0;
-                        double consumo = 0;
-                        double emisionus = 0;
-                        double suelo = 0;
-                        double destruir = 0;
-                        double residuo = 0;
-                        double vehnoalm = 0;
+                        double totalConsumos = 0;
+                        double totalServicios = 0;
+                        double totalEmisiones = 0;
+                        double totalSuelos = 0;
+                        double totalAlmacenes = 0;
+                        double totalMaterias = 0;
+                        double totalResiduos = 0;
+                        double totalVehiculos = 0;
 
-                        // Each report writes into a variable whose name differs from its own stage
-                        // (services into emisions, emissions into consumo, stores into suelo,
-                        // consumptions into materias). The row columns below depend on this exact
-                        // pairing, so keep it when reordering.
-                        servicios.GetTotales(elem.Id, "generico", ref emisions);
-                        suelos.GetTotales(elem.Id, "generico", ref emisionus);
-                        emisiones.GetTotales(elem.Id, "generico", ref consumo);
-                        almacenes.GetTotales(elem.Id, "generico", ref suelo);
-                        consumos.GetTotales(elem.Id, "generico", ref materias);
-                        residuos.GetTotales(elem.Id, "generico", ref residuo);
-                        objetos.GetTotales(elem.Id, "generico", ref destruir);
-                        vehiculos.GetTotales(elem.Id, "generico", ref vehnoalm);
+                        // Each report writes into its own total, but the row columns are named
+                        // otherwise (services go to emisiones, emissions to consumo, stores to suelo,
+                        // consumptions to materias). The row below depends on this exact pairing, so
+                        // keep it when reordering.
+                        servicios.GetTotales(elem.Id, "generico", ref totalServicios);
+                        suelos.GetTotales(elem.Id, "generico", ref totalSuelos);
+                        emisiones.GetTotales(elem.Id, "generico", ref totalEmisiones);
+                        almacenes.GetTotales(elem.Id, "generico", ref totalAlmacenes);
+                        consumos.GetTotales(elem.Id, "generico", ref totalConsumos);
+                        residuos.GetTotales(elem.Id, "generico", ref totalResiduos);
+                        objetos.GetTotales(elem.Id, "generico", ref totalMaterias);
+                        vehiculos.GetTotales(elem.Id, "generico", ref totalVehiculos);
                         #endregion
 
-                        double flujE = 0;
+                        double totalFlujos = 0;
                         if (elem.FlujoElementalFK != null)
                         {
                             foreach (DataSetsBase.ACV.FlujoElemental grupoelem in elem.FlujoElementalFK)
                             {
                                 objeto = new BaseElementos.Flujos_elementales.CFlujoElemental(origen, grupoelem);
-                                flujE += objeto.CalcularSuelo(metodo);
+                                totalFlujos += objeto.CalcularSuelo(metodo);
                             }
                         }
 
@@ -182,14 +182,14 @@ namespace InformeGenerico
 
                         // Elements whose summed stages are exactly zero produce no row. A mix of
                         // positive and negative stages that cancels out is dropped as well.
-                        if (suelo + emisionus + consumo + materias + emisions + destruir + residuo + vehnoalm + flujE != 0)
+                        if (totalAlmacenes + totalSuelos + totalEmisiones + totalConsumos + totalServicios + totalMaterias + totalResiduos + totalVehiculos + totalFlujos != 0)
                         {
                             // Column order here must match the AddGenericoRow signature and not
                             // the variable names. The total is stage sum × repetitions ×
                             // allocation/100; for example, a sum of 10 with 2 repetitions and 50 %
                             // allocation gives 10.
-                            ds.Generico.AddGenericoRow(elem.Id, elem.Nombre, suelo, emisions, consumo, materias, emisionus, flujE, destruir, residuo, vehnoalm, repeticiones, asignacion,
-                                (suelo + emisionus + consumo + materias + emisions + destruir + residuo + vehnoalm + flujE) * repeticiones * (asignacion / 100f));
+                            ds.Generico.AddGenericoRow(elem.Id, elem.Nombre, totalAlmacenes, totalServicios, totalEmisiones, totalConsumos, totalSuelos, totalFlujos, totalMaterias, totalResiduos, totalVehiculos, repeticiones, asignacion,
+                                (totalAlmacenes + totalSuelos + totalEmisiones + totalConsumos + totalServicios + totalMaterias + totalResiduos + totalVehiculos + totalFlujos) * repeticiones * (asignacion / 100f));
                         }
                     }
                 }
