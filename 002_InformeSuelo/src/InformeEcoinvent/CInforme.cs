@@ -216,7 +216,7 @@ namespace InformeEcoinvent
                             // Turns the reference value into a ratio: the flow's climate impact
                             // under EF 3.1 divided by the unit-normalised factor. With impact 6
                             // and factor 2 the ratio is 3, and the row total is 3 * suelo.
-                            anterior = imps.Get()[2, 1] / anterior;
+                            anterior = imps.Get()[(int)GE.Metodos.EF31, (int)GE.TipoImpacto.clima] / anterior;
 
                             ds.EcoinventCalculosF.AddEcoinventCalculosFRow(
                                 (int)((ISeccionElemento)fee).IdElemento,
@@ -257,7 +257,7 @@ namespace InformeEcoinvent
                                 // referencia:
                                 imps = new CResultado();
                                 elemento_.GetImpactos(ref imps, GE.Metodos.EF31);
-                                anterior = imps.Get()[2, 1];
+                                anterior = imps.Get()[(int)GE.Metodos.EF31, (int)GE.TipoImpacto.clima];
 
                                 break;
                             }
@@ -278,7 +278,7 @@ namespace InformeEcoinvent
                             // The aggregated element's own impact, read at line 233, is the
                             // denominator here, so a zero impact gives an infinite or NaN total
                             // rather than an exception.
-                            anterior = imps.Get()[2, 1] / anterior;
+                            anterior = imps.Get()[(int)GE.Metodos.EF31, (int)GE.TipoImpacto.clima] / anterior;
 
                             ds.EcoinventCalculosF.AddEcoinventCalculosFRow(
                                 (int)((ISeccionElemento)fea).IdElemento,
