@@ -34,7 +34,7 @@ namespace InformeCoste{
       					tiene = true;
      				}
    			if(tiene){
-    			double cantidad = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), acu.Get()[19, 109]);
+    			double cantidad = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), acu.Get()[(int)GEnums.Metodos.Coste, (int)GEnums.TipoImpacto.coste]);
     			string unidad = Globales.Unidades.GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
     			dsi.ETAPAS.AddETAPASRow(nombreImpacto, Traductor.ResC.Cadena("(Undefined)"), unidad, cantidad);
    			}
@@ -50,7 +50,7 @@ namespace InformeCoste{
         						if(e.GetDatosBase().IdEtapa.Value == etapa.Id)
          							e.GetImpactos(ref acu, GEnums.Metodos.Coste);
     				{
-     					double cantidad = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), acu.Get()[19, 109]);
+     					double cantidad = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), acu.Get()[(int)GEnums.Metodos.Coste, (int)GEnums.TipoImpacto.coste]);
      					string unidad = Globales.Unidades.GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
      					dsi.ETAPAS.AddETAPASRow(nombreImpacto, etapa.Nombre, unidad, cantidad);
     				}

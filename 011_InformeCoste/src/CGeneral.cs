@@ -28,7 +28,7 @@ namespace InformeCoste{
    			CicloVida.CCicloVida cva = informe.GetCicloVida();
    			BaseElementos.Totales.CResultado resultado = new BaseElementos.Totales.CResultado();
    			cva.CalcularImpactos(ref resultado, GEnums.Metodos.Coste);
-   			double res = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), resultado.Get()[19, 109]);
+   			double res = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), resultado.Get()[(int)GEnums.Metodos.Coste, (int)GEnums.TipoImpacto.coste]);
    			string totalC = Globales.Unidades.GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
    			return GFormatos.FDouble.ParseN(res, 4) + " " + totalC;
   		}
