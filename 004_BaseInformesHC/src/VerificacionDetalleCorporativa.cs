@@ -47,7 +47,7 @@ namespace BaseInformesHC
             CargarSubinformesCorporativo();
             // The handler is attached on every call and only removed in Limpiar, so calling Cargar
             // twice on one instance makes each sub-report request run the handler twice.
-            rept.LocalReport.SubreportProcessing += DemoSubreportProcessingEventHandler;
+            rept.LocalReport.SubreportProcessing += SubreportProcessingEventHandler;
 
             Assembly asm = Assembly.GetExecutingAssembly();
 
@@ -112,7 +112,7 @@ namespace BaseInformesHC
         /// Runs once for each sub-report instance. It sets the thread culture to "." decimals with
         /// no grouping, then maps each requested data source name to the builder that owns it.
         /// </summary>
-        private void DemoSubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e)
+        private void SubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e)
         {
             // The culture change persists on the UI thread after rendering; it is never restored
             // here.
@@ -226,7 +226,7 @@ namespace BaseInformesHC
             iEntorno.Dispose();
             portada.Dispose();
             if (repRef != null)
-                repRef.LocalReport.SubreportProcessing -= DemoSubreportProcessingEventHandler;
+                repRef.LocalReport.SubreportProcessing -= SubreportProcessingEventHandler;
         }
     }
 }

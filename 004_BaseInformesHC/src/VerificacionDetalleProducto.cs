@@ -111,7 +111,7 @@ namespace BaseInformesHC
             iEntorno.Dispose();
             portada.Dispose();
             if (repRef != null)
-                repRef.LocalReport.SubreportProcessing -= DemoSubreportProcessingEventHandler;
+                repRef.LocalReport.SubreportProcessing -= SubreportProcessingEventHandler;
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace BaseInformesHC
             CargarSubinformesProducto();
             // Cargar never detaches the handler; it is removed only in Limpiar. Repeated calls on
             // one instance stack the handler.
-            rept.LocalReport.SubreportProcessing += DemoSubreportProcessingEventHandler;
+            rept.LocalReport.SubreportProcessing += SubreportProcessingEventHandler;
 
             if (borrador)
             {
@@ -200,7 +200,7 @@ namespace BaseInformesHC
         /// sub-report numbers use one format. For example, 1234,5 becomes 1234.5. The change is not
         /// reverted.
         /// </summary>
-        private void DemoSubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e)
+        private void SubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e)
         {
             CultureInfo cInvariant = (CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
             cInvariant.NumberFormat.NumberDecimalSeparator = ".";

@@ -60,11 +60,11 @@ namespace BaseInformesHC
 
             // The handler must be attached before RefreshReport, which raises it for each
             // subreport. The loaders above must have filled their data by then.
-            ReportViewer1.LocalReport.SubreportProcessing += new Microsoft.Reporting.WinForms.SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
+            ReportViewer1.LocalReport.SubreportProcessing += new Microsoft.Reporting.WinForms.SubreportProcessingEventHandler(SubreportProcessingEventHandler);
             this.ReportViewer1.RefreshReport();
         }
 
-        public void DemoSubreportProcessingEventHandler
+        public void SubreportProcessingEventHandler
             (object sender, Microsoft.Reporting.WinForms.SubreportProcessingEventArgs e)
         {
             //Con esto se fuerza la cultura a que la coma no separe los millares.
@@ -117,7 +117,7 @@ namespace BaseInformesHC
 
             // A new delegate over the same method and instance compares equal, so this removes the
             // handler added on load.
-            bEditor.LocalReport.SubreportProcessing -= new Microsoft.Reporting.WinForms.SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
+            bEditor.LocalReport.SubreportProcessing -= new Microsoft.Reporting.WinForms.SubreportProcessingEventHandler(SubreportProcessingEventHandler);
             // The viewer is detached before the host is disposed, then cleared and disposed on its
             // own below.
             WindowsFormsHost1.Child = null;
