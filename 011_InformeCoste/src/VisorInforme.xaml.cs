@@ -43,7 +43,7 @@ namespace InformeCoste{
   		/// Each subreport request is offered to every loader, and each adds only the data sources
   		/// whose names it recognises.
   		/// </summary>
-  		private void DemoSubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e){
+  		private void SubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e){
 			foreach (String dsContext in e.DataSourceNames){
 				CGeneral.GetDataSource(this, dsContext, e);
 				CEtapas.GetDataSource(this, dsContext, e);
@@ -70,7 +70,7 @@ namespace InformeCoste{
      			this.ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSetVacio", this.dsi.PORTADA));
    			}
 
-   			this.ReportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(this.DemoSubreportProcessingEventHandler);
+   			this.ReportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(this.SubreportProcessingEventHandler);
    			this.ReportViewer1.RefreshReport();
   		}
 
@@ -80,7 +80,7 @@ namespace InformeCoste{
 
 			// Detaching the handler and the hosted control before disposal keeps the viewer from
 			// calling back into this window while it is torn down.
-			visor.LocalReport.SubreportProcessing -= this.DemoSubreportProcessingEventHandler;
+			visor.LocalReport.SubreportProcessing -= this.SubreportProcessingEventHandler;
 			this.WindowsFormsHost1.Child = null;
 			((System.Windows.Interop.HwndHost)this.WindowsFormsHost1).Dispose();
 			try {
