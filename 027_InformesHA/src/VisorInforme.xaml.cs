@@ -96,7 +96,7 @@ public partial class VisorInforme : VentanaBase
 
 		// The handler is attached after all loaders have run and before the refresh, so it is
 		// already in place when subreports request their data.
-		ReportViewer1.LocalReport.SubreportProcessing += DemoSubreportProcessingEventHandler;
+		ReportViewer1.LocalReport.SubreportProcessing += SubreportProcessingEventHandler;
 		ReportViewer1.RefreshReport();
 	}
 
@@ -104,7 +104,7 @@ public partial class VisorInforme : VentanaBase
 	/// <summary>
 	/// Rutina invocada en la creación de un informe (objetos de tipo Report) para procesar los subinformes que contiene.
 	/// </summary>
-	void DemoSubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e)
+	void SubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e)
 	{
 		// Each data source name goes to every loader in turn; each one adds only the names it
 		// recognises.
@@ -128,7 +128,7 @@ public partial class VisorInforme : VentanaBase
 		var rv1 = ReportViewer1;
 		// Detaches the handler and the host before disposing the viewer. Errors during cleanup are
 		// ignored so the window can still close.
-		rv1.LocalReport.SubreportProcessing -= DemoSubreportProcessingEventHandler;
+		rv1.LocalReport.SubreportProcessing -= SubreportProcessingEventHandler;
 		WindowsFormsHost1.Child = null;
 		WindowsFormsHost1.Dispose();
 		try {
