@@ -53,20 +53,20 @@ namespace BaseInformesHC
 		{
 			// Spanish, Catalan, Basque and Galician UIs all use the Spanish report layout; every
 			// other culture falls back to English.
-			string presente = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-			if (presente != "es" && presente != "ca" && presente != "eu" && presente != "gl")
+			string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+			if (idioma != "es" && idioma != "ca" && idioma != "eu" && idioma != "gl")
 			{
-				presente = "en";
+				idioma = "en";
 			}
 			else
 			{
-				presente = "es";
+				idioma = "es";
 			}
 
 			// The resource name must match the embedded file exactly, e.g.
 			// "BaseInformesHC.Verificacion.en.Anexo2.rdlc"; a missing resource yields a null
 			// stream.
-			using (Stream stream = Assembly.GetAssembly(typeof(InformeVerificacionAnexoFuentes)).GetManifestResourceStream("BaseInformesHC.Verificacion." + presente + ".Anexo2.rdlc"))
+			using (Stream stream = Assembly.GetAssembly(typeof(InformeVerificacionAnexoFuentes)).GetManifestResourceStream("BaseInformesHC.Verificacion." + idioma + ".Anexo2.rdlc"))
 			{
 				StreamReader srep = new StreamReader(stream);
 				// The name "Verificacion.Anexo2" has to match the subreport reference in the
@@ -307,10 +307,10 @@ namespace BaseInformesHC
 
 			if (alcances)
 			{
-				string presente = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+				string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
 				string Directas = "Directas";
 				string Indirectas = "Indirectas";
-				if (presente != "es" && presente != "ca" && presente != "eu" && presente != "gl")
+				if (idioma != "es" && idioma != "ca" && idioma != "eu" && idioma != "gl")
 				{
 					Directas = "Direct";
 					Indirectas = "Indirect";

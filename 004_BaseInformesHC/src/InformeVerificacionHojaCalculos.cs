@@ -47,17 +47,17 @@ namespace BaseInformesHC
 		/// </summary>
 		public void CargarInforme(LocalReport lrep, DataSetsBase.DatasetACV origen)
 		{
-			string presente = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-			if (presente != "es" && presente != "ca" && presente != "eu" && presente != "gl")
+			string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+			if (idioma != "es" && idioma != "ca" && idioma != "eu" && idioma != "gl")
 			{
-				presente = "en";
+				idioma = "en";
 			}
 			else
 			{
-				presente = "es";
+				idioma = "es";
 			}
 
-			using (Stream stream = Assembly.GetAssembly(typeof(InformeVerificacionHojaCalculos)).GetManifestResourceStream("BaseInformesHC.Verificacion." + presente + ".HojaCalculos.rdlc"))
+			using (Stream stream = Assembly.GetAssembly(typeof(InformeVerificacionHojaCalculos)).GetManifestResourceStream("BaseInformesHC.Verificacion." + idioma + ".HojaCalculos.rdlc"))
 			{
 				StreamReader srep = new StreamReader(stream);
 				// The subreport name must match the reference in the parent report definition.

@@ -40,19 +40,19 @@ namespace BaseInformesHC
 
 		public void CargarInforme(LocalReport lrep, DataSetsBase.DatasetACV origen, string normativa)
 		{
-			string presente = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
-			if (presente != "es" && presente != "ca" && presente != "eu" && presente != "gl")
+			string idioma = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower();
+			if (idioma != "es" && idioma != "ca" && idioma != "eu" && idioma != "gl")
 			{
-				presente = "en";
+				idioma = "en";
 			}
 			else
 			{
-				presente = "es";
+				idioma = "es";
 			}
 
 			// Loads the Spanish or English cover layout; the name must match the embedded resource
 			// exactly.
-			using (Stream stream = Assembly.GetAssembly(typeof(InformeVerificacionPortada)).GetManifestResourceStream("BaseInformesHC.Verificacion." + presente + ".Portada.rdlc"))
+			using (Stream stream = Assembly.GetAssembly(typeof(InformeVerificacionPortada)).GetManifestResourceStream("BaseInformesHC.Verificacion." + idioma + ".Portada.rdlc"))
 			{
 				StreamReader srep = new StreamReader(stream);
 				lrep.LoadSubreportDefinition("Verificacion.Portada", srep);
