@@ -50,9 +50,9 @@ namespace BaseInformesHC
             // The sub-report name must match the reference in the main layouts.
             using (Stream stream = Assembly.GetAssembly(typeof(InformeVerificacionAdjuntos)).GetManifestResourceStream(@"BaseInformesHC.Verificacion.Adjuntos.rdlc"))
             {
-                StreamReader str2 = new StreamReader(stream);
-                lrep.LoadSubreportDefinition(@"Verificacion.Adjuntos", str2);
-                str2.Close();
+                StreamReader sr = new StreamReader(stream);
+                lrep.LoadSubreportDefinition(@"Verificacion.Adjuntos", sr);
+                sr.Close();
             }
 
             // Data is appended to the same DataSet, so calling this twice duplicates the rows.
