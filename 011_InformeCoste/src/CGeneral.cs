@@ -29,8 +29,8 @@ namespace InformeCoste{
    			BaseElementos.Totales.CResultado resultado = new BaseElementos.Totales.CResultado();
    			cva.CalcularImpactos(ref resultado, GEnums.Metodos.Coste);
    			double res = Globales.Unidades.GCUnidades.ConvertirSIaUnidad(informe.GetIdUnidadCoste(), resultado.Get()[(int)GEnums.Metodos.Coste, (int)GEnums.TipoImpacto.coste]);
-   			string totalC = Globales.Unidades.GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
-   			return GFormatos.FDouble.ParseN(res, 4) + " " + totalC;
+   			string unidad = Globales.Unidades.GCUnidades.GetNombreUnidad(informe.GetIdUnidadCoste());
+   			return GFormatos.FDouble.ParseN(res, 4) + " " + unidad;
   		}
  	}
 }
