@@ -41,20 +41,20 @@ namespace InformesHA
         {
             DatasetACV dsacv = informe.GetCicloVida().GetDataset();
             // Indexed by fuente.Seccion, so a Seccion value must be 0–7.
-            string[] etapas = { ResC.CadenaV("sf82"), ResC.CadenaV("sf64"), ResC.CadenaV("sf65"), ResC.CadenaV("sf52"), ResC.CadenaV("sf66"), ResC.CadenaV("sf68"), ResC.CadenaV("sf72"), ResC.CadenaV("sf74") };
+            string[] secciones = { ResC.CadenaV("sf82"), ResC.CadenaV("sf64"), ResC.CadenaV("sf65"), ResC.CadenaV("sf52"), ResC.CadenaV("sf66"), ResC.CadenaV("sf68"), ResC.CadenaV("sf72"), ResC.CadenaV("sf74") };
 
             List<ulong> listaEco = new List<ulong>();
             List<uint> listaData = new List<uint>();
-            List<uint> listaSolid = new List<uint>();
+            List<uint> listaSytaLia = new List<uint>();
 
-            DatasetsUsuario dsultimo;
+            DatasetsUsuario dsUsuario;
             // If the user datasets can't be read, FUENTES stays empty, and the caller still loads
             // both pages.
-            if (GCFuentes.Usuario.GetDatasetsUsuario(out dsultimo) == GEnums.ResultadoBDOnline.Error)
+            if (GCFuentes.Usuario.GetDatasetsUsuario(out dsUsuario) == GEnums.ResultadoBDOnline.Error)
                 return;
 
             // Indexed by (int)gecoinvent.Fuente, so that value must be 0–3.
-            string[] chapter = { "APOS", "Consequential", "Cut-off", "EN15804" };
+            string[] metodologias = { "APOS", "Consequential", "Cut-off", "EN15804" };
 
             foreach (Elemento elem in dsacv.Elementos)
             {
@@ -77,7 +77,7 @@ namespace InformesHA
 
                         string ubicacion = gecoinvent.UbicacionNav.Nombre;
 
-                        informe.GetDSInforme().FUENTES.AddFUENTESRow(gecoinvent.Nombre, "Ecoinvent", categ, "v." + GEnums.VersionEcoinvent.GetTxtVersion(eco.IdEcoinvent) + " " + chapter[(int)gecoinvent.Fuente] + " -- " + ubicacion, uso, gecoinvent.DQR.ToString("F2"));
+                        informe.GetDSInforme().FUENTES.AddFUENTESRow(gecoinvent.Nombre, "Ecoinvent", categ, "v." + GEnums.VersionEcoinvent.GetTxtVersion(eco.IdEcoinvent) + " " + metodologias[(int)gecoinvent.Fuente] + " -- " + ubicacion, uso, gecoinvent.DQR.ToString("F2"));
                     }
                 }
                 if (elem.FlujoDatasetFK != null)
@@ -94,14 +94,14 @@ namespace InformesHA
 
                             listaData.Add((uint)data.IdDataset);
 
-                            fuente = dsultimo.Datasets[(uint)data.IdDataset];
+                            fuente = dsUsuario.Datasets[(uint)data.IdDataset];
                         }
                         else if (data.IdSytaLia != null)
                         {
-                            if (listaSolid.IndexOf((uint)data.IdSytaLia) != -1)
+                            if (listaSytaLia.IndexOf((uint)data.IdSytaLia) != -1)
                                 continue;
 
-                            listaSolid.Add((uint)data.IdSytaLia);
+                            listaSytaLia.Add((uint)data.IdSytaLia);
 
                             fuente = GCFuentes.SytaLia.GetDS.Datasets[(uint)data.IdSytaLia];
                         }
@@ -118,8 +118,8 @@ namespace InformesHA
                             foreach (BDFuentes.BDEnMemoria.SytaLia.Modelo.DatasetCategoria etiqueta in (fuente as BDFuentes.BDEnMemoria.SytaLia.Modelo.Dataset).DatasetCategorias_FK)
                                 etiquetas += " #" + GCFuentes.SytaLia.GetDS.Categorias[etiqueta.IdCategoria].Nombre;
                         else
-                            foreach (DataSetsBase.Fuentes.DatasetCategoria etiqueta in dsultimo.Datasets[fuente.Id].DatasetCategorias_FK)
-                                etiquetas += " #" + dsultimo.Categorias[etiqueta.IdCategoria].Nombre;
+                            foreach (DataSetsBase.Fuentes.DatasetCategoria etiqueta in dsUsuario.Datasets[fuente.Id].DatasetCategorias_FK)
+                                etiquetas += " #" + dsUsuario.Categorias[etiqueta.IdCategoria].Nombre;
 
                         // Removes the leading " #", so " #A #B" becomes "A #B".
                         if (etiquetas.Length > 0)
@@ -130,7 +130,7 @@ namespace InformesHA
                             uso += " " + ResC.CadenaV("sf69") + " " + GCUnidades.GetDescripcion((short)fuente.IdUnidadPara2);
 
                         // The rating is shown with two decimals, as with the Ecoinvent rows.
-                        informe.GetDSInforme().FUENTES.AddFUENTESRow(fuente.Nombre, etapas[(int)fuente.Seccion], etiquetas, fuente.Fuente, uso, fuente.Dqr.ToString("F2"));
+                        informe.GetDSInforme().FUENTES.AddFUENTESRow(fuente.Nombre, secciones[(int)fuente.Seccion], etiquetas, fuente.Fuente, uso, fuente.Dqr.ToString("F2"));
                     }
                 }
             }
