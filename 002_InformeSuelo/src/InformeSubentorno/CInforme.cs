@@ -59,52 +59,52 @@ internal class CInforme : IDisposable
   {
     // Emits one Subentorno row per top-level sub-environment element; sub-environments aggregated
     // into another sub-environment are skipped so their impact is not reported twice.
-    foreach (DataSetsBase.ACV.Elemento elemento1 in origen.Elementos)
+    foreach (DataSetsBase.ACV.Elemento elemento in origen.Elementos)
     {
-      if (elemento1.Tipo == GEnums.TipoElemento.Subentorno)
+      if (elemento.Tipo == GEnums.TipoElemento.Subentorno)
       {
-        bool flag = false;
-        foreach (DataSetsBase.ACV.Elemento elemento2 in origen.Elementos)
+        bool esAgregado = false;
+        foreach (DataSetsBase.ACV.Elemento padre in origen.Elementos)
         {
-          if (elemento2.FlujoEcoinventAgregadoFK != null)
+          if (padre.FlujoEcoinventAgregadoFK != null)
           {
-            foreach (DataSetsBase.ACV.FlujoEcoinventAgregado agregadoFlujoEcoinvent in elemento2.FlujoEcoinventAgregadoFK)
+            foreach (DataSetsBase.ACV.FlujoEcoinventAgregado agregadoFlujoEcoinvent in padre.FlujoEcoinventAgregadoFK)
             {
               DataSetsBase.ACV.FlujoEcoinventAgregado eco = agregadoFlujoEcoinvent;
-              // The Find re-looks up the aggregated element by the same id as elemento1, so the
+              // The Find re-looks up the aggregated element by the same id as elemento, so the
               // type check always matches; a null Find result would throw here.
-              if (eco.IdElementoAgregado == elemento1.Id && origen.Elementos.Find((Predicate<DataSetsBase.ACV.Elemento>) (x => x.Id == eco.IdElementoAgregado)).Tipo == GEnums.TipoElemento.Subentorno)
+              if (eco.IdElementoAgregado == elemento.Id && origen.Elementos.Find((Predicate<DataSetsBase.ACV.Elemento>) (x => x.Id == eco.IdElementoAgregado)).Tipo == GEnums.TipoElemento.Subentorno)
               {
-                flag = true;
+                esAgregado = true;
                 break;
               }
             }
             // The inner break only leaves the flow loop; this one stops scanning the remaining
             // elements once a parent is found.
-            if (flag)
+            if (esAgregado)
               break;
           }
         }
-        if (!flag)
+        if (!esAgregado)
         {
-          DataSetsBase.ACV.Subentorno subentornoFk = elemento1.SubentornoFK;
+          DataSetsBase.ACV.Subentorno subentornoFk = elemento.SubentornoFK;
           // A sub-environment with no referenced environment produces no row.
           if (subentornoFk.IdEntornoApuntado.HasValue)
           {
             DatasetACV entorno = Globales.Sesion.GCSesion.Entornos.Get(subentornoFk.IdEntornoApuntado.Value);
-            double num1;
+            double sueloEntorno;
             // The referenced environment's own soil result is computed in a disposable life-cycle
             // context so its state does not leak into the outer calculation.
             using (CicloVida.CCicloVida ccicloVida = new CicloVida.CCicloVida())
             {
               ccicloVida.AsignarCicloVida(subentornoFk.IdEntornoApuntado.Value);
-              num1 = ccicloVida.CalcularSuelo(metodo);
+              sueloEntorno = ccicloVida.CalcularSuelo(metodo);
             }
-            double num2 = ((CCalculable) new Subentorno.CSubentornoCalculos(origen, elemento1, (object) new CicloVida.CCicloVida(), false)).CalcularSuelo(metodo);
+            double sueloSubentorno = ((CCalculable) new Subentorno.CSubentornoCalculos(origen, elemento, (object) new CicloVida.CCicloVida(), false)).CalcularSuelo(metodo);
             // Rows with zero calculated soil impact are omitted from the report.
-            if (num2 != 0.0)
+            if (sueloSubentorno != 0.0)
             {
-              ds.Subentorno.AddSubentornoRow(entorno.Entorno.Nombre, (int) entorno.Entorno.Version, num1, origen.GetValor(subentornoFk.UFEntorno, subentornoFk.IdtUFEntorno), origen.GetValor(subentornoFk.UFSubentorno, subentornoFk.IdtUFSubentorno), origen.GetValor(elemento1.Repeticiones, elemento1.IdtRepeticiones), origen.GetValor(elemento1.Asignacion, elemento1.IdtAsignacion), num2);
+              ds.Subentorno.AddSubentornoRow(entorno.Entorno.Nombre, (int) entorno.Entorno.Version, sueloEntorno, origen.GetValor(subentornoFk.UFEntorno, subentornoFk.IdtUFEntorno), origen.GetValor(subentornoFk.UFSubentorno, subentornoFk.IdtUFSubentorno), origen.GetValor(elemento.Repeticiones, elemento.IdtRepeticiones), origen.GetValor(elemento.Asignacion, elemento.IdtAsignacion), sueloSubentorno);
             }
           }
         }
