@@ -29,7 +29,7 @@ internal class CInforme : IDisposable
   public void Dispose()
   {
     this.Dispose(true);
-    GC.SuppressFinalize((object) this);
+    GC.SuppressFinalize(this);
   }
 
   public void CargarInforme(GEnums.Metodos metodo, LocalReport lrep, DatasetACV origen)
@@ -39,7 +39,7 @@ internal class CInforme : IDisposable
     using (Stream manifestResourceStream = Assembly.GetAssembly(typeof (CInforme)).GetManifestResourceStream(InformeSuelo.CInforme.GetLngInforme("Subentornos", "Datos_Calculos.rdlc")))
     {
       StreamReader streamReader = new StreamReader(manifestResourceStream);
-      lrep.LoadSubreportDefinition("Subentornos", (TextReader) streamReader);
+      lrep.LoadSubreportDefinition("Subentornos", streamReader);
       streamReader.Close();
     }
     CInforme.CargarDataset(metodo, origen, ref this.dsLocal);
@@ -68,12 +68,11 @@ internal class CInforme : IDisposable
         {
           if (padre.FlujoEcoinventAgregadoFK != null)
           {
-            foreach (DataSetsBase.ACV.FlujoEcoinventAgregado agregadoFlujoEcoinvent in padre.FlujoEcoinventAgregadoFK)
+            foreach (DataSetsBase.ACV.FlujoEcoinventAgregado eco in padre.FlujoEcoinventAgregadoFK)
             {
-              DataSetsBase.ACV.FlujoEcoinventAgregado eco = agregadoFlujoEcoinvent;
               // The Find re-looks up the aggregated element by the same id as elemento, so the
               // type check always matches; a null Find result would throw here.
-              if (eco.IdElementoAgregado == elemento.Id && origen.Elementos.Find((Predicate<DataSetsBase.ACV.Elemento>) (x => x.Id == eco.IdElementoAgregado)).Tipo == GEnums.TipoElemento.Subentorno)
+              if (eco.IdElementoAgregado == elemento.Id && origen.Elementos.Find(x => x.Id == eco.IdElementoAgregado).Tipo == GEnums.TipoElemento.Subentorno)
               {
                 esAgregado = true;
                 break;
@@ -100,7 +99,7 @@ internal class CInforme : IDisposable
               ccicloVida.AsignarCicloVida(subentornoFk.IdEntornoApuntado.Value);
               sueloEntorno = ccicloVida.CalcularSuelo(metodo);
             }
-            double sueloSubentorno = ((CCalculable) new Subentorno.CSubentornoCalculos(origen, elemento, (object) new CicloVida.CCicloVida(), false)).CalcularSuelo(metodo);
+            double sueloSubentorno = new Subentorno.CSubentornoCalculos(origen, elemento, new CicloVida.CCicloVida(), false).CalcularSuelo(metodo);
             // Rows with zero calculated soil impact are omitted from the report.
             if (sueloSubentorno != 0.0)
             {
