@@ -65,8 +65,7 @@ namespace InformeConsumos
         {
             // The name must match the dataset name declared in the Consumos layout, or the
             // subreport finds no data.
-            ReportDataSource dataSource = new ReportDataSource("DataSetVerificacion_ConsumoCalculos", this.dsLocal.iConsumo);
-            return dataSource;
+            return new ReportDataSource("DataSetVerificacion_ConsumoCalculos", this.dsLocal.iConsumo);
         }
 
         /// <summary>
@@ -159,10 +158,9 @@ namespace InformeConsumos
                                 // Flows whose factor works out to zero get no row.
                                 if (factor != 0)
                                 {
-                                    string nom = fuenteBase.Nombre;
                                     // Here total comes before units, the reverse of the materials
                                     // row, so keep this argument order when the row changes.
-                                    ds.iConsumo.AddiConsumoRow((int)((ISeccionElemento)item).IdElemento, tipo, nom, factor, total, unidades, personalizados);
+                                    ds.iConsumo.AddiConsumoRow((int)((ISeccionElemento)item).IdElemento, tipo, fuenteBase.Nombre, factor, total, unidades, personalizados);
                                 }
                             }
                         }

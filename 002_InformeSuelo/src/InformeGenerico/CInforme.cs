@@ -83,10 +83,8 @@ namespace InformeGenerico
 
         public Microsoft.Reporting.WinForms.ReportDataSource GetReportDataSource()
         {
-            Microsoft.Reporting.WinForms.ReportDataSource rds = new Microsoft.Reporting.WinForms.ReportDataSource
+            return new Microsoft.Reporting.WinForms.ReportDataSource
                 ("DataSetVerificacion_Generico", dsLocal.Generico);
-
-            return rds;
         }
 
         public DataSetVerificacion GetDataset()

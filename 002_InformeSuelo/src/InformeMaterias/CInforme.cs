@@ -67,8 +67,7 @@ namespace InformeMaterias
         {
             // The name must match the dataset name declared in the Materias layout, or the
             // subreport finds no data.
-            ReportDataSource dataSource = new ReportDataSource("DataSetVerificacion_MateriaCalculos", this.dsLocal.iMateria);
-            return dataSource;
+            return new ReportDataSource("DataSetVerificacion_MateriaCalculos", this.dsLocal.iMateria);
         }
 
         /// <summary>
@@ -161,8 +160,7 @@ namespace InformeMaterias
                                 // Flows whose factor works out to zero get no row.
                                 if (factor != 0)
                                 {
-                                    string nom = fuenteBase.Nombre;
-                                    ds.iMateria.AddiMateriaRow((int)((ISeccionElemento)item).IdElemento, tipo, nom, factor, unidades, total, personalizados);
+                                    ds.iMateria.AddiMateriaRow((int)((ISeccionElemento)item).IdElemento, tipo, fuenteBase.Nombre, factor, unidades, total, personalizados);
                                 }
                             }
                         }

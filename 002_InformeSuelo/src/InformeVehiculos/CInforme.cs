@@ -77,8 +77,7 @@ namespace InformeVehiculos
         /// </summary>
         public void GetTotales(int id, string tipo, ref double totalb)
         {
-            var di = dsLocal.iVehiculo;
-            foreach (DataSetVerificacion.iVehiculoRow row in di)
+            foreach (DataSetVerificacion.iVehiculoRow row in dsLocal.iVehiculo)
             {
                 if (row.id_elemento == id && row.tipo == tipo)
                     totalb += row.total;
