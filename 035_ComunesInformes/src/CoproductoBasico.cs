@@ -96,7 +96,7 @@ namespace ComunesInformes
                     elem.GetImpactos(ref resi, metodo);
                     // The result is taken from column 1 of the row indexed by the method's enum
                     // value.
-                    ds.AddCoproductoRow((int)elem.GetDatosBase().Id, elem.GetDatosBase().Nombre, elem.GetDatosBase().Descripcion, resi.Get()[(int)metodo, 1]);
+                    ds.AddCoproductoRow((int)elem.GetDatosBase().Id, elem.GetDatosBase().Nombre, elem.GetDatosBase().Descripcion, resi.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima]);
                 }
             }
         }

@@ -129,7 +129,7 @@ namespace ComunesInformes
                         // The weighted share is the flow total times repetitions times allocation
                         // percent, e.g. 2.0 × 3 × (50 / 100) = 3.0.
                         ds.AddEcoinventRow(nodo.Id, nodo.Nombre, nodo.Descripcion,
-                                            res.Get()[(int)metodo, 01],
+                                            res.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima],
                                             TotalFlujosEcoinvent(origen, nodo) * origen.GetDataset().GetValor(nodo.Repeticiones, 
                                                                                                               nodo.IdtRepeticiones) * 
                                                                                 (origen.GetDataset().GetValor(nodo.Asignacion, 
@@ -159,7 +159,7 @@ namespace ComunesInformes
                 CElAgregado agre = new CElAgregado(origen.GetDataset(), flEcoAgregado, origen.GetElementos());
                 agre.CalcularImpactos(ref resReturn, metodo);
             }
-            return resReturn.Get()[(int)metodo, 01];
+            return resReturn.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
         }
     }
 }

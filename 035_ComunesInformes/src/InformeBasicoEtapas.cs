@@ -158,9 +158,9 @@ namespace ComunesInformes
             // the selected method row. The six zero columns stay empty in this report.
             ds.Etapas.AddEtapasRow(
 
-                Resultado.GetA1()[(int)metodo, 1],
-                Resultado.GetA2()[(int)metodo, 1],
-                Resultado.GetA3()[(int)metodo, 1],
+                Resultado.GetA1()[(int)metodo, (int)GEnums.TipoImpacto.clima],
+                Resultado.GetA2()[(int)metodo, (int)GEnums.TipoImpacto.clima],
+                Resultado.GetA3()[(int)metodo, (int)GEnums.TipoImpacto.clima],
                 0,
                 0,
                 0,

@@ -45,7 +45,7 @@ namespace ComunesInformes
             CResultado resultado = new CResultado();
             origen.CalcularImpactos(ref resultado, metodo);
             var entorno = origen.GetDataset().Entorno;
-            dsLocal.Totales.AddTotalesRow(entorno.Nombre, entorno.Version, resultado.Get()[(int)metodo, 1]);
+            dsLocal.Totales.AddTotalesRow(entorno.Nombre, entorno.Version, resultado.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima]);
         }
 
         public ReportDataSource GetReportDataSource()

@@ -141,7 +141,7 @@ public class SubentornoBasico : IDisposable
                         ciclo.Dispose();
                         // The value is the impact row indexed by the method, column 1 of the
                         // result matrix.
-                        ds.AddSubentornoRow((int)el.Id, "[v. " + origenApuntado.Entorno.Version + "] " + origenApuntado.Entorno.Nombre, origenApuntado.Entorno.Descripcion, tr.Get()[(int)metodo, 1]);
+                        ds.AddSubentornoRow((int)el.Id, "[v. " + origenApuntado.Entorno.Version + "] " + origenApuntado.Entorno.Nombre, origenApuntado.Entorno.Descripcion, tr.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima]);
                     }
                 }
             }

@@ -192,10 +192,10 @@ namespace ComunesInformes.CoproductoProducto
                     m.GetImpactos(ref res, metodo);
 
                     // 1) CARGRAR Si Procesa
-                    double impacto1 = res.Get()[(int)metodo, 01];
-                    double impacto2 = res.GetA1()[(int)metodo, 01];
-                    double impacto3 = res.GetA2()[(int)metodo, 01];
-                    double impacto4 = res.GetA3()[(int)metodo, 01];
+                    double impacto1 = res.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+                    double impacto2 = res.GetA1()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+                    double impacto3 = res.GetA2()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+                    double impacto4 = res.GetA3()[(int)metodo, (int)GEnums.TipoImpacto.clima];
 
                     string etapa = "";
                     // Elements with no stage get an empty stage name; First throws if the stage id

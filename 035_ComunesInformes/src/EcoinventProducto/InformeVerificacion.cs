@@ -421,12 +421,12 @@ namespace ComunesInformes.EcoinventProducto
 
 						// alcance codes used in these rows: 0 = total, 1 = first scope, 2 = second
 						// scope, 3 = third scope. Every flow always gets a code 0 row.
-						ds.EcoinventCalculosF.AddEcoinventCalculosFRow(0, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+						ds.EcoinventCalculosF.AddEcoinventCalculosFRow(0, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima], alc0, alc1, alc2, alc3, percent);
 
 						// External electricity goes only to the second scope, next to its total
 						// row.
 						if (fl.Electricidad & !fl.Interno)
-							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(2, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(2, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima], alc0, alc1, alc2, alc3, percent);
 
 						// Internal flows get a first-scope row with factorAlcance1 and a
 						// third-scope row with factorAlcance3, each with the result taken from
@@ -438,7 +438,7 @@ namespace ComunesInformes.EcoinventProducto
 							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance3, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima_indirectas], alc0, alc1, alc2, alc3, percent);
 						}
 						else if (!fl.Electricidad)
-							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, ec.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, factorAlcance0, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima], alc0, alc1, alc2, alc3, percent);
 					} //f
 
 					// Aggregated flows take their factors from the computed impacts of the
@@ -462,11 +462,11 @@ namespace ComunesInformes.EcoinventProducto
 								// The total factor and the first- and third-scope parts are all
 								// divided by the first quantity's unit; the second-quantity
 								// division also applies to all three.
-								ff = res.Get()[System.Convert.ToInt32(metodo), 1];
+								ff = res.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima];
 								ff /= GCUnidades.ConvertirSI(fl.IduCantidad, 1);
-								ffa1 = res.GetA1()[System.Convert.ToInt32(metodo), 1];
+								ffa1 = res.GetA1()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima];
 								ffa1 /= GCUnidades.ConvertirSI(fl.IduCantidad, 1);
-								ffa3 = res.GetA3()[System.Convert.ToInt32(metodo), 1];
+								ffa3 = res.GetA3()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima];
 								ffa3 /= GCUnidades.ConvertirSI(fl.IduCantidad, 1);
 
 								if (fl.IduCantidad2 != null)
@@ -503,9 +503,9 @@ namespace ComunesInformes.EcoinventProducto
 
 						// Same row layout as for plain flows: a total row, then scope rows chosen
 						// by the Interno and Electricidad flags.
-						ds.EcoinventCalculosF.AddEcoinventCalculosFRow(0, fl.IdElemento, el2.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, ff, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+						ds.EcoinventCalculosF.AddEcoinventCalculosFRow(0, fl.IdElemento, el2.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, ff, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima], alc0, alc1, alc2, alc3, percent);
 						if (fl.Electricidad & !fl.Interno)
-							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(2, fl.IdElemento, el2.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, ff, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(2, fl.IdElemento, el2.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, ff, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima], alc0, alc1, alc2, alc3, percent);
 
 						if (fl.Interno)
 						{
@@ -516,7 +516,7 @@ namespace ComunesInformes.EcoinventProducto
 							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, el2.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, ffa3, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima_indirectas], alc0, alc1, alc2, alc3, percent);
 						} //interno
 						else if (!fl.Electricidad)
-							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, el2.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, ff, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), 1], alc0, alc1, alc2, alc3, percent);
+							ds.EcoinventCalculosF.AddEcoinventCalculosFRow(3, fl.IdElemento, el2.Nombre, GCUnidades.ConvertirSI(fl.IduCantidad, dsl.GetValor(fl.Cantidad, fl.IdtCantidad)), cantidad2, GCUnidades.GetNombreUnidadSI(fl.IduCantidad), unidad2, ff, un1, fl.Interno, fl.Electricidad, dsl.GetValor(fl.Asignacion, fl.IdtAsignacion), GCUnidades.GetNombreUnidad(dsl, fl.IduCantidadUA), dsl.GetValor(fl.CantidadUA, fl.IdtCantidadUA), r1.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima], alc0, alc1, alc2, alc3, percent);
 					}
 				}
 			}
@@ -648,9 +648,9 @@ namespace ComunesInformes.EcoinventProducto
 							CResultado rese = new();
 							fe.CalcularImpactos(ref rese, metodo);
 
-							totalFlujos += rese.Get()[System.Convert.ToInt32(metodo), 1];
-							totalFlujosA1 += rese.GetA1()[System.Convert.ToInt32(metodo), 1];
-							totalFlujosA3 += rese.GetA3()[System.Convert.ToInt32(metodo), 1];
+							totalFlujos += rese.Get()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima];
+							totalFlujosA1 += rese.GetA1()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima];
+							totalFlujosA3 += rese.GetA3()[System.Convert.ToInt32(metodo), (int)GEnums.TipoImpacto.clima];
 						}
 
 						double reps = origen.GetValor(el.Repeticiones, el.IdtRepeticiones);

@@ -274,10 +274,10 @@ public class SubentornoVerificacion : IDisposable
 						// Column 1 of each result matrix, at the row given by the method's enum
 						// value, is the value this report shows; the same index is used for the
 						// applied totals below.
-						double originalImp = NestedTotales.Get()[(int)metodo, 1];
-						double originalImpScope1 = NestedTotales.GetA1()[(int)metodo, 1];
-						double originalImpScope2 = NestedTotales.GetA2()[(int)metodo, 1];
-						double originalImpScope3 = NestedTotales.GetA3()[(int)metodo, 1];
+						double originalImp = NestedTotales.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+						double originalImpScope1 = NestedTotales.GetA1()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+						double originalImpScope2 = NestedTotales.GetA2()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+						double originalImpScope3 = NestedTotales.GetA3()[(int)metodo, (int)GEnums.TipoImpacto.clima];
 						// For an external subenvironment the scope split is discarded and the
 						// whole original impact counts as scope 3, so the scope rows still sum to
 						// the total.
@@ -293,10 +293,10 @@ public class SubentornoVerificacion : IDisposable
 						CSubentornoCalculos C = new CSubentornoCalculos(origen, E, new CicloVida.CCicloVida(), false);
 						NestedTotales = new BaseElementos.Totales.CResultado();
 						C.CalcularImpactos(ref NestedTotales, metodo);
-						double imp = NestedTotales.Get()[(int)metodo, 1];
-						double impScope1 = NestedTotales.GetA1()[(int)metodo, 1];
-						double impScope2 = NestedTotales.GetA2()[(int)metodo, 1];
-						double impScope3 = NestedTotales.GetA3()[(int)metodo, 1];
+						double imp = NestedTotales.Get()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+						double impScope1 = NestedTotales.GetA1()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+						double impScope2 = NestedTotales.GetA2()[(int)metodo, (int)GEnums.TipoImpacto.clima];
+						double impScope3 = NestedTotales.GetA3()[(int)metodo, (int)GEnums.TipoImpacto.clima];
 						// Parent functional unit per subenvironment unit times repetitions, e.g. 2
 						// / 0.5 * 3 = 12. A zero subenvironment unit gives infinity or NaN, not an
 						// exception.
