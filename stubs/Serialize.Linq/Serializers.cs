@@ -1,5 +1,5 @@
-// Stand-in for the Serialize.Linq library (not served here), written for Aire: only what 016 calls to send an
-// expression filter to the online server as text, and what the server (026) calls to read it back.
+// Stand-in for the Serialize.Linq library (not served here), written for Aire: only what BasesDatos calls to send an
+// expression filter to the online server as text, and what the server (API31907) calls to read it back.
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Text.Json;
