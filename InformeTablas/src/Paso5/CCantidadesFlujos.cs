@@ -55,14 +55,6 @@ namespace InformeTablas.Paso5
             wnd.IsEnabled = false;
         }
 
-        private void ErrorFlujos(Task t)
-        {
-            vcalc?.Close();
-            vcalc = null;
-            wnd.IsEnabled = true;
-            MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
-        }
-
         /// <summary>
         /// This path adds up every selected element into one table covering the whole life cycle,
         /// with factor 1.

@@ -39,27 +39,16 @@ namespace InformeTablas.Paso5
 
             if (wnd.chk1por1.IsChecked.GetValueOrDefault())
             {
-                Task.Factory.StartNew(HIniciarFlujosElementales1a1).ContinueWith(FinConError, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
+                Task.Factory.StartNew(HIniciarFlujosElementales1a1).ContinueWith(ErrorFlujos, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
             else
             {
-                Task.Factory.StartNew(HIniciarFlujosElementales).ContinueWith(FinConError, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
+                Task.Factory.StartNew(HIniciarFlujosElementales).ContinueWith(ErrorFlujos, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
 
-            // The window stays disabled until the matching finishing method, or FinConError when
+            // The window stays disabled until the matching finishing method, or ErrorFlujos when
             // the worker throws, turns it back on.
             wnd.IsEnabled = false;
-        }
-
-        private void FinConError(Task t)
-        {
-            if (vcalc != null)
-            {
-                vcalc.Close();
-                vcalc = null;
-            }
-            wnd.IsEnabled = true;
-            GMsj.MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
         }
 
         //========================================================================================

@@ -48,6 +48,18 @@ internal abstract class CContador : CFlujoAgregado
         vcalc.SetMaximo(n);
         vcalc.SetValor(0);
     }
+
+    /// <summary>
+    /// Runs on the UI scheduler when the background calculation throws: closes the progress
+    /// window, enables the window again and shows the error.
+    /// </summary>
+    protected void ErrorFlujos(System.Threading.Tasks.Task t)
+    {
+        vcalc?.Close();
+        vcalc = null;
+        wnd.IsEnabled = true;
+        GMsj.MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+    }
 }
 
 /// <summary>

@@ -49,13 +49,6 @@ namespace InformeTablas.Paso5
             // The window stays disabled until FinFlujos, FinFlujos1a1 or ErrorFlujos enables it again.
             wnd.IsEnabled = false;
         }
-        private void ErrorFlujos(Task t)
-        {
-            vcalc?.Close();
-            vcalc = null;
-            wnd.IsEnabled = true;
-            GMsj.MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", MessageBoxButton.OK, MessageBoxImage.Error);
-        }
         void HIniciarFlujos()
         {
             Dictionary<(ulong, TipoFlujo), C_iCFlujo> flujos = new Dictionary<(ulong, TipoFlujo), C_iCFlujo>();

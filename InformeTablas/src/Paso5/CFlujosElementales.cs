@@ -32,27 +32,16 @@ namespace InformeTablas.Paso5
 
             if (wnd.chk1por1.IsChecked == true)
             {
-                Task.Factory.StartNew(HIniciarFlujosElementales1a1).ContinueWith(FinConError, System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
+                Task.Factory.StartNew(HIniciarFlujosElementales1a1).ContinueWith(ErrorFlujos, System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
             else
             {
-                Task.Factory.StartNew(HIniciarFlujosElementales).ContinueWith(FinConError, System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
+                Task.Factory.StartNew(HIniciarFlujosElementales).ContinueWith(ErrorFlujos, System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, uiContext);
             }
 
-            // The window stays disabled until the completion step, or FinConError when the worker
+            // The window stays disabled until the completion step, or ErrorFlujos when the worker
             // throws, re-enables it. That step re-enables it after a cancellation too.
             wnd.IsEnabled = false;
-        }
-
-        private void FinConError(Task t)
-        {
-            if (vcalc != null)
-            {
-                vcalc.Close();
-                vcalc = null;
-            }
-            wnd.IsEnabled = true;
-            GMsj.MsgBox.Ver(t.Exception.GetBaseException().Message, "Air.e", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
         }
 
         private class CiCFlujoEl
