@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using System.Text.RegularExpressions;
 using DataSetsBase.ACV;
 using DataSetsBase.Base;
 using Microsoft.Data.Sqlite;
@@ -126,14 +125,9 @@ namespace BasesDatos.EF.Aire
             [DbFunction("like")]
             public static bool Like2(string match, string str)
             {
-                // SQLite calls this for every LIKE, so x LIKE p arrives as (p, x). As in LIKE, '%'
-                // stands for any run of characters and '_' for one, anywhere in the pattern, and
-                // case is ignored; "abc" matches "ABC" but not "abcabc".
-                if (match == null || str == null)
-                    return false;
-
-                string patron = "^" + Regex.Escape(match).Replace("%", ".*").Replace("_", ".") + "$";
-                return Regex.IsMatch(str, patron, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                // SQLite calls this for every LIKE, so x LIKE p arrives as (p, x). The same LIKE as
+                // the ecoinvent databases': '%' and '_' anywhere in the pattern, case ignored.
+                return global::BasesDatos.EF.Ecoinvent.DbConnInterceptorFijos.Like2(match, str);
             }
 
             /// <summary>
