@@ -81,9 +81,9 @@ namespace Relacion
 
         private void BtAceptar_Click(object sender, RoutedEventArgs e)
         {          
-            // Interno is true only when the box is explicitly unchecked, so an indeterminate state
-            // stores false. The new flow belongs to the destination and points back to the origin
-            // as the aggregated element.
+            // The box reads "Externo": Interno is true only when it is explicitly unchecked, so an
+            // indeterminate state stores false. The new flow belongs to the destination and points
+            // back to the origin as the aggregated element.
             FlujoEcoinventAgregado nueva = new()
             {
                 Id = GetIdNueva(),
