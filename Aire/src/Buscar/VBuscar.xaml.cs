@@ -618,10 +618,10 @@ namespace Aire.Buscar
                             {
                                 foreach (var f in el.FlujoElementalFK)
                                 {
-                                    // Elemental flows are compared by id only, whatever table the
-                                    // source came from, so the same number in another table can
-                                    // also match.
-                                    if ((uint)f.IdFlujoElemental == id_fuente)
+                                    // Elemental flows match only a source from the elemental flow
+                                    // table, so a dataset or Ecoinvent record with the same id
+                                    // number does not list them.
+                                    if (tablaFuente == TipoSeccion.FlujoElemental && (uint)f.IdFlujoElemental == id_fuente)
                                     {
                                         stAñadir.Report(new ModeloDatos(item, f.IdElemento, "", GetNombreTabla(f), dsa.Entorno.Nombre + "->" + dsa.Elementos.Find(x => x.Id == f.IdElemento).Nombre));
                                     }
