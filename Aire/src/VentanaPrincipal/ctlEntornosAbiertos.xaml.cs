@@ -380,10 +380,7 @@ namespace Aire.VentanaPrincipal
             var ids = new List<int>();
 
             foreach (TabItemCerrable pestaña in tabControl.Children) {
-                // Only checked tabs contribute, so the list holds the active tab's id.
-                if (pestaña.IsChecked == true) {
-                    ids.Add(((CCicloVida)pestaña.Tag).GetId());
-                }
+                ids.Add(((CCicloVida)pestaña.Tag).GetId());
             }
 
             return ids;
