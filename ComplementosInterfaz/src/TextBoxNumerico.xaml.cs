@@ -231,7 +231,9 @@ namespace ComplementosInterfaz
 
 		  public void Cargar(double valor)
 		  {
-				if(SoloManual)
+				// Without a hosting IHojaCalculos window there is no sheet, so the value is shown as
+				// manual text.
+				if(SoloManual || Window.GetWindow(this) is not IHojaCalculos)
 				{
 					 // The cast to decimal throws OverflowException for NaN, infinities or
 					 // magnitudes beyond the decimal range.
@@ -244,7 +246,9 @@ namespace ComplementosInterfaz
 		  public void Cargar(double valor, ushort? idtValor)
 		  {
 				IniciarHoja();
-				if(idtValor == null)
+				if(hoja == null)
+					 Cargar(valor);
+				else if(idtValor == null)
 					 hoja.Cargar(valor);
 				else
 					 hoja.Cargar(valor, idtValor.Value);
