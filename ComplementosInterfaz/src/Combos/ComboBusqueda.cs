@@ -70,15 +70,15 @@ namespace ComplementosInterfaz.Combos
 						SeleccionCambiada -= (EventHandler)d;
 					}
 					// Walking backwards keeps RemoveAt from shifting the indices still to be
-					// visited; ComboUnidad handlers are re-added in reverse order.
+					// visited; ComboUnidad handlers are moved to the end in reverse order.
 					for (int i = eventos_aux.Count - 1; i >= 0; i--) {
 						Delegate d = eventos_aux[i];
 						if (d.Target is ComboUnidad) {
-							SeleccionCambiada += (EventHandler)d;
 							eventos_aux.RemoveAt(i);
+							eventos_aux.Add(d);
 						}
 					}
-					// The remaining handlers are re-added in their original order after the
+					// The other handlers are re-added in their original order, then the
 					// ComboUnidad ones.
 					foreach (Delegate d in eventos_aux) {
 						SeleccionCambiada += (EventHandler)d;
