@@ -650,8 +650,7 @@ namespace ConversionesDatosV3
                     else if (!r.Isid_combustibleNull())
                     {
                         // With no vehicle but with a fuel, the row's own por_pasajero flag
-                        // decides. With neither, asignacion is used as read, without dividing by
-                        // 100.
+                        // decides.
                         if (!r.por_pasajero)
                         {
                             dAsignacion = dAsignacion / 100.0;
@@ -660,6 +659,11 @@ namespace ConversionesDatosV3
                         {
                             dAsignacion = 1.0;
                         }
+                    }
+                    else
+                    {
+                        // With neither, asignacion is a percentage, as in the other sections.
+                        dAsignacion = dAsignacion / 100.0;
                     }
 
                     if (!EstaAgregado(r))

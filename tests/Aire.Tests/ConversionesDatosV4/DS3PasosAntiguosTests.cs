@@ -139,6 +139,25 @@ public class DS3PasosAntiguosTests
     }
 
     [Fact]
+    public void En_3_0_9_0_un_vehiculo_sin_vehiculo_ni_combustible_toma_la_asignacion_como_porcentaje()
+    {
+        var ds = new DS3031();
+        Version(ds, "3.0.3.1");
+        var v = ds.VEHICULO.NewVEHICULORow();
+        // 10 out and 10 back at 1 per unit of distance, 100 % for one functional unit.
+        (v.distancia, v.idu_distancia, v.distancia_vuelta, v.idu_distancia_vuelta, v.viajes) = (10, 40, 10, 40, 1);
+        (v.coste_distancia, v.idu_coste_distancia, v.coste, v.asignacion, v.descripcion) = (1, 40, 0, 100, "");
+        (v.cantidad_ua, v.idu_cantidad_ua) = (1, 0);
+        ds.VEHICULO.AddVEHICULORow(v);
+        ds = Releer<DS3031>(ds);
+        var nueva = new DS3090();
+
+        Assert.True(DS3_0_3_1DS3_0_9_0.ConvertirEntorno(null!, ref ds, ref nueva));
+
+        Assert.Equal(20, nueva.VEHICULO[0].coste, 9);
+    }
+
+    [Fact]
     public void Un_combustible_de_3_0_0_3_llega_a_3_1_4_2_con_su_coste_por_consumo()
     {
         var ds = new DS3003();
