@@ -11,10 +11,14 @@ namespace Informes;
 public partial class VResumen : Ventana, IGenerar
 {
     private readonly CMetodosComunes comunes;
+    private readonly bool soloHC;
 
     //Constructor
     public VResumen(CicloVida.CCicloVida cva, bool borrador) : base()
     {
+        // Read before the common setup, since Iniciar already calls GenerarCompleta, which uses
+        // it.
+        soloHC = cva.GetDatosEntorno().HuellaDeCarbono;
         InitializeComponent();
 
         comunes = new CMetodosComunes(cva, borrador, this);
@@ -64,9 +68,17 @@ public partial class VResumen : Ventana, IGenerar
             GCFactores.GetImpactos(ref impactos, kvp.Value);
             foreach (TipoImpacto imp in impactos)
             {
-                // Rows start unchecked and with no unit, as in the water-footprint window.
-                comunes.lista.AddLISTARow((byte)kvp.Value, (byte)imp, false, GCFactores.GetRutaImagen(imp).AbsolutePath,
-                    kvp.Key, GCFactores.GetNombreImpacto(kvp.Value, imp), GCUnidades.UNIDADNULA);
+                // Only categories available for the session and passing the chosen normalisation
+                // and weighting are listed.
+                if (GCSesion.GetImpactoDisponible(kvp.Value, imp, soloHC))
+                {
+                    if (comunes.GetEndpoint(kvp.Value, imp))
+                    {
+                        // Rows start unchecked and with no unit, as in the water-footprint window.
+                        comunes.lista.AddLISTARow((byte)kvp.Value, (byte)imp, false, GCFactores.GetRutaImagen(imp).AbsolutePath,
+                            kvp.Key, GCFactores.GetNombreImpacto(kvp.Value, imp), GCUnidades.UNIDADNULA);
+                    }
+                }
             }
 
             impactos.Clear();
