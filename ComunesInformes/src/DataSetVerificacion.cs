@@ -1215,14 +1215,14 @@ namespace ComunesInformes
                 Columns.Add("id_elemento", typeof(int));
                 Columns.Add("tipo", typeof(string));
                 Columns.Add("nombre", typeof(string));
-                Columns.Add("total", typeof(double));
+                Columns.Add("factor", typeof(double));
                 Columns.Add("unidad", typeof(string));
                 Columns.Add("num4", typeof(double));
                 Columns.Add("unidadfutura", typeof(string));
-                Columns.Add("factor", typeof(double));
+                Columns.Add("cantidad", typeof(double));
                 Columns.Add("unidadfactor", typeof(string));
                 Columns.Add("interno", typeof(bool));
-                Columns.Add("cantidad", typeof(double));
+                Columns.Add("total", typeof(double));
                 Columns.Add("asignacion_valor", typeof(double));
                 Columns.Add("unidad_ua", typeof(string));
                 Columns.Add("cantidad_ua", typeof(double));
@@ -1237,10 +1237,10 @@ namespace ComunesInformes
 
             public iCambioSueloCalculosRow this[int index] => (iCambioSueloCalculosRow)Rows[index];
 
-            public iCambioSueloCalculosRow AddiCambioSueloCalculosRow(byte alcance, int id_elemento, string tipo, string nombre, double total, string unidad, double num4, string unidadfutura, double factor, string unidadfactor, bool interno, double cantidad, double asignacion_valor, string unidad_ua, double cantidad_ua, string str3, string str1, string upper1, string str2, string str6)
+            public iCambioSueloCalculosRow AddiCambioSueloCalculosRow(byte alcance, int id_elemento, string tipo, string nombre, double factor, string unidad, double num4, string unidadfutura, double cantidad, string unidadfactor, bool interno, double total, double asignacion_valor, string unidad_ua, double cantidad_ua, string str3, string str1, string upper1, string str2, string str6)
             {
                 iCambioSueloCalculosRow row = (iCambioSueloCalculosRow)NewRow();
-                row.ItemArray = new object[] { alcance, id_elemento, tipo, nombre, total, unidad, num4, unidadfutura, factor, unidadfactor, interno, cantidad, asignacion_valor, unidad_ua, cantidad_ua, str3, str1, upper1, str2, str6 };
+                row.ItemArray = new object[] { alcance, id_elemento, tipo, nombre, factor, unidad, num4, unidadfutura, cantidad, unidadfactor, interno, total, asignacion_valor, unidad_ua, cantidad_ua, str3, str1, upper1, str2, str6 };
                 Rows.Add(row);
                 return row;
             }
@@ -2170,13 +2170,13 @@ namespace ComunesInformes
                 Columns.Add("rutaval", typeof(string));
                 Columns.Add("totalmoldeterciario", typeof(double));
                 Columns.Add("rutaadicional", typeof(string));
-                Columns.Add("total", typeof(double));
+                Columns.Add("factor", typeof(double));
                 Columns.Add("rutapru", typeof(string));
                 Columns.Add("cantidad_ua", typeof(double));
                 Columns.Add("unidad_ua", typeof(string));
                 Columns.Add("interno", typeof(bool));
                 Columns.Add("asignacion_valor", typeof(double));
-                Columns.Add("asig", typeof(double));
+                Columns.Add("total", typeof(double));
                 Columns.Add("idinforme", typeof(string));
                 Columns.Add("a1", typeof(string));
                 Columns.Add("a3", typeof(string));
@@ -2188,10 +2188,10 @@ namespace ComunesInformes
 
             public iServicioCalculosRow this[int index] => (iServicioCalculosRow)Rows[index];
 
-            public iServicioCalculosRow AddiServicioCalculosRow(byte alcance, int id_elemento, string tipo, string nombre, double totaluso, string rutaval, double totalmoldeterciario, string rutaadicional, double total, string rutapru, double cantidad_ua, string unidad_ua, bool interno, double asignacion_valor, double asig, string idinforme, string a1, string a3, string asignacion, string cdqr)
+            public iServicioCalculosRow AddiServicioCalculosRow(byte alcance, int id_elemento, string tipo, string nombre, double totaluso, string rutaval, double totalmoldeterciario, string rutaadicional, double factor, string rutapru, double cantidad_ua, string unidad_ua, bool interno, double asignacion_valor, double total, string idinforme, string a1, string a3, string asignacion, string cdqr)
             {
                 iServicioCalculosRow row = (iServicioCalculosRow)NewRow();
-                row.ItemArray = new object[] { alcance, id_elemento, tipo, nombre, totaluso, rutaval, totalmoldeterciario, rutaadicional, total, rutapru, cantidad_ua, unidad_ua, interno, asignacion_valor, asig, idinforme, a1, a3, asignacion, cdqr };
+                row.ItemArray = new object[] { alcance, id_elemento, tipo, nombre, totaluso, rutaval, totalmoldeterciario, rutaadicional, factor, rutapru, cantidad_ua, unidad_ua, interno, asignacion_valor, total, idinforme, a1, a3, asignacion, cdqr };
                 Rows.Add(row);
                 return row;
             }
@@ -2237,7 +2237,7 @@ namespace ComunesInformes
 
             public double asignacion_valor { get => (double)this["asignacion_valor"]; set => this["asignacion_valor"] = value; }
 
-            public double asig { get => (double)this["asig"]; set => this["asig"] = value; }
+            public double factor { get => (double)this["factor"]; set => this["factor"] = value; }
 
             public string idinforme { get => this["idinforme"] as string; set => this["idinforme"] = (object)value ?? DBNull.Value; }
 

@@ -182,6 +182,51 @@ public class VerificacionTests : BaseDatosLocalTest, IDisposable
     }
 
     /// <summary>
+    /// The land use section: its rows carry the flow's impact per scope in the column GetTotales
+    /// adds up, so the element totals are those of the calculation.
+    /// </summary>
+    [Fact]
+    public void CambiosSuelo_TotalesPorAlcanceComoElCalculo()
+    {
+        foreach (Elemento el in dsa.Elementos)
+            el.FlujoDatasetFK!.First().Tipo = TipoSeccion.UsoTerreno;
+        using var suelos = new ComunesInformes.InformeCambiosSuelo.InformeVerificacion();
+
+        suelos.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        double total = 0, a1 = 0, a3 = 0;
+        suelos.GetTotales(7, "generico", ref total, ref a1, ref a3);
+        CResultado interno = Calculo(0);
+        Assert.Equal(interno.Get()[(int)IPCC, (int)TipoImpacto.clima], total, 9);
+        Assert.Equal(interno.GetA1()[(int)IPCC, (int)TipoImpacto.clima], a1, 9);
+        total = a1 = a3 = 0;
+        suelos.GetTotales(8, "generico", ref total, ref a1, ref a3);
+        Assert.Equal(Calculo(1).GetA3()[(int)IPCC, (int)TipoImpacto.clima], a3, 9);
+    }
+
+    /// <summary>
+    /// The same for the services section.
+    /// </summary>
+    [Fact]
+    public void Servicios_TotalesPorAlcanceComoElCalculo()
+    {
+        foreach (Elemento el in dsa.Elementos)
+            el.FlujoDatasetFK!.First().Tipo = TipoSeccion.Servicio;
+        using var servicios = new ComunesInformes.InformeServicios.InformeVerificacion();
+
+        servicios.CargarInforme(new LocalReport(), dsa, IPCC);
+
+        double total = 0, a1 = 0, a3 = 0;
+        servicios.GetTotales(7, "generico", ref total, ref a1, ref a3);
+        CResultado interno = Calculo(0);
+        Assert.Equal(interno.Get()[(int)IPCC, (int)TipoImpacto.clima], total, 9);
+        Assert.Equal(interno.GetA1()[(int)IPCC, (int)TipoImpacto.clima], a1, 9);
+        total = a1 = a3 = 0;
+        servicios.GetTotales(8, "generico", ref total, ref a1, ref a3);
+        Assert.Equal(Calculo(1).GetA3()[(int)IPCC, (int)TipoImpacto.clima], a3, 9);
+    }
+
+    /// <summary>
     /// A waste flow whose user dataset is gone (id 99) is left out of the report; the other
     /// flows still load.
     /// </summary>
