@@ -831,11 +831,18 @@ namespace V3aV4
                                 ? ctxV.Datasets.AsNoTracking().First(x => x.Id == idCombustibleSF).IdUnidadPara
                                 : Datasets.Datasets.First(x => x.Value.Id == idCombustible).Value.IdUnidadPara),
                                 GCUnidades.ConvertirSI(iduConsumo, consumo));
-                            // This copies components already in Datasets.Flujos.Compuestos whose
-                            // IdDataset equals the vehicle's old id. Each copy keeps its Id and
-                            // IdCompuesto and is multiplied by the consumption in fuel reference
-                            // units. No rows are read from VEHICULO_COMPUESTO on this path.
-                            foreach (var compuesto in Datasets.Flujos.Compuestos.Where(x => x.IdDataset == r.id))
+                            // This copies the fuel's components: a user fuel's from
+                            // Datasets.Flujos.Compuestos, a fixed fuel's from the SytaLia sources
+                            // database. Each copy keeps its Id and IdCompuesto and is multiplied by
+                            // the consumption in fuel reference units. No rows are read from
+                            // VEHICULO_COMPUESTO on this path.
+                            IEnumerable<DatasetCompuesto> compuestosCombustible = Datasets.Flujos.Compuestos.Where(x => x.IdDataset == idCombustible);
+                            if (idCombustible == null)
+                            {
+                                using DBContext ctxP = new();
+                                compuestosCombustible = ctxP.DatasetsCompuestos.AsNoTracking().Where(x => x.IdDataset == idCombustibleSF).ToArray();
+                            }
+                            foreach (var compuesto in compuestosCombustible)
                             {
                                 dcompuestos.Add(new DatasetCompuesto()
                                 {

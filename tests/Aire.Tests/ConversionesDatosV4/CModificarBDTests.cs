@@ -93,4 +93,33 @@ public class CModificarBDTests
         var flujo = Assert.Single(usu.Flujos.UPRs);
         Assert.Equal((gasoil.Id, 7725u, 3d), (flujo.IdPadre, flujo.IdCompuesto!.Value, flujo.Cantidad));
     }
+
+    [Fact]
+    public void Un_vehiculo_con_combustible_toma_los_compuestos_del_combustible_por_su_consumo()
+    {
+        if (Globales.Unidades.GCUnidades == null)
+            Assert.True(Globales.Unidades.Crear());
+        var fuentes = FuentesV3();
+        var cb = (V3aV4.DataSetFuentes.COMBUSTIBLEDataTable)fuentes.Tables["COMBUSTIBLE"]!;
+        var c = cb.NewCOMBUSTIBLERow();
+        (c.id, c.tipo, c.nombre, c.descripcion, c.fuente, c.categoria, c.idu_para, c.dqr) = (3, 0, "Gasoil", "", "Usuario", "", 33, 1);
+        cb.AddCOMBUSTIBLERow(c);
+        var cc = (V3aV4.DataSetFuentes.COMPUESTODataTable)fuentes.Tables["COMBUSTIBLE_COMPUESTO"]!;
+        var k = cc.NewCOMPUESTORow();
+        (k.id, k.id_dataset, k.id_compuesto, k.cantidad, k.idu_cantidad) = (1, 3, 7725, 4, 33);
+        cc.AddCOMPUESTORow(k);
+        var vh = (V3aV4.DataSetFuentes.VEHICULODataTable)fuentes.Tables["VEHICULO"]!;
+        var v = vh.NewVEHICULORow();
+        (v.id, v.tipo, v.nombre, v.descripcion, v.fuente, v.categoria, v.idu_para, v.dqr) = (9, 0, "Camión", "", "Usuario", "", 33, 1);
+        (v.id_combustible, v.consumo, v.idu_consumo, v.por_pasajero, v.aereo) = (3, 0.5, 33, false, false);
+        vh.AddVEHICULORow(v);
+        var v4 = new DataSetsBase.ModeloExportar();
+
+        new V3aV4.CModificarBD([Estudio()], fuentes, v4).Procesar();
+
+        var usu = (V318.DatasetsUsuario)v4.Datasets!;
+        var camion = usu.Datasets.Select(x => x.Value).Single(x => x.Nombre == "Camión");
+        var compuesto = Assert.Single(usu.Flujos.Compuestos, x => x.IdDataset == camion.Id);
+        Assert.Equal((7725u, 2d), (compuesto.IdCompuesto, compuesto.Cantidad));
+    }
 }
