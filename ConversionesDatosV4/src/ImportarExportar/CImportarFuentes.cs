@@ -64,8 +64,8 @@ namespace ImportarExportar
                 if (coincide != null)
                 {
                     var accion = accionATodos ?? TipoAccion.Añadir;
-                    // When the units do not match, the dataset is always added under a new name
-                    // and the user is never asked.
+                    // When the sections or units do not match, the dataset is always added under a
+                    // new name and the user is never asked.
                     if (!ComprobarUnidades(x, coincide))
                         accion = TipoAccion.Añadir;
                     else if (accionATodos == null)
@@ -143,12 +143,14 @@ namespace ImportarExportar
         }
 
         /// <summary>
-        /// Returns false when the imported and existing datasets cannot share data: transport
-        /// datasets that differ in per-passenger vs per-tonne basis, or units whose SI base
-        /// differs. A missing second unit only matches another missing one.
+        /// Returns false when the imported and existing datasets cannot share data: datasets of
+        /// different sections, transport datasets that differ in per-passenger vs per-tonne basis,
+        /// or units whose SI base differs. A missing second unit only matches another missing one.
         /// </summary>
         private static bool ComprobarUnidades(Dataset importada, Dataset destino)
         {
+            if (importada.Seccion != destino.Seccion)
+                return false;
             if (destino.Seccion == GEnums.TipoSeccion.Vehiculo &&
                importada.Vehiculo_FK!.PorPasajero != destino.Vehiculo_FK!.PorPasajero)
                 return false; //No pueden convertirse vehículos de tonelada/Km a pasajero/Km.

@@ -24,4 +24,14 @@ public class CImportarFuentesTests
 
         Assert.Equal([900u, 500u, 7u], elemento.FlujoDatasetFK.Select(f => f.IdDataset!.Value));
     }
+
+    [Fact]
+    public void Un_dataset_que_se_llama_como_un_transporte_de_otra_seccion_no_comparte_sus_datos()
+    {
+        var importada = new DataSetsBase.Fuentes.Dataset { Id = 1, Seccion = GEnums.TipoSeccion.MateriaPrima, Nombre = "Camión", IdUnidadPara = 33 };
+        var destino = new DataSetsBase.Fuentes.Dataset { Id = 2, Seccion = GEnums.TipoSeccion.Vehiculo, Nombre = "Camión", IdUnidadPara = 33, Vehiculo_FK = new() { Id = 2 } };
+        var comprobar = typeof(CImportarFuentes).GetMethod("ComprobarUnidades", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)!;
+
+        Assert.False((bool)comprobar.Invoke(null, [importada, destino])!);
+    }
 }
