@@ -279,9 +279,9 @@ namespace ImportarExportar
 			// touched.
 			if (!DescomprimirAntiguo()) // descomprime los archivos de las fuentes
 				return false;
-			// Collision names for attachments are tracked on their own, separate from the source
-			// files in archivosOK.
-			List<string> archivosOK2 = new();
+			// Collision names for attachments start from the source files in archivosOK, so an
+			// attachment never takes the name of a file this import has just extracted.
+			List<string> archivosOK2 = new(archivosOK!);
 			foreach (var part in zip.GetParts().Cast<ZipPackagePart>())
 			{
 				if (part.Uri.OriginalString.StartsWith("/adjuntos/"))
@@ -348,7 +348,7 @@ namespace ImportarExportar
 		// Only the attachments from this pass are deleted; source files already extracted stay on
 		// disk.
 		fin: // un error al añadir archivo, borrar archivos creados y salir
-			foreach (var archivo in archivosOK2)
+			foreach (var archivo in archivosOK2.Except(archivosOK!))
 			{
 				try
 				{
