@@ -271,6 +271,8 @@ namespace ComplementosInterfaz.Combos
                 e.Key == Key.RWin ||
                 e.Key == Key.System ||
                 e.Key == Key.Apps ||
+                e.Key == Key.Up ||
+                e.Key == Key.Down ||
                 e.Key == Key.End ||
                 e.Key == Key.Home ||
                 e.Key == Key.Insert)
