@@ -366,11 +366,12 @@ namespace ComplementosInterfaz.Combos
 				while (true) {
 					if (semSetFiltrando.Wait(0)) {
 						if (filtrando == 0) {
+							// Released before calling the UI thread, where a filter waits on it
+							semSetFiltrando.Release();
 							Dispatcher.Invoke(() => {
 								if (Items.Count > 0)
 									SetIdxSeleccionado(((System.Collections.IList)DataContext).IndexOf(new KeyValuePair<TKey, TItem>(idSeleccionado, tipo is not null ? (TItem)Activator.CreateInstance(tipo) : null)));
 							});
-							semSetFiltrando.Release();
 							return;
 						} else {
 							semSetFiltrando.Release();
