@@ -232,7 +232,8 @@ namespace BDFuentes.ClasesInternas {
 
 		/// <summary>
 		/// Burst cache: a call within timeoutBloque ms of the previous one returns the cached data
-		/// without reading the database, and each hit extends the window.
+		/// without reading the database, and each hit extends the window. A failed read ends the
+		/// burst, so the next call reads again.
 		/// </summary>
 		public GEnums.ResultadoBDOnline GetDatasetsUsuario(out DataSetsBase.DatasetsUsuario dsu) {
 			//Carga decisión
@@ -257,9 +258,12 @@ namespace BDFuentes.ClasesInternas {
 			//Lee la BBDD
 			var inicio = DateTime.Now;
 			var r = PasarelaBD.CFuentes.LeerDatasetsUsuario();
-			// The window is three times the last read time; a 120 ms read gives 360 ms. It starts
-			// at 500 ms before any read.
-			timeoutBloque = (int)(DateTime.Now - inicio).TotalMilliseconds * 3;
+			// The window is three times the last read time that did not fail; a 120 ms read gives
+			// 360 ms. It starts at 500 ms before any read.
+			if (r == GEnums.ResultadoBDOnline.Error)
+				getDsuEnbloque = false;//Sin conexión se acaba la carga en bloque
+			else
+				timeoutBloque = (int)(DateTime.Now - inicio).TotalMilliseconds * 3;
 			// With no connection the caller gets null, otherwise the shared cache that the read
 			// just filled.
 			dsu = r == GEnums.ResultadoBDOnline.Error ? null! : cache;
